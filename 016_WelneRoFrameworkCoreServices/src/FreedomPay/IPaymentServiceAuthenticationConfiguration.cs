@@ -1,0 +1,10 @@
+namespace WelneRo.Framework.Core.Services.FreedomPay
+{
+    public interface IPaymentServiceAuthenticationConfiguration
+    {
+        /// <summary>
+        /// Returns the API key for the payment service.
+        /// </summary>
+        string ApiKey { get; }
+    }
+}

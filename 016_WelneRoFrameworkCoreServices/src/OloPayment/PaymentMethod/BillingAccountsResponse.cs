@@ -1,0 +1,14 @@
+using Newtonsoft.Json;
+
+namespace WelneRo.Framework.Core.Services.OloPayment.PaymentMethod
+{
+    [System.Serializable]
+    public class BillingAccountsResponse
+    {
+        /// <summary>
+        /// Null when the key is missing from the response.
+        /// </summary>
+        [JsonProperty(PropertyName = "billingaccounts")]
+        public BillingAccount[] BillingAccounts { get; set; }
+    }
+}

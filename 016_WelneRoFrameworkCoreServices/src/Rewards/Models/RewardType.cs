@@ -1,0 +1,11 @@
+namespace WelneRo.Framework.Core.Services.Rewards.Models
+{
+    /// <summary>
+    /// Kind of reward; selects which redemption call applies.
+    /// </summary>
+    public enum RewardType
+    {
+        SpecialOffer,
+        UnlockableReward
+    }
+}

@@ -1,0 +1,12 @@
+namespace WelneRo.Framework.Presentation.Views.Locations.LocationList
+{
+    /// <summary>
+    /// Sections of the location list.
+    /// </summary>
+    public enum LocationListGroupType
+    {
+        Favorites,
+        Nearby,
+        SearchResults
+    }
+}

@@ -1,0 +1,11 @@
+namespace WelneRo.ZalnoRel.Application.Services.Location
+{
+    /// <summary>
+    /// Callback for location and permission changes.
+    /// </summary>
+    public interface ILocationAwareHandler
+    {
+        void OnLocationChanged(Point p);
+        void OnLocationPermissionChanged(bool isGeolocationAllowed);
+    }
+}

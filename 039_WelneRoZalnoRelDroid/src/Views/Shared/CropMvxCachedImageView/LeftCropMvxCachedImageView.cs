@@ -1,0 +1,67 @@
+using Android.Content;
+using Android.Graphics;
+using Android.Runtime;
+using Android.Util;
+using Android.Widget;
+using FFImageLoading.Cross;
+
+namespace WelneRo.ZalnoRel.Droid.Views.Shared.CropMvxCachedImageView
+{
+    public class LeftCropMvxCachedImageView : MvxCachedImageView
+    {
+        public LeftCropMvxCachedImageView(Context context) : base(context)
+        {
+            Setup();
+        }
+
+        public LeftCropMvxCachedImageView(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+            Setup();
+        }
+
+        public LeftCropMvxCachedImageView(nint javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+            Setup();
+        }
+
+        private void Setup()
+        {
+            SetScaleType(ImageView.ScaleType.Matrix);
+        }
+
+        protected override bool SetFrame(int l, int t, int r, int b)
+        {
+            var superBoolean = base.SetFrame(l, t, r, b);
+
+            var imageViewMatrix = ImageMatrix;
+
+            float scale;
+            int frameWidth = Width - PaddingLeft - PaddingRight;
+            int frameHeight = Height - PaddingTop - PaddingBottom;
+            int drawableWidth = Drawable.IntrinsicWidth;
+            int drawableHeight = Drawable.IntrinsicHeight;
+
+            // The same cover scale as the bottom crop: fit the constraining side and overflow the
+            // other.
+            if (drawableWidth * frameHeight > drawableHeight * frameWidth)
+            {
+                scale = (float)frameHeight / (float)drawableHeight;
+            }
+            else
+            {
+                scale = (float)frameWidth / (float)drawableWidth;
+            }
+
+            // The source width is the drawable width minus the scaled frame width, so what is
+            // shown depends on how much the image overflows. The Start alignment anchors it at the
+            // left edge.
+            var source = new RectF(0f, 0f, drawableWidth - (frameWidth / scale), drawableHeight);
+            var destination = new RectF(0f, 0f, frameWidth, frameHeight);
+            imageViewMatrix.SetRectToRect(source, destination, Matrix.ScaleToFit.Start);
+
+            ImageMatrix = imageViewMatrix;
+
+            return superBoolean;
+        }
+    }
+}

@@ -1,0 +1,5 @@
+namespace WelneRo.ZalnoRel.Platform.Client.Services.LocationsService.Models
+{
+    using Newtonsoft.Json;
+
+}

@@ -1,0 +1,27 @@
+namespace WelneRo.ZalnoRel.Platform.Client.Services.LocationsService.Models
+{
+    using Newtonsoft.Json;
+    using System.Collections;
+    using System.Collections.Generic;
+
+    /// <summary>
+    /// One row of elements; Elements stays null unless it is set.
+    /// </summary>
+    public class Row
+    {
+        /// <summary> Initializes a new instance of the Row class. </summary>
+        public Row() {}
+    
+        /// <summary> Initializes a new instance of the Row class. </summary>
+        public Row(IList<Element> elements = default(IList<Element>))
+        {
+            Elements = elements;
+        }
+        
+        /// <summary>
+        /// Gets or sets the elements.
+        /// </summary>
+        [JsonProperty(PropertyName = "elements")]
+        public IList<Element> Elements { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace WelneRo.ZalnoRel.Platform.Client.Services.UsersService.Models {
+    /// <summary>
+    /// Request body holding only the email to reset.
+    /// </summary>
+    public class ForgotPassword {
+        /// <summary>
+        /// Initializes a new instance of the ForgotPassword class.
+        /// </summary>
+        public ForgotPassword() { }
+
+        /// <summary>
+        /// Initializes a new instance of the ForgotPassword class.
+        /// </summary>
+        public ForgotPassword(string email) {
+            Email = email;
+        }
+
+        [JsonProperty(PropertyName = "email")]
+        public string Email { get; set; }
+    }
+}

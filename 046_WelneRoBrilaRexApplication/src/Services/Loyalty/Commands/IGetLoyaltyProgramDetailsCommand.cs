@@ -1,0 +1,17 @@
+using System.Threading;
+using System.Threading.Tasks;
+using WelneRo.BrilaRex.Application.Services.Loyalty.Models;
+
+namespace WelneRo.BrilaRex.Application.Services.Loyalty.Commands
+{
+    /// <summary>
+    /// Fetches the loyalty program details.
+    /// </summary>
+    public interface IGetLoyaltyProgramDetailsCommand
+    {
+        /// <summary>
+        /// One call returns the whole program details.
+        /// </summary>
+        Task<LoyaltyProgramDetails> InvokeAsync(CancellationToken cancellationToken = default);
+    }
+}

@@ -1,0 +1,12 @@
+using WelneRo.Framework.Theme.Droid;
+
+namespace WelneRo.BrilaRex.Droid.Theme
+{
+    public class BrilaRexTheme
+    {
+        /// <summary>
+        /// Feature key string; renaming it changes the key value callers use.
+        /// </summary>
+        public const string NewFeatures = "NewFeatures";
+    }
+}

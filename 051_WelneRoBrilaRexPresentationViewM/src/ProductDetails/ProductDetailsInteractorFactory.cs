@@ -1,0 +1,34 @@
+using FlexiMvvm.Ioc;
+using WelneRo.Framework.Presentation.Views.Menu.ProductDetails;
+
+namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
+{
+    /// <inheritdoc />
+    public class ProductDetailsInteractorFactory : IProductDetailsInteractorFactory
+    {
+        private readonly ISimpleIoc _ioc;
+
+        public ProductDetailsInteractorFactory(ISimpleIoc ioc)
+        {
+            _ioc = ioc;
+        }
+
+        /// <inheritdoc />
+        public IProductDetailsInteractor GetInteractor(ProductDetailsMode orderType)
+        {
+            // Both combo modes share one interactor; every unlisted mode falls back to the regular
+            // one.
+            switch (orderType)
+            {
+                case ProductDetailsMode.ComboBundle:
+                case ProductDetailsMode.ComboBundleEntree:
+                    // A fresh or shared instance depends on how the container registered the type.
+                    return _ioc.Get<DefaultComboBundleProductDetailsInteractor>();
+                case ProductDetailsMode.ExtendedComboBundle:
+                    return _ioc.Get<ExtendedComboBundleProductDetailsInteractor>();
+                default:
+                    return _ioc.Get<RegularProductDetailsInteractor>();
+            }
+        }
+    }
+}

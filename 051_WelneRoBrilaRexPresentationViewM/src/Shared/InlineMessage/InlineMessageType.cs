@@ -1,0 +1,11 @@
+namespace WelneRo.BrilaRex.Presentation.ViewModels.Shared.InlineMessage
+{
+    /// <summary>
+    /// Sets how an inline message is styled.
+    /// </summary>
+    public enum InlineMessageType
+    {
+        Info,
+        Error
+    }
+}

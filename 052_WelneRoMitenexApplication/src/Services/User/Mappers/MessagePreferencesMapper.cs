@@ -1,0 +1,37 @@
+using WelneRo.Framework.Core.Services.User.Models;
+using WelneRo.Mitenex.Platform.Client.Services.Platform.Models;
+using NotificationPreferences = WelneRo.Framework.Core.Services.User.Models.NotificationPreferences;
+
+namespace WelneRo.Mitenex.Application.Services.User.Mappers
+{
+    public static class MessagePreferencesMapper
+    {
+        public static NotificationPreferences ToDomain(this WelneRo.Mitenex.Platform.Client.Services.Platform.Models.NotificationPreferences messagePreferences)
+        {
+            // Field-by-field copy; each flag keeps its value.
+            return new NotificationPreferences
+            {
+                EmailNotificationEnabled = messagePreferences.EmailNotificationEnabled,
+                PushNotificationEnabled = messagePreferences.PushNotificationEnabled,
+                TextMessageNotificationEnabled = messagePreferences.TextMessageNotificationEnabled,
+            };
+        }
+
+        public static UpdateNotificationPreferences ToPlatform(this NotificationPreferences messagePreferences)
+        {
+            // Argument order is email, push, text message; swapping them changes which setting is
+            // sent.
+            return new UpdateNotificationPreferences(messagePreferences.EmailNotificationEnabled,
+                                                     messagePreferences.PushNotificationEnabled,
+                                                     messagePreferences.TextMessageNotificationEnabled);
+        }
+
+        public static UpdateNotificationPreferences ToPlatform(this WelneRo.Framework.Core.Services.User.UpdateNotificationPreferencesRequest request)
+        {
+            // Only email and push are passed, so the text message setting from the request is not
+            // sent in this path.
+            return new UpdateNotificationPreferences(request.NotificationPreferences.EmailNotificationEnabled,
+                                                     request.NotificationPreferences.PushNotificationEnabled);
+        }
+    }
+}

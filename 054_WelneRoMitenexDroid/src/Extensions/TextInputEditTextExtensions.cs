@@ -1,0 +1,14 @@
+using Android.Text;
+using Google.Android.Material.TextField;
+
+namespace WelneRo.Mitenex.Droid.Extensions
+{
+    public static class TextInputEditTextExtensions
+    {
+        public static void SetSecurity(this TextInputEditText textInputEditText, bool isSecure)
+        {
+            // Turning security off sets InputType to Null rather than restoring a text input type.
+            textInputEditText.InputType = isSecure ? InputTypes.TextVariationPassword : InputTypes.Null;
+        }
+    }
+}

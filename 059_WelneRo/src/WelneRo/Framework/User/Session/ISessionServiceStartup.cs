@@ -1,0 +1,10 @@
+namespace WelneRo.Framework.User.Session
+{
+    public interface ISessionServiceStartup
+    {
+        /// <summary>
+        /// Starts the session service; called once during app startup.
+        /// </summary>
+        void Start();
+    }
+}

@@ -1,0 +1,49 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using WelneRo.Framework.Core.Services.Locations;
+using WelneRo.Framework.Domain.Base;
+
+namespace WelneRo.Framework.Client.Services.Platform.Locations
+{
+    /// <summary>
+    /// Maps delivery modes to the platform's string codes and back.
+    /// </summary>
+    public static class DeliveryModeMapper
+    {
+        /// <summary>
+        /// Modes absent from the table fall back to the "unspecified" code.
+        /// </summary>
+        public static string? ToPlatform(this DeliveryMode model)
+            => model == null
+                ? null
+                : _mappings.TryGetValue(model, out var platformCode)
+                    ? platformCode
+                    : _mappings[DeliveryMode.Unspecified];
+        
+        /// <summary>
+        /// Matching ignores case; null, empty or unknown codes all map to Unspecified.
+        /// </summary>
+        public static DeliveryMode ToFramework(this string platformCode)
+        {
+            if (string.IsNullOrEmpty(platformCode))
+                return DeliveryMode.Unspecified;
+            
+            return _mappings.FirstOrDefault(entry => string.Equals(entry.Value, platformCode, StringComparison.OrdinalIgnoreCase)).Key ?? DeliveryMode.Unspecified;
+        }
+        
+        /// <summary>
+        /// Each value here is the platform's code, so PickUpWindow travels as "driveThru" and
+        /// PickUpStation as "pickUp".
+        /// </summary>
+        private static readonly Dictionary<DeliveryMode, string> _mappings = new Dictionary<DeliveryMode, string>
+        {
+            { DeliveryMode.Curbside, "curbside" },
+            { DeliveryMode.Dispatch, "dispatch" },
+            { DeliveryMode.PickUpStation, "pickUp" },
+            { DeliveryMode.PickUpWindow, "driveThru" },
+            { DeliveryMode.TableSide, "tableSide" },
+            { DeliveryMode.Unspecified, "unspecified" }
+        };
+    }
+}
