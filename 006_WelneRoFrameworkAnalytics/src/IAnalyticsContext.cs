@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using WelneRo.Framework.Analytics.Session;
-using WelneRo.Framework.Common.Consts;
 
 namespace WelneRo.Framework.Analytics
 {

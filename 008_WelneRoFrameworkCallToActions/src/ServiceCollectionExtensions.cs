@@ -3,7 +3,7 @@ using FlexiMvvm.DependencyInjection;
 
 namespace WelneRo.Framework.CallToActions;
 
-public static class ServiceCollectionExtensions
+public static partial class ServiceCollectionExtensions
 {
     public static void RegisterDefaultCallToActionsPlatformDependencies(
         this IServiceCollection serviceCollection)

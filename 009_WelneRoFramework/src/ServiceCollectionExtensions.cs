@@ -14,7 +14,7 @@ namespace WelneRo.Framework
     /// Each pair registers a default implementation and a custom variant. Every service is a
     /// singleton, and a factory that returns null fails at resolve time through NotNull.
     /// </summary>
-    public static class ServiceCollectionExtensions
+    public static partial class ServiceCollectionExtensions
     {
         public static void RegisterDefaultPreferencesDependencies(this IServiceCollection serviceCollection)
         {

@@ -4,7 +4,7 @@ using FlexiMvvm.DependencyInjection;
 
 namespace WelneRo.Framework.DeepLinks
 {
-    public static class ServiceCollectionExtensions
+    public static partial class ServiceCollectionExtensions
     {
         /// <summary>
         /// Sets the provider that deep-link handling waits on, so screens opened from links stay

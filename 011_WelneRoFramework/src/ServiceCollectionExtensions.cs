@@ -8,7 +8,7 @@ namespace WelneRo.Framework
     /// <summary>
     /// Registers the IActivityProvider that other parts use to reach the current screen.
     /// </summary>
-    public static class ServiceCollectionExtensions
+    public static partial class ServiceCollectionExtensions
     {
         public static void RegisterDefaultActivityProviderPlatformDependencies(
             this IServiceCollection serviceCollection)

@@ -10,7 +10,7 @@ namespace WelneRo.Framework.Network
     /// <summary>
     /// Servie collection extensions for easy registration of network dependencies.
     /// </summary>
-    public static class ServiceCollectionExtensions
+    public static partial class ServiceCollectionExtensions
     {
         /// <summary>
         /// Registers default network dependencies.

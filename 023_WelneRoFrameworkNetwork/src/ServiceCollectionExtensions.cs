@@ -10,7 +10,7 @@ namespace WelneRo.Framework.Network
 	/// <summary>
 	/// Wires the Android handler factory into the container; both arguments must be non-null.
 	/// </summary>
-	public static class ServiceCollectionExtensions
+	public static partial class ServiceCollectionExtensions
 	{
 		/// <summary>
 		///     Registers default dependencies as singletons.

@@ -11,7 +11,7 @@ using WelneRo.Framework.FeatureToggles;
 
 namespace WelneRo.Framework.Ordering
 {
-    public static class ServiceCollectionExtensions
+    public static partial class ServiceCollectionExtensions
     {
         /// <summary>
         /// Resolves every dependency from the container except the interactor, which the caller

@@ -7,7 +7,7 @@ using WelneRo.Framework.Ordering.Upsells.Views;
 
 namespace WelneRo.Framework.Ordering
 {
-  public static class SimpleIocExtensions
+  public static partial class SimpleIocExtensions
   {
     /// <summary>
     /// Use when the container already holds an IOrderingNavigationService.

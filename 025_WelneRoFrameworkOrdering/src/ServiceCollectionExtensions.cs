@@ -8,7 +8,7 @@ namespace WelneRo.Framework.Ordering
     /// <summary>
     /// Extension methods for  <see cref="IServiceCollection" />.
     /// </summary>
-    public static class ServiceCollectionExtensions
+    public static partial class ServiceCollectionExtensions
     {
         /// <summary>
         /// Registers default ordering dependencies associated with this platform.

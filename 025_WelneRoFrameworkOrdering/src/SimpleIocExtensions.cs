@@ -10,7 +10,7 @@ using WelneRo.Framework.Ordering.Navigation;
 
 namespace WelneRo.Framework.Ordering
 {
-    public static class SimpleIocExtensions
+    public static partial class SimpleIocExtensions
     {
         public static void RegisterDefaultOrderingPlatformDependencies(
             [NotNull] this ISimpleIoc simpleIoc)

@@ -7,7 +7,7 @@ using WelneRo.Framework.Ordering.Legacy.Upsells.Views;
 
 namespace WelneRo.Framework.Ordering.Legacy
 {
-    public static class SimpleIocExtensions
+    public static partial class SimpleIocExtensions
     {
         public static void RegisterDefaultOrderingDependencies(this ISimpleIoc simpleIoc)
         {

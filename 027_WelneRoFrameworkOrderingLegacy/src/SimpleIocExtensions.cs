@@ -5,7 +5,7 @@ using WelneRo.Framework.Ordering.Legacy.Navigation;
 
 namespace WelneRo.Framework.Ordering.Legacy
 {
-    public static class SimpleIocExtensions
+    public static partial class SimpleIocExtensions
     {
         public static void RegisterDefaultOrderingPlatformDependencies(this ISimpleIoc simpleIoc)
         {

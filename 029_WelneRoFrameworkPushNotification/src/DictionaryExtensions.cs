@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using FlexiMvvm;
-using WelneRo.Framework.Common;
+using System.Diagnostics.CodeAnalysis;
 
 namespace WelneRo.Framework.PushNotifications;
 

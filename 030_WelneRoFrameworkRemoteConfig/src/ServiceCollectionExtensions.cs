@@ -7,7 +7,7 @@ namespace WelneRo.Framework.RemoteConfig
     /// <summary>
     /// <see cref="IServiceCollection"/> extension methods.
     /// </summary>
-    public static class ServiceCollectionExtensions
+    public static partial class ServiceCollectionExtensions
     {
         /// <summary>
         /// Adds default implementation of <see cref="IRemoteConfigService"/> to the service collection.

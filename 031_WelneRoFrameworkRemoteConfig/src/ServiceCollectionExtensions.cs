@@ -6,7 +6,7 @@ namespace WelneRo.Framework.RemoteConfig
     /// <summary>
     /// Extension methods for <see cref="IServiceCollection"/> interface.
     /// </summary>
-    public static class ServiceCollectionExtensions
+    public static partial class ServiceCollectionExtensions
     {
         /// <summary>
         /// Registers platform specific dependencies,

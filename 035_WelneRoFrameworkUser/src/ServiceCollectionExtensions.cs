@@ -6,7 +6,7 @@ using System;
 
 namespace WelneRo.Framework.User
 {
-	public static class ServiceCollectionExtensions
+	public static partial class ServiceCollectionExtensions
 	{
 		public static void RegisterDefaultUserTrackingPlatformDependencies(this IServiceCollection serviceCollection, Func<IServiceProvider, IUserTrackingService> userTrackingServiceProvider)
 		{

@@ -5,7 +5,7 @@ using System;
 
 namespace WelneRo.Framework.Views
 {
-    public static class ServiceCollectionExtensions
+    public static partial class ServiceCollectionExtensions
     {
         public static void StartDefaultFFImageLoadingPlatformDependencies(this IServiceProvider serviceProvider)
         {

@@ -8,7 +8,7 @@ namespace WelneRo.Framework.CallToActions
     /// <summary>
     /// Extensions that simplify the process of registering Call To Actions services in Dependency Injection Container.
     /// </summary>
-    public static class ServiceCollectionExtensions
+    public static partial class ServiceCollectionExtensions
     {
         /// <summary>
         /// Registers all the default Call To Actions services.

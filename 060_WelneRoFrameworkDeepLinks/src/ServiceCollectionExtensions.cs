@@ -4,7 +4,7 @@ using WelneRo.Framework.AppStartup;
 
 namespace WelneRo.Framework.DeepLinks
 {
-    public static class ServiceCollectionExtensions
+    public static partial class ServiceCollectionExtensions
     {
         /// <summary>
         /// Registers default object instances of:

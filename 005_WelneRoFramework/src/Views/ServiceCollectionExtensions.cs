@@ -14,7 +14,7 @@ namespace WelneRo.Framework.Views
     /// <summary>
     /// Provides extension methods for <see cref="FlexiMvvm.DependencyInjection.IServiceCollection"/>.
     /// </summary>
-    public static class ServiceCollectionExtensions
+    public static partial class ServiceCollectionExtensions
     {
         /// <summary>
         /// Registers the default dependencies required for displaying date/time picker.

@@ -1,5 +1,4 @@
 using System.Text;
-using WelneRo.Framework.Common;
 using Xamarin.Essentials;
 
 namespace WelneRo.Framework.Views

@@ -1,7 +1,7 @@
 using FlexiMvvm.Bootstrappers;
 using FlexiMvvm.DependencyInjection;
 using FlexiMvvm.Ioc;
-using WelneRo.Framework.Guard;
+using WelneRo.Framework.Infrastructure.Utils;
 using System;
 
 namespace WelneRo.Framework.Bootstrappers

@@ -1,5 +1,5 @@
 using FlexiMvvm;
-using WelneRo.Framework.Guard;
+using WelneRo.Framework.Infrastructure.Utils;
 using Microsoft.Extensions.Caching.Memory;
 using System;
 using System.Threading.Tasks;

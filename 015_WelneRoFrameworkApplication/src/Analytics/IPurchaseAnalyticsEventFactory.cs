@@ -1,6 +1,7 @@
 using WelneRo.Framework.Core.Services.OloPayment;
 using WelneRo.Framework.Core.Services.Order.Models;
 using System.Threading.Tasks;
+using SubmitOrderResponse = WelneRo.Framework.Core.Services.OloPayment.SubmitOrderResponse;
 
 namespace WelneRo.Framework.Application.Analytics
 {

@@ -64,7 +64,7 @@ namespace WelneRo.Framework.Infrastructure.Bootstrappers
         /// <returns>simple IoC.</returns>
         public static ISimpleIoc AddPreferences(this ISimpleIoc simpleIoc)
         {
-            simpleIoc.Register<IPreferences>(() =>
+            simpleIoc.Register<Xamarin.Essentials.Interfaces.IPreferences>(() =>
             {
                 var preferences = new PreferencesAdapter();
                 return preferences;

@@ -7,7 +7,7 @@ namespace WelneRo.Framework.User
     /// <summary>
     /// The service collection extensions for <see cref="IUserTrackingService"/>.
     /// </summary>
-    public static class ServiceCollectionExtensions
+    public static partial class ServiceCollectionExtensions
     {
         /// <summary>
         /// Registers default user tracking dependencies in <see cref="IServiceCollection"/>
