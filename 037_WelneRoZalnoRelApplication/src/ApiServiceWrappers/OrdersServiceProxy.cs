@@ -208,6 +208,14 @@ namespace WelneRo.ZalnoRel.Application.ApiServiceWrappers
 			}, cancellationToken);
 		}
 
+		public async Task<HttpOperationResponse<Cart>> SetHandoffInfoWithHttpMessagesAsync(string cartId, HandoffInfo handoffInfo, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default)
+		{
+			return await ExecuteAsync(async () =>
+			{
+				return await OrdersService.SetHandoffInfoWithHttpMessagesAsync(cartId, handoffInfo, customHeaders, cancellationToken);
+			}, cancellationToken);
+		}
+
 		/// <summary>
 		/// A null model is forwarded as null. Whether that clears the address is decided by the
 		/// inner service.
