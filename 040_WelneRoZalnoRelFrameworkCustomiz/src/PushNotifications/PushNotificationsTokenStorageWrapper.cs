@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using Essential.Interfaces;
 using WelneRo.Framework.PushNotifications;
 using Xamarin.Essentials;
 

@@ -4,26 +4,6 @@ namespace WelneRo.ZalnoRel.Platform.Client.Services.LocationsService.Models
     /// Location states. The text sent for each value comes from LocationStatusEnumExtension, so a
     /// new member also needs a case in both of its methods.
     /// </summary>
-    public enum LocationStatus
-    {
-        /// <summary>
-        /// The open
-        /// </summary>
-        Open,
-        /// <summary>
-        /// The closed
-        /// </summary>
-        Closed,
-        /// <summary>
-        /// The coming soon
-        /// </summary>
-        ComingSoon,
-        /// <summary>
-        /// The temporary closed
-        /// </summary>
-        TempClosed
-    }
-
     internal static class LocationStatusEnumExtension
     {
         /// <summary>

@@ -4,12 +4,6 @@ namespace WelneRo.ZalnoRel.Platform.Client.Services.LocationsService.Models
     /// When a new member is added, both methods in TimeWantedModeEnumExtension must be updated with
     /// it.
     /// </summary>
-    public enum TimeWantedMode
-    {
-        Asap,
-        Advance
-    }
-
     internal static class TimeWantedModeEnumExtension
     {
         internal static string ToSerializedValue(this TimeWantedMode? value)

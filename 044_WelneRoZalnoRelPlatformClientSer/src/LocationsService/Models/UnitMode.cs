@@ -3,18 +3,6 @@ namespace WelneRo.ZalnoRel.Platform.Client.Services.LocationsService.Models
     /// <summary>
     /// Defines values for UnitMode.
     /// </summary>
-    public enum UnitMode
-    {
-        /// <summary>
-        /// The metric
-        /// </summary>
-        Metric,
-        /// <summary>
-        /// The imperial
-        /// </summary>
-        Imperial
-    }
-
     /// <summary>
     /// Maps UnitMode to and from its lowercase JSON text. Adding a member means adding it to both
     /// switches, or it will serialize as null.
