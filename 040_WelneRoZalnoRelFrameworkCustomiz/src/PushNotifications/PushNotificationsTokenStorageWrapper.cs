@@ -1,5 +1,6 @@
 using System;
 using System.Threading.Tasks;
+using Essential.Interfaces;
 using WelneRo.Framework.PushNotifications;
 using Xamarin.Essentials;
 

@@ -1,5 +1,6 @@
 namespace WelneRo.ZalnoRel.Platform.Client.Services.LocationsService.Models
 {
+    using Essential.Interfaces;
     using Newtonsoft.Json;
     using System.Collections;
     using System.Collections.Generic;

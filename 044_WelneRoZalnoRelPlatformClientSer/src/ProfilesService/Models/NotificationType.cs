@@ -4,6 +4,7 @@ using System.Runtime.Serialization;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
+using PolyKey = Essential.Interfaces.Primitives.PolyKey;
 
 namespace WelneRo.ZalnoRel.Platform.Client.Services.ProfilesService.Models
 {
