@@ -11,7 +11,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Account.AccountInfo
     using WelneRo.ZalnoRel.Application.Domain.Validators;
     using WelneRo.ZalnoRel.Application.Services.User;
     using WelneRo.ZalnoRel.Application.Utils;
-    using WelneRo.ZalnoRel.Common.Resources.Strings;
+    using WelneRo.ZalnoRel.Common.Resources;
     using WelneRo.ZalnoRel.Platform.Client.Services.ProfilesService.Models;
     using WelneRo.ZalnoRel.Presentation.Navigation;
     using WelneRo.ZalnoRel.Presentation.ViewModels.Base;

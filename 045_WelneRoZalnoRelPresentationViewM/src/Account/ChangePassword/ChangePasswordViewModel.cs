@@ -8,7 +8,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Account.ChangePassword
     using WelneRo.ZalnoRel.Application.Services.InAppNotification;
     using WelneRo.ZalnoRel.Application.Services.User;
     using WelneRo.ZalnoRel.Application.Session;
-    using WelneRo.ZalnoRel.Common.Resources.Strings;
+    using WelneRo.ZalnoRel.Common.Resources;
     using WelneRo.ZalnoRel.Common.Utils;
     using WelneRo.ZalnoRel.Infrastructure.Dialogs;
     using WelneRo.ZalnoRel.Presentation.Navigation;

@@ -7,7 +7,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Account.MessagingPreferences
     using WelneRo.Framework.Views;
     using WelneRo.ZalnoRel.Application.Services.User;
     using WelneRo.ZalnoRel.Common.Extensions;
-    using WelneRo.ZalnoRel.Common.Resources.Strings;
+    using WelneRo.ZalnoRel.Common.Resources;
     using WelneRo.ZalnoRel.Infrastructure.Analytics;
     using WelneRo.ZalnoRel.Infrastructure.Analytics.Extensions;
     using WelneRo.ZalnoRel.Presentation.Navigation;

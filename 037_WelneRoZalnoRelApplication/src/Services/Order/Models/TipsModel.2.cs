@@ -8,7 +8,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Order.Models
     /// Applied tip
     /// </summary>
     [JsonObject(ItemNullValueHandling = NullValueHandling.Ignore)]
-    public class TipsModel
+    public partial class TipsModel
     {
         /// <summary>
         /// Predefined list of tips

@@ -5,7 +5,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Order.Models
     /// <summary>
     /// Tip choices for checkout, with a default and an optional custom amount.
     /// </summary>
-    public class TipsModel
+    public partial class TipsModel
     {
         public double DefaultValue { get; set; }
 

@@ -3,7 +3,7 @@ namespace WelneRo.ZalnoRel.Presentation.ValueConverters
     using System;
     using System.Globalization;
     using FlexiMvvm.ValueConverters;
-    using WelneRo.ZalnoRel.Common.Resources.Strings;
+    using WelneRo.ZalnoRel.Common.Resources;
 
     /// <summary>
     /// Gives the accessibility hint for selected items; unselected items get an empty string rather

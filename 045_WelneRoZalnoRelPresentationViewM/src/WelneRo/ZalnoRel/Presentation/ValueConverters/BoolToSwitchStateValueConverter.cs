@@ -3,7 +3,7 @@ namespace WelneRo.ZalnoRel.Presentation.ValueConverters
     using System;
     using System.Globalization;
     using FlexiMvvm.ValueConverters;
-    using WelneRo.ZalnoRel.Common.Resources.Strings;
+    using WelneRo.ZalnoRel.Common.Resources;
 
     /// <summary>
     /// Turns a switch flag into the on or off accessibility text so that screen readers announce

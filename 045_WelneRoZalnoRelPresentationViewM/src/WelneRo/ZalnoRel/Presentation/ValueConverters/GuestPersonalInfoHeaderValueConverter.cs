@@ -3,7 +3,7 @@ namespace WelneRo.ZalnoRel.Presentation.ValueConverters
     using System;
     using System.Globalization;
     using FlexiMvvm.ValueConverters;
-    using WelneRo.ZalnoRel.Common.Resources.Strings;
+    using WelneRo.ZalnoRel.Common.Resources;
     using WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderCheckout;
 
     /// <summary>
