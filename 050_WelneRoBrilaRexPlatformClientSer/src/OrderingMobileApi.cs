@@ -11,16 +11,16 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform
     using WelneRo.Framework.Core.Services.Order.Models;
     using WelneRo.Framework.Core.Services.Order.OrderHistory;
     using WelneRo.Framework.Core.Services.Order.OrderModification;
-    using AddProductRequestMapper = Framework.Client.Services.Platform.Ordering.Models.AddUpdateProductRequestMapper;
-    using AddUpdateProductRequestMapper = Framework.Client.Services.Platform.Ordering.Models.AddUpdateProductRequestMapper;
-    using ApplyCartCouponMapper = Framework.Client.Services.Platform.Ordering.Models.ApplyCartCouponMapper;
-    using ArrivalNotificationMapper = Framework.Client.Services.Platform.Ordering.Models.ArrivalNotificationMapper;
-    using CartTransferMapper = Framework.Client.Services.Platform.Ordering.Models.CartTransferMapper;
-    using CreateCartFromOrderMapper = Framework.Client.Services.Platform.Ordering.Models.CreateCartFromOrderMapper;
-    using CreateCartMapper = Framework.Client.Services.Platform.Ordering.Models.CreateCartRequestMapper;
-    using SpecialInstructionMapper = Framework.Client.Services.Platform.Ordering.Models.AddSpecialInstructionMapper;
-    using TimeWantedParametersMapper = Framework.Client.Services.Platform.Ordering.Models.TimeWantedParametersMapper;
-    using TipsMapper = Framework.Client.Services.Platform.Ordering.Models.TipsMapper;
+    using AddProductRequestMapper = WelneRo.Framework.Client.Services.Platform.Ordering.Models.AddUpdateProductRequestMapper;
+    using AddUpdateProductRequestMapper = WelneRo.Framework.Client.Services.Platform.Ordering.Models.AddUpdateProductRequestMapper;
+    using ApplyCartCouponMapper = WelneRo.Framework.Client.Services.Platform.Ordering.Models.ApplyCartCouponMapper;
+    using ArrivalNotificationMapper = WelneRo.Framework.Client.Services.Platform.Ordering.Models.ArrivalNotificationMapper;
+    using CartTransferMapper = WelneRo.Framework.Client.Services.Platform.Ordering.Models.CartTransferMapper;
+    using CreateCartFromOrderMapper = WelneRo.Framework.Client.Services.Platform.Ordering.Models.CreateCartFromOrderMapper;
+    using CreateCartMapper = WelneRo.Framework.Client.Services.Platform.Ordering.Models.CreateCartRequestMapper;
+    using SpecialInstructionMapper = WelneRo.Framework.Client.Services.Platform.Ordering.Models.AddSpecialInstructionMapper;
+    using TimeWantedParametersMapper = WelneRo.Framework.Client.Services.Platform.Ordering.Models.TimeWantedParametersMapper;
+    using TipsMapper = WelneRo.Framework.Client.Services.Platform.Ordering.Models.TipsMapper;
 
     /// <summary>
     /// Platform-specific implementation of the brand's application for Ordering related methods.
@@ -199,7 +199,7 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform
         }
 
         /// <inheritdoc/>
-        public async Task<ICart> SetDeliveryInfoAsync(string cartId, Framework.Core.Services.Order.Models.DeliveryInfo deliveryInfo, CancellationToken cancellationToken = default)
+        public async Task<ICart> SetDeliveryInfoAsync(string cartId, WelneRo.Framework.Core.Services.Order.Models.DeliveryInfo deliveryInfo, CancellationToken cancellationToken = default)
         {
             // Takes the framework's core DeliveryInfo, not the platform model, and maps it with
             // the same nested types as cart creation.
@@ -227,7 +227,7 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform
         }
 
         /// <inheritdoc/>
-        public async Task<IOrder> SubmitArrivalNotificationAsync(string orderId, Framework.Core.Services.Order.Models.ArrivalNotification notification, CancellationToken cancellationToken = default)
+        public async Task<IOrder> SubmitArrivalNotificationAsync(string orderId, WelneRo.Framework.Core.Services.Order.Models.ArrivalNotification notification, CancellationToken cancellationToken = default)
         {
             // Returns the updated order, not a cart, since arrival notices are sent for orders
             // that have already been placed.

@@ -9,8 +9,8 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform
     using WelneRo.Framework.Core.Services.Loyalty.Coupon;
     using WelneRo.Framework.Core.Services.Loyalty.Models;
     using WelneRo.Framework.Core.Services.Rewards.RewardRedeem;
-    using CreateRedemptionByRewardIdRequestMapper = Framework.Client.Services.Platform.Rewards.Models.CreateRedemptionByRewardIdRequestMapper;
-    using CreateRedemptionByUnlockableRewardIdRequestMapper = Framework.Client.Services.Platform.Rewards.Models.CreateRedemptionByUnlockableRewardIdRequestMapper;
+    using CreateRedemptionByRewardIdRequestMapper = WelneRo.Framework.Client.Services.Platform.Rewards.Models.CreateRedemptionByRewardIdRequestMapper;
+    using CreateRedemptionByUnlockableRewardIdRequestMapper = WelneRo.Framework.Client.Services.Platform.Rewards.Models.CreateRedemptionByUnlockableRewardIdRequestMapper;
 
     /// <summary>
     /// Platform-specific implementation of the brand's application for rewards related methods.

@@ -21,14 +21,14 @@ namespace WelneRo.BrilaRex.Common.Bootstrappers
 
         private static void SetupResources(IRemoteConfigReadOnlyStorage remoteConfigStorage)
         {
-            var remoteConfigResourceManager = new Framework.Localization.RemoteConfigResourceManager(remoteConfigStorage);
+            var remoteConfigResourceManager = new WelneRo.Framework.Localization.RemoteConfigResourceManager(remoteConfigStorage);
             // The framework string tables prefer the app's Strings, and Strings in turn prefers
             // remote config, so a remote value overrides app text, which overrides framework
             // defaults.
-            Framework.Resources.Strings.WrapWithPreferredResources(Strings.ResourceManager);
-            Framework.Localization.Strings.WrapWithPreferredResources(Strings.ResourceManager);
-            Framework.Ordering.Resources.Strings.WrapWithPreferredResources(Strings.ResourceManager);
-            Framework.Locations.Localization.LocationsStrings.WrapWithPreferredResources(Strings.ResourceManager);
+            WelneRo.Framework.Resources.Strings.WrapWithPreferredResources(Strings.ResourceManager);
+            WelneRo.Framework.Localization.Strings.WrapWithPreferredResources(Strings.ResourceManager);
+            WelneRo.Framework.Ordering.Resources.Strings.WrapWithPreferredResources(Strings.ResourceManager);
+            WelneRo.Framework.Locations.Localization.LocationsStrings.WrapWithPreferredResources(Strings.ResourceManager);
             Strings.WrapWithPreferredResources(remoteConfigResourceManager);
        }
 

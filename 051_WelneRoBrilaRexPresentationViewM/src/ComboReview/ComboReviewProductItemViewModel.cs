@@ -207,7 +207,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboReview
         public static ComboReviewProductItemViewModel Create(ComboBundleMenuItem comboBundleMenuItem,
             string comboBundleItemId,
             ComboReviewMode mode,
-            Framework.Core.Services.ComboBundle.ComboBundle bundle)
+            WelneRo.Framework.Core.Services.ComboBundle.ComboBundle bundle)
         {
             // Only the menu item is checked; bundle must also be non-null, since its Items are
             // read right after.

@@ -50,7 +50,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization
         private CurrentProductInfo _currentProductInfo;
 
         private string _title = Strings.ProductCustomization_Title_Text;
-        private Framework.Core.Services.Menu.Product _product;
+        private WelneRo.Framework.Core.Services.Menu.Product _product;
         private CustomizationStateBarViewModel _stateBarViewModel;
         private CustomizationShortInfoViewModel _shortInfoViewModel;
         private CustomizationFullInfoViewModel _fullInfoViewModel;
@@ -130,7 +130,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization
             }
         }
 
-        private Framework.Core.Services.Menu.Product Product
+        private WelneRo.Framework.Core.Services.Menu.Product Product
         {
             get => _product;
             set

@@ -109,7 +109,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.SideBar
                 return true;
             }
 
-            if (parameters.RewardsParameters is Framework.Presentation.Views.Rewards.RewardsParameters rewardsParameters)
+            if (parameters.RewardsParameters is WelneRo.Framework.Presentation.Views.Rewards.RewardsParameters rewardsParameters)
             {
                 await EnsureGuestAuthorizationAsync();
                 _navigationService.NavigateToRewards(this, rewardsParameters, true);

@@ -546,7 +546,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.SignUp
                 CanExecuteSignUp = false;
 
                 _logger.LogError(ex, "Can't sign up");
-                await _userInteractionService.ShowAlertAsync(Framework.Resources.Strings.ErrorDialog_Title, Framework.Resources.Strings.Something_Went_Wrong, Framework.Resources.Strings.ErrorDialog_Action_Ok);
+                await _userInteractionService.ShowAlertAsync(WelneRo.Framework.Resources.Strings.ErrorDialog_Title, WelneRo.Framework.Resources.Strings.Something_Went_Wrong, WelneRo.Framework.Resources.Strings.ErrorDialog_Action_Ok);
             }
             finally
             {
@@ -784,7 +784,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.SignUp
             // it. E-mail notifications are switched off, although they start enabled.
             IsTearmsAndConditionAcceptedValid = false;
             IsRecieveEmailNotification = false;
-            await _userInteractionService.ShowAlertAsync(Framework.Resources.Strings.ErrorDialog_Title, Framework.Resources.Strings.Something_Went_Wrong, Framework.Resources.Strings.ErrorDialog_Action_Ok);
+            await _userInteractionService.ShowAlertAsync(WelneRo.Framework.Resources.Strings.ErrorDialog_Title, WelneRo.Framework.Resources.Strings.Something_Went_Wrong, WelneRo.Framework.Resources.Strings.ErrorDialog_Action_Ok);
         }
     }
 }

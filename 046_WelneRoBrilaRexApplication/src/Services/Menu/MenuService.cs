@@ -7,7 +7,7 @@ namespace WelneRo.BrilaRex.Application.Services.Menu
     /// Adds nothing to the framework MenuService. It only exposes that service under this
     /// application's namespace.
     /// </summary>
-    public class MenuService : Framework.Core.Services.Menu.MenuService, IMenuService
+    public class MenuService : WelneRo.Framework.Core.Services.Menu.MenuService, IMenuService
     {
         public MenuService(IMenuRepository menuRepository, ILoggerFactory loggerFactory) : base(menuRepository, loggerFactory)
         {

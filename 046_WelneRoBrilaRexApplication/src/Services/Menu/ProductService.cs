@@ -14,7 +14,7 @@ using ICacheFactory = WelneRo.Framework.Infrastructure.Cache.CacheFactory.ICache
 
 namespace WelneRo.BrilaRex.Application.Services.Menu
 {
-	public class ProductService : Framework.Core.Services.Menu.ProductService
+	public class ProductService : WelneRo.Framework.Core.Services.Menu.ProductService
 	{
 		private readonly IPlatformClient _platformClient;
 

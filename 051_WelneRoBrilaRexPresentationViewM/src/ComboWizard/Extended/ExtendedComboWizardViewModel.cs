@@ -600,7 +600,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard.Extended
                 Quantity = addProductRequest.Quantity.ToString()
             };
 
-            BrilaRex.Application.AnalyticsExtensions.TrackChoose2(Framework.Application.Analytics.Analytics.Current, model);
+            BrilaRex.Application.AnalyticsExtensions.TrackChoose2(WelneRo.Framework.Application.Analytics.Analytics.Current, model);
 
             return Task.CompletedTask;
         }

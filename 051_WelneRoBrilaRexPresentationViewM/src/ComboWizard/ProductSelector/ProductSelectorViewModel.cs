@@ -22,7 +22,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard.ProductSelector
         /// Held weakly so this view model does not keep the owner of the callback alive.
         /// </summary>
         private readonly WeakFunc<ProductItemViewModel, Task> _selectProductWeakFunc;
-        public ObservableCollection<GroupingObservableCollection<Framework.Presentation.Views.ISectionHeaderViewModel, ProductItemViewModel>> Products { get; } = new ObservableCollection<GroupingObservableCollection<Framework.Presentation.Views.ISectionHeaderViewModel, ProductItemViewModel>>();
+        public ObservableCollection<GroupingObservableCollection<WelneRo.Framework.Presentation.Views.ISectionHeaderViewModel, ProductItemViewModel>> Products { get; } = new ObservableCollection<GroupingObservableCollection<WelneRo.Framework.Presentation.Views.ISectionHeaderViewModel, ProductItemViewModel>>();
 
         public Interaction<DisplayProductItemParameters> DisplayCategoryInteraction { get; } = new Interaction<DisplayProductItemParameters>();
         
@@ -53,7 +53,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard.ProductSelector
                 return;
             }
 
-            var products = new ObservableCollection<GroupingObservableCollection<Framework.Presentation.Views.ISectionHeaderViewModel, ProductItemViewModel>>();
+            var products = new ObservableCollection<GroupingObservableCollection<WelneRo.Framework.Presentation.Views.ISectionHeaderViewModel, ProductItemViewModel>>();
 
             // Top-level products go into one group with an empty header, added first so they show
             // above all categories.
@@ -63,7 +63,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard.ProductSelector
                 // create a root group
                 var productItems = rootProducts.Select(item => ProductItemViewModel.Create(item)).ToList();
 
-                var rootGroup = new GroupingObservableCollection<Framework.Presentation.Views.ISectionHeaderViewModel, ProductItemViewModel>(new EmptySectionHeaderViewModel(), productItems);
+                var rootGroup = new GroupingObservableCollection<WelneRo.Framework.Presentation.Views.ISectionHeaderViewModel, ProductItemViewModel>(new EmptySectionHeaderViewModel(), productItems);
                 products.Add(rootGroup);
             }
 
@@ -72,7 +72,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard.ProductSelector
             var categories = menuItems.Where(item => item.Type == ComboBundleMenuItemType.Category).ToList();
             foreach (var category in categories)
             {
-                var group = new GroupingObservableCollection<Framework.Presentation.Views.ISectionHeaderViewModel, ProductItemViewModel>(ProductCategoryItemViewModel.Create(category));
+                var group = new GroupingObservableCollection<WelneRo.Framework.Presentation.Views.ISectionHeaderViewModel, ProductItemViewModel>(ProductCategoryItemViewModel.Create(category));
                 products.Add(group);
 
                 var groupItems = category.Items;
@@ -83,7 +83,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard.ProductSelector
                     if (groupItem.Type == ComboBundleMenuItemType.Category)
                     {
                         var items = groupItem.Items.Select(item => ProductItemViewModel.Create(item)).ToList();
-                        var subGroup = new GroupingObservableCollection<Framework.Presentation.Views.ISectionHeaderViewModel, ProductItemViewModel>(ProductGroupItemViewModel.Create(groupItem), items);
+                        var subGroup = new GroupingObservableCollection<WelneRo.Framework.Presentation.Views.ISectionHeaderViewModel, ProductItemViewModel>(ProductGroupItemViewModel.Create(groupItem), items);
                         products.Add(subGroup);
                     }
                     else if (groupItem.Type == ComboBundleMenuItemType.Product)

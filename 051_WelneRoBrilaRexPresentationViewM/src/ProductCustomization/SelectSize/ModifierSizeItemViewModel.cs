@@ -4,7 +4,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.SelectSi
     using Common.Resources;
     using FlexiMvvm;
     using FlexiMvvm.ViewModels;
-    using Framework.Domain.Utils;
+    using WelneRo.Framework.Domain.Utils;
     using BrilaRex.Application.Services.Menu.Models;
     using BrilaRex.Application.Utils;
 

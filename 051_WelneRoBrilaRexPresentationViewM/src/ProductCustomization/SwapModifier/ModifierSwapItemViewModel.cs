@@ -3,8 +3,8 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.SwapModi
     using System;
     using Common.Resources;
     using FlexiMvvm.ViewModels;
-    using Framework.Domain.Utils;
-    using Framework.Infrastructure.Utils;
+    using WelneRo.Framework.Domain.Utils;
+    using WelneRo.Framework.Infrastructure.Utils;
     using BrilaRex.Application.Services.Menu.Models;
     using BrilaRex.Application.Utils;
 

@@ -1,7 +1,7 @@
 namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.SwapModifier
 {
     using FlexiMvvm.ViewModels;
-    using Framework.Serialization;
+    using WelneRo.Framework.Serialization;
     using BrilaRex.Application.Services.Menu.Models;
 
     /// <summary>

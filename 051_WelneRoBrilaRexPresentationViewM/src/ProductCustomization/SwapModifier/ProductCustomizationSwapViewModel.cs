@@ -7,8 +7,8 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.SwapModi
     using Common.Resources;
     using FlexiMvvm.Commands;
     using FlexiMvvm.ViewModels;
-    using Framework.Presentation.Views;
-    using Framework.Views;
+    using WelneRo.Framework.Presentation.Views;
+    using WelneRo.Framework.Views;
     using BrilaRex.Application.Services.Menu.Models;
     using BrilaRex.Presentation.Navigation;
     using BrilaRex.Presentation.Shared;

@@ -70,7 +70,7 @@ namespace WelneRo.BrilaRex.Application.Services.Authentication.SignInApple
         /// sent as a Bearer header on this one call, not taken from the session.
         /// </summary>
         protected override async Task<SessionInfo> CompleteSocialSingUpAndGetSessionInfoAsync(string socialSignInAccessToken,
-            Framework.Core.Services.Authentication.SocialSignInParameters socialSignInParameters,CancellationToken cancellationToken)
+            WelneRo.Framework.Core.Services.Authentication.SocialSignInParameters socialSignInParameters,CancellationToken cancellationToken)
         {
             var headers = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<string>>
             {

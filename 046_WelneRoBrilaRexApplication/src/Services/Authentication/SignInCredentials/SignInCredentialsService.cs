@@ -18,7 +18,7 @@ namespace WelneRo.BrilaRex.Application.Services.Authentication.SignInCredentials
     /// Email and password sign-in against the platform API. On success it also marks onboarding as
     /// passed.
     /// </summary>
-    public class SignInCredentialsService : SignInCredentialsServiceBase<Framework.Core.Services.Authentication.SignInCredentials.SignInCredentialsBase>,
+    public class SignInCredentialsService : SignInCredentialsServiceBase<WelneRo.Framework.Core.Services.Authentication.SignInCredentials.SignInCredentialsBase>,
         ISignInCredentialsService 
     {
         private readonly ILogger _logger;
@@ -49,7 +49,7 @@ namespace WelneRo.BrilaRex.Application.Services.Authentication.SignInCredentials
         /// Any exception from the platform call propagates before the onboarding flag is touched,
         /// so a failed sign-in leaves it unchanged.
         /// </summary>
-        protected override async Task<SessionInfo> SignInCredentialsAndGetSessionInfo(Framework.Core.Services.Authentication.SignInCredentials.SignInCredentialsBase signInCredentials, CancellationToken cancellationToken = default)
+        protected override async Task<SessionInfo> SignInCredentialsAndGetSessionInfo(WelneRo.Framework.Core.Services.Authentication.SignInCredentials.SignInCredentialsBase signInCredentials, CancellationToken cancellationToken = default)
         {
             var authenticationResult = await _platformClient
                 .PlatformService.SignInAsync(signInCredentials.MapSignInParameters(),cancellationToken).ConfigureAwait(false);

@@ -27,7 +27,7 @@ namespace WelneRo.BrilaRex.Application.Services.User.Mappers
         /// We've had this problem before, check out its description in the ticket EMPDMAIN-242. 
         /// Because of this it's decided to just get rid of passing CharacterType at all.
         /// </summary>
-        public static Platform.Client.Services.Platform.Models.UpdateNotificationPreferences ToPlatform(this Framework.Core.Services.User.UpdateNotificationPreferencesRequest request)
+        public static Platform.Client.Services.Platform.Models.UpdateNotificationPreferences ToPlatform(this WelneRo.Framework.Core.Services.User.UpdateNotificationPreferencesRequest request)
         {
             // Only email and push flags are sent; the text message flag is not part of this
             // request.

@@ -25,7 +25,7 @@ namespace WelneRo.BrilaRex.Application.Services.User.Mappers
                 NotificationPreferences = userProfile.NotificationPreferences.ToDomain(),
                 Phone = userProfile.Phone,
                 UserAsQrCode = userProfile.UserAsQrCode,
-                Referral = new Framework.User.Referral(userProfile.Referral.Code, userProfile.Referral.Url)
+                Referral = new WelneRo.Framework.User.Referral(userProfile.Referral.Code, userProfile.Referral.Url)
             };
         }
     }

@@ -43,7 +43,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Order.Components.AvailableRew
         /// do not overwrite the list that the call's own result will refresh.
         /// </summary>
         private bool _ignoreOrderUpdate;
-        private Framework.Core.Services.Order.Models.Order _order;
+        private WelneRo.Framework.Core.Services.Order.Models.Order _order;
         private List<RewardItemViewModel> _availableRewards = new List<RewardItemViewModel>();
         private EmptyStateViewModel _emptyStateViewModel;
 

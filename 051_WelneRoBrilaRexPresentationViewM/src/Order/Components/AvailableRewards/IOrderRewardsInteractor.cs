@@ -20,7 +20,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Order.Components.AvailableRew
         /// Setting a reward needs the full order, but removing one needs only ids. Both return the
         /// updated checkout order.
         /// </summary>
-        Task<CheckoutOrder> SetRewardAsync(Framework.Core.Services.Order.Models.Order order, string rewardId);
+        Task<CheckoutOrder> SetRewardAsync(WelneRo.Framework.Core.Services.Order.Models.Order order, string rewardId);
 
         Task<CheckoutOrder> RemoveRewardAsync(string orderId, string rewardId);
 

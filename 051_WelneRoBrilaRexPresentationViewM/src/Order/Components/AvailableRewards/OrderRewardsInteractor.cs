@@ -70,7 +70,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Order.Components.AvailableRew
         /// Returns null when the order has no id, when the user declines a confirmation, when the
         /// lifecycle is cancelled, or when the operation fails.
         /// </summary>
-        public async Task<CheckoutOrder> SetRewardAsync(Framework.Core.Services.Order.Models.Order order, string rewardId)
+        public async Task<CheckoutOrder> SetRewardAsync(WelneRo.Framework.Core.Services.Order.Models.Order order, string rewardId)
         {
             CheckoutOrder result = null;
 
@@ -176,7 +176,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Order.Components.AvailableRew
         {
             if (error.Exception.IsOrderExpired)
             {
-                _userInteractionService.ShowInAppErrorNotification(Framework.Resources.Strings.Order_ExpiredNotification, 5000, 200);
+                _userInteractionService.ShowInAppErrorNotification(WelneRo.Framework.Resources.Strings.Order_ExpiredNotification, 5000, 200);
             }
             else
             {
@@ -197,7 +197,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Order.Components.AvailableRew
             if (!_lifecycleCancellationToken.IsCancellationRequested)
             {
                 Analytics.Current.MyRewards();
-                var rewardsParameters = new Framework.Presentation.Views.Rewards.RewardsParameters();
+                var rewardsParameters = new WelneRo.Framework.Presentation.Views.Rewards.RewardsParameters();
 
                 _navigationService.NavigateToRewards(ViewModel, rewardsParameters);
             }

@@ -92,7 +92,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Order.Components.OrderProduct
             _lifecycleViewModel = new WeakReference<ILifecycleViewModelWithResultHandler>(viewModel);
         }
 
-        public async Task DuplicateItem(IOrderProductItemViewModel orderProductItem, Framework.Core.Services.Order.Models.Order order)
+        public async Task DuplicateItem(IOrderProductItemViewModel orderProductItem, WelneRo.Framework.Core.Services.Order.Models.Order order)
         {
             if (_lifecycleViewModel.TryGetTarget(out var viewModel))
             {
@@ -129,7 +129,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Order.Components.OrderProduct
         /// modifiers and child products. Quantity is always 1 and special instructions are always
         /// cleared, so a line of 3 duplicates as 1.
         /// </summary>
-        private AddProductRequest CreateAddProductRequest(OrderProduct orderProduct, Framework.Core.Services.Order.Models.Order order)
+        private AddProductRequest CreateAddProductRequest(OrderProduct orderProduct, WelneRo.Framework.Core.Services.Order.Models.Order order)
         {
             var childProductRequests = new List<AddProductRequest>();
 
@@ -174,7 +174,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Order.Components.OrderProduct
             return parentRequest;
         }
 
-        public void EditItem(IOrderProductItemViewModel orderProductItem, Framework.Core.Services.Order.Models.Order order)
+        public void EditItem(IOrderProductItemViewModel orderProductItem, WelneRo.Framework.Core.Services.Order.Models.Order order)
         {
             if (_lifecycleViewModel.TryGetTarget(out var viewModel))
             {
@@ -194,7 +194,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Order.Components.OrderProduct
         }
 
         protected virtual void HandleProductEdit(ProductItemViewModel orderProductItem,
-            Framework.Core.Services.Order.Models.Order order)
+            WelneRo.Framework.Core.Services.Order.Models.Order order)
         {
             if (_lifecycleViewModel.TryGetTarget(out var viewModel))
             {
@@ -236,7 +236,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Order.Components.OrderProduct
             }
         }
 
-        public async Task DeleteItem(IOrderProductItemViewModel orderProductItem, Framework.Core.Services.Order.Models.Order order)
+        public async Task DeleteItem(IOrderProductItemViewModel orderProductItem, WelneRo.Framework.Core.Services.Order.Models.Order order)
         {
             if (_lifecycleViewModel.TryGetTarget(out var viewModel))
             {

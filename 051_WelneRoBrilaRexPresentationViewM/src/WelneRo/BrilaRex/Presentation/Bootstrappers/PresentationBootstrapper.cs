@@ -101,7 +101,7 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
         /// </summary>
         private void SetupToggleFeatures(ISimpleIoc simpleIoc)
         {
-            simpleIoc.Register<Framework.Presentation.Views.IToggleFeatureConfig>(() => new ToggleFeatureConfig(), Reuse.Singleton);
+            simpleIoc.Register<WelneRo.Framework.Presentation.Views.IToggleFeatureConfig>(() => new ToggleFeatureConfig(), Reuse.Singleton);
         }
 
         /// <summary>
@@ -126,7 +126,7 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
             // The cache factory is fetched once, when the singleton mediator is first built. Any
             // later change to that registration does not reach the existing mediator.
             simpleIoc.Register<IProductCustomizationMediator>(
-                () => new ProductCustomizationMediator(cacheFactory : simpleIoc.Get<Framework.Infrastructure.Cache.CacheFactory.ICacheFactory>()), Reuse.Singleton);
+                () => new ProductCustomizationMediator(cacheFactory : simpleIoc.Get<WelneRo.Framework.Infrastructure.Cache.CacheFactory.ICacheFactory>()), Reuse.Singleton);
             simpleIoc.Register<IRewardsMediator>(() => new RewardsMediator(), Reuse.Singleton);
             simpleIoc.Register<IComboWizardMediator>(() => new ComboWizardMediator(), Reuse.Singleton);
             simpleIoc.Register<IFieldsValidationMediator>(() => new FieldsValidationMediator(), Reuse.Singleton);
@@ -149,11 +149,11 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
             simpleIoc.Register(() => new RegularProductDetailsInteractor(
                 operationFactory : simpleIoc.Get<IOperationFactory>(),
                 navigationService : simpleIoc.Get<INavigationService>(),
-                userInteractionService : simpleIoc.Get<Framework.Application.Services.UserInteraction.IUserInteractionService>(),
-                productService : simpleIoc.Get<Framework.Core.Services.Menu.IProductService>(),
-                addProductCommand : simpleIoc.Get<Framework.Core.Services.Order.Commands.IAddProductCommand>(),
-                updateProductCommand : simpleIoc.Get<Framework.Core.Services.Order.Commands.IUpdateProductCommand>(),
-                invalidOrderTimeInteractor : simpleIoc.Get<Framework.Presentation.Views.Ordering.IInvalidOrderTimeInteractor>()), Reuse.Transient);
+                userInteractionService : simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(),
+                productService : simpleIoc.Get<WelneRo.Framework.Core.Services.Menu.IProductService>(),
+                addProductCommand : simpleIoc.Get<WelneRo.Framework.Core.Services.Order.Commands.IAddProductCommand>(),
+                updateProductCommand : simpleIoc.Get<WelneRo.Framework.Core.Services.Order.Commands.IUpdateProductCommand>(),
+                invalidOrderTimeInteractor : simpleIoc.Get<WelneRo.Framework.Presentation.Views.Ordering.IInvalidOrderTimeInteractor>()), Reuse.Transient);
 
             // Combo variant used when a product is added to an existing combo bundle. It takes the
             // bundle container and the add-to-bundle command instead of the order add/update
@@ -161,42 +161,42 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
             simpleIoc.Register(() => new ExtendedComboBundleProductDetailsInteractor(
                 operationFactory : simpleIoc.Get<IOperationFactory>(),
                 navigationService : simpleIoc.Get<INavigationService>(),
-                userInteractionService : simpleIoc.Get<Framework.Application.Services.UserInteraction.IUserInteractionService>(),
-                productService : simpleIoc.Get<Framework.Core.Services.Menu.IProductService>(),
-                comboBundleContainer : simpleIoc.Get<Framework.Core.Services.ComboBundle.IComboBundleContainer>(),
-                addProductToComboBundle : simpleIoc.Get<Framework.Core.Services.ComboBundle.Commands.IAddProductToComboBundleCommand>()), Reuse.Transient);
+                userInteractionService : simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(),
+                productService : simpleIoc.Get<WelneRo.Framework.Core.Services.Menu.IProductService>(),
+                comboBundleContainer : simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.IComboBundleContainer>(),
+                addProductToComboBundle : simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.Commands.IAddProductToComboBundleCommand>()), Reuse.Transient);
 
             // Combo variant that can create a new bundle as well as add products to it.
             simpleIoc.Register(() => new DefaultComboBundleProductDetailsInteractor(
                 operationFactory : simpleIoc.Get<IOperationFactory>(),
                 navigationService : simpleIoc.Get<INavigationService>(),
-                userInteractionService : simpleIoc.Get<Framework.Application.Services.UserInteraction.IUserInteractionService>(),
-                productService : simpleIoc.Get<Framework.Core.Services.Menu.IProductService>(),
-                createComboBundle : simpleIoc.Get<Framework.Core.Services.ComboBundle.Commands.ICreateComboBundleCommand>(),
-                addProductToComboBundle : simpleIoc.Get<Framework.Core.Services.ComboBundle.Commands.IAddProductToComboBundleCommand>()), Reuse.Transient);
+                userInteractionService : simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(),
+                productService : simpleIoc.Get<WelneRo.Framework.Core.Services.Menu.IProductService>(),
+                createComboBundle : simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.Commands.ICreateComboBundleCommand>(),
+                addProductToComboBundle : simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.Commands.IAddProductToComboBundleCommand>()), Reuse.Transient);
 
             // Registered under the framework's IEditProductInteractor interface, so framework
             // order screens get this app-specific implementation.
-            simpleIoc.Register<Framework.Presentation.Views.Ordering.Components.OrderProducts.IEditProductInteractor>(() => 
+            simpleIoc.Register<WelneRo.Framework.Presentation.Views.Ordering.Components.OrderProducts.IEditProductInteractor>(() => 
                 new EditProductInteractor(
                     brilaRexMenuNavigationService : simpleIoc.Get<IBrilaRexMenuNavigationService>(),
-                    userInteractionService : simpleIoc.Get<Framework.Application.Services.UserInteraction.IUserInteractionService>(),
+                    userInteractionService : simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(),
                     operationFactory : simpleIoc.Get<IOperationFactory>(),
-                    duplicateProductCommand : simpleIoc.Get<Framework.Core.Services.Order.Commands.IDuplicateProductCommand>(),
-                    deleteProductCommand : simpleIoc.Get<Framework.Core.Services.Order.Commands.IDeleteProductCommand>(),
-                    addFavoriteProductCommand : simpleIoc.Get<Framework.Core.Services.Menu.FavoriteProducts.IAddFavoriteProductCommand>(),
-                    removeFavoriteProductCommand : simpleIoc.Get<Framework.Core.Services.Menu.FavoriteProducts.IRemoveFavoriteProductCommand>(),
-                    invalidOrderTimeInteractor : simpleIoc.Get<Framework.Presentation.Views.Ordering.IInvalidOrderTimeInteractor>()), Reuse.Transient);
+                    duplicateProductCommand : simpleIoc.Get<WelneRo.Framework.Core.Services.Order.Commands.IDuplicateProductCommand>(),
+                    deleteProductCommand : simpleIoc.Get<WelneRo.Framework.Core.Services.Order.Commands.IDeleteProductCommand>(),
+                    addFavoriteProductCommand : simpleIoc.Get<WelneRo.Framework.Core.Services.Menu.FavoriteProducts.IAddFavoriteProductCommand>(),
+                    removeFavoriteProductCommand : simpleIoc.Get<WelneRo.Framework.Core.Services.Menu.FavoriteProducts.IRemoveFavoriteProductCommand>(),
+                    invalidOrderTimeInteractor : simpleIoc.Get<WelneRo.Framework.Presentation.Views.Ordering.IInvalidOrderTimeInteractor>()), Reuse.Transient);
 
             // Transient, so each AvailableRewardsViewModel gets its own rewards interactor.
             simpleIoc.Register<IOrderRewardsInteractor>(() => 
                 new OrderRewardsInteractor(
                     operationFactory : simpleIoc.Get<IOperationFactory>(),
-                    userInteractionService : simpleIoc.Get<Framework.Application.Services.UserInteraction.IUserInteractionService>(),
+                    userInteractionService : simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(),
                     navigationService : simpleIoc.Get<INavigationService>(),
-                    setRewardCommand : simpleIoc.Get<Framework.Core.Services.Order.Commands.ISetRewardCommand>(),
-                    removeRewardCommand : simpleIoc.Get<Framework.Core.Services.Order.Commands.IRemoveRewardCommand>(),
-                    invalidOrderTimeInteractor : simpleIoc.Get<Framework.Presentation.Views.Ordering.IInvalidOrderTimeInteractor>()), Reuse.Transient);
+                    setRewardCommand : simpleIoc.Get<WelneRo.Framework.Core.Services.Order.Commands.ISetRewardCommand>(),
+                    removeRewardCommand : simpleIoc.Get<WelneRo.Framework.Core.Services.Order.Commands.IRemoveRewardCommand>(),
+                    invalidOrderTimeInteractor : simpleIoc.Get<WelneRo.Framework.Presentation.Views.Ordering.IInvalidOrderTimeInteractor>()), Reuse.Transient);
 
             // These factories receive the container itself, not resolved instances. They can
             // choose and resolve a concrete interactor at the moment they need it, which only
@@ -208,28 +208,28 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
             simpleIoc.Register<IHomeRewardActionsInteractor>(() => 
                 new HomeRewardActionsInteractor(
                     navigationService : simpleIoc.Get<global::WelneRo.BrilaRex.Presentation.Navigation.INavigationService>(),
-                    rewardsNavigation : simpleIoc.Get<Framework.Presentation.Views.Rewards.IRewardsNavigationService>()), Reuse.Transient);
+                    rewardsNavigation : simpleIoc.Get<WelneRo.Framework.Presentation.Views.Rewards.IRewardsNavigationService>()), Reuse.Transient);
             // The cast registers the interactor under INutritionFactsInteractor, which
             // ProductDetailsViewModel requests.
-            simpleIoc.Register(() => (INutritionFactsInteractor)new NutritionFactsInteractor(simpleIoc.Get<Framework.Infrastructure.PlatformInteractrions.IPlatformInteractions>()), Reuse.Transient);
+            simpleIoc.Register(() => (INutritionFactsInteractor)new NutritionFactsInteractor(simpleIoc.Get<WelneRo.Framework.Infrastructure.PlatformInteractrions.IPlatformInteractions>()), Reuse.Transient);
             // Reward costs are shown through RewardPointsFormatter wherever the framework asks for
             // IRewardCostFormatter.
-            simpleIoc.Register<Framework.Presentation.Views.Rewards.IRewardCostFormatter>(() => new RewardPointsFormatter(), Reuse.Transient);
+            simpleIoc.Register<WelneRo.Framework.Presentation.Views.Rewards.IRewardCostFormatter>(() => new RewardPointsFormatter(), Reuse.Transient);
             
             simpleIoc.Register(() => new UnauthorizedViewModel(
                 navigationService : simpleIoc.Get<INavigationService>(),
-                authenticationService : simpleIoc.Get<Framework.Core.Services.Authentication.IAuthenticationService>()), Reuse.Transient);
+                authenticationService : simpleIoc.Get<WelneRo.Framework.Core.Services.Authentication.IAuthenticationService>()), Reuse.Transient);
 
             simpleIoc.Register(() => new UpdateRequiredViewModel(
                 operationFactory : simpleIoc.Get<IOperationFactory>(),
-                appStoreService : simpleIoc.Get<Framework.Core.Services.AppStore.IAppStoreService>()), Reuse.Transient);
+                appStoreService : simpleIoc.Get<WelneRo.Framework.Core.Services.AppStore.IAppStoreService>()), Reuse.Transient);
 
             // Binds the framework's own OrderInfoInteractor to its interface explicitly, with its
             // dependencies taken from this container.
-            simpleIoc.Register<Framework.Presentation.Views.Ordering.OrderConfirmation.IOrderInfoInteractor>(
-                () => new Framework.Presentation.Views.Ordering.OrderConfirmation.OrderInfoInteractor(
-                    platformInteractions : simpleIoc.Get<Framework.Infrastructure.PlatformInteractrions.IPlatformInteractions>(),
-                    userInteractionService : simpleIoc.Get<Framework.Application.Services.UserInteraction.IUserInteractionService>(),
+            simpleIoc.Register<WelneRo.Framework.Presentation.Views.Ordering.OrderConfirmation.IOrderInfoInteractor>(
+                () => new WelneRo.Framework.Presentation.Views.Ordering.OrderConfirmation.OrderInfoInteractor(
+                    platformInteractions : simpleIoc.Get<WelneRo.Framework.Infrastructure.PlatformInteractrions.IPlatformInteractions>(),
+                    userInteractionService : simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(),
                     operationFactory : simpleIoc.Get<IOperationFactory>(),
                     loggerFactory : simpleIoc.Get<Microsoft.Extensions.Logging.ILoggerFactory>()), 
                 Reuse.Transient);
@@ -237,21 +237,21 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
             // No reuse mode is passed here or in the registrations that follow up to the combo
             // wizard factories. The container's default reuse applies to them, not the explicit
             // Transient used elsewhere.
-            simpleIoc.Register<Framework.Presentation.Views.Rewards.IRewardCardInteractor>(() => new ApplicationRewardCardInteractor(
-                setRewardCommand : simpleIoc.Get<Framework.Core.Services.Order.Commands.ISetRewardCommand>(),
+            simpleIoc.Register<WelneRo.Framework.Presentation.Views.Rewards.IRewardCardInteractor>(() => new ApplicationRewardCardInteractor(
+                setRewardCommand : simpleIoc.Get<WelneRo.Framework.Core.Services.Order.Commands.ISetRewardCommand>(),
                 operationFactory : simpleIoc.Get<IOperationFactory>(),
-                rewardsNavigation : simpleIoc.Get<Framework.Presentation.Views.Rewards.IRewardsNavigationService>(),
-                userInteractionService : simpleIoc.Get<Framework.Application.Services.UserInteraction.IUserInteractionService>(), 
+                rewardsNavigation : simpleIoc.Get<WelneRo.Framework.Presentation.Views.Rewards.IRewardsNavigationService>(),
+                userInteractionService : simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(), 
                 navigationService : simpleIoc.Get<INavigationService>(), 
-                orderRepository : simpleIoc.Get<Framework.Core.Services.Order.IOrderRepository>()));
+                orderRepository : simpleIoc.Get<WelneRo.Framework.Core.Services.Order.IOrderRepository>()));
 
-            simpleIoc.Register<Framework.Presentation.Views.Rewards.RewardDetails.IRewardDetailsInteractor>(() => new ApplicationRewardDetailsInteractor(
-                setRewardCommand: simpleIoc.Get<Framework.Core.Services.Order.Commands.ISetRewardCommand>(),
+            simpleIoc.Register<WelneRo.Framework.Presentation.Views.Rewards.RewardDetails.IRewardDetailsInteractor>(() => new ApplicationRewardDetailsInteractor(
+                setRewardCommand: simpleIoc.Get<WelneRo.Framework.Core.Services.Order.Commands.ISetRewardCommand>(),
                 operationFactory: simpleIoc.Get<IOperationFactory>(),
-                rewardsNavigation: simpleIoc.Get<Framework.Presentation.Views.Rewards.IRewardsNavigationService>(),
-                userInteractionService: simpleIoc.Get<Framework.Application.Services.UserInteraction.IUserInteractionService>(),
+                rewardsNavigation: simpleIoc.Get<WelneRo.Framework.Presentation.Views.Rewards.IRewardsNavigationService>(),
+                userInteractionService: simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(),
                 navigationService: simpleIoc.Get<INavigationService>(), 
-                orderRepository: simpleIoc.Get<Framework.Core.Services.Order.IOrderRepository>()));
+                orderRepository: simpleIoc.Get<WelneRo.Framework.Core.Services.Order.IOrderRepository>()));
 
             // Combo review has two concrete interactors: one adds a new product to the order, the
             // other updates an existing bundle product. Both are registered by concrete type so
@@ -260,16 +260,16 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
                 operationFactory: simpleIoc.Get<IOperationFactory>(), 
                 loggerFactory: simpleIoc.Get<Microsoft.Extensions.Logging.ILoggerFactory>(),
                 navigationService: simpleIoc.Get<INavigationService>(),
-                orderRepository: simpleIoc.Get<Framework.Core.Services.Order.IOrderRepository>(),
-                addProductCommand: simpleIoc.Get<Framework.Core.Services.Order.Commands.IAddProductCommand>(),
-                invalidOrderTimeInteractor: simpleIoc.Get<Framework.Presentation.Views.Ordering.IInvalidOrderTimeInteractor>()));
+                orderRepository: simpleIoc.Get<WelneRo.Framework.Core.Services.Order.IOrderRepository>(),
+                addProductCommand: simpleIoc.Get<WelneRo.Framework.Core.Services.Order.Commands.IAddProductCommand>(),
+                invalidOrderTimeInteractor: simpleIoc.Get<WelneRo.Framework.Presentation.Views.Ordering.IInvalidOrderTimeInteractor>()));
             simpleIoc.Register<UpdateBundleComboReviewInteractor>(() => new UpdateBundleComboReviewInteractor(
                 operationFactory: simpleIoc.Get<IOperationFactory>(),
                 loggerFactory: simpleIoc.Get<Microsoft.Extensions.Logging.ILoggerFactory>(), 
                 navigationService: simpleIoc.Get<INavigationService>(), 
-                orderRepository: simpleIoc.Get<Framework.Core.Services.Order.IOrderRepository>(),
-                updateProductCommand: simpleIoc.Get<Framework.Core.Services.Order.Commands.IUpdateProductCommand>(),
-                userInteractionService: simpleIoc.Get<Framework.Application.Services.UserInteraction.IUserInteractionService>()));
+                orderRepository: simpleIoc.Get<WelneRo.Framework.Core.Services.Order.IOrderRepository>(),
+                updateProductCommand: simpleIoc.Get<WelneRo.Framework.Core.Services.Order.Commands.IUpdateProductCommand>(),
+                userInteractionService: simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>()));
             // The factory gets the container and resolves RegularComboReviewInteractor or
             // UpdateBundleComboReviewInteractor on demand.
             simpleIoc.Register<IComboReviewInteractorFactory>(() => new ComboReviewInteractorFactory(simpleIoc));
@@ -279,7 +279,7 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
             // wizard view models talk through one instance.
             simpleIoc.Register<RegularDefaultComboWizardInteractor>(() => new RegularDefaultComboWizardInteractor(
                 navigationService: simpleIoc.Get<INavigationService>(),
-                userInteractionService: simpleIoc.Get<Framework.Application.Services.UserInteraction.IUserInteractionService>(), 
+                userInteractionService: simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(), 
                 comboWizardMediator: simpleIoc.Get<IComboWizardMediator>()));
             simpleIoc.Register<UpdateBundleDefaultComboWizardInteractor>(() => new UpdateBundleDefaultComboWizardInteractor(
                 navigationService: simpleIoc.Get<INavigationService>(),
@@ -290,7 +290,7 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
 
             simpleIoc.Register<RegularExtendedComboWizardInteractor>(() => new RegularExtendedComboWizardInteractor(
                 navigationService: simpleIoc.Get<INavigationService>(),
-                userInteractionService: simpleIoc.Get<Framework.Application.Services.UserInteraction.IUserInteractionService>(), 
+                userInteractionService: simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(), 
                 comboWizardMediator: simpleIoc.Get<IComboWizardMediator>()));
             simpleIoc.Register<UpdateBundleExtendedComboWizardInteractor>(() => new UpdateBundleExtendedComboWizardInteractor(
                 navigationService: simpleIoc.Get<INavigationService>(),
@@ -301,14 +301,14 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
 
             // Replaces the framework's ISelectLocationInteractor with the app-specific
             // BrilaRexSelectLocationInteractor.
-            simpleIoc.Register<Framework.Presentation.Views.Locations.ISelectLocationInteractor>(
+            simpleIoc.Register<WelneRo.Framework.Presentation.Views.Locations.ISelectLocationInteractor>(
                 () => new BrilaRexSelectLocationInteractor(
                     operationFactory: simpleIoc.Get<IOperationFactory>(), 
-                    schedulerProvider: simpleIoc.Get<Framework.Core.Services.Concurrency.ISchedulerProvider>(), 
-                    userInteractionService: simpleIoc.Get<Framework.Application.Services.UserInteraction.IUserInteractionService>(), 
-                    orderConfigurationContainer: simpleIoc.Get<Framework.Core.Services.Order.OrderConfiguration.IOrderConfigurationContainer>(),
-                    locationsNavigationService: simpleIoc.Get<Framework.Presentation.Views.Locations.ILocationsNavigationService>(), 
-                    favoriteLocationService: simpleIoc.Get<Framework.Core.Services.Locations.IFavoriteLocationService>()),
+                    schedulerProvider: simpleIoc.Get<WelneRo.Framework.Core.Services.Concurrency.ISchedulerProvider>(), 
+                    userInteractionService: simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(), 
+                    orderConfigurationContainer: simpleIoc.Get<WelneRo.Framework.Core.Services.Order.OrderConfiguration.IOrderConfigurationContainer>(),
+                    locationsNavigationService: simpleIoc.Get<WelneRo.Framework.Presentation.Views.Locations.ILocationsNavigationService>(), 
+                    favoriteLocationService: simpleIoc.Get<WelneRo.Framework.Core.Services.Locations.IFavoriteLocationService>()),
                 Reuse.Transient);
         }
 
@@ -323,29 +323,29 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
             // Xamarin.Essentials.Interfaces, so an IVersionTracking implementation must be
             // registered elsewhere before this view model is resolved.
             simpleIoc.Register(() => new EntryViewModel(
-                appStartupService : simpleIoc.Get<Framework.AppStartup.IAppStartupService>(),
+                appStartupService : simpleIoc.Get<WelneRo.Framework.AppStartup.IAppStartupService>(),
                 navigationService : simpleIoc.Get<INavigationService>(), 
-                sessionInfoContainer : simpleIoc.Get<Framework.User.Session.ISessionInfoContainer>(), 
-                applicationContextService : simpleIoc.Get<Framework.Core.Services.ApplicationContext.IApplicationContextService>(),
+                sessionInfoContainer : simpleIoc.Get<WelneRo.Framework.User.Session.ISessionInfoContainer>(), 
+                applicationContextService : simpleIoc.Get<WelneRo.Framework.Core.Services.ApplicationContext.IApplicationContextService>(),
                 versionTracking : simpleIoc.Get<IVersionTracking>(), 
                 operationFactory : simpleIoc.Get<IOperationFactory>(),
                 appleService: simpleIoc.Get<IAppleService>(), 
-                suggestedSellService: simpleIoc.Get<Framework.SuggestedSell.ISuggestedSellService>()), Reuse.Transient);
+                suggestedSellService: simpleIoc.Get<WelneRo.Framework.SuggestedSell.ISuggestedSellService>()), Reuse.Transient);
 
             simpleIoc.Register(() => new NewRewardsViewModel(
                 navigationService: simpleIoc.Get<INavigationService>(),
-                sessionInfoContainer: simpleIoc.Get<Framework.User.Session.ISessionInfoContainer>(),
-                applicationContextService: simpleIoc.Get<Framework.Core.Services.ApplicationContext.IApplicationContextService>(),
+                sessionInfoContainer: simpleIoc.Get<WelneRo.Framework.User.Session.ISessionInfoContainer>(),
+                applicationContextService: simpleIoc.Get<WelneRo.Framework.Core.Services.ApplicationContext.IApplicationContextService>(),
                 loggerFactory: simpleIoc.Get<Microsoft.Extensions.Logging.ILoggerFactory>()), Reuse.Transient);
 
             simpleIoc.Register(() => new LogoutViewModel(
                 navigationService : simpleIoc.Get<INavigationService>(),
-                authenticationService: simpleIoc.Get<Framework.Core.Services.Authentication.IAuthenticationService>(), 
+                authenticationService: simpleIoc.Get<WelneRo.Framework.Core.Services.Authentication.IAuthenticationService>(), 
                 operationFactory: simpleIoc.Get<IOperationFactory>()), Reuse.Transient);
 
             simpleIoc.Register(() => new WelcomeViewModel(
                 navigationService : simpleIoc.Get<INavigationService>(),
-                signInGuestService: simpleIoc.Get<Framework.Core.Services.Authentication.SignInGuest.ISignInGuestService>(), 
+                signInGuestService: simpleIoc.Get<WelneRo.Framework.Core.Services.Authentication.SignInGuest.ISignInGuestService>(), 
                 operationFactory: simpleIoc.Get<IOperationFactory>(), 
                 loggerFactory: simpleIoc.Get<Microsoft.Extensions.Logging.ILoggerFactory>()), Reuse.Transient);
 
@@ -354,7 +354,7 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
                 signInFacebookService: simpleIoc.Get<ISignInFacebookService>(), 
                 signInAppleService: simpleIoc.Get<ISignInAppleService>(), 
                 operationFactory: simpleIoc.Get<IOperationFactory>(), 
-                userInteractionService: simpleIoc.Get<Framework.Application.Services.UserInteraction.IUserInteractionService>(), 
+                userInteractionService: simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(), 
                 loggerFactory : simpleIoc.Get<Microsoft.Extensions.Logging.ILoggerFactory>()), Reuse.Transient);
 
             // Sign-in takes its validator as IValidator<SignInViewModel>, which matches the cast
@@ -364,8 +364,8 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
                 operationFactory : simpleIoc.Get<IOperationFactory>(),
                 loggerFactory : simpleIoc.Get<Microsoft.Extensions.Logging.ILoggerFactory>(),
                 signInCredentialsService : simpleIoc.Get<ISignInCredentialsService>(),
-                authenticationService : simpleIoc.Get<Framework.Core.Services.Authentication.IAuthenticationService>(), 
-                userInteractionService : simpleIoc.Get<Framework.Application.Services.UserInteraction.IUserInteractionService>(), 
+                authenticationService : simpleIoc.Get<WelneRo.Framework.Core.Services.Authentication.IAuthenticationService>(), 
+                userInteractionService : simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(), 
                 signInFacebookService : simpleIoc.Get<ISignInFacebookService>(),
                 signInAppleService : simpleIoc.Get<ISignInAppleService>(),
                 signInViewModelValidator : simpleIoc.Get<FluentValidation.IValidator<SignInViewModel>>(),
@@ -384,10 +384,10 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
                 signInFacebookService : simpleIoc.Get<ISignInFacebookService>(),
                 appleService : simpleIoc.Get<IAppleService>(), 
                 signInAppleService : simpleIoc.Get<ISignInAppleService>(), 
-                authenticationService : simpleIoc.Get<Framework.Core.Services.Authentication.IAuthenticationService>(), 
+                authenticationService : simpleIoc.Get<WelneRo.Framework.Core.Services.Authentication.IAuthenticationService>(), 
                 linkOutService : simpleIoc.Get<ILinkOutService>(),
                 fieldsValidationMediator : simpleIoc.Get<IFieldsValidationMediator>(), 
-                userInteractionService : simpleIoc.Get<Framework.Application.Services.UserInteraction.IUserInteractionService>(), 
+                userInteractionService : simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(), 
                 signUpViewModelValidator : simpleIoc.Get<FluentValidation.IValidator<SignUpViewModel>>(),
                 recaptchaEnterpriseService : simpleIoc.Get<IRecaptchaEnterpriseService>(),
                 environmentConfig : simpleIoc.Get<IEnvironmentConfig>()), Reuse.Transient);
@@ -398,36 +398,36 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
                 linkOutService : simpleIoc.Get<ILinkOutService>(),
                 sideBarMediator : simpleIoc.Get<ISideBarMediator>(),
                 loggerFactory : simpleIoc.Get<Microsoft.Extensions.Logging.ILoggerFactory>(),
-                signInGuestService: simpleIoc.Get<Framework.Core.Services.Authentication.SignInGuest.ISignInGuestService>()), Reuse.Transient);
+                signInGuestService: simpleIoc.Get<WelneRo.Framework.Core.Services.Authentication.SignInGuest.ISignInGuestService>()), Reuse.Transient);
 
             // The home header interactor is transient, so every HomeViewModel gets a new one.
             simpleIoc.Register<IHomeHeaderItemInteractor>(() => 
                 new HomeHeaderItemInteractor(
                     navigationService : simpleIoc.Get<INavigationService>(),
-                    changeLocationConfirmationInteractor : simpleIoc.Get<Framework.Presentation.Views.Locations.ChangeLocationConfirmation.IChangeLocationConfirmationInteractor>(), 
-                    changeOrderConfigurationInteractor : simpleIoc.Get<Framework.Presentation.Views.Ordering.ChangeOrderConfiguration.IChangeOrderConfigurationInteractor>()), Reuse.Transient);
+                    changeLocationConfirmationInteractor : simpleIoc.Get<WelneRo.Framework.Presentation.Views.Locations.ChangeLocationConfirmation.IChangeLocationConfirmationInteractor>(), 
+                    changeOrderConfigurationInteractor : simpleIoc.Get<WelneRo.Framework.Presentation.Views.Ordering.ChangeOrderConfiguration.IChangeOrderConfigurationInteractor>()), Reuse.Transient);
 
             // HomeViewModel resolves the singleton toggle, mediator and service instances.
             // Resolving it also builds new transient header and reward-action interactors.
             simpleIoc.Register(() => new HomeViewModel(
                 navigationService : simpleIoc.Get<INavigationService>(),
-                orderingNavigationService : simpleIoc.Get<Framework.Presentation.Views.Ordering.IOrderingNavigationService>(), 
+                orderingNavigationService : simpleIoc.Get<WelneRo.Framework.Presentation.Views.Ordering.IOrderingNavigationService>(), 
                 operationFactory : simpleIoc.Get<IOperationFactory>(), 
                 loggerFactory : simpleIoc.Get<Microsoft.Extensions.Logging.ILoggerFactory>(), 
-                orderingStateService : simpleIoc.Get<Framework.Core.Services.Order.OrderingState.IOrderingStateService>(),
-                schedulerProvider : simpleIoc.Get<Framework.Core.Services.Concurrency.ISchedulerProvider>(),
-                userShortProfileService : simpleIoc.Get<Framework.Core.Services.User.IUserShortProfileService>(), 
-                pushNotificationsPermissionRequester : simpleIoc.Get<Framework.PushNotifications.IPushNotificationsPermissionRequester>(), 
-                userTrackingPermissionRequester : simpleIoc.Get<Framework.User.IUserTrackingPermissionRequester>(), 
-                getLoyaltyBalanceChangedCommand : simpleIoc.Get<Framework.Core.Services.Rewards.Commands.IGetLoyaltyBalanceChangedCommand>(), 
-                userService : simpleIoc.Get<Framework.Core.Services.User.IUserService>(), 
-                remoteConfigService : simpleIoc.Get<Framework.RemoteConfig.IRemoteConfigService>(), 
-                orderBarInteractor : simpleIoc.Get<Framework.Presentation.Views.OrderBar.IOrderBarInteractor>(),
+                orderingStateService : simpleIoc.Get<WelneRo.Framework.Core.Services.Order.OrderingState.IOrderingStateService>(),
+                schedulerProvider : simpleIoc.Get<WelneRo.Framework.Core.Services.Concurrency.ISchedulerProvider>(),
+                userShortProfileService : simpleIoc.Get<WelneRo.Framework.Core.Services.User.IUserShortProfileService>(), 
+                pushNotificationsPermissionRequester : simpleIoc.Get<WelneRo.Framework.PushNotifications.IPushNotificationsPermissionRequester>(), 
+                userTrackingPermissionRequester : simpleIoc.Get<WelneRo.Framework.User.IUserTrackingPermissionRequester>(), 
+                getLoyaltyBalanceChangedCommand : simpleIoc.Get<WelneRo.Framework.Core.Services.Rewards.Commands.IGetLoyaltyBalanceChangedCommand>(), 
+                userService : simpleIoc.Get<WelneRo.Framework.Core.Services.User.IUserService>(), 
+                remoteConfigService : simpleIoc.Get<WelneRo.Framework.RemoteConfig.IRemoteConfigService>(), 
+                orderBarInteractor : simpleIoc.Get<WelneRo.Framework.Presentation.Views.OrderBar.IOrderBarInteractor>(),
                 homeHeaderItemInteractor: simpleIoc.Get<IHomeHeaderItemInteractor>(),
                 homeRewardActionsInteractor: simpleIoc.Get<IHomeRewardActionsInteractor>(),
-                dynamicImagesService: simpleIoc.Get<Framework.DynamicImages.IDynamicImagesService>(),
-                suggestedSellService: simpleIoc.Get<Framework.SuggestedSell.ISuggestedSellService>(),
-                applicationContextService: simpleIoc.Get<Framework.Core.Services.ApplicationContext.IApplicationContextService>()), Reuse.Transient);
+                dynamicImagesService: simpleIoc.Get<WelneRo.Framework.DynamicImages.IDynamicImagesService>(),
+                suggestedSellService: simpleIoc.Get<WelneRo.Framework.SuggestedSell.ISuggestedSellService>(),
+                applicationContextService: simpleIoc.Get<WelneRo.Framework.Core.Services.ApplicationContext.IApplicationContextService>()), Reuse.Transient);
 
             // The profile validator is resolved as IValidator<ProfileInfoViewModel>, registered
             // above.
@@ -435,50 +435,50 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
                 navigationService : simpleIoc.Get<INavigationService>(),
                 operationFactory : simpleIoc.Get<IOperationFactory>(), 
                 loggerFactory : simpleIoc.Get<Microsoft.Extensions.Logging.ILoggerFactory>(), 
-                userService : simpleIoc.Get<Framework.Core.Services.User.IUserService>(), 
-                userInteractionService : simpleIoc.Get<Framework.Application.Services.UserInteraction.IUserInteractionService>(), 
-                platformInteractions : simpleIoc.Get<Framework.Infrastructure.PlatformInteractrions.IPlatformInteractions>(),
-                schedulerProvider : simpleIoc.Get<Framework.Core.Services.Concurrency.ISchedulerProvider>(),
+                userService : simpleIoc.Get<WelneRo.Framework.Core.Services.User.IUserService>(), 
+                userInteractionService : simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(), 
+                platformInteractions : simpleIoc.Get<WelneRo.Framework.Infrastructure.PlatformInteractrions.IPlatformInteractions>(),
+                schedulerProvider : simpleIoc.Get<WelneRo.Framework.Core.Services.Concurrency.ISchedulerProvider>(),
                 profileInfoValidator : simpleIoc.Get<FluentValidation.IValidator<ProfileInfoViewModel>>(), 
                 linkOutService : simpleIoc.Get<ILinkOutService>(),
-                paymentsNavigationService : simpleIoc.Get<Framework.Presentation.Views.Payments.IPaymentsNavigationService>()), Reuse.Transient);
+                paymentsNavigationService : simpleIoc.Get<WelneRo.Framework.Presentation.Views.Payments.IPaymentsNavigationService>()), Reuse.Transient);
 
             simpleIoc.Register(() => new MessagingPreferencesViewModel(
                 operationFactory : simpleIoc.Get<IOperationFactory>(), 
                 loggerFactory : simpleIoc.Get<Microsoft.Extensions.Logging.ILoggerFactory>(),
-                getNotificationPreferencesCommand : simpleIoc.Get<Framework.Core.Services.User.Commands.IGetNotificationPreferencesCommand>(),
-                updateNotificationPreferencesCommand : simpleIoc.Get<Framework.Core.Services.User.Commands.IUpdateNotificationPreferencesCommand>(), 
+                getNotificationPreferencesCommand : simpleIoc.Get<WelneRo.Framework.Core.Services.User.Commands.IGetNotificationPreferencesCommand>(),
+                updateNotificationPreferencesCommand : simpleIoc.Get<WelneRo.Framework.Core.Services.User.Commands.IUpdateNotificationPreferencesCommand>(), 
                 navigationService : simpleIoc.Get<INavigationService>(), 
-                userInteractionService : simpleIoc.Get<Framework.Application.Services.UserInteraction.IUserInteractionService>()), Reuse.Transient);
+                userInteractionService : simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>()), Reuse.Transient);
 
             simpleIoc.Register(() => new MenuViewModel(
                 navigationService : simpleIoc.Get<INavigationService>(),
                 operationFactory : simpleIoc.Get<IOperationFactory>(), 
                 loggerFactory : simpleIoc.Get<Microsoft.Extensions.Logging.ILoggerFactory>(), 
-                orderingStateService : simpleIoc.Get<Framework.Core.Services.Order.OrderingState.IOrderingStateService>(), 
-                schedulerProvider : simpleIoc.Get<Framework.Core.Services.Concurrency.ISchedulerProvider>(), 
-                menuService : simpleIoc.Get<Framework.Core.Services.Menu.IMenuService>(),
-                orderBarInteractor : simpleIoc.Get<Framework.Presentation.Views.OrderBar.IOrderBarInteractor>(), 
-                changeLocationConfirmationInteractor : simpleIoc.Get<Framework.Presentation.Views.Locations.ChangeLocationConfirmation.IChangeLocationConfirmationInteractor>(), 
-                userInteractionService: simpleIoc.Get<Framework.Application.Services.UserInteraction.IUserInteractionService>()), Reuse.Transient);
+                orderingStateService : simpleIoc.Get<WelneRo.Framework.Core.Services.Order.OrderingState.IOrderingStateService>(), 
+                schedulerProvider : simpleIoc.Get<WelneRo.Framework.Core.Services.Concurrency.ISchedulerProvider>(), 
+                menuService : simpleIoc.Get<WelneRo.Framework.Core.Services.Menu.IMenuService>(),
+                orderBarInteractor : simpleIoc.Get<WelneRo.Framework.Presentation.Views.OrderBar.IOrderBarInteractor>(), 
+                changeLocationConfirmationInteractor : simpleIoc.Get<WelneRo.Framework.Presentation.Views.Locations.ChangeLocationConfirmation.IChangeLocationConfirmationInteractor>(), 
+                userInteractionService: simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>()), Reuse.Transient);
 
             // RewardsViewModel and RewardPointsViewModel share the singleton IRewardsMediator.
             simpleIoc.Register(() => new RewardsViewModel(
                 operationFactory : simpleIoc.Get<IOperationFactory>(), 
-                orderingStateService : simpleIoc.Get<Framework.Core.Services.Order.OrderingState.IOrderingStateService>(),
-                schedulerProvider : simpleIoc.Get<Framework.Core.Services.Concurrency.ISchedulerProvider>(),
-                orderBarInteractor : simpleIoc.Get<Framework.Presentation.Views.OrderBar.IOrderBarInteractor>(), 
+                orderingStateService : simpleIoc.Get<WelneRo.Framework.Core.Services.Order.OrderingState.IOrderingStateService>(),
+                schedulerProvider : simpleIoc.Get<WelneRo.Framework.Core.Services.Concurrency.ISchedulerProvider>(),
+                orderBarInteractor : simpleIoc.Get<WelneRo.Framework.Presentation.Views.OrderBar.IOrderBarInteractor>(), 
                 rewardsMediator : simpleIoc.Get<IRewardsMediator>(), 
-                userService : simpleIoc.Get<Framework.Core.Services.User.IUserService>(), 
+                userService : simpleIoc.Get<WelneRo.Framework.Core.Services.User.IUserService>(), 
                 navigationService : simpleIoc.Get<INavigationService>(), 
                 loggerFactory : simpleIoc.Get<Microsoft.Extensions.Logging.ILoggerFactory>(),
-                rewardCardNavigation : simpleIoc.Get<Framework.Presentation.Views.Rewards.IRewardsNavigationService>(),
-                rewardsService : simpleIoc.Get<Framework.Core.Services.Rewards.IRewardsService>()), Reuse.Transient);
+                rewardCardNavigation : simpleIoc.Get<WelneRo.Framework.Presentation.Views.Rewards.IRewardsNavigationService>(),
+                rewardsService : simpleIoc.Get<WelneRo.Framework.Core.Services.Rewards.IRewardsService>()), Reuse.Transient);
 
             simpleIoc.Register(() => new OnboardingViewModel(
                 navigationService : simpleIoc.Get<INavigationService>(),
-                locationsNavigationInfo : simpleIoc.Get<Framework.Presentation.Views.Locations.ILocationsNavigationService>(), 
-                applicationContextService: simpleIoc.Get<Framework.Core.Services.ApplicationContext.IApplicationContextService>()), Reuse.Transient);
+                locationsNavigationInfo : simpleIoc.Get<WelneRo.Framework.Presentation.Views.Locations.ILocationsNavigationService>(), 
+                applicationContextService: simpleIoc.Get<WelneRo.Framework.Core.Services.ApplicationContext.IApplicationContextService>()), Reuse.Transient);
 
             // The sidebar menu and SideBarViewModel share the singleton ISideBarMediator.
             simpleIoc.Register(() => new SideBarMenuViewModel(
@@ -488,7 +488,7 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
             // The forgot password validator comes from the cast registration above.
             simpleIoc.Register(() => new ForgotPasswordViewModel(
                 navigationService: simpleIoc.Get<INavigationService>(),
-                userService : simpleIoc.Get<Framework.Core.Services.User.IUserService>(), 
+                userService : simpleIoc.Get<WelneRo.Framework.Core.Services.User.IUserService>(), 
                 operationFactory : simpleIoc.Get<IOperationFactory>(), 
                 forgotPasswordViewModelValidator : simpleIoc.Get<FluentValidation.IValidator<ForgotPasswordViewModel>>()), Reuse.Transient);
 
@@ -496,11 +496,11 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
                 navigationService : simpleIoc.Get<INavigationService>(),
                 operationFactory : simpleIoc.Get<IOperationFactory>(), 
                 loggerFactory : simpleIoc.Get<Microsoft.Extensions.Logging.ILoggerFactory>(), 
-                orderingStateService : simpleIoc.Get<Framework.Core.Services.Order.OrderingState.IOrderingStateService>(), 
-                schedulerProvider : simpleIoc.Get<Framework.Core.Services.Concurrency.ISchedulerProvider>(),
-                menuService : simpleIoc.Get<Framework.Core.Services.Menu.IMenuService>(), 
-                orderBarInteractor : simpleIoc.Get<Framework.Presentation.Views.OrderBar.IOrderBarInteractor>(),
-                userInteractionService: simpleIoc.Get<Framework.Application.Services.UserInteraction.IUserInteractionService>()), Reuse.Transient);
+                orderingStateService : simpleIoc.Get<WelneRo.Framework.Core.Services.Order.OrderingState.IOrderingStateService>(), 
+                schedulerProvider : simpleIoc.Get<WelneRo.Framework.Core.Services.Concurrency.ISchedulerProvider>(),
+                menuService : simpleIoc.Get<WelneRo.Framework.Core.Services.Menu.IMenuService>(), 
+                orderBarInteractor : simpleIoc.Get<WelneRo.Framework.Presentation.Views.OrderBar.IOrderBarInteractor>(),
+                userInteractionService: simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>()), Reuse.Transient);
 
             simpleIoc.Register(() => new SelectProductFlowViewModel(), Reuse.Transient);
 
@@ -510,32 +510,32 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
             simpleIoc.Register(() => new ProductDetailsViewModel(
                 navigationService: simpleIoc.Get<INavigationService>(), 
                 operationFactory: simpleIoc.Get<IOperationFactory>(), 
-                userService : simpleIoc.Get<Framework.Core.Services.User.IUserService>(),
+                userService : simpleIoc.Get<WelneRo.Framework.Core.Services.User.IUserService>(),
                 loggerFactory: simpleIoc.Get<Microsoft.Extensions.Logging.ILoggerFactory>(), 
-                orderingStateService: simpleIoc.Get<Framework.Core.Services.Order.OrderingState.IOrderingStateService>(), 
-                schedulerProvider: simpleIoc.Get<Framework.Core.Services.Concurrency.ISchedulerProvider>(), 
-                featureTogglesService : simpleIoc.Get<Framework.FeatureToggles.IFeatureTogglesService>(), 
+                orderingStateService: simpleIoc.Get<WelneRo.Framework.Core.Services.Order.OrderingState.IOrderingStateService>(), 
+                schedulerProvider: simpleIoc.Get<WelneRo.Framework.Core.Services.Concurrency.ISchedulerProvider>(), 
+                featureTogglesService : simpleIoc.Get<WelneRo.Framework.FeatureToggles.IFeatureTogglesService>(), 
                 modifierMapper: simpleIoc.Get<IModifierMapper>(), 
                 productFullCustomizer: simpleIoc.Get<IProductFullCustomizer>(),
                 productQuickCustomizer: simpleIoc.Get<IProductQuickCustomizer>(),
                 productCustomizationMediator: simpleIoc.Get<IProductCustomizationMediator>(), 
                 productDetailsInteractorFactory: simpleIoc.Get<IProductDetailsInteractorFactory>(),
-                orderRepository: simpleIoc.Get<Framework.Core.Services.Order.IOrderRepository>(),
-                createComboBundle: simpleIoc.Get<Framework.Core.Services.ComboBundle.Commands.ICreateComboBundleCommand>(),
+                orderRepository: simpleIoc.Get<WelneRo.Framework.Core.Services.Order.IOrderRepository>(),
+                createComboBundle: simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.Commands.ICreateComboBundleCommand>(),
                 nutritionFactsInteractor: simpleIoc.Get<INutritionFactsInteractor>(),
                 productCustomizationFormatter: simpleIoc.Get<IProductCustomizationFormatter>(),
-                platformInteractions: simpleIoc.Get<Framework.Infrastructure.PlatformInteractrions.IPlatformInteractions>()), Reuse.Transient);
+                platformInteractions: simpleIoc.Get<WelneRo.Framework.Infrastructure.PlatformInteractrions.IPlatformInteractions>()), Reuse.Transient);
 
             simpleIoc.Register(() => new AvailableRewardsViewModel(
                 orderRewardsInteractor : simpleIoc.Get<IOrderRewardsInteractor>(),
-                checkoutOrderContainer : simpleIoc.Get<Framework.Core.Services.Order.ICheckoutOrderContainer>(),
-                schedulerProvider : simpleIoc.Get<Framework.Core.Services.Concurrency.ISchedulerProvider>(), 
-                userService: simpleIoc.Get<Framework.Core.Services.User.IUserService>()), Reuse.Transient);
+                checkoutOrderContainer : simpleIoc.Get<WelneRo.Framework.Core.Services.Order.ICheckoutOrderContainer>(),
+                schedulerProvider : simpleIoc.Get<WelneRo.Framework.Core.Services.Concurrency.ISchedulerProvider>(), 
+                userService: simpleIoc.Get<WelneRo.Framework.Core.Services.User.IUserService>()), Reuse.Transient);
 
             // Order confirmation is wired through a framework extension. The lambda ignores its
             // ioc argument and uses the captured simpleIoc, which resolves from the same
             // container.
-            Framework.Presentation.Views.Ordering.OrderConfirmation.OrderConfirmationContainerExtensions.ConfigureOrderConfirmation(simpleIoc, ioc =>
+            WelneRo.Framework.Presentation.Views.Ordering.OrderConfirmation.OrderConfirmationContainerExtensions.ConfigureOrderConfirmation(simpleIoc, ioc =>
                 new OrderConfirmationInteractor(navigationService: simpleIoc.Get<INavigationService>()));
 
             // Customization screens depend on the singleton IProductCustomizationMediator to pass
@@ -546,8 +546,8 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
                 productCustomizationMediator: simpleIoc.Get<IProductCustomizationMediator>(), 
                 modifierMapper: simpleIoc.Get<IModifierMapper>(), 
                 productFullCustomizer: simpleIoc.Get<IProductFullCustomizer>(), 
-                userInteractionService: simpleIoc.Get<Framework.Application.Services.UserInteraction.IUserInteractionService>(), 
-                schedulerProvider: simpleIoc.Get<Framework.Core.Services.Concurrency.ISchedulerProvider>()), Reuse.Transient);
+                userInteractionService: simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(), 
+                schedulerProvider: simpleIoc.Get<WelneRo.Framework.Core.Services.Concurrency.ISchedulerProvider>()), Reuse.Transient);
             simpleIoc.Register(() => new ProductCustomizationSizeSelectionViewModel(navigationService: simpleIoc.Get<INavigationService>()), Reuse.Transient);
             simpleIoc.Register(() => new ProductCustomizationSwapViewModel(navigationService: simpleIoc.Get<INavigationService>()), Reuse.Transient);
 
@@ -560,28 +560,28 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
             simpleIoc.Register(() => new DefaultComboWizardViewModel(
                 operationFactory: simpleIoc.Get<IOperationFactory>(), 
                 navigationService: simpleIoc.Get<INavigationService>(), 
-                comboBundleContainer: simpleIoc.Get<Framework.Core.Services.ComboBundle.IComboBundleContainer>(),
-                createComboBundle: simpleIoc.Get<Framework.Core.Services.ComboBundle.Commands.ICreateComboBundleCommand>(), 
-                addComboBundleProduct: simpleIoc.Get<Framework.Core.Services.ComboBundle.Commands.IAddProductToComboBundleCommand>(), 
+                comboBundleContainer: simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.IComboBundleContainer>(),
+                createComboBundle: simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.Commands.ICreateComboBundleCommand>(), 
+                addComboBundleProduct: simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.Commands.IAddProductToComboBundleCommand>(), 
                 comboWizardMediator: simpleIoc.Get<IComboWizardMediator>(), 
-                schedulerProvider: simpleIoc.Get<Framework.Core.Services.Concurrency.ISchedulerProvider>(),
+                schedulerProvider: simpleIoc.Get<WelneRo.Framework.Core.Services.Concurrency.ISchedulerProvider>(),
                 defaultComboWizardInteractorFactory: simpleIoc.Get<IDefaultComboWizardInteractorFactory>()), Reuse.Transient);
             simpleIoc.Register(() => new ExtendedComboWizardViewModel(
                 operationFactory : simpleIoc.Get<IOperationFactory>(), 
                 navigationService : simpleIoc.Get<INavigationService>(), 
-                userInteractionService : simpleIoc.Get<Framework.Application.Services.UserInteraction.IUserInteractionService>(), 
-                schedulerProvider : simpleIoc.Get<Framework.Core.Services.Concurrency.ISchedulerProvider>(), 
-                comboBundleContainer : simpleIoc.Get<Framework.Core.Services.ComboBundle.IComboBundleContainer>(), 
-                createComboBundle : simpleIoc.Get<Framework.Core.Services.ComboBundle.Commands.ICreateComboBundleCommand>(), 
-                addComboBundleProduct : simpleIoc.Get<Framework.Core.Services.ComboBundle.Commands.IAddProductToComboBundleCommand>(), 
+                userInteractionService : simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(), 
+                schedulerProvider : simpleIoc.Get<WelneRo.Framework.Core.Services.Concurrency.ISchedulerProvider>(), 
+                comboBundleContainer : simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.IComboBundleContainer>(), 
+                createComboBundle : simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.Commands.ICreateComboBundleCommand>(), 
+                addComboBundleProduct : simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.Commands.IAddProductToComboBundleCommand>(), 
                 comboWizardMediator: simpleIoc.Get<IComboWizardMediator>(), 
                 extendedComboWizardInteractorFactory : simpleIoc.Get<IExtendedComboWizardInteractorFactory>()), Reuse.Transient);
             simpleIoc.Register(() => new ComboReviewViewModel(
                 navigationService: simpleIoc.Get<INavigationService>(), 
                 operationFactory: simpleIoc.Get<IOperationFactory>(),
-                comboBundleContainer: simpleIoc.Get<Framework.Core.Services.ComboBundle.IComboBundleContainer>(),
-                schedulerProvider: simpleIoc.Get<Framework.Core.Services.Concurrency.ISchedulerProvider>(),
-                retrieveComboBundleCommand: simpleIoc.Get<Framework.Core.Services.ComboBundle.Commands.IRetrieveComboBundleCommand>(),
+                comboBundleContainer: simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.IComboBundleContainer>(),
+                schedulerProvider: simpleIoc.Get<WelneRo.Framework.Core.Services.Concurrency.ISchedulerProvider>(),
+                retrieveComboBundleCommand: simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.Commands.IRetrieveComboBundleCommand>(),
                 comboReviewInteractorFactory: simpleIoc.Get<IComboReviewInteractorFactory>()), Reuse.Transient);
 
             simpleIoc.Register(() => new DatePickerViewModel(
@@ -590,31 +590,31 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
             simpleIoc.Register<RewardPointsViewModel>(() =>
                 new RewardPointsViewModel(
                     navigationService : simpleIoc.Get<INavigationService>(),
-                    rewardsNavigationService : simpleIoc.Get<Framework.Presentation.Views.Rewards.IRewardsNavigationService>(),
-                    userService : simpleIoc.Get<Framework.Core.Services.User.IUserService>(),
-                    userShortProfileService : simpleIoc.Get<Framework.Core.Services.User.IUserShortProfileService>(),
-                    getLoyaltyBalanceChangedCommand: simpleIoc.Get<Framework.Core.Services.Rewards.Commands.IGetLoyaltyBalanceChangedCommand>(),
-                    schedulerProvider : simpleIoc.Get<Framework.Core.Services.Concurrency.ISchedulerProvider>(),
-                    rewardCardInteractor: simpleIoc.Get<Framework.Presentation.Views.Rewards.IRewardCardInteractor>(),
+                    rewardsNavigationService : simpleIoc.Get<WelneRo.Framework.Presentation.Views.Rewards.IRewardsNavigationService>(),
+                    userService : simpleIoc.Get<WelneRo.Framework.Core.Services.User.IUserService>(),
+                    userShortProfileService : simpleIoc.Get<WelneRo.Framework.Core.Services.User.IUserShortProfileService>(),
+                    getLoyaltyBalanceChangedCommand: simpleIoc.Get<WelneRo.Framework.Core.Services.Rewards.Commands.IGetLoyaltyBalanceChangedCommand>(),
+                    schedulerProvider : simpleIoc.Get<WelneRo.Framework.Core.Services.Concurrency.ISchedulerProvider>(),
+                    rewardCardInteractor: simpleIoc.Get<WelneRo.Framework.Presentation.Views.Rewards.IRewardCardInteractor>(),
                     rewardsMediator : simpleIoc.Get<IRewardsMediator>(),
                     operationFactory : simpleIoc.Get<IOperationFactory>(),
                     loggerFactory : simpleIoc.Get<Microsoft.Extensions.Logging.ILoggerFactory>()), Reuse.Transient);
             simpleIoc.Register<SpecialOffersViewModel>(() =>
                 new SpecialOffersViewModel(
                     navigationService : simpleIoc.Get<INavigationService>(),
-                    userService : simpleIoc.Get<Framework.Core.Services.User.IUserService>(),
-                    getLoyaltyBalanceChangedCommand: simpleIoc.Get<Framework.Core.Services.Rewards.Commands.IGetLoyaltyBalanceChangedCommand>(),
-                    schedulerProvider : simpleIoc.Get<Framework.Core.Services.Concurrency.ISchedulerProvider>(),
-                    rewardCardInteractor: simpleIoc.Get<Framework.Presentation.Views.Rewards.IRewardCardInteractor>(),
+                    userService : simpleIoc.Get<WelneRo.Framework.Core.Services.User.IUserService>(),
+                    getLoyaltyBalanceChangedCommand: simpleIoc.Get<WelneRo.Framework.Core.Services.Rewards.Commands.IGetLoyaltyBalanceChangedCommand>(),
+                    schedulerProvider : simpleIoc.Get<WelneRo.Framework.Core.Services.Concurrency.ISchedulerProvider>(),
+                    rewardCardInteractor: simpleIoc.Get<WelneRo.Framework.Presentation.Views.Rewards.IRewardCardInteractor>(),
                     loggerFactory : simpleIoc.Get<Microsoft.Extensions.Logging.ILoggerFactory>()), Reuse.Transient);
             // Promo codes are validated with the IValidator<AddPromoCodeViewModel> registered
             // above. The view model also gets both the loyalty coupon command and the order coupon
             // command.
             simpleIoc.Register(() => new AddPromoCodeViewModel(
                 navigationService : simpleIoc.Get<INavigationService>(),
-                applyCouponCommand : simpleIoc.Get<Framework.Core.Services.Loyalty.Commands.IApplyCouponCommand>(),
-                applyOrderCouponCommand : simpleIoc.Get<Framework.Core.Services.Order.Commands.IApplyOrderCouponCommand>(),
-                userInteractionService : simpleIoc.Get<Framework.Application.Services.UserInteraction.IUserInteractionService>(),
+                applyCouponCommand : simpleIoc.Get<WelneRo.Framework.Core.Services.Loyalty.Commands.IApplyCouponCommand>(),
+                applyOrderCouponCommand : simpleIoc.Get<WelneRo.Framework.Core.Services.Order.Commands.IApplyOrderCouponCommand>(),
+                userInteractionService : simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(),
                 operationFactory : simpleIoc.Get<IOperationFactory>(),
                 addPromoCodeValidator : simpleIoc.Get<FluentValidation.IValidator<AddPromoCodeViewModel>>()), Reuse.Transient);
             simpleIoc.Register(() => new LoyaltyProgramDetailsViewModel(
@@ -630,17 +630,17 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
             simpleIoc.Register<RecentOrdersViewModel>(() =>
                 new RecentOrdersViewModel(
                     simpleIoc.Get<INavigationService>(),
-                    simpleIoc.Get<Framework.Presentation.Views.Ordering.IOrderingNavigationService>(),
+                    simpleIoc.Get<WelneRo.Framework.Presentation.Views.Ordering.IOrderingNavigationService>(),
                     simpleIoc.Get<IOperationFactory>(),
-                    simpleIoc.Get<Framework.Presentation.Views.OrderBar.IOrderBarInteractor>(),
-                    simpleIoc.Get<Framework.Core.Services.Order.OrderingState.IOrderingStateService>(),
-                    simpleIoc.Get<Framework.Core.Services.Concurrency.ISchedulerProvider>(),
-                    simpleIoc.Get<Framework.Core.Services.User.IUserService>(),
-                    simpleIoc.Get<Framework.Application.Services.UserInteraction.IUserInteractionService>(),
-                    simpleIoc.Get<Framework.FeatureToggles.IFeatureTogglesService>(),
-                    simpleIoc.Get<Framework.Core.Services.Order.Commands.IGetRecentOrdersCommand>(),
-                    simpleIoc.Get<Framework.Core.Services.Order.Commands.IReorderCommand>(),
-                    simpleIoc.Get<Framework.Core.Services.Order.IOrderRepository>()), Reuse.Transient);
+                    simpleIoc.Get<WelneRo.Framework.Presentation.Views.OrderBar.IOrderBarInteractor>(),
+                    simpleIoc.Get<WelneRo.Framework.Core.Services.Order.OrderingState.IOrderingStateService>(),
+                    simpleIoc.Get<WelneRo.Framework.Core.Services.Concurrency.ISchedulerProvider>(),
+                    simpleIoc.Get<WelneRo.Framework.Core.Services.User.IUserService>(),
+                    simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(),
+                    simpleIoc.Get<WelneRo.Framework.FeatureToggles.IFeatureTogglesService>(),
+                    simpleIoc.Get<WelneRo.Framework.Core.Services.Order.Commands.IGetRecentOrdersCommand>(),
+                    simpleIoc.Get<WelneRo.Framework.Core.Services.Order.Commands.IReorderCommand>(),
+                    simpleIoc.Get<WelneRo.Framework.Core.Services.Order.IOrderRepository>()), Reuse.Transient);
             
             simpleIoc.Register(() => new IncludedIngredientsViewModel(
                 navigationService : simpleIoc.Get<INavigationService>(), 
@@ -679,7 +679,7 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
         private void AddDeepLinkHandlers(IServiceProvider serviceProvider)
         {
             var deepLinkRegistry = serviceProvider
-                .GetRequiredService<Framework.DeepLinks.IDeepLinkHandlerRegistry<Framework.DeepLinks.IDeepLinkHandler>>();
+                .GetRequiredService<WelneRo.Framework.DeepLinks.IDeepLinkHandlerRegistry<WelneRo.Framework.DeepLinks.IDeepLinkHandler>>();
 
             deepLinkRegistry.Add(new StartOrderDeepLinkHandler(
                 serviceProvider.GetRequiredService<IDeepLinksNavigationService>()));
@@ -695,10 +695,10 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
             // which the other handlers do not.
             deepLinkRegistry.Add(new CreateAccountDeepLinkHandler(
                 serviceProvider.GetRequiredService<IDeepLinksNavigationService>(),
-                serviceProvider.GetRequiredService<Framework.User.Session.ISessionInfoContainer>()));
+                serviceProvider.GetRequiredService<WelneRo.Framework.User.Session.ISessionInfoContainer>()));
             deepLinkRegistry.Add(new SpecialOfferDetailsDeepLinkHandler(
                 serviceProvider.GetRequiredService<IDeepLinksNavigationService>(),
-                serviceProvider.GetRequiredService<Framework.User.Session.ISessionInfoContainer>()));
+                serviceProvider.GetRequiredService<WelneRo.Framework.User.Session.ISessionInfoContainer>()));
         }
     }
 }

@@ -49,7 +49,7 @@ namespace WelneRo.BrilaRex.Presentation.Navigation
     /// view model it leaves from, so the platform knows which screen to close or which screen gets
     /// the result.
     /// </summary>
-    public interface INavigationService : Framework.Presentation.Navigation.INavigationService
+    public interface INavigationService : WelneRo.Framework.Presentation.Navigation.INavigationService
     {
         #region Default Combos
 
