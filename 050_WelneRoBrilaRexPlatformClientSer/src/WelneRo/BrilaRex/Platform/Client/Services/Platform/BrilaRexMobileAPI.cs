@@ -2259,7 +2259,7 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform
             return _result;
         }
 
-        public async Task<HttpOperationResponse<Models.DefaultLocationResult>> GetDefaultLocationWithHttpMessagesAsync(Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
+        public async Task<HttpOperationResponse<Models.FavoriteLocation>> GetDefaultLocationWithHttpMessagesAsync(Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
             bool _shouldTrace = ServiceClientTracing.IsEnabled;
             string _invocationId = null;
@@ -2336,7 +2336,7 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform
                 throw ex;
             }
             // Create Result
-            var _result = new HttpOperationResponse<Models.DefaultLocationResult>();
+            var _result = new HttpOperationResponse<Models.FavoriteLocation>();
             _result.Request = _httpRequest;
             _result.Response = _httpResponse;
             // Deserialize Response
@@ -2345,7 +2345,7 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform
                 _responseContent = await _httpResponse.Content.ReadAsStringAsync().ConfigureAwait(false);
                 try
                 {
-                    _result.Body = Microsoft.Rest.Serialization.SafeJsonConvert.DeserializeObject<Models.DefaultLocationResult>(_responseContent, DeserializationSettings);
+                    _result.Body = Microsoft.Rest.Serialization.SafeJsonConvert.DeserializeObject<Models.FavoriteLocation>(_responseContent, DeserializationSettings);
                 }
                 catch (JsonException ex)
                 {
@@ -2367,7 +2367,7 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform
             return _result;
         }
 
-        public async Task<HttpOperationResponse<Models.DefaultLocationResult>> SetDefaultLocationWithHttpMessagesAsync(long locationId, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
+        public async Task<HttpOperationResponse<Models.FavoriteLocation>> SetDefaultLocationWithHttpMessagesAsync(long locationId, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
             bool _shouldTrace = ServiceClientTracing.IsEnabled;
             string _invocationId = null;
@@ -2446,7 +2446,7 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform
                 throw ex;
             }
             // Create Result
-            var _result = new HttpOperationResponse<Models.DefaultLocationResult>();
+            var _result = new HttpOperationResponse<Models.FavoriteLocation>();
             _result.Request = _httpRequest;
             _result.Response = _httpResponse;
             // Deserialize Response
@@ -2455,7 +2455,7 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform
                 _responseContent = await _httpResponse.Content.ReadAsStringAsync().ConfigureAwait(false);
                 try
                 {
-                    _result.Body = Microsoft.Rest.Serialization.SafeJsonConvert.DeserializeObject<Models.DefaultLocationResult>(_responseContent, DeserializationSettings);
+                    _result.Body = Microsoft.Rest.Serialization.SafeJsonConvert.DeserializeObject<Models.FavoriteLocation>(_responseContent, DeserializationSettings);
                 }
                 catch (JsonException ex)
                 {

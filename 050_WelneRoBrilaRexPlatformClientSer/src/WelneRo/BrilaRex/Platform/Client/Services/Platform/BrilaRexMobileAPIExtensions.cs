@@ -148,7 +148,7 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform
             }
         }
 
-        public static async Task<Models.DefaultLocationResult> GetDefaultLocationAsync(this IBrilaRexMobileAPI operations, CancellationToken cancellationToken = default(CancellationToken))
+        public static async Task<Models.FavoriteLocation> GetDefaultLocationAsync(this IBrilaRexMobileAPI operations, CancellationToken cancellationToken = default(CancellationToken))
         {
             // Body is read before the response is disposed, and the deserialized object stays usable
             using (var _result = await operations.GetDefaultLocationWithHttpMessagesAsync(null, cancellationToken).ConfigureAwait(false))
@@ -157,7 +157,7 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform
             }
         }
 
-        public static async Task<Models.DefaultLocationResult> SetDefaultLocationAsync(this IBrilaRexMobileAPI operations, long locationId, CancellationToken cancellationToken = default(CancellationToken))
+        public static async Task<Models.FavoriteLocation> SetDefaultLocationAsync(this IBrilaRexMobileAPI operations, long locationId, CancellationToken cancellationToken = default(CancellationToken))
         {
             // Body is read before the response is disposed, and the deserialized object stays usable
             using (var _result = await operations.SetDefaultLocationWithHttpMessagesAsync(locationId, null, cancellationToken).ConfigureAwait(false))
