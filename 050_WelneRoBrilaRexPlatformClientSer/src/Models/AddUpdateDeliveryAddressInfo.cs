@@ -7,14 +7,14 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
     /// <summary>
     /// Request object used for adding or updating a delivery address.
     /// </summary>
-    public class AddUpdateDeliveryAddressInfo : Framework.Client.Services.Platform.Delivery.IAddUpdateDeliveryAddressInfo
+    public class AddUpdateDeliveryAddressInfo : WelneRo.Framework.Client.Services.Platform.Delivery.IAddUpdateDeliveryAddressInfo
     {
         /// <summary>
         /// Explicit implementation so callers using the shared interface see the framework
         /// coordinate type, while JSON serialization still uses the platform Coordinate property
         /// below.
         /// </summary>
-        Framework.Client.Services.Platform.Locations.ICoordinate Framework.Client.Services.Platform.Delivery.IAddUpdateDeliveryAddressInfo.AddressCoordinate
+        WelneRo.Framework.Client.Services.Platform.Locations.ICoordinate WelneRo.Framework.Client.Services.Platform.Delivery.IAddUpdateDeliveryAddressInfo.AddressCoordinate
         {
             get
             {
