@@ -2,6 +2,7 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
 {
     using Microsoft.Rest;
     using Models;
+    using UpdateUserProfile = WelneRo.Mitenex.Platform.Client.Services.ProfilesService.Models.UpdateUserProfile;
 
     /// <summary>
     /// Extension methods for MitenexMobileAPI.

@@ -1,4 +1,4 @@
-using WelneRo.Mitenex.Platform.Client.Services.Platform.Models;
+using WelneRo.Mitenex.Platform.Client.Services.ProfilesService.Models;
 
 namespace WelneRo.Mitenex.Application.Services.User.Mappers
 {

@@ -1,0 +1,17 @@
+using Newtonsoft.Json;
+
+namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models
+{
+    /// <summary>
+    /// Up-sell items chosen by the user to add to a cart.
+    /// </summary>
+    public class AddUpSells
+    {
+        /// <summary>
+        /// Initializes a new instance of the AddUpSells class.
+        /// </summary>
+        public AddUpSells()
+        {
+        }
+    }
+}
