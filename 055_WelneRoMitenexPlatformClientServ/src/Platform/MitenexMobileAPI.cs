@@ -11,14 +11,103 @@ using Newtonsoft.Json;
 namespace WelneRo.Mitenex.Platform.Client.Services.Platform
 {
     /// <summary>
-    /// Client of the platform's mobile API. Every operation sends one request to
-    /// "{BaseUri}/api/v1/&lt;area&gt;/&lt;Operation&gt;" with the HTTP method written in it; required
-    /// ids go in the path, optional values in the query, and the model in a JSON body.
+    /// Client of the platform's mobile API. Each operation's HTTP method and path are kept in
+    /// <see cref="Routes"/>; paths are relative to BaseUri (the host plus "mitenex/mobile").
+    /// Required ids go in the path, optional values in the query, and the model in a JSON body.
     /// Only 200 succeeds: any other status, 204 and 304 included, throws HttpOperationException
     /// carrying the response, which the error handlers read.
     /// </summary>
     public class MitenexMobileAPI : ServiceClient<MitenexMobileAPI>, IMitenexMobileAPI
     {
+        /// <summary>
+        /// HTTP method and path, relative to BaseUri, of every operation, by operation name.
+        /// </summary>
+        public static readonly IReadOnlyDictionary<string, (string Method, string Path)> Routes = new Dictionary<string, (string Method, string Path)>
+        {
+            [nameof(SearchTypeaheadAddressesWithHttpMessagesAsync)] = ("POST", "api/v1/address/SearchTypeaheadAddresses"),
+            [nameof(GetCartWithHttpMessagesAsync)] = ("GET", "api/v1/cart/GetCart/{cartId}"),
+            [nameof(CreateCartMethodWithHttpMessagesAsync)] = ("POST", "api/v1/cart/CreateCart"),
+            [nameof(CreateCartFromOrderMethodWithHttpMessagesAsync)] = ("POST", "api/v1/cart/CreateCartFromOrder"),
+            [nameof(AddProductToCartWithHttpMessagesAsync)] = ("POST", "api/v1/cart/AddProductToCart/{cartId}"),
+            [nameof(UpdateProductInCartWithHttpMessagesAsync)] = ("PUT", "api/v1/cart/UpdateProductInCart/{cartId}/{cartProductId}"),
+            [nameof(DeleteProductFromCartWithHttpMessagesAsync)] = ("DELETE", "api/v1/cart/DeleteProductFromCart/{cartId}/{cartProductId}"),
+            [nameof(ValidateCartWithHttpMessagesAsync)] = ("POST", "api/v1/cart/ValidateCart/{cartId}"),
+            [nameof(TransferCartWithHttpMessagesAsync)] = ("POST", "api/v1/cart/TransferCart/{cartId}"),
+            [nameof(RebuildCartWithHttpMessagesAsync)] = ("POST", "api/v1/cart/RebuildCart/{cartId}"),
+            [nameof(SetTimeWantedWithHttpMessagesAsync)] = ("POST", "api/v1/cart/SetTimeWanted/{cartId}"),
+            [nameof(RemoveTimeWantedWithHttpMessagesAsync)] = ("DELETE", "api/v1/cart/RemoveTimeWanted/{cartId}"),
+            [nameof(GetCheckoutInfoWithHttpMessagesAsync)] = ("GET", "api/v1/cart/GetCheckoutInfo/{cartId}"),
+            [nameof(AddUpSellsMethodWithHttpMessagesAsync)] = ("POST", "api/v1/cart/AddUpSells/{cartId}"),
+            [nameof(SetDeliveryInfoWithHttpMessagesAsync)] = ("POST", "api/v1/cart/SetDeliveryInfo/{cartId}"),
+            [nameof(GetTipsConfigWithHttpMessagesAsync)] = ("GET", "api/v1/cart/GetTipsConfig"),
+            [nameof(SetTipsMethodWithHttpMessagesAsync)] = ("POST", "api/v1/cart/SetTips/{cartId}"),
+            [nameof(GetHealthStatusWithHttpMessagesAsync)] = ("GET", "api/v1/health/GetHealthStatus"),
+            [nameof(CommonSearchWithHttpMessagesAsync)] = ("POST", "api/v1/locations/CommonSearch"),
+            [nameof(SearchWithHttpMessagesAsync)] = ("POST", "api/v1/locations/Search"),
+            [nameof(SearchByRadiusWithHttpMessagesAsync)] = ("POST", "api/v1/locations/SearchByRadius"),
+            [nameof(SearchByRectangleWithHttpMessagesAsync)] = ("POST", "api/v1/locations/SearchByRectangle"),
+            [nameof(SearchByDeliveryAddressWithHttpMessagesAsync)] = ("POST", "api/v1/locations/SearchByDeliveryAddress"),
+            [nameof(GetLocationByLocationIdWithHttpMessagesAsync)] = ("GET", "api/v1/locations/GetLocationByLocationId/{locationId}"),
+            [nameof(GetLocationShortByLocationIdWithHttpMessagesAsync)] = ("GET", "api/v1/locations/GetLocationShortByLocationId/{locationId}"),
+            [nameof(GetLocationsByLocationIdsWithHttpMessagesAsync)] = ("GET", "api/v1/locations/GetLocationsByLocationIds"),
+            [nameof(GetLocationsShortByLocationIdsWithHttpMessagesAsync)] = ("GET", "api/v1/locations/GetLocationsShortByLocationIds"),
+            [nameof(GetLocationByExternalIdWithHttpMessagesAsync)] = ("GET", "api/v1/locations/GetLocationByExternalId/{externalId}"),
+            [nameof(GetLocationShortByExternalIdWithHttpMessagesAsync)] = ("GET", "api/v1/locations/GetLocationShortByExternalId/{externalId}"),
+            [nameof(GetFavoriteLocationsWithHttpMessagesAsync)] = ("GET", "api/v1/locations/GetFavoriteLocations"),
+            [nameof(AddFavoriteLocationsWithHttpMessagesAsync)] = ("POST", "api/v1/locations/AddFavoriteLocations/{locationId}"),
+            [nameof(DeleteFavoriteLocationsWithHttpMessagesAsync)] = ("DELETE", "api/v1/locations/DeleteFavoriteLocations/{locationId}"),
+            [nameof(GetDefaultLocationWithHttpMessagesAsync)] = ("GET", "api/v1/locations/GetDefaultLocation"),
+            [nameof(SetDefaultLocationWithHttpMessagesAsync)] = ("POST", "api/v1/locations/SetDefaultLocation/{locationId}"),
+            [nameof(GetDistanceToLocationWithHttpMessagesAsync)] = ("POST", "api/v1/locations/GetDistanceToLocation"),
+            [nameof(GetRouteToLocationWithHttpMessagesAsync)] = ("POST", "api/v1/locations/GetRouteToLocation"),
+            [nameof(GetLoyaltyProgramWithHttpMessagesAsync)] = ("GET", "api/v1/loyalty/GetLoyaltyProgram"),
+            [nameof(GetLoyaltyBalanceWithHttpMessagesAsync)] = ("GET", "api/v1/loyalty/GetLoyaltyBalance"),
+            [nameof(GetLoyaltyHistoryWithHttpMessagesAsync)] = ("GET", "api/v1/loyalty/GetLoyaltyHistory"),
+            [nameof(ApplyCouponMethodWithHttpMessagesAsync)] = ("POST", "api/v1/loyalty/ApplyCoupon"),
+            [nameof(CreateCheckInByBarcodeWithHttpMessagesAsync)] = ("POST", "api/v1/loyalty/CreateCheckInByBarcode"),
+            [nameof(CreateRedemptionByRewardIdMethodWithHttpMessagesAsync)] = ("POST", "api/v1/loyalty/CreateRedemptionByRewardId"),
+            [nameof(CreateRedemptionByBankedCurrencyMethodWithHttpMessagesAsync)] = ("POST", "api/v1/loyalty/CreateRedemptionByBankedCurrency"),
+            [nameof(GetRewardsWithHttpMessagesAsync)] = ("GET", "api/v1/cart/GetRewards/{cartId}"),
+            [nameof(ApplyRewardWithHttpMessagesAsync)] = ("POST", "api/v1/cart/ApplyReward/{cartId}/{rewardId}"),
+            [nameof(RemoveRewardWithHttpMessagesAsync)] = ("DELETE", "api/v1/cart/RemoveReward/{cartId}/{rewardId}"),
+            [nameof(CartApplyCouponWithHttpMessagesAsync)] = ("POST", "api/v1/cart/CartApplyCoupon/{cartId}"),
+            [nameof(RemoveCouponWithHttpMessagesAsync)] = ("DELETE", "api/v1/cart/RemoveCoupon/{cartId}"),
+            [nameof(GetCoreMenuWithHttpMessagesAsync)] = ("GET", "api/v1/menu/GetCoreMenu"),
+            [nameof(GetLocationMenuWithHttpMessagesAsync)] = ("GET", "api/v1/menu/GetLocationMenu/{locationId}"),
+            [nameof(GetProductDetailsWithHttpMessagesAsync)] = ("GET", "api/v1/menu/GetProductDetails/{locationId}/{productId}"),
+            [nameof(CreateBundleMethodWithHttpMessagesAsync)] = ("POST", "api/v1/menu/CreateBundle/{locationId}"),
+            [nameof(GetBundleWithHttpMessagesAsync)] = ("GET", "api/v1/menu/GetBundle/{locationId}/{bundleTypeId}/{cartBundleId}/{cartId}"),
+            [nameof(GetNutritionalInfoWithHttpMessagesAsync)] = ("POST", "api/v1/menu/GetNutritionalInfo"),
+            [nameof(GetUserRecentOrdersWithHttpMessagesAsync)] = ("GET", "api/v1/orders/GetUserRecentOrders"),
+            [nameof(SubmitArrivalNotificationWithHttpMessagesAsync)] = ("POST", "api/v1/orders/SubmitArrivalNotification/{orderId}"),
+            [nameof(GetProfileWithHttpMessagesAsync)] = ("GET", "api/v1/profile/GetProfile"),
+            [nameof(UpdateProfileWithHttpMessagesAsync)] = ("PUT", "api/v1/profile/UpdateProfile"),
+            [nameof(UpdateNotificationPreferencesMethodWithHttpMessagesAsync)] = ("PUT", "api/v1/profile/UpdateNotificationPreferences"),
+            [nameof(UpdatePushNotificationTokensWithHttpMessagesAsync)] = ("PUT", "api/v1/profile/UpdatePushNotificationTokens"),
+            [nameof(MarkNotificationsAsReadMethodWithHttpMessagesAsync)] = ("POST", "api/v1/profile/MarkNotificationsAsRead"),
+            [nameof(ResetPasswordWithHttpMessagesAsync)] = ("POST", "api/v1/profile/ResetPassword"),
+            [nameof(GetFavoriteProductsWithHttpMessagesAsync)] = ("GET", "api/v1/profile/GetFavoriteProducts"),
+            [nameof(AddFavoriteProductWithHttpMessagesAsync)] = ("POST", "api/v1/profile/AddFavoriteProduct"),
+            [nameof(RemoveFavoriteProductWithHttpMessagesAsync)] = ("DELETE", "api/v1/profile/RemoveFavoriteProduct"),
+            [nameof(GetCarsWithHttpMessagesAsync)] = ("GET", "api/v1/profile/GetCars"),
+            [nameof(AddCarWithHttpMessagesAsync)] = ("POST", "api/v1/profile/AddCar"),
+            [nameof(RemoveCarWithHttpMessagesAsync)] = ("DELETE", "api/v1/profile/RemoveCar"),
+            [nameof(GetDeliveryAddressesWithHttpMessagesAsync)] = ("GET", "api/v1/profile/GetDeliveryAddresses"),
+            [nameof(CreateDeliveryAddressWithHttpMessagesAsync)] = ("POST", "api/v1/profile/CreateDeliveryAddress"),
+            [nameof(GetDeliveryAddressByIdWithHttpMessagesAsync)] = ("GET", "api/v1/profile/GetDeliveryAddressById/{addressId}"),
+            [nameof(UpdateDeliveryAddressWithHttpMessagesAsync)] = ("PUT", "api/v1/profile/UpdateDeliveryAddress/{addressId}"),
+            [nameof(DeleteDeliveryAddressWithHttpMessagesAsync)] = ("DELETE", "api/v1/profile/DeleteDeliveryAddress/{addressId}"),
+            [nameof(GetRecommendationsWithHttpMessagesAsync)] = ("GET", "api/v1/recommendation/GetRecommendations/{cartId}"),
+            [nameof(SignInWithHttpMessagesAsync)] = ("POST", "api/v1/users/SignIn"),
+            [nameof(SignInSocialWithHttpMessagesAsync)] = ("POST", "api/v1/users/SignInSocial"),
+            [nameof(CompleteSignInSocialWithHttpMessagesAsync)] = ("POST", "api/v1/users/CompleteSignInSocial"),
+            [nameof(SignInGuestWithHttpMessagesAsync)] = ("POST", "api/v1/users/SignInGuest"),
+            [nameof(SignUpWithHttpMessagesAsync)] = ("POST", "api/v1/users/SignUp"),
+            [nameof(RefreshWithHttpMessagesAsync)] = ("POST", "api/v1/users/Refresh"),
+            [nameof(LogoutWithHttpMessagesAsync)] = ("POST", "api/v1/users/Logout"),
+            [nameof(ForgotPasswordMethodWithHttpMessagesAsync)] = ("POST", "api/v1/users/ForgotPassword"),
+        };
+
         public System.Uri BaseUri { get; set; }
         public JsonSerializerSettings SerializationSettings { get; private set; }
         public JsonSerializerSettings DeserializationSettings { get; private set; }
@@ -149,10 +238,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "SearchTypeaheadAddresses", tracingParameters);
             }
+            var _route = Routes[nameof(SearchTypeaheadAddressesWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/address/SearchTypeaheadAddresses").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -190,8 +280,9 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "GetCart", tracingParameters);
             }
+            var _route = Routes[nameof(GetCartWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/cart/GetCart/{cartId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{cartId}", System.Uri.EscapeDataString(cartId));
             List<string> _queryParameters = new List<string>();
             if (validate != null)
@@ -203,7 +294,7 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 _url += "?" + string.Join("&", _queryParameters);
             }
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("GET");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<Models.Cart>();
@@ -234,10 +325,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "CreateCartMethod", tracingParameters);
             }
+            var _route = Routes[nameof(CreateCartMethodWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/cart/CreateCart").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -274,10 +366,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "CreateCartFromOrderMethod", tracingParameters);
             }
+            var _route = Routes[nameof(CreateCartFromOrderMethodWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/cart/CreateCartFromOrder").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -319,11 +412,12 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "AddProductToCart", tracingParameters);
             }
+            var _route = Routes[nameof(AddProductToCartWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/cart/AddProductToCart/{cartId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{cartId}", System.Uri.EscapeDataString(cartId));
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -366,12 +460,13 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "UpdateProductInCart", tracingParameters);
             }
+            var _route = Routes[nameof(UpdateProductInCartWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/cart/UpdateProductInCart/{cartId}/{cartProductId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{cartId}", System.Uri.EscapeDataString(cartId));
             _url = _url.Replace("{cartProductId}", System.Uri.EscapeDataString(SafeJsonConvert.SerializeObject(cartProductId, SerializationSettings).Trim('"')));
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("PUT");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -409,12 +504,13 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "DeleteProductFromCart", tracingParameters);
             }
+            var _route = Routes[nameof(DeleteProductFromCartWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/cart/DeleteProductFromCart/{cartId}/{cartProductId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{cartId}", System.Uri.EscapeDataString(cartId));
             _url = _url.Replace("{cartProductId}", System.Uri.EscapeDataString(SafeJsonConvert.SerializeObject(cartProductId, SerializationSettings).Trim('"')));
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("DELETE");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<Models.Cart>();
@@ -446,8 +542,9 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "ValidateCart", tracingParameters);
             }
+            var _route = Routes[nameof(ValidateCartWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/cart/ValidateCart/{cartId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{cartId}", System.Uri.EscapeDataString(cartId));
             List<string> _queryParameters = new List<string>();
             if (checkUpSell != null)
@@ -459,7 +556,7 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 _url += "?" + string.Join("&", _queryParameters);
             }
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<Models.CartValidationResult>();
@@ -495,11 +592,12 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "TransferCart", tracingParameters);
             }
+            var _route = Routes[nameof(TransferCartWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/cart/TransferCart/{cartId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{cartId}", System.Uri.EscapeDataString(cartId));
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -536,11 +634,12 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "RebuildCart", tracingParameters);
             }
+            var _route = Routes[nameof(RebuildCartWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/cart/RebuildCart/{cartId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{cartId}", System.Uri.EscapeDataString(cartId));
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<Models.CartRebuildResult>();
@@ -572,11 +671,12 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "SetTimeWanted", tracingParameters);
             }
+            var _route = Routes[nameof(SetTimeWantedWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/cart/SetTimeWanted/{cartId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{cartId}", System.Uri.EscapeDataString(cartId));
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -613,11 +713,12 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "RemoveTimeWanted", tracingParameters);
             }
+            var _route = Routes[nameof(RemoveTimeWantedWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/cart/RemoveTimeWanted/{cartId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{cartId}", System.Uri.EscapeDataString(cartId));
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("DELETE");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<Models.Cart>();
@@ -649,8 +750,9 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "GetCheckoutInfo", tracingParameters);
             }
+            var _route = Routes[nameof(GetCheckoutInfoWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/cart/GetCheckoutInfo/{cartId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{cartId}", System.Uri.EscapeDataString(cartId));
             List<string> _queryParameters = new List<string>();
             if (validate != null)
@@ -662,7 +764,7 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 _url += "?" + string.Join("&", _queryParameters);
             }
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("GET");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<Models.CheckoutInfo>();
@@ -698,11 +800,12 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "AddUpSellsMethod", tracingParameters);
             }
+            var _route = Routes[nameof(AddUpSellsMethodWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/cart/AddUpSells/{cartId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{cartId}", System.Uri.EscapeDataString(cartId));
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -744,11 +847,12 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "SetDeliveryInfo", tracingParameters);
             }
+            var _route = Routes[nameof(SetDeliveryInfoWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/cart/SetDeliveryInfo/{cartId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{cartId}", System.Uri.EscapeDataString(cartId));
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -780,10 +884,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "GetTipsConfig", tracingParameters);
             }
+            var _route = Routes[nameof(GetTipsConfigWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/cart/GetTipsConfig").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("GET");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<Models.TipsConfig>();
@@ -819,11 +924,12 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "SetTipsMethod", tracingParameters);
             }
+            var _route = Routes[nameof(SetTipsMethodWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/cart/SetTips/{cartId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{cartId}", System.Uri.EscapeDataString(cartId));
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -855,10 +961,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "GetHealthStatus", tracingParameters);
             }
+            var _route = Routes[nameof(GetHealthStatusWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/health/GetHealthStatus").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("GET");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse();
@@ -884,10 +991,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "CommonSearch", tracingParameters);
             }
+            var _route = Routes[nameof(CommonSearchWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/locations/CommonSearch").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -920,10 +1028,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "Search", tracingParameters);
             }
+            var _route = Routes[nameof(SearchWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/locations/Search").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -956,10 +1065,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "SearchByRadius", tracingParameters);
             }
+            var _route = Routes[nameof(SearchByRadiusWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/locations/SearchByRadius").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -992,10 +1102,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "SearchByRectangle", tracingParameters);
             }
+            var _route = Routes[nameof(SearchByRectangleWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/locations/SearchByRectangle").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -1028,10 +1139,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "SearchByDeliveryAddress", tracingParameters);
             }
+            var _route = Routes[nameof(SearchByDeliveryAddressWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/locations/SearchByDeliveryAddress").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -1064,11 +1176,12 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "GetLocationByLocationId", tracingParameters);
             }
+            var _route = Routes[nameof(GetLocationByLocationIdWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/locations/GetLocationByLocationId/{locationId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{locationId}", System.Uri.EscapeDataString(SafeJsonConvert.SerializeObject(locationId, SerializationSettings).Trim('"')));
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("GET");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<Models.Location>();
@@ -1095,11 +1208,12 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "GetLocationShortByLocationId", tracingParameters);
             }
+            var _route = Routes[nameof(GetLocationShortByLocationIdWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/locations/GetLocationShortByLocationId/{locationId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{locationId}", System.Uri.EscapeDataString(SafeJsonConvert.SerializeObject(locationId, SerializationSettings).Trim('"')));
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("GET");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<Models.LocationShort>();
@@ -1130,8 +1244,9 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "GetLocationsByLocationIds", tracingParameters);
             }
+            var _route = Routes[nameof(GetLocationsByLocationIdsWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/locations/GetLocationsByLocationIds").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             List<string> _queryParameters = new List<string>();
             foreach (var _item in ids)
             {
@@ -1142,7 +1257,7 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 _url += "?" + string.Join("&", _queryParameters);
             }
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("GET");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<IList<Models.Location>>();
@@ -1173,8 +1288,9 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "GetLocationsShortByLocationIds", tracingParameters);
             }
+            var _route = Routes[nameof(GetLocationsShortByLocationIdsWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/locations/GetLocationsShortByLocationIds").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             List<string> _queryParameters = new List<string>();
             foreach (var _item in ids)
             {
@@ -1185,7 +1301,7 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 _url += "?" + string.Join("&", _queryParameters);
             }
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("GET");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<IList<Models.LocationShort>>();
@@ -1216,11 +1332,12 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "GetLocationByExternalId", tracingParameters);
             }
+            var _route = Routes[nameof(GetLocationByExternalIdWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/locations/GetLocationByExternalId/{externalId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{externalId}", System.Uri.EscapeDataString(externalId));
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("GET");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<Models.Location>();
@@ -1251,11 +1368,12 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "GetLocationShortByExternalId", tracingParameters);
             }
+            var _route = Routes[nameof(GetLocationShortByExternalIdWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/locations/GetLocationShortByExternalId/{externalId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{externalId}", System.Uri.EscapeDataString(externalId));
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("GET");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<Models.LocationShort>();
@@ -1281,10 +1399,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "GetFavoriteLocations", tracingParameters);
             }
+            var _route = Routes[nameof(GetFavoriteLocationsWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/locations/GetFavoriteLocations").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("GET");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<IList<Models.FavoriteLocation>>();
@@ -1311,11 +1430,12 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "AddFavoriteLocations", tracingParameters);
             }
+            var _route = Routes[nameof(AddFavoriteLocationsWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/locations/AddFavoriteLocations/{locationId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{locationId}", System.Uri.EscapeDataString(SafeJsonConvert.SerializeObject(locationId, SerializationSettings).Trim('"')));
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<Models.FavoriteLocation>();
@@ -1342,11 +1462,12 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "DeleteFavoriteLocations", tracingParameters);
             }
+            var _route = Routes[nameof(DeleteFavoriteLocationsWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/locations/DeleteFavoriteLocations/{locationId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{locationId}", System.Uri.EscapeDataString(SafeJsonConvert.SerializeObject(locationId, SerializationSettings).Trim('"')));
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("DELETE");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse();
@@ -1371,10 +1492,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "GetDefaultLocation", tracingParameters);
             }
+            var _route = Routes[nameof(GetDefaultLocationWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/locations/GetDefaultLocation").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("GET");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<Models.FavoriteLocation>();
@@ -1401,11 +1523,12 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "SetDefaultLocation", tracingParameters);
             }
+            var _route = Routes[nameof(SetDefaultLocationWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/locations/SetDefaultLocation/{locationId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{locationId}", System.Uri.EscapeDataString(SafeJsonConvert.SerializeObject(locationId, SerializationSettings).Trim('"')));
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<Models.FavoriteLocation>();
@@ -1432,10 +1555,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "GetDistanceToLocation", tracingParameters);
             }
+            var _route = Routes[nameof(GetDistanceToLocationWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/locations/GetDistanceToLocation").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -1468,10 +1592,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "GetRouteToLocation", tracingParameters);
             }
+            var _route = Routes[nameof(GetRouteToLocationWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/locations/GetRouteToLocation").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -1503,10 +1628,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "GetLoyaltyProgram", tracingParameters);
             }
+            var _route = Routes[nameof(GetLoyaltyProgramWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/loyalty/GetLoyaltyProgram").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("GET");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<Models.LoyaltyProgram>();
@@ -1532,10 +1658,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "GetLoyaltyBalance", tracingParameters);
             }
+            var _route = Routes[nameof(GetLoyaltyBalanceWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/loyalty/GetLoyaltyBalance").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("GET");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<Models.LoyaltyBalance>();
@@ -1561,10 +1688,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "GetLoyaltyHistory", tracingParameters);
             }
+            var _route = Routes[nameof(GetLoyaltyHistoryWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/loyalty/GetLoyaltyHistory").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("GET");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<Models.LoyaltyHistory>();
@@ -1595,10 +1723,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "ApplyCouponMethod", tracingParameters);
             }
+            var _route = Routes[nameof(ApplyCouponMethodWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/loyalty/ApplyCoupon").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -1635,10 +1764,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "CreateCheckInByBarcode", tracingParameters);
             }
+            var _route = Routes[nameof(CreateCheckInByBarcodeWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/loyalty/CreateCheckInByBarcode").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -1675,10 +1805,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "CreateRedemptionByRewardIdMethod", tracingParameters);
             }
+            var _route = Routes[nameof(CreateRedemptionByRewardIdMethodWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/loyalty/CreateRedemptionByRewardId").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -1715,10 +1846,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "CreateRedemptionByBankedCurrencyMethod", tracingParameters);
             }
+            var _route = Routes[nameof(CreateRedemptionByBankedCurrencyMethodWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/loyalty/CreateRedemptionByBankedCurrency").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -1755,11 +1887,12 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "GetRewards", tracingParameters);
             }
+            var _route = Routes[nameof(GetRewardsWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/cart/GetRewards/{cartId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{cartId}", System.Uri.EscapeDataString(cartId));
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("GET");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<IList<Models.CartReward>>();
@@ -1795,12 +1928,13 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "ApplyReward", tracingParameters);
             }
+            var _route = Routes[nameof(ApplyRewardWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/cart/ApplyReward/{cartId}/{rewardId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{cartId}", System.Uri.EscapeDataString(cartId));
             _url = _url.Replace("{rewardId}", System.Uri.EscapeDataString(rewardId));
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<Models.CheckoutInfo>();
@@ -1836,12 +1970,13 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "RemoveReward", tracingParameters);
             }
+            var _route = Routes[nameof(RemoveRewardWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/cart/RemoveReward/{cartId}/{rewardId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{cartId}", System.Uri.EscapeDataString(cartId));
             _url = _url.Replace("{rewardId}", System.Uri.EscapeDataString(rewardId));
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("DELETE");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<Models.CheckoutInfo>();
@@ -1877,11 +2012,12 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "CartApplyCoupon", tracingParameters);
             }
+            var _route = Routes[nameof(CartApplyCouponWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/cart/CartApplyCoupon/{cartId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{cartId}", System.Uri.EscapeDataString(cartId));
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -1918,11 +2054,12 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "RemoveCoupon", tracingParameters);
             }
+            var _route = Routes[nameof(RemoveCouponWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/cart/RemoveCoupon/{cartId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{cartId}", System.Uri.EscapeDataString(cartId));
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("DELETE");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<Models.Cart>();
@@ -1948,10 +2085,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "GetCoreMenu", tracingParameters);
             }
+            var _route = Routes[nameof(GetCoreMenuWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/menu/GetCoreMenu").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("GET");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<Models.Menu>();
@@ -1978,11 +2116,12 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "GetLocationMenu", tracingParameters);
             }
+            var _route = Routes[nameof(GetLocationMenuWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/menu/GetLocationMenu/{locationId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{locationId}", System.Uri.EscapeDataString(SafeJsonConvert.SerializeObject(locationId, SerializationSettings).Trim('"')));
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("GET");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<Models.Menu>();
@@ -2015,8 +2154,9 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "GetProductDetails", tracingParameters);
             }
+            var _route = Routes[nameof(GetProductDetailsWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/menu/GetProductDetails/{locationId}/{productId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{locationId}", System.Uri.EscapeDataString(SafeJsonConvert.SerializeObject(locationId, SerializationSettings).Trim('"')));
             _url = _url.Replace("{productId}", System.Uri.EscapeDataString(productId));
             List<string> _queryParameters = new List<string>();
@@ -2029,7 +2169,7 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 _url += "?" + string.Join("&", _queryParameters);
             }
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("GET");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<Models.ProductDetails>();
@@ -2061,11 +2201,12 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "CreateBundleMethod", tracingParameters);
             }
+            var _route = Routes[nameof(CreateBundleMethodWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/menu/CreateBundle/{locationId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{locationId}", System.Uri.EscapeDataString(SafeJsonConvert.SerializeObject(locationId, SerializationSettings).Trim('"')));
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -2109,14 +2250,15 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "GetBundle", tracingParameters);
             }
+            var _route = Routes[nameof(GetBundleWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/menu/GetBundle/{locationId}/{bundleTypeId}/{cartBundleId}/{cartId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{locationId}", System.Uri.EscapeDataString(SafeJsonConvert.SerializeObject(locationId, SerializationSettings).Trim('"')));
             _url = _url.Replace("{bundleTypeId}", System.Uri.EscapeDataString(bundleTypeId));
             _url = _url.Replace("{cartBundleId}", System.Uri.EscapeDataString(SafeJsonConvert.SerializeObject(cartBundleId, SerializationSettings).Trim('"')));
             _url = _url.Replace("{cartId}", System.Uri.EscapeDataString(cartId));
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("GET");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<Models.Bundle>();
@@ -2147,10 +2289,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "GetNutritionalInfo", tracingParameters);
             }
+            var _route = Routes[nameof(GetNutritionalInfoWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/menu/GetNutritionalInfo").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -2182,10 +2325,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "GetUserRecentOrders", tracingParameters);
             }
+            var _route = Routes[nameof(GetUserRecentOrdersWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/orders/GetUserRecentOrders").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("GET");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<IList<Models.Order>>();
@@ -2217,11 +2361,12 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "SubmitArrivalNotification", tracingParameters);
             }
+            var _route = Routes[nameof(SubmitArrivalNotificationWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/orders/SubmitArrivalNotification/{orderId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{orderId}", System.Uri.EscapeDataString(orderId));
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -2253,10 +2398,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "GetProfile", tracingParameters);
             }
+            var _route = Routes[nameof(GetProfileWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/profile/GetProfile").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("GET");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<Models.UserProfile>();
@@ -2287,10 +2433,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "UpdateProfile", tracingParameters);
             }
+            var _route = Routes[nameof(UpdateProfileWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/profile/UpdateProfile").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("PUT");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -2327,10 +2474,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "UpdateNotificationPreferencesMethod", tracingParameters);
             }
+            var _route = Routes[nameof(UpdateNotificationPreferencesMethodWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/profile/UpdateNotificationPreferences").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("PUT");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -2367,10 +2515,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "UpdatePushNotificationTokens", tracingParameters);
             }
+            var _route = Routes[nameof(UpdatePushNotificationTokensWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/profile/UpdatePushNotificationTokens").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("PUT");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -2402,10 +2551,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "MarkNotificationsAsReadMethod", tracingParameters);
             }
+            var _route = Routes[nameof(MarkNotificationsAsReadMethodWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/profile/MarkNotificationsAsRead").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -2436,10 +2586,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "ResetPassword", tracingParameters);
             }
+            var _route = Routes[nameof(ResetPasswordWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/profile/ResetPassword").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse();
@@ -2465,8 +2616,9 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "GetFavoriteProducts", tracingParameters);
             }
+            var _route = Routes[nameof(GetFavoriteProductsWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/profile/GetFavoriteProducts").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             List<string> _queryParameters = new List<string>();
             if (locationId != null)
             {
@@ -2477,7 +2629,7 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 _url += "?" + string.Join("&", _queryParameters);
             }
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("GET");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<IList<Models.FavoriteProduct>>();
@@ -2509,8 +2661,9 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "AddFavoriteProduct", tracingParameters);
             }
+            var _route = Routes[nameof(AddFavoriteProductWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/profile/AddFavoriteProduct").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             List<string> _queryParameters = new List<string>();
             if (locationId != null)
             {
@@ -2521,7 +2674,7 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 _url += "?" + string.Join("&", _queryParameters);
             }
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -2559,8 +2712,9 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "RemoveFavoriteProduct", tracingParameters);
             }
+            var _route = Routes[nameof(RemoveFavoriteProductWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/profile/RemoveFavoriteProduct").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             List<string> _queryParameters = new List<string>();
             if (locationId != null)
             {
@@ -2571,7 +2725,7 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 _url += "?" + string.Join("&", _queryParameters);
             }
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("DELETE");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -2603,10 +2757,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "GetCars", tracingParameters);
             }
+            var _route = Routes[nameof(GetCarsWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/profile/GetCars").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("GET");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<IList<Models.Car>>();
@@ -2637,10 +2792,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "AddCar", tracingParameters);
             }
+            var _route = Routes[nameof(AddCarWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/profile/AddCar").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -2677,10 +2833,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "RemoveCar", tracingParameters);
             }
+            var _route = Routes[nameof(RemoveCarWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/profile/RemoveCar").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("DELETE");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -2712,10 +2869,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "GetDeliveryAddresses", tracingParameters);
             }
+            var _route = Routes[nameof(GetDeliveryAddressesWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/profile/GetDeliveryAddresses").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("GET");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<IList<Models.DeliveryAddressInfo>>();
@@ -2742,10 +2900,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "CreateDeliveryAddress", tracingParameters);
             }
+            var _route = Routes[nameof(CreateDeliveryAddressWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/profile/CreateDeliveryAddress").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -2782,11 +2941,12 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "GetDeliveryAddressById", tracingParameters);
             }
+            var _route = Routes[nameof(GetDeliveryAddressByIdWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/profile/GetDeliveryAddressById/{addressId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{addressId}", System.Uri.EscapeDataString(addressId));
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("GET");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<Models.DeliveryAddressInfo>();
@@ -2818,11 +2978,12 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "UpdateDeliveryAddress", tracingParameters);
             }
+            var _route = Routes[nameof(UpdateDeliveryAddressWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/profile/UpdateDeliveryAddress/{addressId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{addressId}", System.Uri.EscapeDataString(addressId));
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("PUT");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -2859,11 +3020,12 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "DeleteDeliveryAddress", tracingParameters);
             }
+            var _route = Routes[nameof(DeleteDeliveryAddressWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/profile/DeleteDeliveryAddress/{addressId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{addressId}", System.Uri.EscapeDataString(addressId));
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("DELETE");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<IList<Models.DeliveryAddressInfo>>();
@@ -2894,11 +3056,12 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "GetRecommendations", tracingParameters);
             }
+            var _route = Routes[nameof(GetRecommendationsWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/recommendation/GetRecommendations/{cartId}").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             _url = _url.Replace("{cartId}", System.Uri.EscapeDataString(cartId));
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("GET");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<IList<Models.UpSellItem>>();
@@ -2929,10 +3092,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "SignIn", tracingParameters);
             }
+            var _route = Routes[nameof(SignInWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/users/SignIn").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -2969,10 +3133,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "SignInSocial", tracingParameters);
             }
+            var _route = Routes[nameof(SignInSocialWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/users/SignInSocial").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -3009,10 +3174,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "CompleteSignInSocial", tracingParameters);
             }
+            var _route = Routes[nameof(CompleteSignInSocialWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/users/CompleteSignInSocial").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -3044,10 +3210,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "SignInGuest", tracingParameters);
             }
+            var _route = Routes[nameof(SignInGuestWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/users/SignInGuest").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<Models.AuthenticationResult>();
@@ -3078,10 +3245,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "SignUp", tracingParameters);
             }
+            var _route = Routes[nameof(SignUpWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/users/SignUp").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)
@@ -3113,10 +3281,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "Refresh", tracingParameters);
             }
+            var _route = Routes[nameof(RefreshWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/users/Refresh").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse<Models.AuthenticationResult>();
@@ -3142,10 +3311,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "Logout", tracingParameters);
             }
+            var _route = Routes[nameof(LogoutWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/users/Logout").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             var _result = new HttpOperationResponse();
@@ -3175,10 +3345,11 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
                 tracingParameters.Add("cancellationToken", cancellationToken);
                 ServiceClientTracing.Enter(_invocationId, this, "ForgotPasswordMethod", tracingParameters);
             }
+            var _route = Routes[nameof(ForgotPasswordMethodWithHttpMessagesAsync)];
             string url = BaseUri.AbsoluteUri;
-            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), "api/v1/users/ForgotPassword").ToString();
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
             HttpRequestMessage _httpRequest = new HttpRequestMessage();
-            _httpRequest.Method = new HttpMethod("POST");
+            _httpRequest.Method = new HttpMethod(_route.Method);
             _httpRequest.RequestUri = new System.Uri(_url);
             string _requestContent = null;
             if (body != null)

@@ -1,0 +1,33 @@
+using Newtonsoft.Json;
+using System.Collections.Generic;
+using System.Linq;
+using WelneRo.Framework.Client.Services.Platform.Ordering.Models;
+
+namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models
+{
+    /// <summary>
+    /// Up-sell suggestions for a cart, in titled groups.
+    /// </summary>
+    public class UpSellGroups : IUpSellGroups
+    {
+        IList<IUpSellGroup> IUpSellGroups.Groups
+        {
+            get => Groups?.Cast<IUpSellGroup>().ToList();
+            set => Groups = value?.Select(group => new UpSellGroup
+            {
+                Title = group.Title,
+                Items = group.Items?.Select(UpSellGroupItem.From).ToList()
+            }).ToList();
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the UpSellGroups class.
+        /// </summary>
+        public UpSellGroups()
+        {
+        }
+
+        [JsonProperty(PropertyName = "groups")]
+        public IList<UpSellGroup> Groups { get; set; }
+    }
+}
