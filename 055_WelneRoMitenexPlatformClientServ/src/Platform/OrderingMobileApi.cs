@@ -17,6 +17,8 @@ using CartTransfer = WelneRo.Framework.Core.Services.Order.Models.CartTransfer;
 using DeliveryInfo = WelneRo.Framework.Core.Services.Order.Models.DeliveryInfo;
 using SetTips = WelneRo.Framework.Core.Services.Order.Models.SetTips;
 using TimeWantedParameters = WelneRo.Framework.Core.Services.Order.Models.TimeWantedParameters;
+using AddSpecialInstruction = WelneRo.Framework.Core.Services.Order.Models.AddSpecialInstruction;
+using WelneRo.Framework.Core.Services.Order.OrderUpSell;
 
 namespace WelneRo.Mitenex.Platform.Client.Services.Platform
 {
@@ -98,7 +100,10 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
         /// customHeaders are forwarded to the raw HTTP call. Only the body is returned, and the
         /// response headers are discarded.
         /// </summary>
-        public async Task<ICheckoutInfo> GetCheckoutInfoAsync(string cartId, bool? validate = true, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
+        public async Task<ICheckoutInfo> GetCheckoutInfoAsync(string cartId, bool? validate = true, CancellationToken cancellationToken = default(CancellationToken))
+            => await GetCheckoutInfoAsync(cartId, validate, null, cancellationToken).ConfigureAwait(false);
+
+        public async Task<ICheckoutInfo> GetCheckoutInfoAsync(string cartId, bool? validate, Dictionary<string, List<string>> customHeaders, CancellationToken cancellationToken = default(CancellationToken))
         {
             var result = await _mobileApi.GetCheckoutInfoWithHttpMessagesAsync(cartId, validate, customHeaders, cancellationToken).ConfigureAwait(false);
             return result.Body;
@@ -156,6 +161,13 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform
             // ToList.
             var result = await _mobileApi.GetRecommendationsWithHttpMessagesAsync(orderId, customHeaders, cancellationToken).ConfigureAwait(false);
             return result.Body.ToList();
+        }
+
+        /// <inheritdoc />
+        public async Task<ICheckoutInfo> AddUpSellsAsync(string requestOrderId, AddUpSellRequest value, CancellationToken cancellationToken = default)
+        {
+            var items = value.AddUpSellItems.Select(item => new Models.AddUpSellItem(item.ProductId, item.Quantity)).ToList();
+            return await _mobileApi.AddUpSellsMethodAsync(requestOrderId, new AddUpSells { Items = items }, cancellationToken).ConfigureAwait(false);
         }
 
         /// <inheritdoc />

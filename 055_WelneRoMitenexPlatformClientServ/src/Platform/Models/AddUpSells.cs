@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Newtonsoft.Json;
 
 namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models
@@ -13,5 +14,8 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models
         public AddUpSells()
         {
         }
+
+        [JsonProperty(PropertyName = "items")]
+        public IList<AddUpSellItem> Items { get; set; }
     }
 }

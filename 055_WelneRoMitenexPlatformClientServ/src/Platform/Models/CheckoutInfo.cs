@@ -12,6 +12,7 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models
     public class CheckoutInfo : ICheckoutInfo
     {
         ICart ICheckoutInfo.Cart { get => Cart; set => Cart = CartMapper.ToPlatform(value); }
+        IUpSellGroups ICheckoutInfo.UpSellGroups { get => UpSellGroups; set => UpSellGroups = Models.UpSellGroups.ToPlatform(value); }
         /// <summary>
         /// Reading through the interface returns a copy, and it throws if AvailableRewards is null.
         /// </summary>

@@ -21,6 +21,21 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models
         }
 
         /// <summary>
+        /// Copies groups given through the interface into this model; null stays null.
+        /// </summary>
+        internal static UpSellGroups ToPlatform(IUpSellGroups value)
+        {
+            if (value == null)
+            {
+                return null;
+            }
+
+            IUpSellGroups result = new UpSellGroups();
+            result.Groups = value.Groups;
+            return (UpSellGroups)result;
+        }
+
+        /// <summary>
         /// Initializes a new instance of the UpSellGroups class.
         /// </summary>
         public UpSellGroups()
