@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using WelneRo.Framework.ApiClient.Platform.Abstractions;
 
 namespace WelneRo.Framework.ApiClient.Platform.Api.Models
 {

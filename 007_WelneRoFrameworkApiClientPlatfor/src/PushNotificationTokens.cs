@@ -1,5 +1,4 @@
 using FlexiMvvm;
-using WelneRo.Framework.ApiClient.Platform.Abstractions;
 
 namespace WelneRo.Framework.ApiClient.Platform.Api.Models
 {

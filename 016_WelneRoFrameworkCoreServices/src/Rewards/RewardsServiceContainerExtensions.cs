@@ -16,7 +16,7 @@ namespace WelneRo.Framework.Core.Services.Rewards
     /// <summary>
     /// Registers the Rewards Service with dependency container.
     /// </summary>
-    public static class RewardsServiceContainerExtensions
+    public static partial class RewardsServiceContainerExtensions
     {
         /// <summary>
         /// Configures the rewards with custom invokers.

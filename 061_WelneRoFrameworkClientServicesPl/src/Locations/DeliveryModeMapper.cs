@@ -14,36 +14,36 @@ namespace WelneRo.Framework.Client.Services.Platform.Locations
         /// <summary>
         /// Modes absent from the table fall back to the "unspecified" code.
         /// </summary>
-        public static string? ToPlatform(this DeliveryMode model)
+        public static string? ToPlatform(this Core.Services.Locations.DeliveryMode model)
             => model == null
                 ? null
                 : _mappings.TryGetValue(model, out var platformCode)
                     ? platformCode
-                    : _mappings[DeliveryMode.Unspecified];
+                    : _mappings[Core.Services.Locations.DeliveryMode.Unspecified];
         
         /// <summary>
         /// Matching ignores case; null, empty or unknown codes all map to Unspecified.
         /// </summary>
-        public static DeliveryMode ToFramework(this string platformCode)
+        public static Core.Services.Locations.DeliveryMode ToFramework(this string platformCode)
         {
             if (string.IsNullOrEmpty(platformCode))
-                return DeliveryMode.Unspecified;
+                return Core.Services.Locations.DeliveryMode.Unspecified;
             
-            return _mappings.FirstOrDefault(entry => string.Equals(entry.Value, platformCode, StringComparison.OrdinalIgnoreCase)).Key ?? DeliveryMode.Unspecified;
+            return _mappings.FirstOrDefault(entry => string.Equals(entry.Value, platformCode, StringComparison.OrdinalIgnoreCase)).Key ?? Core.Services.Locations.DeliveryMode.Unspecified;
         }
         
         /// <summary>
         /// Each value here is the platform's code, so PickUpWindow travels as "driveThru" and
         /// PickUpStation as "pickUp".
         /// </summary>
-        private static readonly Dictionary<DeliveryMode, string> _mappings = new Dictionary<DeliveryMode, string>
+        private static readonly Dictionary<Core.Services.Locations.DeliveryMode, string> _mappings = new Dictionary<Core.Services.Locations.DeliveryMode, string>
         {
-            { DeliveryMode.Curbside, "curbside" },
-            { DeliveryMode.Dispatch, "dispatch" },
-            { DeliveryMode.PickUpStation, "pickUp" },
-            { DeliveryMode.PickUpWindow, "driveThru" },
-            { DeliveryMode.TableSide, "tableSide" },
-            { DeliveryMode.Unspecified, "unspecified" }
+            { Core.Services.Locations.DeliveryMode.Curbside, "curbside" },
+            { Core.Services.Locations.DeliveryMode.Dispatch, "dispatch" },
+            { Core.Services.Locations.DeliveryMode.PickUpStation, "pickUp" },
+            { Core.Services.Locations.DeliveryMode.PickUpWindow, "driveThru" },
+            { Core.Services.Locations.DeliveryMode.TableSide, "tableSide" },
+            { Core.Services.Locations.DeliveryMode.Unspecified, "unspecified" }
         };
     }
 }

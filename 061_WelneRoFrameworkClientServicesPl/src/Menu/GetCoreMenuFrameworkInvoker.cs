@@ -5,7 +5,7 @@ namespace WelneRo.Framework.Client.Services.Platform.Menu
     using System.Threading;
     using System.Threading.Tasks;
 
-    using WelneRo.Framework.Client.Services.Menu;
+    using WelneRo.Framework.Client.Services.Platform.Menu;
     using WelneRo.Framework.Core.AppConstants;
     using WelneRo.Framework.Core.Services.Menu;
 

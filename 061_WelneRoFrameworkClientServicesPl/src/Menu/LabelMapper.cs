@@ -1,6 +1,6 @@
 namespace WelneRo.Framework.Client.Services.Platform.Menu
 {
-    using WelneRo.Framework.Client.Services.Menu;
+    using WelneRo.Framework.Client.Services.Platform.Menu;
 
     public static class LabelMapper
     {

@@ -4,7 +4,7 @@ namespace WelneRo.Framework.Client.Services.Platform.Menu
 
     using FlexiMvvm.Ioc;
 
-    using WelneRo.Framework.Client.Services.Menu;
+    using WelneRo.Framework.Client.Services.Platform.Menu;
     using WelneRo.Framework.Core.Services.Menu;
 
     public static class MenuContainerExtensions

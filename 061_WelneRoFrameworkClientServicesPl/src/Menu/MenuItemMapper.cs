@@ -3,7 +3,7 @@ namespace WelneRo.Framework.Client.Services.Platform.Menu
     using System;
     using System.Linq;
 
-    using WelneRo.Framework.Client.Services.Menu;
+    using WelneRo.Framework.Client.Services.Platform.Menu;
 
     public static class MenuItemMapper
     {

@@ -2,7 +2,7 @@ namespace WelneRo.Framework.Client.Services.Platform.Menu
 {
     using System.Linq;
 
-    using WelneRo.Framework.Client.Services.Menu;
+    using WelneRo.Framework.Client.Services.Platform.Menu;
 
     public static class ProductDetailsMapper
     {

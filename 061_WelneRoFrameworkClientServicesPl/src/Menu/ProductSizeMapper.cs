@@ -1,4 +1,4 @@
-using WelneRo.Framework.Client.Services.Menu;
+using WelneRo.Framework.Client.Services.Platform.Menu;
 
 namespace WelneRo.Framework.Client.Services.Platform.Menu
 {

@@ -11,7 +11,7 @@ namespace WelneRo.Framework.Core.Services.Loyalty.CheckInBarcode
     /// <summary>
     /// Extensions methods for <see cref="ISimpleIoc"/> to register check in barcode related services.
     /// </summary>
-    public static class CheckInBarcodeServiceContainerExtensions
+    public static partial class CheckInBarcodeServiceContainerExtensions
     {
         /// <summary>
         /// Registers all the required dependencies to use <see cref="ICheckInBarcodeService"/>.

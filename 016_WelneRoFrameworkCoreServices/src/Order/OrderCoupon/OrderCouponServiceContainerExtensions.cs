@@ -12,7 +12,7 @@ namespace WelneRo.Framework.Core.Services.Order.OrderCoupon
    /// Registers the coupon service and the apply and remove coupon commands in a FlexiMvvm
    /// container.
    /// </summary>
-   public static class OrderCouponServiceContainerExtensions
+   public static partial class OrderCouponServiceContainerExtensions
    {
       /// <summary>
       /// Builds the coupon service with a fresh OrderErrorResponseHandler; only the platform

@@ -5,7 +5,7 @@ using Microsoft.Extensions.DependencyInjection;
 
 namespace WelneRo.Framework.Core.Services.Order.OrderCreation
 {
-    public static class OrderCreationContainerExtensions
+    public static partial class OrderCreationContainerExtensions
     {
         public static ISimpleIoc ConfigureOrderCreationUsingCustomInvoker(this ISimpleIoc ioc, 
             Func<IServiceProvider, IOrderCreationPlatformInvoker> platformInvoker)

@@ -10,7 +10,7 @@ namespace WelneRo.Framework.Core.Services.Order.OrderModification
     /// Registers the additional information service and its instruction commands with a
     /// caller-supplied platform invoker.
     /// </summary>
-    public static class OrderAdditionalInformationModificationContainerExtensions
+    public static partial class OrderAdditionalInformationModificationContainerExtensions
     {
         [Obsolete]
         public static ISimpleIoc ConfigureOrderAdditionalInformationModificationUsingCustomInvoker(this ISimpleIoc ioc,

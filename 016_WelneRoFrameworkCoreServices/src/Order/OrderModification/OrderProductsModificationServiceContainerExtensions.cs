@@ -6,7 +6,7 @@ using Microsoft.Extensions.DependencyInjection;
 
 namespace WelneRo.Framework.Core.Services.Order.OrderModification
 {
-    public static class OrderProductsModificationServiceContainerExtensions
+    public static partial class OrderProductsModificationServiceContainerExtensions
     {
         public static ISimpleIoc ConfigureOrderProductsModificationService(
             this ISimpleIoc ioc,

@@ -6,7 +6,7 @@ namespace WelneRo.Framework.Core.Services.Order.OrderPickupTime
     /// <summary>
     /// Registers the pickup time service with a caller-supplied platform invoker.
     /// </summary>
-    public static class OrderPickupTimeContainerExtensions
+    public static partial class OrderPickupTimeContainerExtensions
     {
         [Obsolete]
         public static ISimpleIoc ConfigureOrderPickupTimeUsingCustomInvoker(this ISimpleIoc ioc, Func<IServiceProvider, IOrderPickupTimePlatformInvoker> platformInvoker)

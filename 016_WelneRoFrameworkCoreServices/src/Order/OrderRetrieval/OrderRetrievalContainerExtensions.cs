@@ -7,7 +7,7 @@ using IContainer = FlexiMvvm.Ioc.ISimpleIoc;
 
 namespace WelneRo.Framework.Core.Services.Order.OrderRetrieval
 {
-    public static class OrderRetrievalContainerExtensions
+    public static partial class OrderRetrievalContainerExtensions
     {
         /// <summary>
         /// Uses a new default error handler per resolve; delegates the rest to the overload.

@@ -6,7 +6,7 @@ using IContainer = FlexiMvvm.Ioc.ISimpleIoc;
 
 namespace WelneRo.Framework.Core.Services.Order.OrderReward
 {
-    public static class OrderRewardsContainerExtensions
+    public static partial class OrderRewardsContainerExtensions
     {
         /// <summary>
         /// The rewards service is a singleton; both reward commands are transient and also depend

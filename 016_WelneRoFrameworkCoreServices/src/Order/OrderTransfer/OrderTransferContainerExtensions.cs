@@ -9,7 +9,7 @@ namespace WelneRo.Framework.Core.Services.Order.OrderTransfer
     /// <summary>
     /// Registers the order transfer service and its commands on a FlexiMvvm container.
     /// </summary>
-    public static class OrderTransferContainerExtensions
+    public static partial class OrderTransferContainerExtensions
     {
         /// <summary>
         /// Builds the default service with custom invokers and always a new default error response

@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using WelneRo.Framework.ApiClient.Platform.Abstractions;
 using WelneRo.Framework.ApiClient.Platform.Api.Models;
 using WelneRo.ZalnoRel.Platform.Client.Services;
 using WelneRo.ZalnoRel.Platform.Client.Services.UsersService;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using FlexiMvvm;
 using System.Linq;
-using WelneRo.Framework.Client.Services.Menu.NutritionInformation;
+using WelneRo.Framework.Client.Services.Platform.Menu.NutritioinInformation;
 using WelneRo.Framework.Core.Services.Menu.NutritionInformation;
 using System.Threading;
 using System.Threading.Tasks;

@@ -1,3 +1,4 @@
+using System;
 using FlexiMvvm.Ioc;
 
 using WelneRo.Framework.Core.Services.Order.OrderUpSell;

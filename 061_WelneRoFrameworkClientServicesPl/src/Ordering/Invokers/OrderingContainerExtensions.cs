@@ -1,3 +1,4 @@
+using System;
 using FlexiMvvm.Ioc;
 
 using WelneRo.Framework.Client.Services.Platform.Menu.FavoriteProducts;

@@ -1,5 +1,4 @@
 using System.Linq;
-using WelneRo.Framework.Client.Services.Platform.Ordering.Rewards;
 using WelneRo.Framework.Core.Services.Order.Models;
 
 namespace WelneRo.Framework.Client.Services.Platform.Ordering.Models

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using WelneRo.Framework.Client.Services.Platform.Ordering.Rewards;
 using WelneRo.Framework.Core.Services.Order.Models;
 
 namespace WelneRo.Framework.Client.Services.Platform.Ordering.Models

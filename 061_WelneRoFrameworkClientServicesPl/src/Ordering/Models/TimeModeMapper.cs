@@ -12,25 +12,25 @@ namespace WelneRo.Framework.Client.Services.Platform.Ordering.Models
         /// <summary>
         /// FromDisplayName needs an exact display name.
         /// </summary>
-        public static TimeMode ToTimeMode(this string timeMode)
+        public static Core.Services.Order.Models.TimeMode ToTimeMode(this string timeMode)
         {
-            return Enumeration.FromDisplayName<TimeMode>(timeMode);
+            return Enumeration.FromDisplayName<Core.Services.Order.Models.TimeMode>(timeMode);
         }
 
-        public static TimeMode ToFrameworkTimeMode(this string timeMode)
+        public static Core.Services.Order.Models.TimeMode ToFrameworkTimeMode(this string timeMode)
         {
             // This match ignores case, and any other text or null falls back to Asap.
             if (string.Equals(timeMode, "advance", StringComparison.OrdinalIgnoreCase))
             {
-                return TimeMode.Advance;
+                return Core.Services.Order.Models.TimeMode.Advance;
             }
 
             if (string.Equals(timeMode, "manualFire", StringComparison.OrdinalIgnoreCase))
             {
-                return TimeMode.ManualFire;
+                return Core.Services.Order.Models.TimeMode.ManualFire;
             }
 
-            return TimeMode.Asap;
+            return Core.Services.Order.Models.TimeMode.Asap;
         }
     }
 }

@@ -8,13 +8,13 @@ namespace WelneRo.Framework.Client.Services.Platform.Ordering.Models
     /// </summary>
     public static class TipsTypeMapper
     {
-        public static TipsType ToTipsType(this string tipsType)
+        public static Core.Services.Order.Models.TipsType ToTipsType(this string tipsType)
         {
             // Only "percent" in any case means Percent, and anything else, null included, means
             // Dollars.
             return string.Equals(tipsType, "percent", StringComparison.OrdinalIgnoreCase) 
-                ? TipsType.Percent 
-                : TipsType.Dollars;
+                ? Core.Services.Order.Models.TipsType.Percent 
+                : Core.Services.Order.Models.TipsType.Dollars;
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 namespace WelneRo.Framework.Client.Services.Platform.Ordering.Models
 {
     /// <summary>

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using FlexiMvvm;
 
 using WelneRo.Framework.Client.Services.Platform.Ordering.Models;

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using WelneRo.Framework.Client.Services.Platform.Ordering.Models;
 using WelneRo.Framework.Core.Services.Order.OrderTransfer;
 

@@ -11,7 +11,7 @@ namespace WelneRo.Framework.Core.Services.Rewards
     /// Registers the rewards invokers (loyalty balance and reward redemption) on a FlexiMvvm
     /// container, each backed by the caller-supplied framework client.
     /// </summary>
-    public static class RewardsServiceContainerExtensions
+    public static partial class RewardsServiceContainerExtensions
     {
         public static ISimpleIoc ConfigureRewardsUsingDefaultInvokers(this ISimpleIoc ioc, Func<IServiceProvider, IFrameworkClient> client)
         {

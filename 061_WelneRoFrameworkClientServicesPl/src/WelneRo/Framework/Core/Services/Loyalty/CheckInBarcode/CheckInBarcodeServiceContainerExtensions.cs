@@ -8,7 +8,7 @@ namespace WelneRo.Framework.Core.Services.Loyalty.CheckInBarcode
     /// <summary>
     /// Registers the check-in barcode invoker using the supplied framework client factory.
     /// </summary>
-    public static class CheckInBarcodeServiceContainerExtensions
+    public static partial class CheckInBarcodeServiceContainerExtensions
     {
         /// <summary>
         /// configures the default invokers for the services.

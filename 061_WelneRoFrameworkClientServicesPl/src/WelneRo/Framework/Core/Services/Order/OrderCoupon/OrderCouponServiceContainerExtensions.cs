@@ -8,7 +8,7 @@ namespace WelneRo.Framework.Core.Services.Order.OrderCoupon
     /// <summary>
     /// Registers the order coupon invoker using the supplied framework client factory.
     /// </summary>
-    public static class OrderCouponServiceContainerExtensions
+    public static partial class OrderCouponServiceContainerExtensions
     {
         /// <summary>
         /// configures the default invokers for the services.

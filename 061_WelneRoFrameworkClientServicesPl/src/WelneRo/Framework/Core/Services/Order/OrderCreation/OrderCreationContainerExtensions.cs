@@ -9,7 +9,7 @@ namespace WelneRo.Framework.Core.Services.Order.OrderCreation
     /// <summary>
     /// Registers the order creation invoker on the container using the supplied client factory.
     /// </summary>
-    public static class OrderCreationContainerExtensions
+    public static partial class OrderCreationContainerExtensions
     {
         /// <summary>
         /// Configures the default invokers.

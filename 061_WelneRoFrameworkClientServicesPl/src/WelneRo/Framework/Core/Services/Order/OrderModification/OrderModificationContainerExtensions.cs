@@ -10,7 +10,7 @@ namespace WelneRo.Framework.Core.Services.Order.OrderModification
     /// Registers the invoker that changes an order's additional information, using the supplied
     /// client factory.
     /// </summary>
-    public static class OrderAdditionalInformationModificationContainerExtensions
+    public static partial class OrderAdditionalInformationModificationContainerExtensions
     {
         /// <summary>
         /// Configures the default invokers.
@@ -30,7 +30,7 @@ namespace WelneRo.Framework.Core.Services.Order.OrderModification
     /// Registers the invoker that changes an order's products; it is kept separate from
     /// additional-information changes so each can be replaced on its own.
     /// </summary>
-    public static class OrderProductsModificationServiceContainerExtensions
+    public static partial class OrderProductsModificationServiceContainerExtensions
     {
         /// <summary>
         /// Configures the default invokers.

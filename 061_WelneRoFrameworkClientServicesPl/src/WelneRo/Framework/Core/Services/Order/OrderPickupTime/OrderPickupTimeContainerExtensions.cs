@@ -9,7 +9,7 @@ namespace WelneRo.Framework.Core.Services.Order.OrderPickupTime
     /// <summary>
     /// Represents Order Date Times Service container Extensions
     /// </summary>
-    public static class OrderPickupTimeContainerExtensions
+    public static partial class OrderPickupTimeContainerExtensions
     {
         /// <summary>
         /// Configures the default invoker for Order Date Times.

@@ -10,7 +10,7 @@ namespace WelneRo.Framework.Core.Services.Order.OrderRetrieval
     /// <summary>
     /// Represents Order Retrieval Service container Extensions
     /// </summary>
-    public static class OrderRetrievalContainerExtensions
+    public static partial class OrderRetrievalContainerExtensions
     {
         /// <summary>
         /// Configures the default invoker for Order Retrieval.

@@ -10,7 +10,7 @@ namespace WelneRo.Framework.Core.Services.Order.OrderReward
     /// <summary>
     /// Registers the order-rewards invoker against the supplied framework client factory.
     /// </summary>
-    public static class OrderRewardsContainerExtensions
+    public static partial class OrderRewardsContainerExtensions
     {
         /// <summary>
         /// Configures the default invokers.

@@ -13,7 +13,7 @@ namespace WelneRo.Framework.Core.Services.Order.OrderTransfer
     /// <summary>
     /// Represents the order services container extensions.
     /// </summary>
-    public static class OrderTransferContainerExtensions
+    public static partial class OrderTransferContainerExtensions
     {
         /// <summary>
         /// Configures the default invokers.
