@@ -16,7 +16,7 @@ namespace WelneRo.Framework.Core.Services.ComboBundle.CreateComboBundle
         /// <param name="request" cref="CreateComboBundleRequest">Request parameters.</param>
         /// <param name="cancellationToken" cref="CancellationToken">Cancellation token.</param>
         /// <returns>Task of ComboBundle.</returns>
-        Task<ApiClient.Platform.Api.Models.ComboBundle> CallCreateComboBundleAsync(
+        Task<Core.Services.ComboBundle.ComboBundle> CallCreateComboBundleAsync(
             CreateComboBundleRequest request,
             CancellationToken cancellationToken = default);
     }

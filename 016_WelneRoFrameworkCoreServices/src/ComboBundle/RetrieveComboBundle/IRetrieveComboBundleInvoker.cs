@@ -16,7 +16,7 @@ namespace WelneRo.Framework.Core.Services.ComboBundle.RetrieveComboBundle
         /// <param name="request">Request parameters.</param>
         /// <param name="cancellationToken">Cancellation token.</param>
         /// <returns>Task of ComboBundle.</returns>
-        Task<ApiClient.Platform.Api.Models.ComboBundle> CallRetrieveComboBundleAsync(
+        Task<Core.Services.ComboBundle.ComboBundle> CallRetrieveComboBundleAsync(
             RetrieveComboBundleRequest request,
             CancellationToken cancellationToken = default);
     }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using FlexiMvvm;
@@ -24,6 +25,7 @@ namespace WelneRo.Framework.Client.Services.Platform.Ordering.Invokers.OrderRetr
         public async Task<CheckoutOrder?> GetOrderCheckoutAsync(
             string orderId,
             bool validate,
+            Dictionary<string, List<string>> customHeaders = null,
             CancellationToken cancellationToken = default)
         {
             var apiOrderCheckoutResult = await _frameworkClient
