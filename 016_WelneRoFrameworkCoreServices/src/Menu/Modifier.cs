@@ -9,7 +9,6 @@ using System.Runtime.Serialization;
 using System.Security.Cryptography;
 using FlexiMvvm;
 using WelneRo.Framework.ApiClient;
-using WelneRo.Framework.ApiClient.Model;
 using WelneRo.Framework.Core.Data.Menu;
 using WelneRo.Framework.Core.Exceptions;
 using WelneRo.Framework.Core.Models;

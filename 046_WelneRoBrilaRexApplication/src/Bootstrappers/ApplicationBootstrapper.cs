@@ -15,7 +15,7 @@ using WelneRo.Framework.Client.Services.Platform.Menu;
 using WelneRo.Framework.Client.Services.Platform.Ordering.Invokers;
 using WelneRo.Framework.Client.Services.Platform.Ordering.Invokers.OrderTransfer;
 using WelneRo.Framework.Client.Services.Platform.Curbside;
-using WelneRo.Framework.Client.Services.Platform.RewardRedeem;
+using WelneRo.Framework.Client.Services.Platform.Rewards.Invokers.RewardRedeem;
 using WelneRo.Framework.Bootstrappers;
 using WelneRo.Framework.Core.AppConfig;
 using WelneRo.Framework.Core.ErrorResponseHandler;

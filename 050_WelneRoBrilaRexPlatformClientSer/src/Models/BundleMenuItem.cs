@@ -3,7 +3,6 @@ using Newtonsoft.Json;
 using System;
 using WelneRo.Framework.Client;
 using WelneRo.Framework.Client.Services.Platform;
-using WelneRo.Framework.Client.Services.Platform.Models;
 using System.Linq;
 using WelneRo.Framework.Client.Services.Platform.ComboBundles;
 

@@ -1,7 +1,5 @@
 using System.Threading;
 using System.Threading.Tasks;
-using WelneRo.Framework.ApiClient.Platform.Api.RegistrationService;
-using WelneRo.Framework.ApiClient.Platform.Models;
 using WelneRo.Framework.Core.Services.Authentication.SignInFacebook;
 using WelneRo.Framework.Core.Services.Authentication.SignUp;
 

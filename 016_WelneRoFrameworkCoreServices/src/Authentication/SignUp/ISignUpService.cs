@@ -1,6 +1,5 @@
 using System.Threading;
 using System.Threading.Tasks;
-using WelneRo.Framework.ApiClient.Platform.Models;
 
 namespace WelneRo.Framework.Core.Services.Authentication.SignUp
 {

@@ -1,10 +1,6 @@
 using WelneRo.Framework.Client.Services.Platform.Ordering.Models;
-using WelneRo.Framework.Client.Services.Platform.Menu.Images;
-using WelneRo.Framework.Client.Services.Platform.Menu.Images.Models;
 using System.Linq;
-using WelneRo.Framework.Client.Services.Platform.Menu.Products.Models;
 using WelneRo.Framework.Client.Services.Platform.Ordering;
-using WelneRo.Framework.Client.Services.Platform.Menu.Products;
 using WelneRo.Framework.Client.Services.Platform.Locations;
 
 namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models

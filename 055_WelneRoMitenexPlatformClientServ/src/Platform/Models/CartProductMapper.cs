@@ -1,8 +1,5 @@
 using WelneRo.Framework.Client.Services.Platform.Ordering.Models;
-using WelneRo.Framework.Client.Services.Platform.Menu.Images;
-using WelneRo.Framework.Client.Services.Platform.Menu.Products.Models;
 using System.Linq;
-using WelneRo.Framework.Client.Services.Platform.Menu.Products;
 
 namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models
 {
