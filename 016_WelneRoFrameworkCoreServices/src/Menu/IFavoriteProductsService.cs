@@ -1,5 +1,5 @@
 using WelneRo.Framework.Core.Services.Order.Models;
-using WelneRo.Framework.Domain.FavoriteProduct;
+using WelneRo.Framework.Core.Services.Menu.FavoriteProducts;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
