@@ -7,9 +7,6 @@ using WelneRo.Framework.Core.ErrorResponseHandler;
 using WelneRo.Framework.Infrastructure.Cache;
 using WelneRo.Framework.Infrastructure.Cache.CacheFactory;
 using WelneRo.Framework.Infrastructure.Utils;
-using WelneRo.Framework.Monolithic.Core.Services.Platform;
-using WelneRo.Framework.Monolithic.Domain.Entities;
-using WelneRo.Framework.Monolithic.Domain.Services;
 using WelneRo.Framework.Resources;
 using Microsoft.Extensions.Logging;
 

@@ -1,5 +1,4 @@
 using WelneRo.Framework.Core.Exceptions;
-using WelneRo.Framework.Monolithic.Core.Resources;
 using System;
 
 namespace WelneRo.Framework.Core.Services.Menu

@@ -1,3 +1,4 @@
+using WelneRo.Framework.Core.Services.FreedomPay;
 using WelneRo.Framework.Core.Services.OloPayment.PaymentMethod;
 using Newtonsoft.Json;
 using System;

@@ -1,3 +1,4 @@
+using WelneRo.Framework.Core.Services.FreedomPay;
 using Newtonsoft.Json;
 
 namespace WelneRo.Framework.Core.Services.OloPayment

@@ -5,7 +5,6 @@ namespace WelneRo.Framework.Core.Services.Rewards
     using System.Threading.Tasks;
 
     using WelneRo.Framework.Core.ErrorResponseHandler;
-    using WelneRo.Framework.Core.Helpers;
     using WelneRo.Framework.Core.Services.Rewards.Models;
     using WelneRo.Framework.Core.Services.User;
     using WelneRo.Framework.Infrastructure.Utils;

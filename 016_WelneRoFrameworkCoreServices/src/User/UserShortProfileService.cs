@@ -2,7 +2,6 @@ using FlexiMvvm.Collections;
 using WelneRo.Framework.Core.ErrorResponseHandler;
 using WelneRo.Framework.Core.Services.User.Models;
 using WelneRo.Framework.Core.Services.UserContext;
-using WelneRo.Framework.Core.Utils;
 using WelneRo.Framework.Infrastructure.Utils;
 using WelneRo.Framework.User.Profile;
 using Microsoft.Extensions.Logging;

@@ -1,3 +1,4 @@
+using WelneRo.Framework.Core.Services.FreedomPay;
 using System.Collections.Generic;
 using WelneRo.Framework.Infrastructure.Utils;
 

@@ -1,3 +1,4 @@
+using WelneRo.Framework.Core.Services.FreedomPay;
 using System.Linq;
 
 namespace WelneRo.Framework.Core.Services.OloPayment.PaymentMethod

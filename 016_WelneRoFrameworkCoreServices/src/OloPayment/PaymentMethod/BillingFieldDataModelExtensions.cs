@@ -1,3 +1,4 @@
+using WelneRo.Framework.Core.Services.FreedomPay;
 namespace WelneRo.Framework.Core.Services.OloPayment.PaymentMethod
 {
     public static class BillingFieldDataModelExtensions

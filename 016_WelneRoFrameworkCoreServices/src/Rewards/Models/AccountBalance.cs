@@ -3,7 +3,6 @@ namespace WelneRo.Framework.Core.Services.Rewards.Models
     using System.Collections.Generic;
     using System.Linq;
 
-    using WelneRo.Framework.Core.Models;
 
     /// <summary>
     /// Represents a rewards account balance.

@@ -7,7 +7,6 @@ namespace WelneRo.Framework.Core.Services.Rewards.RewardRedeem
     using FlexiMvvm;
     using WelneRo.Framework.Core.ErrorResponseHandler;
     using WelneRo.Framework.Core.Exceptions;
-    using WelneRo.Framework.Core.Helpers;
     using WelneRo.Framework.Core.Services.Connectivity;
     using WelneRo.Framework.Core.Services.Rewards.Models;
     using WelneRo.Framework.Infrastructure.Utils;
