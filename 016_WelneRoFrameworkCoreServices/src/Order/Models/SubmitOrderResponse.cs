@@ -1,3 +1,4 @@
+using WelneRo.Framework.Core.Services.FreedomPay;
 using WelneRo.Framework.Core.Services.Locations;
 using WelneRo.Framework.Core.Services.OloPayment;
 
