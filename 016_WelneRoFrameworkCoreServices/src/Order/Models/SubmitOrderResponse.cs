@@ -1,4 +1,5 @@
-using WelneRo.Framework.Core.Services.FreedomPay;
+using BasketCustomField = WelneRo.Framework.Core.Services.FreedomPay.BasketCustomField;
+using OrderStatusProduct = WelneRo.Framework.Core.Services.FreedomPay.OrderStatusProduct;
 using WelneRo.Framework.Core.Services.Locations;
 using WelneRo.Framework.Core.Services.OloPayment;
 
