@@ -1,3 +1,5 @@
+using BasketCustomField = WelneRo.Framework.Core.Services.FreedomPay.BasketCustomField;
+using OrderStatusProduct = WelneRo.Framework.Core.Services.FreedomPay.OrderStatusProduct;
 using WelneRo.Framework.Core.Services.Locations;
 using WelneRo.Framework.Core.Services.OloPayment;
 
