@@ -14,6 +14,7 @@ using WelneRo.Framework.Ordering.Upsells;
 using WelneRo.Framework.Ordering.Upsells.Views;
 using WelneRo.Framework.Presentation.Views.Menu.Submenu;
 using WelneRo.Framework.Presentation.Views.Ordering.OrderCheckout.PaymentMethods;
+using SubmitOrderResponse = WelneRo.Framework.Core.Services.OloPayment.SubmitOrderResponse;
 
 namespace WelneRo.Framework.Presentation.Views
 {

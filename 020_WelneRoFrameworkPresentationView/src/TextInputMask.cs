@@ -23,6 +23,11 @@ namespace WelneRo.Framework.Presentation.Views
         /// <summary>
         /// Credit card expiration date mask.
         /// </summary>
-        CreditCardExpirationDate
+        CreditCardExpirationDate,
+
+        /// <summary>
+        /// Decimal amount mask.
+        /// </summary>
+        Decimal
     }
 }

@@ -77,7 +77,7 @@ namespace WelneRo.Framework.Presentation.Views.Account.Profile
             Strings.SignUp_Birthdate_Placeholder_Text,
             DateTime.Now.AddYears(-13),
             secure: true,
-            DatePickerMode.MonthAndDayOnly);
+            DatePickerMode.DayMonth);
 
         /// <summary>
         /// The validator is wrapped so that its failures are written into Errors, keyed by field

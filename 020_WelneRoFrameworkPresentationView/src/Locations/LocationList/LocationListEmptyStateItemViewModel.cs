@@ -1,5 +1,4 @@
 using FlexiMvvm.ViewModels;
-using WelneRo.Framework.Presentation.Views.EmptyState;
 using WelneRo.Framework.Views;
 
 namespace WelneRo.Framework.Presentation.Views.Locations.LocationList

@@ -8,7 +8,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderReview
     /// <summary>
     /// The <see cref="IOrderReviewInteractor"/> interface, OrderReview iteractor.
     /// </summary>
-    public interface IOrderReviewInteractor : IInteractor
+    public interface IOrderReviewInteractor : WelneRo.Framework.Views.Interactor.IInteractor
     {
         /// <summary>
         /// Navigates to suggested sell with actionable upsell.

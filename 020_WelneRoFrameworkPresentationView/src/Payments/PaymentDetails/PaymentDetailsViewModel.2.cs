@@ -21,7 +21,7 @@ namespace WelneRo.Framework.Presentation.Views.Payments.PaymentDetails
     /// <summary>
     /// Represents the <see cref="PaymentDetailsView"/> ViewModel.
     /// </summary>
-    public class PaymentDetailsViewModel : LifecycleViewModelBase, IViewModelWithLoadingStatus
+    public partial class PaymentDetailsViewModel : LifecycleViewModelBase, IViewModelWithLoadingStatus
     {
         private readonly IPaymentDetailsInteractor _paymentDetailsInteractor;
         private readonly IPaymentsNavigationService _paymentNavigationService;
@@ -70,8 +70,8 @@ namespace WelneRo.Framework.Presentation.Views.Payments.PaymentDetails
         /// Gets or sets the EmptyState ViewModel.
         /// </summary>
         /// <value>Value indicating EmptyState ViewModel.</value>
-        public EmptyStateViewModel EmptyStateViewModel { get; }
-            = EmptyStateFactory.CreateCustom(EmptyStateImage.Card, Strings.PaymentDetails_EmptyState_Header, Strings.PaymentDetails_EmptyState_Description);
+        public EmptyState.EmptyStateViewModel EmptyStateViewModel { get; }
+            = EmptyState.EmptyStateFactory.CreateCustom(EmptyState.EmptyStateImage.Card, Strings.PaymentDetails_EmptyState_Header, Strings.PaymentDetails_EmptyState_Description);
 
         /// <summary>
         /// Gets a value indicating whether EmptyState is visible.

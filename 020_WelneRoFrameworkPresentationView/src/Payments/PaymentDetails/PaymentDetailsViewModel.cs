@@ -23,25 +23,9 @@ namespace WelneRo.Framework.Presentation.Views.Payments.PaymentDetails
     /// Builds one flat list: an optional gift card header, the gift cards, a payment card header,
     /// then the payment cards.
     /// </summary>
-    public class PaymentDetailsViewModel : LifecycleViewModelBase
+    public partial class PaymentDetailsViewModel : LifecycleViewModelBase
     {
-        private readonly IPaymentDetailsInteractor _paymentDetailsInteractor;
-        private readonly IPaymentsNavigationService _paymentsNavigationService;
-        private readonly IOperationFactory _operationFactory;
-        private readonly IFeatureTogglesService _featureTogglesService;
-
-        public PaymentDetailsViewModel(
-            IPaymentDetailsInteractor paymentDetailsInteractor, 
-            IPaymentsNavigationService paymentsNavigationService, 
-            IOperationFactory operationFactory,
-            IFeatureTogglesService featureTogglesService
-            )
-        {
-            _paymentDetailsInteractor = paymentDetailsInteractor;
-            _paymentsNavigationService = paymentsNavigationService;
-            _operationFactory = operationFactory;
-            _featureTogglesService = featureTogglesService;
-        }
+        private IPaymentsNavigationService _paymentsNavigationService => _paymentNavigationService;
 
         /// <summary>
         /// Items are only appended here and never cleared, so loading again would add a second copy
@@ -50,12 +34,6 @@ namespace WelneRo.Framework.Presentation.Views.Payments.PaymentDetails
         public ObservableRangeCollection<IPaymentMethodViewModel> VisibleItems { get; } = new ObservableRangeCollection<IPaymentMethodViewModel>();
 
         public Command CloseScreenCommand => CommandProvider.GetFromAsync(CloseScreenAsync);
-
-        public override async System.Threading.Tasks.Task InitializeAsync(bool recreated)
-        {
-            await base.InitializeAsync(recreated);
-            await LoadPaymentMethodsAsync();
-        }
 
         public override async System.Threading.Tasks.Task InitializeAsync(Parameters parameters, bool recreated)
         {

@@ -59,7 +59,7 @@ namespace WelneRo.Framework.Presentation.Views.Rewards.ScanBarcode
         public TextInputViewModel Barcode =>
             _barcode ?? (_barcode = new TextInputViewModel(nameof(Barcode), Strings.ScanBarcode_Hint, TextInputMask.None)
             {
-                KeyboardType = TextInputKeyboardType.NumbersOnly, 
+                KeyboardType = TextInputKeyboardType.Number, 
                 Command = OpenScannerCommand
             });
 

@@ -117,7 +117,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations.TableSide.TableSideNumb
             // digit-only mode shows the phone keypad.
             NumberItemViewModel.CounterMaxLength = _tableSideConfig.TableSideNumberMaxLength;
             NumberItemViewModel.KeyboardType = _tableSideConfig.TableSideNumberDigitsOnly
-                ? TextInputKeyboardType.PhoneNumber
+                ? TextInputKeyboardType.Phone
                 : TextInputKeyboardType.Default;
             
             // Kept so that Continue and Back can reach the same order configuration after

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using FlexiMvvm.ViewModels;
+using WelneRo.Framework.Presentation.Views;
 
 namespace WelneRo.Framework.Presentation
 {

@@ -2,6 +2,7 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using FlexiMvvm.ViewModels;
+using WelneRo.Framework.Presentation.Views;
 
 namespace WelneRo.Framework.Presentation
 {
