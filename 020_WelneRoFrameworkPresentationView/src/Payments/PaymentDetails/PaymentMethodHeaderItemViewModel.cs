@@ -6,7 +6,7 @@ namespace WelneRo.Framework.Presentation.Views.Payments.PaymentDetails
     /// <summary>
     /// Section title row (gift cards or payment cards) placed among the payment method rows.
     /// </summary>
-    public class PaymentMethodHeaderItemViewModel : ViewModel
+    public class PaymentMethodHeaderItemViewModel : ViewModel, IPaymentMethodViewModel
     {
         private string _title;
 
