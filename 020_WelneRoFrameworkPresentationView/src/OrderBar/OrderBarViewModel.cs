@@ -12,9 +12,6 @@ using WelneRo.Framework.Domain.Base;
 using WelneRo.Framework.Infrastructure.Utils;
 using WelneRo.Framework.Presentation.Views.Basket;
 using WelneRo.Framework.Presentation.Views.Locations.LocationSettingsConfirmation;
-using WelneRo.Framework.Presentation.Views.Locations.SelectLocation;
-using WelneRo.Framework.Presentation.Views.Order.Addresses;
-using WelneRo.Framework.Presentation.Views.TableSide.DeliverySetup;
 using WelneRo.Framework.Resources;
 
 namespace WelneRo.Framework.Presentation.Views.OrderBar

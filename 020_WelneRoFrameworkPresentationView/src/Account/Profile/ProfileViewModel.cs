@@ -17,7 +17,6 @@ using WelneRo.Framework.Presentation.Navigation;
 using WelneRo.Framework.Presentation.Views.Account.MessagingPreferences;
 using WelneRo.Framework.Presentation.Views.Payments;
 using WelneRo.Framework.Views;
-using WelneRo.Framework.Presentation.Views.Account.Profile.Instabug;
 using Microsoft.Extensions.Logging;
 using Xamarin.Essentials;
 using WelneRo.Framework.Resources;

@@ -4,7 +4,6 @@ using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Application.Analytics;
 using WelneRo.Framework.Core;
 using WelneRo.Framework.Core.Services.Locations;
-using WelneRo.Framework.Presentation.Views.Locations.CheckCapabilities;
 using WelneRo.Framework.Resources;
 using WelneRo.Framework.Views;
 using Microsoft.Extensions.Logging;

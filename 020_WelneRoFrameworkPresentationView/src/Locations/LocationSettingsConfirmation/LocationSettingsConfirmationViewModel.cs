@@ -15,7 +15,6 @@ using WelneRo.Framework.Core.Services.Order.OrderingState;
 using WelneRo.Framework.FeatureToggles;
 using WelneRo.Framework.Infrastructure.Utils;
 using WelneRo.Framework.Operations;
-using WelneRo.Framework.Presentation.Utils;
 using WelneRo.Framework.Presentation.Views.Delivery.DeliveryFromLocationsSelection;
 using WelneRo.Framework.Presentation.Views.Locations.OrderType;
 using WelneRo.Framework.Presentation.Views.Locations.SelectLocationFlow;

@@ -11,7 +11,6 @@ using WelneRo.Framework.Core.Services.Order.OrderingState;
 using WelneRo.Framework.FeatureToggles;
 using WelneRo.Framework.Infrastructure.Utils;
 using WelneRo.Framework.Operations;
-using WelneRo.Framework.Presentation.Menu.Submenu;
 using WelneRo.Framework.Presentation.Views.EmptySectionHeader;
 using WelneRo.Framework.Presentation.Views.Menu.ProductDetails;
 using WelneRo.Framework.Presentation.Views.OrderBar;

@@ -8,7 +8,6 @@ namespace WelneRo.Framework.Presentation.Views.Rewards.RewardsHistory
     using WelneRo.Framework.Core.Services.Rewards.Models;
     using WelneRo.Framework.Core.Services.User;
     using WelneRo.Framework.Operations;
-    using WelneRo.Framework.Presentation.Views.Rewards.CustomerServices;
     using WelneRo.Framework.Resources;
     using WelneRo.Framework.Views;
     using FlexiMvvm.Collections;

@@ -10,7 +10,6 @@ using WelneRo.Framework.Core.Services.Order.Models;
 using WelneRo.Framework.Domain.Base.Exceptions;
 using WelneRo.Framework.Infrastructure.Utils;
 using WelneRo.Framework.Presentation.Views.InlineMessage;
-using WelneRo.Framework.Presentation.Views.Ordering.Components.DeliveryAddress;
 
 namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderDetails
 {

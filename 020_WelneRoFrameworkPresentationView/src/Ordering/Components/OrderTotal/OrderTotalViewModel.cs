@@ -14,7 +14,6 @@ using WelneRo.Framework.Domain.Utils;
 using WelneRo.Framework.Ordering.FeeDetails;
 using WelneRo.Framework.Ordering.FeeDetails.Views;
 using WelneRo.Framework.Ordering.Navigation;
-using WelneRo.Framework.Presentation.Utils;
 using WelneRo.Framework.Presentation.Views.InlineMessage;
 using WelneRo.Framework.Presentation.Views.Ordering.Components.OrderTips;
 using WelneRo.Framework.Ordering.OrderTotal.Views;

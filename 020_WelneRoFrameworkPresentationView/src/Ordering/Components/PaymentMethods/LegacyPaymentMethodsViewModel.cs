@@ -11,7 +11,6 @@ using WelneRo.Framework.Core.Services.Order.Models;
 using WelneRo.Framework.Core.Utils;
 using WelneRo.Framework.Infrastructure.Exceptions;
 using WelneRo.Framework.Infrastructure.Utils;
-using WelneRo.Framework.Presentation.Utils;
 using WelneRo.Framework.Presentation.Views.InlineMessage;
 using WelneRo.Framework.Views;
 using System;
