@@ -1,0 +1,238 @@
+// Stand-in for FlexiMvvm (FlexiMvvm.ViewModels), written from the project's calls.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq.Expressions;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using FlexiMvvm.Bundles;
+using FlexiMvvm.Commands;
+
+namespace FlexiMvvm.ViewModels
+{
+    public interface IViewModel : INotifyPropertyChanged
+    {
+    }
+
+    /// <summary>
+    /// Raises <see cref="INotifyPropertyChanged.PropertyChanged"/> for the properties the subclass names.
+    /// </summary>
+    public abstract class ObservableObject : INotifyPropertyChanged
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void RaisePropertyChanged([CallerMemberName] string propertyName = null)
+        {
+            OnPropertyChanged(propertyName);
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        protected void RaisePropertyChanged<T>(Expression<Func<T>> propertyExpression)
+        {
+            if (propertyExpression == null)
+            {
+                throw new ArgumentNullException(nameof(propertyExpression));
+            }
+
+            var body = propertyExpression.Body is UnaryExpression unary ? unary.Operand : propertyExpression.Body;
+            if (!(body is MemberExpression member))
+            {
+                throw new ArgumentException("The expression must name a property.", nameof(propertyExpression));
+            }
+
+            RaisePropertyChanged(member.Member.Name);
+        }
+
+        /// <summary>
+        /// Stores <paramref name="value"/> and raises the change when it differs from the stored one.
+        /// Returns whether it changed.
+        /// </summary>
+        protected bool SetValue<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
+        {
+            if (EqualityComparer<T>.Default.Equals(field, value))
+            {
+                return false;
+            }
+
+            field = value;
+            RaisePropertyChanged(propertyName);
+            return true;
+        }
+
+        protected bool RaiseAndSetIfChangedString(ref string field, string value, [CallerMemberName] string propertyName = null)
+            => SetValue(ref field, value, propertyName);
+
+        protected bool RaiseAndSetIfChangedValue<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
+            where T : struct
+            => SetValue(ref field, value, propertyName);
+
+        protected bool RaiseAndSetIfChangedObject<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
+            where T : class
+            => SetValue(ref field, value, propertyName);
+
+        /// <summary>
+        /// Called for each raised property before the event goes out.
+        /// </summary>
+        protected virtual void OnPropertyChanged(string propertyName)
+        {
+        }
+    }
+
+    public abstract class ViewModel : ObservableObject, IViewModel
+    {
+        private CommandProvider _commandProvider;
+
+        /// <summary>
+        /// Makes each named command once and hands back the same instance afterwards.
+        /// </summary>
+        protected CommandProvider CommandProvider => _commandProvider ?? (_commandProvider = new CommandProvider());
+    }
+
+    public interface ILifecycleViewModel : IViewModel
+    {
+        void Initialize(bool recreated);
+    }
+
+    public interface ILifecycleViewModel<in TParameters> : ILifecycleViewModel
+        where TParameters : Parameters
+    {
+        void Initialize(TParameters parameters, bool recreated);
+    }
+
+    public enum ResultCode
+    {
+        Ok,
+        Canceled
+    }
+
+    public interface ILifecycleViewModelWithResult<in TResult> : ILifecycleViewModel
+        where TResult : Result
+    {
+        void SetResult(ResultCode resultCode, TResult result);
+    }
+
+    public interface ILifecycleViewModelWithResultHandler : ILifecycleViewModel
+    {
+        void HandleResult(ResultCode resultCode, Result result);
+    }
+
+    /// <summary>
+    /// A view model that lives as long as its screen: the lifecycle token is cancelled and the lifecycle
+    /// disposables are disposed when the screen goes away.
+    /// </summary>
+    public abstract class LifecycleViewModel : ViewModel, ILifecycleViewModel, IDisposable
+    {
+        private readonly CancellationTokenSource _lifecycleCancellationTokenSource = new CancellationTokenSource();
+        private readonly List<IDisposable> _lifecycleDisposable = new List<IDisposable>();
+
+        protected CancellationToken LifecycleCancellationToken => _lifecycleCancellationTokenSource.Token;
+
+        protected ICollection<IDisposable> LifecycleDisposable => _lifecycleDisposable;
+
+        public virtual void Initialize(bool recreated)
+        {
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+            if (!disposing)
+            {
+                return;
+            }
+
+            if (!_lifecycleCancellationTokenSource.IsCancellationRequested)
+            {
+                _lifecycleCancellationTokenSource.Cancel();
+            }
+
+            foreach (var disposable in _lifecycleDisposable.ToArray())
+            {
+                disposable?.Dispose();
+            }
+
+            _lifecycleDisposable.Clear();
+        }
+    }
+
+    public abstract class LifecycleViewModel<TParameters> : LifecycleViewModel, ILifecycleViewModel<TParameters>
+        where TParameters : Parameters
+    {
+        public sealed override void Initialize(bool recreated)
+        {
+            Initialize(null, recreated);
+        }
+
+        public virtual void Initialize(TParameters parameters, bool recreated)
+        {
+        }
+    }
+
+    public abstract class LifecycleViewModelBase : LifecycleViewModel
+    {
+    }
+
+    public abstract class LifecycleViewModelBase<TParameters> : LifecycleViewModel<TParameters>
+        where TParameters : Parameters
+    {
+    }
+
+    /// <summary>
+    /// Values passed to a view model when it is navigated to; kept in a bundle under string keys.
+    /// </summary>
+    public abstract class Parameters
+    {
+        protected Parameters()
+            : this(new Bundle())
+        {
+        }
+
+        protected Parameters(Bundle bundle)
+        {
+            Bundle = bundle ?? throw new ArgumentNullException(nameof(bundle));
+        }
+
+        public Bundle Bundle { get; }
+    }
+
+    /// <summary>
+    /// Values a view model hands back to the one that navigated to it; kept in a bundle under string keys.
+    /// </summary>
+    public abstract class Result
+    {
+        protected Result()
+            : this(new Bundle())
+        {
+        }
+
+        protected Result(Bundle bundle)
+        {
+            Bundle = bundle ?? throw new ArgumentNullException(nameof(bundle));
+        }
+
+        public Bundle Bundle { get; }
+    }
+
+    public static class DisposableExtensions
+    {
+        /// <summary>
+        /// Adds <paramref name="disposable"/> to <paramref name="disposables"/>, to be disposed with them.
+        /// </summary>
+        public static T TrackBy<T>(this T disposable, ICollection<IDisposable> disposables)
+            where T : IDisposable
+        {
+            if (disposables == null)
+            {
+                throw new ArgumentNullException(nameof(disposables));
+            }
+
+            disposables.Add(disposable);
+            return disposable;
+        }
+    }
+}
