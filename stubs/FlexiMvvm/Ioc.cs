@@ -148,6 +148,25 @@ namespace FlexiMvvm.DependencyInjection
     }
 }
 
+namespace FlexiMvvm.DependencyInjection
+{
+    public static class ServiceProviderExtensions
+    {
+        /// <summary>Resolves <typeparamref name="TService"/>, throwing when nothing is registered for it.</summary>
+        public static TService GetRequiredService<TService>(IServiceProvider serviceProvider)
+            where TService : class
+        {
+            if (serviceProvider == null)
+            {
+                throw new ArgumentNullException(nameof(serviceProvider));
+            }
+
+            return serviceProvider.GetService(typeof(TService)) as TService
+                ?? throw new InvalidOperationException($"No registration for {typeof(TService).FullName}.");
+        }
+    }
+}
+
 namespace FlexiMvvm.Ioc
 {
     using FlexiMvvm.DependencyInjection;

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using System.Threading;
+using System.Threading.Tasks;
 using FlexiMvvm.Bundles;
 using FlexiMvvm.Commands;
 
@@ -91,12 +92,20 @@ namespace FlexiMvvm.ViewModels
     public interface ILifecycleViewModel : IViewModel
     {
         void Initialize(bool recreated);
+
+        Task InitializeAsync(bool recreated);
+
+        void Activate();
+
+        void Deactivate();
     }
 
     public interface ILifecycleViewModel<in TParameters> : ILifecycleViewModel
         where TParameters : Parameters
     {
         void Initialize(TParameters parameters, bool recreated);
+
+        Task InitializeAsync(TParameters parameters, bool recreated);
     }
 
     public enum ResultCode
@@ -129,7 +138,55 @@ namespace FlexiMvvm.ViewModels
 
         protected ICollection<IDisposable> LifecycleDisposable => _lifecycleDisposable;
 
+        /// <summary>
+        /// Called by the view once the view model is created (again, when <paramref name="recreated"/>).
+        /// </summary>
         public virtual void Initialize(bool recreated)
+        {
+        }
+
+        /// <summary>
+        /// Called by the view after <see cref="Initialize(bool)"/>; loads what the screen shows.
+        /// </summary>
+        public virtual Task InitializeAsync(bool recreated) => Task.CompletedTask;
+
+        /// <summary>
+        /// Called by the view each time its screen becomes active.
+        /// </summary>
+        public void Activate()
+        {
+            IsActive = true;
+            OnActivate();
+            OnActivated();
+        }
+
+        /// <summary>
+        /// Called by the view each time its screen stops being active.
+        /// </summary>
+        public void Deactivate()
+        {
+            IsActive = false;
+            OnDeactivate();
+            OnDeactivated();
+        }
+
+        public bool IsActive { get; private set; }
+
+        protected virtual void OnActivate()
+        {
+        }
+
+        protected virtual void OnDeactivate()
+        {
+        }
+
+        /// <summary>Runs after <see cref="OnActivate"/>.</summary>
+        protected virtual void OnActivated()
+        {
+        }
+
+        /// <summary>Runs after <see cref="OnDeactivate"/>.</summary>
+        protected virtual void OnDeactivated()
         {
         }
 
@@ -163,14 +220,11 @@ namespace FlexiMvvm.ViewModels
     public abstract class LifecycleViewModel<TParameters> : LifecycleViewModel, ILifecycleViewModel<TParameters>
         where TParameters : Parameters
     {
-        public sealed override void Initialize(bool recreated)
-        {
-            Initialize(null, recreated);
-        }
-
         public virtual void Initialize(TParameters parameters, bool recreated)
         {
         }
+
+        public virtual Task InitializeAsync(TParameters parameters, bool recreated) => Task.CompletedTask;
     }
 
     public abstract class LifecycleViewModelBase : LifecycleViewModel

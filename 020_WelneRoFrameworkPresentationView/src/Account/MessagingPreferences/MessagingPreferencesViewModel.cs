@@ -1,6 +1,7 @@
 using System.Threading;
 using System.Threading.Tasks;
 using FlexiMvvm.Commands;
+using FlexiMvvm.ViewModels;
 using FlexiMvvm.Operations;
 using WelneRo.Framework.Application.Services.UserInteraction;
 using WelneRo.Framework.Core.Services.User.Commands;

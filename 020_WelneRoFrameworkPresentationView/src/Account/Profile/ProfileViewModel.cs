@@ -2,6 +2,7 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using FlexiMvvm.Commands;
+using FlexiMvvm.ViewModels;
 using FlexiMvvm.Operations;
 using FluentValidation;
 using WelneRo.Framework.Application.Analytics;

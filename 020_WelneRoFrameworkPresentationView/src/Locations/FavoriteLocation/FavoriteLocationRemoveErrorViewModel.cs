@@ -1,4 +1,5 @@
 using FlexiMvvm.Commands;
+using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Application.Analytics;
 using WelneRo.Framework.Resources;
 using WelneRo.Framework.Views;

@@ -1,5 +1,6 @@
 using FlexiMvvm;
 using FlexiMvvm.Commands;
+using FlexiMvvm.ViewModels;
 using FlexiMvvm.Operations;
 using WelneRo.Framework.Operations;
 using WelneRo.Framework.Core.Services.User.Commands;

@@ -12,7 +12,7 @@ using WelneRo.Framework.Views.TextInput;
 namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderTips
 {
     public class CustomTipsViewModel : LifecycleViewModelBase<CustomTipsParameters>, 
-        ILifecycleViewModelWithResult<CustomTipsResult>
+        ILifecycleViewModelWithResult<CustomTipsResult>, IValidatableViewModel
     {
         private readonly IOrderCustomTipsInteractor _orderCustomTipsInteractor;
 
