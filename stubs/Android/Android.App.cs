@@ -1,0 +1,420 @@
+// Stand-in for Mono.Android: Android.App (Activity, Dialog, Application, Service, notifications,
+// the manifest attributes). There is no device: lifecycle calls come from a host program through the
+// Perform* hook points, and StartActivity / Finish / dialogs / fragment transactions go to ActivityHost.
+using System;
+using System.Collections.Generic;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+
+namespace Android.App
+{
+    /// <summary>What the host program does with navigation and windows (a later program sets it).</summary>
+    public interface IActivityHost
+    {
+        void StartActivity(Context source, Intent intent, Bundle options);
+        void StartActivityForResult(Activity source, Intent intent, int requestCode);
+        void Finish(Activity activity);
+        void ShowDialog(Dialog dialog);
+        void DismissDialog(Dialog dialog);
+        void CommitFragmentTransaction(Java.Lang.Object fragmentManager, IReadOnlyList<FragmentOperation> operations);
+        void SendBroadcast(Context source, Intent intent);
+        void Post(Action action, long delayMillis);
+    }
+
+    /// <summary>One step of a fragment transaction, as handed to the host.</summary>
+    public sealed class FragmentOperation
+    {
+        public FragmentOperation(string kind, int containerViewId, Java.Lang.Object fragment, string tag) { Kind = kind; ContainerViewId = containerViewId; Fragment = fragment; Tag = tag; }
+        /// <summary>"add", "replace", "remove", "show", "hide".</summary>
+        public string Kind { get; }
+        public int ContainerViewId { get; }
+        public Java.Lang.Object Fragment { get; }
+        public string Tag { get; }
+    }
+
+    public static class ActivityHost
+    {
+        /// <summary>The host; while none is set, navigation is only recorded in Started.</summary>
+        public static IActivityHost Current { get; set; }
+
+        /// <summary>Intents started while no host was set.</summary>
+        public static List<Intent> Started { get; } = new List<Intent>();
+
+        internal static void Post(Action action, long delayMillis = 0)
+        {
+            if (Current != null)
+                Current.Post(action, delayMillis);
+            else
+                action();
+        }
+
+        internal static void Start(Context source, Intent intent, Bundle options)
+        {
+            if (Current != null)
+                Current.StartActivity(source, intent, options);
+            else
+                lock (Started) Started.Add(intent);
+        }
+    }
+
+    public enum Result { Canceled = 0, Ok = -1, FirstUser = 1 }
+
+    public class Application : ContextWrapper
+    {
+        static Context context;
+
+        public Application() : base((Context)null) { }
+        protected Application(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { context = this; }
+
+        /// <summary>The running application (set by its constructor or by the host).</summary>
+        public static Context Context { get => context; set => context = value; }
+
+        public override Context ApplicationContext => this;
+
+        public virtual void OnCreate() { context ??= this; }
+        public virtual void OnTerminate() { }
+        public virtual void OnLowMemory() { }
+
+        public event EventHandler<ActivityEventArgs> ActivityCreated;
+        internal static void NotifyCreated(Activity activity) => (context as Application)?.ActivityCreated?.Invoke(context, new ActivityEventArgs(activity));
+
+        public class ActivityEventArgs : EventArgs
+        {
+            public ActivityEventArgs(Activity activity) { Activity = activity; }
+            public Activity Activity { get; }
+        }
+    }
+
+    public class Activity : ContextWrapper
+    {
+        Window window;
+        MenuInflater menuInflater;
+
+        public Activity() : base((Context)null) { }
+        protected Activity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public override Android.Content.Res.Resources Resources => Application.Context?.Resources ?? base.Resources;
+        public override Context ApplicationContext => Application.Context ?? this;
+
+        public virtual Intent Intent { get; set; } = new Intent();
+        public Window Window => window ??= new Window(this);
+        public View CurrentFocus => Window.CurrentFocus;
+        public virtual LayoutInflater LayoutInflater => LayoutInflater.From(this);
+        public virtual MenuInflater MenuInflater => menuInflater ??= new MenuInflater();
+        public bool IsFinishing { get; private set; }
+        public bool IsDestroyed { get; private set; }
+        public Result ResultCode { get; private set; } = Result.Canceled;
+        public Intent ResultData { get; private set; }
+        public Activity Parent => null;
+        public string Title { get; set; }
+        public int ThemeResId { get; private set; }
+        public override Android.Content.Res.Resources.Theme Theme => themeInstance ??= Resources.NewTheme();
+        Android.Content.Res.Resources.Theme themeInstance;
+        /// <summary>The options menu built by OnCreateOptionsMenu (the host calls PerformCreateOptionsMenu).</summary>
+        public IMenu OptionsMenu { get; private set; }
+
+        public override void SetTheme(int resid) { ThemeResId = resid; Theme.ApplyStyle(resid, true); }
+
+        public virtual void SetContentView(int layoutResID)
+        {
+            var content = ContentParent();
+            content.RemoveAllViews();
+            LayoutInflater.Inflate(layoutResID, content, true);
+        }
+
+        public virtual void SetContentView(View view)
+        {
+            var content = ContentParent();
+            content.RemoveAllViews();
+            content.AddView(view);
+        }
+
+        ViewGroup ContentParent()
+        {
+            var decor = (ViewGroup)Window.DecorView;
+            if (decor.Id != Android.Resource.Id.Content)
+                decor.Id = Android.Resource.Id.Content;
+            return decor;
+        }
+
+        public T FindViewById<T>(int id) where T : View => Window.DecorView.FindViewById<T>(id);
+        public View FindViewById(int id) => Window.DecorView.FindViewById(id);
+
+        public virtual void Finish()
+        {
+            IsFinishing = true;
+            ActivityHost.Current?.Finish(this);
+        }
+
+        public void SetResult(Result resultCode) => ResultCode = resultCode;
+        public void SetResult(Result resultCode, Intent data) { ResultCode = resultCode; ResultData = data; }
+
+        public override void StartActivity(Intent intent) => ActivityHost.Start(this, intent, null);
+        public override void StartActivity(Intent intent, Bundle options) => ActivityHost.Start(this, intent, options);
+        public void StartActivity(Type type) => StartActivity(new Intent(this, type));
+        public virtual void StartActivityForResult(Intent intent, int requestCode)
+        {
+            if (ActivityHost.Current != null) ActivityHost.Current.StartActivityForResult(this, intent, requestCode);
+            else ActivityHost.Start(this, intent, null);
+        }
+
+        public void RunOnUiThread(Action action) => ActivityHost.Post(action);
+
+        /// <summary>Permission requests are recorded; the host answers through PerformRequestPermissionsResult.</summary>
+        public List<string> RequestedPermissions { get; } = new List<string>();
+        public void RequestPermissions(string[] permissions, int requestCode) => RequestedPermissions.AddRange(permissions);
+
+        protected virtual void OnCreate(Bundle savedInstanceState) => Application.NotifyCreated(this);
+        protected virtual void OnStart() { }
+        protected virtual void OnResume() { }
+        protected virtual void OnPostResume() { }
+        protected virtual void OnPause() { }
+        protected virtual void OnStop() { }
+        protected virtual void OnDestroy() { }
+        protected virtual void OnRestart() { }
+        protected virtual void OnNewIntent(Intent intent) { }
+        protected virtual void OnSaveInstanceState(Bundle outState) { }
+        protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent data) { }
+        public virtual void OnBackPressed() => Finish();
+        public virtual bool OnCreateOptionsMenu(IMenu menu) => false;
+        public virtual bool OnPrepareOptionsMenu(IMenu menu) => true;
+        public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
+        public virtual bool DispatchTouchEvent(MotionEvent ev) => Window.DecorView.DispatchTouchEvent(ev);
+        public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults) { }
+        public virtual void OnWindowFocusChanged(bool hasFocus) { }
+        public void InvalidateOptionsMenu() { if (OptionsMenu != null) PerformCreateOptionsMenu(); }
+
+        // Hook points for the host program.
+        public void PerformCreate(Bundle savedInstanceState) => OnCreate(savedInstanceState);
+        public void PerformStart() { OnStart(); Window.DecorView.DispatchAttachedToWindow(); }
+        public void PerformResume() { OnResume(); OnPostResume(); }
+        public void PerformPause() => OnPause();
+        public void PerformStop() => OnStop();
+        public void PerformDestroy() { Window.DecorView.DispatchDetachedFromWindow(); IsDestroyed = true; OnDestroy(); }
+        public void PerformNewIntent(Intent intent) { Intent = intent; OnNewIntent(intent); }
+        public void PerformSaveInstanceState(Bundle outState) => OnSaveInstanceState(outState);
+        public void PerformActivityResult(int requestCode, Result resultCode, Intent data) => OnActivityResult(requestCode, resultCode, data);
+        public void PerformRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults) => OnRequestPermissionsResult(requestCode, permissions, grantResults);
+        public IMenu PerformCreateOptionsMenu() { var menu = new Menu(); OnCreateOptionsMenu(menu); OnPrepareOptionsMenu(menu); return OptionsMenu = menu; }
+        public bool PerformOptionsItemSelected(IMenuItem item) => OnOptionsItemSelected(item);
+    }
+
+    public class Dialog : Java.Lang.Object, IDialogInterface
+    {
+        Window window;
+
+        public Dialog(Context context) { Context = context; }
+        public Dialog(Context context, int themeResId) { Context = context; ThemeResId = themeResId; }
+
+        public Context Context { get; }
+        public int ThemeResId { get; }
+        public Window Window => window ??= new Window(Context);
+        public bool IsShowing { get; private set; }
+        public bool Cancelable { get; private set; } = true;
+        public bool CanceledOnTouchOutside { get; private set; } = true;
+        public LayoutInflater LayoutInflater => LayoutInflater.From(Context);
+
+        public event EventHandler CancelEvent;
+        public event EventHandler DismissEvent;
+        public event EventHandler ShowEvent;
+
+        public virtual void SetContentView(int layoutResID)
+        {
+            var decor = (ViewGroup)Window.DecorView;
+            decor.RemoveAllViews();
+            LayoutInflater.Inflate(layoutResID, decor, true);
+        }
+
+        public virtual void SetContentView(View view)
+        {
+            var decor = (ViewGroup)Window.DecorView;
+            decor.RemoveAllViews();
+            decor.AddView(view);
+        }
+
+        public T FindViewById<T>(int id) where T : View => Window.DecorView.FindViewById<T>(id);
+        public View FindViewById(int id) => Window.DecorView.FindViewById(id);
+
+        public void SetCancelable(bool flag) => Cancelable = flag;
+        public void SetCanceledOnTouchOutside(bool cancel) => CanceledOnTouchOutside = cancel;
+        public virtual void SetTitle(string title) => Title = title;
+        public string Title { get; private set; }
+
+        public virtual void Show()
+        {
+            if (IsShowing)
+                return;
+            IsShowing = true;
+            OnCreate(null);
+            OnStart();
+            Window.DecorView.DispatchAttachedToWindow();
+            ActivityHost.Current?.ShowDialog(this);
+            ShowEvent?.Invoke(this, EventArgs.Empty);
+        }
+
+        public virtual void Dismiss()
+        {
+            if (!IsShowing)
+                return;
+            IsShowing = false;
+            Window.DecorView.DispatchDetachedFromWindow();
+            OnStop();
+            ActivityHost.Current?.DismissDialog(this);
+            DismissEvent?.Invoke(this, EventArgs.Empty);
+        }
+
+        public virtual void Cancel()
+        {
+            CancelEvent?.Invoke(this, EventArgs.Empty);
+            Dismiss();
+        }
+
+        public virtual void Hide() => Window.DecorView.Visibility = ViewStates.Gone;
+
+        protected virtual void OnCreate(Bundle savedInstanceState) { }
+        protected virtual void OnStart() { }
+        protected virtual void OnStop() { }
+        public virtual void OnBackPressed() { if (Cancelable) Cancel(); }
+        public virtual bool DispatchTouchEvent(MotionEvent ev) => Window.DecorView.DispatchTouchEvent(ev);
+    }
+
+    public abstract class Service : ContextWrapper
+    {
+        protected Service() : base((Context)null) { }
+        protected Service(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        public virtual void OnCreate() { }
+        public virtual void OnDestroy() { }
+    }
+
+    public enum NotificationImportance { None = 0, Min = 1, Low = 2, Default = 3, High = 4, Max = 5 }
+
+    public class NotificationChannel : Java.Lang.Object
+    {
+        public NotificationChannel(string id, string name, NotificationImportance importance) { Id = id; Name = name; Importance = importance; }
+        public string Id { get; }
+        public string Name { get; }
+        public NotificationImportance Importance { get; }
+        public string Description { get; set; }
+        public bool ShowBadge { get; private set; } = true;
+        public void SetShowBadge(bool showBadge) => ShowBadge = showBadge;
+        public void EnableVibration(bool vibration) { }
+        public void EnableLights(bool lights) { }
+    }
+
+    public class Notification : Java.Lang.Object
+    {
+        internal Notification(IDictionary<string, object> fields) { Fields = new Dictionary<string, object>(fields); }
+        /// <summary>What the builder was given (title, text, icon, channel, ...).</summary>
+        public IReadOnlyDictionary<string, object> Fields { get; }
+    }
+
+    [Flags]
+    public enum PendingIntentFlags { OneShot = 0x40000000, NoCreate = 0x20000000, CancelCurrent = 0x10000000, UpdateCurrent = 0x08000000, Immutable = 0x04000000, Mutable = 0x02000000 }
+
+    public class PendingIntent : Java.Lang.Object
+    {
+        PendingIntent(Context context, int requestCode, Intent intent, PendingIntentFlags flags) { Intent = intent; RequestCode = requestCode; Flags = flags; }
+        public Intent Intent { get; }
+        public int RequestCode { get; }
+        public PendingIntentFlags Flags { get; }
+        public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(context, requestCode, intent, flags);
+        public static PendingIntent GetBroadcast(Context context, int requestCode, Intent intent, PendingIntentFlags flags) => new PendingIntent(context, requestCode, intent, flags);
+        /// <summary>Starts the intent, as tapping the notification does.</summary>
+        public void Send() => ActivityHost.Start(Application.Context, Intent, null);
+    }
+
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class ActivityAttribute : Attribute
+    {
+        public string Label { get; set; }
+        public string Theme { get; set; }
+        public string Name { get; set; }
+        public bool MainLauncher { get; set; }
+        public bool NoHistory { get; set; }
+        public bool Exported { get; set; }
+        public Android.Content.PM.LaunchMode LaunchMode { get; set; }
+        public Android.Content.PM.ScreenOrientation ScreenOrientation { get; set; }
+        public Android.Content.PM.ConfigChanges ConfigurationChanges { get; set; }
+        public SoftInput WindowSoftInputMode { get; set; }
+    }
+
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class ServiceAttribute : Attribute
+    {
+        public string Name { get; set; }
+        public bool Exported { get; set; }
+        public bool DirectBootAware { get; set; }
+    }
+
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class ApplicationAttribute : Attribute
+    {
+        public string Label { get; set; }
+        public string Theme { get; set; }
+    }
+
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+    public sealed class IntentFilterAttribute : Attribute
+    {
+        public IntentFilterAttribute(string[] actions) { Actions = actions; }
+        public string[] Actions { get; }
+        public string[] Categories { get; set; }
+        public string DataScheme { get; set; }
+        public string DataHost { get; set; }
+        public string DataPathPrefix { get; set; }
+        public string[] DataSchemes { get; set; }
+        public string[] DataHosts { get; set; }
+        public bool AutoVerify { get; set; }
+        public int Priority { get; set; }
+    }
+
+    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Assembly, AllowMultiple = true)]
+    public sealed class MetaDataAttribute : Attribute
+    {
+        public MetaDataAttribute(string name) { Name = name; }
+        public string Name { get; }
+        public string Value { get; set; }
+        public string Resource { get; set; }
+    }
+}
+
+namespace Android
+{
+    /// <summary>The platform's own resource ids (android.R).</summary>
+    public static class Resource
+    {
+        public static class Id
+        {
+            public const int Content = 0x01020002;
+            public const int Home = 0x0102002c;
+        }
+
+        public static class Attribute
+        {
+            public const int ColorPrimary = 0x01010433;
+            public const int ColorAccent = 0x01010435;
+            public const int TextColorPrimary = 0x01010036;
+            public const int SelectableItemBackground = 0x0101030e;
+        }
+
+        public static class Color
+        {
+            public const int Transparent = 0x0106000d;
+            public const int White = 0x0106000b;
+            public const int Black = 0x0106000c;
+        }
+    }
+
+    public static class Manifest
+    {
+        public static class Permission
+        {
+            public const string Camera = "android.permission.CAMERA";
+            public const string AccessFineLocation = "android.permission.ACCESS_FINE_LOCATION";
+            public const string AccessCoarseLocation = "android.permission.ACCESS_COARSE_LOCATION";
+            public const string PostNotifications = "android.permission.POST_NOTIFICATIONS";
+        }
+    }
+}

@@ -1,0 +1,235 @@
+// Stand-in for Mono.Android: Java.Lang, Java.IO, Java.Security, Javax.Net.Ssl and Java.Interop.
+// A Java object is a plain managed object with a handle in the stand-in JNIEnv table.
+using System;
+using Android.Runtime;
+
+namespace Java.Interop
+{
+    public interface IJavaPeerable : IDisposable { }
+
+    [AttributeUsage(AttributeTargets.Method)]
+    public sealed class ExportAttribute : Attribute
+    {
+        public ExportAttribute() { }
+        public ExportAttribute(string name) { Name = name; }
+        public string Name { get; }
+    }
+
+    public struct JniObjectReference
+    {
+        public JniObjectReference(IntPtr handle) { Handle = handle; }
+        public IntPtr Handle { get; }
+    }
+
+    public struct JniArgumentValue
+    {
+        readonly object value;
+        public JniArgumentValue(IntPtr handle) { value = handle; }
+        public JniArgumentValue(bool value) { this.value = value; }
+        public JniArgumentValue(int value) { this.value = value; }
+        public JniArgumentValue(long value) { this.value = value; }
+        public JniArgumentValue(float value) { this.value = value; }
+        public JniArgumentValue(double value) { this.value = value; }
+        public override string ToString() => value?.ToString() ?? "null";
+    }
+
+    public sealed class JniPeerType
+    {
+        internal JniPeerType(string name) { Name = name; PeerReference = new JniObjectReference(JNIEnv.Store(name)); }
+        public string Name { get; }
+        public JniObjectReference PeerReference { get; }
+    }
+
+    /// <summary>Java calls: there is no Java side, so each answers its return type's default.</summary>
+    public sealed unsafe class JniInstanceMethods
+    {
+        public JniObjectReference StartCreateInstance(string signature, Type declaringType, JniArgumentValue* parameters) => new JniObjectReference(IntPtr.Zero);
+        public void FinishCreateInstance(string signature, IJavaPeerable self, JniArgumentValue* parameters) { }
+        public void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
+        public bool InvokeVirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
+        public int InvokeVirtualInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+        public JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
+        public void InvokeAbstractVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
+        public bool InvokeAbstractBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => false;
+        public int InvokeAbstractInt32Method(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => 0;
+        public JniObjectReference InvokeAbstractObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default;
+        public void InvokeNonvirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
+    }
+
+    public sealed unsafe class JniStaticMethods
+    {
+        public void InvokeVoidMethod(string encodedMember, JniArgumentValue* parameters) { }
+        public bool InvokeBooleanMethod(string encodedMember, JniArgumentValue* parameters) => false;
+        public int InvokeInt32Method(string encodedMember, JniArgumentValue* parameters) => 0;
+        public JniObjectReference InvokeObjectMethod(string encodedMember, JniArgumentValue* parameters) => default;
+    }
+
+    public sealed class JniStaticFields
+    {
+        public JniObjectReference GetObjectValue(string encodedMember) => default;
+    }
+
+    public class JniPeerMembers
+    {
+        public JniPeerMembers(string jniPeerTypeName, Type managedPeerType)
+        {
+            JniPeerType = new JniPeerType(jniPeerTypeName);
+            ManagedPeerType = managedPeerType;
+        }
+        public JniPeerType JniPeerType { get; }
+        public Type ManagedPeerType { get; }
+        public JniInstanceMethods InstanceMethods { get; } = new JniInstanceMethods();
+        public JniStaticMethods StaticMethods { get; } = new JniStaticMethods();
+        public JniStaticFields StaticFields { get; } = new JniStaticFields();
+    }
+}
+
+namespace Android.Runtime
+{
+    public class XAPeerMembers : Java.Interop.JniPeerMembers
+    {
+        public XAPeerMembers(string jniPeerTypeName, Type managedPeerType) : base(jniPeerTypeName, managedPeerType) { }
+    }
+
+    public static class Extensions
+    {
+        public static TResult JavaCast<TResult>(this IJavaObject instance) where TResult : class, IJavaObject => instance as TResult;
+    }
+}
+
+namespace Java.Lang
+{
+    public interface ICharSequence : IJavaObject
+    {
+    }
+
+    public interface IRunnable : IJavaObject
+    {
+        void Run();
+    }
+
+    public class Object : IJavaObject, Java.Interop.IJavaPeerable
+    {
+        static readonly Java.Interop.JniPeerMembers _members = new XAPeerMembers("java/lang/Object", typeof(Object));
+
+        public Object() { Handle = JNIEnv.Store(this); }
+
+        public Object(IntPtr handle, JniHandleOwnership transfer) { Handle = handle; }
+
+        public IntPtr Handle { get; private set; }
+
+        public virtual Java.Interop.JniPeerMembers JniPeerMembers => _members;
+        protected virtual IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
+        protected virtual Type ThresholdType => GetType();
+
+        protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
+        {
+            Handle = value != IntPtr.Zero ? value : JNIEnv.Store(this);
+        }
+
+        public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class
+        {
+            var value = JNIEnv.Lookup(handle) as T;
+            if (transfer != JniHandleOwnership.DoNotTransfer && value == null)
+                JNIEnv.Release(handle);
+            return value;
+        }
+
+        public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class => GetObject<T>(handle, transfer);
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+            JNIEnv.Release(Handle);
+            Handle = IntPtr.Zero;
+        }
+    }
+
+    public sealed class String : Object, ICharSequence
+    {
+        readonly string value;
+        public String(string value) { this.value = value ?? string.Empty; }
+        public override string ToString() => value;
+    }
+
+    public sealed class Boolean : Object
+    {
+        public Boolean(bool value) { Value = value; }
+        public bool Value { get; }
+        public bool BooleanValue() => Value;
+        public override string ToString() => Value ? "true" : "false";
+    }
+
+    public sealed class Integer : Object
+    {
+        public Integer(int value) { Value = value; }
+        public int Value { get; }
+        public int IntValue() => Value;
+        public static explicit operator int(Integer value) => value.Value;
+        public override string ToString() => Value.ToString();
+    }
+
+    public sealed class Long : Object
+    {
+        public Long(long value) { Value = value; }
+        public long Value { get; }
+        public long LongValue() => Value;
+        public override string ToString() => Value.ToString();
+    }
+
+    public abstract class Enum : Object
+    {
+        protected Enum(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+    }
+
+    public class Runnable : Object, IRunnable
+    {
+        readonly Action action;
+        public Runnable(Action action) { this.action = action; }
+        public void Run() => action?.Invoke();
+    }
+
+    public class Throwable : System.Exception, IJavaObject, Java.Interop.IJavaPeerable
+    {
+        public Throwable() { Handle = JNIEnv.Store(this); }
+        public Throwable(string message) : base(message) { Handle = JNIEnv.Store(this); }
+        public Throwable(IntPtr handle, JniHandleOwnership transfer) { Handle = handle; }
+        public IntPtr Handle { get; }
+        public void Dispose() => JNIEnv.Release(Handle);
+    }
+
+    public class Exception : Throwable
+    {
+        public Exception() { }
+        public Exception(string message) : base(message) { }
+    }
+
+    public class IllegalStateException : Exception
+    {
+        public IllegalStateException() { }
+        public IllegalStateException(string message) : base(message) { }
+    }
+}
+
+namespace Java.IO
+{
+    public class File : Java.Lang.Object
+    {
+        public File(string path) { Path = path; }
+        public string Path { get; }
+        public string AbsolutePath => System.IO.Path.GetFullPath(Path);
+    }
+}
+
+namespace Java.Security.Cert
+{
+    public abstract class Certificate : Java.Lang.Object
+    {
+        public abstract byte[] GetEncoded();
+    }
+}
