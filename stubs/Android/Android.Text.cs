@@ -97,4 +97,5 @@ namespace Android.Text.Method
 
 namespace Android.Text.Style
 {
+    public abstract class CharacterStyle : Java.Lang.Object { }
 }

@@ -354,10 +354,8 @@ namespace Android.Widget
         public ScrollView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         public void ScrollTo(int x, int y) => ScrollY = y;
         public void SmoothScrollTo(int x, int y) => ScrollY = y;
-        public bool FullScroll(FocusSearchDirection direction) { ScrollY = direction == FocusSearchDirection.Up ? 0 : int.MaxValue; return true; }
+        public bool FullScroll(Android.Views.FocusSearchDirection direction) { ScrollY = direction == Android.Views.FocusSearchDirection.Up ? 0 : int.MaxValue; return true; }
     }
-
-    public enum FocusSearchDirection { Up = 33, Down = 130 }
 
     public class HorizontalScrollView : FrameLayout
     {
