@@ -3,6 +3,7 @@
 // starting an activity goes to the host hook (Android.App.ActivityHost).
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Runtime;
 
 namespace Android.Content
@@ -224,6 +225,8 @@ namespace Android.Content.Res
         public int GetInteger(int id) => int.TryParse(Values.Lookup("integer", id), out var v) ? v : 0;
         public bool GetBoolean(int id) => Values.Lookup("bool", id) == "true";
 
+        public int GetIdentifier(string name, string defType, string defPackage) => Android.Runtime.ResourceIdManager.GetId(defType == "id" ? "Id" : char.ToUpperInvariant(defType[0]) + defType.Substring(1), name);
+
         public Android.Graphics.Drawables.Drawable GetDrawable(int id, Theme theme) => new Android.Graphics.Drawables.Drawable { ResourceId = id };
 
         public sealed class Theme : Java.Lang.Object
@@ -363,6 +366,10 @@ namespace Android.Content.Res
         }
 
         public bool HasValue(int index) => Raw(index) != null;
+        /// <summary>How many of the requested attributes the element sets.</summary>
+        public int IndexCount => Enumerable.Range(0, attrs.Length).Count(HasValue);
+        /// <summary>The attribute index of the at-th attribute the element sets.</summary>
+        public int GetIndex(int at) => Enumerable.Range(0, attrs.Length).Where(HasValue).ElementAt(at);
         public string GetString(int index) => Resolve(Raw(index), "string");
         public bool GetBoolean(int index, bool defValue) => bool.TryParse(Raw(index), out var v) ? v : defValue;
         public int GetInt(int index, int defValue) => int.TryParse(Raw(index), out var v) ? v : defValue;
@@ -411,7 +418,7 @@ namespace Java.Util
 namespace Android.OS
 {
     /// <summary>A plain key/value bag, kept as managed values.</summary>
-    public class Bundle : Java.Lang.Object
+    public class Bundle : Java.Lang.Object, IParcelable
     {
         readonly Dictionary<string, object> values = new Dictionary<string, object>();
 
@@ -504,6 +511,8 @@ namespace Android.Util
     {
         public int ResourceId { get; set; }
         public int Data { get; set; }
+        /// <summary>A resolved dimension, in pixels.</summary>
+        public float GetDimension(Android.Content.Res.DisplayMetrics metrics) => Data;
 
         public static float ApplyDimension(ComplexUnitType unit, float value, Android.Content.Res.DisplayMetrics metrics) => unit switch
         {

@@ -61,6 +61,15 @@ namespace Android.Runtime
                 return handle != IntPtr.Zero && values.TryGetValue(handle, out var value) ? value : null;
         }
 
+        internal static void Rebind(IntPtr handle, object value)
+        {
+            lock (values)
+                if (!values.TryGetValue(handle, out var old) || old is Placeholder)
+                    values[handle] = value;
+        }
+
+        sealed class Placeholder { }
+
         internal static void Release(IntPtr handle)
         {
             lock (values)
@@ -120,11 +129,20 @@ namespace Android.Runtime
         public static IntPtr GetMethodID(IntPtr klass, string name, string signature) => IntPtr.Zero;
 
         public static void CallVoidMethod(IntPtr handle, IntPtr method) { }
-        public static void CallVoidMethod(IntPtr handle, IntPtr method, Java.Interop.JniArgumentValue[] args) { }
+        public static unsafe void CallVoidMethod(IntPtr handle, IntPtr method, JValue* args) { }
 
-        public static IntPtr StartCreateInstance(Type type, string signature, params Java.Interop.JniArgumentValue[] args) => IntPtr.Zero;
-        public static IntPtr StartCreateInstance(IntPtr klass, string signature, params Java.Interop.JniArgumentValue[] args) => IntPtr.Zero;
-        public static void FinishCreateInstance(IntPtr handle, string signature, params Java.Interop.JniArgumentValue[] args) { }
+        /// <summary>A new handle for the object about to be made; its constructor takes it over.</summary>
+        public static IntPtr StartCreateInstance(string jniClassName, string signature, params JValue[] args) => Store(new Placeholder());
+        public static void FinishCreateInstance(IntPtr handle, string signature, params JValue[] args) { }
+    }
+
+    public struct JValue
+    {
+        readonly long bits;
+        public JValue(IntPtr handle) { bits = handle.ToInt64(); }
+        public JValue(bool value) { bits = value ? 1 : 0; }
+        public JValue(int value) { bits = value; }
+        public JValue(long value) { bits = value; }
     }
 
     public static class JNINativeWrapper

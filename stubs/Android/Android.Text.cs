@@ -30,6 +30,9 @@ namespace Android.Text
     {
         int Length();
         IEditable Replace(int st, int en, string text);
+        IEditable Replace(int st, int en, string text, int start, int end);
+        IInputFilter[] GetFilters();
+        void SetFilters(IInputFilter[] filters);
         void Clear();
     }
 
@@ -97,5 +100,6 @@ namespace Android.Text.Method
 
 namespace Android.Text.Style
 {
-    public abstract class CharacterStyle : Java.Lang.Object { }
+    /// <summary>Names the namespace the code opens with a using directive; no member of it is called.</summary>
+    internal static class NamespaceAnchor { }
 }

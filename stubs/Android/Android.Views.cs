@@ -17,6 +17,8 @@ namespace Android.Views
     [Flags]
     public enum GravityFlags { NoGravity = 0, Left = 3, Right = 5, Top = 48, Bottom = 80, CenterVertical = 16, CenterHorizontal = 1, Center = 17, Start = 8388611, End = 8388613, FillHorizontal = 7 }
 
+    public enum MeasureSpecMode { Unspecified = 0, Exactly = 1073741824, AtMost = -2147483648 }
+
     public enum FocusSearchDirection { Up = 33, Down = 130 }
 
     public enum MotionEventActions { Down = 0, Up = 1, Move = 2, Cancel = 3, Outside = 4 }
@@ -183,6 +185,22 @@ namespace Android.Views
         public int BackgroundResourceId { get; private set; }
         public Android.Graphics.Color BackgroundColor { get; private set; }
         public Android.Content.Res.ColorStateList BackgroundTintList { get; set; }
+        public Android.Content.Res.ColorStateList ForegroundTintList { get; set; }
+        public bool ClipToOutline { get; set; }
+        public ViewOutlineProvider OutlineProvider { get; set; } = ViewOutlineProvider.Background;
+        public bool ScreenReaderFocusable { get; set; }
+
+        public static class LayoutParams
+        {
+            public const int MatchParent = -1;
+            public const int WrapContent = -2;
+        }
+        public int MinimumHeight { get; private set; }
+        public int MinimumWidth { get; private set; }
+        /// <summary>The window the view is in, while it is attached.</summary>
+        public Android.OS.IBinder WindowToken => IsAttachedToWindow ? windowToken : null;
+        readonly Android.OS.IBinder windowToken = new WindowTokenBinder();
+        sealed class WindowTokenBinder : Java.Lang.Object, Android.OS.IBinder { }
 
         public event EventHandler Click;
         public event EventHandler<LongClickEventArgs> LongClick;
@@ -261,14 +279,14 @@ namespace Android.Views
         public void SetPadding(int left, int top, int right, int bottom) { PaddingLeft = left; PaddingTop = top; PaddingRight = right; PaddingBottom = bottom; }
         public virtual void SetBackgroundColor(Android.Graphics.Color color) { BackgroundColor = color; BackgroundResourceId = 0; }
         public virtual void SetBackgroundResource(int resid) { BackgroundResourceId = resid; Background = new Android.Graphics.Drawables.Drawable { ResourceId = resid }; }
-        public void SetMinimumHeight(int minHeight) { }
-        public void SetMinimumWidth(int minWidth) { }
+        public void SetMinimumHeight(int minHeight) => MinimumHeight = minHeight;
+        public void SetMinimumWidth(int minWidth) => MinimumWidth = minWidth;
 
         public void Invalidate() { }
         public void RequestLayout() { }
         public void Measure(int widthMeasureSpec, int heightMeasureSpec)
         {
-            if (MeasureSpec.GetMode(widthMeasureSpec) != MeasureSpecMode.Unspecified) Width = MeasureSpec.GetSize(widthMeasureSpec);
+            if (MeasureSpec.GetMode(widthMeasureSpec) != Android.Views.MeasureSpecMode.Unspecified) Width = MeasureSpec.GetSize(widthMeasureSpec);
             if (MeasureSpec.GetMode(heightMeasureSpec) != MeasureSpecMode.Unspecified) Height = MeasureSpec.GetSize(heightMeasureSpec);
         }
         public void Layout(int l, int t, int r, int b) { Left = l; Top = t; Width = r - l; Height = b - t; OnLayout(true, l, t, r, b); }
@@ -325,8 +343,6 @@ namespace Android.Views
 
         public static View Inflate(Context context, int resource, ViewGroup root) => LayoutInflater.From(context).Inflate(resource, root);
 
-        public enum MeasureSpecMode { Unspecified = 0, Exactly = 1073741824, AtMost = -2147483648 }
-
         public static class MeasureSpec
         {
             public static int MakeMeasureSpec(int size, MeasureSpecMode mode) => (size & 0x3FFFFFFF) | (int)mode;
@@ -368,6 +384,12 @@ namespace Android.Views
     }
 
     /// <summary>Animations end at once: the end values are set and the end action runs.</summary>
+    public class ViewOutlineProvider : Java.Lang.Object
+    {
+        public static ViewOutlineProvider Background { get; } = new ViewOutlineProvider();
+        public static ViewOutlineProvider Bounds { get; } = new ViewOutlineProvider();
+    }
+
     public class ViewPropertyAnimator : Java.Lang.Object
     {
         readonly View view;
@@ -450,7 +472,24 @@ namespace Android.Views
             }
         }
 
+        /// <summary>Moves the child to the end of the child list (drawn last, on top).</summary>
+        public void BringChildToFront(View child)
+        {
+            if (children.Remove(child))
+                children.Add(child);
+        }
+
         public void RemoveViewAt(int index) => RemoveView(GetChildAt(index));
+
+        /// <summary>Moves a rect from a descendant's coordinates into this group's, by the offsets of the views between.</summary>
+        public void OffsetDescendantRectToMyCoords(View descendant, Android.Graphics.Rect rect)
+        {
+            for (var v = descendant; v != null && v != this; v = v.Parent as View)
+            {
+                rect.Left += v.Left; rect.Right += v.Left;
+                rect.Top += v.Top; rect.Bottom += v.Top;
+            }
+        }
 
         public virtual void RemoveAllViews()
         {
@@ -473,7 +512,7 @@ namespace Android.Views
 
         public override bool DispatchTouchEvent(MotionEvent e) => base.DispatchTouchEvent(e);
 
-        public class LayoutParams : Java.Lang.Object
+        public new class LayoutParams : Java.Lang.Object
         {
             public const int MatchParent = -1;
             public const int WrapContent = -2;
@@ -707,6 +746,12 @@ namespace Android.Views
             try { return assembly.GetTypes(); }
             catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null); }
         }
+    }
+
+    public class ContextThemeWrapper : ContextWrapper
+    {
+        public ContextThemeWrapper(Context baseContext, int themeResId) : base(baseContext) { ThemeResId = themeResId; }
+        public int ThemeResId { get; }
     }
 
     public class Window : Java.Lang.Object

@@ -145,6 +145,9 @@ namespace Android.Widget
             public IEditable Delete(int st, int en) => Replace(st, en, string.Empty);
             public IEditable Append(string text) => Replace(owner.text.Length, owner.text.Length, text);
             public char CharAt(int index) => owner.text[index];
+            public IInputFilter[] GetFilters() => owner.GetFilters();
+            public void SetFilters(IInputFilter[] filters) => owner.SetFilters(filters);
+            public IEditable Replace(int st, int en, string text, int start, int end) => Replace(st, en, text.Substring(start, end - start));
         }
     }
 
@@ -259,20 +262,34 @@ namespace Android.Widget
         public int ImageResourceId { get; private set; }
         public Android.Graphics.Bitmap ImageBitmap { get; private set; }
         public Android.Graphics.Drawables.Drawable Drawable { get; private set; }
-        public ScaleType ScaleType { get; private set; }
+        ScaleType scaleType = ScaleType.FitCenter;
+        public ScaleType GetScaleType() => scaleType;
         public Android.Graphics.Color ColorFilter { get; private set; }
         public Android.Content.Res.ColorStateList ImageTintList { get; set; }
 
         public virtual void SetImageResource(int resId) { ImageResourceId = resId; ImageBitmap = null; Drawable = resId == 0 ? null : new Android.Graphics.Drawables.Drawable { ResourceId = resId }; }
         public virtual void SetImageBitmap(Android.Graphics.Bitmap bm) { ImageBitmap = bm; ImageResourceId = 0; Drawable = bm == null ? null : new Android.Graphics.Drawables.BitmapDrawable(bm); }
         public virtual void SetImageDrawable(Android.Graphics.Drawables.Drawable drawable) { Drawable = drawable; ImageResourceId = drawable?.ResourceId ?? 0; ImageBitmap = (drawable as Android.Graphics.Drawables.BitmapDrawable)?.Bitmap; }
-        public void SetScaleType(ScaleType scaleType) => ScaleType = scaleType;
+        public void SetScaleType(ScaleType scaleType) => this.scaleType = scaleType;
+
+        public sealed class ScaleType : Java.Lang.Object
+        {
+            ScaleType(string name) { Name = name; }
+            public string Name { get; }
+            public static ScaleType Matrix { get; } = new ScaleType("MATRIX");
+            public static ScaleType FitXy { get; } = new ScaleType("FIT_XY");
+            public static ScaleType FitStart { get; } = new ScaleType("FIT_START");
+            public static ScaleType FitCenter { get; } = new ScaleType("FIT_CENTER");
+            public static ScaleType FitEnd { get; } = new ScaleType("FIT_END");
+            public static ScaleType Center { get; } = new ScaleType("CENTER");
+            public static ScaleType CenterCrop { get; } = new ScaleType("CENTER_CROP");
+            public static ScaleType CenterInside { get; } = new ScaleType("CENTER_INSIDE");
+            public override string ToString() => Name;
+        }
         public void SetColorFilter(Android.Graphics.Color color) => ColorFilter = color;
         public void SetColorFilter(Android.Graphics.Color color, Android.Graphics.PorterDuff.Mode mode) => ColorFilter = color;
         public void ClearColorFilter() => ColorFilter = default;
     }
-
-    public enum ScaleType { Matrix, FitXy, FitStart, FitCenter, FitEnd, Center, CenterCrop, CenterInside }
 
     public class ImageButton : ImageView
     {
@@ -344,6 +361,7 @@ namespace Android.Widget
         public RelativeLayout(Context context) : base(context) { }
         public RelativeLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public RelativeLayout(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+        public RelativeLayout(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes) { }
         protected RelativeLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
     }
 

@@ -30,15 +30,15 @@ namespace AndroidX.Lifecycle
         public void AddObserver(ILifecycleObserver observer) => observers.Add(observer);
         public void RemoveObserver(ILifecycleObserver observer) => observers.Remove(observer);
 
-        /// <summary>Moves the lifecycle and calls each observer's [Export]/[Lifecycle.Event] method of that name.</summary>
+        /// <summary>Moves the lifecycle and calls each observer's methods marked with that event's attribute
+        /// (e.g. [Lifecycle.Event.OnStart]).</summary>
         public void HandleLifecycleEvent(Event e)
         {
             CurrentState = e.TargetState;
             foreach (var observer in observers.ToArray())
                 foreach (var method in observer.GetType().GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
-                    foreach (var attribute in method.GetCustomAttributes(typeof(Java.Interop.ExportAttribute), true).Cast<Java.Interop.ExportAttribute>())
-                        if (attribute.Name == e.Name && method.GetParameters().Length == 0)
-                            method.Invoke(observer, null);
+                    if (method.GetParameters().Length == 0 && method.GetCustomAttributes(typeof(Event.EventAttribute), true).Cast<Event.EventAttribute>().Any(a => a.EventName == e.Name))
+                        method.Invoke(observer, null);
         }
 
         public sealed class State : Java.Lang.Object
@@ -64,6 +64,16 @@ namespace AndroidX.Lifecycle
             public static Event OnStop { get; } = new Event("ON_STOP", State.Created);
             public static Event OnDestroy { get; } = new Event("ON_DESTROY", State.Destroyed);
             public override string ToString() => Name;
+
+            [AttributeUsage(AttributeTargets.Method)]
+            public abstract class EventAttribute : Attribute
+            {
+                protected EventAttribute(string eventName) { EventName = eventName; }
+                public string EventName { get; }
+            }
+
+            public sealed class OnStartAttribute : EventAttribute { public OnStartAttribute() : base("ON_START") { } }
+            public sealed class OnStopAttribute : EventAttribute { public OnStopAttribute() : base("ON_STOP") { } }
         }
     }
 
@@ -707,6 +717,10 @@ namespace AndroidX.ConstraintLayout.Widget
         public ConstraintLayout(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         public ConstraintLayout(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes) { }
         protected ConstraintLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public View GetViewById(int id) => FindViewById(id);
+        public int MinHeight { get; set; }
+        public int MinWidth { get; set; }
 
         public new class LayoutParams : MarginLayoutParams
         {

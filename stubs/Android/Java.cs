@@ -23,14 +23,14 @@ namespace Java.Interop
 
     public struct JniArgumentValue
     {
-        readonly object value;
-        public JniArgumentValue(IntPtr handle) { value = handle; }
-        public JniArgumentValue(bool value) { this.value = value; }
-        public JniArgumentValue(int value) { this.value = value; }
-        public JniArgumentValue(long value) { this.value = value; }
-        public JniArgumentValue(float value) { this.value = value; }
-        public JniArgumentValue(double value) { this.value = value; }
-        public override string ToString() => value?.ToString() ?? "null";
+        readonly long bits;
+        public JniArgumentValue(IntPtr handle) { bits = handle.ToInt64(); }
+        public JniArgumentValue(bool value) { bits = value ? 1 : 0; }
+        public JniArgumentValue(int value) { bits = value; }
+        public JniArgumentValue(long value) { bits = value; }
+        public JniArgumentValue(float value) { bits = BitConverter.SingleToInt32Bits(value); }
+        public JniArgumentValue(double value) { bits = BitConverter.DoubleToInt64Bits(value); }
+        public override string ToString() => bits.ToString();
     }
 
     public sealed class JniPeerType
@@ -114,9 +114,18 @@ namespace Java.Lang
 
         public Object() { Handle = JNIEnv.Store(this); }
 
-        public Object(IntPtr handle, JniHandleOwnership transfer) { Handle = handle; }
+        public Object(IntPtr handle, JniHandleOwnership transfer)
+        {
+            Handle = handle;
+            if (handle != IntPtr.Zero)
+                JNIEnv.Rebind(handle, this);
+        }
 
         public IntPtr Handle { get; private set; }
+
+        public static implicit operator Object(int value) => new Integer(value);
+        public static implicit operator Object(string value) => value == null ? null : new String(value);
+        public static explicit operator int(Object value) => ((Integer)value).IntValue();
 
         public virtual Java.Interop.JniPeerMembers JniPeerMembers => _members;
         protected virtual IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
@@ -170,8 +179,9 @@ namespace Java.Lang
         public Integer(int value) { Value = value; }
         public int Value { get; }
         public int IntValue() => Value;
-        public static explicit operator int(Integer value) => value.Value;
         public override string ToString() => Value.ToString();
+        public override bool Equals(object obj) => obj is Integer other && other.Value == Value;
+        public override int GetHashCode() => Value;
     }
 
     public sealed class Long : Object

@@ -895,3 +895,21 @@ namespace Android.Animation
         internal override void Apply() { foreach (var animator in animators) animator.Start(); }
     }
 }
+
+namespace FFImageLoading.Views
+{
+    /// <summary>Names the namespace the code opens with a using directive; no member of it is called.</summary>
+    internal static class NamespaceAnchor { }
+}
+
+namespace FFImageLoading.Platform
+{
+    /// <summary>Names the namespace the code opens with a using directive; no member of it is called.</summary>
+    internal static class NamespaceAnchor { }
+}
+
+namespace Com.Google.Android.Material.TextField
+{
+    /// <summary>Names the namespace the code opens with a using directive; no member of it is called.</summary>
+    internal static class NamespaceAnchor { }
+}
