@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using FlexiMvvm.Operations;
+using JetBrains.Annotations;
 
 namespace WelneRo.Framework.Operations
 {

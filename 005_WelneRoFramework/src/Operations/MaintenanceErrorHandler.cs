@@ -2,6 +2,7 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using FlexiMvvm.Operations;
+using JetBrains.Annotations;
 using WelneRo.Framework.Maintenance;
 using WelneRo.Framework.Maintenance.Views;
 using WelneRo.Framework.Navigation;

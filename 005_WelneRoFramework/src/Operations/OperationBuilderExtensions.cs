@@ -1,5 +1,6 @@
 using System;
 using FlexiMvvm.Operations;
+using JetBrains.Annotations;
 using WelneRo.Framework.Views;
 
 namespace WelneRo.Framework.Operations

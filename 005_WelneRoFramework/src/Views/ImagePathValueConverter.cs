@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using FlexiMvvm;
 using FlexiMvvm.ValueConverters;
+using JetBrains.Annotations;
 
 namespace WelneRo.Framework.Views
 {

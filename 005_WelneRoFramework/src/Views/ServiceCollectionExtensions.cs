@@ -2,6 +2,7 @@ using System;
 using FlexiMvvm;
 using FlexiMvvm.DependencyInjection;
 using FlexiMvvm.Operations;
+using JetBrains.Annotations;
 using WelneRo.Framework.Configuration;
 using WelneRo.Framework.HealthCheck;
 using WelneRo.Framework.Maintenance.Views;

@@ -5,7 +5,6 @@ using FlexiMvvm.Weak.Delegates;
 using WelneRo.Framework.Core.Services.Order.OrderingState;
 using WelneRo.Framework.Infrastructure.Utils;
 using WelneRo.Framework.Resources;
-using WelneRo.Framework.Views.Accessibility;
 
 namespace WelneRo.Framework.Presentation.Views.Basket
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using FlexiMvvm.Commands;
 using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Application.Analytics;
-using WelneRo.Framework.Application.Notifications;
 using WelneRo.Framework.Application.Services.UserInteraction;
 using WelneRo.Framework.Core.Services.Locations;
 using WelneRo.Framework.Core.Services.Order;

@@ -6,7 +6,6 @@ using WelneRo.Framework.Core.Services.Order.Commands;
 using WelneRo.Framework.Core.Services.Order.OrderReward;
 using WelneRo.Framework.Core.Services.Rewards.Models;
 using WelneRo.Framework.Localization;
-using WelneRo.Framework.Localization.Extensions;
 using WelneRo.Framework.Operations;
 using WelneRo.Framework.Presentation.Views.Rewards.RedeemInApp;
 using WelneRo.Framework.Presentation.Views.Rewards.RedeemInStore;

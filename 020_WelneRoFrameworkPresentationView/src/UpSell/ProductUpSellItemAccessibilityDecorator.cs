@@ -1,4 +1,3 @@
-using WelneRo.Framework.Application.Accessibility;
 
 namespace WelneRo.Framework.Presentation.Views.UpSell
 {

@@ -5,7 +5,6 @@ using FlexiMvvm.ViewModels;
 using FlexiMvvm.Operations;
 using WelneRo.Framework.Application.Services.UserInteraction;
 using WelneRo.Framework.Core.Services.User.Commands;
-using WelneRo.Framework.Monolithic.Initialization;
 using WelneRo.Framework.Operations;
 using WelneRo.Framework.Core.Services.User;
 using WelneRo.Framework.Presentation.Navigation;

@@ -12,7 +12,6 @@ using WelneRo.Framework.Core.Services.Concurrency;
 using WelneRo.Framework.Core.Services.LinkOutService;
 using WelneRo.Framework.Core.Services.User;
 using WelneRo.Framework.Core.Services.User.Commands;
-using WelneRo.Framework.Monolithic.Initialization;
 using WelneRo.Framework.Operations;
 using WelneRo.Framework.Presentation.Navigation;
 using WelneRo.Framework.Presentation.Views.Account.MessagingPreferences;

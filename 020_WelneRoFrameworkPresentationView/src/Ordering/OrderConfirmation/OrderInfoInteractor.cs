@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using FlexiMvvm.Operations;
-using WelneRo.Framework.Application.ErrorHandling;
 using WelneRo.Framework.Application.Services.UserInteraction;
 using WelneRo.Framework.Infrastructure.PlatformInteractrions;
 using WelneRo.Framework.Infrastructure.Utils;

@@ -26,7 +26,6 @@ using WelneRo.Framework.Domain.Base;
 using WelneRo.Framework.FeatureToggles;
 using WelneRo.Framework.Globalization;
 using WelneRo.Framework.Infrastructure.Utils;
-using WelneRo.Framework.Monolithic.Application.Services.Analytics.Strategies;
 using WelneRo.Framework.Operations;
 using WelneRo.Framework.Ordering.Upsells;
 using WelneRo.Framework.Ordering.Upsells.Views;

@@ -11,7 +11,6 @@ using FlexiMvvm.ViewModels;
 using FlexiMvvm.Validation;
 using FluentValidation;
 using WelneRo.Framework.Application.Services.UserInteraction;
-using WelneRo.Framework.Application.Services.UserInteraction.Models;
 using WelneRo.Framework.Core.Services.Rewards;
 using WelneRo.Framework.Core.Services.Rewards.Commands;
 using WelneRo.Framework.Core.Services.Rewards.Models;
@@ -22,7 +21,6 @@ using WelneRo.Framework.Resources;
 using WelneRo.Framework.Views;
 using WelneRo.Framework.Views.TextInput;
 using FlexiMvvm.Operations;
-using WelneRo.Framework.Application.Attributes;
 using System.Globalization;
 
 namespace WelneRo.Framework.Presentation.Views.Rewards.RedeemReward

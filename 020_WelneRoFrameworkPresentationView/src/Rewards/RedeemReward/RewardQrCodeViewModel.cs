@@ -4,7 +4,6 @@ using System.Timers;
 using FlexiMvvm.Commands;
 using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Core.Services.LinkOutService;
-using WelneRo.Framework.Domain.Resources;
 using WelneRo.Framework.Domain.Utils;
 using WelneRo.Framework.Infrastructure.Dispatchers;
 using WelneRo.Framework.Resources;

@@ -8,7 +8,6 @@ using WelneRo.Framework.Application.Services.UserInteraction;
 using WelneRo.Framework.Core.Services.Loyalty;
 using WelneRo.Framework.Core.Services.Loyalty.CheckInBarcode;
 using WelneRo.Framework.Core.Services.Loyalty.Commands;
-using WelneRo.Framework.Localization.Extensions;
 using WelneRo.Framework.Operations;
 using WelneRo.Framework.Views;
 using WelneRo.Framework.Resources;

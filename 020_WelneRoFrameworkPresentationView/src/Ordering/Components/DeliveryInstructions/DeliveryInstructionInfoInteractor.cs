@@ -8,7 +8,6 @@ using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Core.Services.Locations;
 using WelneRo.Framework.Core.Services.Order;
 using WelneRo.Framework.Core.Services.Order.OrderModification;
-using WelneRo.Framework.Infrastructure.Ordering;
 using WelneRo.Framework.Operations;
 using WelneRo.Framework.Presentation.Views.Ordering.DeliveryInstructions;
 using WelneRo.Framework.Presentation.Views.Ordering.OrderCheckout;

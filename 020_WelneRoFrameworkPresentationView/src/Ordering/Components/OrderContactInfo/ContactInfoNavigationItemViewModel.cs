@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using WelneRo.Framework.Presentation.Views.InlineMessage;
 using WelneRo.Framework.Resources;
-using WelneRo.Framework.Core.Services.Validations;
 using WelneRo.Framework.Presentation.Views.NavigationInfoItem;
 
 namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderContactInfo

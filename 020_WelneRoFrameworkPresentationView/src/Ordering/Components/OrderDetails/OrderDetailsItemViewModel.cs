@@ -7,7 +7,6 @@ using FlexiMvvm.Validation.Decorators.ViewModels;
 using FlexiMvvm.ViewModels;
 using FlexiMvvm.Weak.Delegates;
 using WelneRo.Framework.Core.Services.Order.Models;
-using WelneRo.Framework.Domain.Base.Exceptions;
 using WelneRo.Framework.Infrastructure.Utils;
 using WelneRo.Framework.Presentation.Views.InlineMessage;
 

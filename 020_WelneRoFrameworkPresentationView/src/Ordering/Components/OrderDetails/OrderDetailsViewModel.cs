@@ -9,18 +9,11 @@ using FlexiMvvm.Operations;
 using FlexiMvvm.ViewModels;
 using FlexiMvvm.Views;
 using WelneRo.Framework.Application.Analytics;
-using WelneRo.Framework.Application.Ordering;
 using WelneRo.Framework.Core.Services.Locations;
-using WelneRo.Framework.Core.Services.MenuCategoryAvailability;
 using WelneRo.Framework.Core.Services.Order;
 using WelneRo.Framework.Core.Services.Order.Models;
-using WelneRo.Framework.Core.Services.Store;
-using WelneRo.Framework.Core.Services.Validations;
 using WelneRo.Framework.FeatureToggles;
-using WelneRo.Framework.Infrastructure.Ordering;
 using WelneRo.Framework.Infrastructure.Utils;
-using WelneRo.Framework.Infrastructure.Validation;
-using WelneRo.Framework.Navigation.AppNavigation;
 using WelneRo.Framework.Operations;
 
 

@@ -17,7 +17,6 @@ using WelneRo.Framework.Core.Services.Order.Commands;
 using WelneRo.Framework.Core.Services.Order.Models;
 using WelneRo.Framework.Core.Services.Order.OrderModification;
 using WelneRo.Framework.Core.Services.Order.OrderTransfer;
-using WelneRo.Framework.Monolithic.Application.Navigation;
 using WelneRo.Framework.Operations;
 using WelneRo.Framework.Presentation.Views.Menu;
 using WelneRo.Framework.Presentation.Views.Menu.ProductDetails;

@@ -7,7 +7,6 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderTips
     using System.Threading.Tasks;
     using FlexiMvvm.Collections;
     using FlexiMvvm.ViewModels;
-    using WelneRo.Framework.Analytics.Extensions;
     using WelneRo.Framework.Core.Services.Order.Models;
     using WelneRo.Framework.Infrastructure.Utils;
     using WelneRo.Framework.Resources;

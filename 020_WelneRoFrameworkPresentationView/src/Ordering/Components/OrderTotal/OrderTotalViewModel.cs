@@ -6,7 +6,6 @@ using FlexiMvvm.Commands;
 using FlexiMvvm.Lifecycle;
 using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Infrastructure.Utils;
-using WelneRo.Framework.Core.Providers;
 using WelneRo.Framework.Core.Services.Locations;
 using WelneRo.Framework.Core.Services.Order;
 using WelneRo.Framework.Core.Services.Order.Models;

@@ -1,4 +1,3 @@
-using WelneRo.Framework.Foundation.Extensions;
 using WelneRo.Framework.Resources;
 
 namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethods

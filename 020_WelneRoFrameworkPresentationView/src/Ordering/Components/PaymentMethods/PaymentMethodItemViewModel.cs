@@ -1,5 +1,4 @@
 using FlexiMvvm.ViewModels;
-using WelneRo.Framework.Core.Services.CommunityProfile.Models;
 using WelneRo.Framework.Core.Services.FreedomPay.PaymentMethod;
 using WelneRo.Framework.Domain.Utils;
 using OloPayment = WelneRo.Framework.Core.Services.OloPayment;

@@ -15,7 +15,6 @@ using WelneRo.Framework.Core.Services.FreedomPay;
 using WelneRo.Framework.Core.Services.FreedomPay.PaymentMethod;
 using WelneRo.Framework.Core.Services.Order;
 using WelneRo.Framework.Core.Services.Order.Models;
-using WelneRo.Framework.Core.Services.Order.PaymentMethod.Models;
 using WelneRo.Framework.Core.Services.User;
 using WelneRo.Framework.Infrastructure.Utils;
 using WelneRo.Framework.Presentation.Views.CreditCard;

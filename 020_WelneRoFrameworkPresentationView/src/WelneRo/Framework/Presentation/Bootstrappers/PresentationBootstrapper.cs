@@ -7,7 +7,6 @@ using WelneRo.Framework.Application.Analytics;
 using WelneRo.Framework.Application.Services.Clipboard;
 using WelneRo.Framework.Application.Services.Share;
 using WelneRo.Framework.Application.Services.UserInteraction;
-using WelneRo.Framework.Application.Storage;
 using WelneRo.Framework.Bootstrappers;
 using WelneRo.Framework.Configuration;
 using WelneRo.Framework.Core.Services.ApplicationContext;

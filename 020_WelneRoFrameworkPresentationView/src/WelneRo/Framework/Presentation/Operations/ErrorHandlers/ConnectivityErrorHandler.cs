@@ -5,7 +5,6 @@ using WelneRo.Framework.Application.Services.UserInteraction;
 using WelneRo.Framework.Connectivity;
 using WelneRo.Framework.Network.Http;
 using WelneRo.Framework.Resources;
-using static WelneRo.Framework.Infrastructure.Utils.ExceptionExtensions;
 
 namespace WelneRo.Framework.Presentation.Operations.ErrorHandlers
 {

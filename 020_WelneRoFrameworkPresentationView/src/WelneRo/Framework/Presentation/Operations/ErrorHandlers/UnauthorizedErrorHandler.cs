@@ -1,8 +1,6 @@
 using FlexiMvvm.Operations;
 using WelneRo.Framework.Application.Analytics;
 using WelneRo.Framework.Application.Services.UserInteraction;
-using WelneRo.Framework.Connectivity.HttpClients.Exceptions;
-using WelneRo.Framework.Core.Services.UserSession;
 using WelneRo.Framework.Infrastructure.Utils;
 using WelneRo.Framework.Localization;
 using WelneRo.Framework.Resources;

@@ -1,6 +1,5 @@
 using FlexiMvvm.Operations;
 using WelneRo.Framework.Application.Services.UserInteraction;
-using WelneRo.Framework.Core.Services.UpdateRequired;
 using WelneRo.Framework.Resources;
 
 namespace WelneRo.Framework.Presentation.Operations.ErrorHandlers
