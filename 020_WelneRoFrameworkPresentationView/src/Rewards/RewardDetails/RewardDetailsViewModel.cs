@@ -14,7 +14,8 @@ namespace WelneRo.Framework.Presentation.Views.Rewards.RewardDetails
     /// <exclude/>
     public class RewardDetailsViewModel :
         LifecycleViewModelBase<RewardDetailsParameters>,
-        IViewModelWithLoadingStatus
+        IViewModelWithLoadingStatus,
+        ILifecycleAwareViewModel
     {
         private readonly IRewardCostFormatter _rewardCostFormatter;
         private readonly IRewardDetailsInteractor _rewardDetailsInteractor;
@@ -27,6 +28,12 @@ namespace WelneRo.Framework.Presentation.Views.Rewards.RewardDetails
             _rewardCostFormatter = rewardCostFormatter;
             _rewardDetailsInteractor = rewardDetailsInteractor;
         }
+
+        System.Threading.CancellationToken ILifecycleAwareViewModel.LifecycleCancellationToken => LifecycleCancellationToken;
+
+        void ILifecycleAwareViewModel.OnActivate() => OnActivate();
+
+        void ILifecycleAwareViewModel.OnDeactivate() => OnDeactivate();
 
         private RewardType _type;
         /// <exclude/>

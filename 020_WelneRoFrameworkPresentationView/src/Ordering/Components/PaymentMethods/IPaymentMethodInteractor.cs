@@ -33,7 +33,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
         /// <summary>
         /// The request type is fully qualified because an OloPayment request has the same name.
         /// </summary>
-        Task<string> LoadDigitalPayAsync(WelneRo.Framework.Core.Services.FreedomPay.GetPaymentMethodsRequest paymentMethodsRequest,
+        Task<string> LoadDigitalPayAsync(WelneRo.Framework.Core.Services.FreedomPay.Command.GetPaymentMethodsRequest paymentMethodsRequest,
             CancellationToken cancellationToken = default);
         
         Task AddGiftCardAsync();

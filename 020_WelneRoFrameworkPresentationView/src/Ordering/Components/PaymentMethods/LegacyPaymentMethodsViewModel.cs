@@ -41,7 +41,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
         private readonly ISchedulerProvider _schedulerProvider;
         private readonly IPaymentMethodInteractor _paymentMethodInteractor;
         private readonly IOrderRepository _orderRepository;
-        private WelneRo.Framework.Core.Services.FreedomPay.GetPaymentMethodsRequest _getPaymentMethodsRequest;
+        private WelneRo.Framework.Core.Services.FreedomPay.Command.GetPaymentMethodsRequest _getPaymentMethodsRequest;
 
         
 

@@ -137,7 +137,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
         }
 
         public virtual async Task<string> LoadDigitalPayAsync(
-            FreedomPay.GetPaymentMethodsRequest paymentMethodsRequest,
+            FreedomPay.Command.GetPaymentMethodsRequest paymentMethodsRequest,
             CancellationToken cancellationToken = default)
         {
             // Starts empty so that a cancelled or failed call returns an empty token instead of

@@ -12,6 +12,7 @@ using WelneRo.Framework.Analytics;
 using WelneRo.Framework.Core.Services.ApplicationContext;
 using WelneRo.Framework.Core.Services.Concurrency;
 using WelneRo.Framework.Core.Services.FreedomPay;
+using WelneRo.Framework.Core.Services.FreedomPay.Command;
 using WelneRo.Framework.Core.Services.FreedomPay.PaymentMethod;
 using WelneRo.Framework.Core.Services.Order;
 using WelneRo.Framework.Core.Services.Order.Models;
