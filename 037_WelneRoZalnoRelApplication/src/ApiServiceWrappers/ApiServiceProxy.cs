@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using WelneRo.Framework.ApiClient;
 using WelneRo.Framework.Connectivity;
 using WelneRo.ZalnoRel.Application.Services.ExceptionHandlers;
-using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.ZalnoRel.Platform.Client.Services;
 using Xamarin.Essentials.Interfaces;
 

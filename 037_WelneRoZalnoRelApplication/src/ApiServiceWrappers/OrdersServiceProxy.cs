@@ -4,7 +4,6 @@ using WelneRo.ZalnoRel.Application.Services.ExceptionHandlers;
 using WelneRo.ZalnoRel.Application.Services.Order.ErrorHandlers;
 using WelneRo.ZalnoRel.Application.Services.User.ErrorHandlers;
 using WelneRo.ZalnoRel.Platform.Client.Services;
-using WelneRo.ZalnoRel.Platform.Client.Services.ErrorHandling;
 using WelneRo.ZalnoRel.Platform.Client.Services.LocationsService;
 using WelneRo.ZalnoRel.Platform.Client.Services.MenuService;
 using WelneRo.ZalnoRel.Platform.Client.Services.OrderService;

@@ -1,5 +1,4 @@
 using WelneRo.Framework.ApiClient;
-using WelneRo.ZalnoRel.Application.ApiServiceWrappers.Base;
 using WelneRo.ZalnoRel.Application.Services.Loyalty.ErrorHandlers;
 using WelneRo.ZalnoRel.Platform.Client.Services;
 using WelneRo.ZalnoRel.Platform.Client.Services.ProfilesService;

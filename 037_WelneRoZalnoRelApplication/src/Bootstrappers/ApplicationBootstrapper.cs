@@ -12,7 +12,6 @@ using WelneRo.ZalnoRel.Application.AppConstants;
 using WelneRo.ZalnoRel.Application.DeviceInfo;
 using WelneRo.ZalnoRel.Application.Domain.FeaturedProduct;
 using WelneRo.ZalnoRel.Application.Domain.Menu;
-using WelneRo.ZalnoRel.Application.HttpHandlers;
 using WelneRo.ZalnoRel.Application.Services.Britefen;
 using WelneRo.ZalnoRel.Application.Services.Authentication;
 using WelneRo.ZalnoRel.Application.Services.ExceptionHandlers;

@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.ZalnoRel.Infrastructure.Security;
 
 namespace WelneRo.ZalnoRel.Application.Session

@@ -3,7 +3,6 @@ using FlexiMvvm.Bootstrappers;
 using FlexiMvvm.DependencyInjection;
 using WelneRo.Framework;
 using WelneRo.Framework.Analytics;
-using WelneRo.Framework.ApiClient.Cheetah.PushNotifications;
 using WelneRo.Framework.ApiClient.Cheetah;
 using WelneRo.Framework.AppStartup;
 using WelneRo.Framework.Bootstrappers;

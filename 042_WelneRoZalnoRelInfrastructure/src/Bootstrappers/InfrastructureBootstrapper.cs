@@ -4,7 +4,6 @@ using FlexiMvvm.DependencyInjection;
 using FlexiMvvm.Ioc;
 using WelneRo.Framework.Bootstrappers;
 using WelneRo.Framework.Encryption;
-using WelneRo.ZalnoRel.Common.AppSettings;
 using WelneRo.ZalnoRel.Infrastructure.Analytics;
 using WelneRo.ZalnoRel.Infrastructure.Analytics.Interfaces;
 using WelneRo.ZalnoRel.Infrastructure.Security;

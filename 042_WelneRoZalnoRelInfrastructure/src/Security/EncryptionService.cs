@@ -1,7 +1,6 @@
 using System;
 using System.Security.Cryptography;
 using System.Threading.Tasks;
-using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.Framework.Encryption;
 
 namespace WelneRo.ZalnoRel.Infrastructure.Security

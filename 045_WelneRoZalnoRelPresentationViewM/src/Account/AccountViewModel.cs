@@ -11,7 +11,6 @@ using WelneRo.ZalnoRel.Application.Services.LinkOut;
 using WelneRo.ZalnoRel.Application.Session;
 using WelneRo.ZalnoRel.Application.UserInteraction;
 using WelneRo.ZalnoRel.Common.Resources;
-using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.ZalnoRel.Infrastructure.Analytics;
 using WelneRo.ZalnoRel.Infrastructure.Analytics.Extensions;
 using WelneRo.ZalnoRel.Infrastructure.PlatformInteractions;

@@ -10,7 +10,6 @@ using WelneRo.ZalnoRel.Application.Services.Apple;
 using WelneRo.ZalnoRel.Application.Services.Authentication;
 using WelneRo.ZalnoRel.Application.Services.Models;
 using WelneRo.ZalnoRel.Common.Resources;
-using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.ZalnoRel.Infrastructure.Analytics;
 using WelneRo.ZalnoRel.Infrastructure.Analytics.Extensions;
 using WelneRo.ZalnoRel.Presentation.Navigation;

@@ -9,9 +9,7 @@ using WelneRo.Framework.Views;
 using WelneRo.ZalnoRel.Application.Services.InAppNotification;
 using WelneRo.ZalnoRel.Application.Services.User;
 using WelneRo.ZalnoRel.Infrastructure.Analytics;
-using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Common.Resources;
-using WelneRo.ZalnoRel.Common.Extensions;
 using System.Text;
 using WelneRo.ZalnoRel.Infrastructure.Analytics.Extensions;
 

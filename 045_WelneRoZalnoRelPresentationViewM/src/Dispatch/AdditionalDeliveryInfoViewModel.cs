@@ -3,7 +3,6 @@ using FlexiMvvm;
 using FlexiMvvm.Commands;
 using FlexiMvvm.Operations;
 using FlexiMvvm.ViewModels;
-using WelneRo.Framework.Analytics.Extensions;
 using WelneRo.Framework.Operations;
 using WelneRo.Framework.Views;
 using WelneRo.ZalnoRel.Infrastructure.Analytics;
@@ -13,7 +12,6 @@ using WelneRo.ZalnoRel.Infrastructure.Analytics.Extensions;
 using WelneRo.ZalnoRel.Presentation.Navigation;
 using WelneRo.ZalnoRel.Presentation.ViewModels.LocationBar;
 using System;
-using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Base;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Dispatch

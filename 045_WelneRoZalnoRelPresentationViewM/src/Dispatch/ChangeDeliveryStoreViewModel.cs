@@ -3,7 +3,6 @@ using WelneRo.Framework.Views;
 using WelneRo.ZalnoRel.Application.Services.Location;
 using WelneRo.ZalnoRel.Application.Services.User.Mappers;
 using WelneRo.ZalnoRel.Common.Resources;
-using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.ZalnoRel.Presentation.Navigation;
 using WelneRo.ZalnoRel.Presentation.Shared;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Map;
@@ -29,7 +28,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Dispatch
         private readonly IDispatchFlowNavigationService _dispatchNavigationService;
         private readonly IOrderOptionsService _orderOptionsService;
         private readonly Application.Services.Location.ILocationService _locationService;
-        private readonly List<Shared.Grouping<LocationsGroup, StoreInfoViewModel>> _initialStores;
+        private readonly List<Presentation.Shared.Grouping<LocationsGroup, StoreInfoViewModel>> _initialStores;
         public ActivityIndicatorViewModel ActivityIndicatorViewModel { get; } = new ActivityIndicatorViewModel();
 
         public ChangeDeliveryStoreViewModel(
@@ -48,7 +47,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Dispatch
             // every search.
             Stores = new ObservableCollection<IGrouping<LocationsGroup, StoreInfoViewModel>>();
 
-            _initialStores = new List<Shared.Grouping<LocationsGroup, StoreInfoViewModel>>();
+            _initialStores = new List<Presentation.Shared.Grouping<LocationsGroup, StoreInfoViewModel>>();
             TitleText = Strings.ChangeDeliveryStore_Title_Text;
         }
 
@@ -120,7 +119,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Dispatch
                 };
 
                 Stores.Clear();
-                Stores.Add(new Shared.Grouping<LocationsGroup, StoreInfoViewModel>(resultListTemp, locationsGroup));
+                Stores.Add(new Presentation.Shared.Grouping<LocationsGroup, StoreInfoViewModel>(resultListTemp, locationsGroup));
             }
             else
             {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
-using WelneRo.Framework.Common;
 using WelneRo.Framework.Operations;
 using WelneRo.ZalnoRel.Application.Services.User;
 using WelneRo.ZalnoRel.Common.Resources;

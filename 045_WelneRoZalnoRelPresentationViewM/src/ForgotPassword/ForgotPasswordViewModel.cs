@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using WelneRo.ZalnoRel.Common.Resources;
-using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.ZalnoRel.Application.Services.InAppNotification;
 using WelneRo.ZalnoRel.Application.Services.User;
 using WelneRo.ZalnoRel.Presentation.Navigation;
@@ -10,7 +9,6 @@ using FlexiMvvm.Commands;
 using FlexiMvvm.Operations;
 using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Views;
-using WelneRo.ZalnoRel.Application.Utils;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.ForgotPassword
 {

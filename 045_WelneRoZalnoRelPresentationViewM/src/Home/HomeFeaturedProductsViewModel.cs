@@ -1,7 +1,6 @@
 using DynamicData;
 using DynamicData.PLinq;
 using DynamicData.Aggregation;
-using FlexiMvvm.Navigation.Destinations;
 using WelneRo.Framework.Analytics;
 using WelneRo.Framework.Operations;
 using WelneRo.Framework.Views;
@@ -12,10 +11,7 @@ using WelneRo.ZalnoRel.Application.Services.Menu;
 using WelneRo.ZalnoRel.Application.Services.Order;
 using WelneRo.ZalnoRel.Application.Services.Order.Models;
 using WelneRo.ZalnoRel.Application.Services.User;
-using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Application.UserInteraction;
-using WelneRo.ZalnoRel.Common.Attributes;
-using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Favorites;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Favorites.FeaturedProducts;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Favorites.Items;
@@ -40,7 +36,6 @@ using Xamarin.Essentials;
 using WelneRo.ZalnoRel.Common.Resources;
 using WelneRo.ZalnoRel.Infrastructure.Analytics;
 using WelneRo.ZalnoRel.Infrastructure.Analytics.Extensions;
-using WelneRo.ZalnoRel.Presentation.Enums;
 using WelneRo.ZalnoRel.Presentation.Extensions;
 using FlexiMvvm.Collections;
 

@@ -1,4 +1,3 @@
-using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Account;
 using FlexiMvvm.ViewModels;
 

@@ -23,7 +23,6 @@ using WelneRo.ZalnoRel.Application.Services.Order;
 using WelneRo.ZalnoRel.Application.Services.User;
 using WelneRo.ZalnoRel.Application.UserInteraction;
 using WelneRo.ZalnoRel.Common.Resources;
-using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.ZalnoRel.Infrastructure.Analytics;
 using WelneRo.ZalnoRel.Infrastructure.Analytics.Extensions;
 using WelneRo.ZalnoRel.Presentation.Navigation;

@@ -3,7 +3,6 @@ using WelneRo.ZalnoRel.Application.Facebook;
 using WelneRo.ZalnoRel.Application.Services.Apple;
 using WelneRo.ZalnoRel.Application.Services.Authentication;
 using WelneRo.ZalnoRel.Application.Services.Models;
-using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Common.Resources;
 using WelneRo.ZalnoRel.Infrastructure.Analytics;
 using WelneRo.ZalnoRel.Infrastructure.Analytics.Extensions;

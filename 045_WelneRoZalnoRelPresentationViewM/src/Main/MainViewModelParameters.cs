@@ -1,4 +1,3 @@
-using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Favorites;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Favorites.Items;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Home;

@@ -1,5 +1,4 @@
 using FlexiMvvm.ViewModels;
-using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Presentation.ViewModels.StoreDetails;
 using System.Text;
 

@@ -6,11 +6,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Map
     using System.Reactive.Linq;
     using System.Reactive.Subjects;
     using FlexiMvvm.ViewModels;
-    using WelneRo.Framework.Common.Utils;
-    using WelneRo.ZalnoRel.Application.Entities;
-    using WelneRo.ZalnoRel.Application.Services.Geolocation;
     using LocationBar;
-    using WelneRo.ZalnoRel.Common.Utils;
     using StoreDetails;
 
     /// <summary>

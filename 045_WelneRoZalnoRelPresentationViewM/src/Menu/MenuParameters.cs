@@ -1,5 +1,4 @@
 using FlexiMvvm.ViewModels;
-using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Map;
 using WelneRo.ZalnoRel.Presentation.ViewModels.MenuCategory;
 using WelneRo.ZalnoRel.Presentation.ViewModels.ProductDetails;

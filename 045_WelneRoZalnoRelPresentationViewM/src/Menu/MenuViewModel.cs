@@ -18,11 +18,8 @@ using WelneRo.ZalnoRel.Presentation.Navigation;
 using WelneRo.ZalnoRel.Infrastructure.Analytics;
 using WelneRo.ZalnoRel.Presentation.ViewModels.LocationBar;
 using WelneRo.ZalnoRel.Infrastructure.Analytics.Extensions;
-using MenuScreen = WelneRo.ZalnoRel.Common.Constants.Analytics.Screens.Menu;
 using Microsoft.Extensions.Logging;
 using JetBrains.Annotations;
-using WelneRo.ZalnoRel.Presentation.ViewModels.DispatchFlow;
-using WelneRo.ZalnoRel.Common.Utils;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Menu
 {

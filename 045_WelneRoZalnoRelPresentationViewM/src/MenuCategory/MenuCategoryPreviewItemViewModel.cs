@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using FlexiMvvm.ViewModels;
 using WelneRo.ZalnoRel.Common.Resources;
-using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.ZalnoRel.Platform.Client.Services.MenuService.Models;
 using Microsoft.Extensions.Logging;
 

@@ -12,7 +12,6 @@ using FlexiMvvm.Operations;
 
 using WelneRo.ZalnoRel.Application.Services.Menu;
 using WelneRo.ZalnoRel.Common.Resources;
-using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.ZalnoRel.Infrastructure.Analytics;
 using WelneRo.ZalnoRel.Infrastructure.Analytics.Extensions;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Base;

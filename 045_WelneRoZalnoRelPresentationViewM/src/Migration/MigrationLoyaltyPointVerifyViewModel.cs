@@ -11,7 +11,6 @@ using FlexiMvvm.Operations;
 using WelneRo.ZalnoRel.Application.Services.Loyalty;
 using WelneRo.ZalnoRel.Application.Services.UserContext;
 using WelneRo.ZalnoRel.Common.Resources;
-using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.ZalnoRel.Infrastructure.Analytics;
 using WelneRo.ZalnoRel.Infrastructure.Analytics.Extensions;
 using WelneRo.ZalnoRel.Infrastructure.Dialogs;

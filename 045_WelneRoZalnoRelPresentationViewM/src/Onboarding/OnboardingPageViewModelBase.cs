@@ -1,10 +1,9 @@
 using System.Threading.Tasks;
 using FlexiMvvm.Commands;
+using FlexiMvvm.ViewModels;
 using WelneRo.ZalnoRel.Common.Resources;
 using WelneRo.ZalnoRel.Infrastructure.Analytics;
 using WelneRo.ZalnoRel.Infrastructure.Analytics.Extensions;
-using WelneRo.ZalnoRel.Platform.Client.ZalnoRelAPIs;
-using WelneRo.ZalnoRel.Presentation.Analytics;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Base;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Onboarding

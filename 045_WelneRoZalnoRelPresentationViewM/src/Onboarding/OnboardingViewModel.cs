@@ -1,6 +1,5 @@
 using FlexiMvvm.Commands;
 using FlexiMvvm.ViewModels;
-using WelneRo.ZalnoRel.Platform.Client.ZalnoRelAPIs;
 using WelneRo.ZalnoRel.Presentation.Navigation;
 using WelneRo.ZalnoRel.Application.Services.UserContext;
 

@@ -1,7 +1,6 @@
 using FlexiMvvm.Commands;
 using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Ordering.OrderTotal.Views;
-using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Common.Resources;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order

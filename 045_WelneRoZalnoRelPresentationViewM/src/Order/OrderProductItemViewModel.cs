@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using FlexiMvvm.ViewModels;
 using WelneRo.ZalnoRel.Application.Services.Order.Models;
-using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Common.Resources;
 using Environment = System.Environment;
 

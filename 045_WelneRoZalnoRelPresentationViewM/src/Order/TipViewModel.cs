@@ -6,7 +6,6 @@ using FlexiMvvm.Commands;
 using FlexiMvvm.ViewModels;
 using WelneRo.ZalnoRel.Application.Domain.Validators;
 using WelneRo.ZalnoRel.Application.Services.Order.Models;
-using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Common.Resources;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order

@@ -1,6 +1,5 @@
 using FlexiMvvm.ViewModels;
 using WelneRo.ZalnoRel.Application.Domain.Payment.PaymentMethod;
-using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Common.Resources;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderCheckout;
 using System;

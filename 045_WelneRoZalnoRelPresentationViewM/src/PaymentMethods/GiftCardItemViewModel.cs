@@ -1,7 +1,6 @@
 using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Logging;
 using WelneRo.ZalnoRel.Application.Domain.Payment.PaymentMethod;
-using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Common.Resources;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderCheckout;
 using Microsoft.Extensions.Logging;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using FlexiMvvm.ViewModels;
-using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Platform.Client.Services.MenuService.Models;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.ProductCustomization

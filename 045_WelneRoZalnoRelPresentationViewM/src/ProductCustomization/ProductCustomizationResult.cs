@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using FlexiMvvm.ViewModels;
-using WelneRo.ZalnoRel.Application.Utils;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.ProductCustomization
 {

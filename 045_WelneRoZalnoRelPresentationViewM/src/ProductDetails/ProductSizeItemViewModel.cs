@@ -1,5 +1,4 @@
 using FlexiMvvm.ViewModels;
-using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.ZalnoRel.Platform.Client.Services.MenuService.Models;
 using System;
 

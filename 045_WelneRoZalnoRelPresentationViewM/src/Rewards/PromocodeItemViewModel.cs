@@ -3,7 +3,6 @@ using FlexiMvvm.Commands;
 using FlexiMvvm.ViewModels;
 using WelneRo.ZalnoRel.Application.Services.Loyalty;
 using WelneRo.ZalnoRel.Application.Services.Loyalty.Models;
-using WelneRo.ZalnoRel.Common.Utils;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Rewards
 {

@@ -15,7 +15,6 @@ using WelneRo.ZalnoRel.Application.Services.Loyalty;
 using WelneRo.ZalnoRel.Application.Services.Loyalty.Models;
 using WelneRo.ZalnoRel.Application.Services.User;
 using WelneRo.ZalnoRel.Common.Resources;
-using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.ZalnoRel.Infrastructure.Analytics;
 using WelneRo.ZalnoRel.Infrastructure.Analytics.Extensions;
 using WelneRo.ZalnoRel.Infrastructure.PlatformInteractions;

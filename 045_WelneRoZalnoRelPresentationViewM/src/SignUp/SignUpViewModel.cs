@@ -23,7 +23,6 @@ using WelneRo.ZalnoRel.Application.Services.Loyalty;
 using Microsoft.Extensions.Logging;
 using WelneRo.ZalnoRel.Infrastructure.Analytics.Extensions;
 using WelneRo.ZalnoRel.Platform.Client.Services.UsersService.Models;
-using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Presentation.Shared;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.SignUp

@@ -1,5 +1,4 @@
 using FlexiMvvm.ViewModels;
-using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Common.Resources;
 using System;
 

@@ -6,7 +6,6 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Welcome
     using WelneRo.Framework.Views;
     using WelneRo.ZalnoRel.Application.Domain.Exceptions;
     using WelneRo.ZalnoRel.Application.Services.Authentication;
-    using WelneRo.ZalnoRel.Common.Logging;
     using WelneRo.ZalnoRel.Common.Resources;
     using WelneRo.ZalnoRel.Infrastructure.Analytics;
     using WelneRo.ZalnoRel.Infrastructure.Analytics.Extensions;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using WelneRo.ZalnoRel.Common.Utils;
 
 namespace WelneRo.ZalnoRel.Application.Domain.FavoriteProduct
 {

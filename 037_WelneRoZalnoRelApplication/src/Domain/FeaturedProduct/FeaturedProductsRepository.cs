@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.ZalnoRel.Infrastructure.Cache;
 using WelneRo.ZalnoRel.Platform.Client.Services;
 using WelneRo.ZalnoRel.Platform.Client.Services.MenuService;
 using WelneRo.ZalnoRel.Application.Domain.Exceptions;
-using WelneRo.ZalnoRel.Application.Services.Menu.Mappers;
 using Nito.AsyncEx;
 using Microsoft.Extensions.Logging;
 

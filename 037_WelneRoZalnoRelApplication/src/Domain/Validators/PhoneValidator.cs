@@ -1,6 +1,4 @@
-using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Common.Resources;
-using WelneRo.ZalnoRel.Common.Utils;
 
 namespace WelneRo.ZalnoRel.Application.Domain.Validators
 {

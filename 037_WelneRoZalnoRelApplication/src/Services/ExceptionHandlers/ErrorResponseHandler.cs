@@ -8,7 +8,6 @@ using System.Threading;
 using WelneRo.Framework.Maintenance;
 using WelneRo.ZalnoRel.Application.Services.Models;
 using WelneRo.ZalnoRel.Application.Domain.Exceptions;
-using WelneRo.ZalnoRel.Infrastructure.Connectivity;
 using WelneRo.ZalnoRel.Infrastructure.Logs.Http;
 using Microsoft.Rest;
 using Microsoft.Rest.Serialization;

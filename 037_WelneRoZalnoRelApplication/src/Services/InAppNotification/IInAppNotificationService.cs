@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using WelneRo.ZalnoRel.Application.Utils;
 
 namespace WelneRo.ZalnoRel.Application.Services.InAppNotification
 {

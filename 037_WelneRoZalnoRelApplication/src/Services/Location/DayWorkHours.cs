@@ -1,4 +1,3 @@
-using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Platform.Client.Services.LocationsService.Models;
 using Newtonsoft.Json;
 using System;

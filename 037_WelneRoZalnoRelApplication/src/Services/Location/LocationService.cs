@@ -9,8 +9,6 @@ namespace WelneRo.ZalnoRel.Application.Services.Location
     using System.Threading.Tasks;
 
     using Common.Resources;
-    using Common.Utils;
-    using Domain.Extensions;
     using Domain.Exceptions;
     using Domain.OrderOptions;
     using WelneRo.ZalnoRel.Application.Services.User;

@@ -6,14 +6,11 @@ using WelneRo.ZalnoRel.Application.Domain.Exceptions;
 using WelneRo.ZalnoRel.Application.Services.Loyalty.Extensions;
 using WelneRo.ZalnoRel.Application.Services.Loyalty.Models;
 using WelneRo.ZalnoRel.Application.Session;
-using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Common.Resources;
-using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.ZalnoRel.Infrastructure.PlatformInteractions;
 using WelneRo.ZalnoRel.Platform.Client.Services;
 using WelneRo.ZalnoRel.Platform.Client.Services.OrderService;
 using WelneRo.ZalnoRel.Platform.Client.Services.ProfilesService;
-using WelneRo.ZalnoRel.Platform.Client.Services.StoresService;
 using Microsoft.Extensions.Logging;
 using BarcodeCheckInInfo = WelneRo.ZalnoRel.Platform.Client.Services.ProfilesService.Models.BarcodeCheckInInfo;
 

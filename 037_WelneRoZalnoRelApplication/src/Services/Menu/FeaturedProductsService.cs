@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using WelneRo.ZalnoRel.Application.Domain.FeaturedProduct;
-using WelneRo.ZalnoRel.Common.Utils;
 using Microsoft.Extensions.Logging;
 
 namespace WelneRo.ZalnoRel.Application.Services.Menu

@@ -2,7 +2,6 @@ using FlexiMvvm;
 using WelneRo.ZalnoRel.Application.Domain.Exceptions;
 using WelneRo.ZalnoRel.Application.Domain.Menu;
 using WelneRo.ZalnoRel.Common.Resources;
-using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.ZalnoRel.Platform.Client.Services;
 using WelneRo.ZalnoRel.Platform.Client.Services.MenuService;
 using WelneRo.ZalnoRel.Platform.Client.Services.MenuService.Models;

@@ -4,7 +4,6 @@ using System.Reactive.Linq;
 using System.Threading.Tasks;
 using WelneRo.Framework.Serialization;
 using WelneRo.ZalnoRel.Application.Services.Order.Models;
-using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Platform.Client.Services.OrderService.Models;
 using Nito.AsyncEx;
 using Xamarin.Essentials.Interfaces;

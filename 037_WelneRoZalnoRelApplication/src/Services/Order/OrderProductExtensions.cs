@@ -4,8 +4,6 @@ using System.Linq;
 using WelneRo.Framework.Ordering;
 using WelneRo.ZalnoRel.Application.Domain.OrderOptions;
 using WelneRo.ZalnoRel.Application.Domain.RecentOrders;
-using WelneRo.ZalnoRel.Application.Services.Cart.Models;
-using WelneRo.ZalnoRel.Application.Services.Menu.Mappers;
 using WelneRo.ZalnoRel.Application.Services.Order.Models;
 using WelneRo.ZalnoRel.Platform.Client.Services.MenuService.Models;
 using WelneRo.ZalnoRel.Platform.Client.Services.OrderService.Models;

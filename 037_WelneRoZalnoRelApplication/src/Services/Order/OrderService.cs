@@ -10,7 +10,6 @@ using WelneRo.Framework.Ordering;
 using WelneRo.Framework.Ordering.FeeDetails;
 using WelneRo.Framework.Ordering.Upsells;
 using WelneRo.Framework.SuggestedSell;
-using WelneRo.Framework.SuggestedSell.Upsells;
 using WelneRo.ZalnoRel.Application.Domain;
 using WelneRo.ZalnoRel.Application.Domain.Exceptions;
 using WelneRo.ZalnoRel.Application.Domain.Exceptions.Order;
@@ -25,10 +24,7 @@ using WelneRo.ZalnoRel.Application.Services.Order.OrderUpsell;
 using WelneRo.ZalnoRel.Application.Services.Payment;
 using WelneRo.ZalnoRel.Application.Services.UserContext;
 using WelneRo.ZalnoRel.Application.Session;
-using WelneRo.ZalnoRel.Application.Utils;
-using WelneRo.ZalnoRel.Common.Crash;
 using WelneRo.ZalnoRel.Common.Resources;
-using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.ZalnoRel.Platform.Client.Services;
 using WelneRo.ZalnoRel.Platform.Client.Services.MenuService.Models;
 using WelneRo.ZalnoRel.Platform.Client.Services.OrderService;
@@ -38,7 +34,6 @@ using Microsoft.Rest;
 using Nito.AsyncEx;
 using Xamarin.Essentials.Interfaces;
 using CreateCartFromOrder = WelneRo.ZalnoRel.Platform.Client.Services.OrderService.Models.CreateCartFromOrder;
-using PickupTimeStatus = WelneRo.ZalnoRel.Application.Domain.OrderOptions.PickupTimeStatus;
 
 namespace WelneRo.ZalnoRel.Application.Services.Order
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using WelneRo.ZalnoRel.Application.Domain.RecentOrders;
 using WelneRo.ZalnoRel.Application.Services.Location;
-using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Platform.Client.Services.LocationsService.Models;
 
 namespace WelneRo.ZalnoRel.Application.Services.Order

@@ -1,5 +1,4 @@
 using WelneRo.ZalnoRel.Application.Domain.Payment.PaymentMethod;
-using WelneRo.ZalnoRel.Common.Utils;
 
 namespace WelneRo.ZalnoRel.Application.Services.Payment
 {

@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using System.Linq;
 using WelneRo.ZalnoRel.Application.Domain.Payment.PaymentMethod;
-using WelneRo.ZalnoRel.Common.Enums;
 using System;
 
 namespace WelneRo.ZalnoRel.Application.Services.Payment

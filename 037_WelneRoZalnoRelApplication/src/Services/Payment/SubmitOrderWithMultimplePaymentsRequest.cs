@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using System.Linq;
 using System;
 using WelneRo.ZalnoRel.Application.Domain.Payment.PaymentMethod;
-using WelneRo.ZalnoRel.Common.Enums;
 
 namespace WelneRo.ZalnoRel.Application.Services.Payment
 {

@@ -6,7 +6,6 @@ using WelneRo.ZalnoRel.Application.Services.Menu;
 using WelneRo.ZalnoRel.Application.Services.Order;
 using WelneRo.ZalnoRel.Application.Services.User;
 using WelneRo.ZalnoRel.Application.Session;
-using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.ZalnoRel.Infrastructure.Security;
 using Microsoft.Extensions.Logging;
 using Nito.AsyncEx;

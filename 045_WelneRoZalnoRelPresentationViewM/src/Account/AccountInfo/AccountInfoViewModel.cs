@@ -3,6 +3,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Account.AccountInfo
     using System;
     using System.Threading.Tasks;
     using FlexiMvvm.Commands;
+    using FlexiMvvm.ViewModels;
     using FlexiMvvm.Operations;
     using WelneRo.Framework.Globalization.Formatters;
     using WelneRo.Framework.Views;
@@ -10,7 +11,6 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Account.AccountInfo
     using WelneRo.ZalnoRel.Application.Domain.Exceptions;
     using WelneRo.ZalnoRel.Application.Domain.Validators;
     using WelneRo.ZalnoRel.Application.Services.User;
-    using WelneRo.ZalnoRel.Application.Utils;
     using WelneRo.ZalnoRel.Common.Resources;
     using WelneRo.ZalnoRel.Platform.Client.Services.ProfilesService.Models;
     using WelneRo.ZalnoRel.Presentation.Navigation;

@@ -9,10 +9,8 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Account.ChangePassword
     using WelneRo.ZalnoRel.Application.Services.User;
     using WelneRo.ZalnoRel.Application.Session;
     using WelneRo.ZalnoRel.Common.Resources;
-    using WelneRo.ZalnoRel.Common.Utils;
     using WelneRo.ZalnoRel.Infrastructure.Dialogs;
     using WelneRo.ZalnoRel.Presentation.Navigation;
-    using WelneRo.ZalnoRel.Presentation.Shared.Constants;
     using WelneRo.ZalnoRel.Presentation.ViewModels.Base;
     using static WelneRo.Framework.Operations.OperationBuilderExtensions;
 

@@ -6,12 +6,10 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Account.MessagingPreferences
     using FlexiMvvm.ViewModels;
     using WelneRo.Framework.Views;
     using WelneRo.ZalnoRel.Application.Services.User;
-    using WelneRo.ZalnoRel.Common.Extensions;
     using WelneRo.ZalnoRel.Common.Resources;
     using WelneRo.ZalnoRel.Infrastructure.Analytics;
     using WelneRo.ZalnoRel.Infrastructure.Analytics.Extensions;
     using WelneRo.ZalnoRel.Presentation.Navigation;
-    using WelneRo.ZalnoRel.Presentation.Shared.Constants;
     using WelneRo.ZalnoRel.Presentation.ViewModels.Base;
     using static WelneRo.Framework.Operations.OperationBuilderExtensions;
 

@@ -4,7 +4,6 @@ using FlexiMvvm.Operations;
 using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Operations;
 using WelneRo.Framework.Views;
-using WelneRo.ZalnoRel.Application.Services.Settings;
 using WelneRo.ZalnoRel.Presentation.Navigation;
 using System.Text;
 using FlexiMvvm.Commands;

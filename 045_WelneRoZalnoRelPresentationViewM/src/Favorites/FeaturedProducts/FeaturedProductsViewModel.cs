@@ -17,7 +17,6 @@ using WelneRo.ZalnoRel.Application.Domain.FeaturedProduct;
 using WelneRo.ZalnoRel.Application.Services.Menu;
 using WelneRo.ZalnoRel.Application.Services.User;
 using WelneRo.ZalnoRel.Application.UserInteraction;
-using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.ZalnoRel.Presentation.Navigation;
 using WelneRo.ZalnoRel.Presentation.ViewModels.LocationBar;
 using WelneRo.ZalnoRel.Presentation.ViewModels.ProductDetails;

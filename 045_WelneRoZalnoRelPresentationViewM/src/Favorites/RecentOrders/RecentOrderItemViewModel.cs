@@ -4,7 +4,6 @@ using System.Linq;
 using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Ordering;
 using WelneRo.ZalnoRel.Application.Domain.RecentOrders;
-using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Common.Resources;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Favorites.RecentOrders

@@ -1,7 +1,6 @@
 using System.Linq;
 using FlexiMvvm.ViewModels;
 using WelneRo.ZalnoRel.Application.Domain.RecentOrders;
-using WelneRo.ZalnoRel.Application.Utils;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Favorites.RecentOrders
 {

@@ -15,7 +15,6 @@ using WelneRo.ZalnoRel.Application.Services.InAppNotification;
 using WelneRo.ZalnoRel.Application.Services.Location;
 using WelneRo.ZalnoRel.Application.Services.User;
 using WelneRo.ZalnoRel.Application.UserInteraction;
-using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Common.Resources;
 using WelneRo.ZalnoRel.Infrastructure.Analytics;
 using WelneRo.ZalnoRel.Infrastructure.Analytics.Extensions;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using WelneRo.Framework.Ordering.FeeDetails;
-using WelneRo.ZalnoRel.Application.Utils;
 using FlexiMvvm.ViewModels;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderConfirmation

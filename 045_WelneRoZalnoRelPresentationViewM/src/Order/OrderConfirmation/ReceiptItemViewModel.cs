@@ -1,4 +1,3 @@
-using WelneRo.ZalnoRel.Application.Utils;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderConfirmation
 {

@@ -12,7 +12,6 @@ using WelneRo.ZalnoRel.Application.Domain.Exceptions.Order;
 using WelneRo.ZalnoRel.Application.Domain.RecentOrders;
 using WelneRo.ZalnoRel.Application.Services.Order;
 using WelneRo.ZalnoRel.Application.Services.Order.Models;
-using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Common.Resources;
 using WelneRo.ZalnoRel.Infrastructure.Analytics.Extensions;
 using WelneRo.ZalnoRel.Presentation.Navigation;

@@ -5,7 +5,6 @@ using FlexiMvvm.Collections;
 using FlexiMvvm.Commands;
 using FlexiMvvm.ViewModels;
 using WelneRo.ZalnoRel.Platform.Client.Services.MenuService.Models;
-using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.ZalnoRel.Application.Services.Britefen;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.ProductCustomization.IngredientSubstitution

@@ -1,5 +1,4 @@
 using FlexiMvvm.ViewModels;
-using WelneRo.ZalnoRel.Application.Utils;
 using System.Collections.Generic;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.ProductDetails.AllAdditions

@@ -1,6 +1,5 @@
 using FlexiMvvm.ViewModels;
 using WelneRo.ZalnoRel.Common.Resources;
-using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Shared;
 using WelneRo.ZalnoRel.Platform.Client.Services.MenuService.Models;
 using System;

@@ -1,8 +1,6 @@
 using FlexiMvvm.ViewModels;
 using WelneRo.ZalnoRel.Application.Services.User;
-using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Common.Resources;
-using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.ZalnoRel.Platform.Client.Services.MenuService.Models;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using FlexiMvvm.ViewModels;
 using FlexiMvvm.Commands;
 using FlexiMvvm.Operations;
 using WelneRo.Framework.Operations;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using WelneRo.ZalnoRel.Application.Services.Payment;
-using WelneRo.ZalnoRel.Common.Utils;
 
 namespace WelneRo.ZalnoRel.Application.Domain.Payment.PaymentMethod
 {

@@ -3,7 +3,6 @@ using FlexiMvvm.ViewModels;
 using WelneRo.ZalnoRel.Presentation.ViewModels;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Account;
 using WelneRo.ZalnoRel.Presentation.ViewModels.AuthorizationType;
-using WelneRo.ZalnoRel.Presentation.ViewModels.Barcode;
 using WelneRo.ZalnoRel.Presentation.ViewModels.CreditCard;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Dialog.InformationDetails;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Favorites;

@@ -1,7 +1,6 @@
 using WelneRo.Framework.Operations;
 using WelneRo.ZalnoRel.Application.Services.Authentication;
 using WelneRo.ZalnoRel.Application.UserInteraction;
-using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.ZalnoRel.Presentation.Navigation;
 using FlexiMvvm.Operations;
 using Microsoft.Extensions.Logging;

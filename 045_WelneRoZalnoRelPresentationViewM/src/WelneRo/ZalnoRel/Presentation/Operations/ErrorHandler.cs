@@ -5,7 +5,6 @@ using WelneRo.ZalnoRel.Application.Domain.Exceptions;
 using WelneRo.ZalnoRel.Application.Services.Authentication;
 using WelneRo.ZalnoRel.Application.UserInteraction;
 using WelneRo.ZalnoRel.Common.Resources;
-using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.ZalnoRel.Presentation.Navigation;
 using FlexiMvvm.Exceptions;
 using FlexiMvvm.Operations;

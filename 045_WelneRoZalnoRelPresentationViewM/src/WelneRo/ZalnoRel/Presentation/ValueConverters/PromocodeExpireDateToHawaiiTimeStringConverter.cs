@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Common.Resources;
 using FlexiMvvm.ValueConverters;
 
