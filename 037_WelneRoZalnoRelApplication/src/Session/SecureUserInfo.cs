@@ -25,6 +25,7 @@ namespace WelneRo.ZalnoRel.Application.Session
             Guard.NotNull(encryptionService, "encryptionService");
             Guard.NotNull(userInfo, "userInfo");
 
+            _isEncrypted = isEncrypted;
             _encryptionService = encryptionService;
             UserInfo = userInfo;
         }

@@ -38,6 +38,7 @@ using WelneRo.ZalnoRel.Infrastructure.Analytics;
 using WelneRo.ZalnoRel.Infrastructure.Analytics.Extensions;
 using WelneRo.ZalnoRel.Presentation.Extensions;
 using FlexiMvvm.Collections;
+using JetBrains.Annotations;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Home
 {
@@ -87,7 +88,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Home
 
         private readonly DisposableCollection _compositeDisposable = new DisposableCollection();
 
-        public ObservableCollection<FavoriteItemsSourceViewModel> ItemsSources { get; } = new ObservableCollection<FavoriteItemsSourceViewModel>();
+        public FlexiMvvm.Collections.ObservableCollection<FavoriteItemsSourceViewModel> ItemsSources { get; } = new FlexiMvvm.Collections.ObservableCollection<FavoriteItemsSourceViewModel>();
 
         public ActivityIndicatorViewModel ActivityIndicatorViewModel { get; } = new ActivityIndicatorViewModel();
 

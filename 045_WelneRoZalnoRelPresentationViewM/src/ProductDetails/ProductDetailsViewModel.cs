@@ -37,6 +37,7 @@ using WelneRo.ZalnoRel.Presentation.ViewModels.ProductDetails.AllAdditions;
 using WelneRo.ZalnoRel.Presentation.ViewModels.ProductDetails.Boosts;
 using Microsoft.Extensions.Logging;
 using DomainFavoriteProduct = WelneRo.ZalnoRel.Application.Domain.FavoriteProduct.FavoriteProduct;
+using Product = WelneRo.ZalnoRel.Platform.Client.Services.MenuService.Models.Product;
 using DomainOption = WelneRo.ZalnoRel.Application.Domain.FavoriteProduct.Option;
 using ResourceStrings = WelneRo.ZalnoRel.Common.Resources.Strings;
 

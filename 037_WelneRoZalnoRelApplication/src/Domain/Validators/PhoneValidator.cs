@@ -1,3 +1,5 @@
+using WelneRo.Framework.Globalization.Formatters;
+using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Common.Resources;
 
 namespace WelneRo.ZalnoRel.Application.Domain.Validators

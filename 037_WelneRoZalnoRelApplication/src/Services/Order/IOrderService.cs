@@ -27,7 +27,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Order
         /// <param name="restaurantId">The id of the restaurant to transfer the cart to.</param>
         /// <param name="mode">The HandoffMode of the cart preferred by user.</param>
         /// <param name="addressInfo">The USPS-validated address for the delivery address, if relevant.</param>
-        Task<TransferCartResult> TransferToAnotherLocationAsync(long restaurantId, Framework.Ordering.HandoffMode mode, AddressInfo? addressInfo);
+        Task<TransferCartResult> TransferToAnotherLocationAsync(long restaurantId, WelneRo.Framework.Ordering.HandoffMode mode, AddressInfo? addressInfo);
 
         /// <summary>
         /// Gets the current order

@@ -27,7 +27,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Account.AccountInfo
         private readonly IUserService _userService;
         private readonly INavigationService _navigationService;
 
-        private UserProfile _originalUserInfo;
+        private WelneRo.ZalnoRel.Application.Services.User.UserProfile _originalUserInfo;
         /// <summary>
         /// Starts read-only so the birthday cannot be edited before the profile has loaded.
         /// </summary>

@@ -87,7 +87,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderCheckout
         private string _dispatchTimeTitle;
         private string _specialInstructions;
         private string _specialDeliveryInstructions;
-        private UserProfile _userProfile;
+        private WelneRo.ZalnoRel.Application.Services.User.UserProfile _userProfile;
         private InlineMessageViewModel _paymentsMessage;
         private InlineMessageViewModel _personalInfoMessage;
         private bool _isGuest;
