@@ -4,7 +4,6 @@ using System.Threading;
 using System.Threading.Tasks;
 
 using WelneRo.Framework.Client.Services.Platform.Locations;
-using WelneRo.Framework.Core.Extensions;
 using WelneRo.Framework.Core.Services.Delivery;
 
 namespace WelneRo.Framework.Client.Services.Platform.Delivery

@@ -2,7 +2,6 @@ using System;
 using FlexiMvvm.Ioc;
 using WelneRo.Framework.Client.Services;
 using WelneRo.Framework.Client.Services.Platform.Ordering.Invokers.OrderCreation;
-using WelneRo.Framework.Core.Services.Order.OrderCreation.Tasks;
 
 namespace WelneRo.Framework.Core.Services.Order.OrderCreation
 {

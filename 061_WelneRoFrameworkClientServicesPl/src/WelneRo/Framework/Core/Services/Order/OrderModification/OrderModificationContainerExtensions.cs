@@ -2,7 +2,6 @@ using System;
 using FlexiMvvm.Ioc;
 using WelneRo.Framework.Client.Services;
 using WelneRo.Framework.Client.Services.Platform.Ordering.Invokers.OrderModification;
-using WelneRo.Framework.Core.Services.Order.OrderModification.Tasks.Command;
 
 namespace WelneRo.Framework.Core.Services.Order.OrderModification
 {

@@ -2,7 +2,6 @@ using System;
 using FlexiMvvm.Ioc;
 using WelneRo.Framework.Client.Services;
 using WelneRo.Framework.Client.Services.Platform.Ordering.Invokers.OrderPickupTime;
-using WelneRo.Framework.Core.Services.Order.OrderPickupTime.Tasks.Query;
 
 namespace WelneRo.Framework.Core.Services.Order.OrderPickupTime
 {

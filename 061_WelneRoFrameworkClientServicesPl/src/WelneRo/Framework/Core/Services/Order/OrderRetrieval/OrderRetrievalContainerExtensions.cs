@@ -2,8 +2,6 @@ using System;
 using FlexiMvvm.Ioc;
 using WelneRo.Framework.Client.Services;
 using WelneRo.Framework.Client.Services.Platform.Ordering.Invokers.OrderRetrieval;
-using WelneRo.Framework.Core.Services.Order.OrderRetrieval.Requests;
-using WelneRo.Framework.Core.Services.Order.OrderRetrieval.Tasks;
 
 namespace WelneRo.Framework.Core.Services.Order.OrderRetrieval
 {

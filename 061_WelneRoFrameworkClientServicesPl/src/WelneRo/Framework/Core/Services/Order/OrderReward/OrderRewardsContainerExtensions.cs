@@ -2,8 +2,6 @@ using System;
 using FlexiMvvm.Ioc;
 using WelneRo.Framework.Client.Services;
 using WelneRo.Framework.Client.Services.Platform.Ordering.Invokers.OrderReward;
-using WelneRo.Framework.Core.Services.Order.OrderReward.Requests;
-using WelneRo.Framework.Core.Services.Order.OrderReward.Tasks;
 
 namespace WelneRo.Framework.Core.Services.Order.OrderReward
 {

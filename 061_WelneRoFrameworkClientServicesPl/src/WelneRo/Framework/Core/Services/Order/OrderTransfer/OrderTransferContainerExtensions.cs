@@ -2,11 +2,6 @@ using System;
 using FlexiMvvm.Ioc;
 using WelneRo.Framework.Client.Services;
 using WelneRo.Framework.Client.Services.Platform.Ordering.Invokers.OrderTransfer;
-using WelneRo.Framework.Core.Services.Order.OrderTransfer.Requests;
-using WelneRo.Framework.Core.Services.Order.OrderTransfer.Sessions;
-using WelneRo.Framework.Core.Services.Order.OrderTransfer.Tasks;
-using WelneRo.Framework.Core.Services.Order.OrderTransfer.Tasks.Command;
-using WelneRo.Framework.Core.Services.Order.OrderTransfer.Tasks.Query;
 
 namespace WelneRo.Framework.Core.Services.Order.OrderTransfer
 {
