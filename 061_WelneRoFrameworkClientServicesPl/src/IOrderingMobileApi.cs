@@ -43,6 +43,7 @@ namespace WelneRo.Framework.Client.Services.Platform
         Task<ICartRebuildResult> RebuildCartAsync(string cartId, CancellationToken cancellationToken = default(CancellationToken));
         Task<IReadOnlyCollection<IOrder>> GetUserRecentOrdersAsync(CancellationToken cancellationToken = default(CancellationToken));
         Task<ICartFromOrderResult> CreateCartFromOrderMethodAsync(CreateCartFromOrderRequest value, CancellationToken cancellationToken = default(CancellationToken));
+        Task<IReadOnlyCollection<IUpsellItem>> GetUpsellsAsync(string orderId, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken));
         /// <summary>
         /// Up-sells also return checkout info rather than the cart.
         /// </summary>

@@ -22,8 +22,8 @@ namespace WelneRo.Framework.Client.Services.Platform.ComboBundles
 
             return new ComboBundle(name: bundle.Name,
                                 bundleTypeId: bundle.BundleTypeId,
-                                cost: bundle.Cost,
-                   totalCost: bundle.TotalCost,
+                                price: bundle.Cost,
+                   totalPrice: bundle.TotalCost,
                                items: bundle.Items
                                 .Select(x => x.ToFramework())
                                 .ToList(),

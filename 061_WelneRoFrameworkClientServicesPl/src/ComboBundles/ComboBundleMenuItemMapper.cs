@@ -26,7 +26,7 @@ namespace WelneRo.Framework.Client.Services.Platform.ComboBundles
             images: bundleMenuItem.Images,
             items: bundleMenuItem.Items?.Select(item => item.ToFramework())
                                     .ToList(),
-            modifiers: bundleMenuItem.SelectedModifiers?.Select(item => item.ToFramework())
+            selectedModifiers: bundleMenuItem.SelectedModifiers?.Select(item => item.ToFramework())
                                     .ToList(),
             product: bundleMenuItem.Product
                 .ToFramework().ToProduct(),

@@ -21,7 +21,7 @@ namespace WelneRo.Framework.Client.Services.Platform.Locations
             var locationInfo = location.LocationInfo?.ToFramework();
             var locationAmenities = location.LocationAmenities?.ToFramework();
             var description = location.Description;
-            var status = location.Status.ToFramework();
+            var status = LocationStatusMapper.ToFramework(location.Status);
             var distance = location.Distance;
             var supportOnlineOrdering = location.SupportOnlineOrdering;
             var tags = location.Tags;

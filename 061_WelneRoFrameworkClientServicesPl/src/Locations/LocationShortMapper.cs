@@ -18,7 +18,7 @@ namespace WelneRo.Framework.Client.Services.Platform.Locations
             // without info throws a NullReferenceException.
             return new LocationShort(
                 locationShort.LocationInfo.ToFramework(),
-                locationShort.Status.ToFramework(),
+                LocationStatusMapper.ToFramework(locationShort.Status),
                 locationShort.Distance,
                 locationShort.SupportOnlineOrdering);
         }

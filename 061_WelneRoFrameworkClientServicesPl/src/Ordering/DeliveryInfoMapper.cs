@@ -68,7 +68,7 @@ namespace WelneRo.Framework.Client.Services.Platform.Ordering
 				return null;
 			}
 
-			var deliveryMode = deliveryInfo.DeliveryMode.ToFramework();
+			var deliveryMode = DeliveryModeMapper.ToFramework(deliveryInfo.DeliveryMode);
 			var curbsideInfo = deliveryInfo.CurbsideInfo?.ToFramework();
 			var dispatchInfo = deliveryInfo.DispatchInfo?.ToFramework();
 			var tableSideInfo = deliveryInfo.TableSideInfo?.ToFramework();

@@ -27,8 +27,8 @@ namespace WelneRo.Framework.Client.Services.Platform.Menu.FavoriteProducts
                 ProductId = favoriteProduct.ProductId,
                 SizeId = favoriteProduct.SizeId,
                 Name = favoriteProduct.Name,
-                Modifiers = favoriteProduct.Modifiers?.Select(x => x.ToPlatform<TModifier>()).ToList(),
-                ChildProducts = favoriteProduct.ChildProducts?.Select(x => x.ToPlatform<TProduct, TModifier>()).ToList()
+                Modifiers = favoriteProduct.Modifiers?.Select(x => (IAddRemoveFavoriteProductModifier)x.ToPlatform<TModifier>()).ToList(),
+                ChildProducts = favoriteProduct.ChildProducts?.Select(x => (IAddRemoveFavoriteProduct)x.ToPlatform<TProduct, TModifier>()).ToList()
             };
         }
 
@@ -54,8 +54,8 @@ namespace WelneRo.Framework.Client.Services.Platform.Menu.FavoriteProducts
                 ProductId = favoriteProduct.ProductId,
                 SizeId = favoriteProduct.SizeId,
                 Name = favoriteProduct.Name,
-                Modifiers = favoriteProduct.Modifiers?.Select(x => x.ToPlatform<TModifier>()).ToList(),
-                ChildProducts = favoriteProduct.ChildProducts?.Select(x => x.ToPlatform<TProduct, TModifier>()).ToList()
+                Modifiers = favoriteProduct.Modifiers?.Select(x => (IAddRemoveFavoriteProductModifier)x.ToPlatform<TModifier>()).ToList(),
+                ChildProducts = favoriteProduct.ChildProducts?.Select(x => (IAddRemoveFavoriteProduct)x.ToPlatform<TProduct, TModifier>()).ToList()
             };
         }
     }

@@ -26,7 +26,7 @@ namespace WelneRo.Framework.Client.Services.Platform.Menu.FavoriteProducts
                 Name = favoriteProduct.Name,
                 Availability = favoriteProduct.Availability.ToFramework(),
                 Size = favoriteProduct.Size.ToFramework(),
-                Images = favoriteProduct.Images.ToFramework(),
+                Images = ProductImagesMapper.ToFramework(favoriteProduct.Images),
                 Modifiers = favoriteProduct.Modifiers.Select(x => x.ToFramework()).ToList(),
                 ChildProducts = favoriteProduct.ChildProducts.Select(x => x.ToFramework()).ToList()
             };

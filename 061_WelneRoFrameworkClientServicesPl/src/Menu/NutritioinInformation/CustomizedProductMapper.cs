@@ -45,8 +45,8 @@ namespace WelneRo.Framework.Client.Services.Platform.Menu.NutritioinInformation
             {
                 ProductId = getNutritionInformationRequest.ProductId,
                 SizeId = getNutritionInformationRequest.SizeId,
-                Modifiers = getNutritionInformationRequest.Modifiers?.Select(x => x.ToPlatform<TModifier>()).ToList(),
-                ChildProducts = getNutritionInformationRequest.ChildProducts?.Select(x => x.ToPlatform<TProduct, TModifier>()).ToList()
+                Modifiers = getNutritionInformationRequest.Modifiers?.Select(x => (ICustomizedProductModifier)x.ToPlatform<TModifier>()).ToList(),
+                ChildProducts = getNutritionInformationRequest.ChildProducts?.Select(x => (ICustomizedProduct)x.ToPlatform<TProduct, TModifier>()).ToList()
             };
         }
     }

@@ -25,14 +25,14 @@ namespace WelneRo.Framework.Client.Services.Platform.Ordering.Invokers
         {
             // Each call registers one area; removing a line leaves that area's platform invoker
             // unregistered.
-            ioc.ConfigureOrderCouponUsingDefaultInvoker(client);
-            ioc.ConfigureOrderCreationUsingDefaultInvoker(client);
-            ioc.ConfigureOrderAdditionalInformationModificationUsingDefaultInvoker(client);
-            ioc.ConfigureOrderProductsModificationUsingDefaultInvoker(client);
+            ioc.ConfigureOrderCouponUsingDefaultInvokers(client);
+            ioc.ConfigureOrderCreationUsingDefaultInvokers(client);
+            ioc.ConfigureOrderAdditionalInformationModificationUsingDefaultInvokers(client);
+            ioc.ConfigureOrderProductsModificationUsingDefaultInvokers(client);
             ioc.ConfigureOrderPickupTimeUsingDefaultInvoker(client);
             ioc.ConfigureOrderRetrievalUsingDefaultInvoker(client);
-            ioc.ConfigureOrderRewardsUsingDefaultInvoker(client);
-            ioc.ConfigureOrderTransferUsingDefaultInvoker(client);
+            ioc.ConfigureOrderRewardsUsingDefaultInvokers(client);
+            ioc.ConfigureOrderTransferUsingDefaultInvokers(client);
             ioc.ConfigureOrderHistoryUsingDefaultInvoker(client);
             ioc.ConfigureOrderUpSellUsingDefaultInvoker(client);
             ioc.ConfigureFavoriteProductsUsingDefaultInvoker(client);

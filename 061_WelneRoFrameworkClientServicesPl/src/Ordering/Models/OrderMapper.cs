@@ -31,7 +31,7 @@ namespace WelneRo.Framework.Client.Services.Platform.Ordering.Models
                 Taxes = order.Taxes?.Select(TaxValueMapper.ToFramework).ToList() ?? new List<TaxValue>(),
                 Discount = order.Discount,
                 Total = order.Total,
-                DeliveryMode = order.DeliveryMode.ToFramework(),
+                DeliveryMode = DeliveryModeMapper.ToFramework(order.DeliveryMode),
                 CustomerHandoffCharge = order.CustomerHandoffCharge,
                 TimeMode = order.TimeMode.ToFrameworkTimeMode(),
                 DeliveryAddress = order.DeliveryAddress,

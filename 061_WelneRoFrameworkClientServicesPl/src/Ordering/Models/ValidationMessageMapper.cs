@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 namespace WelneRo.Framework.Client.Services.Platform.Ordering.Models
 {
     /// <summary>

@@ -1,3 +1,4 @@
+using System;
 using System.Threading;
 using System.Threading.Tasks;
 using WelneRo.Framework.Client.Services.Platform.Ordering.Models;

@@ -15,12 +15,10 @@ namespace WelneRo.Framework.Core.Services.Rewards
     {
         public static ISimpleIoc ConfigureRewardsUsingDefaultInvokers(this ISimpleIoc ioc, Func<IServiceProvider, IFrameworkClient> client)
         {
-            ioc.ConfigureLoyaltyBalanceRetrievalUsingCustomInvoker(
-                _ => new LoyaltyBalanceRetrievalFrameworkInvoker(client(_)));
-
             // The client factory is called once per invoker creation with the resolving provider,
             // so each invoker gets whatever client that factory hands back at that moment.
-            ioc.ConfigureRewardRedeemUsingCustomInvoker(
+            ioc.ConfigureRewardsUsingCustomInvokers(
+                _ => new LoyaltyBalanceRetrievalFrameworkInvoker(client(_)),
                 _ => new RewardRedeemFrameworkInvoker(client(_)));
 
             // Returns the same container so registrations can be chained.

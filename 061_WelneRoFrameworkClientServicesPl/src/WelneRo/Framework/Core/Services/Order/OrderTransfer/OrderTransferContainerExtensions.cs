@@ -19,15 +19,11 @@ namespace WelneRo.Framework.Core.Services.Order.OrderTransfer
         {
             // All three order-transfer invokers share one client factory; each lambda resolves the
             // client only when its invoker is constructed, not at registration time.
-            ioc.ConfigureOrderTransferUsingCustomInvoker(
-                _ => new OrderTransferFrameworkInvoker(client(_)));
-
-            ioc.ConfigureSetDeliveryInfoUsingCustomInvoker(
-                _ => new SetDeliveryInfoInvoker(client(_)));
-
             // Cart rebuild is registered alongside transfer and delivery info, so a single call
             // wires every order-transfer task.
-            ioc.ConfigureRebuildCartUsingCustomInvoker(
+            ioc.ConfigureOrderTransferUsingCustomInvoker(
+                _ => new OrderTransferFrameworkInvoker(client(_)),
+                _ => new SetDeliveryInfoInvoker(client(_)),
                 _ => new RebuildCartInvoker(client(_)));
             // Returns the same container so registrations can be chained.
             return ioc;
