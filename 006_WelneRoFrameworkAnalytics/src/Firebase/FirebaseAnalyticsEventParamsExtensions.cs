@@ -287,7 +287,7 @@ namespace WelneRo.Framework.Analytics.Firebase
             {
                 // The list is trimmed to the 100 limit before joining. The limit is passed to
                 // AdjustValueToFitLimits, whose rule decides what is kept.
-                var adjustedItems = items.AdjustValueToFitLimits(100);
+                var adjustedItems = AnalyticsHelpers.AdjustValueToFitLimits(items, 100);
 
                 // Items are joined with commas and no escaping, so an item that contains a comma
                 // cannot be told apart from two items.
@@ -317,7 +317,7 @@ namespace WelneRo.Framework.Analytics.Firebase
             {
                 foreach (var item in value)
                 {
-                    var adjustedKey = item.Key.AdjustKeyToFitLimits(25);
+                    var adjustedKey = AnalyticsHelpers.AdjustKeyToFitLimits(item.Key, 25);
 
                     eventParams.Set(adjustedKey, item.Value);
                 }
@@ -345,7 +345,7 @@ namespace WelneRo.Framework.Analytics.Firebase
             {
                 foreach (var item in value)
                 {
-                    var adjustedKey = item.Key.AdjustKeyToFitLimits(25);
+                    var adjustedKey = AnalyticsHelpers.AdjustKeyToFitLimits(item.Key, 25);
 
                     eventParams.TrySetIfValueIsNotNullOrEmpty(adjustedKey, item.Value);
                 }

@@ -23,9 +23,23 @@ namespace WelneRo.Framework.Localization
         public static CultureInfo? Culture { get; } = null;
 
         /// <summary>
+        /// Lookups go to the preferred manager first, then to this assembly's strings.
+        /// </summary>
+        public static void WrapWithPreferredResources(IResourceManager preferredResourceManager)
+        {
+            if (preferredResourceManager is null)
+            {
+                throw new System.ArgumentNullException(nameof(preferredResourceManager));
+            }
+
+            DelegatingResourceManager.PreferredResourceManager = preferredResourceManager;
+        }
+
+        /// <summary>
         /// A missing resource becomes an empty string, never null.
         /// </summary>
         public static string Network_UnableToEstablishSecureConnection_Error => ResourceManager.GetString("Network_UnableToEstablishSecureConnection_Error", Culture).SelfOrEmpty();
         public static string Connectivity_NoInternetConnection_Error => ResourceManager.GetString("Connectivity_NoInternetConnection_Error", Culture).SelfOrEmpty();
+        public static string BrandName => ResourceManager.GetString("BrandName", Culture).SelfOrEmpty();
     }
 }

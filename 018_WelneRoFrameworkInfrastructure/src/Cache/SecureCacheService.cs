@@ -1,5 +1,6 @@
 using WelneRo.Framework.Infrastructure.Security;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Serialization;
 using System;
 using System.Threading.Tasks;
 
@@ -84,7 +85,7 @@ namespace WelneRo.Framework.Infrastructure.Cache
 
         private async Task<string> EncryptAsync<T>(T data)
         {
-            var stringData = Serializer.Serialize(data);
+            var stringData = FrameworkJsonSerializer.Serialize(data);
             return await _encryptionService.EncryptAsync(stringData);
         }
 
@@ -102,7 +103,7 @@ namespace WelneRo.Framework.Infrastructure.Cache
                 // Decryption and deserialization share one try, so a failure in either reads as a
                 // miss.
                 var stringData = await _encryptionService.DecryptAsync(encryptedData);
-                return Serializer.Deserialize<T>(stringData);
+                return FrameworkJsonSerializer.Deserialize<T>(stringData);
             }
             catch
             {

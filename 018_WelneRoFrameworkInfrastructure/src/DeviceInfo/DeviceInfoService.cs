@@ -28,7 +28,7 @@ namespace WelneRo.Framework.Infrastructure.DeviceInfo
             {
                 // Production keeps one identifier across launches; other environments get a new
                 // one on every call.
-                if (_environmentConfig.CurrentEnvironment != CurrentEnvironment.Production)
+                if (_environmentConfig.CurrentEnvironment != CurrentEnvironment.Prod)
                 {
                     return Guid.NewGuid().ToString();
                 }
