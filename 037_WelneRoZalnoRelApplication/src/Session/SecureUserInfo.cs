@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.ZalnoRel.Infrastructure.Security;
 
 namespace WelneRo.ZalnoRel.Application.Session
@@ -26,6 +25,7 @@ namespace WelneRo.ZalnoRel.Application.Session
             Guard.NotNull(encryptionService, "encryptionService");
             Guard.NotNull(userInfo, "userInfo");
 
+            _isEncrypted = isEncrypted;
             _encryptionService = encryptionService;
             UserInfo = userInfo;
         }
