@@ -1,4 +1,3 @@
-using Microsoft.CodeAnalysis;
 
 namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models
 {
@@ -6,7 +5,6 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models
     /// <summary>
     /// Represents the status of a Location.
     /// </summary>
-    [global::Microsoft.CodeAnalysis.Embedded]
     [global::System.CodeDom.Compiler.GeneratedCode("Essential Platform Client", "10.9.13.0")]
     [global::System.Runtime.CompilerServices.CompilerGenerated]
     [global::Essential.Interfaces.EnumConstantsGenerator(GeneratorVersion = "10.9.13.0")]

@@ -1,4 +1,3 @@
-using Microsoft.CodeAnalysis;
 
 namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models
 {
@@ -7,7 +6,6 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models
     /// <summary>
     /// An enumeration representing the lifecycle of an order.
     /// </summary>
-    [global::Microsoft.CodeAnalysis.Embedded]
     [global::System.CodeDom.Compiler.GeneratedCode("Essential Platform Client", "10.9.13.0")]
     [global::System.Runtime.CompilerServices.CompilerGenerated]
     [global::Essential.Interfaces.EnumConstantsGenerator(GeneratorVersion = "10.9.13.0")]

@@ -1,4 +1,3 @@
-using Microsoft.CodeAnalysis;
 
 namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models
 {
@@ -8,7 +7,6 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models
     /// An enumeration of the types of constraints that dictate how many items must be 
     /// selected from a set of items.
     /// </summary>
-    [global::Microsoft.CodeAnalysis.Embedded]
     [global::System.CodeDom.Compiler.GeneratedCode("Essential Platform Client", "10.9.13.0")]
     [global::System.Runtime.CompilerServices.CompilerGenerated]
     [global::Essential.Interfaces.EnumConstantsGenerator(GeneratorVersion = "10.9.13.0")]

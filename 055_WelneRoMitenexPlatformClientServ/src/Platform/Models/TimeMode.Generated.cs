@@ -1,4 +1,3 @@
-using Microsoft.CodeAnalysis;
 
 namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models
 {
