@@ -11,7 +11,6 @@ using WelneRo.Framework.Presentation.Views.Ordering;
 using WelneRo.Framework.Presentation.Views.Rewards;
 using WelneRo.Framework.Views;
 using WelneRo.Mitenex.Presentation.Navigation;
-using WelneRo.Mitenex.Presentation.ViewModels.Base;
 using WelneRo.Mitenex.Presentation.ViewModels.Menu;
 using WelneRo.Mitenex.Presentation.ViewModels.Welcome;
 using FlexiMvvm.Operations;
@@ -22,7 +21,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.SideBar
     /// <summary>
     /// Represents the control side bar layout.
     /// </summary>
-    public class SideBarViewModel : LifecycleViewModeBase<SideBarParameters>, IViewModelWithLoadingStatus
+    public class SideBarViewModel : LifecycleViewModelBase<SideBarParameters>, IViewModelWithLoadingStatus
     {
         #region Fields
 

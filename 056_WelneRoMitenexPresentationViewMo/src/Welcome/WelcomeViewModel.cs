@@ -48,7 +48,6 @@ using WelneRo.Framework.User.Session;
 using WelneRo.Mitenex.Platform.Client.Api.Menu.Dto;
 using WelneRo.Mitenex.Presentation.Navigation;
 using WelneRo.Mitenex.Presentation.Analytics;
-using WelneRo.Mitenex.Presentation.ViewModels.Base;
 using WelneRo.Mitenex.Presentation.ViewModels.Menu;
 using WelneRo.Mitenex.Presentation.ViewModels.SignUp;
 using WelneRo.Mitenex.Presentation.ViewModels.SideBar;
@@ -73,7 +72,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Welcome
     using Menu = WelneRo.Framework.Core.Services.Menu.Menu;
 
     public class WelcomeViewModel :
-        LifecycleViewModeBase<WelcomeParameters>,
+        LifecycleViewModelBase<WelcomeParameters>,
         ILocationAwareHandler,
         IFavoriteProductsViewModel,
         IRecentOrdersViewModel

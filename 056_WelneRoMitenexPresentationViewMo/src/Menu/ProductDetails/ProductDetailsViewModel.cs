@@ -32,7 +32,6 @@ using WelneRo.Framework.Views;
 using WelneRo.Mitenex.Application.Services.Menu;
 using WelneRo.Mitenex.Application.Services.Menu.Models;
 using WelneRo.Mitenex.Common.Resources;
-using WelneRo.Mitenex.Presentation.ViewModels.Base;
 using WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails.ComboGroup;
 using WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails.ComboGroup.ViewAllComboProducts;
 using WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails.ModifiersGroup;
@@ -44,7 +43,7 @@ using Modifier = WelneRo.Framework.Core.Services.Menu.Modifier;
 
 namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails
 {
-    public class ProductDetailsViewModel : LifecycleViewModeBase<ProductDetailsParameters>, IProductDetailsViewModel, IComboBundleViewModel
+    public class ProductDetailsViewModel : LifecycleViewModelBase<ProductDetailsParameters>, IProductDetailsViewModel, IComboBundleViewModel
     {
         /// <summary>
         /// Index of the first section in ProductDetailsCollection, used to scroll back to the
@@ -431,7 +430,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails
                 .ExecuteAsync();
         }
 
-        private async Task AddProductToBasketAsync(AddProductRequest addProductRequest, Action<Order> onSuccess)
+        private async Task AddProductToBasketAsync(AddProductRequest addProductRequest, Action<WelneRo.Framework.Core.Services.Order.Models.Order> onSuccess)
         {
             await _operationFactory.Create(this)
                 .WithLoadingNotification()
@@ -440,7 +439,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails
                 .ExecuteAsync(LifecycleCancellationToken);
         }
 
-        private async Task UpdateProductAsync(UpdateProductRequest request, Action<Order> onSuccess)
+        private async Task UpdateProductAsync(UpdateProductRequest request, Action<WelneRo.Framework.Core.Services.Order.Models.Order> onSuccess)
         {
             await _operationFactory.Create(this)
                 .WithLoadingNotification()
@@ -847,7 +846,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails
             PreSelectModifiers(modifierItems, selectedModifierIds);
         }
 
-        private ObservableCollection<ModifiersGroupObservableCollection> BuildModifiersGroupsCollection(string parentId, IList<ModifiersGroup> modifiersGroups)
+        private ObservableCollection<ModifiersGroupObservableCollection> BuildModifiersGroupsCollection(string parentId, IList<WelneRo.Framework.Core.Services.Menu.ModifiersGroup> modifiersGroups)
         {
             var modifiersGroupsCollection = new ObservableCollection<ModifiersGroupObservableCollection>();
 
@@ -984,7 +983,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails
         private async Task PerformReplacingProductInBasket(
             DeleteProductRequest deletingProductRequest, 
             AddProductRequest addingProductRequest,
-            Action<Order> onSuccess)
+            Action<WelneRo.Framework.Core.Services.Order.Models.Order> onSuccess)
         {
             await _operationFactory.Create(this)
                 .WithLoadingNotification()
@@ -993,7 +992,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails
                 .ExecuteAsync(LifecycleCancellationToken);
         }
 
-        private async Task<Order> ReplaceProductInBasketAsync(
+        private async Task<WelneRo.Framework.Core.Services.Order.Models.Order> ReplaceProductInBasketAsync(
             DeleteProductRequest deletingProductRequest,
             AddProductRequest addingProductRequest)
         {

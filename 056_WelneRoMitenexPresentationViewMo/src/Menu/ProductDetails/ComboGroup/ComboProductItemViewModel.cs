@@ -240,7 +240,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails.ComboGroup
             }
         }
 
-        public ModifiersGroup ModifiersGroup { get; }
+        public WelneRo.Framework.Core.Services.Menu.ModifiersGroup ModifiersGroup { get; }
 
         public ComboBundleMenuItem SelectedItem
         {
