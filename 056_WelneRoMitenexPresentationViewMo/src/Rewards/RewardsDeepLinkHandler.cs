@@ -1,6 +1,5 @@
 using WelneRo.Framework.DeepLinks;
 using WelneRo.Framework.Presentation.Views.Rewards;
-using WelneRo.Mitenex.Application.DeepLinks;
 using WelneRo.Mitenex.Presentation.Navigation;
 using WelneRo.Mitenex.Presentation.ViewModels.SideBar;
 using WelneRo.Mitenex.Presentation.ViewModels.Welcome;

@@ -1,6 +1,7 @@
 using System.Linq;
 using FlexiMvvm.Collections;
 using FlexiMvvm.ViewModels;
+using WelneRo.Framework.Core.Services;
 using WelneRo.Framework.Core.Services.Menu;
 using WelneRo.Mitenex.Common.Resources;
 using WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails.SizeGroup;

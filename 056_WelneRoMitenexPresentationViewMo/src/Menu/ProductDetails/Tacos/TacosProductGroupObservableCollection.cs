@@ -4,7 +4,6 @@ using System.Linq;
 using FlexiMvvm.Collections;
 using WelneRo.Framework.Core.Services.Menu;
 using WelneRo.Mitenex.Application.Services.Menu;
-using WelneRo.Mitenex.Presentation.Constants;
 using WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails.ModifiersGroup;
 
 namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails.Tacos

@@ -3,7 +3,6 @@ using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Core.Services.ComboBundle;
 using WelneRo.Framework.Core.Services.Concurrency;
 using WelneRo.Mitenex.Presentation.Navigation;
-using WelneRo.Mitenex.Presentation.Repositories;
 
 namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails.ComboGroup.ViewAllComboProducts
 {
