@@ -3,6 +3,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Account.AccountInfo
     using System;
     using System.Threading.Tasks;
     using FlexiMvvm.Commands;
+    using FlexiMvvm.ViewModels;
     using FlexiMvvm.Operations;
     using WelneRo.Framework.Globalization.Formatters;
     using WelneRo.Framework.Views;
@@ -10,7 +11,6 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Account.AccountInfo
     using WelneRo.ZalnoRel.Application.Domain.Exceptions;
     using WelneRo.ZalnoRel.Application.Domain.Validators;
     using WelneRo.ZalnoRel.Application.Services.User;
-    using WelneRo.ZalnoRel.Application.Utils;
     using WelneRo.ZalnoRel.Common.Resources;
     using WelneRo.ZalnoRel.Platform.Client.Services.ProfilesService.Models;
     using WelneRo.ZalnoRel.Presentation.Navigation;
@@ -27,7 +27,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Account.AccountInfo
         private readonly IUserService _userService;
         private readonly INavigationService _navigationService;
 
-        private UserProfile _originalUserInfo;
+        private WelneRo.ZalnoRel.Application.Services.User.UserProfile _originalUserInfo;
         /// <summary>
         /// Starts read-only so the birthday cannot be edited before the profile has loaded.
         /// </summary>
