@@ -1,5 +1,5 @@
 using WelneRo.Framework.Core.Services.Menu;
-using WelneRo.Mitenex.Common.Resources.Strings;
+using WelneRo.Mitenex.Common.Resources;
 
 namespace WelneRo.Mitenex.Application.Services.Menu.Extensions
 {
