@@ -128,7 +128,10 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform
         }
 
         /// <inheritdoc/>
-        public async Task<ICheckoutInfo> GetCheckoutInfoAsync(string cartId, bool? validate = true, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default)
+        public async Task<ICheckoutInfo> GetCheckoutInfoAsync(string cartId, bool? validate = true, CancellationToken cancellationToken = default)
+            => await GetCheckoutInfoAsync(cartId, validate, null, cancellationToken).ConfigureAwait(false);
+
+        public async Task<ICheckoutInfo> GetCheckoutInfoAsync(string cartId, bool? validate, Dictionary<string, List<string>> customHeaders, CancellationToken cancellationToken = default)
         {
             // Custom headers are forwarded as given and the HTTP wrapper is dropped, so only the
             // body reaches the caller.
@@ -196,6 +199,13 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform
             var response = await this._mobileApi.GetRecommendationsWithHttpMessagesAsync(orderId, customHeaders, cancellationToken).ConfigureAwait(false);
             // The body is copied into a list; an empty response gives an empty collection.
             return response.Body.ToList();
+        }
+
+        /// <inheritdoc/>
+        public async Task<ICheckoutInfo> AddUpSellsAsync(string requestOrderId, AddUpSellRequest value, CancellationToken cancellationToken = default)
+        {
+            var items = value.AddUpSellItems.Select(item => new Models.AddUpSellItem(item.ProductId, item.Quantity)).ToList();
+            return await this._mobileApi.AddUpSellsMethodAsync(requestOrderId, new Models.AddUpSells { Items = items }, cancellationToken).ConfigureAwait(false);
         }
 
         /// <inheritdoc/>

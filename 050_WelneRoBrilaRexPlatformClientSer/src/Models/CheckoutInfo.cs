@@ -19,6 +19,12 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
             set => Cart = CartMapper.ToPlatform(value);
         }
 
+        IUpSellGroups ICheckoutInfo.UpSellGroups
+        {
+            get => UpSellGroups;
+            set => UpSellGroups = value.ToPlatform();
+        }
+
         IList<ICartReward> ICheckoutInfo.AvailableRewards
         {
             // The read copies AvailableRewards and throws if it is null.
@@ -52,8 +58,6 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
         /// </summary>
         public CheckoutInfo(Cart cart = null, UpSellGroups upSellGroups = null, IList<CartReward> availableRewards = null)
         {
-            // UpSellGroups has no interface mapping here and is reachable only through the
-            // platform property.
             Cart = cart;
             UpSellGroups = upSellGroups;
             AvailableRewards = availableRewards;

@@ -1,14 +1,21 @@
 using Newtonsoft.Json;
 using System.Collections.Generic;
-using System.Collections;
+using System.Linq;
+using WelneRo.Framework.Client.Services.Platform.Locations;
 
 namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
 {
     /// <summary>
     /// One row of elements; Elements stays null unless it is set.
     /// </summary>
-    public class Row
+    public class Row : IRow
     {
+        IList<IElement> IRow.Elements
+        {
+            get => Elements == null ? null : new List<IElement>(Elements);
+            set => Elements = value?.Select(ElementMapper.ToPlatform<Element>).ToList();
+        }
+
         /// <summary> Initializes a new instance of the Row class. </summary>
         public Row() {}
 

@@ -1,26 +1,27 @@
-using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 
 namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
 {
     /// <summary>
-    /// Body for email and password sign-in. Only email and password are constructor-required.
+    /// Email and password sign-in, with the device signing in.
     /// </summary>
-    public class SignInParameters {
+    public class SignInParameters
+    {
         /// <summary>
         /// Initializes a new instance of the SignInParameters class.
         /// </summary>
-        public SignInParameters() { }
+        public SignInParameters()
+        {
+        }
 
         /// <summary>
         /// Initializes a new instance of the SignInParameters class.
         /// </summary>
-        public SignInParameters(string email, string password, string deviceId = default(string), string googleNotificationToken = default(string), string appleNotificationToken = default(string)) {
+        public SignInParameters(string email = default(string), string password = default(string), DeviceInformation deviceInformation = default(DeviceInformation))
+        {
             Email = email;
             Password = password;
-            DeviceId = deviceId;
-            GoogleNotificationToken = googleNotificationToken;
-            AppleNotificationToken = appleNotificationToken;
+            DeviceInformation = deviceInformation;
         }
 
         [JsonProperty(PropertyName = "email")]
@@ -29,17 +30,7 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
         [JsonProperty(PropertyName = "password")]
         public string Password { get; set; }
 
-        /// <summary>
-        /// An optional device id and push tokens are sent with the sign-in, and unset ones
-        /// serialize as null.
-        /// </summary>
-        [JsonProperty(PropertyName = "deviceId")]
-        public string DeviceId { get; set; }
-
-        [JsonProperty(PropertyName = "googleNotificationToken")]
-        public string GoogleNotificationToken { get; set; }
-
-        [JsonProperty(PropertyName = "appleNotificationToken")]
-        public string AppleNotificationToken { get; set; }
+        [JsonProperty(PropertyName = "deviceInformation")]
+        public DeviceInformation DeviceInformation { get; set; }
     }
 }

@@ -1,31 +1,19 @@
 using Newtonsoft.Json;
 using System.Collections.Generic;
+using WelneRo.Framework.Client.Services.Platform.Ordering.Models;
 
 namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
 {
     /// <summary>
-    /// Tip choices offered for an order and how they are to be read.
+    /// Tip choices offered for an order; Type tells how the values are read (see TipsType).
     /// </summary>
-    public class TipsConfig
+    public class TipsConfig : ITipsConfig
     {
         /// <summary>
         /// Initializes a new instance of the TipsConfig class.
         /// </summary>
         public TipsConfig()
         {
-        }
-
-        /// <summary>
-        /// Initializes a new instance of the TipsConfig class.
-        /// </summary>
-        public TipsConfig(IList<double> values = default(IList<double>), double defaultValue = default(double), TipsType type = TipsType.Dollars)
-        {
-            // Values may be null when not supplied; nothing here checks that DefaultValue is one
-            // of them.
-            Values = values;
-            DefaultValue = defaultValue;
-            // Falls back to Dollars when no type is passed to this constructor.
-            Type = type;
         }
 
         [JsonProperty(PropertyName = "values")]
@@ -35,6 +23,6 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
         public double DefaultValue { get; set; }
 
         [JsonProperty(PropertyName = "type")]
-        public TipsType Type { get; set; }
+        public string Type { get; set; }
     }
 }

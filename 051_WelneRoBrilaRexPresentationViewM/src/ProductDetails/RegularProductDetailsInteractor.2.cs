@@ -27,7 +27,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
     /// loading state, hands invalid order time errors to the attached interactor, and navigates
     /// back with a result.
     /// </summary>
-    public class RegularProductDetailsInteractor : CompositeInteractor, IProductDetailsInteractor
+    public partial class RegularProductDetailsInteractor : CompositeInteractor, IProductDetailsInteractor
     {
         private readonly IOperationFactory _operationFactory;
         private readonly INavigationService _navigationService;

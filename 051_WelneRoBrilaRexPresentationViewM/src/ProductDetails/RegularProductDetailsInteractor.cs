@@ -30,20 +30,14 @@ using WelneRo.BrilaRex.Presentation.ViewModels.SuggestedSell;
 namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
 {
     /// <inheritdoc />
-    public class RegularProductDetailsInteractor : CompositeInteractor, IProductDetailsInteractor
+    public partial class RegularProductDetailsInteractor : CompositeInteractor, IProductDetailsInteractor
     {
         /// <summary>
         /// Interactor for standalone products: adds or updates items in the order directly.
         /// </summary>
-        private readonly IOperationFactory _operationFactory;
-        private readonly INavigationService _navigationService;
-        private readonly IUserInteractionService _userInteractionService;
         private readonly IOrderService _orderService;
-        private readonly IProductService _productService;
         private readonly IMenuService _menuService;
         private readonly IActivityService _activityService;
-
-        private WeakReference<ProductDetailsViewModel> _lifecycleViewModel;
 
         public RegularProductDetailsInteractor(
             IOperationFactory operationFactory,
@@ -63,66 +57,6 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
             _activityService = activityService;
         }
 
-        public void Init(ProductDetailsViewModel viewModel, IObservable<CurrentProductInfo> productChanged, ICollection<IDisposable> lifecycleDisposable)
-        {
-            _lifecycleViewModel = new WeakReference<ProductDetailsViewModel>(viewModel);
-
-            productChanged
-                .Subscribe(OnProductChanged)
-                .TrackBy(lifecycleDisposable);
-        }
-
-        private CurrentProductInfo ProductInfo { get; set; }
-
-        private void OnProductChanged(CurrentProductInfo productInfo)
-        {
-            ProductInfo = productInfo;
-        }
-
-        public async Task ApplyProductAsync(AddProductRequest addProductRequest, CancellationToken cancellationToken = default)
-        {
-            if (_lifecycleViewModel.TryGetTarget(out ProductDetailsViewModel viewModel) &&
-                !cancellationToken.IsCancellationRequested)
-            {
-                // Marks a commit as in progress before adding, then opens the cart and goes back;
-                // the flag is not reset in this path.
-                await _operationFactory.Create(viewModel)
-                    .WithLoadingNotification()
-                    .WithExpressionAsync(_ => _orderService.SetCommitInProgressAsync(true))
-                    .WithExpressionAsync(_ => _orderService.AddProductAsync(addProductRequest, cancellationToken))
-                    .OnSuccessAsync(_ =>
-                    {
-                        // The cart is opened before this page closes; both run only if the add
-                        // succeeded.
-                        _menuService.NavigateToCart();
-                        return Task.CompletedTask;
-                    })
-                    .OnSuccessAsync(async token =>
-                    {
-                        _navigationService.NavigateBack(viewModel, ResultCode.Ok, new SelectProductFlowResult());
-                        await Task.CompletedTask;
-                    })
-                    .ExecuteAsync(cancellationToken);
-            }
-        }
-
-        public async Task ApplyProductAsync(UpdateProductRequest updateProductRequest, CancellationToken cancellationToken = default)
-        {
-            if (_lifecycleViewModel.TryGetTarget(out ProductDetailsViewModel viewModel) &&
-                !cancellationToken.IsCancellationRequested)
-            {
-                await _operationFactory.Create(viewModel)
-                    .WithLoadingNotification()
-                    .WithExpressionAsync(_ => _orderService.UpdateProductAsync(updateProductRequest, cancellationToken))
-                    .OnSuccessAsync(async token =>
-                    {
-                        _navigationService.NavigateBack(viewModel, ResultCode.Ok, new SelectProductFlowResult());
-                        await Task.CompletedTask;
-                    })
-                    .ExecuteAsync(cancellationToken);
-            }
-        }
-
         /// <summary>
         /// Adds the product, then replaces the navigation stack with the suggested-sell product
         /// page.
@@ -132,7 +66,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
             SuggestedSellPosModel posModel,
             CancellationToken cancellationToken = default)
         {
-            if (_lifecycleViewModel.TryGetTarget(out ProductDetailsViewModel viewModel) &&
+            if (_contextViewModel.TryGetTarget(out ProductDetailsViewModel viewModel) &&
                 !cancellationToken.IsCancellationRequested)
             {
                 await _operationFactory.Create(viewModel)
@@ -153,45 +87,6 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
                     })
                     .ExecuteAsync(cancellationToken);
             }
-        }
-
-        public async Task NavigateBackAsync(bool isProductChanged)
-        {
-            var canNavigateBack = true;
-
-            if (isProductChanged)
-            {
-                canNavigateBack = await _userInteractionService.ShowConfirmationFlyoutAsync(
-                    Strings.ProductDetails_LeaveConfirmationTitle_Text,
-                    Strings.ProductDetails_CustomizationLeaveConfirmationDescription_Text,
-                    Strings.ConfirmationDialog_Continue_Button,
-                    Strings.ConfirmationDialog_Cancel_Button);
-            }
-
-            // Also checks that the page is still alive, since the confirmation may outlast it.
-            if (canNavigateBack && _lifecycleViewModel.TryGetTarget(out ProductDetailsViewModel viewModel))
-            {
-                _navigationService.NavigateBack(viewModel, ResultCode.Canceled, new SelectProductFlowResult());
-            }
-        }
-
-        public async Task<Product> GetProductAsync(long locationId, string productId, CancellationToken cancellationToken = default)
-        {
-            if (_lifecycleViewModel.TryGetTarget(out ProductDetailsViewModel viewModel) &&
-                !cancellationToken.IsCancellationRequested)
-            {
-                Product result = null;
-
-                await _operationFactory.Create(viewModel)
-                    .WithLoadingNotification()
-                    .WithExpressionAsync(token => _productService.GetProductAsync<Product>(locationId, productId, string.Empty, token))
-                    .OnSuccess(res => result = res)
-                    .ExecuteAsync(cancellationToken);
-
-                return result;
-            }
-
-            return null;
         }
     }
 }

@@ -400,6 +400,15 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform
             }
         }
 
+        public static async Task<Models.CheckoutInfo> AddUpSellsMethodAsync(this IBrilaRexMobileAPI operations, string cartId, Models.AddUpSells body, CancellationToken cancellationToken = default(CancellationToken))
+        {
+            // Body is read before the response is disposed, and the deserialized object stays usable
+            using (var _result = await operations.AddUpSellsMethodWithHttpMessagesAsync(cartId, body, null, cancellationToken).ConfigureAwait(false))
+            {
+                return _result.Body;
+            }
+        }
+
         public static async Task<System.Collections.Generic.IList<Models.Order>> GetUserRecentOrdersAsync(this IBrilaRexMobileAPI operations, CancellationToken cancellationToken = default(CancellationToken))
         {
             // Body is read before the response is disposed, and the deserialized object stays usable

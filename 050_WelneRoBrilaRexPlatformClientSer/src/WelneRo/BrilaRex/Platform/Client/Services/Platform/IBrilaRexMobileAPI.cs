@@ -113,6 +113,8 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform
 
         Task<HttpOperationResponse<Models.CartFromOrderResult>> CreateCartFromOrderMethodWithHttpMessagesAsync(Models.CreateCartFromOrder body, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken));
 
+        Task<HttpOperationResponse<Models.CheckoutInfo>> AddUpSellsMethodWithHttpMessagesAsync(string cartId, Models.AddUpSells body, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken));
+
         Task<HttpOperationResponse<System.Collections.Generic.IList<Models.UpSellItem>>> GetRecommendationsWithHttpMessagesAsync(string cartId, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken));
 
         Task<HttpOperationResponse<System.Collections.Generic.IList<Models.Order>>> GetUserRecentOrdersWithHttpMessagesAsync(Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken));
