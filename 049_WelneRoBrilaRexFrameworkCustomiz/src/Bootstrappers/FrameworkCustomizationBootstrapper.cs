@@ -4,7 +4,6 @@ using FlexiMvvm.Operations;
 using WelneRo.Framework;
 using WelneRo.Framework.Analytics;
 using WelneRo.Framework.ApiClient.Cheetah;
-using WelneRo.Framework.ApiClient.Cheetah.PushNotifications;
 using WelneRo.Framework.ApiClient.Platform;
 using WelneRo.Framework.ApiClient.Platform.HealthCheck;
 using WelneRo.Framework.ApiClient.Platform.PushNotifications;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using WelneRo.Framework.Core.Services.Order.Models;
 using ItemTaxValue = WelneRo.Framework.Core.Services.Checkout.Shared.Common.TaxValue;
-using WelneRo.Framework.Core.Services.Order.Models.FrameworkExtensions;
 using System.Linq;
 using Essential.Services;
 using WelneRo.Framework.Client.Services.Platform.Ordering.Models;

@@ -4,7 +4,6 @@ using System.Linq;
 using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Core.Services.Menu;
 using WelneRo.Framework.Core.Services.ComboBundle;
-using WelneRo.BrilaRex.Application.Services.ComboBundle.Extensions;
 using WelneRo.BrilaRex.Application.Utils;
 using static FlexiMvvm.ObjectExtensions;
 

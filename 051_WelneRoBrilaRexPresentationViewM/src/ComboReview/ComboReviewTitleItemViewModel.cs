@@ -5,7 +5,6 @@ using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Core.Services.ComboBundle;
 using WelneRo.Framework.Domain.Utils;
 using WelneRo.Framework.Infrastructure.Utils;
-using WelneRo.BrilaRex.Application.Services.ComboBundle.Extensions;
 
 namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboReview
 {

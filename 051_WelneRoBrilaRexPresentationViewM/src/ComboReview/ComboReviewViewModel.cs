@@ -17,7 +17,6 @@ using WelneRo.Framework.Infrastructure.Utils;
 using WelneRo.Framework.Operations;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Views;
-using WelneRo.BrilaRex.Application.Services.ComboBundle.Extensions;
 using WelneRo.BrilaRex.Common.Resources;
 using WelneRo.BrilaRex.Presentation.Navigation;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboFlow;

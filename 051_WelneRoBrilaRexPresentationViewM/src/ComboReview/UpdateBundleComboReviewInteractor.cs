@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using FlexiMvvm.Operations;
 using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Analytics;
-using WelneRo.Framework.Application.Extensions;
 using WelneRo.Framework.Application.Services.UserInteraction;
 using WelneRo.Framework.Core.Services.ComboBundle;
 using WelneRo.Framework.Core.Services.Order;
@@ -21,6 +20,7 @@ using WelneRo.BrilaRex.Common.Resources;
 using WelneRo.BrilaRex.Presentation.Navigation;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard;
 using Microsoft.Extensions.Logging;
+using Order = WelneRo.Framework.Core.Services.Order.Models.Order;
 
 namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboReview
 {

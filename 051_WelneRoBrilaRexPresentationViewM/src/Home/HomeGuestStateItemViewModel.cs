@@ -1,12 +1,9 @@
 using FlexiMvvm.Commands;
 using FlexiMvvm.ViewModels;
-using WelneRo.Framework.Analytics.Events.Tapped;
 using WelneRo.Framework.Application.Analytics;
-using WelneRo.Framework.Analytics.Parameters.Common;
 using WelneRo.BrilaRex.Application;
 using WelneRo.BrilaRex.Common.Resources;
 using WelneRo.BrilaRex.Presentation.Navigation;
-using WelneRo.BrilaRex.Presentation.ViewModels.CreateAccount;
 using WelneRo.Framework.Presentation.Views;
 using System;
 

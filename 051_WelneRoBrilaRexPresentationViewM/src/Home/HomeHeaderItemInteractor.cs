@@ -6,7 +6,6 @@ using WelneRo.Framework.Presentation.Views.Locations.LocationSettingsConfirmatio
 using WelneRo.Framework.Presentation.Views.Locations.SelectLocationFlow;
 using WelneRo.Framework.Presentation.Views.Ordering.ChangeOrderConfiguration;
 using WelneRo.BrilaRex.Presentation.Navigation;
-using WelneRo.BrilaRex.Presentation.ViewModels.RecentOrders;
 
 namespace WelneRo.BrilaRex.Presentation.ViewModels.Home
 {

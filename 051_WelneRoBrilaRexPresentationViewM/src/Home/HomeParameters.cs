@@ -1,5 +1,4 @@
 using FlexiMvvm.ViewModels;
-using WelneRo.Framework.Presentation.Views.Menu.Menu;
 using Newtonsoft.Json;
 using WelneRo.Framework.Presentation.Views.Ordering.OrderReview;
 using WelneRo.Framework.Serialization;

@@ -1,9 +1,7 @@
 using System;
 using FlexiMvvm.Commands;
 using FlexiMvvm.ViewModels;
-using WelneRo.Framework.Analytics.Events.Tapped;
 using WelneRo.Framework.Application.Analytics;
-using WelneRo.Framework.Analytics.Parameters.Common;
 using WelneRo.BrilaRex.Application;
 using WelneRo.BrilaRex.Common.Resources;
 

@@ -8,8 +8,6 @@ using FlexiMvvm.Operations;
 using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Application.Analytics;
 using WelneRo.Framework.Application.Services.UserInteraction;
-using WelneRo.Framework.Application.ViewModels;
-using WelneRo.Framework.Core.Services.Activity;
 using WelneRo.Framework.Core.Services.Menu;
 using WelneRo.Framework.Core.Services.Order;
 using WelneRo.Framework.Core.Services.Order.Models;
@@ -21,11 +19,9 @@ using WelneRo.Framework.Presentation.Views.SelectProductFlow;
 using WelneRo.Framework.SuggestedSell;
 using WelneRo.BrilaRex.Application.Analytics;
 using WelneRo.BrilaRex.Application.Services.Menu.Models;
-using WelneRo.BrilaRex.Application.Services.Menu.SuggestedSell;
 using WelneRo.BrilaRex.Common.Resources;
 using WelneRo.BrilaRex.Presentation.Navigation;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard;
-using WelneRo.BrilaRex.Presentation.ViewModels.SuggestedSell;
 
 namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
 {

@@ -30,7 +30,6 @@ using WelneRo.Framework.Views.TextInput;
 using WelneRo.BrilaRex.Application;
 using WelneRo.BrilaRex.Application.Services.Authentication.SignInApple;
 using WelneRo.BrilaRex.Application.Services.Authentication.SignInFacebook;
-using WelneRo.BrilaRex.Application.Services.Authentication.SignUp;
 using WelneRo.BrilaRex.Application.Services.LinksOut;
 using WelneRo.BrilaRex.Application.Utils;
 using WelneRo.BrilaRex.Presentation.Navigation;
@@ -40,7 +39,6 @@ using WelneRo.Framework.Application.Services.UserInteraction;
 using IValidator = FluentValidation.IValidator;
 using ValidationException = WelneRo.Framework.Core.Exceptions.ValidationException;
 using WelneRo.BrilaRex.Common.Resources;
-using WelneRo.Framework.Core.Services.Authentication.SignUp.Requests;
 
 namespace WelneRo.BrilaRex.Presentation.ViewModels.SignUp
 {

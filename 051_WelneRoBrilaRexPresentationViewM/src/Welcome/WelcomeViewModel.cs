@@ -8,7 +8,6 @@ using WelneRo.Framework.Views;
 using WelneRo.BrilaRex.Application;
 using WelneRo.BrilaRex.Common.Resources;
 using WelneRo.BrilaRex.Presentation.Navigation;
-using WelneRo.BrilaRex.Presentation.ViewModels.CreateAccount;
 using Microsoft.Extensions.Logging;
 
 namespace WelneRo.BrilaRex.Presentation.ViewModels.Welcome

@@ -3,6 +3,7 @@ using System.Linq;
 using WelneRo.Framework.Core.Services.Menu;
 using WelneRo.BrilaRex.Application.Services.Menu.Models;
 using WelneRo.BrilaRex.Common.Resources;
+using Modifier = WelneRo.BrilaRex.Application.Services.Menu.Models.Modifier;
 
 namespace WelneRo.BrilaRex.Application.Services.Menu
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using WelneRo.BrilaRex.Application.Services.Menu.Models;
-using WelneRo.BrilaRex.Common.Infrastructure.Menu;
 
 namespace WelneRo.BrilaRex.Application.Services.Menu
 {

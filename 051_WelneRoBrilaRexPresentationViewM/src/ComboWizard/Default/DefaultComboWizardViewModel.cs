@@ -22,7 +22,6 @@ using WelneRo.Framework.Presentation.Views.SelectProductFlow;
 using WelneRo.Framework.Views;
 using WelneRo.BrilaRex.Application;
 using WelneRo.BrilaRex.Application.Analytics;
-using WelneRo.BrilaRex.Application.Services.ComboBundle.Extensions;
 using WelneRo.BrilaRex.Presentation.Navigation;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboFlow;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboReview;

@@ -19,7 +19,6 @@ using WelneRo.Framework.Presentation.Views.Menu.ProductDetails;
 using WelneRo.Framework.Presentation.Views.SelectProductFlow;
 using WelneRo.Framework.Views;
 using WelneRo.BrilaRex.Application.Analytics;
-using WelneRo.BrilaRex.Application.Services.ComboBundle.Extensions;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboFlow;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboReview;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard.ProductCategorySelector;

@@ -8,7 +8,6 @@ using FlexiMvvm.Weak.Delegates;
 using WelneRo.Framework.Infrastructure.Utils;
 using WelneRo.BrilaRex.Application.Services.Menu.Models;
 using WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.CustomizationItem;
-using WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails.Base;
 
 namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails.Options
 {

@@ -1,7 +1,5 @@
 using FlexiMvvm.Operations;
-using WelneRo.Framework.Presentation.Extensions;
 using WelneRo.Framework.Presentation.Views;
-using WelneRo.Framework.Platform;
 using WelneRo.BrilaRex.Common.Resources;
 
 namespace WelneRo.BrilaRex.Presentation.ViewModels.Shared.InlineMessage

@@ -1,6 +1,5 @@
 using System.Threading;
 using System.Threading.Tasks;
-using WelneRo.BrilaRex.Application.Services.Loyalty.Models;
 
 namespace WelneRo.BrilaRex.Application.Services.Loyalty.Commands
 {

@@ -1,5 +1,4 @@
 using WelneRo.Framework.Application.Analytics;
-using WelneRo.Framework.Common.Extensions;
 using WelneRo.Framework.Core.Services.Concurrency;
 using WelneRo.Framework.Core.Services.Order;
 using WelneRo.Framework.Core.Services.Order.Models;
@@ -18,6 +17,7 @@ using System.Threading.Tasks;
 using WelneRo.Framework.Core.Services.User;
 using WelneRo.BrilaRex.Application;
 using WelneRo.BrilaRex.Presentation.ViewModels.Shared.EmptyState;
+using EmptyStateViewModel = WelneRo.BrilaRex.Presentation.ViewModels.Shared.EmptyState.EmptyStateViewModel;
 
 namespace WelneRo.BrilaRex.Presentation.ViewModels.Order.Components.AvailableRewards
 {

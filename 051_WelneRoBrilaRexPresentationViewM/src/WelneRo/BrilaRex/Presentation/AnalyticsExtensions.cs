@@ -12,8 +12,8 @@ using WelneRo.BrilaRex.Application.Services.Menu.Models;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboReview;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard.ProductSelector;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard.ProductCategorySelector;
-using WelneRo.BrilaRex.Presentation.ViewModels.RecentOrders;
 using WelneRo.BrilaRex.Presentation.ViewModels.Submenu;
+using WelneRo.Framework.Presentation.Views.Ordering.RecentOrders;
 
 namespace WelneRo.BrilaRex.Presentation
 {
