@@ -11,7 +11,7 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform
     using WelneRo.Framework.Core.Services.Order.Models;
     using WelneRo.Framework.Core.Services.Order.OrderHistory;
     using WelneRo.Framework.Core.Services.Order.OrderModification;
-    using WelneRo.Framework.Core.Services.Order.OrderUpsell;
+    using WelneRo.Framework.Core.Services.Order.OrderUpSell;
     using AddProductRequestMapper = WelneRo.Framework.Client.Services.Platform.Ordering.Models.AddUpdateProductRequestMapper;
     using AddUpdateProductRequestMapper = WelneRo.Framework.Client.Services.Platform.Ordering.Models.AddUpdateProductRequestMapper;
     using ApplyCartCouponMapper = WelneRo.Framework.Client.Services.Platform.Ordering.Models.ApplyCartCouponMapper;

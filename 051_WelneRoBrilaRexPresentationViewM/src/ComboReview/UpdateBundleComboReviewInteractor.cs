@@ -165,9 +165,9 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboReview
                         // a suggested sale.
                         var wizardParameters = new ComboWizardParameters(
                             BundleState.Bundle.BundleTypeId,
-                            isSuggestedSell: false,
+                            shouldCreateBundle: false,
                             wizardMode,
-                            bundleItemId: bundleItem.Id);
+                            updateItemId: bundleItem.Id);
 
                         _navigationService.NavigateToComboWizard(vm, wizardParameters);
                     }

@@ -190,9 +190,9 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
                 // original add request.
                 var comboWizardParameters = new ComboWizardParameters(
                     ProductInfo.ComboBundleId,
-                    suppressOpenCartAnimation: false,
+                    shouldCreateBundle: false,
                     mode: ComboWizardMode.Default,
-                    productId: null,
+                    updateItemId: null,
                     isSuggestedSell: addProductRequest.IsSuggestedSell);
 
                 _navigationService.StartComboWizardFlow(viewModel, comboWizardParameters);

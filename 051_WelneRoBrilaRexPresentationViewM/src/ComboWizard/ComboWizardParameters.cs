@@ -1,0 +1,54 @@
+using FlexiMvvm.ViewModels;
+
+namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard
+{
+    /// <summary>
+    /// What the combo wizard opens on: the combo type, whether a new bundle is created first, the
+    /// wizard mode, the bundle item to update and whether the combo is a suggested sell.
+    /// </summary>
+    public class ComboWizardParameters : Parameters
+    {
+        public ComboWizardParameters(string comboBundleTypeId,
+                                     bool shouldCreateBundle = true,
+                                     ComboWizardMode mode = ComboWizardMode.Default,
+                                     string updateItemId = null,
+                                     bool isSuggestedSell = false)
+        {
+            ComboBundleTypeId = comboBundleTypeId;
+            ShouldCreateBundle = shouldCreateBundle;
+            Mode = mode;
+            UpdateItemId = updateItemId;
+            IsSuggestedSell = isSuggestedSell;
+        }
+
+        public string ComboBundleTypeId
+        {
+            get => Bundle.GetString();
+            private set => Bundle.SetString(value);
+        }
+
+        public bool ShouldCreateBundle
+        {
+            get => Bundle.GetBool();
+            private set => Bundle.SetBool(value);
+        }
+
+        public ComboWizardMode Mode
+        {
+            get => Bundle.GetEnum<ComboWizardMode>();
+            private set => Bundle.SetEnum(value);
+        }
+
+        public string UpdateItemId
+        {
+            get => Bundle.GetString();
+            private set => Bundle.SetString(value);
+        }
+
+        public bool IsSuggestedSell
+        {
+            get => Bundle.GetBool();
+            private set => Bundle.SetBool(value);
+        }
+    }
+}
