@@ -1,0 +1,398 @@
+// Stand-in for the brands' backend: the JSON answers, shaped like the models the apps' generated
+// clients read. One shape serves the three brands where their models differ only in names (both
+// names are written; Newtonsoft skips the ones a model lacks).
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text.Json.Nodes;
+
+namespace WelneRo.Stubs.PlatformServer
+{
+    public static class Shapes
+    {
+        public static JsonArray Array(IEnumerable<JsonNode> items) => new JsonArray(items.ToArray());
+
+        private static JsonObject Images(string name) => new JsonObject
+        {
+            ["imageUrl"] = "https://images.invalid/" + Uri.EscapeDataString(name) + ".png",
+            ["thumbnailUrl"] = "https://images.invalid/" + Uri.EscapeDataString(name) + "-thumb.png",
+            ["heroUrl"] = "https://images.invalid/" + Uri.EscapeDataString(name) + "-hero.png",
+            ["defaultUrl"] = "https://images.invalid/" + Uri.EscapeDataString(name) + ".png",
+        };
+
+        private static JsonObject Available() => new JsonObject { ["available"] = true, ["isAvailable"] = true, ["description"] = "" };
+
+        public static JsonObject CustomDate(DateTime? date) => date == null ? null
+            : new JsonObject { ["day"] = date.Value.Day, ["month"] = date.Value.Month, ["year"] = date.Value.Year };
+
+        public static JsonObject Profile(Store store, User user) => new JsonObject
+        {
+            ["id"] = user.Id, ["email"] = user.Email, ["firstName"] = user.FirstName, ["lastName"] = user.LastName, ["phone"] = user.Phone,
+            ["birthDate"] = CustomDate(user.BirthDate), ["dateOfBirth"] = CustomDate(user.BirthDate),
+            ["acceptTermsAndConditions"] = true, ["canMigrate"] = false, ["emailVerified"] = true, ["canResetPassword"] = !user.IsGuest,
+            ["userAsQrCode"] = "user:" + user.Id, ["appleUserId"] = "",
+            ["dietaryRestrictions"] = Array(user.Dietary.Select(d => (JsonNode)d)),
+            ["messagePreferences"] = Preferences(user), ["notificationPreferences"] = Preferences(user),
+            ["referral"] = new JsonObject { ["code"] = "REF" + user.Id, ["url"] = "https://invite.invalid/REF" + user.Id },
+            ["loyaltyBalance"] = LoyaltyBalance(store, user),
+        };
+
+        private static JsonObject Preferences(User user) => new JsonObject
+        {
+            ["emailNotificationEnabled"] = user.EmailNotifications, ["pushNotificationEnabled"] = user.PushNotifications,
+            ["textMessageNotificationEnabled"] = user.TextNotifications,
+        };
+
+        public static JsonObject Auth(Store store, User user, string token) => new JsonObject
+        {
+            ["token"] = token, ["tokenExpirationDate"] = DateTime.UtcNow.AddDays(30), ["refreshToken"] = token,
+            ["isGuest"] = user.IsGuest, ["user"] = Profile(store, user), ["information"] = new JsonObject(),
+        };
+
+        // Locations
+
+        private static JsonArray Hours(JsonObject location) => Array(location["hours"].AsArray().Select(h => h.DeepClone()));
+
+        private static List<string> Modes(JsonObject location) => location["orderTypes"].AsArray().Select(t => (string)t).ToList();
+
+        public static JsonObject LocationInfo(JsonObject location) => new JsonObject
+        {
+            ["restaurantId"] = (long)location["id"], ["locationId"] = (long)location["id"], ["externalId"] = (string)location["externalId"],
+            ["name"] = (string)location["name"],
+            ["latitude"] = ((double)location["latitude"]).ToString(CultureInfo.InvariantCulture),
+            ["longitude"] = ((double)location["longitude"]).ToString(CultureInfo.InvariantCulture),
+            ["address"] = (string)location["address"], ["zipCode"] = (string)location["zipCode"], ["city"] = (string)location["city"],
+            ["state"] = (string)location["state"], ["country"] = (string)location["country"], ["phoneNumber"] = (string)location["phone"],
+            ["workHours"] = Hours(location), ["dispatchWorkHours"] = Modes(location).Contains("Delivery") ? Hours(location) : new JsonArray(),
+            ["specialWorkHours"] = new JsonArray(), ["utcOffset"] = (int)location["utcOffset"],
+            ["supportedDeliveryModes"] = Array(Modes(location).Select(m => (JsonNode)m)),
+        };
+
+        public static JsonObject Location(JsonObject location, double? distance, bool full)
+        {
+            var open = Store.IsOpen(location, Store.LocalNow(location));
+            var result = new JsonObject
+            {
+                ["locationInfo"] = LocationInfo(location), ["status"] = open ? "open" : "closed",
+                ["distance"] = distance == null ? null : Math.Round(distance.Value, 2), ["supportOnlineOrdering"] = location["hours"].AsArray().Count > 0,
+            };
+            if (full)
+            {
+                result["description"] = location["name"] + ", " + location["address"];
+                result["tags"] = new JsonArray();
+                result["customFields"] = new JsonArray();
+                result["locationAmenities"] = new JsonObject
+                {
+                    ["advanceOnly"] = false, ["advanceOrderDays"] = 7, ["supportsCoupons"] = true, ["supportsLoyalty"] = true,
+                    ["supportedCardTypes"] = new JsonArray("Visa", "Mastercard", "Amex"), ["supportsSpecialInstructions"] = true,
+                    ["specialInstructionsMaxLength"] = 120, ["supportsGuestOrdering"] = true, ["supportsQuestOrdering"] = true,
+                    ["requiresPhoneNumber"] = false, ["supportsOnlineOrdering"] = true, ["supportsSplitPayments"] = false, ["isAvailable"] = open,
+                    ["supportsGroupOrders"] = false, ["supportsBasketTransfers"] = true, ["supportsDriveThru"] = false,
+                    ["acceptsOrdersUntilClosing"] = true, ["acceptsOrdersBeforeOpening"] = false,
+                };
+            }
+            return result;
+        }
+
+        public static JsonObject FavoriteLocation(JsonObject location, User user) => new JsonObject
+        {
+            ["restaurantId"] = (long)location["id"], ["restaurantName"] = (string)location["name"],
+            ["isDefault"] = user.DefaultLocationId == (long)location["id"], ["locationData"] = Location(location, null, true),
+        };
+
+        // Menu
+
+        public static JsonObject Product(JsonObject product)
+        {
+            var id = (long)product["id"];
+            var sizes = product["sizes"].AsArray().Select(s => (JsonNode)new JsonObject
+            {
+                ["id"] = s["id"].ToString(), ["name"] = (string)s["name"], ["volume"] = (string)s["name"], ["calories"] = (double)s["calories"],
+                ["cost"] = (double)s["cost"], ["default"] = (bool?)s["default"] == true, ["isDefault"] = (bool?)s["default"] == true,
+                ["availability"] = Available(), ["images"] = Images((string)product["name"]),
+                ["nutritionalFacts"] = new JsonArray(), ["additionalNutritionalFacts"] = new JsonArray(),
+            });
+            var sizeIds = Array(product["sizes"].AsArray().Select(s => (JsonNode)s["id"].ToString()));
+            return new JsonObject
+            {
+                ["id"] = id, ["name"] = (string)product["name"], ["description"] = (string)product["description"],
+                ["calories"] = (double)product["calories"], ["cost"] = (double)product["cost"], ["images"] = Images((string)product["name"]),
+                ["dietaryTags"] = new JsonArray(), ["dietaryHighlights"] = new JsonArray(), ["ingredientsList"] = new JsonArray(),
+                ["ingredients"] = new JsonArray(), ["nutritionalFacts"] = new JsonArray(), ["additionalNutritionalFacts"] = new JsonArray(),
+                ["availability"] = Available(), ["supportsSpecialInstructions"] = true, ["labels"] = new JsonArray(),
+                ["selectedModifiersIds"] = new JsonArray(), ["extensions"] = new JsonObject(), ["tip"] = "",
+                ["sizes"] = Array(sizes),
+                ["additions"] = Array(product["modifierGroups"].AsArray().Select(g => (JsonNode)new JsonObject
+                {
+                    ["id"] = (long)g["id"], ["name"] = (string)g["name"], ["availability"] = Available(), ["categories"] = new JsonArray(),
+                    ["choiceSettings"] = new JsonObject { ["supportsChoiceQuantities"] = false, ["minSelects"] = (long)g["min"], ["maxSelects"] = (long)g["max"] },
+                    ["items"] = Array(g["modifiers"].AsArray().Select(m => (JsonNode)new JsonObject
+                    {
+                        ["id"] = m["id"].ToString(), ["name"] = (string)m["name"], ["cost"] = (double)m["cost"], ["calories"] = (double)m["calories"],
+                        ["default"] = false, ["image"] = "", ["dietaryTags"] = new JsonArray(), ["availability"] = Available(),
+                    })),
+                })),
+                ["modifiersGroups"] = Array(product["modifierGroups"].AsArray().Select(g => (JsonNode)new JsonObject
+                {
+                    ["name"] = (string)g["name"], ["productSizeIds"] = sizeIds.DeepClone(), ["availability"] = Available(), ["extensions"] = new JsonObject(),
+                    ["constraints"] = new JsonObject { ["minSelects"] = (int)g["min"], ["maxSelects"] = (int)g["max"] },
+                    ["modifiers"] = Array(g["modifiers"].AsArray().Select(m => (JsonNode)new JsonObject
+                    {
+                        ["id"] = m["id"].ToString(), ["name"] = (string)m["name"], ["cost"] = (double)m["cost"], ["calories"] = (double)m["calories"],
+                        ["images"] = Images((string)m["name"]), ["productSizeIds"] = sizeIds.DeepClone(), ["availability"] = Available(),
+                        ["extensions"] = new JsonObject(), ["constraints"] = new JsonObject { ["minChoices"] = 0, ["maxChoices"] = 1 },
+                        ["modifiers"] = new JsonArray(), ["modifiersGroups"] = new JsonArray(),
+                    })),
+                })),
+            };
+        }
+
+        public static JsonObject Category(JsonObject category) => new JsonObject
+        {
+            ["id"] = category["id"].ToString(), ["name"] = (string)category["name"], ["description"] = (string)category["description"],
+            ["categories"] = new JsonArray(), ["items"] = Array(category["products"].AsArray().Select(p => (JsonNode)Product(p.AsObject()))),
+        };
+
+        /// <summary>A menu as a tree of menu items: categories holding products, then the combos as bundles.</summary>
+        public static JsonObject MenuTree(Store store, string brand)
+        {
+            var items = store.Categories(brand).Select(c => (JsonNode)new JsonObject
+            {
+                ["id"] = c["id"].ToString(), ["type"] = "category", ["name"] = (string)c["name"], ["description"] = (string)c["description"],
+                ["category"] = new JsonObject { ["name"] = (string)c["name"], ["images"] = Images((string)c["name"]), ["extensions"] = new JsonObject() },
+                ["extensions"] = new JsonObject(),
+                ["items"] = Array(c["products"].AsArray().Select(p => (JsonNode)new JsonObject
+                {
+                    ["id"] = p["id"].ToString(), ["type"] = "product", ["name"] = (string)p["name"], ["description"] = (string)p["description"],
+                    ["extensions"] = new JsonObject(), ["items"] = new JsonArray(),
+                    ["product"] = new JsonObject
+                    {
+                        ["name"] = (string)p["name"], ["description"] = (string)p["description"], ["calories"] = (double)p["calories"],
+                        ["cost"] = (double)p["cost"], ["images"] = Images((string)p["name"]), ["extensions"] = new JsonObject(),
+                    },
+                })),
+            }).Concat(store.Combos(brand).Select(b => (JsonNode)new JsonObject
+            {
+                ["id"] = (string)b["id"], ["type"] = "bundle", ["name"] = (string)b["name"], ["description"] = (string)b["name"],
+                ["extensions"] = new JsonObject { ["bundleTypeId"] = (string)b["id"] }, ["items"] = new JsonArray(),
+            }));
+            var array = Array(items);
+            return new JsonObject { ["items"] = array, ["menuItems"] = array.DeepClone(), ["tag"] = brand + "-menu" };
+        }
+
+        public static JsonObject Bundle(Store store, string brand, JsonObject combo, IReadOnlyList<long> chosen)
+        {
+            var products = combo["productIds"].AsArray().Select(i => store.Product(brand, (long)i)).ToList();
+            var items = products.Select((p, index) =>
+            {
+                var category = store.Categories(brand).First(c => c["products"].AsArray().Any(x => (long)x["id"] == (long)p["id"]));
+                var options = category["products"].AsArray().Select(o => BundleMenuItem(o.AsObject())).ToList();
+                var selected = index < chosen.Count ? store.Product(brand, chosen[index]) : p;
+                return (JsonNode)new JsonObject
+                {
+                    ["name"] = (string)category["name"], ["availableItems"] = Array(options), ["selectedItem"] = BundleMenuItem(selected),
+                };
+            });
+            var cost = products.Sum(p => (double)p["cost"]);
+            return new JsonObject
+            {
+                ["bundleTypeId"] = (string)combo["id"], ["name"] = (string)combo["name"], ["cost"] = cost,
+                ["totalCost"] = Math.Round(cost - (double)combo["discount"], 2), ["items"] = Array(items),
+            };
+        }
+
+        private static JsonNode BundleMenuItem(JsonObject p) => new JsonObject
+        {
+            ["id"] = p["id"].ToString(), ["type"] = "product", ["name"] = (string)p["name"], ["calories"] = (double)p["calories"],
+            ["cost"] = (double)p["cost"], ["images"] = Images((string)p["name"]), ["extensions"] = new JsonObject(),
+            ["selectedModifiers"] = new JsonArray(), ["items"] = new JsonArray(),
+        };
+
+        public static JsonObject UpSellItem(JsonObject p) => new JsonObject
+        {
+            ["productId"] = p["id"].ToString(), ["name"] = (string)p["name"], ["cost"] = (double)p["cost"], ["calories"] = (double)p["calories"],
+            ["isCustomizable"] = p["modifierGroups"].AsArray().Count > 0 || p["sizes"].AsArray().Count > 0, ["images"] = Images((string)p["name"]),
+        };
+
+        // Carts and orders
+
+        public static JsonObject Cart(Store store, Cart cart)
+        {
+            var totals = store.Price(cart);
+            var location = store.Location(cart.LocationId);
+            var open = Store.IsOpen(location, Store.LocalNow(location));
+            var pickup = store.PickupTimes(location).FirstOrDefault();
+            var messages = new JsonArray();
+            if (cart.Lines.Count == 0)
+            {
+                messages.Add(new JsonObject { ["code"] = "400.4", ["message"] = "The basket is empty." });
+            }
+            if (!open)
+            {
+                messages.Add(new JsonObject { ["code"] = "400.12", ["message"] = location["name"] + " is closed now." });
+            }
+            var mode = new JsonObject
+            {
+                ["handoffMode"] = cart.Mode, ["deliveryMode"] = cart.Mode,
+                ["curbsideInfo"] = cart.Car == null ? null : new JsonObject { ["vehicle"] = cart.Car.DeepClone(), ["car"] = cart.Car.DeepClone() },
+                ["dispatchInfo"] = cart.DeliveryAddress == null ? null : new JsonObject { ["deliveryAddress"] = cart.DeliveryAddress.DeepClone() },
+            };
+            return new JsonObject
+            {
+                ["id"] = cart.Id, ["restaurantId"] = cart.LocationId, ["restaurantOnline"] = open, ["locationOnline"] = open,
+                ["earliestReadyTime"] = pickup == default ? null : pickup.ToString("yyyyMMdd HH:mm", CultureInfo.InvariantCulture),
+                ["leadTimeEstimateMinutes"] = (int)store.Num("leadTimeMinutes"),
+                ["timeMode"] = cart.TimeWanted == null ? "Asap" : "Advance", ["pickUpTime"] = cart.TimeWanted, ["timeWanted"] = cart.TimeWanted,
+                ["handoffInfo"] = mode, ["deliveryInfo"] = mode.DeepClone(),
+                ["minDispatchOrderValue"] = 10.0, ["customerHandoffCharge"] = cart.Mode == "Delivery" || cart.Mode == "Dispatch" ? store.Num("deliveryFee") : 0.0,
+                ["taxes"] = new JsonArray(new JsonObject { ["label"] = "Sales tax", ["tax"] = totals.Tax }), ["salesTax"] = totals.Tax,
+                ["discounts"] = Array(totals.Discounts.Select(d => (JsonNode)new JsonObject { ["amount"] = d.Amount, ["description"] = d.Description })),
+                ["discount"] = totals.Discount,
+                ["appliedRewards"] = Array(cart.Rewards.Select(id => (JsonNode)CartReward(store.Reward(id), true))),
+                ["coupon"] = cart.Coupon == null ? null : new JsonObject
+                {
+                    ["couponCode"] = cart.Coupon, ["code"] = cart.Coupon, ["description"] = (string)store.Promo(cart.Coupon)["description"],
+                    ["discount"] = totals.Discounts.Where(d => d.Description == (string)store.Promo(cart.Coupon)["description"]).Sum(d => d.Amount),
+                },
+                ["fees"] = Array(totals.FeeLines.Select(f => (JsonNode)new JsonObject { ["amount"] = f.Amount, ["description"] = f.Description, ["note"] = "" })),
+                ["totalFees"] = totals.Fees, ["subtotal"] = totals.Subtotal, ["total"] = totals.Total, ["allowsTip"] = true, ["tip"] = totals.Tip,
+                ["isUpsellEnabled"] = true, ["wasUpsold"] = false,
+                ["upsellInfo"] = new JsonObject { ["isUpsellEnabled"] = true, ["wasUpsold"] = false, ["upsellGroups"] = UpsellGroups(store, cart) },
+                ["contactNumber"] = (string)location["phone"], ["isSpecialInstructionsConfigured"] = cart.SpecialInstructions != null,
+                ["specialInstructions"] = cart.SpecialInstructions,
+                ["cartValidationState"] = new JsonObject { ["isValid"] = messages.Count == 0, ["validationMessages"] = messages },
+                ["products"] = Array(cart.Lines.Select(l => (JsonNode)CartProduct(store, cart, l))),
+                ["location"] = Location(location, null, true),
+            };
+        }
+
+        private static JsonObject CartProduct(Store store, Cart cart, Line line)
+        {
+            var product = store.Product(cart.Brand, line.ProductId);
+            var total = store.LinePrice(cart, line, out var baseCost);
+            var size = line.SizeId == null ? null : product["sizes"].AsArray().First(s => (long)s["id"] == line.SizeId);
+            var modifiers = Store.Modifiers(product).ToList();
+            var options = line.Modifiers.Select(m =>
+            {
+                var modifier = modifiers.First(x => (long)x["id"] == m.Id);
+                return (JsonNode)new JsonObject
+                {
+                    ["id"] = m.Id, ["cartModifierId"] = m.Id, ["optionId"] = m.Id.ToString(), ["modifierId"] = m.Id.ToString(),
+                    ["quantity"] = m.Quantity, ["cost"] = (double)modifier["cost"], ["name"] = (string)modifier["name"],
+                };
+            });
+            return new JsonObject
+            {
+                ["id"] = line.CartProductId, ["cartProductId"] = line.CartProductId, ["productId"] = line.ProductId,
+                ["name"] = (string)product["name"], ["quantity"] = line.Quantity, ["baseCost"] = baseCost, ["totalCost"] = total,
+                ["specialInstructions"] = line.SpecialInstructions, ["images"] = Images((string)product["name"]), ["extensions"] = new JsonObject(),
+                ["size"] = size == null ? null : new JsonObject
+                {
+                    ["id"] = (long)size["id"], ["cartSizeId"] = (long)size["id"], ["optionId"] = size["id"].ToString(), ["sizeId"] = size["id"].ToString(),
+                    ["cost"] = (double)size["cost"], ["name"] = (string)size["name"],
+                },
+                ["additions"] = Array(options), ["modifiers"] = Array(options.Select(o => o.DeepClone())),
+                ["customizations"] = new JsonArray(), ["childProducts"] = new JsonArray(),
+            };
+        }
+
+        public static JsonArray UpsellGroups(Store store, Cart cart)
+        {
+            var items = store.Products(cart.Brand).Where(p => cart.Lines.All(l => l.ProductId != (long)p["id"])).Select(p => (JsonNode)new JsonObject
+            {
+                ["productId"] = (long)p["id"], ["name"] = (string)p["name"], ["shortDescription"] = (string)p["description"],
+                ["cost"] = (double)p["cost"], ["minQuantity"] = 1, ["maxQuantity"] = 10,
+            });
+            return new JsonArray(new JsonObject { ["title"] = "Add to your order", ["items"] = Array(items) });
+        }
+
+        public static JsonObject Checkout(Store store, Cart cart, User user) => new JsonObject
+        {
+            ["cart"] = Cart(store, cart),
+            ["upSellGroups"] = new JsonObject { ["groups"] = UpsellGroups(store, cart) },
+            ["availableRewards"] = Array(store.RewardsData.Where(r => user != null && (double)r["points"] <= user.Points)
+                .Select(r => (JsonNode)CartReward(r, cart.Rewards.Contains((long)r["id"])))),
+        };
+
+        public static JsonObject CartReward(JsonObject reward, bool applied) => new JsonObject
+        {
+            ["id"] = reward["id"].ToString(), ["name"] = (string)reward["name"], ["description"] = (string)reward["termsAndConditions"],
+            ["termsAndConditions"] = (string)reward["termsAndConditions"], ["value"] = (double)reward["value"], ["isApplied"] = applied,
+            ["quantityAvailable"] = 1.0, ["quantityApplied"] = applied ? 1.0 : 0.0, ["image"] = "",
+        };
+
+        public static JsonObject Order(Store store, Order order)
+        {
+            var location = store.Location(order.LocationId);
+            var cart = order.Cart;
+            return new JsonObject
+            {
+                ["id"] = order.Id, ["orderNumber"] = order.Id, ["restaurantId"] = order.LocationId,
+                ["locationInfo"] = new JsonObject { ["id"] = order.LocationId, ["name"] = (string)location["name"], ["address"] = (string)location["address"] },
+                ["status"] = order.Status, ["arrivalStatus"] = order.ArrivalStatus,
+                ["subtotal"] = order.Totals.Subtotal, ["salesTax"] = order.Totals.Tax, ["total"] = order.Totals.Total,
+                ["taxes"] = new JsonArray(new JsonObject { ["label"] = "Sales tax", ["tax"] = order.Totals.Tax }),
+                ["timeMode"] = cart.TimeWanted == null ? "Asap" : "Advance", ["billingAccountId"] = null, ["billingAccountIds"] = new JsonArray(),
+                ["deliveryAddress"] = cart.DeliveryAddress?.DeepClone(), ["discount"] = order.Totals.Discount,
+                ["discounts"] = Array(order.Totals.Discounts.Select(d => (JsonNode)new JsonObject { ["amount"] = d.Amount, ["description"] = d.Description })),
+                ["timePlaced"] = order.TimePlaced, ["readyTime"] = order.ReadyTime, ["deliveryMode"] = order.Mode,
+                ["customerHandoffCharge"] = order.Mode == "Delivery" || order.Mode == "Dispatch" ? store.Num("deliveryFee") : 0.0,
+                ["products"] = Array(cart.Lines.Select(l => (JsonNode)new JsonObject
+                {
+                    ["name"] = (string)store.Product(cart.Brand, l.ProductId)["name"], ["quantity"] = l.Quantity, ["totalCost"] = store.LinePrice(cart, l, out _),
+                    ["options"] = Array(l.Modifiers.Select(m => (JsonNode)new JsonObject
+                    {
+                        ["name"] = (string)Store.Modifiers(store.Product(cart.Brand, l.ProductId)).First(x => (long)x["id"] == m.Id)["name"], ["quantity"] = m.Quantity,
+                    })),
+                })),
+                ["unavailableProducts"] = new JsonArray(),
+            };
+        }
+
+        /// <summary>The ordering API's answer to a submitted basket.</summary>
+        public static JsonObject SubmittedOrder(Store store, Order order) => new JsonObject
+        {
+            ["id"] = order.Id, ["oloid"] = order.Id, ["vendorid"] = order.LocationId, ["status"] = "In Progress",
+            ["subtotal"] = order.Totals.Subtotal, ["salestax"] = order.Totals.Tax, ["total"] = order.Totals.Total, ["tip"] = order.Totals.Tip,
+            ["discount"] = order.Totals.Discount, ["totalfees"] = order.Totals.Fees, ["timemode"] = order.Cart.TimeWanted == null ? "asap" : "advance",
+            ["mode"] = "orderahead", ["deliverymode"] = order.Mode.ToLowerInvariant(), ["timeplaced"] = order.TimePlaced, ["readytime"] = order.ReadyTime,
+            ["vendorname"] = (string)store.Location(order.LocationId)["name"], ["iseditable"] = false,
+            ["products"] = new JsonArray(), ["taxes"] = new JsonArray(), ["discounts"] = new JsonArray(), ["fees"] = new JsonArray(),
+        };
+
+        // Loyalty
+
+        public static JsonObject LoyaltyBalance(Store store, User user)
+        {
+            var level = store.Data["membershipLevels"].AsArray().Last(l => user.Points >= (double)l["minimumPoints"]);
+            return new JsonObject
+            {
+                ["accountBalance"] = new JsonObject
+                {
+                    ["loyaltyPoints"] = user.Points, ["unbankedPoints"] = user.Points, ["bankedCurrency"] = 0.0, ["expiringBankedCurrency"] = 0.0,
+                    ["currentMembershipLevelId"] = (long)level["id"], ["currentMembershipLevel"] = (int)level["id"],
+                    ["currentMembershipLevelName"] = (string)level["name"], ["yearlyEarnedLoyaltyPoints"] = user.Points,
+                    ["lifetimeVisits"] = user.Orders.Count, ["currencyExchangeRate"] = 1.0, ["pointsToCurrencyExchangeRate"] = 0.01,
+                    ["pointsConversionThreshold"] = 100,
+                },
+                ["rewards"] = Array(store.RewardsData.Where(r => (double)r["points"] <= user.Points).Select(r => (JsonNode)Reward(r))),
+                ["unlockableRewards"] = Array(store.RewardsData.Select(r => (JsonNode)new JsonObject
+                {
+                    ["id"] = (long)r["id"], ["name"] = (string)r["name"], ["description"] = (string)r["termsAndConditions"],
+                    ["imageUrl"] = "", ["image"] = "", ["pointsToUnlock"] = (long)r["points"], ["isApplied"] = false,
+                })),
+                ["coupons"] = Array(store.Data["offers"].AsArray().Where(o => !user.UsedOffers.Contains((string)o["code"])).Select(o => (JsonNode)new JsonObject
+                {
+                    ["code"] = (string)o["code"], ["name"] = (string)o["name"], ["description"] = (string)o["description"], ["imageUrl"] = "",
+                })),
+            };
+        }
+
+        public static JsonObject Reward(JsonObject reward) => new JsonObject
+        {
+            ["id"] = (long)reward["id"], ["name"] = (string)reward["name"], ["termsAndConditions"] = (string)reward["termsAndConditions"],
+            ["imageUrl"] = "", ["tag"] = "", ["displayEndDate"] = "",
+        };
+    }
+}

@@ -1,0 +1,396 @@
+// Stand-in for the brands' backend: the data it keeps in memory (seed data from data.json, users,
+// tokens, carts, orders) and the pricing rules carts and orders follow.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text.Json.Nodes;
+
+namespace WelneRo.Stubs.PlatformServer
+{
+    /// <summary>An error answer: HTTP status and the JSON body the apps' error handlers read.</summary>
+    public sealed class ApiError : Exception
+    {
+        public ApiError(int status, string code, string message) : this(status, new JsonObject
+        {
+            ["code"] = code, ["message"] = message, ["errors"] = new JsonObject(), ["data"] = new JsonObject()
+        }) { }
+
+        public ApiError(int status, JsonObject body) : base(body["message"]?.ToString())
+        {
+            Status = status;
+            Body = body;
+        }
+
+        public int Status { get; }
+        public JsonObject Body { get; }
+
+        public static ApiError Unauthorized() => new ApiError(401, "401", "Unauthorized");
+        public static ApiError NotFound(string what) => new ApiError(404, "404", what + " was not found.");
+    }
+
+    /// <summary>The card billing service: declines every card unless a test in this process set it to accept.</summary>
+    public sealed class Billing
+    {
+        public bool AcceptCards { get; set; }
+    }
+
+    public sealed class User
+    {
+        public long Id;
+        public string Brand, Email, Password, FirstName, LastName, Phone;
+        public DateTime? BirthDate;
+        public bool IsGuest, EmailNotifications, PushNotifications, TextNotifications;
+        public double Points;
+        public long? DefaultLocationId;
+        public readonly List<string> Dietary = new List<string>();
+        public readonly List<long> FavoriteLocations = new List<long>();
+        public readonly List<JsonObject> FavoriteProducts = new List<JsonObject>();
+        public readonly List<JsonObject> Addresses = new List<JsonObject>();
+        public readonly List<JsonObject> Cars = new List<JsonObject>();
+        public readonly List<JsonObject> Cards = new List<JsonObject>();
+        public readonly List<Order> Orders = new List<Order>();
+        public readonly List<JsonObject> History = new List<JsonObject>();
+        public readonly List<string> UsedOffers = new List<string>();
+    }
+
+    public sealed class Line
+    {
+        public long CartProductId, ProductId;
+        public long? SizeId;
+        public int Quantity;
+        public string SpecialInstructions;
+        public List<(long Id, int Quantity)> Modifiers = new List<(long, int)>();
+    }
+
+    public sealed class Cart
+    {
+        public string Id, Brand, Coupon, TimeWanted, SpecialInstructions, Mode = "PickUp";
+        public long LocationId;
+        public long? UserId;
+        public double Tip;
+        public JsonObject DeliveryAddress, Car;
+        public long NextLineId = 1;
+        public readonly List<Line> Lines = new List<Line>();
+        public readonly List<long> Rewards = new List<long>();
+    }
+
+    public sealed class Totals
+    {
+        public double Subtotal, Discount, Tax, Fees, Tip, Total;
+        public List<(double Amount, string Description)> Discounts = new List<(double, string)>();
+        public List<(double Amount, string Description)> FeeLines = new List<(double, string)>();
+    }
+
+    public sealed class Order
+    {
+        public string Id, Brand, Mode, TimePlaced, ReadyTime, Status = "Scheduled", ArrivalStatus = "None";
+        public long UserId, LocationId;
+        public Cart Cart;
+        public Totals Totals;
+        public double PointsEarned;
+    }
+
+    public sealed class Store
+    {
+        private long _nextId = 1000;
+        public readonly object Lock = new object();
+        public readonly JsonObject Data;
+        public readonly Billing Billing = new Billing();
+        public readonly Dictionary<string, User> Tokens = new Dictionary<string, User>();
+        public readonly List<User> Users = new List<User>();
+        public readonly Dictionary<string, Cart> Carts = new Dictionary<string, Cart>();
+        public readonly Dictionary<string, Order> Orders = new Dictionary<string, Order>();
+
+        public Store(string dataFile)
+        {
+            Data = JsonNode.Parse(File.ReadAllText(dataFile)).AsObject();
+        }
+
+        public long NextId() => ++_nextId;
+        public double Num(string key) => Data[key]?.GetValue<double>() ?? 0;
+
+        // Seed data lookups
+
+        public IEnumerable<JsonObject> Locations => Data["locations"].AsArray().Select(l => l.AsObject());
+
+        public JsonObject Location(long id) =>
+            Locations.FirstOrDefault(l => (long)l["id"] == id) ?? throw ApiError.NotFound("Location " + id);
+
+        public IEnumerable<JsonObject> Categories(string brand) => Data["menus"][brand]["categories"].AsArray().Select(c => c.AsObject());
+        public IEnumerable<JsonObject> Products(string brand) => Categories(brand).SelectMany(c => c["products"].AsArray().Select(p => p.AsObject()));
+        public IEnumerable<JsonObject> Combos(string brand) => Data["menus"][brand]["combos"].AsArray().Select(c => c.AsObject());
+
+        public JsonObject Product(string brand, long id) =>
+            Products(brand).FirstOrDefault(p => (long)p["id"] == id) ?? throw new ApiError(404, "404.1", "Product " + id + " was not found.");
+
+        public static IEnumerable<JsonObject> Modifiers(JsonObject product) =>
+            product["modifierGroups"].AsArray().SelectMany(g => g["modifiers"].AsArray().Select(m => m.AsObject()));
+
+        public IEnumerable<JsonObject> RewardsData => Data["rewards"].AsArray().Select(r => r.AsObject());
+
+        public JsonObject Reward(long id) =>
+            RewardsData.FirstOrDefault(r => (long)r["id"] == id) ?? throw new ApiError(400, "400.1", "Reward " + id + " is not available.");
+
+        // Opening hours: a location takes orders when today's hours contain the time.
+
+        public static (TimeSpan Open, TimeSpan Close)? Hours(JsonObject location, DateTime localTime)
+        {
+            var day = location["hours"].AsArray().FirstOrDefault(h => (int)h["dayOfWeek"] == (int)localTime.DayOfWeek);
+            if (day == null)
+            {
+                return null;
+            }
+            return (TimeSpan.Parse((string)day["open"], CultureInfo.InvariantCulture), TimeSpan.Parse((string)day["close"], CultureInfo.InvariantCulture));
+        }
+
+        public static DateTime LocalNow(JsonObject location) => DateTime.UtcNow.AddHours((int)location["utcOffset"]);
+
+        public static bool IsOpen(JsonObject location, DateTime localTime)
+        {
+            var hours = Hours(location, localTime);
+            return hours != null && localTime.TimeOfDay >= hours.Value.Open && localTime.TimeOfDay <= hours.Value.Close;
+        }
+
+        public JsonObject OpenLocation(long id)
+        {
+            var location = Location(id);
+            if (!IsOpen(location, LocalNow(location)))
+            {
+                throw new ApiError(400, "400.12", location["name"] + " is closed now and does not take orders.");
+            }
+            return location;
+        }
+
+        /// <summary>Pickup times from now plus the lead time up to closing, every 15 minutes.</summary>
+        public List<DateTime> PickupTimes(JsonObject location)
+        {
+            var now = LocalNow(location);
+            var hours = Hours(location, now);
+            var times = new List<DateTime>();
+            if (hours == null)
+            {
+                return times;
+            }
+            var first = now.AddMinutes(Num("leadTimeMinutes"));
+            first = first.Date.AddMinutes(Math.Ceiling(first.TimeOfDay.TotalMinutes / 15) * 15);
+            for (var t = first; t.Date == now.Date && t.TimeOfDay <= hours.Value.Close; t = t.AddMinutes(15))
+            {
+                if (t.TimeOfDay >= hours.Value.Open)
+                {
+                    times.Add(t);
+                }
+            }
+            return times;
+        }
+
+        // Users and tokens
+
+        public User SignUp(string brand, string email, string password)
+        {
+            if (string.IsNullOrWhiteSpace(email) || string.IsNullOrEmpty(password))
+            {
+                throw new ApiError(422, new JsonObject
+                {
+                    ["code"] = "422", ["message"] = "Email and password are required.",
+                    ["errors"] = new JsonObject { [string.IsNullOrWhiteSpace(email) ? "email" : "password"] = "Required." }, ["data"] = new JsonObject()
+                });
+            }
+            if (FindUser(brand, email) != null)
+            {
+                throw new ApiError(422, new JsonObject
+                {
+                    ["code"] = "422", ["message"] = "An account with this email already exists.",
+                    ["errors"] = new JsonObject { ["email"] = "An account with this email already exists." }, ["data"] = new JsonObject()
+                });
+            }
+            var user = new User { Id = NextId(), Brand = brand, Email = email.Trim(), Password = password };
+            Users.Add(user);
+            return user;
+        }
+
+        public User FindUser(string brand, string email) =>
+            Users.FirstOrDefault(u => u.Brand == brand && !u.IsGuest && string.Equals(u.Email, email?.Trim(), StringComparison.OrdinalIgnoreCase));
+
+        public User SignIn(string brand, string email, string password)
+        {
+            var user = FindUser(brand, email);
+            if (user == null || user.Password != password)
+            {
+                throw new ApiError(400, "400", "Unauthorized");
+            }
+            return user;
+        }
+
+        public string IssueToken(User user)
+        {
+            var token = Guid.NewGuid().ToString("N");
+            Tokens[token] = user;
+            return token;
+        }
+
+        // Carts
+
+        public Cart Cart(string id) =>
+            id != null && Carts.TryGetValue(id, out var cart) ? cart : throw new ApiError(404, "404.2", "Cart " + id + " was not found.");
+
+        public Cart NewCart(string brand, long locationId, User user)
+        {
+            OpenLocation(locationId);
+            var cart = new Cart { Id = Guid.NewGuid().ToString("N"), Brand = brand, LocationId = locationId, UserId = user?.Id };
+            Carts[cart.Id] = cart;
+            return cart;
+        }
+
+        public double LinePrice(Cart cart, Line line, out double baseCost)
+        {
+            var product = Product(cart.Brand, line.ProductId);
+            var size = line.SizeId == null ? null : product["sizes"].AsArray().FirstOrDefault(s => (long)s["id"] == line.SizeId);
+            baseCost = (double)(size ?? product)["cost"];
+            var modifiers = Modifiers(product).ToList();
+            var each = baseCost + line.Modifiers.Sum(m => (double)modifiers.First(x => (long)x["id"] == m.Id)["cost"] * m.Quantity);
+            return Math.Round(each * line.Quantity, 2);
+        }
+
+        /// <summary>Checks and stores a product line read from the request.</summary>
+        public Line SetLine(Cart cart, Line line)
+        {
+            var product = Product(cart.Brand, line.ProductId);
+            if (line.Quantity <= 0)
+            {
+                throw new ApiError(400, "400.2", "Quantity must be at least 1.");
+            }
+            var sizes = product["sizes"].AsArray();
+            if (line.SizeId == null && sizes.Count > 0)
+            {
+                line.SizeId = (long?)sizes.FirstOrDefault(s => (bool?)s["default"] == true)?["id"] ?? (long)sizes[0]["id"];
+            }
+            if (line.SizeId != null && sizes.All(s => (long)s["id"] != line.SizeId))
+            {
+                throw new ApiError(400, "400.3", "Size " + line.SizeId + " is not offered for " + product["name"] + ".");
+            }
+            foreach (var group in product["modifierGroups"].AsArray())
+            {
+                var ids = group["modifiers"].AsArray().Select(m => (long)m["id"]).ToList();
+                var chosen = line.Modifiers.Where(m => ids.Contains(m.Id)).Sum(m => m.Quantity);
+                if (chosen < (int)group["min"] || chosen > (int)group["max"])
+                {
+                    throw new ApiError(400, "400.3", "Choose " + group["min"] + " to " + group["max"] + " of " + group["name"] + ".");
+                }
+            }
+            var known = Modifiers(product).Select(m => (long)m["id"]).ToList();
+            if (line.Modifiers.Any(m => !known.Contains(m.Id)))
+            {
+                throw new ApiError(400, "400.3", "An option is not offered for " + product["name"] + ".");
+            }
+            var existing = cart.Lines.FindIndex(l => l.CartProductId == line.CartProductId && line.CartProductId != 0);
+            if (existing >= 0)
+            {
+                cart.Lines[existing] = line;
+            }
+            else
+            {
+                line.CartProductId = cart.NextLineId++;
+                cart.Lines.Add(line);
+            }
+            return line;
+        }
+
+        public JsonObject Promo(string code) =>
+            Data["promoCodes"].AsArray().Select(p => p.AsObject())
+                .FirstOrDefault(p => string.Equals((string)p["code"], code?.Trim(), StringComparison.OrdinalIgnoreCase))
+            ?? throw new ApiError(400, "400.5", "The promo code " + code + " is not valid.");
+
+        public Totals Price(Cart cart)
+        {
+            var totals = new Totals { Subtotal = Math.Round(cart.Lines.Sum(l => LinePrice(cart, l, out _)), 2) };
+            foreach (var combo in Combos(cart.Brand))
+            {
+                var ids = combo["productIds"].AsArray().Select(i => (long)i).ToList();
+                var count = ids.Min(id => cart.Lines.Where(l => l.ProductId == id).Sum(l => l.Quantity));
+                if (count > 0)
+                {
+                    totals.Discounts.Add((Math.Round((double)combo["discount"] * count, 2), (string)combo["name"]));
+                }
+            }
+            if (cart.Coupon != null)
+            {
+                var promo = Promo(cart.Coupon);
+                var amount = promo["percent"] != null ? totals.Subtotal * (double)promo["percent"] / 100 : (double)promo["amount"];
+                totals.Discounts.Add((Math.Round(amount, 2), (string)promo["description"]));
+            }
+            foreach (var id in cart.Rewards)
+            {
+                var reward = Reward(id);
+                totals.Discounts.Add(((double)reward["value"], (string)reward["name"]));
+            }
+            totals.Discount = Math.Min(totals.Subtotal, Math.Round(totals.Discounts.Sum(d => d.Amount), 2));
+            totals.Tax = Math.Round((totals.Subtotal - totals.Discount) * Num("taxRate"), 2);
+            if (cart.Lines.Count > 0)
+            {
+                totals.FeeLines.Add((Num("serviceFee"), "Service fee"));
+                if (cart.Mode == "Delivery" || cart.Mode == "Dispatch")
+                {
+                    totals.FeeLines.Add((Num("deliveryFee"), "Delivery fee"));
+                }
+            }
+            totals.Fees = Math.Round(totals.FeeLines.Sum(f => f.Amount), 2);
+            totals.Tip = cart.Tip;
+            totals.Total = Math.Round(totals.Subtotal - totals.Discount + totals.Tax + totals.Fees + totals.Tip, 2);
+            return totals;
+        }
+
+        /// <summary>
+        /// Places the cart as an order of its user: the card is charged through the billing
+        /// stand-in (declined unless accepted), the order goes to recent orders and earns points;
+        /// applied rewards spend theirs.
+        /// </summary>
+        public Order Submit(Cart cart, User user, bool payByCard)
+        {
+            if (cart.Lines.Count == 0)
+            {
+                throw new ApiError(400, new JsonObject { ["code"] = 200, ["num"] = 200, ["message"] = "Your basket is empty." });
+            }
+            var location = OpenLocation(cart.LocationId);
+            var totals = Price(cart);
+            var rewardPoints = cart.Rewards.Sum(id => (double)Reward(id)["points"]);
+            if (rewardPoints > user.Points)
+            {
+                throw new ApiError(400, "400.1", "Not enough points for the applied rewards.");
+            }
+            if (payByCard && !Billing.AcceptCards)
+            {
+                throw new ApiError(400, new JsonObject { ["code"] = 300, ["num"] = 301, ["message"] = "The card was declined." });
+            }
+            var now = DateTime.UtcNow;
+            var ready = cart.TimeWanted != null && DateTime.TryParse(cart.TimeWanted, CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal, out var wanted)
+                ? wanted : LocalNow(location).AddMinutes(Num("leadTimeMinutes"));
+            var order = new Order
+            {
+                Id = NextId().ToString(CultureInfo.InvariantCulture), Brand = cart.Brand, UserId = user.Id, LocationId = cart.LocationId,
+                Mode = cart.Mode, Cart = cart, Totals = totals, TimePlaced = now.ToString("yyyyMMdd HH:mm", CultureInfo.InvariantCulture),
+                ReadyTime = ready.ToString("yyyyMMdd HH:mm", CultureInfo.InvariantCulture),
+                PointsEarned = Math.Floor((totals.Subtotal - totals.Discount) * Num("pointsPerDollar"))
+            };
+            user.Points += order.PointsEarned - rewardPoints;
+            user.Orders.Insert(0, order);
+            user.History.Insert(0, new JsonObject
+            {
+                ["date"] = now, ["description"] = "Order " + order.Id, ["eventTitle"] = "Points earned",
+                ["eventType"] = "Checkin", ["eventValue"] = order.PointsEarned.ToString(CultureInfo.InvariantCulture)
+            });
+            foreach (var id in cart.Rewards)
+            {
+                user.History.Insert(0, new JsonObject
+                {
+                    ["date"] = now, ["description"] = (string)Reward(id)["name"], ["eventTitle"] = "Reward redeemed",
+                    ["eventType"] = "Redemption", ["eventValue"] = "-" + Reward(id)["points"]
+                });
+            }
+            Orders[order.Id] = order;
+            Carts.Remove(cart.Id);
+            return order;
+        }
+    }
+}
