@@ -501,6 +501,15 @@ namespace WelneRo.Stubs.PlatformServer
             },
 
             // Ordering API (billing)
+            ["OrderingUser"] = c =>
+            {
+                // The provider token is the platform token the app holds; the user id must match it.
+                var user = c.Store.Tokens.TryGetValue(c.Field("providertoken") ?? "", out var found) && found.Id.ToString(CultureInfo.InvariantCulture) == c.Field("provideruserid")
+                    ? found : throw new ApiError(401, new JsonObject { ["code"] = 401, ["num"] = 401, ["message"] = "The user was not found." });
+                return new JsonObject { ["authtoken"] = c.Store.IssueToken(user) };
+            },
+            ["CardSchemes"] = c => new JsonObject { ["billingschemes"] = new JsonArray(CardScheme(new List<JsonObject>())) },
+            ["DigitalWallet"] = c => new JsonObject { ["paymentType"] = c.Field("paymentType"), ["storeName"] = c.Field("storeName"), ["sessionKey"] = Guid.NewGuid().ToString("N") },
             ["SubmitOrder"] = c =>
             {
                 var cart = c.Cart;
@@ -544,11 +553,7 @@ namespace WelneRo.Stubs.PlatformServer
                 return new JsonObject
                 {
                     ["billingschemes"] = new JsonArray(
-                        new JsonObject
-                        {
-                            ["id"] = 1, ["name"] = "Credit card", ["type"] = "creditcard", ["cancheckbalance"] = false, ["supportsfulladdresscollection"] = false,
-                            ["supportssaveonfile"] = true, ["fields"] = new JsonArray(), ["accounts"] = List((user?.Cards ?? new List<JsonObject>()).Select(a => a.DeepClone())),
-                        },
+                        CardScheme(user?.Cards ?? new List<JsonObject>()),
                         new JsonObject
                         {
                             ["id"] = 2, ["name"] = "Gift card", ["type"] = "giftcard", ["cancheckbalance"] = true, ["supportsfulladdresscollection"] = false,
@@ -560,6 +565,12 @@ namespace WelneRo.Stubs.PlatformServer
         };
 
         // Helpers
+
+        private static JsonObject CardScheme(List<JsonObject> cards) => new JsonObject
+        {
+            ["id"] = 1, ["name"] = "Credit card", ["type"] = "creditcard", ["cancheckbalance"] = false, ["supportsfulladdresscollection"] = false,
+            ["supportssaveonfile"] = true, ["fields"] = new JsonArray(), ["accounts"] = List(cards.Select(a => a.DeepClone())),
+        };
 
         private static void ApplyProfile(User user, JsonNode body)
         {
@@ -760,7 +771,7 @@ namespace WelneRo.Stubs.PlatformServer
         /// <summary>The ordering API knows the user by the platform token: the Authorization header, or the token in the body.</summary>
         private static User PaymentUser(Call c, Cart cart)
         {
-            var token = new[] { c.Arg("userId"), c.Arg("authtoken"), c.Field("authtoken"), c.Field("reference"), c.Token }
+            var token = new[] { c.Arg("authtoken"), c.Field("authtoken"), c.Field("reference"), c.Token }
                 .FirstOrDefault(t => t != null && c.Store.Tokens.ContainsKey(t));
             var user = token != null ? c.Store.Tokens[token] : cart?.UserId != null ? c.Store.Users.FirstOrDefault(u => u.Id == cart.UserId) : null;
             return user ?? throw new ApiError(401, new JsonObject { ["code"] = 401, ["num"] = 401, ["message"] = "The user was not found." });

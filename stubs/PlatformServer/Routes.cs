@@ -267,14 +267,17 @@ namespace WelneRo.Stubs.PlatformServer
         /// "v1.1/" path and at the root): basket submission and the user's stored cards.
         /// </summary>
         public const string Ordering = @"
-            POST   baskets/{basketId}/submit                                   SubmitOrder
-            POST   baskets/{basketId}/submit/multiple                          SubmitOrder
-            GET    baskets/{basketId}/billingschemes                           BillingSchemes
-            POST   baskets/{basketId}/checkbalance                             GiftCardBalance
-            GET    users/{userId}/billingaccounts                              BillingAccounts
-            DELETE users/{userId}/billingaccounts/{billingAccountId}           DeleteBillingAccount
-            PUT    users/{userId}/billingaccounts/{billingAccountId}           DefaultBillingAccount
-            GET    users/{userId}/billingaccounts/{billingAccountId}/balance   GiftCardBalance
+            POST   users/getorcreate                                              OrderingUser
+            POST   baskets/{basketId}/submit                                      SubmitOrder
+            POST   baskets/{basketId}/submit/multiple                             SubmitOrder
+            GET    baskets/{basketId}/billingschemes                              BillingSchemes
+            POST   baskets/{basketId}/billingschemes/{billingSchemeId}/retrievebalance GiftCardBalance
+            GET    users/{authtoken}/billingaccounts                              BillingAccounts
+            DELETE users/{authtoken}/billingaccounts/{billingAccountId}           DeleteBillingAccount
+            PUT    users/{authtoken}/billingaccounts/{billingAccountId}           DefaultBillingAccount
+            GET    users/{authtoken}/giftcards/{billingAccountId}/balance         GiftCardBalance
+            POST   freedompay/card                                                CardSchemes
+            POST   freedompay/digitalwallet                                       DigitalWallet
 ";
 
         /// <summary>Every route: (brand, method, path, handler); the ordering API has no brand.</summary>
