@@ -682,7 +682,9 @@ namespace WelneRo.Stubs.PlatformServer
 
         private static void SetDelivery(Call c, Cart cart, JsonObject info)
         {
-            var mode = Call.Text(info, "handoffMode", "deliveryMode") ?? cart.Mode;
+            var text = Call.Text(info, "handoffMode", "deliveryMode") ?? cart.Mode;
+            var mode = new[] { "PickUp", "Curbside", "DriveThru", "Dispatch", "Delivery", "TableSide" }
+                .FirstOrDefault(m => string.Equals(m, text, StringComparison.OrdinalIgnoreCase)) ?? text;
             var kind = mode == "Dispatch" || mode == "Delivery" ? "Delivery" : mode;
             var location = c.Store.Location(cart.LocationId);
             if (!location["orderTypes"].AsArray().Any(t => string.Equals((string)t, kind, StringComparison.OrdinalIgnoreCase)))
