@@ -9,7 +9,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using WelneRo.Framework.Core.Services.User;
 using WelneRo.Framework.Core.Services.UserContext;
-using WelneRo.Framework.Infrastructure.Annotations;
 using WelneRo.Framework.Infrastructure.Cache;
 using WelneRo.Framework.Infrastructure.Cache.CacheFactory;
 using WelneRo.Framework.Infrastructure.Utils;

@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 
-namespace WelneRo.Framework.Core.Services.FreedomPay.Command
+namespace WelneRo.Framework.Core.Services.FreedomPay
 {
     /// <summary>
     /// Body for the digital wallet request; JSON names are camelCase, so renaming properties keeps

@@ -1,5 +1,4 @@
 using WelneRo.Framework.User;
-using WelneRo.Framework.User.Address;
 using WelneRo.Framework.User.Profile;
 
 namespace WelneRo.Framework.Core.Services.User.Models
