@@ -1,5 +1,6 @@
 using System.Threading;
 using System.Threading.Tasks;
+using WelneRo.Framework.Core.Services.FreedomPay.Command;
 
 namespace WelneRo.Framework.Core.Services.FreedomPay
 {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
+using WelneRo.Framework.Core.Services.FreedomPay.Command;
 using WelneRo.Framework.Core.Services.FreedomPay.PaymentMethod;
 
 namespace WelneRo.Framework.Core.Services.FreedomPay

@@ -5,6 +5,7 @@ using System.Net.Http;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using WelneRo.Framework.Core.Services.FreedomPay.Command;
 using Microsoft.Extensions.Logging;
 using WelneRo.Framework.Core.Services.FreedomPay.ErrorHandlers;
 using WelneRo.Framework.Core.Services.FreedomPay.PaymentMethod;

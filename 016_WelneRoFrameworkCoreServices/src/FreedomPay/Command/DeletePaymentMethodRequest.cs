@@ -1,4 +1,4 @@
-namespace WelneRo.Framework.Core.Services.FreedomPay
+namespace WelneRo.Framework.Core.Services.FreedomPay.Command
 {
     /// <summary>
     /// Identifies the billing account to remove; the id is fixed at construction and cannot change.

@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 
-namespace WelneRo.Framework.Core.Services.FreedomPay
+namespace WelneRo.Framework.Core.Services.FreedomPay.Command
 {
     /// <summary>
     /// Body for the digital wallet request; JSON names are camelCase, so renaming properties keeps
