@@ -27,5 +27,7 @@ namespace WelneRo.Framework.Core.Services.FreedomPay
         public static BillingMethodType GiftCard { get; } = new BillingMethodType("storedvalue");
 
         public static BillingMethodType Prepaid { get; } = new BillingMethodType("prepaid");
+
+        public static BillingMethodType DigitalWallet { get; } = new BillingMethodType("digitalwallet");
     }
 }

@@ -1,3 +1,4 @@
+using FlexiMvvm;
 using WelneRo.Framework.Infrastructure.Utils;
 
 using Microsoft.Extensions.Logging;

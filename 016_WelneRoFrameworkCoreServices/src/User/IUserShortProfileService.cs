@@ -20,7 +20,7 @@ namespace WelneRo.Framework.Core.Services.User
         /// Returns short user profile(contains only userName, phone and email).
         /// If user is not logged in returns null;
         /// </summary>
-        Task<UserShortProfile> GetShortProfileAsync(bool forceUpdate, CancellationToken cancellationToken = default);
+        Task<UserShortProfile> GetShortProfileAsync(bool forceUpdate = false, CancellationToken cancellationToken = default);
 
         /// <summary>
         /// Clears the stored short profile.

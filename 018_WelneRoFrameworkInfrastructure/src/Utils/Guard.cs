@@ -32,6 +32,21 @@ namespace WelneRo.Framework.Infrastructure.Utils
             return value;
         }
 
+        public static T[] NotEmpty<T>(T[] value, string parameterName)
+        {
+            if (value == null)
+            {
+                throw new ArgumentNullException(parameterName);
+            }
+
+            if (value.Length == 0)
+            {
+                throw new ArgumentException("Value cannot be null or empty.", parameterName);
+            }
+
+            return value;
+        }
+
         public static void ThrowIfNull<T>(this T value, string parameterName)
         {
             NotNull(value, parameterName);

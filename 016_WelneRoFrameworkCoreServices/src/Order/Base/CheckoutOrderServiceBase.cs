@@ -35,5 +35,13 @@ namespace WelneRo.Framework.Core.Services.Order.Base
                 await UpdateOrderAsync(checkoutOrder.Order).ConfigureAwait(false);
             }
         }
+
+        /// <summary>
+        /// Clears the stored checkout order, so it is fetched again on the next read.
+        /// </summary>
+        protected virtual Task InvalidateCurrentCheckoutOrderAsync()
+        {
+            return CheckoutOrderContainer.SetCheckoutOrderAsync(null);
+        }
     }
 }

@@ -32,5 +32,14 @@ namespace WelneRo.Framework.Core.Services.Order.Base
         {
             return OrderRepository.SetOrderAsync(order);
         }
+
+        /// <summary>
+        /// Discards the stored order, so the next read does not reuse a copy that may no longer
+        /// match the backend.
+        /// </summary>
+        protected virtual Task InvalidateCurrentOrderAsync()
+        {
+            return OrderRepository.SetOrderAsync(null);
+        }
     }
 }

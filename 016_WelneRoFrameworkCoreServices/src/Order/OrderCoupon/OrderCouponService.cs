@@ -30,7 +30,7 @@ namespace WelneRo.Framework.Core.Services.Order.OrderCoupon
             ApplyOrderCouponRequest request,
             CancellationToken cancellationToken = default)
         {
-            this.NotNull(request);
+            request.NotNull();
 
             cancellationToken.ThrowIfCancellationRequested();
 
@@ -64,7 +64,7 @@ namespace WelneRo.Framework.Core.Services.Order.OrderCoupon
             RemoveOrderCouponRequest request,
             CancellationToken cancellationToken = default)
         {
-            this.NotNull(request);
+            request.NotNull();
 
             cancellationToken.ThrowIfCancellationRequested();
 

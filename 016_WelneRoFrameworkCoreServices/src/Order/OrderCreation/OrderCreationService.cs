@@ -22,7 +22,7 @@ namespace WelneRo.Framework.Core.Services.Order.OrderCreation
             ILoggerFactory loggerFactory)
             : base(connectivityService, orderRepository, errorHandler, loggerFactory)
         {
-            PlatformInvoker = this.NotNull(platformInvoker);
+            PlatformInvoker = platformInvoker.NotNull();
         }
 
         protected IOrderCreationPlatformInvoker PlatformInvoker { get; }
@@ -31,7 +31,7 @@ namespace WelneRo.Framework.Core.Services.Order.OrderCreation
             CreateOrderRequest request,
             CancellationToken cancellationToken = default)
         {
-            this.NotNull(request);
+            request.NotNull();
             // Cancellation and connectivity are checked before any remote call, so an offline
             // device fails without reaching the platform invoker.
             cancellationToken.ThrowIfCancellationRequested();

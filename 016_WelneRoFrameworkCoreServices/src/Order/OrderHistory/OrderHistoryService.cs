@@ -20,7 +20,7 @@ namespace WelneRo.Framework.Core.Services.Order.OrderHistory
             ILoggerFactory loggerFactory)
             : base(connectivityService, orderRepository, errorHandler, loggerFactory)
         {
-            PlatformInvoker = this.NotNull(platformInvoker);
+            PlatformInvoker = platformInvoker.NotNull();
         }
 
         protected IOrderHistoryPlatformInvoker PlatformInvoker { get; }

@@ -29,8 +29,8 @@ namespace WelneRo.Framework.Core.Services.Order.OrderingState
             IDefaultOrderModeContainer defaultOrderModeContainer,
             ILocationService locationService)
         {
-            this.NotNull(orderRepository);
-            this.NotNull(defaultOrderModeContainer);
+            orderRepository.NotNull();
+            defaultOrderModeContainer.NotNull();
 
             _orderRepository = orderRepository;
             _defaultOrderModeContainer = defaultOrderModeContainer;
