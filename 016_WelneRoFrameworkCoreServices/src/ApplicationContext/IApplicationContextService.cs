@@ -22,6 +22,13 @@ namespace WelneRo.Framework.Core.Services.ApplicationContext
         bool GetIsFirstLogin();
 
         /// <summary>
+        /// Records whether the user has gone through the onboarding screens.
+        /// </summary>
+        void SetIsOnboardingPassed(bool isOnboardingPassed);
+
+        bool GetIsOnboardingPassed(bool defaultValue = false);
+
+        /// <summary>
         /// Indicates of new features were shown at the current run
         /// </summary>
         /// <returns>The existance of shown new features.</returns>

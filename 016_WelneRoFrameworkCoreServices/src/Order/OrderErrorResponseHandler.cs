@@ -8,6 +8,7 @@ using WelneRo.Framework.Core.Services.Models;
 using WelneRo.Framework.Core.Services.OloPayment;
 using WelneRo.Framework.Core.Services.OloPayment.ErrorHandlers;
 using Microsoft.Rest;
+using ValidationException = WelneRo.Framework.Core.Exceptions.ValidationException;
 
 namespace WelneRo.Framework.Core.Services.Order
 {

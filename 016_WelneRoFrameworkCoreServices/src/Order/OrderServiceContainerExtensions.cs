@@ -1,5 +1,6 @@
 using FlexiMvvm.DependencyInjection;
 using FlexiMvvm.Ioc;
+using Reuse = FlexiMvvm.Ioc.Reuse;
 using WelneRo.Framework.Core.Services.Menu.FavoriteProducts;
 using WelneRo.Framework.Core.Services.Order.Commands;
 using WelneRo.Framework.Core.Services.Order.OrderCoupon;

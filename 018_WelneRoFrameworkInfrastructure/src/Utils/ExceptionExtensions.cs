@@ -16,6 +16,14 @@ namespace WelneRo.Framework.Infrastructure.Utils
         }
 
         /// <summary>
+        /// Formats a message for a log line, e.g. "Load: basket was empty".
+        /// </summary>
+        public static string FormatForLog(this string message, [CallerMemberName] string memberName = "")
+        {
+            return memberName + ": " + message;
+        }
+
+        /// <summary>
         /// Throws the exception again keeping its original stack trace.
         /// </summary>
         public static void Rethrow(this Exception exception)

@@ -53,7 +53,7 @@ namespace WelneRo.Framework.Core.Services.Order.Commands
                 }
                 else
                 {
-                    throw new InvalidOrderTimeException(Strings.Exception_PickupTimeMode_NotSupported);
+                    throw new InvalidOrderTimeException(Strings.Exception_PickupTimeMode_NotSupported, innerException: null);
                 }
             }
             catch (OrderNotFoundException)

@@ -1,6 +1,7 @@
 using System;
 using FlexiMvvm.DependencyInjection;
 using FlexiMvvm.Ioc;
+using Reuse = FlexiMvvm.Ioc.Reuse;
 using WelneRo.Framework.Core.Services.Connectivity;
 using Microsoft.Extensions.Logging;
 

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Net;
 using Microsoft.Rest;
+using ValidationException = WelneRo.Framework.Core.Exceptions.ValidationException;
 using System.Threading;
 using WelneRo.Framework.ApiClient.Platform.Api.Models;
 using WelneRo.Framework.Connectivity;
