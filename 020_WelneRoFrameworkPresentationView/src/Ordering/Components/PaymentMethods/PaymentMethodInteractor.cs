@@ -6,14 +6,10 @@ using System.Threading;
 using System.Threading.Tasks;
 using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Application.Services.UserInteraction;
-using WelneRo.Framework.Common.Extensions;
-using WelneRo.Framework.Core.Services.CommunityProfile;
-using WelneRo.Framework.Core.Services.CommunityProfile.Models;
 using WelneRo.Framework.Core.Services.OloPayment.Command;
 using WelneRo.Framework.Core.Services.OloPayment.PaymentMethod;
 using WelneRo.Framework.Domain.Utils;
 using WelneRo.Framework.FeatureToggles;
-using WelneRo.Framework.Foundation.Extensions;
 using WelneRo.Framework.Presentation.Views.Payments.PaymentDetails;
 using Microsoft.Extensions.Logging;
 using FreedomPay = WelneRo.Framework.Core.Services.FreedomPay;
@@ -141,7 +137,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
         }
 
         public virtual async Task<string> LoadDigitalPayAsync(
-            FreedomPay.GetPaymentMethodsRequest paymentMethodsRequest,
+            FreedomPay.Command.GetPaymentMethodsRequest paymentMethodsRequest,
             CancellationToken cancellationToken = default)
         {
             // Starts empty so that a cancelled or failed call returns an empty token instead of
