@@ -1,4 +1,5 @@
 using FlexiMvvm.DependencyInjection;
+using FlexiMvvm.Ioc;
 using WelneRo.Framework.Analytics.Session;
 using System;
 using Xamarin.Essentials.Interfaces;

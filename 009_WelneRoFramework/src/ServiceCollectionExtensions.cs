@@ -1,6 +1,7 @@
 using System;
 using FlexiMvvm;
 using FlexiMvvm.DependencyInjection;
+using FlexiMvvm.Ioc;
 using WelneRo.Framework.Cache;
 using WelneRo.Framework.Encryption;
 using WelneRo.Framework.SecureStorage;

@@ -1,6 +1,7 @@
 using System;
 using FlexiMvvm;
 using FlexiMvvm.DependencyInjection;
+using FlexiMvvm.Ioc;
 using WelneRo.Framework.Configuration;
 using WelneRo.Framework.Network.Http;
 using Xamarin.Essentials.Interfaces;

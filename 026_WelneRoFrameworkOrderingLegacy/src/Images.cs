@@ -1,5 +1,4 @@
 using FlexiMvvm;
-using FlexiMvvm.Linking;
 using Newtonsoft.Json;
 
 namespace WelneRo.Framework.Ordering.Legacy

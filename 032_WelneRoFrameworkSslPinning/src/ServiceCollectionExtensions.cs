@@ -2,6 +2,7 @@ using System;
 
 using FlexiMvvm;
 using FlexiMvvm.DependencyInjection;
+using FlexiMvvm.Ioc;
 
 using WelneRo.Framework.RemoteConfig;
 

@@ -1,5 +1,6 @@
 using FlexiMvvm;
 using FlexiMvvm.DependencyInjection;
+using FlexiMvvm.Ioc;
 using System;
 
 #nullable enable

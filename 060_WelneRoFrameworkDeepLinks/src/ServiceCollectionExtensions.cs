@@ -1,5 +1,6 @@
 using System;
 using FlexiMvvm.DependencyInjection;
+using FlexiMvvm.Ioc;
 using WelneRo.Framework.AppStartup;
 
 namespace WelneRo.Framework.DeepLinks

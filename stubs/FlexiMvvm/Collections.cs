@@ -91,7 +91,7 @@ namespace FlexiMvvm.Collections
     /// <summary>
     /// A group: an observable list of items under a key (the group header).
     /// </summary>
-    public class ObservableCollection<TKey, TItem> : ObservableCollection<TItem>
+    public class ObservableCollection<TKey, TItem> : ObservableCollection<TItem>, IGrouping<TKey, TItem>
     {
         public ObservableCollection(TKey key, IEnumerable<TItem> items = null)
             : base(items ?? Enumerable.Empty<TItem>())
@@ -208,6 +208,9 @@ namespace FlexiMvvm.Collections
         public bool Contains(KeyValuePair<TKey, TValue> item) => ((ICollection<KeyValuePair<TKey, TValue>>)_dictionary).Contains(item);
 
         public bool TryGetValue(TKey key, out TValue value) => _dictionary.TryGetValue(key, out value);
+
+        /// <summary>Returns the value under <paramref name="key"/>, or the default when there is none.</summary>
+        public TValue GetValueOrDefault(TKey key) => _dictionary.TryGetValue(key, out var value) ? value : default;
 
         public void CopyTo(KeyValuePair<TKey, TValue>[] array, int arrayIndex) => ((ICollection<KeyValuePair<TKey, TValue>>)_dictionary).CopyTo(array, arrayIndex);
 

@@ -22,8 +22,7 @@ namespace FlexiMvvm
     {
         /// <summary>Returns the value, throwing when it is null.</summary>
         public static T NotNull<T>(this T value, [CallerArgumentExpression("value")] string name = null)
-            where T : class
-            => value ?? throw new InvalidOperationException($"\"{name}\" is null.");
+            => value is null ? throw new InvalidOperationException($"\"{name}\" is null.") : value;
     }
 }
 

@@ -125,3 +125,106 @@ namespace FlexiMvvm
         }
     }
 }
+
+namespace FlexiMvvm
+{
+    using System.Collections.Specialized;
+    using System.ComponentModel;
+    using System.Reflection;
+
+    public static class NotifyChangedWeakSubscriptionExtensions
+    {
+        /// <summary>
+        /// Subscribes <paramref name="handler"/> to PropertyChanged without keeping its target alive;
+        /// disposing the result unsubscribes.
+        /// </summary>
+        public static IDisposable PropertyChangedWeakSubscribe(this INotifyPropertyChanged source, PropertyChangedEventHandler handler)
+        {
+            if (source == null) throw new ArgumentNullException(nameof(source));
+
+            return WeakSubscription.Create<INotifyPropertyChanged, PropertyChangedEventHandler>(
+                source,
+                handler,
+                call => (sender, args) => call(sender, args),
+                (s, h) => s.PropertyChanged += h,
+                (s, h) => s.PropertyChanged -= h);
+        }
+
+        /// <summary>
+        /// Subscribes <paramref name="handler"/> to CollectionChanged without keeping its target alive;
+        /// disposing the result unsubscribes.
+        /// </summary>
+        public static IDisposable CollectionChangedWeakSubscribe(this INotifyCollectionChanged source, NotifyCollectionChangedEventHandler handler)
+        {
+            if (source == null) throw new ArgumentNullException(nameof(source));
+
+            return WeakSubscription.Create<INotifyCollectionChanged, NotifyCollectionChangedEventHandler>(
+                source,
+                handler,
+                call => (sender, args) => call(sender, args),
+                (s, h) => s.CollectionChanged += h,
+                (s, h) => s.CollectionChanged -= h);
+        }
+
+        /// <summary>
+        /// The source holds only a forwarder; the forwarder reaches the handler's target through a weak
+        /// reference and unsubscribes itself once the target has been collected.
+        /// </summary>
+        private sealed class WeakSubscription : IDisposable
+        {
+            private Action _unsubscribe;
+
+            public static IDisposable Create<TSource, THandler>(
+                TSource source,
+                THandler handler,
+                Func<Action<object, object>, THandler> makeForwarder,
+                Action<TSource, THandler> subscribe,
+                Action<TSource, THandler> unsubscribe)
+                where TSource : class
+                where THandler : Delegate
+            {
+                if (handler == null) throw new ArgumentNullException(nameof(handler));
+
+                var method = handler.Method;
+                var target = handler.Target == null ? null : new WeakReference<object>(handler.Target);
+                var weakSource = new WeakReference<TSource>(source);
+                var subscription = new WeakSubscription();
+                THandler forwarder = null;
+                forwarder = makeForwarder((sender, args) =>
+                {
+                    object instance = null;
+                    if (target != null && !target.TryGetTarget(out instance))
+                    {
+                        subscription.Dispose();
+                        return;
+                    }
+
+                    try
+                    {
+                        method.Invoke(instance, new[] { sender, args });
+                    }
+                    catch (TargetInvocationException exception) when (exception.InnerException != null)
+                    {
+                        System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(exception.InnerException).Throw();
+                    }
+                });
+                subscription._unsubscribe = () =>
+                {
+                    if (weakSource.TryGetTarget(out var alive))
+                    {
+                        unsubscribe(alive, forwarder);
+                    }
+                };
+                subscribe(source, forwarder);
+                return subscription;
+            }
+
+            public void Dispose()
+            {
+                var unsubscribe = _unsubscribe;
+                _unsubscribe = null;
+                unsubscribe?.Invoke();
+            }
+        }
+    }
+}

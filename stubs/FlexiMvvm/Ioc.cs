@@ -4,12 +4,7 @@ using System.Collections.Generic;
 
 namespace FlexiMvvm.DependencyInjection
 {
-    public enum Reuse
-    {
-        Transient,
-        Singleton,
-        Scoped
-    }
+    using FlexiMvvm.Ioc;
 
     public interface IServiceCollection
     {
@@ -24,6 +19,12 @@ namespace FlexiMvvm.DependencyInjection
             where TService1 : class
             where TService2 : class
             where TImplementation : class, TService1, TService2;
+
+        void Add<TService1, TService2, TService3, TImplementation>(Func<IServiceProvider, TImplementation> factory, Reuse reuse = Reuse.Transient)
+            where TService1 : class
+            where TService2 : class
+            where TService3 : class
+            where TImplementation : class, TService1, TService2, TService3;
 
         IServiceProvider GetServiceProvider();
     }
@@ -64,6 +65,16 @@ namespace FlexiMvvm.DependencyInjection
         {
             // Both service types share one registration, so a singleton is the same object under both.
             AddRegistration(new Registration(p => factory(p), reuse), typeof(TService1), typeof(TService2));
+        }
+
+        public void Add<TService1, TService2, TService3, TImplementation>(Func<IServiceProvider, TImplementation> factory, Reuse reuse = Reuse.Transient)
+            where TService1 : class
+            where TService2 : class
+            where TService3 : class
+            where TImplementation : class, TService1, TService2, TService3
+        {
+            // All service types share one registration, so a singleton is the same object under each.
+            AddRegistration(new Registration(p => factory(p), reuse), typeof(TService1), typeof(TService2), typeof(TService3));
         }
 
         public IServiceProvider GetServiceProvider() => _provider;
@@ -116,20 +127,33 @@ namespace FlexiMvvm.DependencyInjection
 
             public object GetInstance(IServiceProvider provider)
             {
-                if (Reuse == Reuse.Transient)
+                switch (Reuse)
                 {
-                    return Factory(provider);
-                }
+                    case Reuse.Transient:
+                    case Reuse.InstancePerResolve:
+                        return Factory(provider);
+                    case Reuse.WeakReference:
+                        lock (_sync)
+                        {
+                            if (!(_instance is WeakReference<object> weak) || !weak.TryGetTarget(out var alive))
+                            {
+                                alive = Factory(provider);
+                                _instance = new WeakReference<object>(alive);
+                            }
 
-                lock (_sync)
-                {
-                    if (!_created)
-                    {
-                        _instance = Factory(provider);
-                        _created = true;
-                    }
+                            return alive;
+                        }
+                    default:
+                        lock (_sync)
+                        {
+                            if (!_created)
+                            {
+                                _instance = Factory(provider);
+                                _created = true;
+                            }
 
-                    return _instance;
+                            return _instance;
+                        }
                 }
             }
         }
@@ -153,7 +177,7 @@ namespace FlexiMvvm.DependencyInjection
     public static class ServiceProviderExtensions
     {
         /// <summary>Resolves <typeparamref name="TService"/>, throwing when nothing is registered for it.</summary>
-        public static TService GetRequiredService<TService>(IServiceProvider serviceProvider)
+        public static TService GetRequiredService<TService>(this IServiceProvider serviceProvider)
             where TService : class
         {
             if (serviceProvider == null)
@@ -219,37 +243,7 @@ namespace FlexiMvvm.Ioc
                 throw new ArgumentNullException(nameof(factory));
             }
 
-            switch (reuse)
-            {
-                case Reuse.Singleton:
-                case Reuse.Lazy:
-                    _serviceCollection.Add<TService>(_ => factory(), DependencyInjection.Reuse.Singleton);
-                    break;
-                case Reuse.Scoped:
-                case Reuse.InstancePerScope:
-                    _serviceCollection.Add<TService>(_ => factory(), DependencyInjection.Reuse.Scoped);
-                    break;
-                case Reuse.WeakReference:
-                    var weakInstance = new WeakReference<TService>(null);
-                    var sync = new object();
-                    _serviceCollection.Add<TService>(_ =>
-                    {
-                        lock (sync)
-                        {
-                            if (!weakInstance.TryGetTarget(out var instance))
-                            {
-                                instance = factory();
-                                weakInstance.SetTarget(instance);
-                            }
-
-                            return instance;
-                        }
-                    }, DependencyInjection.Reuse.Transient);
-                    break;
-                default:
-                    _serviceCollection.Add<TService>(_ => factory(), DependencyInjection.Reuse.Transient);
-                    break;
-            }
+            _serviceCollection.Add<TService>(_ => factory(), reuse);
         }
 
         public TService Get<TService>()

@@ -504,4 +504,20 @@ namespace FlexiMvvm.Operations
 
         IOperation<TResult> IOperation<TResult>.OnFinish(Action handler) => OnFinish(handler);
     }
+
+    public static class OperationExtensions
+    {
+        /// <summary>
+        /// Adds a success handler that gets the result; the form that names the result type.
+        /// </summary>
+        public static IOperation<TResult> OnSuccess<TResult>(this IOperation<TResult> operation, Action<TResult> handler)
+        {
+            if (operation == null)
+            {
+                throw new ArgumentNullException(nameof(operation));
+            }
+
+            return operation.OnSuccess(handler);
+        }
+    }
 }

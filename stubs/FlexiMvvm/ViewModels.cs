@@ -139,6 +139,12 @@ namespace FlexiMvvm.ViewModels
         protected ICollection<IDisposable> LifecycleDisposable => _lifecycleDisposable;
 
         /// <summary>
+        /// Values the view model keeps for as long as its screen lives (the screen keeps them when it is
+        /// recreated), under string keys.
+        /// </summary>
+        protected Bundle State { get; } = new Bundle();
+
+        /// <summary>
         /// Called by the view once the view model is created (again, when <paramref name="recreated"/>).
         /// </summary>
         public virtual void Initialize(bool recreated)

@@ -29,31 +29,31 @@ namespace WelneRo.Framework.Presentation.Views.CreditCard
 
         public string FullName
         {
-            get => Bundle.GetString(nameof(FullName));
+            get => Bundle.GetString(key: nameof(FullName));
             set => Bundle.SetString(value, nameof(FullName));
         }
 
         public string CardNumber
         {
-            get => Bundle.GetString(nameof(CardNumber));
+            get => Bundle.GetString(key: nameof(CardNumber));
             set => Bundle.SetString(value, nameof(CardNumber));
         }
 
         public string SecurityCode
         {
-            get => Bundle.GetString(nameof(SecurityCode));
+            get => Bundle.GetString(key: nameof(SecurityCode));
             set => Bundle.SetString(value, nameof(SecurityCode));
         }
 
         public string ExpirationDate
         {
-            get => Bundle.GetString(nameof(ExpirationDate));
+            get => Bundle.GetString(key: nameof(ExpirationDate));
             set => Bundle.SetString(value, nameof(ExpirationDate));
         }
         
         public string ZipCode
         {
-            get => Bundle.GetString(nameof(ZipCode));
+            get => Bundle.GetString(key: nameof(ZipCode));
             set => Bundle.SetString(value, nameof(ZipCode));
         }
 

@@ -16,7 +16,7 @@ namespace WelneRo.Framework.Presentation.Views.DatePicker
 
         public string RequestId
         {
-            get => Bundle.GetString(nameof(RequestId));
+            get => Bundle.GetString(key: nameof(RequestId));
             set => Bundle.SetString(value, nameof(RequestId));
         }
 

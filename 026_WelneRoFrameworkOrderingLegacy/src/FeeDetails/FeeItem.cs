@@ -1,5 +1,4 @@
 using FlexiMvvm;
-using FlexiMvvm.Linking;
 using Newtonsoft.Json;
 using System;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using FlexiMvvm;
-using FlexiMvvm.Linking;
 using Newtonsoft.Json;
 
 namespace WelneRo.Framework.Ordering.Legacy.Upsells

@@ -1,6 +1,5 @@
 using System;
 using FlexiMvvm;
-using FlexiMvvm.Linking;
 using Newtonsoft.Json;
 
 namespace WelneRo.Framework.Ordering.Legacy.Upsells

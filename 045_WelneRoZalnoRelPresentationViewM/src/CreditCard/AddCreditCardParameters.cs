@@ -14,7 +14,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.CreditCard
         /// </summary>
         public bool IsGuest
         {
-            get => Bundle.GetBool(@default: false);
+            get => Bundle.GetBool(defaultValue: false);
             set => Bundle.SetBool(value);
         }
     }

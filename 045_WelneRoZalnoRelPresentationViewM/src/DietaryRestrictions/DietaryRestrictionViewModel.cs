@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using FlexiMvvm;
-using FlexiMvvm.ObservableProperties;
 using FlexiMvvm.Operations;
 using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Operations;

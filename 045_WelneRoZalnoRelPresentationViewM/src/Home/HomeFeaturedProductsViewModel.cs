@@ -1,7 +1,7 @@
 using DynamicData;
 using DynamicData.PLinq;
 using DynamicData.Aggregation;
-using FlexiMvvm.Navigation.Destinations;
+using FlexiMvvm;
 using WelneRo.Framework.Analytics;
 using WelneRo.Framework.Operations;
 using WelneRo.Framework.Views;

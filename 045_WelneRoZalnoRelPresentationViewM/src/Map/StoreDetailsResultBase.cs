@@ -1,4 +1,3 @@
-using FlexiMvvm.Common;
 using FlexiMvvm.ViewModels;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Map

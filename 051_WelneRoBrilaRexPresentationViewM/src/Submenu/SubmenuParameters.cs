@@ -8,7 +8,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Submenu
 	{
 		public string? CategoryId
 		{
-			get => Bundle.GetString(nameof(CategoryId));
+			get => Bundle.GetString(key: nameof(CategoryId));
 			set => Bundle.SetString(value, nameof(CategoryId));
 		}
 
@@ -18,7 +18,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Submenu
 		/// </summary>
 		public string? СategoryTitle
 		{
-			get => Bundle.GetString(nameof(СategoryTitle));
+			get => Bundle.GetString(key: nameof(СategoryTitle));
 			set => Bundle.SetString(value, nameof(СategoryTitle));
 		}
 
@@ -27,7 +27,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Submenu
 		/// </summary>
 		public ProductDetailsParameters? ProductDetailsParameters
 		{
-			get => Serializer.Deserialize<ProductDetailsParameters?>(Bundle.GetString(nameof(ProductDetailsParameters)));
+			get => Serializer.Deserialize<ProductDetailsParameters?>(Bundle.GetString(key: nameof(ProductDetailsParameters)));
 			set => Bundle.SetString(Serializer.Serialize(value), nameof(ProductDetailsParameters));
 		}
 	}

@@ -12,7 +12,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Welcome
 		/// </summary>
 		public CreateAccountParameters? CreateAccountParameters
 		{
-			get => Serializer.Deserialize<CreateAccountParameters?>(Bundle.GetString(nameof(CreateAccountParameters)));
+			get => Serializer.Deserialize<CreateAccountParameters?>(Bundle.GetString(key: nameof(CreateAccountParameters)));
 			set => Bundle.SetString(Serializer.Serialize(value), nameof(CreateAccountParameters));
 		}
 	}

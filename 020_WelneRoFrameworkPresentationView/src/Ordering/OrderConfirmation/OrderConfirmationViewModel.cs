@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using FlexiMvvm;
 using FlexiMvvm.Commands;
-using FlexiMvvm.Lifecycle;
 using FlexiMvvm.Operations;
 using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Core.Services.Order.Models;

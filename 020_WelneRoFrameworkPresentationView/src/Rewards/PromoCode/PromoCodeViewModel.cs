@@ -1,7 +1,6 @@
 using System;
 using FlexiMvvm.Collections;
 using FlexiMvvm.Commands;
-using FlexiMvvm.ComponentModel;
 using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Views;
 using System.Threading.Tasks;

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using System.Timers;
 using FlexiMvvm.Collections;
 using FlexiMvvm.Commands;
-using FlexiMvvm.ComponentModel;
 using FlexiMvvm.Operations;
 using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Core.Services.Rewards.Commands;

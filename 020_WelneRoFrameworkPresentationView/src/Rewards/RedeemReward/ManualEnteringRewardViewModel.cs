@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using FlexiMvvm;
 using FlexiMvvm.Collections;
 using FlexiMvvm.Commands;
-using FlexiMvvm.Disposables;
 using FlexiMvvm.ViewModels;
 using FlexiMvvm.Validation;
 using FluentValidation;

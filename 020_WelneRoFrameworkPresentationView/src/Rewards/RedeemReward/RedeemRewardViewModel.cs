@@ -2,7 +2,6 @@ using System;
 using FlexiMvvm;
 using FlexiMvvm.ViewModels;
 using FlexiMvvm.Commands;
-using FlexiMvvm.Disposables;
 
 namespace WelneRo.Framework.Presentation.Views.Rewards.RedeemReward
 {

@@ -1,5 +1,4 @@
 using FlexiMvvm;
-using FlexiMvvm.ObservableProperties;
 using FlexiMvvm.Operations;
 using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Operations;
@@ -25,13 +24,13 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Dialog.InformationDetails
 
         public string Title
         {
-            get => Bundle.GetString(@default: null);
+            get => Bundle.GetString(defaultValue: null);
             set => Bundle.SetString(value);
         }
 
         public string Description
         {
-            get => Bundle.GetString(@default: null);
+            get => Bundle.GetString(defaultValue: null);
             set => Bundle.SetString(value);
         }
     }

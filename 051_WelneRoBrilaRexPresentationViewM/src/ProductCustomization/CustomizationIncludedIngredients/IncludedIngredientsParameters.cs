@@ -1,5 +1,4 @@
 using FlexiMvvm.ViewModels;
-using FlexiMvvm.ViewModels.Bundles;
 
 namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.CustomizationIncludedIngredients
 {

@@ -16,7 +16,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations.Curbside.SelectCar
         public string RequestId
         {
             // When the key is absent, this returns null.
-            get => Bundle.GetString(nullValue: null, key: nameof(RequestId));
+            get => Bundle.GetString(defaultValue: null, key: nameof(RequestId));
             set => Bundle.SetString(value, key: nameof(RequestId));
         }
     }

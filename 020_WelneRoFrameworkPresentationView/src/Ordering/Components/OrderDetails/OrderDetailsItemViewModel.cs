@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Threading.Tasks;
 using FlexiMvvm.Commands;
-using FlexiMvvm.Validation.Decorators.ViewModels;
 using FlexiMvvm.ViewModels;
 using FlexiMvvm.Weak.Delegates;
 using WelneRo.Framework.Core.Services.Order.Models;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using FlexiMvvm.Commands;
-using FlexiMvvm.Lifecycle;
 using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Infrastructure.Utils;
 using WelneRo.Framework.Core.Providers;

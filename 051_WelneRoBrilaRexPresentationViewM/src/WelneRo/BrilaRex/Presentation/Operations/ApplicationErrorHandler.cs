@@ -1,4 +1,3 @@
-using FlexiMvvm.Notifications;
 using FlexiMvvm.Operations;
 using WelneRo.Framework.Presentation.Operations;
 using WelneRo.Framework.Presentation.Operations.ErrorHandlers;
