@@ -1,4 +1,5 @@
 using System;
+using FlexiMvvm;
 using FlexiMvvm.DependencyInjection;
 using FlexiMvvm.Ioc;
 using WelneRo.Framework.AppStartup;

@@ -13,18 +13,18 @@ namespace FlexiMvvm.DependencyInjection
 
         void Add<TService, TImplementation>(Func<IServiceProvider, TImplementation> factory, Reuse reuse = Reuse.Transient)
             where TService : class
-            where TImplementation : class, TService;
+            where TImplementation : TService;
 
         void Add<TService1, TService2, TImplementation>(Func<IServiceProvider, TImplementation> factory, Reuse reuse = Reuse.Transient)
             where TService1 : class
             where TService2 : class
-            where TImplementation : class, TService1, TService2;
+            where TImplementation : TService1, TService2;
 
         void Add<TService1, TService2, TService3, TImplementation>(Func<IServiceProvider, TImplementation> factory, Reuse reuse = Reuse.Transient)
             where TService1 : class
             where TService2 : class
             where TService3 : class
-            where TImplementation : class, TService1, TService2, TService3;
+            where TImplementation : TService1, TService2, TService3;
 
         IServiceProvider GetServiceProvider();
     }
@@ -53,7 +53,7 @@ namespace FlexiMvvm.DependencyInjection
 
         public void Add<TService, TImplementation>(Func<IServiceProvider, TImplementation> factory, Reuse reuse = Reuse.Transient)
             where TService : class
-            where TImplementation : class, TService
+            where TImplementation : TService
         {
             AddRegistration(new Registration(p => factory(p), reuse), typeof(TService));
         }
@@ -61,7 +61,7 @@ namespace FlexiMvvm.DependencyInjection
         public void Add<TService1, TService2, TImplementation>(Func<IServiceProvider, TImplementation> factory, Reuse reuse = Reuse.Transient)
             where TService1 : class
             where TService2 : class
-            where TImplementation : class, TService1, TService2
+            where TImplementation : TService1, TService2
         {
             // Both service types share one registration, so a singleton is the same object under both.
             AddRegistration(new Registration(p => factory(p), reuse), typeof(TService1), typeof(TService2));
@@ -71,7 +71,7 @@ namespace FlexiMvvm.DependencyInjection
             where TService1 : class
             where TService2 : class
             where TService3 : class
-            where TImplementation : class, TService1, TService2, TService3
+            where TImplementation : TService1, TService2, TService3
         {
             // All service types share one registration, so a singleton is the same object under each.
             AddRegistration(new Registration(p => factory(p), reuse), typeof(TService1), typeof(TService2), typeof(TService3));

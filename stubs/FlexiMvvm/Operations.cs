@@ -183,6 +183,9 @@ namespace FlexiMvvm.Operations
 
         IOperation OnSuccessAsync(Func<Task> handler);
 
+        /// <summary>Adds a success handler that gets the operation's (empty) result.</summary>
+        IOperation OnSuccessAsync(Func<object, Task> handler);
+
         IOperation OnError<TException>(Action<OperationError<TException>> handler)
             where TException : Exception;
 
@@ -473,6 +476,13 @@ namespace FlexiMvvm.Operations
         IOperation IOperation.OnSuccess(Action handler) => OnSuccess(handler);
 
         IOperation IOperation.OnSuccessAsync(Func<Task> handler) => OnSuccessAsync(handler);
+
+        IOperation IOperation.OnSuccessAsync(Func<object, Task> handler)
+        {
+            NotNull(handler);
+            _successHandlers.Add(result => handler(result));
+            return this;
+        }
 
         IOperation IOperation.OnError<TException>(Action<OperationError<TException>> handler) => OnError(handler);
 

@@ -60,6 +60,9 @@ namespace FlexiMvvm.ViewModels
             return true;
         }
 
+        protected bool SetProperty<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
+            => SetValue(ref field, value, propertyName);
+
         protected bool RaiseAndSetIfChangedString(ref string field, string value, [CallerMemberName] string propertyName = null)
             => SetValue(ref field, value, propertyName);
 

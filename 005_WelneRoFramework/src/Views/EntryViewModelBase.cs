@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using FlexiMvvm.Commands;
 using FlexiMvvm.Operations;
 using FlexiMvvm.ViewModels;
-using FlexiMvvm.Views;
 using WelneRo.Framework.AppStartup;
 using WelneRo.Framework.Operations;
 

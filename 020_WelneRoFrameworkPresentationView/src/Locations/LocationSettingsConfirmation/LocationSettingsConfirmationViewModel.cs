@@ -3,7 +3,6 @@ using System.Reactive.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using FlexiMvvm.Commands;
-using FlexiMvvm.Navigation;
 using FlexiMvvm.Operations;
 using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Application.Services.UserInteraction;

@@ -4,7 +4,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using FlexiMvvm;
 using FlexiMvvm.ViewModels;
-using FlexiMvvm.Views;
 using WelneRo.Framework.Core.Services.Locations;
 using WelneRo.Framework.Core.Services.Order.Models;
 using WelneRo.Framework.Infrastructure.Utils;

@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using FlexiMvvm;
 using FlexiMvvm.Operations;
 using FlexiMvvm.ViewModels;
-using FlexiMvvm.Views;
 using WelneRo.Framework.Application.Analytics;
 using WelneRo.Framework.Application.Ordering;
 using WelneRo.Framework.Core.Services.Locations;

@@ -4,7 +4,6 @@ using WelneRo.Framework.Bootstrappers;
 using FlexiMvvm.Bootstrappers;
 using FlexiMvvm.Ioc;
 using FlexiMvvm.Operations;
-using FlexiMvvm.Views;
 using WelneRo.Framework;
 using WelneRo.Framework.Configuration;
 using WelneRo.Framework.Core.Services.Apple;
