@@ -3,6 +3,7 @@ using FlexiMvvm;
 using FlexiMvvm.DependencyInjection;
 using FlexiMvvm.Ioc;
 using FlexiMvvm.Operations;
+using JetBrains.Annotations;
 using WelneRo.Framework.Configuration;
 using WelneRo.Framework.HealthCheck;
 using WelneRo.Framework.Maintenance.Views;

@@ -5,7 +5,6 @@ using System.Threading;
 using FlexiMvvm.Commands;
 using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Infrastructure.Utils;
-using WelneRo.Framework.Core.Providers;
 using WelneRo.Framework.Core.Services.Locations;
 using WelneRo.Framework.Core.Services.Order;
 using WelneRo.Framework.Core.Services.Order.Models;

@@ -5,11 +5,8 @@ using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Core.Services.Concurrency;
 using WelneRo.Framework.Core.Services.FreedomPay;
 using WelneRo.Framework.Core.Services.FreedomPay.Command;
-using WelneRo.Framework.Core.Services.FreedomPay.Models;
 using WelneRo.Framework.Core.Services.Order;
 using WelneRo.Framework.Core.Services.Order.Models;
-using WelneRo.Framework.Core.Utils;
-using WelneRo.Framework.Infrastructure.Exceptions;
 using WelneRo.Framework.Infrastructure.Utils;
 using WelneRo.Framework.Presentation.Views.InlineMessage;
 using WelneRo.Framework.Views;
@@ -44,7 +41,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
         private readonly ISchedulerProvider _schedulerProvider;
         private readonly IPaymentMethodInteractor _paymentMethodInteractor;
         private readonly IOrderRepository _orderRepository;
-        private WelneRo.Framework.Core.Services.FreedomPay.GetPaymentMethodsRequest _getPaymentMethodsRequest;
+        private WelneRo.Framework.Core.Services.FreedomPay.Command.GetPaymentMethodsRequest _getPaymentMethodsRequest;
 
         
 
