@@ -183,13 +183,16 @@ namespace FlexiMvvm.Operations
 
         IOperation OnSuccessAsync(Func<Task> handler);
 
-        /// <summary>Adds a success handler that gets the operation's (empty) result.</summary>
-        IOperation OnSuccessAsync(Func<object, Task> handler);
+        /// <summary>Adds a success handler that gets the token the operation runs with.</summary>
+        IOperation OnSuccessAsync(Func<CancellationToken, Task> handler);
 
         IOperation OnError<TException>(Action<OperationError<TException>> handler)
             where TException : Exception;
 
         IOperation OnErrorAsync<TException>(Func<OperationError<TException>, Task> handler)
+            where TException : Exception;
+
+        IOperation OnErrorAsync<TException>(Func<OperationError<TException>, CancellationToken, Task> handler)
             where TException : Exception;
 
         IOperation OnCancel(Action handler);
@@ -213,10 +216,15 @@ namespace FlexiMvvm.Operations
 
         IOperation<TResult> OnSuccessAsync(Func<TResult, Task> handler);
 
+        IOperation<TResult> OnSuccessAsync(Func<TResult, CancellationToken, Task> handler);
+
         IOperation<TResult> OnError<TException>(Action<OperationError<TException>> handler)
             where TException : Exception;
 
         IOperation<TResult> OnErrorAsync<TException>(Func<OperationError<TException>, Task> handler)
+            where TException : Exception;
+
+        IOperation<TResult> OnErrorAsync<TException>(Func<OperationError<TException>, CancellationToken, Task> handler)
             where TException : Exception;
 
         IOperation<TResult> OnCancel(Action handler);
@@ -283,8 +291,8 @@ namespace FlexiMvvm.Operations
         private readonly IReadOnlyList<OperationNotification> _notifications;
         private readonly Func<CancellationToken, Task<TResult>> _expression;
         private readonly List<Action> _startHandlers = new List<Action>();
-        private readonly List<Func<TResult, Task>> _successHandlers = new List<Func<TResult, Task>>();
-        private readonly List<Func<Exception, Task<bool>>> _errorHandlers = new List<Func<Exception, Task<bool>>>();
+        private readonly List<Func<TResult, CancellationToken, Task>> _successHandlers = new List<Func<TResult, CancellationToken, Task>>();
+        private readonly List<Func<Exception, CancellationToken, Task<bool>>> _errorHandlers = new List<Func<Exception, CancellationToken, Task<bool>>>();
         private readonly List<Func<OperationCanceledException, Task>> _cancelHandlers = new List<Func<OperationCanceledException, Task>>();
         private readonly List<Action> _finishHandlers = new List<Action>();
 
@@ -305,7 +313,7 @@ namespace FlexiMvvm.Operations
         public Operation<TResult> OnSuccess(Action handler)
         {
             NotNull(handler);
-            _successHandlers.Add(_ =>
+            _successHandlers.Add((_, __) =>
             {
                 handler();
                 return Task.CompletedTask;
@@ -316,7 +324,7 @@ namespace FlexiMvvm.Operations
         public Operation<TResult> OnSuccess(Action<TResult> handler)
         {
             NotNull(handler);
-            _successHandlers.Add(result =>
+            _successHandlers.Add((result, _) =>
             {
                 handler(result);
                 return Task.CompletedTask;
@@ -327,11 +335,25 @@ namespace FlexiMvvm.Operations
         public Operation<TResult> OnSuccessAsync(Func<Task> handler)
         {
             NotNull(handler);
-            _successHandlers.Add(_ => handler());
+            _successHandlers.Add((_, __) => handler());
+            return this;
+        }
+
+        public Operation<TResult> OnSuccessAsync(Func<CancellationToken, Task> handler)
+        {
+            NotNull(handler);
+            _successHandlers.Add((_, cancellationToken) => handler(cancellationToken));
             return this;
         }
 
         public Operation<TResult> OnSuccessAsync(Func<TResult, Task> handler)
+        {
+            NotNull(handler);
+            _successHandlers.Add((result, _) => handler(result));
+            return this;
+        }
+
+        public Operation<TResult> OnSuccessAsync(Func<TResult, CancellationToken, Task> handler)
         {
             NotNull(handler);
             _successHandlers.Add(handler);
@@ -353,7 +375,14 @@ namespace FlexiMvvm.Operations
             where TException : Exception
         {
             NotNull(handler);
-            _errorHandlers.Add(async exception =>
+            return OnErrorAsync<TException>((error, _) => handler(error));
+        }
+
+        public Operation<TResult> OnErrorAsync<TException>(Func<OperationError<TException>, CancellationToken, Task> handler)
+            where TException : Exception
+        {
+            NotNull(handler);
+            _errorHandlers.Add(async (exception, cancellationToken) =>
             {
                 if (!(exception is TException typed))
                 {
@@ -362,7 +391,7 @@ namespace FlexiMvvm.Operations
 
                 // A matching handler deals with the error unless it clears Handled.
                 var error = new OperationError<TException>(typed) { Handled = true };
-                await handler(error).ConfigureAwait(true);
+                await handler(error, cancellationToken).ConfigureAwait(true);
                 return error.Handled;
             });
             return this;
@@ -411,7 +440,7 @@ namespace FlexiMvvm.Operations
 
                 foreach (var successHandler in _successHandlers)
                 {
-                    await successHandler(result).ConfigureAwait(true);
+                    await successHandler(result, cancellationToken).ConfigureAwait(true);
                 }
             }
             catch (OperationCanceledException canceledException) when (cancellationToken.IsCancellationRequested)
@@ -447,7 +476,7 @@ namespace FlexiMvvm.Operations
         {
             foreach (var errorHandler in _errorHandlers)
             {
-                if (await errorHandler(exception).ConfigureAwait(true))
+                if (await errorHandler(exception, cancellationToken).ConfigureAwait(true))
                 {
                     return;
                 }
@@ -477,16 +506,13 @@ namespace FlexiMvvm.Operations
 
         IOperation IOperation.OnSuccessAsync(Func<Task> handler) => OnSuccessAsync(handler);
 
-        IOperation IOperation.OnSuccessAsync(Func<object, Task> handler)
-        {
-            NotNull(handler);
-            _successHandlers.Add(result => handler(result));
-            return this;
-        }
+        IOperation IOperation.OnSuccessAsync(Func<CancellationToken, Task> handler) => OnSuccessAsync(handler);
 
         IOperation IOperation.OnError<TException>(Action<OperationError<TException>> handler) => OnError(handler);
 
         IOperation IOperation.OnErrorAsync<TException>(Func<OperationError<TException>, Task> handler) => OnErrorAsync(handler);
+
+        IOperation IOperation.OnErrorAsync<TException>(Func<OperationError<TException>, CancellationToken, Task> handler) => OnErrorAsync(handler);
 
         IOperation IOperation.OnCancel(Action handler) => OnCancel(handler);
 
@@ -504,9 +530,13 @@ namespace FlexiMvvm.Operations
 
         IOperation<TResult> IOperation<TResult>.OnSuccessAsync(Func<TResult, Task> handler) => OnSuccessAsync(handler);
 
+        IOperation<TResult> IOperation<TResult>.OnSuccessAsync(Func<TResult, CancellationToken, Task> handler) => OnSuccessAsync(handler);
+
         IOperation<TResult> IOperation<TResult>.OnError<TException>(Action<OperationError<TException>> handler) => OnError(handler);
 
         IOperation<TResult> IOperation<TResult>.OnErrorAsync<TException>(Func<OperationError<TException>, Task> handler) => OnErrorAsync(handler);
+
+        IOperation<TResult> IOperation<TResult>.OnErrorAsync<TException>(Func<OperationError<TException>, CancellationToken, Task> handler) => OnErrorAsync(handler);
 
         IOperation<TResult> IOperation<TResult>.OnCancel(Action handler) => OnCancel(handler);
 

@@ -63,6 +63,9 @@ namespace FlexiMvvm.ViewModels
         protected bool SetProperty<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
             => SetValue(ref field, value, propertyName);
 
+        protected bool Set<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
+            => SetValue(ref field, value, propertyName);
+
         protected bool RaiseAndSetIfChangedString(ref string field, string value, [CallerMemberName] string propertyName = null)
             => SetValue(ref field, value, propertyName);
 

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using FlexiMvvm;
-using FlexiMvvm.Bindings;
 using FlexiMvvm.Commands;
 using WelneRo.Framework.Application.Analytics;
 using WelneRo.Framework.Presentation.Views;
