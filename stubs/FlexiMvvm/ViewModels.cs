@@ -60,6 +60,12 @@ namespace FlexiMvvm.ViewModels
             return true;
         }
 
+        protected bool SetProperty<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
+            => SetValue(ref field, value, propertyName);
+
+        protected bool Set<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
+            => SetValue(ref field, value, propertyName);
+
         protected bool RaiseAndSetIfChangedString(ref string field, string value, [CallerMemberName] string propertyName = null)
             => SetValue(ref field, value, propertyName);
 
@@ -137,6 +143,12 @@ namespace FlexiMvvm.ViewModels
         protected CancellationToken LifecycleCancellationToken => _lifecycleCancellationTokenSource.Token;
 
         protected ICollection<IDisposable> LifecycleDisposable => _lifecycleDisposable;
+
+        /// <summary>
+        /// Values the view model keeps for as long as its screen lives (the screen keeps them when it is
+        /// recreated), under string keys.
+        /// </summary>
+        protected Bundle State { get; } = new Bundle();
 
         /// <summary>
         /// Called by the view once the view model is created (again, when <paramref name="recreated"/>).

@@ -1,6 +1,7 @@
 using System;
 using FlexiMvvm;
 using FlexiMvvm.DependencyInjection;
+using FlexiMvvm.Ioc;
 using FlexiMvvm.Operations;
 using JetBrains.Annotations;
 using WelneRo.Framework.Configuration;
