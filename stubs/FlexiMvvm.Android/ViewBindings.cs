@@ -1,0 +1,145 @@
+// Stand-in for FlexiMvvm's Android part (FlexiMvvm.Bindings): the ready-made target bindings of Android
+// views (text, visibility, click, enabled, checked, image, hint, ...), written from the project's calls.
+using System;
+using Android.Text;
+using Android.Text.Method;
+using Android.Views;
+using Android.Widget;
+using AndroidX.ViewPager.Widget;
+using FlexiMvvm.Bindings.Custom;
+using FlexiMvvm.Views;
+
+namespace FlexiMvvm.Bindings
+{
+    public static class ViewBindings
+    {
+        /// <summary>Runs the source command on each tap; the view is enabled while the command can execute.</summary>
+        public static TargetItemBinding<View, object> ClickBinding(this IItemReference<View> viewReference)
+            => new TargetItemOneWayToSourceCustomBinding<View, object>(
+                viewReference,
+                (view, handler) => view.Click += handler,
+                (view, handler) => view.Click -= handler,
+                (view, canExecuteCommand) => view.Enabled = canExecuteCommand,
+                view => null,
+                () => "Click");
+
+        /// <summary>Runs the source command on each focus change (its parameter is the binding's command parameter).</summary>
+        public static TargetItemBinding<View, bool> FocusChangeBinding(this IItemReference<View> viewReference)
+            => new FocusChangeTargetBinding(viewReference);
+
+        public static TargetItemBinding<View, ViewStates> VisibilityBinding(this IItemReference<View> viewReference)
+            => new TargetItemOneWayCustomBinding<View, ViewStates>(viewReference, (view, value) => view.Visibility = value, () => "Visibility");
+
+        public static TargetItemBinding<View, bool> EnabledBinding(this IItemReference<View> viewReference)
+            => new TargetItemOneWayCustomBinding<View, bool>(viewReference, (view, value) => view.Enabled = value, () => "Enabled");
+
+        public static TargetItemBinding<TextView, string> TextBinding(this IItemReference<TextView> viewReference)
+            => new TargetItemOneWayCustomBinding<TextView, string>(viewReference, (view, value) => view.Text = value, () => "Text");
+
+        public static TargetItemBinding<TextView, string> HintBinding(this IItemReference<TextView> viewReference)
+            => new TargetItemOneWayCustomBinding<TextView, string>(viewReference, (view, value) => view.Hint = value, () => "Hint");
+
+        public static TargetItemBinding<TextView, InputTypes> InputTypeBinding(this IItemReference<TextView> viewReference)
+            => new TargetItemOneWayCustomBinding<TextView, InputTypes>(viewReference, (view, value) => view.InputType = value, () => "InputType");
+
+        public static TargetItemBinding<TextView, ITransformationMethod> TransformationMethodBinding(this IItemReference<TextView> viewReference)
+            => new TargetItemOneWayCustomBinding<TextView, ITransformationMethod>(viewReference, (view, value) => view.TransformationMethod = value, () => "TransformationMethod");
+
+        /// <summary>The text both ways: source values are shown, typed text goes back to the source.</summary>
+        public static TargetItemBinding<TextView, string> TextAndTextChangedBinding(this IItemReference<TextView> viewReference)
+            => new TargetItemTwoWayCustomBinding<TextView, string, TextChangedEventArgs>(
+                viewReference,
+                (view, handler) => view.TextChanged += handler,
+                (view, handler) => view.TextChanged -= handler,
+                (view, canExecuteCommand) => { },
+                (view, args) => view.Text,
+                (view, value) =>
+                {
+                    if ((view.Text ?? string.Empty) != (value ?? string.Empty))
+                    {
+                        view.Text = value;
+                    }
+                },
+                () => "TextAndTextChanged");
+
+        public static TargetItemBinding<CompoundButton, bool> CheckedBinding(this IItemReference<CompoundButton> viewReference)
+            => new TargetItemOneWayCustomBinding<CompoundButton, bool>(viewReference, (view, value) => view.Checked = value, () => "Checked");
+
+        /// <summary>The checked state both ways.</summary>
+        public static TargetItemBinding<CompoundButton, bool> CheckedAndCheckedChangeBinding(this IItemReference<CompoundButton> viewReference)
+            => new TargetItemTwoWayCustomBinding<CompoundButton, bool, CompoundButton.CheckedChangeEventArgs>(
+                viewReference,
+                (view, handler) => view.CheckedChange += handler,
+                (view, handler) => view.CheckedChange -= handler,
+                (view, canExecuteCommand) => { },
+                (view, args) => view.Checked,
+                (view, value) =>
+                {
+                    if (view.Checked != value)
+                    {
+                        view.Checked = value;
+                    }
+                },
+                () => "CheckedAndCheckedChange");
+
+        public static TargetItemBinding<ImageView, int> SetImageResourceBinding(this IItemReference<ImageView> viewReference)
+            => new TargetItemOneWayCustomBinding<ImageView, int>(viewReference, (view, value) => view.SetImageResource(value), () => "SetImageResource");
+
+        /// <summary>The current page both ways.</summary>
+        public static TargetItemBinding<ViewPager, int> SetCurrentItemAndPageSelectedBinding(this IItemReference<ViewPager> viewReference)
+            => new TargetItemTwoWayCustomBinding<ViewPager, int, ViewPager.PageSelectedEventArgs>(
+                viewReference,
+                (view, handler) => view.PageSelected += handler,
+                (view, handler) => view.PageSelected -= handler,
+                (view, canExecuteCommand) => { },
+                (view, args) => args.Position,
+                (view, value) =>
+                {
+                    if (view.CurrentItem != value)
+                    {
+                        view.CurrentItem = value;
+                    }
+                },
+                () => "SetCurrentItemAndPageSelected");
+
+        /// <summary>Runs the source command when the options menu item <paramref name="itemId"/> is selected.</summary>
+        public static TargetItemBinding<IOptionsMenuSource, object> OnOptionsItemSelectedBinding(this IItemReference<IOptionsMenuSource> sourceReference, int itemId)
+        {
+            EventHandler<OptionsItemSelectedEventArgs> subscribed = null;
+            return new TargetItemOneWayToSourceCustomBinding<IOptionsMenuSource, object>(
+                sourceReference,
+                (source, handler) =>
+                {
+                    subscribed = (sender, args) =>
+                    {
+                        if (args.Item.ItemId == itemId)
+                        {
+                            args.Handled = true;
+                            handler(sender, args);
+                        }
+                    };
+                    source.OptionsItemSelected += subscribed;
+                },
+                (source, handler) => source.OptionsItemSelected -= subscribed,
+                (source, canExecuteCommand) => { },
+                source => null,
+                () => "OnOptionsItemSelected");
+        }
+
+        private sealed class FocusChangeTargetBinding : TargetItemBinding<View, bool>
+        {
+            public FocusChangeTargetBinding(IItemReference<View> viewReference)
+                : base(viewReference, () => "FocusChange")
+            {
+            }
+
+            protected override BindingMode BindingMode => BindingMode.OneWayToSource;
+
+            protected override void SubscribeToEvents(View item) => item.FocusChange += OnFocusChange;
+
+            protected override void UnsubscribeFromEvents(View item) => item.FocusChange -= OnFocusChange;
+
+            private void OnFocusChange(object sender, View.FocusChangeEventArgs e) => RaiseValueChanged(e.HasFocus);
+        }
+    }
+}
