@@ -1,6 +1,6 @@
+using WelneRo.Framework.Globalization.Formatters;
 using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Common.Resources;
-using WelneRo.ZalnoRel.Common.Utils;
 
 namespace WelneRo.ZalnoRel.Application.Domain.Validators
 {
