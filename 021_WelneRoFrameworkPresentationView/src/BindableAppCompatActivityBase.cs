@@ -11,7 +11,7 @@ using System.Linq;
 namespace WelneRo.Framework.Presentation.Views
 {
     /// <summary>A bindable application compatibility activity base.</summary>
-    public class BindableAppCompatActivityBase<TViewModel> : FlexiBindableAppCompatActivity<TViewModel> where TViewModel : class, ILifecycleViewModelWithoutParameters, IStateOwner
+    public class BindableAppCompatActivityBase<TViewModel> : FlexiBindableAppCompatActivity<TViewModel> where TViewModel : class, ILifecycleViewModel, IStateOwner
     {
         /// <summary>Gets or sets a value that indicates whether to ignore the view analytics tracking.</summary>
         ///
@@ -77,7 +77,7 @@ namespace WelneRo.Framework.Presentation.Views
     }
 
     /// <summary>Another name for bindable application compatibility activity base.</summary>
-    public class BindableAppCompatActivityBase<TViewModel, TParameters> : FlexiBindableAppCompatActivity<TViewModel, TParameters> where TViewModel : class, ILifecycleViewModelWithParameters<TParameters>, IStateOwner where TParameters : Parameters
+    public class BindableAppCompatActivityBase<TViewModel, TParameters> : FlexiBindableAppCompatActivity<TViewModel, TParameters> where TViewModel : class, ILifecycleViewModel<TParameters>, IStateOwner where TParameters : Parameters
     {
         /// <summary>Gets or sets a value that indicates whether to ignore the view analytics tracking.</summary>
         ///

@@ -8,7 +8,7 @@ using WelneRo.Framework.Application.Analytics;
 namespace WelneRo.Framework.Presentation.Views
 {
     /// <summary>A bindable dialog fragment base.</summary>
-    public class BindableDialogFragmentBase<TViewModel> : FlexiBindableDialogFragment<TViewModel> where TViewModel : class, ILifecycleViewModelWithoutParameters, IStateOwner
+    public class BindableDialogFragmentBase<TViewModel> : FlexiBindableDialogFragment<TViewModel> where TViewModel : class, ILifecycleViewModel, IStateOwner
     {
         /// <summary>Gets or sets a value that indicates whether to ignore the view analytics tracking.</summary>
         ///
@@ -46,7 +46,7 @@ namespace WelneRo.Framework.Presentation.Views
     }
 
     /// <summary>Another name for bindable dialog fragment base.</summary>
-    public class BindableDialogFragmentBase<TViewModel, TParameters> : FlexiBindableDialogFragment<TViewModel, TParameters> where TViewModel : class, ILifecycleViewModelWithParameters<TParameters>, IStateOwner where TParameters : Parameters
+    public class BindableDialogFragmentBase<TViewModel, TParameters> : FlexiBindableDialogFragment<TViewModel, TParameters> where TViewModel : class, ILifecycleViewModel<TParameters>, IStateOwner where TParameters : Parameters
     {
         /// <summary>Gets or sets a value that indicates whether to ignore the view analytics tracking.</summary>
         ///

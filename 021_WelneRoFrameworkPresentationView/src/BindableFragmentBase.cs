@@ -7,7 +7,7 @@ using WelneRo.Framework.Application.Analytics;
 namespace WelneRo.Framework.Presentation.Views
 {
     /// <summary>A bindable fragment base.</summary>
-    public class BindableFragmentBase<TViewModel> : FlexiBindableFragment<TViewModel> where TViewModel : class, ILifecycleViewModelWithoutParameters, IStateOwner
+    public class BindableFragmentBase<TViewModel> : FlexiBindableFragment<TViewModel> where TViewModel : class, ILifecycleViewModel, IStateOwner
     {
         /// <summary>Gets or sets a value that indicates whether to ignore the view analytics tracking.</summary>
         ///
@@ -70,7 +70,7 @@ namespace WelneRo.Framework.Presentation.Views
     }
 
     /// <summary>Another name for bindable fragment base.</summary>
-    public class BindableFragmentBase<TViewModel, TParameters> : FlexiBindableFragment<TViewModel, TParameters> where TViewModel : class, ILifecycleViewModelWithParameters<TParameters>, IStateOwner where TParameters : Parameters
+    public class BindableFragmentBase<TViewModel, TParameters> : FlexiBindableFragment<TViewModel, TParameters> where TViewModel : class, ILifecycleViewModel<TParameters>, IStateOwner where TParameters : Parameters
     {
         /// <summary>Gets or sets a value that indicates whether to ignore the view analytics tracking.</summary>
         ///

@@ -5,6 +5,7 @@ using Android.Runtime;
 using Android.Util;
 
 namespace WelneRo.Framework.Theme;
+using Resources = Android.Content.Res.Resources;
 
 /// <summary>
 /// Every getter calls Theme.ResolveAttribute and ignores its bool result. When the attribute is

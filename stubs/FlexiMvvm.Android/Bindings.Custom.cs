@@ -131,19 +131,19 @@ namespace FlexiMvvm.Bindings.Custom
 
         public TargetItemTwoWayCustomBinding(
             IItemReference<TTargetItem> itemReference,
-            Action<TTargetItem, EventHandler> subscribe,
-            Action<TTargetItem, EventHandler> unsubscribe,
+            Action<TTargetItem, EventHandler> subscribeChangedAction,
+            Action<TTargetItem, EventHandler> unsubscribeChangedAction,
             Action<TTargetItem, bool> canExecuteAction,
-            Func<TTargetItem, TTargetValue> getValue,
-            Action<TTargetItem, TTargetValue> setValue,
+            Func<TTargetItem, TTargetValue> getAction,
+            Action<TTargetItem, TTargetValue> setAction,
             Func<string> propertyName)
             : base(itemReference, propertyName)
         {
-            _subscribe = subscribe ?? throw new ArgumentNullException(nameof(subscribe));
-            _unsubscribe = unsubscribe ?? throw new ArgumentNullException(nameof(unsubscribe));
+            _subscribe = subscribeChangedAction ?? throw new ArgumentNullException(nameof(subscribeChangedAction));
+            _unsubscribe = unsubscribeChangedAction ?? throw new ArgumentNullException(nameof(unsubscribeChangedAction));
             _canExecuteAction = canExecuteAction ?? throw new ArgumentNullException(nameof(canExecuteAction));
-            _getValue = getValue ?? throw new ArgumentNullException(nameof(getValue));
-            _setValue = setValue ?? throw new ArgumentNullException(nameof(setValue));
+            _getValue = getAction ?? throw new ArgumentNullException(nameof(getAction));
+            _setValue = setAction ?? throw new ArgumentNullException(nameof(setAction));
             _handler = (sender, args) =>
             {
                 if (TryGetItem(out var item))

@@ -125,6 +125,9 @@ namespace FlexiMvvm.Collections
             : base(itemView)
         {
         }
+
+        /// <summary>The section's key the row shows.</summary>
+        public TItem Group => Item;
     }
 
     /// <summary>

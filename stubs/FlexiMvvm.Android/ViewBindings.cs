@@ -13,13 +13,19 @@ namespace FlexiMvvm.Bindings
 {
     public static class ViewBindings
     {
-        /// <summary>Runs the source command on each tap; the view is enabled while the command can execute.</summary>
-        public static TargetItemBinding<View, object> ClickBinding(this IItemReference<View> viewReference)
+        /// <summary>Runs the source command on each tap; with <paramref name="trackCanExecuteCommandChanged"/> the view is enabled while the command can execute.</summary>
+        public static TargetItemBinding<View, object> ClickBinding(this IItemReference<View> viewReference, bool trackCanExecuteCommandChanged = false)
             => new TargetItemOneWayToSourceCustomBinding<View, object>(
                 viewReference,
                 (view, handler) => view.Click += handler,
                 (view, handler) => view.Click -= handler,
-                (view, canExecuteCommand) => view.Enabled = canExecuteCommand,
+                (view, canExecuteCommand) =>
+                {
+                    if (trackCanExecuteCommandChanged)
+                    {
+                        view.Enabled = canExecuteCommand;
+                    }
+                },
                 view => null,
                 () => "Click");
 

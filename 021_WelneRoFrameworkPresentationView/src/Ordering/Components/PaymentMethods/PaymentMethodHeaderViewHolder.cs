@@ -20,7 +20,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
 		public override void Bind(BindingSet<PaymentMethodGroup> bindingSet)
 		{
 			base.Bind(bindingSet);
-			bindingSet.Bind(NameTextView).TextBinding().To(vm => vm.Title);
+			bindingSet.Bind(NameTextView).For(v => v.TextBinding()).To(vm => vm.Title);
 		}
 	}
 }
