@@ -1,5 +1,7 @@
 using System;
+using FlexiMvvm;
 using FlexiMvvm.DependencyInjection;
+using FlexiMvvm.Ioc;
 using WelneRo.Framework.AppStartup;
 
 namespace WelneRo.Framework.DeepLinks

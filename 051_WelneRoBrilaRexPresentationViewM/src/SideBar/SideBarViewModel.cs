@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using FlexiMvvm;
-using FlexiMvvm.Bindings;
 using FlexiMvvm.Commands;
 using FlexiMvvm.Operations;
 using FlexiMvvm.ViewModels;
@@ -12,10 +11,8 @@ using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Views;
 using WelneRo.BrilaRex.Application.Services.LinksOut;
 using WelneRo.BrilaRex.Presentation.Navigation;
-using WelneRo.BrilaRex.Presentation.ViewModels.Account.Welcome;
 using WelneRo.BrilaRex.Presentation.ViewModels.Home;
 using WelneRo.BrilaRex.Presentation.ViewModels.Menu;
-using WelneRo.BrilaRex.Presentation.ViewModels.RecentOrders;
 using Microsoft.Extensions.Logging;
 using Xamarin.Essentials;
 using Analytics = WelneRo.Framework.Application.Analytics.Analytics;

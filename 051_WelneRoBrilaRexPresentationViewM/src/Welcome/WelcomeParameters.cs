@@ -1,6 +1,5 @@
 using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Infrastructure.Utils;
-using WelneRo.BrilaRex.Presentation.ViewModels.CreateAccount;
 
 namespace WelneRo.BrilaRex.Presentation.ViewModels.Welcome
 {
@@ -12,7 +11,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Welcome
 		/// </summary>
 		public CreateAccountParameters? CreateAccountParameters
 		{
-			get => Serializer.Deserialize<CreateAccountParameters?>(Bundle.GetString(nameof(CreateAccountParameters)));
+			get => Serializer.Deserialize<CreateAccountParameters?>(Bundle.GetString(key: nameof(CreateAccountParameters)));
 			set => Bundle.SetString(Serializer.Serialize(value), nameof(CreateAccountParameters));
 		}
 	}
