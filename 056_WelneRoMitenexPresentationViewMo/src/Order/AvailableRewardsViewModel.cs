@@ -16,6 +16,7 @@ using WelneRo.Framework.Infrastructure.Utils;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Presentation.Views.EmptyState;
 using WelneRo.Framework.Views;
+using EmptyStateViewModel = WelneRo.Framework.Presentation.Views.EmptyState.EmptyStateViewModel;
 using WelneRo.Mitenex.Common.Resources;
 
 namespace WelneRo.Mitenex.Presentation.ViewModels.Order
