@@ -1,8 +1,6 @@
 using System;
 using FluentValidation;
-using Essential;
 using WelneRo.Framework.Globalization.Formatters;
-using WelneRo.Framework.Monolithic.Core;
 using WelneRo.Mitenex.Common.Resources;
 using Strings = WelneRo.Framework.Resources.Strings;
 using MitenexStrings = WelneRo.Mitenex.Common.Resources.Strings;
