@@ -2,7 +2,6 @@ using WelneRo.Framework.Client.Services.Platform;
 using WelneRo.Framework.Client.Services.Platform.Rewards.Models;
 using WelneRo.Framework.Core.Services.Loyalty.Coupon;
 using WelneRo.Framework.Core.Services.Loyalty.Models;
-using WelneRo.Framework.Core.Services.Rewards.BalanceByLoyaltyCard;
 using WelneRo.Framework.Core.Services.Rewards.RewardRedeem;
 using WelneRo.Mitenex.Platform.Client.Services.Platform.Models;
 using System.Threading;

@@ -6,6 +6,7 @@ using WelneRo.Mitenex.Platform.Client.Services.Platform.Models;
 using Availability = WelneRo.Mitenex.Platform.Client.Services.Platform.Models.Availability;
 using Label = WelneRo.Mitenex.Platform.Client.Services.Platform.Models.Label;
 using Product = WelneRo.Framework.Core.Services.Menu.Product;
+using ProductDetails = WelneRo.Mitenex.Platform.Client.Services.Platform.Models.ProductDetails;
 
 namespace WelneRo.Mitenex.Application.Services.Menu.Mappers
 {

@@ -4,7 +4,6 @@ using WelneRo.Framework.Core.Services.User.Models;
 using WelneRo.Mitenex.Application.Services.User.Mappers;
 using WelneRo.Mitenex.Platform.Client.Services;
 using WelneRo.Mitenex.Platform.Client.Services.Platform;
-using ForgotPassword = WelneRo.Framework.Core.Services.User.Models.ForgotPassword;
 
 namespace WelneRo.Mitenex.Application.Services.User.Invokers
 {

@@ -75,7 +75,7 @@ using WelneRo.Mitenex.Presentation.ViewModels.Rewards.LoyaltyProgramDetails;
 using WelneRo.Mitenex.Presentation.ViewModels.SideBar;
 using WelneRo.Mitenex.Presentation.ViewModels.SignUp;
 using WelneRo.Mitenex.Presentation.ViewModels.Welcome;
-using WelneRo.Mitenex.Presentation.Views;
+using WelneRo.Mitenex.Presentation.DeepLinks;
 using Microsoft.Extensions.Logging;
 using System;
 using Xamarin.Essentials.Interfaces;
