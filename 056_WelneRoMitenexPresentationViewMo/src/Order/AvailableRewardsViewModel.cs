@@ -17,6 +17,8 @@ using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Presentation.Views.EmptyState;
 using WelneRo.Framework.Views;
 using EmptyStateViewModel = WelneRo.Framework.Presentation.Views.EmptyState.EmptyStateViewModel;
+using EmptyStateImage = WelneRo.Framework.Presentation.Views.EmptyState.EmptyStateImage;
+using EmptyStateFactory = WelneRo.Framework.Presentation.Views.EmptyState.EmptyStateFactory;
 using WelneRo.Mitenex.Common.Resources;
 
 namespace WelneRo.Mitenex.Presentation.ViewModels.Order

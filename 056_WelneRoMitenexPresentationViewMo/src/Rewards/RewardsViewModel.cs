@@ -27,7 +27,8 @@ using WelneRo.Framework.Views;
 using WelneRo.Mitenex.Common.Resources;
 using WelneRo.Mitenex.Presentation.Navigation;
 using WelneRo.Mitenex.Presentation.ViewModels.Shared.LoyaltyBar;
-using EmptyStateViewModel = WelneRo.Framework.Presentation.Views.EmptyState.EmptyStateViewModel;
+using EmptyStateFactory = WelneRo.Framework.Presentation.Views.EmptyState.EmptyStateFactory;
+using EmptyStateImage = WelneRo.Framework.Presentation.Views.EmptyState.EmptyStateImage;
 
 namespace WelneRo.Mitenex.Presentation.ViewModels.Rewards
 {

@@ -41,6 +41,7 @@ using WelneRo.Framework.SuggestedSell;
 using WelneRo.Framework.User;
 using WelneRo.Framework.Views;
 using EmptyStateViewModel = WelneRo.Framework.Presentation.Views.EmptyState.EmptyStateViewModel;
+using EmptyStateImage = WelneRo.Framework.Presentation.Views.EmptyState.EmptyStateImage;
 using WelneRo.Mitenex.Application.Analytics;
 using WelneRo.Mitenex.Application.AppConstants;
 using WelneRo.Mitenex.Application.Services.Menu.Models;
