@@ -9,4 +9,8 @@ public class ConnectivityException : Exception, IUserFriendlyException
     public ConnectivityException() : base(Strings.Connectivity_NoInternetConnection_Error)
     {
     }
+
+    public ConnectivityException(string message, Exception innerException) : base(message, innerException)
+    {
+    }
 }

@@ -56,7 +56,7 @@ namespace WelneRo.Framework.Core.Services.User
             serviceCollection.Add<IUserShortProfileContainer, UserShortProfileContainer>(
                 serviceProvider =>
                 new UserShortProfileContainer(serviceProvider.GetRequiredService<IUserContextContainer>()),
-                FlexiMvvm.DependencyInjection.Reuse.Scoped);
+                Reuse.Scoped);
         }
 
         /// <summary>

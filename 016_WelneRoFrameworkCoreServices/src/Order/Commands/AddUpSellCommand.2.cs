@@ -16,14 +16,17 @@ namespace WelneRo.Framework.Core.Services.Order.Commands
         private readonly IFetchCurrentOrCreateNewOrderCommand _fetchOrderCommand;
         private readonly IOrderRepository _orderRepository;
         private readonly IOrderService _orderService;
+        private readonly IOrderUpSellService _upSellService;
 
         public AddUpSellCommand(
             IOrderService orderService,
+            IOrderUpSellService upSellService,
             IOrderRepository orderRepository,
             IFetchCurrentOrCreateNewOrderCommand fetchOrderCommand)
         {
             _fetchOrderCommand = fetchOrderCommand.NotNull();
             _orderService = orderService.NotNull();
+            _upSellService = upSellService.NotNull();
             _orderRepository = orderRepository.NotNull();
         }
 
@@ -40,7 +43,7 @@ namespace WelneRo.Framework.Core.Services.Order.Commands
             request.OrderId = currentOrder.Id;
             try
             {
-                result = await _orderService.UpSell()
+                result = await _upSellService
                     .CallAddUpSellsAsync(request, cancellationToken)
                     .ConfigureAwait(false);
                 cancellationToken.ThrowIfCancellationRequested();
@@ -56,7 +59,7 @@ namespace WelneRo.Framework.Core.Services.Order.Commands
                     cancellationToken).ConfigureAwait(false);
 
                 request.OrderId = createdOrder.Id;
-                result = await _orderService.UpSell()
+                result = await _upSellService
                     .CallAddUpSellsAsync(request, cancellationToken)
                     .ConfigureAwait(false);
                 cancellationToken.ThrowIfCancellationRequested();

@@ -23,6 +23,7 @@ namespace WelneRo.Framework.Core.Services.Order.OrderUpSell
             ioc.Register<IAddUpSellsCommand>(
                 () => new AddUpSellCommand(
                     ioc.Get<IOrderService>(),
+                    ioc.Get<IOrderUpSellService>(),
                     ioc.Get<IOrderRepository>(),
                     ioc.Get<IFetchCurrentOrCreateNewOrderCommand>()),
                 Reuse.Transient);

@@ -27,7 +27,7 @@ namespace WelneRo.Framework.Core.Services.Order.OrderingState
         /// </summary>
         public DeliveryInfo DeliveryInfo
         {
-            get => _deliveryInfo ?? (_deliveryInfo = new DeliveryInfo(DeliveryMode.Unspecified, deliveryInfoParams: null));
+            get => _deliveryInfo ?? (_deliveryInfo = new DeliveryInfo(DeliveryMode.Unspecified));
             set => _deliveryInfo = value;
         }
 

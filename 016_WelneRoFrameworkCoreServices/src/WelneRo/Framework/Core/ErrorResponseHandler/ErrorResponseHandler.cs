@@ -13,6 +13,7 @@ using WelneRo.Framework.Core.Services.Models;
 using WelneRo.Framework.Core.Services.Update;
 using WelneRo.Framework.Infrastructure.Utils;
 using WelneRo.Framework.Maintenance;
+using WelneRo.Framework.Serialization;
 
 namespace WelneRo.Framework.Core.ErrorResponseHandler
 {
@@ -249,7 +250,7 @@ namespace WelneRo.Framework.Core.ErrorResponseHandler
                 var httpResponseContent = httpOperationException.Response?.Content;
                 if (string.IsNullOrWhiteSpace(httpResponseContent) == false)
                 {
-                    responseError = Serializer.Deserialize<Error>(httpResponseContent);
+                    responseError = FrameworkJsonSerializer.Deserialize<Error>(httpResponseContent);
                     return true;
                 }
             }
