@@ -287,7 +287,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations
             var viewModel = GetHost();
             var result = false;
             await _operationFactory.Create(viewModel)
-                .WithLoadingNotification(delayInMilliseconds: 700)
+                .WithLoadingNotification(delay: 700)
                 .WithExpressionAsync(cancellationToken =>
                     _favoriteLocationService.AddFavoriteLocationAsync(storeInfo.LocationId, cancellationToken))
                 .OnSuccess(() =>

@@ -18,7 +18,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations
     /// Host screen for store selection: switches between map and list, opens store details, and
     /// returns the chosen store to whoever opened it.
     /// </summary>
-    public class LocationsViewModel : LifecycleViewModelBase<LocationsParameters>, ILifecycleViewModelWithResult<SelectLocationFlowResult>, IViewModelWithLoadingStatus
+    public class LocationsViewModel : LifecycleViewModelBase<LocationsParameters>, ILifecycleViewModelWithResult<SelectLocationFlowResult>, ILifecycleViewModelWithResultHandler, IViewModelWithLoadingStatus
     {
         private readonly IOperationFactory _operationFactory;
         private readonly ILocationsNavigationService _locationsNavigationService;
@@ -161,7 +161,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations
         private void SetMapMode(bool isMapMode)
         {
             IsMapMode = isMapMode;
-            Analytics.Current.TrackLocationChangeMode(isMapMode);
+            Application.Analytics.Analytics.Current.TrackLocationChangeMode(isMapMode);
             ModeInteraction.RaiseRequested();
         }
 

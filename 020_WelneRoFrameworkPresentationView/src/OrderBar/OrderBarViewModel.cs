@@ -133,7 +133,7 @@ namespace WelneRo.Framework.Presentation.Views.OrderBar
 
         private void NavigateToLocationSelection()
         {
-            Analytics.Current.TrackFooterLocationSelection(_context.HostName);
+            Application.Analytics.Analytics.Current.TrackFooterLocationSelection(_context.HostName);
 
             // With a selected location the user is asked to confirm the change; otherwise
             // selection opens directly.

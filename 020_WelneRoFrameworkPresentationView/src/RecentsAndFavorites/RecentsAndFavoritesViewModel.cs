@@ -221,7 +221,7 @@ namespace WelneRo.Framework.Presentation.Views.RecentsAndFavorites
 
             // Tracked after the selection changes and only for a real change, since the guard
             // above returns early otherwise.
-            Analytics.Current.TrackFavoritesRecentsTopLinks(item.Title);
+            Application.Analytics.Analytics.Current.TrackFavoritesRecentsTopLinks(item.Title);
         }
 
         public void SetIndex(int index)

@@ -154,7 +154,7 @@ namespace WelneRo.Framework.Presentation.Views.UpSell
         {
             // The event model is built lazily through a factory, so the timestamp reflects when
             // the analytics layer evaluates it.
-            Analytics.Current.TrackAddToCart(() => new AddToCartEventModel
+            Application.Analytics.Analytics.Current.TrackAddToCart(() => new AddToCartEventModel
             {
                 ItemName = upSellProduct.Title,
                 ItemId = upSellProduct.Id,
@@ -170,7 +170,7 @@ namespace WelneRo.Framework.Presentation.Views.UpSell
         {
             // Cancel and Close record different events before leaving: Cancel logs a cross-sell
             // action from the basket review point, Close logs a modal close.
-            Analytics.Current.TrackCrossSell(
+            Application.Analytics.Analytics.Current.TrackCrossSell(
                 eventPoint: "basket_review", 
                 title: Strings.UpSell_Title_Text,
                 type: Strings.UpSell_Cancel_Button);
@@ -180,7 +180,7 @@ namespace WelneRo.Framework.Presentation.Views.UpSell
         /// <inheritdoc />
         public virtual void Close()
         {
-            Analytics.Current.TrackCloseModal(Strings.UpSell_Title_Text);
+            Application.Analytics.Analytics.Current.TrackCloseModal(Strings.UpSell_Title_Text);
             NavigateBack();
         }
 

@@ -250,7 +250,7 @@ namespace WelneRo.Framework.Presentation.Views.Account.Profile
             _profileInfoSnapshot = null;
             IsEditMode = false;
             _userInteractionService.ShowInAppMessageNotification(Strings.Profile_UserNotification_Message_ChangesSaved);
-            Analytics.Current.TrackProfile(true);
+            Application.Analytics.Analytics.Current.TrackProfile(true);
         }
 
 
@@ -288,7 +288,7 @@ namespace WelneRo.Framework.Presentation.Views.Account.Profile
             // The error counts as handled only if at least one field took a message; tracking
             // always happens for validation errors.
             operationError.Handled = handled;
-            Analytics.Current.TrackProfile(false, GetErrorsList());
+            Application.Analytics.Analytics.Current.TrackProfile(false, GetErrorsList());
         }
 
         /// <summary>
@@ -319,7 +319,7 @@ namespace WelneRo.Framework.Presentation.Views.Account.Profile
             };
 
             IsEditMode = true;
-            Analytics.Current.TrackEditProfile();
+            Application.Analytics.Analytics.Current.TrackEditProfile();
         }
 
         /// <summary>

@@ -250,13 +250,13 @@ namespace WelneRo.Framework.Presentation.Views.Account.Profile
 		void PaymentDetailsNavigate()
 		{
 			_paymentsNavigationService.NavigateToPaymentDetails(this);
-			Analytics.Current.TrackProfileSettings(Strings.Profile_PaymentDetails_Button_Text);
+			Application.Analytics.Analytics.Current.TrackProfileSettings(Strings.Profile_PaymentDetails_Button_Text);
 		}
 
 		void MessagingPreferencesNavigate()
 		{
 			_accountNavigationService.NavigateToMessagingPreferences(this);
-			Analytics.Current.TrackProfileSettings(Strings.Profile_MessagingPreferences_Button_Text);
+			Application.Analytics.Analytics.Current.TrackProfileSettings(Strings.Profile_MessagingPreferences_Button_Text);
 		}
 
 		/// <summary>

@@ -29,7 +29,7 @@ namespace WelneRo.Framework.Presentation.Views.Delivery.DeliveryAddressSelection
 {
     public class DeliveryAddressSelectionViewModel
         : LifecycleViewModelBase<LocationsParameters>,
-            ILifecycleViewModelWithResult<SelectLocationFlowResult>,
+            ILifecycleViewModelWithResult<SelectLocationFlowResult>, ILifecycleViewModelWithResultHandler,
             IViewModelWithLoadingStatus
     {
         private const int DelayToAccumulateSearchInputMilliseconds = 1000;
@@ -215,7 +215,7 @@ namespace WelneRo.Framework.Presentation.Views.Delivery.DeliveryAddressSelection
                 // The loading indicator only appears if the request takes longer than 700 ms.
                 await _operationFactory
                     .Create(this)
-                    .WithLoadingNotification(initialDelayMilliseconds: 700)
+                    .WithLoadingNotification(delay: 700)
                     .WithExpressionAsync(cancellationToken => _getDeliveryAddressesCommand.Invoke(cancellationToken))
                     .OnSuccess(result =>
                     {
@@ -356,7 +356,7 @@ namespace WelneRo.Framework.Presentation.Views.Delivery.DeliveryAddressSelection
 
                 await _operationFactory
                     .Create(this)
-                    .WithLoadingNotification(initialDelayMilliseconds: 700)
+                    .WithLoadingNotification(delay: 700)
                     .WithExpressionAsync(cancellationToken => _locationService.SearchTypeaheadAddressesAsync(parameters, cancellationToken))
                     .OnSuccess(result => SetSearchResult(result, parameters.Input))
                     .ExecuteAsync();
@@ -435,7 +435,7 @@ namespace WelneRo.Framework.Presentation.Views.Delivery.DeliveryAddressSelection
 
                 await _operationFactory
                     .Create(this)
-                    .WithLoadingNotification(initialDelayMilliseconds: 700)
+                    .WithLoadingNotification(delay: 700)
                     .WithExpressionAsync(cancellationToken =>
                         _searchByDeliveryAddressCommand.Invoke(deliveryAddressRequest, cancellationToken))
                     .OnStart(() => CanSearch = false)

@@ -162,7 +162,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations.FavoriteLocation
             // Analytics runs after navigation has been requested. The label is name and address
             // joined by a space, e.g. "Main St 12 Oak Ave"; string.Join turns a null part into an
             // empty string.
-            Analytics.Current.TrackLocationFavoritePopup(
+            Application.Analytics.Analytics.Current.TrackLocationFavoritePopup(
                 Strings.FavoriteLocationConfirmation_Title,
                 string.Join(" ", LocationName, LocationAddress),
                 LocationId.ToString(),
@@ -179,7 +179,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations.FavoriteLocation
         {
             SetSuccessResult(false);
             
-            Analytics.Current.TrackLocationFavoritePopup(
+            Application.Analytics.Analytics.Current.TrackLocationFavoritePopup(
                 Strings.FavoriteLocationConfirmation_Title,
                 string.Join(" ", LocationName, LocationAddress),
                 LocationId.ToString(),
@@ -196,7 +196,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations.FavoriteLocation
         {
             _navigationService.NavigateBack(this);
             
-            Analytics.Current.TrackLocationFavoritePopupClose(
+            Application.Analytics.Analytics.Current.TrackLocationFavoritePopupClose(
                 Strings.FavoriteLocationConfirmation_Title,
                 string.Join(" ", LocationName, LocationAddress),
                 LocationId.ToString()

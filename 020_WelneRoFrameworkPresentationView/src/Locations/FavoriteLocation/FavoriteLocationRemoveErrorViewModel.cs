@@ -29,7 +29,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations.FavoriteLocation
             // The close is recorded under the screen title, after navigation is requested.
             _navigationService.NavigateBack(this);
             
-            Analytics.Current.TrackCloseModal(Strings.FavoriteLocationRemoveError_Title);
+            Application.Analytics.Analytics.Current.TrackCloseModal(Strings.FavoriteLocationRemoveError_Title);
         }
     }
 }

@@ -536,7 +536,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations.LocationList
 
                 // The search is tracked once the operation completes, and this also happens when
                 // it returned no results.
-                Analytics.Current.TrackLocationSearch(query);
+                Application.Analytics.Analytics.Current.TrackLocationSearch(query);
             }
             else
             {
@@ -657,7 +657,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations.LocationList
                 Distance = store.Distance
             };
 
-            Analytics.Current.TrackLocationInformation(store.LocationDescription);
+            Application.Analytics.Analytics.Current.TrackLocationInformation(store.LocationDescription);
 
             _locationsMediator.NavigateToStoreDetails(selectedLocationInfo);
         }

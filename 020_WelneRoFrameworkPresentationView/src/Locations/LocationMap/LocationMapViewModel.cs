@@ -293,7 +293,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations.LocationMap
                 await _geolocationService.TryResolveLocationIssuesIfNeededAsync();
             }
             DisplayCurrentLocation();
-            Analytics.Current.TrackLocationDetect();
+            Application.Analytics.Analytics.Current.TrackLocationDetect();
         }
 
         private void DisplayCurrentLocation()
@@ -338,7 +338,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations.LocationMap
             if (SelectedLocationInfo != null)
             {
                 _locationsMediator.NavigateToStoreDetails(SelectedLocation);
-                Analytics.Current.TrackLocationMapViewListing(SelectedLocationInfo.Name, SelectedLocationInfo.Address);
+                Application.Analytics.Analytics.Current.TrackLocationMapViewListing(SelectedLocationInfo.Name, SelectedLocationInfo.Address);
             }
         }
 
@@ -357,7 +357,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations.LocationMap
 
                 await _locationsMediator.SelectLocationAsync(props);
 
-                Analytics.Current.TrackLocationSelect(selectedLocationInfo.Name);
+                Application.Analytics.Analytics.Current.TrackLocationSelect(selectedLocationInfo.Name);
             }
         }
 

@@ -88,7 +88,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations.OrderType
 	/// own caller.
 	/// </summary>
 	public class OrderTypeViewModel : LifecycleViewModelBase<LocationsParameters>,
-		ILifecycleViewModelWithResult<SelectLocationFlowResult>
+		ILifecycleViewModelWithResult<SelectLocationFlowResult>, ILifecycleViewModelWithResultHandler
 	{
 		public Command<OrderTypeItemViewModel> SelectOrderTypeCommand =>
 			CommandProvider.Get<OrderTypeItemViewModel>(SelectOrderType);

@@ -20,7 +20,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations.PickupOptions
 	/// caller as a SelectLocationFlowResult.
 	/// </summary>
 	public class PickupOptionsViewModel : LifecycleViewModelBase<PickupOptionsParameters>,
-		ILifecycleViewModelWithResult<SelectLocationFlowResult>
+		ILifecycleViewModelWithResult<SelectLocationFlowResult>, ILifecycleViewModelWithResultHandler
 	{
 		public string Title { get; } = Strings.PickupOptions_Title_Text;
 

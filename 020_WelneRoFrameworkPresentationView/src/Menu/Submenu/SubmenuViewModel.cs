@@ -27,7 +27,7 @@ namespace WelneRo.Framework.Presentation.Views.Menu.Submenu
     /// <summary>
     /// Defines Submenu ViewModel
     /// </summary>
-    public class SubmenuViewModel : LifecycleViewModelBase<SubmenuParameters>, IViewModelWithLoadingStatus
+    public class SubmenuViewModel : LifecycleViewModelBase<SubmenuParameters>, IViewModelWithLoadingStatus, ILifecycleViewModelWithResultHandler
     {
         #region Fields
 

@@ -1,3 +1,4 @@
+using FlexiMvvm;
 using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Application.Services.UserInteraction;
 using WelneRo.Framework.Core.Services.Order.OrderConfiguration;

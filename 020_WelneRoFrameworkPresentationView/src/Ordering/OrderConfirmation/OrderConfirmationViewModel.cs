@@ -30,7 +30,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderConfirmation
         private readonly IUserArrivalNotificationInteractor _userArrivalNotificationInteractor;
         private readonly IFeatureTogglesService _featureTogglesService;
         private readonly ILogger _logger;
-        private readonly IOrderingNavigationService _orderingNavigationService;
+        private readonly WelneRo.Framework.Ordering.Navigation.IOrderingNavigationService _orderingNavigationService;
 
         private OrderConfirmationDisplayMode _displayMode;
         private bool _isGuest;
@@ -50,7 +50,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderConfirmation
                                           IUserArrivalNotificationInteractor userArrivalNotificationInteractor,
                                           IFeatureTogglesService featureTogglesService,
                                           ILoggerFactory loggerFactory,
-                                          IOrderingNavigationService orderingNavigationService)
+                                          WelneRo.Framework.Ordering.Navigation.IOrderingNavigationService orderingNavigationService)
         {
             _operationFactory = operationFactory;
             _orderConfirmationInteractor = orderConfirmationInteractor;
@@ -269,7 +269,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderConfirmation
             _orderConfirmationInteractor.ViewRecentOrders();
             // Analytics is recorded after navigation is requested and uses the button text as the
             // event label.
-            Analytics.Current.TrackConfirmation(Strings.OrderConfirmation_ViewRecentOrders_Button);
+            Application.Analytics.Analytics.Current.TrackConfirmation(Strings.OrderConfirmation_ViewRecentOrders_Button);
         }
     }
 }

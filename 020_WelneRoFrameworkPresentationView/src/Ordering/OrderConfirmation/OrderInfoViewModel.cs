@@ -408,7 +408,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderConfirmation
         /// <summary>Calls to store asynchronous.</summary>
         protected virtual Task CallToLocationAsync()
         {
-            Analytics.Current.TrackLocationCall(LocationName);
+            Application.Analytics.Analytics.Current.TrackLocationCall(LocationName);
 
             return _orderInfoInteractor.CallToLocationAsync(LocationPhone);
         }
@@ -426,7 +426,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderConfirmation
             // are 0, 0.
             var locationDirectionParameters = new LocationDirectionParameters(LocationName, LocationLatitude, LocationLongitude);
 
-            Analytics.Current.TrackLocationNavigate(LocationName);
+            Application.Analytics.Analytics.Current.TrackLocationNavigate(LocationName);
 
             return _orderInfoInteractor.NavigateToLocationAsync(locationDirectionParameters);
         }

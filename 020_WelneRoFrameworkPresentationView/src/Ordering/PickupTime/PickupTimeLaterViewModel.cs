@@ -253,7 +253,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.PickupTime
         {
             if (_lifecycleViewModel.TryGetTarget(out var lifecycleViewModel))
             {
-                Analytics.Current.TrackEditOrderTime();
+                Application.Analytics.Analytics.Current.TrackEditOrderTime();
 
                 var datePickerParameters = new DatePickerParameters(_requestId)
                 {

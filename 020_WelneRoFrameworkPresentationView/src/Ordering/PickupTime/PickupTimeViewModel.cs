@@ -219,7 +219,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.PickupTime
 
                 if (trackAnalytics)
                 {
-                    Analytics.Current.TrackPickupTimeOption("later", true);
+                    Application.Analytics.Analytics.Current.TrackPickupTimeOption("later", true);
                 }
             }
             else
@@ -228,7 +228,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.PickupTime
 
                 if (trackAnalytics)
                 {
-                    Analytics.Current.TrackPickupTimeOption("asap", true);
+                    Application.Analytics.Analytics.Current.TrackPickupTimeOption("asap", true);
                 }
             }
         }
@@ -264,7 +264,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.PickupTime
 
         private void OnSaveError(OperationError<Exception> error)
         {
-            Analytics.Current.TrackSaveTime(
+            Application.Analytics.Analytics.Current.TrackSaveTime(
                 _requestedTime?.Date.ToString(),
                 _requestedTime?.TimeOfDay.ToString(),
                 DateTime.Now.TimeOfDay.ToString(),
@@ -280,7 +280,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.PickupTime
 
         private async Task OnSaveSuccessAsync()
         {
-            Analytics.Current.TrackSaveTime(
+            Application.Analytics.Analytics.Current.TrackSaveTime(
                 _requestedTime?.Date.ToString(),
                 _requestedTime?.TimeOfDay.ToString(),
                 DateTime.Now.TimeOfDay.ToString(),
@@ -310,7 +310,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.PickupTime
         private void TrackDefaultPickupTimeMode(TimeMode defaultMode)
         {
             var modeToAnalytics = (defaultMode == TimeMode.Advance) ? "later" : "asap";
-            Analytics.Current.TrackDefaultPickupTimeOption(modeToAnalytics, true);
+            Application.Analytics.Analytics.Current.TrackDefaultPickupTimeOption(modeToAnalytics, true);
         }
 
         private void NavigateBack()

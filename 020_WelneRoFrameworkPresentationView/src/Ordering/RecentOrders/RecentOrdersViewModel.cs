@@ -26,7 +26,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.RecentOrders
     /// Screen model for a signed-in customer's past orders with reorder; guests get a sign-up state
     /// and no history is loaded for them.
     /// </summary>
-    public class RecentOrdersViewModel : LifecycleViewModelBase, IViewModelWithLoadingStatus, IRecentOrdersViewModel
+    public class RecentOrdersViewModel : LifecycleViewModelBase, IViewModelWithLoadingStatus, IRecentOrdersViewModel, ILifecycleViewModelWithResultHandler
     {
         private readonly IGetRecentOrdersCommand _getRecentOrdersCommand;
         private readonly IReorderCommand _reorderCommand;

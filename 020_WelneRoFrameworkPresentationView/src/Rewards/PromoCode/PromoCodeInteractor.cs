@@ -77,7 +77,7 @@ namespace WelneRo.Framework.Presentation.Views.Rewards.PromoCode
 
                 await _operationFactory
                     .Create(ViewModel)
-                    .WithLoadingNotification(delayInMilliseconds: 700, showFullScreenLoadingOverlay: false)
+                    .WithLoadingNotification(delay: 700)
                     .WithExpressionAsync(token => _applyCouponCommand.InvokeAsync(coupon, token))
                     .OnSuccess(OnOperationSuccess)
                     .OnError<InvalidOrderTimeException>(OnInvalidOrderTimeError)
@@ -92,7 +92,7 @@ namespace WelneRo.Framework.Presentation.Views.Rewards.PromoCode
 
                 await _operationFactory
                     .Create(ViewModel)
-                    .WithLoadingNotification(delayInMilliseconds: 700, showFullScreenLoadingOverlay: false)
+                    .WithLoadingNotification(delay: 700)
                     .WithExpressionAsync(token => _applyOrderCouponCommand.InvokeAsync(coupon, token))
                     .OnSuccess(OnOperationSuccess)
                     .OnError<OrderNotFoundException>(OnOrderNotFoundError)

@@ -301,7 +301,7 @@ namespace WelneRo.Framework.Presentation.Views.Rewards.RedeemInStore
         {
             await _operationFactory
                 .Create(this)
-                .WithLoadingNotification(delayInMilliseconds: 700, showFullScreenLoadingOverlay: false)
+                .WithLoadingNotification(delay: 700)
                 .WithExpressionAsync(
                     cancellationToken => _getRedemtionCommand.InvokeAsync(new RedemptionRequest(rewardType, rewardId), cancellationToken))
                 .OnSuccess(onSuccess)

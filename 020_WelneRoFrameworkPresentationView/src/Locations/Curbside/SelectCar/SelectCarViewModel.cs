@@ -316,8 +316,8 @@ namespace WelneRo.Framework.Presentation.Views.Locations.Curbside.SelectCar
             var removeCarConfirmed = await _userInteractionService.ShowConfirmationFlyoutAsync(
                 title: Strings.SelectCar_RemoveCarConfirmation_Title,
                 message: confirmationMessage,
-                positiveButtonText: Strings.ConfirmationDialog_Continue_Button,
-                negativeButtonText: Strings.ConfirmationDialog_Cancel_Button
+                accept: Strings.ConfirmationDialog_Continue_Button,
+                cancel: Strings.ConfirmationDialog_Cancel_Button
             );
             
             if (removeCarConfirmed)

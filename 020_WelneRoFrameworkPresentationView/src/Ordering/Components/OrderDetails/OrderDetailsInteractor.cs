@@ -18,6 +18,7 @@ using WelneRo.Framework.Presentation.Views.Ordering.ChangeOrderConfiguration;
 using WelneRo.Framework.Presentation.Views.Ordering.PickupTime;
 using WelneRo.Framework.Resources;
 using static WelneRo.Framework.Application.Analytics.Analytics;
+using OrderType = WelneRo.Framework.Presentation.Views.Locations.OrderType;
 
 namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderDetails
 {
@@ -81,9 +82,9 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderDetails
 
             var confirmed = await _userInteractionService.ShowConfirmationFlyoutAsync(
                                     title: Strings.Order_Change_Type_Confirmation_Title_Text,
-                                    description: Strings.Order_Change_Type_Confirmation_Description_Text,
-                                    affirmative: Strings.Order_Change_Type_Confirmation_Continue_Button,
-                                    negative: Strings.Order_Change_Type_Confirmation_Cancel_Button);
+                                    message: Strings.Order_Change_Type_Confirmation_Description_Text,
+                                    accept: Strings.Order_Change_Type_Confirmation_Continue_Button,
+                                    cancel: Strings.Order_Change_Type_Confirmation_Cancel_Button);
 
 
             // Nothing opens if the user declines or the host cannot receive results. This is the
@@ -168,9 +169,9 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderDetails
             {
                 confirmed = await _userInteractionService.ShowConfirmationFlyoutAsync(
                                     title: Strings.Order_Change_Location_Confirmation_Title_Text,
-                                    description: Strings.Order_Change_Location_Confirmation_Description_Text,
-                                    affirmative: Strings.Order_Change_Location_Confirmation_Continue_Button,
-                                    negative: Strings.Order_Change_Location_Confirmation_Cancel_Button);
+                                    message: Strings.Order_Change_Location_Confirmation_Description_Text,
+                                    accept: Strings.Order_Change_Location_Confirmation_Continue_Button,
+                                    cancel: Strings.Order_Change_Location_Confirmation_Cancel_Button);
             }
 
             if (confirmed)
@@ -225,9 +226,9 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderDetails
             {
                 confirmed = await _userInteractionService.ShowConfirmationFlyoutAsync(
                                 title: Strings.Order_Change_Location_Confirmation_Title_Text,
-                                description: Strings.Order_Change_Location_Confirmation_Description_Text,
-                                affirmative: Strings.Order_Change_Location_Confirmation_Continue_Button,
-                                negative: Strings.Order_Change_Location_Confirmation_Cancel_Button);
+                                message: Strings.Order_Change_Location_Confirmation_Description_Text,
+                                accept: Strings.Order_Change_Location_Confirmation_Continue_Button,
+                                cancel: Strings.Order_Change_Location_Confirmation_Cancel_Button);
             }
 
             if (confirmed)
@@ -272,9 +273,9 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderDetails
             // changes show up in tracking as location changes.
             var confirmed = await _userInteractionService.ShowConfirmationFlyoutAsync(
                                 title: Strings.Order_Change_Location_Confirmation_Title_Text,
-                                description: Strings.Order_Change_Location_Confirmation_Description_Text,
-                                affirmative: Strings.Order_Change_Location_Confirmation_Continue_Button,
-                                negative: Strings.Order_Change_Location_Confirmation_Cancel_Button);
+                                message: Strings.Order_Change_Location_Confirmation_Description_Text,
+                                accept: Strings.Order_Change_Location_Confirmation_Continue_Button,
+                                cancel: Strings.Order_Change_Location_Confirmation_Cancel_Button);
 
 
             if (confirmed)

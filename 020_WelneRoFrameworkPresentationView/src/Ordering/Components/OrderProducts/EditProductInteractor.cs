@@ -264,7 +264,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderProducts
             {
                 // The removal is tracked before the ids are checked, so it is recorded even when
                 // the request below is never sent.
-                Analytics.Current.TrackRemoveFromCart(
+                Application.Analytics.Analytics.Current.TrackRemoveFromCart(
                                                 orderProductItem.Name,
                                                 Strings.Order_Review_Delete_Confirmation_Header_Text, // Category
                                                 null, // Brand, Not in use for now
@@ -296,7 +296,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderProducts
             }
             else
             {
-                Analytics.Current.TrackRemoveItemMessage(orderProductItem.Name, Strings.Order_Review_Delete_Confirmation_Header_Text);
+                Application.Analytics.Analytics.Current.TrackRemoveItemMessage(orderProductItem.Name, Strings.Order_Review_Delete_Confirmation_Header_Text);
             }
         }
 

@@ -163,7 +163,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderProducts
             if (_duplicateItemWeakAction.TryGetTarget(out var target))
             {
                 _duplicateItemWeakAction?.Invoke(target, this);
-                Analytics.Current.TrackBasketItem(
+                Application.Analytics.Analytics.Current.TrackBasketItem(
                     "duplicate",
                     Name,
                     null,
@@ -176,7 +176,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderProducts
             if (_editItemWeakAction.TryGetTarget(out var target))
             {
                 _editItemWeakAction?.Invoke(target, this);
-                Analytics.Current.TrackBasketItem(
+                Application.Analytics.Analytics.Current.TrackBasketItem(
                     "edit",
                     Name,
                     null,
@@ -189,7 +189,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderProducts
             if (_deleteItemWeakAction.TryGetTarget(out var target))
             {
                 _deleteItemWeakAction?.Invoke(target, this);
-                Analytics.Current.TrackBasketItem(
+                Application.Analytics.Analytics.Current.TrackBasketItem(
                     "remove",
                     Name,
                     null,

@@ -22,7 +22,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderTotal
     public partial class OrderTotalViewModel: ViewModel
     {
         public string Key { get; } = "OrderTotalViewModel";
-        private readonly IOrderingNavigationService _orderingNavigationService;
+        private readonly WelneRo.Framework.Ordering.Navigation.IOrderingNavigationService _orderingNavigationService;
 
         private InlineMessageViewModel validationViewModel;
         private OrderTotalItemViewModel taxesAndFeesItemViewModel;
@@ -42,14 +42,14 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderTotal
         private bool hasGiftCard;
         private ILifecycleViewModel lifecycleViewModel;
 
-        public OrderTotalViewModel(IOrderingNavigationService orderingNavigationService)
+        public OrderTotalViewModel(WelneRo.Framework.Ordering.Navigation.IOrderingNavigationService orderingNavigationService)
         {
             _orderingNavigationService = orderingNavigationService;
         }
 
         public OrderTotalViewModel(
             IOrderTipsInteractor orderTipsInteractor,
-            IOrderingNavigationService orderingNavigationService) : this(orderingNavigationService)
+            WelneRo.Framework.Ordering.Navigation.IOrderingNavigationService orderingNavigationService) : this(orderingNavigationService)
         {
             TipsViewModel = new OrderTipsViewModel(orderTipsInteractor);
         }

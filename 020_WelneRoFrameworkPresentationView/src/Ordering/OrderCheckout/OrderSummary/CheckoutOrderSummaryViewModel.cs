@@ -24,7 +24,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderCheckout.OrderSumma
         public CheckoutOrderSummaryViewModel(
                 IToggleFeatureConfig toggleFeatureConfig,
                 IOrderTipsInteractor orderTipsInteractor,
-                IOrderingNavigationService orderingNavigationService
+                WelneRo.Framework.Ordering.Navigation.IOrderingNavigationService orderingNavigationService
             )
         {
             // Products are created read-only here; the custom tag display follows the feature
