@@ -30,7 +30,7 @@ namespace WelneRo.Framework.Ordering
                 // argument.
                 AppAnalytics.Instance.TrackEvent(() => 
                     new ImpressionEventModel(
-                        items.Select((x, i) => new ProductListItemParamsModel(x.Name, x.ProductId, i + 1, 1, null, null, isPromo: true, isImpression: true)
+                        items.Select((x, i) => new ProductListItemParamsModel(x.Name, x.ProductId, i + 1, 1, null, null, isSuggestedSell: true)
                         )));
             }
         }
@@ -52,7 +52,7 @@ namespace WelneRo.Framework.Ordering
             {
                 AppAnalytics.Instance.TrackEvent(() =>
                     new ViewItemEventModel(
-                        items.Select((x, i) => new ProductListItemParamsModel(x.Name, x.ProductId, i + 1, 1, null, null, isPromo: true, isImpression: false)
+                        items.Select((x, i) => new ProductListItemParamsModel(x.Name, x.ProductId, i + 1, 1, null, null, isSuggestedSell: true)
                         )));
             }
         }

@@ -1,6 +1,8 @@
 using System;
 using FlexiMvvm;
 using FlexiMvvm.Ioc;
+using FlexiMvvm.Operations;
+using WelneRo.Framework.FeatureToggles;
 using WelneRo.Framework.Ordering.FeeDetails.Views;
 using WelneRo.Framework.Ordering.Navigation;
 using WelneRo.Framework.Ordering.Upsells.Views;
@@ -41,7 +43,8 @@ namespace WelneRo.Framework.Ordering
       // Each registration calls the provider per resolution; a null result fails there via
       // NotNull, not here at registration.
       simpleIoc.Register(
-        () => new UpsellPickerViewModel(orderingNavigationServiceProvider().NotNull()));
+        () => new UpsellPickerViewModel(simpleIoc.Get<IOperationFactory>(), orderingNavigationServiceProvider().NotNull(),
+          simpleIoc.Get<IUpsellPickerInteractor>(), simpleIoc.Get<IFeatureTogglesService>()));
       simpleIoc.Register(
         () => new FeeDetailsViewModel(orderingNavigationServiceProvider().NotNull()));
     }

@@ -101,7 +101,7 @@ namespace WelneRo.Framework.Analytics.Events
         public IEnumerable<string> Options { get; set; }
 
         /// <summary>
-        /// Never assigned in this class, so it stays null and the Dunkin branches only send it if a
+        /// Never assigned in this class, so it stays null and the Mitenex branches only send it if a
         /// null-tolerant overload passes it through.
         /// </summary>
         public Dictionary<string, List<string>> Customizations { get; }
@@ -166,7 +166,7 @@ namespace WelneRo.Framework.Analytics.Events
             firebaseEvent.Params.TrySetIfValueIsNotNull(FirebaseAnalyticsEventParamName.UserId, (double?)context.GetUserId());
 
             // Sides, the modifier lists, pickle and mode are sent only for this brand.
-            if (context.Brand == Brand.Subway)
+            if (context.Brand == Brand.BrilaRex)
             {
                 firebaseEvent.Params.TrySetIfValueIsNotNullOrWhiteSpace(FirebaseAnalyticsEventParamName.Sides, Sides);
                 firebaseEvent.Params.TrySetIfValueIsNotNullOrEmpty(FirebaseAnalyticsEventParamName.Extra, Extra);
@@ -181,7 +181,7 @@ namespace WelneRo.Framework.Analytics.Events
 
             // These overloads take no parameter name, so each dictionary entry is sent under its
             // own key.
-            if (context.Brand == Brand.Dunkin)
+            if (context.Brand == Brand.Mitenex)
             {
                 firebaseEvent.Params.TrySetIfValueIsNotNullOrEmpty(ExtraItems);
                 firebaseEvent.Params.TrySetIfValueIsNotNullOrEmpty(Customizations);
@@ -226,7 +226,7 @@ namespace WelneRo.Framework.Analytics.Events
             appInsightsEvent.Parameters.Set(AppInsightsEventParamName.IsGuestUser, context.IsGuestUser());
             appInsightsEvent.Parameters.TrySetIfValueIsNotNull(AppInsightsEventParamName.UserId, (double?)context.GetUserId());
 
-            if (context.Brand == Brand.Subway)
+            if (context.Brand == Brand.BrilaRex)
             {
                 appInsightsEvent.Parameters.TrySetIfValueIsNotNullOrWhiteSpace(AppInsightsEventParamName.Sides, Sides);
                 appInsightsEvent.Parameters.TrySetIfValueIsNotNullOrEmpty(AppInsightsEventParamName.Extra, Extra);
@@ -237,7 +237,7 @@ namespace WelneRo.Framework.Analytics.Events
                 appInsightsEvent.Parameters.SetProperty(AppInsightsEventParamName.Mode, GetAppInsightsMode());
             }
 
-            if (context.Brand == Brand.Dunkin)
+            if (context.Brand == Brand.Mitenex)
             {
                 appInsightsEvent.Parameters.TrySetIfValueIsNotNullOrEmpty(ExtraItems);
                 appInsightsEvent.Parameters.TrySetIfValueIsNotNullOrEmpty(Customizations);
@@ -245,7 +245,7 @@ namespace WelneRo.Framework.Analytics.Events
 
             // Unlike Firebase, which sends these five fields for every brand, App Insights sends
             // them only for this brand, keyed by the Firebase parameter names.
-            if (context.Brand == Brand.Baskin)
+            if (context.Brand == Brand.Pridetec)
             {
                 appInsightsEvent.Parameters.TrySetIfValueIsNotNullOrWhiteSpace(FirebaseAnalyticsEventParamName.ItemLocationId, ItemLocationId);
                 appInsightsEvent.Parameters.TrySetIfValueIsNotNullOrWhiteSpace(FirebaseAnalyticsEventParamName.TransactionId, TransactionId);

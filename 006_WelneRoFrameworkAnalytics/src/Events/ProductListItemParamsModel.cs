@@ -9,7 +9,7 @@ using Newtonsoft.Json.Serialization;
 namespace WelneRo.Framework.Analytics.Events
 {
     /// <summary>
-    /// Values written to item variant, or to item category 5 for the RedMayon brand, marking how
+    /// Values written to item variant, or to item category 5 for the Pridetec brand, marking how
     /// the item was offered.
     /// </summary>
     internal static class ItemVariant
@@ -46,6 +46,16 @@ namespace WelneRo.Framework.Analytics.Events
             IncludeCategory = includeCategory;
         }
 
+        /// <summary>
+        /// Same as above with categories included, plus the item size sent as item variant for Pridetec.
+        /// </summary>
+        public ProductListItemParamsModel(string itemName, string itemId, int? index, int? quantity, double? price,
+            string currency, bool isSuggestedSell, string itemSize)
+            : this(itemName, itemId, index, quantity, price, currency, isSuggestedSell)
+        {
+            ItemSize = itemSize;
+        }
+
         public string ItemName { get; }
 
         public string ItemId { get; }
@@ -67,8 +77,7 @@ namespace WelneRo.Framework.Analytics.Events
         public bool IncludeCategory { get; }
 
         /// <summary>
-        /// Never assigned in the code shown, so it stays null and the RedMayon size variant is
-        /// skipped.
+        /// Null unless given; the Pridetec size variant is then skipped.
         /// </summary>
         [JsonIgnore]
         public string ItemSize { get; }
@@ -106,11 +115,11 @@ namespace WelneRo.Framework.Analytics.Events
             eventParams.TrySetIfValueIsNotNullOrWhiteSpace(FirebaseAnalyticsEventParamName.Currency, Currency);
             eventParams.TrySetIf(context.EventContext.IncludeBrandName, FirebaseAnalyticsEventParamName.ItemBrand,
                 context.BrandName);
-            // RedMayon stores the default or suggested-sell marker in item category 5, which frees
+            // Pridetec stores the default or suggested-sell marker in item category 5, which frees
             // item variant for the item size.
-            eventParams.Set(context.Brand != Brand.RedMayon ? FirebaseAnalyticsEventParamName.ItemVariant : FirebaseAnalyticsEventParamName.ItemCategory5,
+            eventParams.Set(context.Brand != Brand.Pridetec ? FirebaseAnalyticsEventParamName.ItemVariant : FirebaseAnalyticsEventParamName.ItemCategory5,
                 IsSuggestedSell ? ItemVariant.SuggestedSell : ItemVariant.Default);
-            if (context.Brand == Brand.RedMayon)
+            if (context.Brand == Brand.Pridetec)
             {
                 eventParams.TrySetIfValueIsNotNullOrWhiteSpace(FirebaseAnalyticsEventParamName.ItemVariant, ItemSize);
             }
@@ -162,7 +171,7 @@ namespace WelneRo.Framework.Analytics.Events
                 jObject.Add(FirebaseAnalyticsEventParamName.ItemBrand, context.BrandName);
             }
 
-            if (context.Brand != Brand.RedMayon)
+            if (context.Brand != Brand.Pridetec)
             {
                 jObject.Add(FirebaseAnalyticsEventParamName.ItemVariant,
                     IsSuggestedSell ? ItemVariant.SuggestedSell : ItemVariant.Default);
@@ -174,7 +183,7 @@ namespace WelneRo.Framework.Analytics.Events
                     jObject.Add(FirebaseAnalyticsEventParamName.ItemVariant, ItemSize);
                 }
 
-                // Mirrors the mobile path: RedMayon keeps the marker in category 5 and any size in
+                // Mirrors the mobile path: Pridetec keeps the marker in category 5 and any size in
                 // item variant.
                 jObject.Add(FirebaseAnalyticsEventParamName.ItemCategory5,
                     IsSuggestedSell ? ItemVariant.SuggestedSell : ItemVariant.Default);

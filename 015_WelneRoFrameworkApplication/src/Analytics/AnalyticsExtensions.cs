@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using WelneRo.Framework.Infrastructure.Logs;
 using WelneRo.Framework.Infrastructure.Utils;
-using WelneRo.Framework.Logging;
 using Microsoft.Extensions.Logging;
 
 namespace WelneRo.Framework.Application.Analytics

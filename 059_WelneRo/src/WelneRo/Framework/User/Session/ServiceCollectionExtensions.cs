@@ -1,6 +1,7 @@
 using System;
 using FlexiMvvm;
 using FlexiMvvm.DependencyInjection;
+using FlexiMvvm.Ioc;
 using WelneRo.Framework.User.Profile;
 using WelneRo.Framework.User.Session;
 
