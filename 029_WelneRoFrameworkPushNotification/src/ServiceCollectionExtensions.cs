@@ -6,7 +6,7 @@ using Xamarin.Essentials.Interfaces;
 
 namespace WelneRo.Framework.PushNotifications;
 
-public static class ServiceCollectionExtensions
+public static partial class ServiceCollectionExtensions
 {
     /// <summary>
     /// Registers the stock requester and a mapping storage backed by the supplied secure storage.
