@@ -1,4 +1,4 @@
-// Stand-in for FlexiMvvm's Android part (FlexiMvvm.Navigation and the view model provider the views use):
+// Stand-in for FlexiMvvm's Android part (FlexiMvvm.Navigation):
 // finds the view that shows a view model, starts activities and shows dialog fragments from it, and
 // carries results back. Written from the project's calls.
 using System;
@@ -10,46 +10,6 @@ using Android.Content;
 using AndroidX.Fragment.App;
 using FlexiMvvm.ViewModels;
 using FlexiMvvm.Views;
-
-namespace FlexiMvvm.ViewModels
-{
-    public interface ILifecycleViewModelFactory
-    {
-        TViewModel Create<TViewModel>()
-            where TViewModel : class, ILifecycleViewModel;
-    }
-
-    /// <summary>Resolves view models from the app's container.</summary>
-    public class DefaultLifecycleViewModelFactory : ILifecycleViewModelFactory
-    {
-        private readonly IServiceProvider _serviceProvider;
-
-        public DefaultLifecycleViewModelFactory(IServiceProvider serviceProvider)
-        {
-            _serviceProvider = serviceProvider ?? throw new ArgumentNullException(nameof(serviceProvider));
-        }
-
-        public TViewModel Create<TViewModel>()
-            where TViewModel : class, ILifecycleViewModel
-            => _serviceProvider.GetService(typeof(TViewModel)) as TViewModel
-                ?? throw new InvalidOperationException($"No view model registered for {typeof(TViewModel).FullName}.");
-    }
-
-    /// <summary>Where the bindable views get their view models from; the app sets the factory at start.</summary>
-    public static class LifecycleViewModelProvider
-    {
-        private static ILifecycleViewModelFactory _factory;
-
-        public static void SetFactory(ILifecycleViewModelFactory factory)
-        {
-            _factory = factory ?? throw new ArgumentNullException(nameof(factory));
-        }
-
-        public static TViewModel Get<TViewModel>()
-            where TViewModel : class, ILifecycleViewModel
-            => (_factory ?? throw new InvalidOperationException("LifecycleViewModelProvider.SetFactory was not called.")).Create<TViewModel>();
-    }
-}
 
 namespace FlexiMvvm.Navigation
 {

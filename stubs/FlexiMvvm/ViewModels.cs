@@ -135,7 +135,7 @@ namespace FlexiMvvm.ViewModels
     /// A view model that lives as long as its screen: the lifecycle token is cancelled and the lifecycle
     /// disposables are disposed when the screen goes away.
     /// </summary>
-    public abstract class LifecycleViewModel : ViewModel, ILifecycleViewModel, IDisposable
+    public abstract class LifecycleViewModel : ViewModel, ILifecycleViewModel, FlexiMvvm.Persistence.Core.IStateOwner, IDisposable
     {
         private readonly CancellationTokenSource _lifecycleCancellationTokenSource = new CancellationTokenSource();
         private readonly List<IDisposable> _lifecycleDisposable = new List<IDisposable>();
@@ -300,5 +300,42 @@ namespace FlexiMvvm.ViewModels
             disposables.Add(disposable);
             return disposable;
         }
+    }
+
+    public interface ILifecycleViewModelFactory
+    {
+        TViewModel Create<TViewModel>()
+            where TViewModel : class, ILifecycleViewModel;
+    }
+
+    /// <summary>Resolves view models from the app's container.</summary>
+    public class DefaultLifecycleViewModelFactory : ILifecycleViewModelFactory
+    {
+        private readonly IServiceProvider _serviceProvider;
+
+        public DefaultLifecycleViewModelFactory(IServiceProvider serviceProvider)
+        {
+            _serviceProvider = serviceProvider ?? throw new ArgumentNullException(nameof(serviceProvider));
+        }
+
+        public TViewModel Create<TViewModel>()
+            where TViewModel : class, ILifecycleViewModel
+            => _serviceProvider.GetService(typeof(TViewModel)) as TViewModel
+                ?? throw new InvalidOperationException($"No view model registered for {typeof(TViewModel).FullName}.");
+    }
+
+    /// <summary>Where the bindable views get their view models from; the app sets the factory at start.</summary>
+    public static class LifecycleViewModelProvider
+    {
+        private static ILifecycleViewModelFactory _factory;
+
+        public static void SetFactory(ILifecycleViewModelFactory factory)
+        {
+            _factory = factory ?? throw new ArgumentNullException(nameof(factory));
+        }
+
+        public static TViewModel Get<TViewModel>()
+            where TViewModel : class, ILifecycleViewModel
+            => (_factory ?? throw new InvalidOperationException("LifecycleViewModelProvider.SetFactory was not called.")).Create<TViewModel>();
     }
 }
