@@ -27,7 +27,7 @@ namespace WelneRo.Framework.DeepLinks
         }
 
         public async Task<bool> TryHandleAsync<TActivity>(TActivity activity)
-            where TActivity : AppCompatActivity, IView<ILifecycleViewModel>
+            where TActivity : AppCompatActivity, INavigationView<ILifecycleViewModel>
         {
             if (activity is null)
             {

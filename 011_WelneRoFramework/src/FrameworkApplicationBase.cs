@@ -9,7 +9,7 @@ using System.Collections.Generic;
 
 namespace WelneRo.Framework
 {
-    public abstract partial class FrameworkApplicationBase : Application, ILifecycleObserver
+    public abstract partial class FrameworkApplicationBase : Android.App.Application, ILifecycleObserver
     {
         private readonly List<IApplicationLifeсycleObserver> _applicationLifecycleObservers =
             new List<IApplicationLifeсycleObserver>();

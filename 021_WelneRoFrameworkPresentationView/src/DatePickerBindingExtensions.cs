@@ -12,12 +12,12 @@ namespace WelneRo.Framework.Presentation.Views
     /// </summary>
     public static class DatePickerBindingExtensions
     {
-        public static TargetItemBinding<DatePicker, DateTime> DateBinding(this IItemReference<DatePicker> datePickerReference)
+        public static TargetItemBinding<Android.Widget.DatePicker, DateTime> DateBinding(this IItemReference<Android.Widget.DatePicker> datePickerReference)
         {
-            return new TargetItemOneWayCustomBinding<DatePicker, DateTime>(
+            return new TargetItemOneWayCustomBinding<Android.Widget.DatePicker, DateTime>(
                 datePickerReference,
                 (view, value) => view.DateTime = value,
-                () => nameof(DatePicker.DateTime));
+                () => nameof(Android.Widget.DatePicker.DateTime));
         }
         
         /// <summary>
@@ -25,11 +25,11 @@ namespace WelneRo.Framework.Presentation.Views
         /// enabled or disabled by the command's can-execute state only when
         /// trackCanExecuteCommandChanged is true.
         /// </summary>
-        public static TargetItemBinding<DatePicker, DateTime> DateAndDateChangedBinding(
-            this IItemReference<DatePicker> datePickerReference,
+        public static TargetItemBinding<Android.Widget.DatePicker, DateTime> DateAndDateChangedBinding(
+            this IItemReference<Android.Widget.DatePicker> datePickerReference,
             bool trackCanExecuteCommandChanged = false)
         {
-            return new TargetItemTwoWayCustomBinding<DatePicker, DateTime, DatePicker.DateChangedEventArgs>(
+            return new TargetItemTwoWayCustomBinding<Android.Widget.DatePicker, DateTime, Android.Widget.DatePicker.DateChangedEventArgs>(
                 datePickerReference,
                 subscribeChangedAction: (datePicker, eventHandler) => datePicker.NotNull().DateChanged += eventHandler,
                 unsubscribeChangedAction: (datePicker, eventHandler) => datePicker.NotNull().DateChanged -= eventHandler,
@@ -42,27 +42,27 @@ namespace WelneRo.Framework.Presentation.Views
                 },
                 getAction: (datePicker, args) => datePicker.NotNull().DateTime,
                 setAction: (datePicker, value) => datePicker.NotNull().DateTime = value,
-                propertyName: () => $"{nameof(DatePicker.DateTime)}{nameof(DatePicker.DateChanged)}");
+                propertyName: () => $"{nameof(Android.Widget.DatePicker.DateTime)}{nameof(Android.Widget.DatePicker.DateChanged)}");
         }
         
         /// <summary>
         /// MinDate and MaxDate take Android millisecond values, not DateTime, so the bound value
         /// must already be in that unit.
         /// </summary>
-        public static TargetItemBinding<DatePicker, long> SetMinDateBinding(this IItemReference<DatePicker> datePickerReference)
+        public static TargetItemBinding<Android.Widget.DatePicker, long> SetMinDateBinding(this IItemReference<Android.Widget.DatePicker> datePickerReference)
         {
-            return new TargetItemOneWayCustomBinding<DatePicker, long>(
+            return new TargetItemOneWayCustomBinding<Android.Widget.DatePicker, long>(
                 datePickerReference,
                 (datePicker, value) => datePicker.MinDate = value,
-                () => nameof(DatePicker.MinDate));
+                () => nameof(Android.Widget.DatePicker.MinDate));
         }
         
-        public static TargetItemBinding<DatePicker, long> SetMaxDateBinding(this IItemReference<DatePicker> datePickerReference)
+        public static TargetItemBinding<Android.Widget.DatePicker, long> SetMaxDateBinding(this IItemReference<Android.Widget.DatePicker> datePickerReference)
         {
-            return new TargetItemOneWayCustomBinding<DatePicker, long>(
+            return new TargetItemOneWayCustomBinding<Android.Widget.DatePicker, long>(
                 datePickerReference,
                 (datePicker, value) => datePicker.MaxDate = value,
-                () => nameof(DatePicker.MaxDate));
+                () => nameof(Android.Widget.DatePicker.MaxDate));
         }
     }
 }

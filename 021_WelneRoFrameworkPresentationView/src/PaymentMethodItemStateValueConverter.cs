@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using FFImageLoading.Work;
 using FlexiMvvm.ValueConverters;
 using WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethods;
 

@@ -11,50 +11,50 @@ namespace WelneRo.Framework.Views
     /// </summary>
     public static class DatePickerBindingExtensions
     {
-        public static TargetItemBinding<DatePicker, DateTime> DateTimeBinding(
-            this IItemReference<DatePicker> datePickerReference)
+        public static TargetItemBinding<Android.Widget.DatePicker, DateTime> DateTimeBinding(
+            this IItemReference<Android.Widget.DatePicker> datePickerReference)
         {
             if (datePickerReference == null)
             {
                 throw new ArgumentNullException(nameof(datePickerReference));
             }
 
-            return new TargetItemOneWayCustomBinding<DatePicker, DateTime>(
+            return new TargetItemOneWayCustomBinding<Android.Widget.DatePicker, DateTime>(
                 datePickerReference,
                 (view, dateTime) => view.DateTime = dateTime,
-                () => nameof(DatePicker.DateTime));
+                () => nameof(Android.Widget.DatePicker.DateTime));
         }
 
         /// <summary>
         /// MinDate and MaxDate are milliseconds since the Unix epoch, as Android's DatePicker
         /// expects.
         /// </summary>
-        public static TargetItemBinding<DatePicker, long> MinDateBinding(
-            this IItemReference<DatePicker> datePickerReference)
+        public static TargetItemBinding<Android.Widget.DatePicker, long> MinDateBinding(
+            this IItemReference<Android.Widget.DatePicker> datePickerReference)
         {
             if (datePickerReference == null)
             {
                 throw new ArgumentNullException(nameof(datePickerReference));
             }
 
-            return new TargetItemOneWayCustomBinding<DatePicker, long>(
+            return new TargetItemOneWayCustomBinding<Android.Widget.DatePicker, long>(
                 datePickerReference,
                 (datePicker, minDate) => datePicker.MinDate = minDate,
-                () => nameof(DatePicker.MinDate));
+                () => nameof(Android.Widget.DatePicker.MinDate));
         }
 
-        public static TargetItemBinding<DatePicker, long> MaxDateBinding(
-            this IItemReference<DatePicker> datePickerReference)
+        public static TargetItemBinding<Android.Widget.DatePicker, long> MaxDateBinding(
+            this IItemReference<Android.Widget.DatePicker> datePickerReference)
         {
             if (datePickerReference == null)
             {
                 throw new ArgumentNullException(nameof(datePickerReference));
             }
 
-            return new TargetItemOneWayCustomBinding<DatePicker, long>(
+            return new TargetItemOneWayCustomBinding<Android.Widget.DatePicker, long>(
                 datePickerReference,
                 (datePicker, maxDate) => datePicker.MaxDate = maxDate,
-                () => nameof(DatePicker.MaxDate));
+                () => nameof(Android.Widget.DatePicker.MaxDate));
         }
     }
 }

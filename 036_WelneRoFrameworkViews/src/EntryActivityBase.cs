@@ -4,7 +4,6 @@ using Android.Content;
 using Android.OS;
 using AndroidX.AppCompat.App;
 using WelneRo.Framework.DeepLinks;
-using WelneRo.Framework.ViewModels;
 
 namespace WelneRo.Framework.Views
 {

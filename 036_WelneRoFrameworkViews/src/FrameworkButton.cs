@@ -3,7 +3,6 @@ using Android.OS;
 using Android.Runtime;
 using Android.Util;
 using AndroidX.AppCompat.Widget;
-using WelneRo.Framework.Theme.Resource;
 
 namespace WelneRo.Framework.Views
 {

@@ -7,7 +7,7 @@ namespace WelneRo.Framework.Views
     /// <summary>
     /// Provides handy extensions for the <see cref="View"/> class.
     /// </summary>
-    public static class ViewExtensions
+    public static partial class ViewExtensions
     {
         /// <summary>
         /// Adds the drop shadow to a view.

@@ -250,6 +250,7 @@ namespace Android.Views
         }
 
         public virtual bool RequestFocus() { SetFocus(true); return true; }
+        public virtual bool RequestFocus(FocusSearchDirection direction, Android.Graphics.Rect previouslyFocusedRect) => RequestFocus();
         public virtual void ClearFocus() => SetFocus(false);
 
         void SetFocus(bool focused)

@@ -913,3 +913,33 @@ namespace Com.Google.Android.Material.TextField
     /// <summary>Names the namespace the code opens with a using directive; no member of it is called.</summary>
     internal static class NamespaceAnchor { }
 }
+
+namespace FFImageLoading.Config
+{
+    /// <summary>The image service's settings: the HTTP client images come through, timeouts, fade and logging.</summary>
+    public class Configuration
+    {
+        public System.Net.Http.HttpClient HttpClient { get; set; }
+        public int HttpHeadersTimeout { get; set; }
+        public int HttpReadTimeout { get; set; }
+        public bool FadeAnimationEnabled { get; set; }
+        public int FadeAnimationDuration { get; set; }
+        public bool VerboseLogging { get; set; }
+        public bool VerboseLoadingCancelledLogging { get; set; }
+        public bool VerboseMemoryCacheLogging { get; set; }
+        public bool VerbosePerformanceLogging { get; set; }
+    }
+}
+
+namespace FFImageLoading
+{
+    /// <summary>The image service; it keeps the configuration it was initialized with.</summary>
+    public class ImageService
+    {
+        public static ImageService Instance { get; } = new ImageService();
+
+        public FFImageLoading.Config.Configuration Config { get; private set; }
+
+        public void Initialize(FFImageLoading.Config.Configuration configuration) => Config = configuration;
+    }
+}

@@ -9,7 +9,7 @@ namespace WelneRo.Framework.Bootstrappers
     /// <summary>
     /// The getters and setters must use the same string keys, or lookups come back unset.
     /// </summary>
-    public static class BootstrapperConfigExtensions
+    public static partial class BootstrapperConfigExtensions
     {
         public static ISimpleIoc GetSimpleIoc(this BootstrapperConfig config)
         {

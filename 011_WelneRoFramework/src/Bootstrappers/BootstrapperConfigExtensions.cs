@@ -9,9 +9,9 @@ namespace WelneRo.Framework.Bootstrappers
     /// Both setters reject null config and values, and overwrite through SetValue under a fixed
     /// key.
     /// </summary>
-    public static class BootstrapperConfigExtensions
+    public static partial class BootstrapperConfigExtensions
     {
-        public static void SetApplication(this BootstrapperConfig config, Application application)
+        public static void SetApplication(this BootstrapperConfig config, Android.App.Application application)
         {
             if (config is null) throw new System.ArgumentNullException(nameof(config));
             if (application is null) throw new System.ArgumentNullException(nameof(application));

@@ -11,7 +11,7 @@ namespace WelneRo.Framework.DeepLinks
         /// Returns whether the activity's incoming dynamic link was handled.
         /// </summary>
         Task<bool> TryHandleAsync<TActivity>(TActivity activity)
-            where TActivity : AppCompatActivity, IView<ILifecycleViewModel>;
+            where TActivity : AppCompatActivity, INavigationView<ILifecycleViewModel>;
 
         /// <summary>
         /// Tells whether the app was started through a dynamic link given to this activity.

@@ -5,7 +5,7 @@ using Android.Views;
 
 namespace WelneRo.Framework.Views
 {
-    public static class ViewExtensions
+    public static partial class ViewExtensions
     {
         public static void RoundCorners(this View view, Color backgroundColor, int radius, ComplexUnitType unit = ComplexUnitType.Dip)
         {

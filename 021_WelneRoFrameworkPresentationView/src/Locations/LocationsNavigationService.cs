@@ -6,7 +6,6 @@ using WelneRo.Framework.Presentation.Views.Locations.FavoriteLocation;
 using WelneRo.Framework.Presentation.Views.Locations.LocationSettingsConfirmation;
 using WelneRo.Framework.Presentation.Views.Locations.LocationDetails;
 using WelneRo.Framework.Presentation.Views.Locations.SelectLocationFlow;
-using WelneRo.Framework.Presentation.Views.Locations.RequiredLocationTypeSelectionFlow;
 using WelneRo.Framework.Presentation.Views.Locations.PickupOptions;
 using WelneRo.Framework.Presentation.Views.Locations.OrderType;
 using WelneRo.Framework.Presentation.Views.Locations.Curbside.AddNewCar;

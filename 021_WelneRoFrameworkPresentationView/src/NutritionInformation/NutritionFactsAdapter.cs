@@ -4,11 +4,8 @@ using AndroidX.RecyclerView.Widget;
 using FlexiMvvm.Collections;
 using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Views;
-using WelneRo.Framework.Ordering.Components.Menus;
 using WelneRo.Framework.Presentation.Views.NutritionInformation;
 using WelneRo.Framework.Presentation.Views.NutritionInformation.Items;
-using WelneRo.Framework.Menus.Extensions;
-using WelneRo.Framework.Views.ProductModifiersItems;
 
 namespace WelneRo.Framework.Presentation.Views.NutritionInformation
 {

@@ -6,7 +6,6 @@ using FlexiMvvm.Bindings;
 using FlexiMvvm.Views;
 using FlexiMvvm.Collections;
 using FlexiMvvm.ViewModels;
-using WelneRo.Framework.Extensions;
 using WelneRo.Framework.Presentation.Views.Dialogs;
 using WelneRo.Framework.Presentation.Views.NutritionInformation.Items;
 using WelneRo.Framework.Theme;

@@ -2,7 +2,6 @@ using Android.Views;
 using AndroidX.RecyclerView.Widget;
 using FlexiMvvm.Collections;
 using FlexiMvvm.ViewModels;
-using WelneRo.Framework.Ordering.Components.Menus;
 using WelneRo.Framework.Presentation.Views.NutritionInformation.Items;
 using WelneRo.Framework.Views;
 using Resource = WelneRo.Framework.Presentation.Resource;

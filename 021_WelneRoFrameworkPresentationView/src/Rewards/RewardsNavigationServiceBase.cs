@@ -1,6 +1,7 @@
 using Android.App;
 using FlexiMvvm.Navigation;
 using FlexiMvvm.ViewModels;
+using Result = FlexiMvvm.ViewModels.Result;
 using FlexiMvvm.Views;
 using WelneRo.Framework.Presentation.Navigation;
 using WelneRo.Framework.Presentation.Views.Rewards.EarnPoints;
@@ -11,7 +12,6 @@ using WelneRo.Framework.Presentation.Views.Rewards.RedeemInStore;
 using WelneRo.Framework.Presentation.Views.Rewards.RedeemReward;
 using WelneRo.Framework.Presentation.Views.Rewards.ScanBarcode;
 using WelneRo.Framework.Presentation.Views.Rewards.RewardsHistory;
-using WelneRo.Framework.Presentation.Views.Rewards.LoyaltyProgramDetails;
 
 namespace WelneRo.Framework.Presentation.Views.Rewards
 {

@@ -4,7 +4,6 @@ using Android.Views;
 using Android.Widget;
 using FlexiMvvm.Bindings;
 using FlexiMvvm.Commands;
-using FlexiMvvm.Lifecycle;
 using WelneRo.Framework.Resources;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Views;

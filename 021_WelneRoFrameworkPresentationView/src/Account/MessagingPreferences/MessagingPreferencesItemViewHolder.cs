@@ -2,7 +2,6 @@ using Android.Views;
 using Android.Widget;
 using FlexiMvvm.Bindings;
 using FlexiMvvm.ValueConverters;
-using WelneRo.Framework.Presentation.Views.Orders.Orders.BaseOrder;
 using WelneRo.Framework.Views;
 
 namespace WelneRo.Framework.Presentation.Views.Account.MessagingPreferences

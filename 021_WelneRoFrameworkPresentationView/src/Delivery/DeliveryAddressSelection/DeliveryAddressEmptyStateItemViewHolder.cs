@@ -3,6 +3,8 @@ using FlexiMvvm.Bindings;
 using FlexiMvvm.Collections;
 using WelneRo.Framework.Presentation.Views.EmptyState;
 using WelneRo.Framework.Views;
+using EmptyStateViewHolder = WelneRo.Framework.Presentation.Views.EmptyState.EmptyStateViewHolder;
+using EmptyStateView = WelneRo.Framework.Presentation.Views.EmptyState.EmptyStateView;
 
 namespace WelneRo.Framework.Presentation.Views.Delivery.DeliveryAddressSelection
 {

@@ -2,7 +2,6 @@ using Android.App;
 using Android.Widget;
 using FlexiMvvm.Bindings;
 using static FlexiMvvm.ObjectExtensions;
-using static FlexiMvvm.Bindings.TextViewExtensions;
 using WelneRo.Framework.Views;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Presentation.Views.Locations.LocationDetails.ShortInfo;

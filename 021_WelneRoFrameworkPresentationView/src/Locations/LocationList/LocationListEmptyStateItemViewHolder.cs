@@ -6,6 +6,8 @@ namespace WelneRo.Framework.Presentation.Views.Locations.LocationList
     using static WelneRo.Framework.Presentation.Resource;
     using WelneRo.Framework.Presentation.Views.EmptyState;
     using WelneRo.Framework.Views;
+    using EmptyStateViewHolder = WelneRo.Framework.Views.EmptyStateViewHolder;
+    using EmptyStateView = WelneRo.Framework.Views.EmptyStateView;
 
     /// <summary>
     /// View holder for empty state item.

@@ -24,7 +24,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations.LocationList
     using WelneRo.Framework.Theme;
     using Resource = WelneRo.Framework.Presentation.Resource;
 
-    [Theme(Desired = nameof(ThemeSettings.LocationList))]
+    [Theme(Desired = LocationListTheme.Name)]
     public class LocationListFragment : BindableFragmentBase<LocationListViewModel>
     {
         private View rootView;

@@ -3,8 +3,6 @@ using Android.Widget;
 using FlexiMvvm.Bindings;
 using FlexiMvvm.Collections;
 using WelneRo.Framework.Localization;
-using WelneRo.Framework.Presentation.Common.Localization;
-using WelneRo.Framework.Presentation.ViewModels;
 using WelneRo.Framework.Presentation.Views;
 
 namespace WelneRo.Framework.Presentation.Views.Locations.OrderType;

@@ -9,7 +9,6 @@ using FlexiMvvm.Collections;
 using FlexiMvvm.Ioc;
 using FlexiMvvm.Views;
 using WelneRo.Framework.Localization;
-using WelneRo.Framework.Presentation.ViewControllers;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Views;

@@ -1,5 +1,4 @@
 using Android.Widget;
-using static FlexiMvvm.Bindings.TextViewExtensions;
 using FlexiMvvm.Bindings;
 using FlexiMvvm.Collections;
 using Android.Views;

@@ -3,7 +3,6 @@ using Android.Widget;
 using FlexiMvvm.Bindings;
 using FlexiMvvm.Collections;
 using FlexiMvvm.ViewModels;
-using WelneRo.Framework.Presentation.NutritionInformation.Items;
 
 namespace WelneRo.Framework.Presentation.Views.NutritionInformation.Items
 {

@@ -4,7 +4,6 @@ using FlexiMvvm.Bindings;
 using FlexiMvvm.Collections;
 using FlexiMvvm.ValueConverters;
 using FlexiMvvm.ViewModels;
-using WelneRo.Framework.Presentation.NutritionInformation.Items;
 
 namespace WelneRo.Framework.Presentation.Views.NutritionInformation.Items
 {

@@ -25,7 +25,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderConfirmation
     /// keeping this layout and these bindings.
     /// </summary>
     public class OrderConfirmationActivityBase<TViewModel, TParameters> : BindableAppCompatActivityBase<TViewModel, TParameters>
-        where TViewModel : OrderConfirmationViewModel, ILifecycleViewModelWithParameters<TParameters>
+        where TViewModel : OrderConfirmationViewModel, ILifecycleViewModel<TParameters>
         where TParameters : OrderConfirmationParameters
     {
         NestedScrollView ContentScrollView { get; set; }

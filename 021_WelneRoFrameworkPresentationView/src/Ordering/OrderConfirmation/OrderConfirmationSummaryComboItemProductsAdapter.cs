@@ -8,7 +8,6 @@ using FFImageLoading.Views;
 using FlexiMvvm.Collections;
 using FlexiMvvm.Bindings;
 using WelneRo.Framework.Views;
-using WelneRo.Framework.Common;
 
 namespace WelneRo.Framework.Presentation.Views.Ordering.OrderConfirmation
 {

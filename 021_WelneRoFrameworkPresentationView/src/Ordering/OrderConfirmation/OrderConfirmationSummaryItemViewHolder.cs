@@ -1,6 +1,5 @@
 using FlexiMvvm.Bindings;
 using FlexiMvvm.ValueConverters;
-using WelneRo.Framework.Presentation.Mvvm.Core.Ordering.OrderConfirmation;
 using WelneRo.Framework.Views;
 using System.Linq.Expressions;
 

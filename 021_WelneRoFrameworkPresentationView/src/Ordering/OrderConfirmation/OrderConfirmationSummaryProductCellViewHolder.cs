@@ -1,6 +1,5 @@
 using Android.Views;
 using FlexiMvvm.Collections;
-using WelneRo.Framework.Presentation.Mvvm.Core.Ordering.OrderConfirmation;
 
 namespace WelneRo.Framework.Presentation.Views.Ordering.OrderConfirmation
 {

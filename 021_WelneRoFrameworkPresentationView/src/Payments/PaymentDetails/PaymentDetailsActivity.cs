@@ -13,6 +13,8 @@ using WelneRo.Framework.Presentation.Views.EmptyState;
 using WelneRo.Framework.Resources;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Views;
+using EmptyStateViewHolder = WelneRo.Framework.Presentation.Views.EmptyState.EmptyStateViewHolder;
+using EmptyStateView = WelneRo.Framework.Presentation.Views.EmptyState.EmptyStateView;
 using Plugin.CurrentActivity;
 
 namespace WelneRo.Framework.Presentation.Views.Payments.PaymentDetails

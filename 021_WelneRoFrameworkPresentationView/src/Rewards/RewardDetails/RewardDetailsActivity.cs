@@ -7,7 +7,6 @@ using FlexiMvvm;
 using FlexiMvvm.Bindings;
 using FlexiMvvm.Collections;
 using FlexiMvvm.Commands;
-using FlexiMvvm.Recycling;
 using FlexiMvvm.ValueConverters;
 using FlexiMvvm.Views;
 using WelneRo.Framework.Core.Services.Rewards.Models;

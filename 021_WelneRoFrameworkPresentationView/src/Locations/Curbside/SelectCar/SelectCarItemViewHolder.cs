@@ -5,7 +5,6 @@ using FlexiMvvm.Bindings;
 using FlexiMvvm.Collections;
 using FlexiMvvm.Views;
 using FlexiMvvm.ValueConverters;
-using WelneRo.Framework.Presentation.Resource;
 
 namespace WelneRo.Framework.Presentation.Views.Locations.Curbside.SelectCar
 {

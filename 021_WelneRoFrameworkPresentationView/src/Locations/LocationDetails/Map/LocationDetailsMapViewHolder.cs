@@ -4,7 +4,6 @@ using Android.Views;
 using AndroidX.Fragment.App;
 using FlexiMvvm.Bindings;
 using FlexiMvvm.ValueConverters;
-using static FlexiMvvm.Bindings.ViewExtensions;
 using WelneRo.Framework.Core.Services.Locations;
 using WelneRo.Framework.Infrastructure.Utils;
 using WelneRo.Framework.Utils;

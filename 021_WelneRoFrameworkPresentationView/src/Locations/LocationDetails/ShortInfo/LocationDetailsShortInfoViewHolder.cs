@@ -2,9 +2,6 @@ using Android.Views;
 using FlexiMvvm.Bindings;
 using WelneRo.Framework.Presentation.Views.LocationInfo;
 using WelneRo.Framework.Views;
-using static FlexiMvvm.Bindings.TextViewExtensions;
-using static FlexiMvvm.Bindings.ViewExtensions;
-using static FlexiMvvm.Bindings.ImageViewExtensions;
 using WelneRo.Framework.Presentation.Views;
 
 namespace WelneRo.Framework.Presentation.Views.Locations.LocationDetails.ShortInfo

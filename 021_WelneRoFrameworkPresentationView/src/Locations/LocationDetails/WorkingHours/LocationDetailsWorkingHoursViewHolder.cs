@@ -2,7 +2,6 @@ using Android.Content;
 using Android.Views;
 using AndroidX.RecyclerView.Widget;
 using FlexiMvvm.Bindings;
-using static FlexiMvvm.Bindings.ItemsSourceExtensions;
 using WelneRo.Framework.Views;
 
 

@@ -1,6 +1,5 @@
 using Android.Views;
 using Android.Widget;
-using WelneRo.Framework.Presentation.Resource;
 using WelneRo.Framework.Presentation.Views.InlineMessage;
 using WelneRo.Framework.Views;
 using FlexiMvvm.Bindings;

@@ -1,7 +1,5 @@
 using Android.Views;
 using Android.Widget;
-using WelneRo.Framework.Presentation.Resource;
-using WelneRo.Framework.Presentation.Views.Payment.BasePaymentMethods;
 using FlexiMvvm.Bindings;
 using FlexiMvvm.Collections;
 using FlexiMvvm.ValueConverters;

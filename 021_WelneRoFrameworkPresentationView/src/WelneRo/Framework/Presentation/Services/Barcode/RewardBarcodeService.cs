@@ -11,12 +11,10 @@ using Android.Net;
 using Android.Views;
 using WelneRo.Framework.Core.Services.BarCode;
 using FlexiMvvm.Views;
-using WelneRo.Framework.Presentation.Services.Barcode.CustomScanner;
 using WelneRo.Framework.Theme;
 using System.Linq;
 using System;
 using Android.Widget;
-using MobileBarcodeScanner = WelneRo.Framework.Presentation.Services.Barcode.CustomScanner.MobileBarcodeScanner;
 
 namespace WelneRo.Framework.Presentation.Services.Barcode
 {

@@ -267,7 +267,7 @@ namespace WelneRo.Framework.Presentation.Services.Location
             return true;
         }
 
-        public void OnLocationChanged(Location location)
+        public void OnLocationChanged(Android.Locations.Location location)
         {
             // Fixes within 0.00001 degrees of 0,0 on both axes are dropped. That is about 1.1 m,
             // since 1 degree of latitude is about 111 km.
