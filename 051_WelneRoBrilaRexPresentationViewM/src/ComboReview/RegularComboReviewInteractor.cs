@@ -15,6 +15,7 @@ using WelneRo.Framework.Core.Services.Order.OrderModification;
 using WelneRo.Framework.Domain.Utils;
 using WelneRo.Framework.Infrastructure.Utils;
 using WelneRo.Framework.Operations;
+using WelneRo.Framework.Presentation;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Presentation.Views.Ordering;
 using WelneRo.BrilaRex.Common.Resources;

@@ -15,6 +15,7 @@ using WelneRo.Framework.Core.Services.Order.OrderModification;
 using WelneRo.Framework.Domain.Utils;
 using WelneRo.Framework.Infrastructure.Utils;
 using WelneRo.Framework.Operations;
+using WelneRo.Framework.Presentation;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.BrilaRex.Common.Resources;
 using WelneRo.BrilaRex.Presentation.Navigation;
@@ -165,9 +166,9 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboReview
                         // a suggested sale.
                         var wizardParameters = new ComboWizardParameters(
                             BundleState.Bundle.BundleTypeId,
-                            shouldCreateBundle: false,
+                            isSuggestedSell: false,
                             wizardMode,
-                            updateItemId: bundleItem.Id);
+                            bundleItemId: bundleItem.Id);
 
                         _navigationService.NavigateToComboWizard(vm, wizardParameters);
                     }

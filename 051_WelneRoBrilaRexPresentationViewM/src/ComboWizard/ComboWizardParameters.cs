@@ -21,6 +21,21 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard
             IsSuggestedSell = isSuggestedSell;
         }
 
+        /// <summary>
+        /// Opens the wizard on a bundle that already exists (shown in combo review, or just added from
+        /// product details), so none is created; it starts on the bundle item or product given. The
+        /// wizard plays no cart animation, so <paramref name="suppressOpenCartAnimation"/> changes nothing.
+        /// </summary>
+        public ComboWizardParameters(string comboBundleTypeId,
+                                     bool isSuggestedSell,
+                                     ComboWizardMode mode,
+                                     string bundleItemId = null,
+                                     bool suppressOpenCartAnimation = false,
+                                     string productId = null)
+            : this(comboBundleTypeId, false, mode, bundleItemId ?? productId, isSuggestedSell)
+        {
+        }
+
         public string ComboBundleTypeId
         {
             get => Bundle.GetString();

@@ -1,5 +1,6 @@
 using System.Threading.Tasks;
 using FlexiMvvm.ViewModels;
+using WelneRo.Framework.Presentation;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Presentation.Views.Locations.ChangeLocationConfirmation;
 using WelneRo.Framework.Presentation.Views.Locations.LocationSettingsConfirmation;

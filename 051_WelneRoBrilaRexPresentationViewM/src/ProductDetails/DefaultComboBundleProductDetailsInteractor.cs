@@ -17,6 +17,7 @@ using WelneRo.Framework.Core.Services.Order.Models;
 using WelneRo.Framework.Core.Services.Order.OrderModification;
 using WelneRo.Framework.Infrastructure.Utils;
 using WelneRo.Framework.Operations;
+using WelneRo.Framework.Presentation;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Presentation.Views.SelectProductFlow;
 using WelneRo.BrilaRex.Application;
@@ -190,9 +191,9 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
                 // original add request.
                 var comboWizardParameters = new ComboWizardParameters(
                     ProductInfo.ComboBundleId,
-                    shouldCreateBundle: false,
+                    suppressOpenCartAnimation: false,
                     mode: ComboWizardMode.Default,
-                    updateItemId: null,
+                    productId: null,
                     isSuggestedSell: addProductRequest.IsSuggestedSell);
 
                 _navigationService.StartComboWizardFlow(viewModel, comboWizardParameters);

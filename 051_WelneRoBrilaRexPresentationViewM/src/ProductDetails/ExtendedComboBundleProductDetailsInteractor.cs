@@ -14,6 +14,7 @@ using WelneRo.Framework.Core.Services.Menu;
 using WelneRo.Framework.Core.Services.Order.OrderModification;
 using WelneRo.Framework.Infrastructure.Utils;
 using WelneRo.Framework.Operations;
+using WelneRo.Framework.Presentation;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Presentation.Views.SelectProductFlow;
 using WelneRo.BrilaRex.Application;

@@ -8,7 +8,6 @@ using FlexiMvvm.Weak.Delegates;
 using WelneRo.BrilaRex.Application.Utils;
 using ModifiersGroup = WelneRo.BrilaRex.Application.Services.Menu.Models.ModifiersGroup;
 using Modifier = WelneRo.BrilaRex.Application.Services.Menu.Models.Modifier;
-using Product = WelneRo.BrilaRex.Application.Services.Menu.Models.Product;
 using WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.CustomizationItem;
 
 namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.QuickCustomization

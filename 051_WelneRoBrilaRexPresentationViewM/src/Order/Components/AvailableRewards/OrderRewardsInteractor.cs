@@ -7,6 +7,7 @@ using WelneRo.Framework.Core.Services.Order.Commands;
 using WelneRo.Framework.Core.Services.Order.Models;
 using WelneRo.Framework.Core.Services.Order.OrderReward;
 using WelneRo.Framework.Operations;
+using WelneRo.Framework.Presentation;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Presentation.Views.Ordering;
 using System;

@@ -14,6 +14,7 @@ using WelneRo.Framework.Core.Services.Order.Commands;
 using WelneRo.Framework.Core.Services.Order.Models;
 using WelneRo.Framework.Core.Services.Order.OrderModification;
 using WelneRo.Framework.Operations;
+using WelneRo.Framework.Presentation;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Presentation.Views.Menu.ProductDetails;
 using WelneRo.Framework.Presentation.Views.Ordering;
