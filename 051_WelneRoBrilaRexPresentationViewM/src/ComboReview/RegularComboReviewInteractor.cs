@@ -23,10 +23,10 @@ using WelneRo.BrilaRex.Presentation.Navigation;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboFlow;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard;
 using Microsoft.Extensions.Logging;
-using Order = WelneRo.Framework.Core.Services.Order.Models.Order;
 
 namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboReview
 {
+    using Order = WelneRo.Framework.Core.Services.Order.Models.Order;
     /// <summary>
     /// Reviews a combo and adds it to the basket as one new product, or hands control back to the
     /// combo flow so an item can be edited.

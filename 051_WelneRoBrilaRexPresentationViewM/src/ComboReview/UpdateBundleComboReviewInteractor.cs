@@ -21,10 +21,10 @@ using WelneRo.BrilaRex.Common.Resources;
 using WelneRo.BrilaRex.Presentation.Navigation;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard;
 using Microsoft.Extensions.Logging;
-using Order = WelneRo.Framework.Core.Services.Order.Models.Order;
 
 namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboReview
 {
+    using Order = WelneRo.Framework.Core.Services.Order.Models.Order;
     /// <summary>
     /// Reviews a combo already in the basket and replaces it, tracked by its basket id.
     /// </summary>

@@ -6,6 +6,7 @@ using WelneRo.BrilaRex.Common.Resources;
 using WelneRo.BrilaRex.Presentation.Navigation;
 using WelneRo.Framework.Presentation.Views;
 using System;
+using WelneRo.BrilaRex.Presentation.ViewModels.CreateAccount;
 
 namespace WelneRo.BrilaRex.Presentation.ViewModels.Home
 {

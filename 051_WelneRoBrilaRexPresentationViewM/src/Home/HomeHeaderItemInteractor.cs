@@ -7,6 +7,7 @@ using WelneRo.Framework.Presentation.Views.Locations.LocationSettingsConfirmatio
 using WelneRo.Framework.Presentation.Views.Locations.SelectLocationFlow;
 using WelneRo.Framework.Presentation.Views.Ordering.ChangeOrderConfiguration;
 using WelneRo.BrilaRex.Presentation.Navigation;
+using WelneRo.BrilaRex.Presentation.ViewModels.RecentOrders;
 
 namespace WelneRo.BrilaRex.Presentation.ViewModels.Home
 {

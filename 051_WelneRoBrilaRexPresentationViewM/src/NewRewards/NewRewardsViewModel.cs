@@ -8,6 +8,7 @@ using WelneRo.BrilaRex.Presentation.Navigation;
 using WelneRo.BrilaRex.Presentation.ViewModels.NewItem;
 using WelneRo.BrilaRex.Presentation.ViewModels.Shared;
 using FlexiMvvm.Commands;
+using FlexiMvvm.ViewModels;
 using Microsoft.Extensions.Logging;
 
 namespace WelneRo.BrilaRex.Presentation.ViewModels.NewRewards

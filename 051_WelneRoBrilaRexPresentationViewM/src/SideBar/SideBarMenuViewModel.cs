@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using FlexiMvvm;
 using FlexiMvvm.Commands;
+using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Application.Analytics;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.BrilaRex.Application;

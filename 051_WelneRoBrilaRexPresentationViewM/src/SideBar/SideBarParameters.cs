@@ -3,6 +3,7 @@ using WelneRo.Framework.Infrastructure.Utils;
 using WelneRo.Framework.Presentation.Views.Rewards;
 using WelneRo.BrilaRex.Presentation.ViewModels.Home;
 using WelneRo.BrilaRex.Presentation.ViewModels.Menu;
+using WelneRo.BrilaRex.Presentation.ViewModels.RecentOrders;
 
 namespace WelneRo.BrilaRex.Presentation.ViewModels.SideBar
 {

@@ -16,6 +16,7 @@ using WelneRo.BrilaRex.Presentation.ViewModels.Menu;
 using Microsoft.Extensions.Logging;
 using Xamarin.Essentials;
 using Analytics = WelneRo.Framework.Application.Analytics.Analytics;
+using WelneRo.BrilaRex.Presentation.ViewModels.RecentOrders;
 
 namespace WelneRo.BrilaRex.Presentation.ViewModels.SideBar
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using FlexiMvvm.Commands;
+using FlexiMvvm.ViewModels;
 using FlexiMvvm.Operations;
 using WelneRo.Framework.Core.Services.AppStore;
 using WelneRo.Framework.Presentation.Views;

@@ -1,5 +1,6 @@
 using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.BrilaRex.Presentation.ViewModels.CreateAccount;
 
 namespace WelneRo.BrilaRex.Presentation.ViewModels.Welcome
 {

@@ -9,6 +9,7 @@ using WelneRo.BrilaRex.Application;
 using WelneRo.BrilaRex.Common.Resources;
 using WelneRo.BrilaRex.Presentation.Navigation;
 using Microsoft.Extensions.Logging;
+using WelneRo.BrilaRex.Presentation.ViewModels.CreateAccount;
 
 namespace WelneRo.BrilaRex.Presentation.ViewModels.Welcome
 {

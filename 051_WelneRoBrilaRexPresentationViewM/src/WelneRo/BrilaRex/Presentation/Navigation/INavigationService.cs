@@ -19,6 +19,10 @@ using Microsoft.Extensions.Logging;
 using WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.CustomizationIncludedIngredients;
 using ProductDetailsParameters = WelneRo.Framework.Presentation.Views.Menu.ProductDetails.ProductDetailsParameters;
 using WelneRo.Framework.Presentation.Views.DatePicker;
+using WelneRo.BrilaRex.Presentation.ViewModels.CreateAccount;
+using WelneRo.BrilaRex.Presentation.ViewModels.Logout;
+using WelneRo.BrilaRex.Presentation.ViewModels.PromoCode;
+using WelneRo.BrilaRex.Presentation.ViewModels.RecentOrders;
 
 namespace WelneRo.BrilaRex.Presentation.Navigation
 {
