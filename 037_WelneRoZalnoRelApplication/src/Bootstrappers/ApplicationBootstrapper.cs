@@ -493,7 +493,7 @@ namespace WelneRo.ZalnoRel.Application.Bootstrappers
                 var platformUserRefreshAccessTokenStrategy =
                     new PlatformUserRefreshAccessTokenStrategy(
                         simpleIoc.Get<IPlatformUserRefreshAccessTokenInvoker>(),
-                        simpleIoc.Get<ISessionContainer>(),
+                        simpleIoc.Get<ISessionInfoContainer>(),
                         simpleIoc.Get<Microsoft.Extensions.Logging.ILoggerFactory>());
 
                 return platformUserRefreshAccessTokenStrategy;

@@ -7,13 +7,13 @@ namespace WelneRo.ZalnoRel.Application.Domain.OrderOptions
     public static class HandoffModeMapper
     {
         /// <summary>
-        /// InStore maps to PickUpWindow. Any other delivery mode throws.
+        /// PickUp maps to PickUpWindow and Dispatch to Dispatch. Any other delivery mode throws.
         /// </summary>
         public static HandoffMode ToDomain(this DeliveryMode value)
         {
             switch (value)
             {
-                case DeliveryMode.InStore:
+                case DeliveryMode.PickUp:
                     return HandoffMode.PickUpWindow;
                 case DeliveryMode.Dispatch:
                     return HandoffMode.Dispatch;

@@ -1,6 +1,6 @@
 using System;
 using System.Threading.Tasks;
-using WelneRo.ZalnoRel.Application.Session;
+using WelneRo.Framework.User.Session;
 using Microsoft.Extensions.Logging;
 
 namespace WelneRo.ZalnoRel.Application.Services.Authentication
@@ -11,12 +11,12 @@ namespace WelneRo.ZalnoRel.Application.Services.Authentication
     public class PlatformUserRefreshAccessTokenStrategy : IPlatformUserRefreshAccessTokenStrategy
     {
         private readonly IPlatformUserRefreshAccessTokenInvoker _platformUserRefreshAccessTokenInvoker;
-        private readonly ISessionContainer _sessionContainer;
+        private readonly ISessionInfoContainer _sessionContainer;
         private readonly ILogger _logger;
 
         public PlatformUserRefreshAccessTokenStrategy(
             IPlatformUserRefreshAccessTokenInvoker platformUserRefreshAccessTokenInvoker,
-            ISessionContainer sessionContainer,
+            ISessionInfoContainer sessionContainer,
             ILoggerFactory loggerFactory)
         {
             _platformUserRefreshAccessTokenInvoker = platformUserRefreshAccessTokenInvoker;

@@ -158,14 +158,12 @@ namespace WelneRo.ZalnoRel.Application.Services.Order
             };
 
         /// <summary>
-        /// Dispatch maps to DriveThru and PickUpWindow to CurbsideDelivery; every other handoff
-        /// mode falls back to Inside.
+        /// Dispatch maps to Dispatch and PickUpWindow to PickUp, the two modes HandoffModeMapper
+        /// maps back.
         /// </summary>
         public static SetDeliveryMode ToModel(this HandoffMode handoffMode) =>
             new SetDeliveryMode(handoffMode == HandoffMode.Dispatch
-                    ? DeliveryMode.DriveThru
-                    : handoffMode == HandoffMode.PickUpWindow
-                        ? DeliveryMode.CurbsideDelivery
-                        : DeliveryMode.Inside);
+                    ? DeliveryMode.Dispatch
+                    : DeliveryMode.PickUp);
     }
 }

@@ -49,6 +49,7 @@ using WelneRo.ZalnoRel.Presentation.ViewModels.Account.Dietary;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Account.MessagingPreferences;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Account.PaymentOptions;
 using WelneRo.ZalnoRel.Presentation.ViewModels.AuthorizationType;
+using WelneRo.ZalnoRel.Presentation.ViewModels.Barcode;
 using WelneRo.ZalnoRel.Presentation.ViewModels.CreditCard;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Dialog.InformationDetails;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Dispatch;

@@ -21,6 +21,7 @@ using WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderReview;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Order.PickupTime;
 using WelneRo.ZalnoRel.Presentation.ViewModels.ProductCustomization;
 using WelneRo.ZalnoRel.Presentation.ViewModels.ProductDetails;
+using WelneRo.ZalnoRel.Presentation.ViewModels.Barcode;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Rewards;
 using WelneRo.ZalnoRel.Presentation.ViewModels.ProductDetails.AllAdditions;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Rewards.Coupons;
@@ -199,7 +200,7 @@ namespace WelneRo.ZalnoRel.Presentation.Navigation
             ILifecycleViewModelWithResultHandler fromViewModel,
             OrderGuestPersonalInfoViewModelParameters parameters);
 
-        void NavigateToEnterBarcode(ILifecycleViewModel fromViewModel, BarcodeViewModelParameters parameters);
+        void NavigateToEnterBarcode(ILifecycleViewModel fromViewModel, BarcodeViewModelParameters parameters = null);
 
         void NavigateToAllAdditions(
             ILifecycleViewModelWithResultHandler fromViewModel,
