@@ -15,15 +15,16 @@ using WelneRo.Framework.Core.Services.Order.OrderModification;
 using WelneRo.Framework.Domain.Utils;
 using WelneRo.Framework.Infrastructure.Utils;
 using WelneRo.Framework.Operations;
+using WelneRo.Framework.Presentation;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.BrilaRex.Common.Resources;
 using WelneRo.BrilaRex.Presentation.Navigation;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard;
 using Microsoft.Extensions.Logging;
-using Order = WelneRo.Framework.Core.Services.Order.Models.Order;
 
 namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboReview
 {
+    using Order = WelneRo.Framework.Core.Services.Order.Models.Order;
     /// <summary>
     /// Reviews a combo already in the basket and replaces it, tracked by its basket id.
     /// </summary>
@@ -165,9 +166,9 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboReview
                         // a suggested sale.
                         var wizardParameters = new ComboWizardParameters(
                             BundleState.Bundle.BundleTypeId,
-                            shouldCreateBundle: false,
+                            isSuggestedSell: false,
                             wizardMode,
-                            updateItemId: bundleItem.Id);
+                            bundleItemId: bundleItem.Id);
 
                         _navigationService.NavigateToComboWizard(vm, wizardParameters);
                     }
