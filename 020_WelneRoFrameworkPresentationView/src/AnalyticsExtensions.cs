@@ -15,6 +15,7 @@ using WelneRo.Framework.Ordering.Upsells.Views;
 using WelneRo.Framework.Presentation.Views.Menu.Submenu;
 using WelneRo.Framework.Presentation.Views.Ordering.OrderCheckout.PaymentMethods;
 using SubmitOrderResponse = WelneRo.Framework.Core.Services.OloPayment.SubmitOrderResponse;
+using AddToCartEventModel = WelneRo.Framework.Analytics.Events.AddToCartEventModel;
 
 namespace WelneRo.Framework.Presentation.Views
 {

@@ -93,7 +93,7 @@ namespace WelneRo.Framework.Presentation.Views.OrderPromoCode
             {
                 _rewardsNavigationService.NavigateToPromoCode(resultViewModel, new PromoCodeParameters(
                     title:Strings.PromoCode_DiscountCode_Title,
-                    placeholder: Strings.PromoCode_DiscountCode_Field_Placeholder,
+                    hint: Strings.PromoCode_DiscountCode_Field_Placeholder,
                     orderId: order.Id));
             }
 

@@ -51,13 +51,13 @@ namespace WelneRo.Framework.Presentation.Views.Rewards
         private void MoreDetails()
         {
             _rewardCardInteractor.MoreDetails(new RewardDetailsParameters(RewardType.SpecialOffer, Id, Name, Description,
-                ImageUrl, expiresOn: ExpiresOn, displayEndDate: DisplayEndDate));
+                ImageUrl, rewardExpiresOn: ExpiresOn, displayEndDate: DisplayEndDate));
         }
 
         private void RedeemInStore()
         {
             _rewardCardInteractor.RedeemInStore(
-                new RedeemInStoreParameters(RewardType.SpecialOffer, Id, Name, Description, ImageUrl, expiresOn: ExpiresOn));
+                new RedeemInStoreParameters(RewardType.SpecialOffer, Id, Name, Description, ImageUrl, rewardExpiresOn: ExpiresOn));
             // Tracked after navigation has been requested, and whatever the in-store result turns
             // out to be.
             Application.Analytics.Analytics.Current.TrackRewards(Strings.RewardDetails_RedeemInStore, "in_store");

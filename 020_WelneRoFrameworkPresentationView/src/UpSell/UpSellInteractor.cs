@@ -114,9 +114,9 @@ namespace WelneRo.Framework.Presentation.Views.UpSell
             // Each tap adds exactly one unit of the tapped product to the current order; the
             // request is built before the operation starts, so it uses the order id seen at tap
             // time.
-            var request = new AddUpSellRequest(OrderId: _order.Id, Items: new List<AddUpSellItem>
+            var request = new AddUpSellRequest(orderId: _order.Id, addUpSellsItems: new List<AddUpSellItem>
             {
-                new(ProductId: upSellItem.Id, Quantity: 1)
+                new(productId: upSellItem.Id, quantity: 1)
             });
 
             // The loading notification is bound to the view model, which must implement loading
@@ -139,8 +139,8 @@ namespace WelneRo.Framework.Presentation.Views.UpSell
                         // millisecond animation in and out.
                         _userInteractionService.ShowInAppMessageNotification(
                             Strings.UpSell_UserNotification_ProductAddedToBasket,
-                            overlayDurationInMilliseconds: 5000,
-                            animationDurationInMilliseconds: 200);
+                            showDuration: 5000,
+                            animationDuration: 200);
 
                         // Navigation comes last so the message is raised while this screen is
                         // still the active one.
@@ -171,9 +171,9 @@ namespace WelneRo.Framework.Presentation.Views.UpSell
             // Cancel and Close record different events before leaving: Cancel logs a cross-sell
             // action from the basket review point, Close logs a modal close.
             Application.Analytics.Analytics.Current.TrackCrossSell(
-                eventPoint: "basket_review", 
-                title: Strings.UpSell_Title_Text,
-                type: Strings.UpSell_Cancel_Button);
+                screenName: "basket_review", 
+                popupName: Strings.UpSell_Title_Text,
+                itemName: Strings.UpSell_Cancel_Button);
             NavigateBack();
         }
 

@@ -250,7 +250,7 @@ namespace WelneRo.Framework.Presentation.Views.Account.Profile
             _profileInfoSnapshot = null;
             IsEditMode = false;
             _userInteractionService.ShowInAppMessageNotification(Strings.Profile_UserNotification_Message_ChangesSaved);
-            Application.Analytics.Analytics.Current.TrackProfile(true);
+            Application.Analytics.Analytics.Current.TrackProfile(true, new List<string>());
         }
 
 

@@ -298,6 +298,20 @@ namespace WelneRo.Framework.Presentation.Views.Account.Profile
 			_navigationService.NavigateToSideBar(this);
 		}
 
+		/// <summary>
+		/// Sends the reset-password request for the signed-in user; the result is shown as an in-app
+		/// notification.
+		/// </summary>
+		async Task ChangePasswordAsync()
+		{
+			await _operationFactory.Create(this)
+				.WithLoadingNotification()
+				.WithExpressionAsync(cancellationToken => _resetPasswordCommand.InvokeAsync(cancellationToken))
+				.OnSuccess(ChangePasswordSuccess)
+				.OnError<Exception>(ChangePasswordError)
+				.ExecuteAsync(CancellationToken.None);
+		}
+
 		void ChangePasswordSuccess()
 		{
 			// Reads the email shown in the profile details; the null-forgiving operators assume

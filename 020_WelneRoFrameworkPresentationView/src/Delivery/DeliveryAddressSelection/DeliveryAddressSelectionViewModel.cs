@@ -24,6 +24,8 @@ using WelneRo.Framework.Presentation.Views.Locations.SelectLocationFlow;
 using WelneRo.Framework.Resources;
 using WelneRo.Framework.Views;
 using Microsoft.Extensions.Logging;
+using EmptyStateFactory = WelneRo.Framework.Presentation.Views.EmptyState.EmptyStateFactory;
+using EmptyStateImage = WelneRo.Framework.Presentation.Views.EmptyState.EmptyStateImage;
 
 namespace WelneRo.Framework.Presentation.Views.Delivery.DeliveryAddressSelection
 {

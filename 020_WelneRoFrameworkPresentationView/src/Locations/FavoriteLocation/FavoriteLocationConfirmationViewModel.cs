@@ -167,7 +167,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations.FavoriteLocation
                 string.Join(" ", LocationName, LocationAddress),
                 LocationId.ToString(),
                 Strings.FavoriteLocationConfirmation_SetAsFavorite_Action,
-                setFavoriteAction: true
+                isSuccess: true
             );
         }
 
@@ -184,7 +184,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations.FavoriteLocation
                 string.Join(" ", LocationName, LocationAddress),
                 LocationId.ToString(),
                 Strings.FavoriteLocationConfirmation_Cancel_Action,
-                setFavoriteAction: false
+                isSuccess: false
             );
         }
 

@@ -42,9 +42,8 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderConfirmation
         public void ViewRewards()
         {
             var parameters = new RewardsParameters(null);
-            // Age verification is passed as already done, so the rewards screen is opened without
-            // asking again.
-            _rewardsNavigationService.NavigateToRewards(_viewModel, parameters, isAgeVerified: true);
+            // Rewards opens as the root screen, leaving the order flow.
+            _rewardsNavigationService.NavigateToRewards(_viewModel, parameters, rootView: true);
         }
 
         public void Close()

@@ -344,8 +344,8 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderReview
 
             _invalidOrderTimeInteractor?.Init(this);
 
-            OrderDetailsViewModel = new OrderDetailsViewModel(_featureTogglesService, _orderDetailsInteractor, canEditOrderDetails: false,
-                                                              canShowExpectedTime: true);
+            OrderDetailsViewModel = new OrderDetailsViewModel(_featureTogglesService, _orderDetailsInteractor, canBeModified: false,
+                                                              hasHeader: true);
 
             OrderProductsViewModel = OrderProductsViewModel.CreateInstance(_editProductInteractor, _toggleFeatureConfig.EnableProductCustomTag);
 

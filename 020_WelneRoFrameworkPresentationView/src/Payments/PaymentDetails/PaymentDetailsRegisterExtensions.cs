@@ -1,4 +1,5 @@
 using FlexiMvvm.Ioc;
+using FlexiMvvm.Operations;
 using WelneRo.Framework.Application.Services.UserInteraction;
 using WelneRo.Framework.Core.Services.OloPayment.Command;
 using WelneRo.Framework.FeatureToggles;

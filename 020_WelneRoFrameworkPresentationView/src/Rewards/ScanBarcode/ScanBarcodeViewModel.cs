@@ -127,7 +127,7 @@ namespace WelneRo.Framework.Presentation.Views.Rewards.ScanBarcode
             await _operationFactory.Create(this)
                 .WithLoadingNotification()
                 .WithExpressionAsync(cancellationToken =>
-                    _checkInBarcodeCommand.InvokeAsync(new CheckInBarcodeRequest(Barcode.Text, rewardsAssigned: true),
+                    _checkInBarcodeCommand.InvokeAsync(new CheckInBarcodeRequest(Barcode.Text, manual: true),
                         cancellationToken))
                 .OnSuccess(OnSuccessBarcodeValidation)
                 .OnError<Exception>(HandleError)

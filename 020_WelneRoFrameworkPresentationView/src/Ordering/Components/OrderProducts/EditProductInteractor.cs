@@ -304,8 +304,8 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderProducts
         {
             _userInteractionService.ShowInAppMessageNotification(
                 Strings.Order_Review_Product_Deleted_Notification_Text,
-                displayDuration: 5000,
-                bottomMargin: 200);
+                showDuration: 5000,
+                animationDuration: 200);
         }
 
         private void OnDuplicateProductSuccess()
@@ -314,8 +314,8 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderProducts
             {
                 _userInteractionService.ShowInAppMessageNotification(
                     Strings.Order_Review_Product_Duplicated_Notification_Text,
-                    displayDuration: 5000,
-                    bottomMargin: 200);
+                    showDuration: 5000,
+                    animationDuration: 200);
             }
         }
 
@@ -329,8 +329,8 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderProducts
             {
                 _userInteractionService.ShowInAppErrorNotification(
                    Strings.Order_ExpiredNotification,
-                   displayDuration: 5000,
-                   bottomMargin: 200);
+                   showDuration: 5000,
+                   animationDuration: 200);
             }
             else
             {
@@ -395,8 +395,8 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderProducts
             _favoriteProductsSubject.OnNext(favoriteProducts.ToList());
             _userInteractionService.ShowInAppMessageNotification(
                 Strings.OrderReview_AddProductToFavorites_Notification,
-                displayDuration: 5000,
-                bottomMargin: 200);
+                showDuration: 5000,
+                animationDuration: 200);
         }
 
         public async Task RemoveFromFavoriteItemAsync(IOrderProductItemViewModel orderProductItem)

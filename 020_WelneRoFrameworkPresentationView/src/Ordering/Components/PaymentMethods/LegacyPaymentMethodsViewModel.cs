@@ -171,7 +171,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
                 this.ErrorInlineMessageViewModel = string.IsNullOrWhiteSpace(value) 
                     ? null 
                     : new InlineMessageViewModel(message: value, 
-                        type: InlineMessageType.Error);
+                        messageType: InlineMessageType.Error);
                 
                 RaisePropertyChanged(nameof(ErrorMessage));
             }
