@@ -135,7 +135,7 @@ namespace WelneRo.Framework.Presentation.Views.Rewards
         /// </summary>
         public virtual bool CanRedeemInApp(RedeemInAppParameters parameters)
         {
-            return parameters.RewardType == RewardType.Reward;
+            return parameters.RewardType == RewardType.UnlockableReward;
         }
 
         protected virtual async Task ShowRedeemInBasketInformationAsync()

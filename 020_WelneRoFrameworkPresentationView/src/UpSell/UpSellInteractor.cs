@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using FlexiMvvm.Operations;
+using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Application.Analytics;
 using WelneRo.Framework.Application.Services.UserInteraction;
 using WelneRo.Framework.Core.Services.Order;

@@ -88,7 +88,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations.ChangeLocationConfirmat
             {
                 await _operationFactory.Create(this)
                     .WithExpressionAsync(
-                        cancelToken => _locationService.GetLocationByIdAsync(parameters.LocationId, useCache: true, cancelToken))
+                        cancelToken => _locationService.GetLocationByIdAsync(parameters.LocationId, forceRefresh: false, cancelToken))
                     .OnSuccess(HandleLocationResult)
                     .OnError<Exception>(error => _logger.LogDebug(error.Exception.FormatForLog($"Failed data loading {nameof(ChangeLocationConfirmationViewModel)}, Location id: {parameters.LocationId}")))
                     .ExecuteAsync();

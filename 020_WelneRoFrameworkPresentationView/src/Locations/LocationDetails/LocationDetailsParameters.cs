@@ -80,11 +80,11 @@ namespace WelneRo.Framework.Presentation.Views.Locations.LocationDetails
         }
 
         /// <summary>
-        /// Write-only. A missing distance is stored as double.MinValue, so a reader has to treat
-        /// that value as "no distance".
+        /// A missing distance is stored as double.MinValue, and reads back as "no distance".
         /// </summary>
         public double? DistanceToLocation
         {
+            get => Bundle.GetDouble(double.MinValue) is var distance && distance != double.MinValue ? distance : (double?)null;
             set => Bundle.SetDouble(value.GetValueOrDefault(double.MinValue));
         }
     }

@@ -726,7 +726,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations.LocationDetails
   {
     public ObservableCollection<WorkingHoursItemViewModel> WorkingHours { get; } = new ObservableCollection<WorkingHoursItemViewModel>();
 
-    public LocationDetailsWorkingHoursViewModel(LocationInfo storeInfo)
+    public LocationDetailsWorkingHoursViewModel(Core.Services.Locations.LocationInfo storeInfo)
     {
       Guard.NotNull(storeInfo, nameof(storeInfo));
 

@@ -308,7 +308,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations.LocationList
                    .Create(owner: this)
                    .WithExpressionAsync(c => _locationService.GetLocationsInRadiusAsync(
                        currentLocation,
-                       radiusMiles: 50,
+                       radius: 50,
                        supportedDeliveryModes,
                        userLocation: currentLocation))
                    .OnSuccess(locationsResult =>

@@ -104,7 +104,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations.LocationSettingsConfirm
 
 			// showLocations asks the caller to open the location list again, since the old
 			// location is gone.
-			var resultData = new SelectLocationFlowResult(success: false, showLocations: true);
+			var resultData = new SelectLocationFlowResult(isConfirmed: false, requiresConfiguration: true);
 			Back(ResultCode.Canceled, resultData);
 		}
 	}

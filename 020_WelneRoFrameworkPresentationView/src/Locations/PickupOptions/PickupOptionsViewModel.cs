@@ -132,7 +132,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations.PickupOptions
 
 				if (!string.IsNullOrEmpty(parameters.UserNotificationMessage))
 				{
-					_ = _userInteractionService.ShowInAppMessageNotification(parameters.UserNotificationMessage);
+					_userInteractionService.ShowInAppMessageNotification(parameters.UserNotificationMessage);
 				}
 			}
 		}

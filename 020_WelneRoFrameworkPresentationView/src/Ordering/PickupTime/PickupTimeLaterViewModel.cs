@@ -37,7 +37,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.PickupTime
         private string _currentOrderId;
         private DateTime _minimum;
         private DateTime _maximum;
-        private LocationInfo _locationInfo;
+        private Core.Services.Locations.LocationInfo _locationInfo;
         private int _advanceOrderDays;
 
         public PickupTimeLaterViewModel(
@@ -148,7 +148,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.PickupTime
             }
         }
 
-        private LocationInfo LocationInfo
+        private Core.Services.Locations.LocationInfo LocationInfo
         {
             get => _locationInfo;
             set

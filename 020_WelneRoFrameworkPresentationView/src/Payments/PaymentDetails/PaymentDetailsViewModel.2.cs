@@ -390,7 +390,7 @@ namespace WelneRo.Framework.Presentation.Views.Payments.PaymentDetails
                     itemViewModel.IsRemoveMode = IsRemoveMode;
                     // Leaving remove mode puts each item back to Selected or Default according to
                     // IsDefault.
-                    itemViewModel.CreditCardItemState = isRemoveMode ? PaymentMethodItemState.RemoveMode : itemViewModel.IsDefault
+                    itemViewModel.CreditCardItemState = isRemoveMode ? PaymentMethodItemState.Remove : itemViewModel.IsDefault
                         ? PaymentMethodItemState.Selected
                         : PaymentMethodItemState.Default;
                 }

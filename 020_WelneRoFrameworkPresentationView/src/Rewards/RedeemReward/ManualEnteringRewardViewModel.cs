@@ -127,7 +127,7 @@ namespace WelneRo.Framework.Presentation.Views.Rewards.RedeemReward
         public override async Task InitializeAsync(bool recreated)
         {
             await base.InitializeAsync(recreated);
-            var loyaltyBalance = await _rewardsService.GetLoyaltyBalanceAsync(LifecycleCancellationToken);
+            var loyaltyBalance = await _rewardsService.GetRewardsInfo(LifecycleCancellationToken);
             // The balance is set before the amount is cleared, so the first Range raised already
             // shows the real maximum.
             MaxRange = loyaltyBalance.AccountBalance.LoyaltyPoints;

@@ -253,7 +253,7 @@ namespace WelneRo.Framework.Presentation.Views.Rewards.RewardDetails
             Type = parameters.RewardType;
             Id = parameters.RewardId;
             // Any type other than Reward gets the offer title.
-            Title = parameters.RewardType == RewardType.Reward
+            Title = parameters.RewardType == RewardType.UnlockableReward
                 ? Strings.RewardDetails_Reward_Title
                 : Strings.RewardDetails_Offer_Title;
             SetRewardValues(
@@ -290,7 +290,7 @@ namespace WelneRo.Framework.Presentation.Views.Rewards.RewardDetails
         {
             // Only rewards show a cost. Offers, and rewards without a cost, get null. For example,
             // Reward with cost 150 is formatted, and Offer with cost 150 gives null.
-            return type == RewardType.Reward && !double.IsNaN(cost)
+            return type == RewardType.UnlockableReward && !double.IsNaN(cost)
                 ? _rewardCostFormatter.Format(cost)
                 : null;
         }

@@ -45,7 +45,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
             CardProvider = paymentMethod.CardType;
             // The default card starts out selected, so the first accessibility description reads
             // it as checked.
-            CreditCardItemState = paymentMethod.IsDefault ? PaymentMethodItemState.Selected : PaymentMethodItemState.Unchecked;
+            CreditCardItemState = paymentMethod.IsDefault ? PaymentMethodItemState.Selected : PaymentMethodItemState.Default;
             // Created last because the decorator reads CardNumber and CreditCardItemState from
             // this object straight away.
             AccessibilityDecorator = new PaymentMethodItemAccessibilityDecorator(this);
@@ -59,7 +59,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
             IsRemovable = paymentMethod.IsRemovable;
             IsDefault = paymentMethod.IsDefault;
             CardProvider = paymentMethod.CardType;
-            CreditCardItemState = paymentMethod.IsDefault ? PaymentMethodItemState.Selected : PaymentMethodItemState.Unchecked;
+            CreditCardItemState = paymentMethod.IsDefault ? PaymentMethodItemState.Selected : PaymentMethodItemState.Default;
             AccessibilityDecorator = new PaymentMethodItemAccessibilityDecorator(this);
 
             // Compares the formatted card number against fixed wallet labels to choose an icon.

@@ -476,7 +476,7 @@ namespace WelneRo.Framework.Presentation.Bootstrappers
                     simpleIoc.Get<IAddUpsellCommand>(),
                     simpleIoc.Get<IGetUpsellsCommand>(),
                     simpleIoc.Get<IFeatureTogglesService>()),
-                FlexiMvvm.DependencyInjection.Reuse.Singleton
+                FlexiMvvm.Ioc.Reuse.Singleton
             );
         }
 
