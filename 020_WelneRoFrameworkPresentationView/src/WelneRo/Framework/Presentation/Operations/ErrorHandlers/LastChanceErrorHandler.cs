@@ -23,7 +23,7 @@ namespace WelneRo.Framework.Presentation.Operations.ErrorHandlers
             // Recorded before the alert so the report is sent even if the dialog waits on the
             // user.
             Crashes.TrackError(exception);
-            createLogger.LogError(exception, exception.FormatForLog());
+            createLogger.LogError(exception, exception.FormatForLog("Unhandled operation error"));
 
             await interaction.ShowAlertAsync(
                 Strings.ErrorDialog_Title,
