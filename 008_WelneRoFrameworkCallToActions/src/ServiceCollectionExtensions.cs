@@ -1,5 +1,6 @@
 using System;
 using FlexiMvvm.DependencyInjection;
+using FlexiMvvm.Ioc;
 
 namespace WelneRo.Framework.CallToActions;
 

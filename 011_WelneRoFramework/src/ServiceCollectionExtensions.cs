@@ -2,6 +2,7 @@ using FlexiMvvm;
 using FlexiMvvm.DependencyInjection;
 using Plugin.CurrentActivity;
 using System;
+using FlexiMvvm.Ioc;
 
 namespace WelneRo.Framework
 {

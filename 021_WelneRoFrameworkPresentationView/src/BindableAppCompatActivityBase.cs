@@ -10,6 +10,8 @@ using System.Linq;
 
 namespace WelneRo.Framework.Presentation.Views
 {
+    using Analytics = WelneRo.Framework.Application.Analytics.Analytics;
+
     /// <summary>A bindable application compatibility activity base.</summary>
     public class BindableAppCompatActivityBase<TViewModel> : FlexiBindableAppCompatActivity<TViewModel> where TViewModel : class, ILifecycleViewModel, IStateOwner
     {

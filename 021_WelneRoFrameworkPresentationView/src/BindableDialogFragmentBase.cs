@@ -7,6 +7,8 @@ using WelneRo.Framework.Application.Analytics;
 
 namespace WelneRo.Framework.Presentation.Views
 {
+    using Analytics = WelneRo.Framework.Application.Analytics.Analytics;
+
     /// <summary>A bindable dialog fragment base.</summary>
     public class BindableDialogFragmentBase<TViewModel> : FlexiBindableDialogFragment<TViewModel> where TViewModel : class, ILifecycleViewModel, IStateOwner
     {

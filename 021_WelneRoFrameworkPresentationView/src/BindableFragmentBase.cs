@@ -6,6 +6,8 @@ using WelneRo.Framework.Application.Analytics;
 
 namespace WelneRo.Framework.Presentation.Views
 {
+    using Analytics = WelneRo.Framework.Application.Analytics.Analytics;
+
     /// <summary>A bindable fragment base.</summary>
     public class BindableFragmentBase<TViewModel> : FlexiBindableFragment<TViewModel> where TViewModel : class, ILifecycleViewModel, IStateOwner
     {

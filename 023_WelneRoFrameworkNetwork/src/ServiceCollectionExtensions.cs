@@ -3,6 +3,7 @@ using FlexiMvvm;
 using FlexiMvvm.DependencyInjection;
 using WelneRo.Framework.Network.Http;
 using WelneRo.Framework.SslPinning;
+using FlexiMvvm.Ioc;
 using IServiceCollection = FlexiMvvm.DependencyInjection.IServiceCollection;
 
 namespace WelneRo.Framework.Network

@@ -1,3 +1,4 @@
+using FlexiMvvm.Ioc;
 namespace WelneRo.Framework.Ordering
 {
     using System;

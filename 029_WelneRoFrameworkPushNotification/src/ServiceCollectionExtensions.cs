@@ -3,6 +3,7 @@ using FlexiMvvm;
 using FlexiMvvm.DependencyInjection;
 using WelneRo.Framework.User.Session;
 using Xamarin.Essentials.Interfaces;
+using FlexiMvvm.Ioc;
 
 namespace WelneRo.Framework.PushNotifications;
 

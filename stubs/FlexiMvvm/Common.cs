@@ -24,6 +24,13 @@ namespace FlexiMvvm
         public static T NotNull<T>(this T value, [CallerArgumentExpression("value")] string name = null)
             => value is null ? throw new InvalidOperationException($"\"{name}\" is null.") : value;
     }
+
+    /// <summary>Asks the linker to keep a type's members (there is no linker here; the mark only stays on the type).</summary>
+    [AttributeUsage(AttributeTargets.All)]
+    public sealed class PreserveAttribute : Attribute
+    {
+        public bool AllMembers { get; set; }
+    }
 }
 
 namespace FlexiMvvm.Exceptions

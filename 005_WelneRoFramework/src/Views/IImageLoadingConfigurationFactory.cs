@@ -10,6 +10,6 @@ namespace WelneRo.Framework.Views
         /// <summary>
         /// A new configuration object may be returned on each call.
         /// </summary>
-        Configuration Create();
+        FFImageLoading.Config.Configuration Create();
     }
 }

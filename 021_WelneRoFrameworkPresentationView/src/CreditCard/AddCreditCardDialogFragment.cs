@@ -8,6 +8,7 @@ using WelneRo.Framework.Theme;
 using WelneRo.Framework.Views;
 using Object = Java.Lang.Object;
 using Fragment = AndroidX.Fragment.App.Fragment;
+using FlyoutDialog = WelneRo.Framework.Presentation.Views.Dialogs.FlyoutDialog;
 
 namespace WelneRo.Framework.Presentation.Views.CreditCard
 {

@@ -10,6 +10,7 @@ using WelneRo.Framework.Presentation.Views.Dialogs;
 using WelneRo.Framework.Presentation.Views.NutritionInformation.Items;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Views;
+using FlyoutDialog = WelneRo.Framework.Presentation.Views.Dialogs.FlyoutDialog;
 
 namespace WelneRo.Framework.Presentation.Views.NutritionInformation
 {

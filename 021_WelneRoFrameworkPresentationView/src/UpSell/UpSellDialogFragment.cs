@@ -12,6 +12,8 @@ using WelneRo.Framework.Views;
 
 namespace WelneRo.Framework.Presentation.Views.UpSell
 {
+    using Analytics = WelneRo.Framework.Application.Analytics.Analytics;
+
     /// <summary>
     /// Requests the "UpsellPicker" theme, which ThemeManager resolves in OnCreateDialog.
     /// </summary>

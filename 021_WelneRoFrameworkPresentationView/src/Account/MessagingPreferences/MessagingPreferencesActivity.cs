@@ -7,6 +7,7 @@ using FlexiMvvm.Commands;
 using WelneRo.Framework.Resources;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Views;
+using FlexiMvvm;
 
 namespace WelneRo.Framework.Presentation.Views.Account.MessagingPreferences
 {

@@ -12,6 +12,7 @@ using WelneRo.Framework.Theme;
 using WelneRo.Framework.Utils;
 using WelneRo.Framework.Views;
 using Xamarin.Essentials;
+using FlexiMvvm;
 
 namespace WelneRo.Framework.Presentation.Views.Delivery.DeliveryAddressSelection
 {

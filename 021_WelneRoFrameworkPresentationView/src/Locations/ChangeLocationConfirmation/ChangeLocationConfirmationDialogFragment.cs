@@ -8,6 +8,7 @@ using WelneRo.Framework.Presentation.Views.Locations.LocationSettings;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Views;
 using static FlexiMvvm.Views.BundleExtensions;
+using FlyoutDialog = WelneRo.Framework.Presentation.Views.Dialogs.FlyoutDialog;
 
 namespace WelneRo.Framework.Presentation.Views.Locations.ChangeLocationConfirmation
 {

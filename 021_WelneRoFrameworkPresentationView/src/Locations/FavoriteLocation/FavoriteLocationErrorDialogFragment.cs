@@ -9,6 +9,7 @@ using WelneRo.Framework.Localization;
 using WelneRo.Framework.Presentation.Views.Dialogs;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Views;
+using FlyoutDialog = WelneRo.Framework.Presentation.Views.Dialogs.FlyoutDialog;
 
 namespace WelneRo.Framework.Presentation.Views.Locations.FavoriteLocation;
 

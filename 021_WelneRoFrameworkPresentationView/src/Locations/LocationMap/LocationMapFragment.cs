@@ -28,6 +28,8 @@ using Location = WelneRo.Framework.Core.Services.Locations.Location;
 
 namespace WelneRo.Framework.Presentation.Views.Locations.LocationMap
 {
+    using Analytics = WelneRo.Framework.Application.Analytics.Analytics;
+
     /// <inheritdoc cref="BindableFragmentBase{LocationMapViewModel}" />
     /// <summary>
     /// This fragment represents a screen displaying all restaurants close to user on a map

@@ -11,6 +11,7 @@ using WelneRo.Framework.Presentation.Views.Dialogs;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Views;
 using Android.OS;
+using FlyoutDialog = WelneRo.Framework.Presentation.Views.Dialogs.FlyoutDialog;
 
 namespace WelneRo.Framework.Presentation.Views.Locations.LocationSettingsConfirmation
 {

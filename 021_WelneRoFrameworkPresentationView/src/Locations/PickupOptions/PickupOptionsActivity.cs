@@ -12,6 +12,7 @@ using WelneRo.Framework.Localization;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Views;
+using FlexiMvvm;
 
 namespace WelneRo.Framework.Presentation.Views.Locations.PickupOptions;
 

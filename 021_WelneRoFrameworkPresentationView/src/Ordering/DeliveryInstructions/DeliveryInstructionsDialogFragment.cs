@@ -7,6 +7,7 @@ using WelneRo.Framework.Presentation.Views.Dialogs;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Views;
 using static WelneRo.Framework.Presentation.Resource;
+using FlyoutDialog = WelneRo.Framework.Presentation.Views.Dialogs.FlyoutDialog;
 
 namespace WelneRo.Framework.Presentation.Views.Ordering.DeliveryInstructions
 {

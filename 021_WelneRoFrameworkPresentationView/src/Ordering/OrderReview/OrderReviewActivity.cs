@@ -25,6 +25,7 @@ using WelneRo.Framework.Resources;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Utils;
 using WelneRo.Framework.Views;
+using FlexiMvvm;
 using ActivityIndicatorView = WelneRo.Framework.Views.ActivityIndicatorView;
 using Fragment = AndroidX.Fragment.App.Fragment;
 using Object = Java.Lang.Object;

@@ -9,6 +9,7 @@ using AndroidX.Fragment.App;
 using System;
 using Android.Content;
 using Android.Views;
+using FlexiMvvm;
 using ActivityExtensions = WelneRo.Framework.Presentation.Views.ActivityExtensions;
 using Strings = WelneRo.Framework.Resources.Strings;
 

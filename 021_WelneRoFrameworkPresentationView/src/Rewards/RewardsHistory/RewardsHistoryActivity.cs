@@ -10,6 +10,7 @@ using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Resources;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Views;
+using FlexiMvvm;
 
 namespace WelneRo.Framework.Presentation.Views.Rewards.RewardsHistory
 {

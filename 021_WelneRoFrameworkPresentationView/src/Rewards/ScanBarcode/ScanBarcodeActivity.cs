@@ -14,6 +14,7 @@ using WelneRo.Framework.Resources;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Utils;
 using WelneRo.Framework.Views;
+using FlexiMvvm;
 
 namespace WelneRo.Framework.Presentation.Views.Rewards.ScanBarcode
 {

@@ -11,6 +11,7 @@ using FlexiMvvm.ValueConverters;
 using Android.Text;
 using System;
 using WelneRo.Framework.Theme;
+using FlyoutDialog = WelneRo.Framework.Presentation.Views.Dialogs.FlyoutDialog;
 
 namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderTips
 {

@@ -7,6 +7,7 @@ using FlexiMvvm.Views;
 using WelneRo.Framework.Presentation.Views.Dialogs;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Views;
+using FlyoutDialog = WelneRo.Framework.Presentation.Views.Dialogs.FlyoutDialog;
 
 namespace WelneRo.Framework.Presentation.Views.Ordering.OrderCheckout.ContactInfo
 {
