@@ -7,7 +7,7 @@ using FlexiMvvm.Ioc;
 
 namespace WelneRo.Framework.PushNotifications;
 
-public static class ServiceCollectionExtensions
+public static partial class ServiceCollectionExtensions
 {
     /// <summary>
     /// Registers the stock requester and a mapping storage backed by the supplied secure storage.
