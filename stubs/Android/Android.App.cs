@@ -165,6 +165,8 @@ namespace Android.App
         /// <summary>Permission requests are recorded; the host answers through PerformRequestPermissionsResult.</summary>
         public List<string> RequestedPermissions { get; } = new List<string>();
         public void RequestPermissions(string[] permissions, int requestCode) => RequestedPermissions.AddRange(permissions);
+        /// <summary>No rationale is asked for: the user has not turned a request down before.</summary>
+        public bool ShouldShowRequestPermissionRationale(string permission) => false;
 
         protected virtual void OnCreate(Bundle savedInstanceState) => Application.NotifyCreated(this);
         protected virtual void OnStart() { }
@@ -187,12 +189,17 @@ namespace Android.App
         public void InvalidateOptionsMenu() { if (OptionsMenu != null) PerformCreateOptionsMenu(); }
 
         // Hook points for the host program.
-        public void PerformCreate(Bundle savedInstanceState) => OnCreate(savedInstanceState);
+        static readonly List<Activity> living = new List<Activity>();
+
+        /// <summary>True for the oldest activity that is created and not yet destroyed (the first of the task).</summary>
+        public bool IsTaskRoot { get { lock (living) return living.Count > 0 && living[0] == this; } }
+
+        public void PerformCreate(Bundle savedInstanceState) { lock (living) living.Add(this); OnCreate(savedInstanceState); }
         public void PerformStart() { OnStart(); Window.DecorView.DispatchAttachedToWindow(); }
         public void PerformResume() { OnResume(); OnPostResume(); }
         public void PerformPause() => OnPause();
         public void PerformStop() => OnStop();
-        public void PerformDestroy() { Window.DecorView.DispatchDetachedFromWindow(); IsDestroyed = true; OnDestroy(); }
+        public void PerformDestroy() { Window.DecorView.DispatchDetachedFromWindow(); IsDestroyed = true; lock (living) living.Remove(this); OnDestroy(); }
         public void PerformNewIntent(Intent intent) { Intent = intent; OnNewIntent(intent); }
         public void PerformSaveInstanceState(Bundle outState) => OnSaveInstanceState(outState);
         public void PerformActivityResult(int requestCode, Result resultCode, Intent data) => OnActivityResult(requestCode, resultCode, data);
@@ -215,6 +222,7 @@ namespace Android.App
         public bool Cancelable { get; private set; } = true;
         public bool CanceledOnTouchOutside { get; private set; } = true;
         public LayoutInflater LayoutInflater => LayoutInflater.From(Context);
+        public View CurrentFocus => Window.CurrentFocus;
 
         public event EventHandler CancelEvent;
         public event EventHandler DismissEvent;

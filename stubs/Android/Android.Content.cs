@@ -27,6 +27,7 @@ namespace Android.Content
         public virtual void SetTheme(int resid) { }
         public virtual string PackageName => Android.App.Application.Context?.PackageName ?? "app";
         public virtual PM.PackageManager PackageManager { get; } = new PM.PackageManager();
+        public virtual ContentResolver ContentResolver { get; } = new ContentResolver();
 
         public virtual object GetSystemService(string name)
         {
@@ -188,6 +189,15 @@ namespace Android.Content.PM
 
     public class PackageManager : Java.Lang.Object
     {
+        public const string FeatureCamera = "android.hardware.camera";
+        public const string FeatureLocation = "android.hardware.location";
+
+        /// <summary>The device has a camera and location.</summary>
+        public bool HasSystemFeature(string name) => name == FeatureCamera || name == FeatureLocation;
+
+        /// <summary>The intent that starts a package's launcher activity (the host resolves it by package name).</summary>
+        public Intent GetLaunchIntentForPackage(string packageName) => new Intent(Intent.ActionMain) { Package = packageName, Categories = { Intent.CategoryLauncher } };
+
         public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags)
             => new PackageInfo { PackageName = packageName, VersionName = "1.0", LongVersionCode = 1 };
     }
@@ -562,7 +572,10 @@ namespace Android.Provider
         public static class Secure
         {
             public const string AndroidId = "android_id";
+            public const string LocationMode = "location_mode";
             public static string GetString(Android.Content.ContentResolver resolver, string name) => name == AndroidId ? "0000000000000000" : null;
+            /// <summary>Location is on (mode 3, high accuracy); other settings read 0.</summary>
+            public static int GetInt(Android.Content.ContentResolver resolver, string name) => name == LocationMode ? 3 : 0;
         }
     }
 }
@@ -570,4 +583,6 @@ namespace Android.Provider
 namespace Android.Content
 {
     public class ContentResolver : Java.Lang.Object { }
+
+    public class ActivityNotFoundException : Java.Lang.Exception { }
 }

@@ -20,6 +20,7 @@ namespace Android.Views
     public enum MeasureSpecMode { Unspecified = 0, Exactly = 1073741824, AtMost = -2147483648 }
 
     public enum FocusSearchDirection { Up = 33, Down = 130 }
+    public enum DescendantFocusability { BeforeDescendants = 131072, AfterDescendants = 262144, BlocksDescendants = 393216 }
 
     public enum MotionEventActions { Down = 0, Up = 1, Move = 2, Cancel = 3, Outside = 4 }
 
@@ -180,7 +181,24 @@ namespace Android.Views
         public int PaddingTop { get; private set; }
         public int PaddingRight { get; private set; }
         public int PaddingBottom { get; private set; }
-        public int ScrollY { get; set; }
+        int scrollY;
+
+        /// <summary>Setting it raises <see cref="ScrollChange"/> when the value changes.</summary>
+        public int ScrollY
+        {
+            get => scrollY;
+            set
+            {
+                if (scrollY == value) return;
+                var old = scrollY;
+                scrollY = value;
+                ScrollChange?.Invoke(this, new ScrollChangeEventArgs(this, 0, value, 0, old));
+            }
+        }
+
+        public event EventHandler<ScrollChangeEventArgs> ScrollChange;
+        public int NextFocusDownId { get; set; }
+        public bool AccessibilityHeading { get; set; }
         public Android.Graphics.Drawables.Drawable Background { get; set; }
         public int BackgroundResourceId { get; private set; }
         public Android.Graphics.Color BackgroundColor { get; private set; }
@@ -364,6 +382,16 @@ namespace Android.Views
             public MotionEvent Event { get; }
         }
 
+        public class ScrollChangeEventArgs : EventArgs
+        {
+            public ScrollChangeEventArgs(View v, int scrollX, int scrollY, int oldScrollX, int oldScrollY) { V = v; ScrollX = scrollX; ScrollY = scrollY; OldScrollX = oldScrollX; OldScrollY = oldScrollY; }
+            public View V { get; }
+            public int ScrollX { get; }
+            public int ScrollY { get; }
+            public int OldScrollX { get; }
+            public int OldScrollY { get; }
+        }
+
         public class FocusChangeEventArgs : EventArgs
         {
             public FocusChangeEventArgs(bool handled, bool hasFocus) { Handled = handled; HasFocus = hasFocus; }
@@ -420,6 +448,7 @@ namespace Android.Views
 
     public class ViewGroup : View
     {
+        public DescendantFocusability DescendantFocusability { get; set; } = DescendantFocusability.BeforeDescendants;
         readonly List<View> children = new List<View>();
 
         public ViewGroup(Context context) : base(context) { }
@@ -554,6 +583,8 @@ namespace Android.Views
         internal LayoutInflater(Context context) { Context = context; }
 
         public Context Context { get; }
+
+        public static LayoutInflater FromContext(Context context) => From(context);
 
         public static LayoutInflater From(Context context) => (context?.GetSystemService(Context.LayoutInflaterService) as LayoutInflater) ?? new LayoutInflater(context);
 

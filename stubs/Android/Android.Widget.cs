@@ -307,6 +307,7 @@ namespace Android.Widget
         public int Progress { get; set; }
         public int Max { get; set; } = 100;
         public bool Indeterminate { get; set; }
+        public Android.Content.Res.ColorStateList IndeterminateTintList { get; set; }
     }
 
     public class Space : View
@@ -429,7 +430,12 @@ namespace Android.Widget
         public int DayOfMonth { get; private set; } = DateTime.Today.Day;
         public long MinDate { get; set; }
         public long MaxDate { get; set; }
-        public DateTime DateTime => new DateTime(Year, Month + 1, DayOfMonth);
+        /// <summary>The shown date; setting it updates the date as <see cref="UpdateDate"/> does.</summary>
+        public DateTime DateTime
+        {
+            get => new DateTime(Year, Month + 1, DayOfMonth);
+            set => UpdateDate(value.Year, value.Month - 1, value.Day);
+        }
 
         IOnDateChangedListener listener;
 

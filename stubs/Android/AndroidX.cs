@@ -129,7 +129,7 @@ namespace AndroidX.Fragment.App
         public bool IsResumed { get; private set; }
         public bool IsDetached => !IsAdded;
         public bool IsRemoving { get; internal set; }
-        public bool HasOptionsMenu { get; private set; }
+        public bool HasOptionsMenu { get; set; }
         public bool RetainInstance { get; set; }
         public Android.Content.Res.Resources Resources => RequireContext().Resources;
         public LayoutInflater LayoutInflater => OnGetLayoutInflater(null);
@@ -143,6 +143,7 @@ namespace AndroidX.Fragment.App
         public void StartActivity(Intent intent) => RequireContext().StartActivity(intent);
         public void StartActivityForResult(Intent intent, int requestCode) => RequireActivity().StartActivityForResult(intent, requestCode);
         public void RequestPermissions(string[] permissions, int requestCode) => RequireActivity().RequestPermissions(permissions, requestCode);
+        public bool ShouldShowRequestPermissionRationale(string permission) => RequireActivity().ShouldShowRequestPermissionRationale(permission);
 
         public virtual void OnAttach(Context context) { }
         public virtual void OnCreate(Bundle savedInstanceState) { }
@@ -751,6 +752,9 @@ namespace AndroidX.ConstraintLayout.Widget
             if (ids != null)
                 referencedIds = ids.Split(',').Select(n => n.Trim()).Where(n => n.Length > 0).Select(n => Android.Runtime.ResourceIdManager.GetId("Id", n)).ToArray();
         }
+
+        /// <summary>The referenced view ids (the helper's mIds field).</summary>
+        protected int[] MIds => referencedIds;
 
         public int[] GetReferencedIds() => referencedIds;
         public void SetReferencedIds(int[] ids) => referencedIds = ids ?? new int[0];

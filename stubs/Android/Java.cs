@@ -7,6 +7,12 @@ namespace Java.Interop
 {
     public interface IJavaPeerable : IDisposable { }
 
+    public static class JavaObjectExtensions
+    {
+        /// <summary>The object as the bound type, or null when it is not one.</summary>
+        public static TResult JavaCast<TResult>(this Android.Runtime.IJavaObject instance) where TResult : class, Android.Runtime.IJavaObject => instance as TResult;
+    }
+
     [AttributeUsage(AttributeTargets.Method)]
     public sealed class ExportAttribute : Attribute
     {

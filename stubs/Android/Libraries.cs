@@ -241,6 +241,10 @@ namespace Android.Gms.Maps
         public void Clear() => Markers.Clear();
         public void MoveCamera(CameraUpdate update) { CameraPosition = new CameraPosition(update.Target ?? CameraPosition.Target, update.Zoom ?? CameraPosition.Zoom); cameraIdleListener?.OnCameraIdle(); }
         public void AnimateCamera(CameraUpdate update) => MoveCamera(update);
+        /// <summary>Moves at once (no animation); the callback, when given, hears that it finished.</summary>
+        public void AnimateCamera(CameraUpdate update, int durationMs, ICancelableCallback callback) { MoveCamera(update); callback?.OnFinish(); }
+        public int[] Padding { get; private set; } = new int[4];
+        public void SetPadding(int left, int top, int right, int bottom) => Padding = new[] { left, top, right, bottom };
         public void SetOnCameraIdleListener(IOnCameraIdleListener listener) => cameraIdleListener = listener;
         public void SetOnMapClickListener(IOnMapClickListener listener) => mapClickListener = listener;
         public void SetOnMarkerClickListener(IOnMarkerClickListener listener) => markerClickListener = listener;
@@ -250,6 +254,7 @@ namespace Android.Gms.Maps
         public bool PerformMarkerClick(Marker marker) => markerClickListener?.OnMarkerClick(marker) ?? false;
 
         public interface IOnCameraIdleListener : IJavaObject { void OnCameraIdle(); }
+        public interface ICancelableCallback : IJavaObject { void OnFinish(); }
         public interface IOnMapClickListener : IJavaObject { void OnMapClick(LatLng point); }
         public interface IOnMarkerClickListener : IJavaObject { bool OnMarkerClick(Marker marker); }
     }
@@ -278,6 +283,8 @@ namespace Android.Gms.Maps
         public GoogleMapOptions InvokeLiteMode(bool liteMode) { LiteMode = liteMode; return this; }
         public GoogleMapOptions InvokeMapToolbarEnabled(bool enabled) => this;
         public GoogleMapOptions InvokeZoomControlsEnabled(bool enabled) => this;
+        public bool ZoomGesturesEnabled { get; private set; } = true;
+        public GoogleMapOptions InvokeZoomGesturesEnabled(bool enabled) { ZoomGesturesEnabled = enabled; return this; }
     }
 
     public class SupportMapFragment : AndroidX.Fragment.App.Fragment
@@ -489,7 +496,6 @@ namespace Com.Google.Maps.Android.Clustering
         public View.IClusterRenderer Renderer { get; set; }
 
         public void AddItem(Java.Lang.Object item) => Algorithm.AddItem((IClusterItem)item);
-        public void AddItems(ICollection<Java.Lang.Object> items) { foreach (var item in items) AddItem(item); }
         public void AddItems(IEnumerable<IClusterItem> items) { foreach (var item in items) Algorithm.AddItem(item); }
         public void RemoveItem(Java.Lang.Object item) => Algorithm.RemoveItem((IClusterItem)item);
         public void ClearItems() => Algorithm.ClearItems();
@@ -798,6 +804,10 @@ namespace Javax.Net.Ssl
         bool Verify(string hostname, ISSLSession session);
     }
 
+    public class SSLPeerUnverifiedException : Java.Lang.Exception
+    {
+    }
+
     public class HttpsURLConnection : Java.Lang.Object
     {
         public static IHostnameVerifier DefaultHostnameVerifier { get; set; }
@@ -806,10 +816,30 @@ namespace Javax.Net.Ssl
 
 namespace Xamarin.Android.Net
 {
-    /// <summary>A plain HttpClientHandler; the host-name verifier hook is kept for subclasses.</summary>
+    /// <summary>
+    /// A plain HttpClientHandler; the host-name verifier hook is kept for subclasses. The apps send their
+    /// backend calls (platform, ordering, payments, health) through it: when the environment variable
+    /// WELNERO_BACKEND_URL is set, a request for any host other than the loopback one goes to that
+    /// address instead, with its path and query kept.
+    /// </summary>
     public class AndroidClientHandler : System.Net.Http.HttpClientHandler
     {
+        public const string BackendUrlVariable = "WELNERO_BACKEND_URL";
+
         protected virtual Javax.Net.Ssl.IHostnameVerifier GetSSLHostnameVerifier(Javax.Net.Ssl.HttpsURLConnection connection) => null;
+
+        protected override System.Threading.Tasks.Task<System.Net.Http.HttpResponseMessage> SendAsync(System.Net.Http.HttpRequestMessage request, System.Threading.CancellationToken cancellationToken)
+        {
+            var backend = Environment.GetEnvironmentVariable(BackendUrlVariable);
+            var uri = request.RequestUri;
+            if (!string.IsNullOrEmpty(backend) && uri != null && uri.IsAbsoluteUri && !uri.IsLoopback
+                && Uri.TryCreate(backend, UriKind.Absolute, out var target))
+            {
+                request.RequestUri = new UriBuilder(uri) { Scheme = target.Scheme, Host = target.Host, Port = target.Port }.Uri;
+            }
+
+            return base.SendAsync(request, cancellationToken);
+        }
     }
 }
 

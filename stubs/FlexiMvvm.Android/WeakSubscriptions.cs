@@ -25,6 +25,9 @@ namespace FlexiMvvm.Views
         public static IDisposable CheckedChangeWeakSubscribe(this CompoundButton view, EventHandler<CompoundButton.CheckedChangeEventArgs> handler)
             => new EventHandlerWeakEventSubscription<CompoundButton, CompoundButton.CheckedChangeEventArgs>(view, (v, h) => v.CheckedChange += h, (v, h) => v.CheckedChange -= h, handler);
 
+        public static IDisposable ScrollChangeWeakSubscribe(this View view, EventHandler<View.ScrollChangeEventArgs> handler)
+            => new EventHandlerWeakEventSubscription<View, View.ScrollChangeEventArgs>(view, (v, h) => v.ScrollChange += h, (v, h) => v.ScrollChange -= h, handler);
+
         public static IDisposable TextChangedWeakSubscribe(this TextView view, EventHandler<TextChangedEventArgs> handler)
             => new EventHandlerWeakEventSubscription<TextView, TextChangedEventArgs>(view, (v, h) => v.TextChanged += h, (v, h) => v.TextChanged -= h, handler);
 
