@@ -16,7 +16,7 @@ public static partial class ServiceCollectionExtensions
 
         // A single shared instance is enough because each resolve call creates its own completion
         // source and listeners.
-        _ = serviceCollection.Add<IDeepLinkResolver, DeepLinkResolverAdapter>(
+        serviceCollection.Add<IDeepLinkResolver, DeepLinkResolverAdapter>(
             _ => new DeepLinkResolverAdapter(),
             Reuse.Singleton);
     }

@@ -242,10 +242,19 @@ namespace Java.IO
     }
 }
 
+namespace Java.Security
+{
+    public interface IPublicKey : Android.Runtime.IJavaObject
+    {
+        byte[] GetEncoded();
+    }
+}
+
 namespace Java.Security.Cert
 {
+    /// <summary>A certificate of the server's chain; the pinning check reads its public key.</summary>
     public abstract class Certificate : Java.Lang.Object
     {
-        public abstract byte[] GetEncoded();
+        public abstract Java.Security.IPublicKey PublicKey { get; }
     }
 }
