@@ -285,6 +285,8 @@ namespace Android.Gms.Maps
         public GoogleMapOptions InvokeZoomControlsEnabled(bool enabled) => this;
         public bool ZoomGesturesEnabled { get; private set; } = true;
         public GoogleMapOptions InvokeZoomGesturesEnabled(bool enabled) { ZoomGesturesEnabled = enabled; return this; }
+        public bool RotateGesturesEnabled { get; private set; } = true;
+        public GoogleMapOptions InvokeRotateGesturesEnabled(bool enabled) { RotateGesturesEnabled = enabled; return this; }
     }
 
     public class SupportMapFragment : AndroidX.Fragment.App.Fragment
@@ -400,6 +402,16 @@ namespace Android.Locations
         public const string GpsProvider = "gps";
         public const string NetworkProvider = "network";
         public bool IsProviderEnabled(string provider) => true;
+        /// <summary>Location is on.</summary>
+        public bool IsLocationEnabled => true;
+    }
+}
+
+namespace Android.Gms.Common.Apis
+{
+    /// <summary>A failed Play services call the user can resolve (e.g. by turning a setting on); the stand-in's calls succeed, so none is thrown.</summary>
+    public class ResolvableApiException : Java.Lang.Exception
+    {
     }
 }
 
