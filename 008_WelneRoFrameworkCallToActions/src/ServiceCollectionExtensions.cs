@@ -1,5 +1,6 @@
 using System;
 using FlexiMvvm.DependencyInjection;
+using FlexiMvvm.Ioc;
 
 namespace WelneRo.Framework.CallToActions;
 
@@ -15,7 +16,7 @@ public static partial class ServiceCollectionExtensions
 
         // A single shared instance is enough because each resolve call creates its own completion
         // source and listeners.
-        _ = serviceCollection.Add<IDeepLinkResolver, DeepLinkResolverAdapter>(
+        serviceCollection.Add<IDeepLinkResolver, DeepLinkResolverAdapter>(
             _ => new DeepLinkResolverAdapter(),
             Reuse.Singleton);
     }

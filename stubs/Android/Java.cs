@@ -7,6 +7,12 @@ namespace Java.Interop
 {
     public interface IJavaPeerable : IDisposable { }
 
+    public static class JavaObjectExtensions
+    {
+        /// <summary>The object as the bound type, or null when it is not one.</summary>
+        public static TResult JavaCast<TResult>(this Android.Runtime.IJavaObject instance) where TResult : class, Android.Runtime.IJavaObject => instance as TResult;
+    }
+
     [AttributeUsage(AttributeTargets.Method)]
     public sealed class ExportAttribute : Attribute
     {
@@ -236,10 +242,19 @@ namespace Java.IO
     }
 }
 
+namespace Java.Security
+{
+    public interface IPublicKey : Android.Runtime.IJavaObject
+    {
+        byte[] GetEncoded();
+    }
+}
+
 namespace Java.Security.Cert
 {
+    /// <summary>A certificate of the server's chain; the pinning check reads its public key.</summary>
     public abstract class Certificate : Java.Lang.Object
     {
-        public abstract byte[] GetEncoded();
+        public abstract Java.Security.IPublicKey PublicKey { get; }
     }
 }
