@@ -16,6 +16,8 @@ namespace WelneRo.Framework.Core.Services.Order.Models
 
       public IReadOnlyCollection<OrderReward> OrderRewards { get => _orderRewards ?? (_orderRewards = new List<OrderReward>()); set => _orderRewards = value; }
 
+      public UpSellGroups UpSellGroups { get; set; }
+
       public bool Equals(CheckoutOrder order)
       {
          if (order == null)

@@ -91,6 +91,10 @@ namespace WelneRo.Framework.Core.Services.Order.Models
 
       public bool IsSpecialInstructionsConfigured { get; set; }
 
+      public bool IsUpsellEnabled { get; set; }
+
+      public bool WasUpsold { get; set; }
+
       public IReadOnlyCollection<OrderProduct> Products => _products;
 
       public IReadOnlyCollection<OrderReward> AppliedRewards => _appliedRewards;
