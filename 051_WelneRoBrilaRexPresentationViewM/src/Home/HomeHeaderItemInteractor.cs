@@ -1,11 +1,13 @@
 using System.Threading.Tasks;
 using FlexiMvvm.ViewModels;
+using WelneRo.Framework.Presentation;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Presentation.Views.Locations.ChangeLocationConfirmation;
 using WelneRo.Framework.Presentation.Views.Locations.LocationSettingsConfirmation;
 using WelneRo.Framework.Presentation.Views.Locations.SelectLocationFlow;
 using WelneRo.Framework.Presentation.Views.Ordering.ChangeOrderConfiguration;
 using WelneRo.BrilaRex.Presentation.Navigation;
+using WelneRo.BrilaRex.Presentation.ViewModels.RecentOrders;
 
 namespace WelneRo.BrilaRex.Presentation.ViewModels.Home
 {
