@@ -18,8 +18,8 @@ using WelneRo.Framework.Core.Services.Locations;
 using WelneRo.Framework.Core.Services.User;
 using WelneRo.Framework.Core.Services.User.Models;
 using WelneRo.Framework.Maintenance;
-using Xamarin.Essentials.Implementation;
 using Xunit;
+using ValidationException = WelneRo.Framework.Core.Exceptions.ValidationException;
 
 namespace WelneRo.Tests.Core
 {
@@ -77,7 +77,7 @@ namespace WelneRo.Tests.Core
         private static ISimpleIoc Configure(FakeDeliveryApi api, bool guest)
         {
             var ioc = new SimpleIoc(new ServiceCollection());
-            ioc.Register<IConnectivityService>(() => new ConnectivityService(new ConnectivityImplementation()), Reuse.Singleton);
+            ioc.Register<IConnectivityService>(() => new Online(), Reuse.Singleton);
             ioc.Register<IUserService>(() => new FakeUserService(guest), Reuse.Singleton);
             ioc.Register<ILoggerFactory>(() => NullLoggerFactory.Instance, Reuse.Singleton);
             ioc.ConfigureDeliveryUsingCustomInvokers(_ => api, _ => api, _ => api, _ => api, _ => api, _ => api);
@@ -111,6 +111,12 @@ namespace WelneRo.Tests.Core
             public Task<IReadOnlyCollection<DeliveryAddressInfo>> DeleteDeliveryAddressAsync(string addressId, CancellationToken cancellationToken = default) => throw new NotSupportedException();
             public Task<DeliveryAddressInfo> UpdateDeliveryAddressAsync(string addressId, AddUpdateDeliveryAddressInfo updateAddressRequest, CancellationToken cancellationToken = default) => throw new NotSupportedException();
             public Task<DeliveryAddressInfo> GetDeliveryAddressByIdAsync(string addressId, CancellationToken cancellationToken = default) => throw new NotSupportedException();
+        }
+
+        private sealed class Online : IConnectivityService
+        {
+            public bool IsConnected => true;
+            public void CheckConnection() { }
         }
 
         private sealed class FakeUserService : IUserService
