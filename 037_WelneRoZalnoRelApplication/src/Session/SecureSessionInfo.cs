@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using WelneRo.Framework.Infrastructure.Utils;
 using WelneRo.ZalnoRel.Infrastructure.Security;
 
 namespace WelneRo.ZalnoRel.Application.Session

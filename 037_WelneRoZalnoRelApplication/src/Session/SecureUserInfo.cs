@@ -1,5 +1,6 @@
 using System;
 using System.Threading.Tasks;
+using WelneRo.Framework.Infrastructure.Utils;
 using WelneRo.ZalnoRel.Infrastructure.Security;
 
 namespace WelneRo.ZalnoRel.Application.Session

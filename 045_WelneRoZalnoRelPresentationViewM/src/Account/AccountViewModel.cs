@@ -20,6 +20,7 @@ using WelneRo.ZalnoRel.Presentation.ViewModels.LocationBar;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Main;
 using Microsoft.Extensions.Logging;
 using Xamarin.Essentials;
+using WelneRo.Framework.Infrastructure.Utils;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Account;
 

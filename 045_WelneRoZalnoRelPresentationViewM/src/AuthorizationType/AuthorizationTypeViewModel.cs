@@ -19,6 +19,7 @@ using FlexiMvvm.Operations;
 using WelneRo.ZalnoRel.Platform.Client.Services.UsersService.Models;
 using Microsoft.Extensions.Logging;
 using ActivityIndicatorViewModel = WelneRo.Framework.Views.ActivityIndicatorViewModel;
+using WelneRo.Framework.Infrastructure.Utils;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.AuthorizationType
 {

@@ -40,6 +40,7 @@ using WelneRo.ZalnoRel.Infrastructure.Analytics.Extensions;
 using WelneRo.ZalnoRel.Presentation.Extensions;
 using FlexiMvvm.Collections;
 using JetBrains.Annotations;
+using WelneRo.Framework.Infrastructure.Utils;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Home
 {

@@ -44,6 +44,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using PridetecAnalyticsService = WelneRo.ZalnoRel.Infrastructure.Analytics;
+using WelneRo.Framework.Infrastructure.Utils;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Home
 {

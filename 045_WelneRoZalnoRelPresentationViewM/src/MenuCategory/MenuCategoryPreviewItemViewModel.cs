@@ -4,6 +4,7 @@ using FlexiMvvm.ViewModels;
 using WelneRo.ZalnoRel.Common.Resources;
 using WelneRo.ZalnoRel.Platform.Client.Services.MenuService.Models;
 using Microsoft.Extensions.Logging;
+using WelneRo.Framework.Infrastructure.Utils;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.MenuCategory
 {

@@ -1,6 +1,7 @@
 using FlexiMvvm.ViewModels;
 using WelneRo.ZalnoRel.Platform.Client.Services.MenuService.Models;
 using System;
+using WelneRo.Framework.Infrastructure.Utils;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.ProductDetails
 {

@@ -34,6 +34,7 @@ using FlexiMvvm.Operations;
 using FlexiMvvm.ViewModels;
 using JetBrains.Annotations;
 using Microsoft.Extensions.Logging;
+using WelneRo.Framework.Infrastructure.Utils;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Rewards
 {

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using WelneRo.Framework.Infrastructure.Utils;
 
 namespace WelneRo.ZalnoRel.Application.Domain.FavoriteProduct
 {

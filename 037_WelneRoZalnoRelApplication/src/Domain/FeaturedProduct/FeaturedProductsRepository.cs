@@ -9,6 +9,7 @@ using WelneRo.ZalnoRel.Platform.Client.Services.MenuService;
 using WelneRo.ZalnoRel.Application.Domain.Exceptions;
 using Nito.AsyncEx;
 using Microsoft.Extensions.Logging;
+using WelneRo.Framework.Infrastructure.Utils;
 
 namespace WelneRo.ZalnoRel.Application.Domain.FeaturedProduct
 {

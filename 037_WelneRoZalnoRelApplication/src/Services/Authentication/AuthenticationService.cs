@@ -19,6 +19,7 @@ using WelneRo.ZalnoRel.Platform.Client.Services.UsersService.Models;
 using Microsoft.Extensions.Logging;
 using Microsoft.Rest;
 using Xamarin.Essentials.Interfaces;
+using WelneRo.Framework.Infrastructure.Utils;
 
 namespace WelneRo.ZalnoRel.Application.Services.Authentication
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using WelneRo.ZalnoRel.Infrastructure.PlatformInteractions;
+using WelneRo.Framework.Infrastructure.Utils;
 
 namespace WelneRo.ZalnoRel.Application.Services.GiftCard
 {

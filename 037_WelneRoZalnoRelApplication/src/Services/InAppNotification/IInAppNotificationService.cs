@@ -1,4 +1,5 @@
 using System.Threading.Tasks;
+using WelneRo.ZalnoRel.Application.Utils;
 
 namespace WelneRo.ZalnoRel.Application.Services.InAppNotification
 {

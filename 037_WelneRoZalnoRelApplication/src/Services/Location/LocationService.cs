@@ -22,6 +22,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Location
     using Platform.Client.Services.ProfilesService;
     using Platform.Client.Services.ProfilesService.Models;
     using Platform.Client.Services.LocationsService.Models;
+using WelneRo.Framework.Infrastructure.Utils;
 
     /// <summary>
     /// Looks up stores through the locations API and reads and writes the signed-in customer's

@@ -13,6 +13,7 @@ using WelneRo.ZalnoRel.Platform.Client.Services.OrderService;
 using WelneRo.ZalnoRel.Platform.Client.Services.ProfilesService;
 using Microsoft.Extensions.Logging;
 using BarcodeCheckInInfo = WelneRo.ZalnoRel.Platform.Client.Services.ProfilesService.Models.BarcodeCheckInInfo;
+using WelneRo.Framework.Infrastructure.Utils;
 
 namespace WelneRo.ZalnoRel.Application.Services.Loyalty
 {

@@ -17,6 +17,7 @@ using WelneRo.ZalnoRel.Platform.Client.Services.ProfilesService;
 using Microsoft.Extensions.Logging;
 using Xamarin.Essentials.Interfaces;
 using ProfileProduct = WelneRo.ZalnoRel.Platform.Client.Services.ProfilesService.Models.Product;
+using WelneRo.Framework.Infrastructure.Utils;
 
 namespace WelneRo.ZalnoRel.Application.Services.Menu
 {

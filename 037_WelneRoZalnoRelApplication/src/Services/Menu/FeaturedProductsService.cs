@@ -5,6 +5,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using WelneRo.ZalnoRel.Application.Domain.FeaturedProduct;
 using Microsoft.Extensions.Logging;
+using WelneRo.Framework.Infrastructure.Utils;
 
 namespace WelneRo.ZalnoRel.Application.Services.Menu
 {

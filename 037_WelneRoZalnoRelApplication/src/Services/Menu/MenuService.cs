@@ -12,6 +12,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Category = WelneRo.ZalnoRel.Platform.Client.Services.MenuService.Models.Category;
+using WelneRo.Framework.Infrastructure.Utils;
 
 namespace WelneRo.ZalnoRel.Application.Services.Menu
 {

@@ -34,6 +34,7 @@ using Microsoft.Rest;
 using Nito.AsyncEx;
 using Xamarin.Essentials.Interfaces;
 using CreateCartFromOrder = WelneRo.ZalnoRel.Platform.Client.Services.OrderService.Models.CreateCartFromOrder;
+using WelneRo.Framework.Infrastructure.Utils;
 
 namespace WelneRo.ZalnoRel.Application.Services.Order
 {

@@ -1,4 +1,5 @@
 using WelneRo.ZalnoRel.Application.Domain.Payment.PaymentMethod;
+using WelneRo.Framework.Infrastructure.Utils;
 
 namespace WelneRo.ZalnoRel.Application.Services.Payment
 {

@@ -14,6 +14,7 @@ using WelneRo.ZalnoRel.Platform.Client.Services.ProfilesService.Models;
 using WelneRo.ZalnoRel.Platform.Client.Services.UsersService;
 using WelneRo.ZalnoRel.Platform.Client.Services.UsersService.Models;
 using Microsoft.Extensions.Logging;
+using WelneRo.Framework.Infrastructure.Utils;
 
 namespace WelneRo.ZalnoRel.Application.Services.User
 {

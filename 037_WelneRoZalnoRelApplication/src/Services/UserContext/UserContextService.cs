@@ -10,6 +10,7 @@ using WelneRo.ZalnoRel.Infrastructure.Security;
 using Microsoft.Extensions.Logging;
 using Nito.AsyncEx;
 using Xamarin.Essentials.Interfaces;
+using WelneRo.Framework.Infrastructure.Utils;
 
 namespace WelneRo.ZalnoRel.Application.Services.UserContext
 {

@@ -21,6 +21,7 @@ using WelneRo.ZalnoRel.Presentation.Navigation;
 using WelneRo.ZalnoRel.Presentation.ViewModels.LocationBar;
 using WelneRo.ZalnoRel.Presentation.ViewModels.ProductDetails;
 using Microsoft.Extensions.Logging;
+using WelneRo.Framework.Infrastructure.Utils;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Favorites.FeaturedProducts
 {

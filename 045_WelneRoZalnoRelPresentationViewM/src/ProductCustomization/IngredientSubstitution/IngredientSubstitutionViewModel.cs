@@ -6,6 +6,7 @@ using FlexiMvvm.Commands;
 using FlexiMvvm.ViewModels;
 using WelneRo.ZalnoRel.Platform.Client.Services.MenuService.Models;
 using WelneRo.ZalnoRel.Application.Services.Britefen;
+using WelneRo.Framework.Infrastructure.Utils;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.ProductCustomization.IngredientSubstitution
 {

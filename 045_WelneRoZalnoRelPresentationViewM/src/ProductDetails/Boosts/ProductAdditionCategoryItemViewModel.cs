@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using AdditionItem = WelneRo.ZalnoRel.Platform.Client.Services.MenuService.Models.AdditionItem;
 using AdditionCategory = WelneRo.ZalnoRel.Platform.Client.Services.MenuService.Models.AdditionCategory;
+using WelneRo.Framework.Infrastructure.Utils;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.ProductDetails.Boosts
 {

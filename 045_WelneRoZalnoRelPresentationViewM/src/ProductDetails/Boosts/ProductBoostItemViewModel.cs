@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using AdditionItem = WelneRo.ZalnoRel.Platform.Client.Services.MenuService.Models.AdditionItem;
+using WelneRo.Framework.Infrastructure.Utils;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.ProductDetails.Boosts
 {
