@@ -1,15 +1,22 @@
 using System.Threading.Tasks;
 
-namespace WelneRo.Framework.PushNotifications {
+namespace WelneRo.Framework.PushNotifications
+{
     /// <summary>
-    /// Keeps the device's push notification token and the id of the last user whose push
-    /// settings were sent with it.
+    /// Keeps the device's push notification token and the user it was last sent for.
     /// </summary>
-    public interface IPushNotificationTokenStorage {
+    public interface IPushNotificationTokenStorage
+    {
+        /// <summary>
+        /// Null when no token was stored yet.
+        /// </summary>
         Task<PushNotificationToken> GetNotificationTokenAsync();
 
         Task SetNotificationTokenAsync(PushNotificationToken token);
 
+        /// <summary>
+        /// Null when the token was never sent, or not sent since the last sign-out.
+        /// </summary>
         Task<long?> GetLastUpdatedUserIdAsync();
 
         Task SetLastUpdatedUserIdAsync(long? userId);
