@@ -39,6 +39,11 @@ namespace Android.App
         /// <summary>The host; while none is set, navigation is only recorded in Started.</summary>
         public static IActivityHost Current { get; set; }
 
+        /// <summary>The host's main thread; while none is set, every thread counts as the main one.</summary>
+        public static System.Threading.Thread MainThread { get; set; }
+
+        public static bool IsMainThread => MainThread == null || MainThread == System.Threading.Thread.CurrentThread;
+
         /// <summary>Intents started while no host was set.</summary>
         public static List<Intent> Started { get; } = new List<Intent>();
 

@@ -289,8 +289,9 @@ namespace AndroidX.Fragment.App
 
         internal FragmentManager(Context context, Fragment host) { Context = context; Host = host; }
 
-        internal Context Context { get; }
-        internal Fragment Host { get; }
+        public Context Context { get; }
+        /// <summary>The fragment whose child manager this is; null for an activity's.</summary>
+        public Fragment Host { get; }
         public IList<Fragment> Fragments => fragments.ToList();
         public int BackStackEntryCount => backStack.Count;
         public bool IsStateSaved => false;

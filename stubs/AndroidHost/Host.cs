@@ -1,0 +1,313 @@
+// Stand-in for the Android device's part in running an app (see AndroidHost.csproj): one main thread
+// with a queue that Handler.Post, RunOnUiThread, MainThread.BeginInvokeOnMainThread and await
+// continuations feed, a back stack of activities, the fragments and dialogs they show, and the
+// lifecycle calls Android makes on each of them.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Views;
+using AndroidX.Fragment.App;
+
+namespace WelneRo.AndroidHost
+{
+    public sealed class Host : IActivityHost
+    {
+        readonly List<(long Due, Action Action)> queue = new List<(long, Action)>();
+        readonly List<Activity> activities = new List<Activity>();
+        readonly List<Dialog> dialogs = new List<Dialog>();
+        readonly Dictionary<Activity, (Activity Caller, int RequestCode)> results = new Dictionary<Activity, (Activity, int)>();
+        readonly Thread mainThread = Thread.CurrentThread;
+
+        public Host()
+        {
+            SynchronizationContext.SetSynchronizationContext(new MainContext(this));
+            ActivityHost.MainThread = mainThread;
+        }
+
+        /// <summary>Lines the app made the device show besides its screens (external intents, errors).</summary>
+        public List<string> Messages { get; } = new List<string>();
+
+        public Activity TopActivity => activities.LastOrDefault();
+
+        /// <summary>The view tree on top: the last dialog shown, else the top activity's window.</summary>
+        public View TopView => dialogs.Count > 0 ? dialogs[^1].Window.DecorView : TopActivity?.Window.DecorView;
+
+        public string TopName => dialogs.Count > 0 ? DialogName(dialogs[^1]) : TopActivity?.GetType().Name ?? "(no screen)";
+
+        string DialogName(Dialog dialog) =>
+            ownerFragments.TryGetValue(dialog, out var fragment) ? fragment.GetType().Name : dialog.GetType().Name;
+
+        readonly Dictionary<Dialog, Fragment> ownerFragments = new Dictionary<Dialog, Fragment>();
+
+        public void Post(Action action, long delayMillis)
+        {
+            lock (queue)
+            {
+                queue.Add((Environment.TickCount64 + delayMillis, action));
+                Monitor.PulseAll(queue);
+            }
+        }
+
+        /// <summary>Runs queued work on the main thread until nothing is due within the quiet time (background work included).</summary>
+        public void RunUntilIdle(int quietMillis = 400, int maxMillis = 20000)
+        {
+            var end = Environment.TickCount64 + maxMillis;
+            var quietSince = Environment.TickCount64;
+            while (Environment.TickCount64 < end)
+            {
+                Action next = null;
+                lock (queue)
+                {
+                    var now = Environment.TickCount64;
+                    var index = queue.FindIndex(item => item.Due <= now);
+                    if (index >= 0)
+                    {
+                        next = queue[index].Action;
+                        queue.RemoveAt(index);
+                    }
+                    else if (now - quietSince >= quietMillis && !queue.Any(item => item.Due <= now + quietMillis))
+                    {
+                        return;
+                    }
+                    else
+                    {
+                        Monitor.Wait(queue, 20);
+                    }
+                }
+                if (next != null)
+                {
+                    Run(next);
+                    quietSince = Environment.TickCount64;
+                }
+            }
+        }
+
+        void Run(Action action)
+        {
+            try
+            {
+                action();
+            }
+            catch (Exception e)
+            {
+                Messages.Add("error: " + e.GetType().Name + ": " + e.Message);
+            }
+        }
+
+        public bool IsMainThread => Thread.CurrentThread == mainThread;
+
+        public void Launch(Type activityType) => StartActivity(null, new Intent(Application.Context, activityType), null);
+
+        public void StartActivity(Context source, Intent intent, Bundle options)
+        {
+            if (intent.Component == null)
+            {
+                Messages.Add($"external: {intent.Action} {intent.Data}".TrimEnd());
+                return;
+            }
+            Post(() => Open(intent), 0);
+        }
+
+        public void StartActivityForResult(Activity source, Intent intent, int requestCode)
+        {
+            if (intent.Component == null)
+            {
+                Messages.Add($"external: {intent.Action} {intent.Data}".TrimEnd());
+                return;
+            }
+            Post(() => results[Open(intent)] = (source, requestCode), 0);
+        }
+
+        Activity Open(Intent intent)
+        {
+            if (intent.Flags.HasFlag(ActivityFlags.ClearTask))
+                foreach (var old in activities.ToArray())
+                    Close(old);
+            else if (intent.Flags.HasFlag(ActivityFlags.ClearTop) && activities.Any(a => a.GetType() == intent.Component))
+                while (TopActivity.GetType() != intent.Component)
+                    Close(TopActivity);
+            var previous = TopActivity;
+            if (previous != null && previous.GetType() == intent.Component && (intent.Flags.HasFlag(ActivityFlags.SingleTop) || intent.Flags.HasFlag(ActivityFlags.ClearTop)))
+            {
+                previous.PerformNewIntent(intent);
+                return previous;
+            }
+            previous?.PerformPause();
+            var activity = (Activity)Activator.CreateInstance(intent.Component, true);
+            activity.Intent = intent;
+            activities.Add(activity);
+            activity.PerformCreate(null);
+            activity.PerformStart();
+            activity.PerformResume();
+            activity.PerformCreateOptionsMenu();
+            previous?.PerformStop();
+            return activity;
+        }
+
+        public void Finish(Activity activity) => Post(() => Close(activity), 0);
+
+        void Close(Activity activity)
+        {
+            var index = activities.IndexOf(activity);
+            if (index < 0)
+                return;
+            var wasTop = index == activities.Count - 1;
+            foreach (var dialog in dialogs.Where(d => d.Context == activity).ToArray())
+                dialogs.Remove(dialog);
+            activities.RemoveAt(index);
+            if (wasTop)
+                activity.PerformPause();
+            activity.PerformStop();
+            activity.PerformDestroy();
+            if (results.Remove(activity, out var caller) && activities.Contains(caller.Caller))
+                caller.Caller.PerformActivityResult(caller.RequestCode, activity.ResultCode, activity.ResultData);
+            if (wasTop && TopActivity != null)
+            {
+                TopActivity.PerformStart();
+                TopActivity.PerformResume();
+            }
+        }
+
+        public void ShowDialog(Dialog dialog)
+        {
+            if (!dialogs.Contains(dialog))
+                dialogs.Add(dialog);
+        }
+
+        public void DismissDialog(Dialog dialog) => dialogs.Remove(dialog);
+
+        public void SendBroadcast(Context source, Intent intent) => Messages.Add($"broadcast: {intent.Action}");
+
+        public void CommitFragmentTransaction(Java.Lang.Object fragmentManager, IReadOnlyList<FragmentOperation> operations)
+        {
+            var manager = (FragmentManager)fragmentManager;
+            foreach (var operation in operations)
+            {
+                var fragment = (Fragment)operation.Fragment;
+                switch (operation.Kind)
+                {
+                    case "replace":
+                        foreach (var shown in FragmentsIn(operation.ContainerViewId).Where(f => f != fragment).ToArray())
+                            Remove(shown);
+                        goto case "add";
+                    case "add":
+                        Add(manager, fragment, operation.ContainerViewId);
+                        break;
+                    case "remove":
+                        Remove(fragment);
+                        break;
+                    case "show":
+                    case "hide":
+                        if (fragment.View != null)
+                            fragment.View.Visibility = operation.Kind == "show" ? ViewStates.Visible : ViewStates.Gone;
+                        fragment.OnHiddenChanged(operation.Kind == "hide");
+                        break;
+                }
+            }
+        }
+
+        readonly List<(Fragment Fragment, int ContainerId)> fragments = new List<(Fragment, int)>();
+
+        IEnumerable<Fragment> FragmentsIn(int containerId) =>
+            fragments.Where(f => f.ContainerId == containerId && containerId != 0).Select(f => f.Fragment);
+
+        void Add(FragmentManager manager, Fragment fragment, int containerId)
+        {
+            if (fragments.Any(f => f.Fragment == fragment))
+                return;
+            var context = manager.Host?.Context ?? TopActivity;
+            fragments.Add((fragment, containerId));
+            fragment.PerformAttach(context);
+            fragment.PerformCreate(null);
+            var container = containerId == 0 ? null : FindContainer(manager, containerId);
+            var view = fragment.PerformCreateView(container, null);
+            if (view != null && container != null && view.Parent == null)
+                container.AddView(view);
+            if (fragment is DialogFragment dialogFragment)
+            {
+                dialogFragment.PerformShowDialog();
+                if (dialogFragment.Dialog != null)
+                    ownerFragments[dialogFragment.Dialog] = fragment;
+            }
+            fragment.PerformStart();
+            fragment.PerformResume();
+        }
+
+        ViewGroup FindContainer(FragmentManager manager, int containerId)
+        {
+            var root = manager.Host?.View ?? (manager.Host?.Context as Activity ?? TopActivity)?.Window.DecorView;
+            return root?.FindViewById(containerId) as ViewGroup
+                ?? activities.AsEnumerable().Reverse().Select(a => a.FindViewById(containerId) as ViewGroup).FirstOrDefault(v => v != null);
+        }
+
+        void Remove(Fragment fragment)
+        {
+            var index = fragments.FindIndex(f => f.Fragment == fragment);
+            if (index < 0)
+                return;
+            fragments.RemoveAt(index);
+            foreach (var child in fragments.Where(f => f.Fragment.ParentFragment == fragment).Select(f => f.Fragment).ToArray())
+                Remove(child);
+            if (fragment.IsResumed)
+                fragment.PerformPause();
+            fragment.PerformStop();
+            var view = fragment.View;
+            fragment.PerformDestroyView();
+            (view?.Parent as ViewGroup)?.RemoveView(view);
+            if (fragment is DialogFragment dialogFragment && dialogFragment.Dialog != null)
+            {
+                ownerFragments.Remove(dialogFragment.Dialog);
+                dialogs.Remove(dialogFragment.Dialog);
+            }
+            fragment.PerformDestroy();
+            fragment.PerformDetach();
+        }
+
+        /// <summary>The back key: the top dialog, else the top activity (whose fragments may pop their back stack).</summary>
+        public void Back()
+        {
+            if (dialogs.Count > 0)
+            {
+                var dialog = dialogs[^1];
+                if (ownerFragments.TryGetValue(dialog, out var fragment) && fragment is DialogFragment dialogFragment)
+                {
+                    if (dialogFragment.Cancelable)
+                        ((IDialogInterface)dialogFragment).Cancel();
+                }
+                else
+                {
+                    dialog.OnBackPressed();
+                }
+                return;
+            }
+            var activity = TopActivity;
+            if (activity is FragmentActivity fragmentActivity && fragmentActivity.SupportFragmentManager.BackStackEntryCount > 0)
+                fragmentActivity.SupportFragmentManager.PopBackStackImmediate();
+            else
+                activity?.OnBackPressed();
+        }
+
+        sealed class MainContext : SynchronizationContext
+        {
+            readonly Host host;
+            public MainContext(Host host) { this.host = host; }
+            public override void Post(SendOrPostCallback d, object state) => host.Post(() => d(state), 0);
+            public override void Send(SendOrPostCallback d, object state)
+            {
+                if (host.IsMainThread)
+                {
+                    d(state);
+                    return;
+                }
+                using var done = new ManualResetEventSlim();
+                host.Post(() => { try { d(state); } finally { done.Set(); } }, 0);
+                done.Wait();
+            }
+            public override SynchronizationContext CreateCopy() => this;
+        }
+    }
+}
