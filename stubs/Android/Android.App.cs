@@ -169,7 +169,9 @@ namespace Android.App
 
         /// <summary>Permission requests are recorded; the host answers through PerformRequestPermissionsResult.</summary>
         public List<string> RequestedPermissions { get; } = new List<string>();
-        public void RequestPermissions(string[] permissions, int requestCode) => RequestedPermissions.AddRange(permissions);
+        /// <summary>Requests the host has not answered yet.</summary>
+        public Queue<(string[] Permissions, int RequestCode)> PendingPermissionRequests { get; } = new Queue<(string[], int)>();
+        public void RequestPermissions(string[] permissions, int requestCode) { RequestedPermissions.AddRange(permissions); PendingPermissionRequests.Enqueue((permissions, requestCode)); }
         /// <summary>No rationale is asked for: the user has not turned a request down before.</summary>
         public bool ShouldShowRequestPermissionRationale(string permission) => false;
 

@@ -71,7 +71,9 @@ namespace WelneRo.AndroidHost
                     }
                     else if (now - quietSince >= quietMillis && !queue.Any(item => item.Due <= now + quietMillis))
                     {
-                        return;
+                        if (!AnswerPermissionRequests())
+                            return;
+                        quietSince = now;
                     }
                     else
                     {
@@ -84,6 +86,35 @@ namespace WelneRo.AndroidHost
                     quietSince = Environment.TickCount64;
                 }
             }
+        }
+
+        /// <summary>Granted unless WELNERO_PERMISSIONS=denied.</summary>
+        public bool GrantPermissions { get; set; } = Environment.GetEnvironmentVariable("WELNERO_PERMISSIONS") != "denied";
+
+        bool AnswerPermissionRequests()
+        {
+            var activity = activities.FirstOrDefault(a => a.PendingPermissionRequests.Count > 0);
+            if (activity == null)
+                return false;
+            var (permissions, requestCode) = activity.PendingPermissionRequests.Dequeue();
+            if (GrantPermissions)
+                AndroidX.Core.Content.ContextCompat.GrantedPermissions.UnionWith(permissions);
+            var answer = GrantPermissions ? Android.Content.PM.Permission.Granted : Android.Content.PM.Permission.Denied;
+            Post(() => activity.PerformRequestPermissionsResult(requestCode, permissions, permissions.Select(_ => answer).ToArray()), 0);
+            return true;
+        }
+
+        /// <summary>The device's position from WELNERO_DEVICE_LOCATION=lat,lng (none when unset), handed to the location provider.</summary>
+        public void PushDeviceLocation()
+        {
+            var setting = Environment.GetEnvironmentVariable("WELNERO_DEVICE_LOCATION");
+            var parts = setting?.Split(',');
+            if (parts?.Length != 2
+                || !double.TryParse(parts[0], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var latitude)
+                || !double.TryParse(parts[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var longitude))
+                return;
+            Android.Gms.Location.LocationServices.GetFusedLocationProviderClient(Application.Context)
+                .PushLocation(new Android.Locations.Location("gps") { Latitude = latitude, Longitude = longitude });
         }
 
         void Run(Action action)

@@ -37,6 +37,7 @@ namespace WelneRo.AndroidHost
                     : Activator.CreateInstance(applicationType, true));
                 Application.Context = application;
                 application.OnCreate();
+                host.PushDeviceLocation();
                 host.Launch(launcher);
             }, 0);
             host.RunUntilIdle();
@@ -55,6 +56,7 @@ namespace WelneRo.AndroidHost
                     Console.Out.WriteLine(error);
                     continue;
                 }
+                host.PushDeviceLocation();
                 host.RunUntilIdle();
                 printer.Print();
             }
