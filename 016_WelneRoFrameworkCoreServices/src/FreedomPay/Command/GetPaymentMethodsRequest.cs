@@ -14,6 +14,9 @@ namespace WelneRo.Framework.Core.Services.FreedomPay.Command
         [JsonProperty("paymentType")]
         public string PaymentType { get; set; }
 
+        [JsonProperty("storeId")]
+        public string StoreId { get; set; }
+
         [JsonProperty("storeName")]
         public string StoreName { get; set; }
     }

@@ -13,14 +13,20 @@ namespace WelneRo.Framework.Core.Services.FreedomPay.PaymentMethod
 
 		public static BillingAccountType PayInStore { get; } = new BillingAccountType("payinstore");
 
+		public static BillingAccountType GPay { get; } = new BillingAccountType("gpay");
+
+		public static BillingAccountType ApplePay { get; } = new BillingAccountType("applepay");
+
 		private static IReadOnlyCollection<BillingAccountType> AllTypes
 		{
 			get;
 			set;
-		} = new BillingAccountType[2]
+		} = new BillingAccountType[4]
 		{
 			CreditCard,
-			PayInStore
+			PayInStore,
+			GPay,
+			ApplePay
 		};
 
 		public string Code

@@ -13,6 +13,8 @@ namespace WelneRo.Framework.Core.Services.OloPayment.PaymentMethod
 
         public static BillingAccountType PayInStore { get; } = new BillingAccountType("payinstore");
 
+        public static BillingAccountType GiftCard { get; } = new BillingAccountType("giftcard");
+
         protected BillingAccountType(string code)
         {
             this.Code = code;
@@ -35,7 +37,8 @@ namespace WelneRo.Framework.Core.Services.OloPayment.PaymentMethod
         private static IReadOnlyCollection<BillingAccountType> AllTypes { get; set; } = new[]
         {
             CreditCard,
-            PayInStore
+            PayInStore,
+            GiftCard
         };
     }
 }

@@ -50,6 +50,8 @@ namespace WelneRo.Framework.Core.Services.Order.Models
 
       public double? DeliveryFee { get; set; }
 
+      public double? UsedGiftCardBalance { get; set; }
+
       public double Total { get; set; }
 
       public ArrivalStatus ArrivalStatus { get; set; }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -24,6 +25,7 @@ using WelneRo.Framework.Core.Services.Order.OrderTransfer;
 using WelneRo.Framework.Core.Services.User;
 using WelneRo.Framework.FeatureToggles;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Operations;
 using WelneRo.Framework.Ordering.Navigation;
 using WelneRo.Framework.Presentation.Navigation;
 using WelneRo.Framework.Presentation.Services;
@@ -168,7 +170,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderCheckout
         /// <summary>
         /// Screenshots are blocked only in the production environment (card data is on screen).
         /// </summary>
-        public bool PreventTakingScreenshot => _environmentConfig.CurrentEnvironment == CurrentEnvironment.Production;
+        public bool PreventTakingScreenshot => _environmentConfig.CurrentEnvironment == CurrentEnvironment.Prod;
 
         public string Title => Strings.Checkout_Title_Text;
 
@@ -274,7 +276,10 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderCheckout
 
             OrderDetailsViewModel.Init(this, orderObservable, LifecycleDisposable);
             OrderTipsViewModel.Init(this, orderObservable, LifecycleDisposable, LifecycleCancellationToken);
-            DeliveryInstructionInfoViewModel.Init(this, orderObservable, LifecycleDisposable, LifecycleCancellationToken);
+            // The delivery instructions row takes a CompositeDisposable; it is disposed with the lifecycle.
+            var deliveryInstructionsDisposable = new CompositeDisposable();
+            LifecycleDisposable.Add(deliveryInstructionsDisposable);
+            DeliveryInstructionInfoViewModel.Init(this, orderObservable, deliveryInstructionsDisposable, LifecycleCancellationToken);
             OrderContactInfoViewModel?.Init(orderObservable, LifecycleDisposable);
             CheckoutPaymentMethodsViewModel.Init(orderObservable, LifecycleDisposable);
             CheckoutOrderSummaryViewModel.Init(this, orderObservable, LifecycleDisposable, LifecycleCancellationToken);
@@ -361,7 +366,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderCheckout
             await _operationFactory
                   .Create(this)
                   .WithLoadingNotification()
-                  .WithExpressionAsync(async _ => _submitOrderCommand.InvokeAsync(await CreatePaymentInfoAsync(order, creditCard, giftCard)))
+                  .WithExpressionAsync(async _ => await _submitOrderCommand.InvokeAsync(await CreatePaymentInfoAsync(order, creditCard, giftCard)))
                   .OnSuccessAsync((response, _) => OnOrderSubmittedAsync(response, order, creditCard, giftCard))
                   .OnError<OrderNotFoundException>(OnOrderNotFoundError)
                   .OnErrorAsync<OrderInvalidException>(OnOrderInvalidErrorAsync)

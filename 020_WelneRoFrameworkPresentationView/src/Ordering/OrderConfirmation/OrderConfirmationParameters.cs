@@ -163,7 +163,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderConfirmation
         {
             // Products are kept as one serialized string because the bundle holds only simple
             // values.
-            SerializedProductInfo = Serializer.Serialize(products);
+            SerializedProductInfo = FrameworkJsonSerializer.Serialize(products);
         }
 
         /// <summary>
@@ -179,7 +179,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderConfirmation
                 // callers never see an exception.
                 try
                 {
-                    products = Serializer.Deserialize<IEnumerable<OrderProduct>>(SerializedProductInfo!);
+                    products = FrameworkJsonSerializer.Deserialize<IEnumerable<OrderProduct>>(SerializedProductInfo!);
                 }
                 catch
                 {

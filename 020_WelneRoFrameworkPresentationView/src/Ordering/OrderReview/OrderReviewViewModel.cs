@@ -186,7 +186,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderReview
         /// <summary>
         /// Screenshots are blocked only in the production environment.
         /// </summary>
-        public bool PreventTakingScreenshot => _environmentConfig.CurrentEnvironment == CurrentEnvironment.Production;
+        public bool PreventTakingScreenshot => _environmentConfig.CurrentEnvironment == CurrentEnvironment.Prod;
 
         public string Title
         {

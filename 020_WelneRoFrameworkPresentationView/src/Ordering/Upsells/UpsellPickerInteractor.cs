@@ -92,7 +92,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Upsells
             // exposes; with any other view model, tracking is skipped.
             if(GetViewModel() is UpsellPickerViewModel viewModel)
             {
-                AppAnalytics.Instance.TrackSelectItem(item, viewModel.Items, _featureTogglesService.IsAnalyticsMivolioChangesEnabled());
+                AppAnalytics.Instance.TrackSelectItem(item, viewModel.Items, _featureTogglesService.IsAnalyticsNapkynChangesEnabled());
             }
         }
 

@@ -794,7 +794,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
             // card is not already Selected.
             SelectCreditCard(newCreditCard);
 
-            if (AppAnalytics.Instance.MivolioChangesEnabled)
+            if (AppAnalytics.Instance.NapkynChangesEnabled)
             {
                 AppAnalytics.Instance.TrackAddPaymentMethod("credit_card");
             }
@@ -822,7 +822,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
             // a second time.
             SelectGiftCard(newGiftCard);
 
-            if (AppAnalytics.Instance.MivolioChangesEnabled)
+            if (AppAnalytics.Instance.NapkynChangesEnabled)
             {
                 AppAnalytics.Instance.TrackAddPaymentMethod("gift_card", giftCardResult.Balance);
             }
