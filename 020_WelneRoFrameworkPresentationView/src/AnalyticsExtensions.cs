@@ -39,14 +39,14 @@ namespace WelneRo.Framework.Presentation.Views
             analytics.TrackEvent(() =>
                 new BeginCheckoutEventModel(order.Order.Total, Currency, order.Order.Products.Select(x =>
                     new ProductListItemParamsModel(
-                        name: x.Name,
-                        id: x.ProductId,
+                        itemName: x.Name,
+                        itemId: x.ProductId,
                         index: order.Order.Products.IndexOf(x),
                         quantity: x.Quantity,
                         price: x.TotalCost,
                         currency: Currency,
                         isSuggestedSell: x.IsSuggestedSell(),
-                        isImpressionEvent: true))));
+                        includeCategory: true))));
         }
 
         public static void TrackAddToCart(
@@ -133,13 +133,14 @@ namespace WelneRo.Framework.Presentation.Views
             analytics.TrackEvent(() => new ImpressionEventModel(
                 items.SelectMany(x => x).ToList().Select((x, i) =>
                     new ProductListItemParamsModel(
-                        name: x.Title,
-                        id: x.Id,
+                        itemName: x.Title,
+                        itemId: x.Id,
                         index: i + 1,
                         quantity: null,
                         price: null,
                         currency: null,
-                        isImpressionEvent: true)).ToList()));
+                        isSuggestedSell: false,
+                        includeCategory: true)).ToList()));
         }
 
         public static void TrackViewItem(this AppAnalytics analytics,
@@ -148,12 +149,13 @@ namespace WelneRo.Framework.Presentation.Views
             analytics.TrackEvent(() => new ViewItemEventModel(
                 items.SelectMany(x => x).ToList().Select((x, i) =>
                     new ProductListItemParamsModel(
-                        name: x.Title,
-                        id: x.Id,
+                        itemName: x.Title,
+                        itemId: x.Id,
                         index: i + 1,
                         quantity: null,
                         price: null,
-                        currency: null)).ToList()));
+                        currency: null,
+                        isSuggestedSell: false)).ToList()));
         }
 
         /// <summary>
@@ -238,14 +240,14 @@ namespace WelneRo.Framework.Presentation.Views
             // own TotalCost, so the bundle price is counted once.
             var itemcost = parent?.ChildProducts?.FirstOrDefault() == item ? parent.TotalCost : item.TotalCost;
             list.Add(new ProductListItemParamsModel(
-                name: item.Name,
-                id: item.ProductId,
+                itemName: item.Name,
+                itemId: item.ProductId,
                 index: null,
                 quantity: item.Quantity,
                 price: itemcost,
                 currency: Currency,
                 isSuggestedSell: isSuggestedSell,
-                isImpressionEvent: true));
+                includeCategory: true));
         }
     }
 }

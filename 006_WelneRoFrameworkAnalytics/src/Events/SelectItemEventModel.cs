@@ -16,7 +16,7 @@ namespace WelneRo.Framework.Analytics.Events
         /// Items must not be null here; value may be null or blank and is then omitted from the
         /// event.
         /// </summary>
-        public SelectItemEventModel(IEnumerable<ProductListItemParamsModel> items, string value)
+        public SelectItemEventModel(IEnumerable<ProductListItemParamsModel> items, string value = null)
         {
             if (items is null)
             {
