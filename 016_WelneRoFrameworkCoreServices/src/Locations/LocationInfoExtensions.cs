@@ -5,43 +5,39 @@ namespace WelneRo.Framework.Core.Services.Locations
 {
     public static class LocationInfoExtensions
     {
-        private const int DaysInWeek = 7;
-
         /// <summary>
-        /// Street address, city, then state and zip code, skipping the empty parts. Example:
-        /// "1 Main St, Springfield, IL 62701".
+        /// Address, city, state and zip code, the present parts joined by ", ",
+        /// e.g. "1 Main St, Springfield, IL 62701".
         /// </summary>
-        public static string GetFullAddress(this LocationInfo locationInfo, string separator = ", ")
+        public static string GetFullAddress(this LocationInfo locationInfo)
         {
-            var stateAndZip = string.Join(" ", new[] { locationInfo.State, locationInfo.ZipCode }.Where(part => !string.IsNullOrWhiteSpace(part)));
+            var stateAndZipCode = string.Join(" ", new[] { locationInfo.State, locationInfo.ZipCode }
+                .Where(part => !string.IsNullOrWhiteSpace(part)));
 
-            return string.Join(separator, new[] { locationInfo.Address, locationInfo.City, stateAndZip }.Where(part => !string.IsNullOrWhiteSpace(part)));
+            return string.Join(", ", new[] { locationInfo.Address, locationInfo.City, stateAndZipCode }
+                .Where(part => !string.IsNullOrWhiteSpace(part)));
         }
 
         /// <summary>
-        /// The next opening time after <paramref name="from"/> (in the store's time), looking at
-        /// most a week ahead in the working hours; false when the store has no working hours.
+        /// The nearest opening time from the given moment: today's opening if it has not passed yet,
+        /// else the opening of the next day within a week that has working hours.
         /// </summary>
-        public static bool TryGetClosestWorkDateTime(this LocationInfo locationInfo, DateTimeOffset from, out DateTimeOffset closestWorkDateTime)
+        public static bool TryGetClosestWorkDateTime(this LocationInfo locationInfo, DateTimeOffset currentDateTime, out DateTimeOffset closestWorkDateTime)
         {
-            for (var dayOffset = 0; dayOffset <= DaysInWeek; dayOffset++)
+            for (var days = 0; days <= 7; days++)
             {
-                var date = from.Date.AddDays(dayOffset);
-                var dayHours = locationInfo.WorkingHours.FirstOrDefault(hours => hours.Day == date.DayOfWeek);
-                if (dayHours == null)
+                var date = currentDateTime.Date.AddDays(days);
+                var dayWorkHours = locationInfo.WorkingHours.FirstOrDefault(hours => hours.Day == date.DayOfWeek);
+                if (dayWorkHours == null || (days == 0 && currentDateTime.TimeOfDay > dayWorkHours.OpeningTime))
                 {
                     continue;
                 }
 
-                var openingTime = new DateTimeOffset(date + dayHours.OpeningTime, from.Offset);
-                if (openingTime > from)
-                {
-                    closestWorkDateTime = openingTime;
-                    return true;
-                }
+                closestWorkDateTime = new DateTimeOffset(date + dayWorkHours.OpeningTime, currentDateTime.Offset);
+                return true;
             }
 
-            closestWorkDateTime = default;
+            closestWorkDateTime = currentDateTime;
             return false;
         }
     }

@@ -1461,6 +1461,54 @@ namespace WelneRo.Framework.Resources {
             }
         }
 
+        public static string PaymentMethod_ApplePay
+        {
+            get
+            {
+                return ResourceManager.GetString("PaymentMethod_ApplePay", Culture).SelfOrEmpty();
+            }
+        }
+
+        public static string OrderCheckout_PaymentMethods_SavedPaymentMethods_Text
+        {
+            get
+            {
+                return ResourceManager.GetString("OrderCheckout_PaymentMethods_SavedPaymentMethods_Text", Culture).SelfOrEmpty();
+            }
+        }
+
+        public static string OrderCheckout_PaymentMethods_AddNewGiftCard_Text
+        {
+            get
+            {
+                return ResourceManager.GetString("OrderCheckout_PaymentMethods_AddNewGiftCard_Text", Culture).SelfOrEmpty();
+            }
+        }
+
+        public static string OrderCheckout_PaymentMethods_GiftCardsSection_Text
+        {
+            get
+            {
+                return ResourceManager.GetString("OrderCheckout_PaymentMethods_GiftCardsSection_Text", Culture).SelfOrEmpty();
+            }
+        }
+
+        public static string OrderCheckout_PaymentMethods_GooglePay_Text
+        {
+            get
+            {
+                return ResourceManager.GetString("OrderCheckout_PaymentMethods_GooglePay_Text", Culture).SelfOrEmpty();
+            }
+        }
+
+        public static string GiftCards_Header
+        {
+            get
+            {
+                return ResourceManager.GetString("GiftCards_Header", Culture).SelfOrEmpty();
+            }
+        }
+
         public static string Checkout_Title_Text
         {
             get
@@ -4619,92 +4667,40 @@ namespace WelneRo.Framework.Resources {
                 return ResourceManager.GetString("OrderConfirmation_PickupWindow_UserArrivedDescription", Culture).SelfOrEmpty();
             }
         }
-
-        public static string Validation_CreditCard_ExpirationDate_Valid_Date_Text
-        {
-            get
-            {
+        
+        public static string Validation_CreditCard_ExpirationDate_Valid_Date_Text {
+            get {
                 return ResourceManager.GetString("Validation_CreditCard_ExpirationDate_Valid_Date_Text", Culture).SelfOrEmpty();
             }
         }
-
-        public static string Validation_GiftCard_Name_NotEmpty_Text
-        {
-            get
-            {
+        
+        public static string Validation_GiftCard_Name_NotEmpty_Text {
+            get {
                 return ResourceManager.GetString("Validation_GiftCard_Name_NotEmpty_Text", Culture).SelfOrEmpty();
             }
         }
-
-        public static string Validation_GiftCard_Name_Incorrect_Text
-        {
-            get
-            {
+        
+        public static string Validation_GiftCard_Name_Incorrect_Text {
+            get {
                 return ResourceManager.GetString("Validation_GiftCard_Name_Incorrect_Text", Culture).SelfOrEmpty();
             }
         }
-
-        public static string Validation_GiftCard_Pin_NotEmpty_Text
-        {
-            get
-            {
+        
+        public static string Validation_GiftCard_Pin_NotEmpty_Text {
+            get {
                 return ResourceManager.GetString("Validation_GiftCard_Pin_NotEmpty_Text", Culture).SelfOrEmpty();
             }
         }
-
-        public static string Validation_GiftCard_Pin_Incorrect_Text
-        {
-            get
-            {
+        
+        public static string Validation_GiftCard_Pin_Incorrect_Text {
+            get {
                 return ResourceManager.GetString("Validation_GiftCard_Pin_Incorrect_Text", Culture).SelfOrEmpty();
             }
         }
-
-        public static string PaymentMethod_ApplePay
-        {
-            get
-            {
-                return ResourceManager.GetString("PaymentMethod_ApplePay", Culture).SelfOrEmpty();
-            }
-        }
-
-        public static string OrderCheckout_PaymentMethods_SavedPaymentMethods_Text
-        {
-            get
-            {
-                return ResourceManager.GetString("OrderCheckout_PaymentMethods_SavedPaymentMethods_Text", Culture).SelfOrEmpty();
-            }
-        }
-
-        public static string OrderCheckout_PaymentMethods_AddNewGiftCard_Text
-        {
-            get
-            {
-                return ResourceManager.GetString("OrderCheckout_PaymentMethods_AddNewGiftCard_Text", Culture).SelfOrEmpty();
-            }
-        }
-
-        public static string OrderCheckout_PaymentMethods_GiftCardsSection_Text
-        {
-            get
-            {
-                return ResourceManager.GetString("OrderCheckout_PaymentMethods_GiftCardsSection_Text", Culture).SelfOrEmpty();
-            }
-        }
-
-        public static string OrderCheckout_PaymentMethods_GooglePay_Text
-        {
-            get
-            {
-                return ResourceManager.GetString("OrderCheckout_PaymentMethods_GooglePay_Text", Culture).SelfOrEmpty();
-            }
-        }
-
-        public static string GiftCards_Header
-        {
-            get
-            {
-                return ResourceManager.GetString("GiftCards_Header", Culture).SelfOrEmpty();
+        
+        public static string LocationNotFound_Error {
+            get {
+                return ResourceManager.GetString("LocationNotFound_Error", Culture).SelfOrEmpty();
             }
         }
     }

@@ -32,7 +32,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderDetails
                 Strings.Checkout_OrderDetails_PickingUpFrom_Text;
 
             // Without restaurant info the description is null, not empty.
-            var description = order.RestaurantInfo?.GetFullAddress(", ");
+            var description = order.RestaurantInfo?.GetFullAddress();
 
             return new OrderDetailsItemInfo { Title = title, Description = description };
         }
