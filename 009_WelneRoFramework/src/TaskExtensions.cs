@@ -1,3 +1,4 @@
+using System;
 using System.Threading.Tasks;
 
 namespace WelneRo.Framework
@@ -10,6 +11,16 @@ namespace WelneRo.Framework
         /// </summary>
         public static void FireAndForget(this Task task)
         {
+        }
+
+        /// <summary>
+        /// Waits for the task to finish, at most timeoutMilliseconds, then runs the other work
+        /// either way; e.g. a location fix that never comes still loads the stores after the timeout.
+        /// </summary>
+        public static async Task RunOtherInTimeoutAsync(this Task task, Func<Task> other, int timeoutMilliseconds)
+        {
+            await Task.WhenAny(task, Task.Delay(timeoutMilliseconds));
+            await other();
         }
     }
 }

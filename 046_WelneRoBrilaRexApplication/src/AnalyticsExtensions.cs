@@ -1,6 +1,7 @@
 using WelneRo.Framework.Application.Analytics;
 using WelneRo.Framework.Infrastructure.Logs;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 using Microsoft.Extensions.Logging;
 using System;
 using System.Collections.Generic;

@@ -107,6 +107,20 @@ namespace FlexiMvvm
 
     public static class InteractionExtensions
     {
+        public static IDisposable RequestedWeakSubscribe(this Interaction interaction, EventHandler handler)
+        {
+            if (interaction == null) throw new ArgumentNullException(nameof(interaction));
+            if (handler == null) throw new ArgumentNullException(nameof(handler));
+
+            // Same target and method as the handler, so the subscription holds the target weakly.
+            var typedHandler = (EventHandler<EventArgs>)Delegate.CreateDelegate(typeof(EventHandler<EventArgs>), handler.Target, handler.Method);
+            return new Weak.Subscriptions.EventHandlerWeakEventSubscription<Interaction, EventArgs>(
+                interaction,
+                (source, h) => source.Requested += h.Invoke,
+                (source, h) => source.Requested -= h.Invoke,
+                typedHandler);
+        }
+
         /// <summary>
         /// Subscribes <paramref name="handler"/> to the interaction without keeping its target alive;
         /// disposing the result unsubscribes.

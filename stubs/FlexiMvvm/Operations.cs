@@ -233,7 +233,10 @@ namespace FlexiMvvm.Operations
 
         IOperation<TResult> OnFinish(Action handler);
 
-        Task ExecuteAsync(CancellationToken cancellationToken = default);
+        /// <summary>
+        /// Returns the expression's result, or the type default when the operation failed or was canceled.
+        /// </summary>
+        Task<TResult> ExecuteAsync(CancellationToken cancellationToken = default);
     }
 
     internal sealed class OperationBuilder : IOperationBuilder
@@ -417,8 +420,11 @@ namespace FlexiMvvm.Operations
 
         public Operation<TResult> OnFinish(Action handler) => Add(_finishHandlers, handler);
 
-        public async Task ExecuteAsync(CancellationToken cancellationToken = default)
+        Task IOperation.ExecuteAsync(CancellationToken cancellationToken) => ExecuteAsync(cancellationToken);
+
+        public async Task<TResult> ExecuteAsync(CancellationToken cancellationToken = default)
         {
+            var operationResult = default(TResult);
             foreach (var startHandler in _startHandlers)
             {
                 startHandler();
@@ -442,6 +448,8 @@ namespace FlexiMvvm.Operations
                 {
                     await successHandler(result, cancellationToken).ConfigureAwait(true);
                 }
+
+                operationResult = result;
             }
             catch (OperationCanceledException canceledException) when (cancellationToken.IsCancellationRequested)
             {
@@ -470,6 +478,8 @@ namespace FlexiMvvm.Operations
                     finishHandler();
                 }
             }
+
+            return operationResult;
         }
 
         private async Task HandleErrorAsync(Exception exception, CancellationToken cancellationToken)

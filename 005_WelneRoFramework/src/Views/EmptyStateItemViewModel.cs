@@ -35,6 +35,15 @@ namespace WelneRo.Framework.Views
         }
 
         /// <summary>
+        /// Replaces the shown empty state, e.g. "loading" with "no locations nearby".
+        /// </summary>
+        /// <param name="emptyStateViewModel">The empty state view model to show.</param>
+        public void ChangeEmptyState(EmptyStateViewModel emptyStateViewModel)
+        {
+            EmptyStateViewModel = emptyStateViewModel;
+        }
+
+        /// <summary>
         /// Creates a new instance of the <see cref="EmptyStateItemViewModel"/> class.
         /// </summary>
         /// <param name="emptyStateViewModel">The empty state view model.</param>

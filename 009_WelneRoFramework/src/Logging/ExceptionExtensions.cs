@@ -9,12 +9,12 @@ namespace WelneRo.Framework.Logging
         /// memberName is filled in by the compiler with the caller's name. For example, "Load:
         /// fetch failed, reason: 'timeout'."
         /// </summary>
-        public static string FormatForLog(this Exception exception, string description, [CallerMemberName] string memberName = "")
+        public static string FormatForLog(this Exception exception, string messageHeader, [CallerMemberName] string memberName = "")
         {
             if (exception == null) throw new ArgumentNullException(nameof(exception));
-            if (description == null) throw new ArgumentNullException(nameof(description));
+            if (messageHeader == null) throw new ArgumentNullException(nameof(messageHeader));
 
-            return memberName + ": " + description + ", reason: '" + exception.Message + "'.";
+            return memberName + ": " + messageHeader + ", reason: '" + exception.Message + "'.";
         }
     }
 }

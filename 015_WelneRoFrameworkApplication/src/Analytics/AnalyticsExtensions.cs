@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using WelneRo.Framework.Infrastructure.Logs;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 using Microsoft.Extensions.Logging;
 
 namespace WelneRo.Framework.Application.Analytics

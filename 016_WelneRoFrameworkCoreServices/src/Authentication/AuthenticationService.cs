@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using WelneRo.Framework.Core.Services.UserContext;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 using WelneRo.Framework.User.Session;
 using Microsoft.Extensions.Logging;
 

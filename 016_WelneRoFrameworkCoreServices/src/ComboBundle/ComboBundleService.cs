@@ -9,6 +9,7 @@ using WelneRo.Framework.Core.Services.ComboBundle.CreateComboBundle;
 using WelneRo.Framework.Core.Services.ComboBundle.RetrieveComboBundle;
 using WelneRo.Framework.Core.Services.Connectivity;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
 namespace WelneRo.Framework.Core.Services.ComboBundle
 {

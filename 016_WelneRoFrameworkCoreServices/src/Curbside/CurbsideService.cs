@@ -12,6 +12,7 @@ using WelneRo.Framework.Core.Services.UserContext;
 using WelneRo.Framework.Infrastructure.Cache;
 using WelneRo.Framework.Infrastructure.Cache.CacheFactory;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 using Microsoft.Extensions.Logging;
 
 namespace WelneRo.Framework.Core.Services.Curbside {
@@ -125,7 +126,7 @@ namespace WelneRo.Framework.Core.Services.Curbside {
             } catch (OperationCanceledException) {
                 throw;
             } catch (Exception ex) {
-                _logger.LogError(ex, ex.FormatForLog(message: "Failed to add car"));
+                _logger.LogError(ex, ex.FormatForLog(messageHeader: "Failed to add car"));
                 throw new CurbsideException("Can not add car.", ex);
             }
         }
@@ -165,7 +166,7 @@ namespace WelneRo.Framework.Core.Services.Curbside {
             } catch (OperationCanceledException) {
                 throw;
             } catch (Exception ex) {
-                _logger.LogError(ex, ex.FormatForLog(message: "Failed to get cars"));
+                _logger.LogError(ex, ex.FormatForLog(messageHeader: "Failed to get cars"));
                 throw new CurbsideException("Can not load cars.", ex);
             }
         }
@@ -209,7 +210,7 @@ namespace WelneRo.Framework.Core.Services.Curbside {
             } catch (OperationCanceledException) {
                 throw;
             } catch (Exception ex) {
-                _logger.LogError(ex, ex.FormatForLog(message: "Failed to remove car"));
+                _logger.LogError(ex, ex.FormatForLog(messageHeader: "Failed to remove car"));
                 throw new CurbsideException("Can not remove car.", ex);
             }
         }

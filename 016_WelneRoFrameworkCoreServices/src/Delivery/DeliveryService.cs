@@ -4,6 +4,7 @@ using WelneRo.Framework.Core.Services.Connectivity;
 using WelneRo.Framework.Core.Services.Locations;
 using WelneRo.Framework.Core.Services.User;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 using FlexiMvvm;
 using Microsoft.Extensions.Logging;
 using System;

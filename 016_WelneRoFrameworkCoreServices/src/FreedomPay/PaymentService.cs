@@ -11,6 +11,7 @@ using WelneRo.Framework.Core.Services.FreedomPay.ErrorHandlers;
 using WelneRo.Framework.Core.Services.FreedomPay.PaymentMethod;
 using WelneRo.Framework.Core.Services.OloPayment.ErrorHandlers;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
 namespace WelneRo.Framework.Core.Services.FreedomPay
 {

@@ -7,6 +7,7 @@ using WelneRo.Framework.Core.Resources;
 using WelneRo.Framework.Core.Services.User;
 using Microsoft.Extensions.Logging;
 using static WelneRo.Framework.Infrastructure.Utils.ExceptionExtensions;
+using WelneRo.Framework.Logging;
 
 namespace WelneRo.Framework.Core.Services.Locations
 {

@@ -7,6 +7,7 @@ using WelneRo.Framework.Core.ErrorResponseHandler;
 using WelneRo.Framework.Infrastructure.Cache;
 using WelneRo.Framework.Infrastructure.Cache.CacheFactory;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 using WelneRo.Framework.Resources;
 using Microsoft.Extensions.Logging;
 

@@ -5,6 +5,7 @@ using WelneRo.Framework.Core.Services.Connectivity;
 using WelneRo.Framework.Infrastructure.Cache;
 using WelneRo.Framework.Infrastructure.Cache.CacheFactory;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
 using FlexiMvvm;
 

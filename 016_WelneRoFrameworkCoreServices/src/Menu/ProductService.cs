@@ -9,6 +9,7 @@ using WelneRo.Framework.Core.Resources;
 using WelneRo.Framework.Infrastructure.Cache;
 using WelneRo.Framework.Infrastructure.Cache.CacheFactory;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 using Microsoft.Extensions.Logging;
 
 namespace WelneRo.Framework.Core.Services.Menu

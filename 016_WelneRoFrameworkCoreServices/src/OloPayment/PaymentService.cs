@@ -9,6 +9,7 @@ using Microsoft.Extensions.Logging;
 using WelneRo.Framework.Core.Services.OloPayment.ErrorHandlers;
 using WelneRo.Framework.Core.Services.OloPayment.PaymentMethod;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
 namespace WelneRo.Framework.Core.Services.OloPayment
 {

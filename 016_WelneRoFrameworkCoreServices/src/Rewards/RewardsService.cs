@@ -8,6 +8,7 @@ namespace WelneRo.Framework.Core.Services.Rewards
     using WelneRo.Framework.Core.Services.Rewards.Models;
     using WelneRo.Framework.Core.Services.User;
     using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
     using Microsoft.Extensions.Logging;
 

@@ -3,6 +3,7 @@ using WelneRo.Framework.Core.ErrorResponseHandler;
 using WelneRo.Framework.Core.Services.User.Models;
 using WelneRo.Framework.Core.Services.UserContext;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 using WelneRo.Framework.User.Profile;
 using Microsoft.Extensions.Logging;
 using System;

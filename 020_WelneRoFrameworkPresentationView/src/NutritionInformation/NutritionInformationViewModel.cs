@@ -44,7 +44,7 @@ namespace WelneRo.Framework.Presentation.Views.NutritionInformation
 			// Child products are sent with the parent in one request, and each returned entry
 			// becomes its own group, in the order returned.
 			var childProductRequests = parameters.ChildProducts.Select(
-				x => new GetNutritionInformationRequest(x.ProductId, x.SizeId, x.Modifiers));
+				x => new GetNutritionInformationRequest(x.ProductId, x.SizeId, x.Modifiers, null));
 
 			var nutritionInformation = await _nutritionInformationInteractor.GetNutritionInformationAsync(
 				parameters.ProductId, parameters.SizeId, parameters.Modifiers, childProductRequests);

@@ -21,6 +21,7 @@ using WelneRo.ZalnoRel.Presentation.ViewModels.Main;
 using Microsoft.Extensions.Logging;
 using Xamarin.Essentials;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Account;
 

@@ -20,6 +20,7 @@ using WelneRo.ZalnoRel.Platform.Client.Services.UsersService.Models;
 using Microsoft.Extensions.Logging;
 using ActivityIndicatorViewModel = WelneRo.Framework.Views.ActivityIndicatorViewModel;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.AuthorizationType
 {

@@ -41,6 +41,7 @@ using WelneRo.ZalnoRel.Presentation.Extensions;
 using FlexiMvvm.Collections;
 using JetBrains.Annotations;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Home
 {

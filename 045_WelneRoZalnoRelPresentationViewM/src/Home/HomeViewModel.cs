@@ -45,6 +45,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using PridetecAnalyticsService = WelneRo.ZalnoRel.Infrastructure.Analytics;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Home
 {

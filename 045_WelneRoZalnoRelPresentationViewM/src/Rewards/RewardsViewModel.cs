@@ -35,6 +35,7 @@ using FlexiMvvm.ViewModels;
 using JetBrains.Annotations;
 using Microsoft.Extensions.Logging;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Rewards
 {

@@ -11,6 +11,7 @@ using WelneRo.Framework.Core.Services.Apple;
 using WelneRo.Framework.Core.Services.Connectivity;
 using WelneRo.Framework.Infrastructure.DeviceInfo;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 using WelneRo.Framework.User.Session;
 using Microsoft.Extensions.Logging;
 

@@ -12,6 +12,7 @@ using WelneRo.Framework.Core.Services.Connectivity;
 using WelneRo.Framework.Core.Services.Facebook;
 using WelneRo.Framework.Infrastructure.DeviceInfo;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 using WelneRo.Framework.User.Session;
 using Microsoft.Extensions.Logging;
 using FacebookUser = WelneRo.Framework.Core.Services.Facebook.FacebookUser;

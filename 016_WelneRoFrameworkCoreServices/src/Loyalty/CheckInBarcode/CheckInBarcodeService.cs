@@ -8,6 +8,7 @@ using WelneRo.Framework.Core.Resources;
 using WelneRo.Framework.Core.Services.Connectivity;
 using WelneRo.Framework.Core.Services.Loyalty.Models;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 using Microsoft.Extensions.Logging;
 using static WelneRo.Framework.Infrastructure.Utils.ExceptionExtensions;
 

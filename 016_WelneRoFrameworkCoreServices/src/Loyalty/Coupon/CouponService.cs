@@ -9,6 +9,7 @@ using WelneRo.Framework.Core.Services.Connectivity;
 using WelneRo.Framework.Core.Services.Rewards;
 using WelneRo.Framework.Core.Services.Rewards.Models;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 using Microsoft.Extensions.Logging;
 
 namespace WelneRo.Framework.Core.Services.Loyalty.Coupon

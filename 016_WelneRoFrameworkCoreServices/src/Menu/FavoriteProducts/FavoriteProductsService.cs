@@ -6,6 +6,7 @@ using WelneRo.Framework.Core.ErrorResponseHandler;
 using WelneRo.Framework.Core.Services.Base;
 using WelneRo.Framework.Core.Services.Connectivity;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 using Microsoft.Extensions.Logging;
 
 namespace WelneRo.Framework.Core.Services.Menu.FavoriteProducts

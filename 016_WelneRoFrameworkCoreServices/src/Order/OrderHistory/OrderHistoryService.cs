@@ -6,6 +6,7 @@ using WelneRo.Framework.Core.Services.Connectivity;
 using WelneRo.Framework.Core.Services.Order.Base;
 using WelneRo.Framework.Core.Services.Order.Models;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 using Microsoft.Extensions.Logging;
 
 namespace WelneRo.Framework.Core.Services.Order.OrderHistory

@@ -5,6 +5,7 @@ using FlexiMvvm;
 using WelneRo.Framework.Core.Services.Connectivity;
 using WelneRo.Framework.Core.Services.Order.Base;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 using Microsoft.Extensions.Logging;
 
 namespace WelneRo.Framework.Core.Services.Order.OrderModification

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using WelneRo.Framework.Core.Services.Order.Base;
 using WelneRo.Framework.Core.Services.Connectivity;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 using FlexiMvvm;
 using Microsoft.Extensions.Logging;
 using OrderModel = WelneRo.Framework.Core.Services.Order.Models.Order;

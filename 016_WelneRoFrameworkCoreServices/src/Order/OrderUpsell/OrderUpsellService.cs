@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using WelneRo.Framework.Core.Services.Connectivity;
 using WelneRo.Framework.Core.Services.Order.Base;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 using WelneRo.Framework.Ordering.Upsells;
 using WelneRo.Framework.SuggestedSell;
 using Microsoft.Extensions.Logging;

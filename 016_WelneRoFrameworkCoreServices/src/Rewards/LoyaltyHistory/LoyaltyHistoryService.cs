@@ -5,6 +5,7 @@ using WelneRo.Framework.Core.Services.Base;
 using WelneRo.Framework.Core.Services.Connectivity;
 using WelneRo.Framework.Core.Services.Rewards.Models;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 using Microsoft.Extensions.Logging;
 using FlexiMvvm;
 

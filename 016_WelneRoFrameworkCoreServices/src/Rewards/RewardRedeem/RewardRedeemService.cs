@@ -10,6 +10,7 @@ namespace WelneRo.Framework.Core.Services.Rewards.RewardRedeem
     using WelneRo.Framework.Core.Services.Connectivity;
     using WelneRo.Framework.Core.Services.Rewards.Models;
     using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
     using Microsoft.Extensions.Logging;
 

@@ -3,6 +3,7 @@ using FlexiMvvm.Operations;
 using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Core.Services.Locations;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 using WelneRo.Framework.Operations;
 using WelneRo.Framework.Presentation.Views.Locations.LocationSettings;
 using WelneRo.Framework.Presentation.Views.Locations.SelectLocationFlow;

@@ -4,6 +4,7 @@ using FlexiMvvm.Operations;
 using WelneRo.Framework.Application.Services.UserInteraction;
 using WelneRo.Framework.Infrastructure.PlatformInteractrions;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 using WelneRo.Framework.Resources;
 using JetBrains.Annotations;
 using Microsoft.Extensions.Logging;

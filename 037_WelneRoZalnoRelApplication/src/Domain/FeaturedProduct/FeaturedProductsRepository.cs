@@ -10,6 +10,7 @@ using WelneRo.ZalnoRel.Application.Domain.Exceptions;
 using Nito.AsyncEx;
 using Microsoft.Extensions.Logging;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
 namespace WelneRo.ZalnoRel.Application.Domain.FeaturedProduct
 {

@@ -20,6 +20,7 @@ using Microsoft.Extensions.Logging;
 using Microsoft.Rest;
 using Xamarin.Essentials.Interfaces;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
 namespace WelneRo.ZalnoRel.Application.Services.Authentication
 {

@@ -12,6 +12,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Essentials.Interfaces;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
 namespace WelneRo.ZalnoRel.Application.Services.Location
 {

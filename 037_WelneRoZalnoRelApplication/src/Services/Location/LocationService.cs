@@ -23,6 +23,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Location
     using Platform.Client.Services.ProfilesService.Models;
     using Platform.Client.Services.LocationsService.Models;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
     /// <summary>
     /// Looks up stores through the locations API and reads and writes the signed-in customer's

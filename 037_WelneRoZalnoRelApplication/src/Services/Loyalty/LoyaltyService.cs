@@ -14,6 +14,7 @@ using WelneRo.ZalnoRel.Platform.Client.Services.ProfilesService;
 using Microsoft.Extensions.Logging;
 using BarcodeCheckInInfo = WelneRo.ZalnoRel.Platform.Client.Services.ProfilesService.Models.BarcodeCheckInInfo;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
 namespace WelneRo.ZalnoRel.Application.Services.Loyalty
 {

@@ -18,6 +18,7 @@ using Microsoft.Extensions.Logging;
 using Xamarin.Essentials.Interfaces;
 using ProfileProduct = WelneRo.ZalnoRel.Platform.Client.Services.ProfilesService.Models.Product;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
 namespace WelneRo.ZalnoRel.Application.Services.Menu
 {

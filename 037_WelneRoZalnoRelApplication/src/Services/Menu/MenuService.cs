@@ -13,6 +13,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Category = WelneRo.ZalnoRel.Platform.Client.Services.MenuService.Models.Category;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
 namespace WelneRo.ZalnoRel.Application.Services.Menu
 {

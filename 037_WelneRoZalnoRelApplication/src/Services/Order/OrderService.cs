@@ -35,6 +35,7 @@ using Nito.AsyncEx;
 using Xamarin.Essentials.Interfaces;
 using CreateCartFromOrder = WelneRo.ZalnoRel.Platform.Client.Services.OrderService.Models.CreateCartFromOrder;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
 namespace WelneRo.ZalnoRel.Application.Services.Order
 {

@@ -11,6 +11,7 @@ using Microsoft.Extensions.Logging;
 using Nito.AsyncEx;
 using Xamarin.Essentials.Interfaces;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
 namespace WelneRo.ZalnoRel.Application.Services.UserContext
 {

@@ -22,6 +22,7 @@ using WelneRo.ZalnoRel.Presentation.ViewModels.LocationBar;
 using WelneRo.ZalnoRel.Presentation.ViewModels.ProductDetails;
 using Microsoft.Extensions.Logging;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Favorites.FeaturedProducts
 {

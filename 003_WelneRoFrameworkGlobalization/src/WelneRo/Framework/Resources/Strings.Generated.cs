@@ -4619,5 +4619,41 @@ namespace WelneRo.Framework.Resources {
                 return ResourceManager.GetString("OrderConfirmation_PickupWindow_UserArrivedDescription", Culture).SelfOrEmpty();
             }
         }
+        
+        public static string Validation_CreditCard_ExpirationDate_Valid_Date_Text {
+            get {
+                return ResourceManager.GetString("Validation_CreditCard_ExpirationDate_Valid_Date_Text", Culture).SelfOrEmpty();
+            }
+        }
+        
+        public static string Validation_GiftCard_Name_NotEmpty_Text {
+            get {
+                return ResourceManager.GetString("Validation_GiftCard_Name_NotEmpty_Text", Culture).SelfOrEmpty();
+            }
+        }
+        
+        public static string Validation_GiftCard_Name_Incorrect_Text {
+            get {
+                return ResourceManager.GetString("Validation_GiftCard_Name_Incorrect_Text", Culture).SelfOrEmpty();
+            }
+        }
+        
+        public static string Validation_GiftCard_Pin_NotEmpty_Text {
+            get {
+                return ResourceManager.GetString("Validation_GiftCard_Pin_NotEmpty_Text", Culture).SelfOrEmpty();
+            }
+        }
+        
+        public static string Validation_GiftCard_Pin_Incorrect_Text {
+            get {
+                return ResourceManager.GetString("Validation_GiftCard_Pin_Incorrect_Text", Culture).SelfOrEmpty();
+            }
+        }
+        
+        public static string LocationNotFound_Error {
+            get {
+                return ResourceManager.GetString("LocationNotFound_Error", Culture).SelfOrEmpty();
+            }
+        }
     }
 }

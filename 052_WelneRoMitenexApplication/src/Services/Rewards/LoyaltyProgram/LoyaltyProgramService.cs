@@ -2,6 +2,7 @@ using WelneRo.Framework.Core.ErrorResponseHandler;
 using WelneRo.Framework.Core.Services.Base;
 using WelneRo.Framework.Core.Services.Connectivity;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 using WelneRo.Mitenex.Platform.Client.Services;
 using WelneRo.Mitenex.Platform.Client.Services.Platform;
 using Microsoft.Extensions.Logging;

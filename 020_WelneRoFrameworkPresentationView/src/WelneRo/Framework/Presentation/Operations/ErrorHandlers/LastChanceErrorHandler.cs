@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using FlexiMvvm.Operations;
 using WelneRo.Framework.Application.Services.UserInteraction;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 using WelneRo.Framework.Resources;
 using Microsoft.AppCenter.Crashes;
 using Microsoft.Extensions.Logging;

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using FlexiMvvm.Operations;
 using WelneRo.Framework.Application.Services.UserInteraction;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 using WelneRo.BrilaRex.Common.Resources;
 using Microsoft.Extensions.Logging;
 
