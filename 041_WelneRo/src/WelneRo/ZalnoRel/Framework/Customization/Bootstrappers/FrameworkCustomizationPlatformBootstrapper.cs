@@ -134,7 +134,7 @@ namespace WelneRo.ZalnoRel.Framework.Customization.Bootstrappers
                     serviceProvider.GetRequiredService<WelneRo.Framework.Analytics.Session.IAnalyticsSessionProvider>(),
                     simpleIoc.GetRequiredService<ISuggestedSellTestGroupProvider>(),
                     simpleIoc.GetRequiredService<IFeatureTogglesService>(),
-                    WelneRo.Framework.Brand.ZalnoRel);
+                    WelneRo.Framework.Brand.Pridetec);
                 
                 // Both flags are set after Initialize and before any provider is added.
                 AppAnalytics.Instance.SetSuggestedSellTagEnabled(true);
