@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using FlexiMvvm.DependencyInjection;
+using FlexiMvvm.Ioc;
+using FlexiMvvm.Operations;
+using FlexiMvvm.ViewModels;
+using Microsoft.Extensions.Logging.Abstractions;
+using WelneRo.Framework.Core.Services.Concurrency;
+using WelneRo.Framework.Core.Services.Locations;
+using WelneRo.Framework.Core.Services.Rewards.Commands;
+using WelneRo.Framework.Core.Services.Rewards.Models;
+using WelneRo.Framework.Core.Services.Rewards.RewardRedeem;
+using WelneRo.Framework.Presentation.Views.Locations;
+using WelneRo.Framework.Presentation.Views.Locations.LocationList;
+using WelneRo.Framework.Presentation.Views.Rewards;
+using WelneRo.Framework.Presentation.Views.Rewards.RedeemReward;
+using WelneRo.Framework.Views;
+using Xunit;
+
+namespace WelneRo.Tests.ViewModels
+{
+    public class LocationsAndRewardsTests
+    {
+        [Fact]
+        public async Task Location_list_shows_favourites_with_full_address_and_asks_for_geolocation_without_permission()
+        {
+            var favorite = new Location(
+                new LocationInfo(7, "Main", "1 Main St") { City = "Springfield", State = "IL", ZipCode = "62701" },
+                null, null, LocationStatusType.Open, null, true, null, null);
+            var favorites = Fake<IFavoriteLocationService>.Create(
+                (nameof(IFavoriteLocationService.GetFavoriteLocationsAsync), _ => Task.FromResult<IReadOnlyCollection<Location>>(new[] { favorite })));
+            var viewModel = new LocationListViewModel(
+                Operations(), NullLoggerFactory.Instance, Fake<ILocationService>.Create(), Fake<IGeolocationService>.Create(),
+                Fake<ISchedulerProvider>.Create(), new LocationsMediator(), favorites, new EmptyStateFactory());
+
+            await viewModel.InitializeAsync(false);
+
+            Assert.Equal(new[] { LocationListGroupType.Favorites, LocationListGroupType.Nearby }, viewModel.Locations.Select(g => g.Key.Type));
+            var item = Assert.IsType<LocationListItemViewModel>(Assert.Single(viewModel.Locations[0]));
+            Assert.Contains("1 Main St, Springfield, IL 62701", item.LocationInfo.LocationDescription);
+            var nearby = Assert.IsType<EmptyStateItemViewModel>(Assert.Single(viewModel.Locations[1]));
+            Assert.Same(viewModel.AskGeolocationPermissionsCommand, nearby.EmptyStateViewModel.ActionCommand);
+        }
+
+        [Theory]
+        [InlineData("12", 12d)]
+        [InlineData("0", null)]   // not above zero: nothing is redeemed
+        public async Task Redeeming_typed_points_opens_the_qr_code_of_the_redemption(string amount, double? redeemed)
+        {
+            var requests = new List<BankedCurrencyRedeemRequest>();
+            var qrCodes = new List<RewardQrCodeParameters>();
+            var command = Fake<IGetRedemptionByBankedCurrencyCommand>.Create(("InvokeAsync", args =>
+            {
+                requests.Add((BankedCurrencyRedeemRequest)args[0]);
+                return Task.FromResult(new Redemption { TrackingCode = "QR-1", RedeemedValue = 12 });
+            }));
+            var navigation = Fake<IRewardsNavigationService>.Create(
+                (nameof(IRewardsNavigationService.NavigateToRewardQrCode), args => { qrCodes.Add((RewardQrCodeParameters)args[1]); return null; }));
+            var viewModel = new ManualEnteringRewardViewModel(command, navigation, null, null, Operations(), new ManualEnteringRewardViewModelValidator());
+
+            viewModel.EnteringAmount = amount;
+            await ((FlexiMvvm.Commands.AsyncRelayCommand)viewModel.ApplyRewardCommand).ExecuteAsync();
+
+            Assert.Equal(redeemed, requests.Select(r => (double?)r.BankedCurrency).SingleOrDefault());
+            Assert.Equal(redeemed.HasValue ? "QR-1" : null, qrCodes.SingleOrDefault()?.QrCode);
+            Assert.Equal(redeemed.HasValue, viewModel.AmountTextInput.ErrorMessage == null);
+        }
+
+        private static IOperationFactory Operations() =>
+            new OperationFactory(new SimpleIoc(new ServiceCollection()), Fake<IErrorHandler>.Create());
+
+        /// <summary>
+        /// Answers the named members through the given functions and every other call with the
+        /// return type's default (a completed task for tasks).
+        /// </summary>
+        public class Fake<T> : DispatchProxy
+        {
+            private Dictionary<string, Func<object[], object>> _members;
+
+            public static T Create(params (string Name, Func<object[], object> Answer)[] members)
+            {
+                var fake = DispatchProxy.Create<T, Fake<T>>();
+                ((Fake<T>)(object)fake)._members = members.ToDictionary(m => m.Name, m => m.Answer);
+                return fake;
+            }
+
+            protected override object Invoke(MethodInfo method, object[] args)
+            {
+                if (_members.TryGetValue(method.Name, out var answer))
+                {
+                    return answer(args);
+                }
+
+                var type = method.ReturnType;
+                if (type == typeof(Task))
+                {
+                    return Task.CompletedTask;
+                }
+
+                if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Task<>))
+                {
+                    var result = type.GetGenericArguments()[0];
+                    return typeof(Task).GetMethod(nameof(Task.FromResult)).MakeGenericMethod(result)
+                        .Invoke(null, new[] { result.IsValueType ? Activator.CreateInstance(result) : null });
+                }
+
+                return type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;
+            }
+        }
+    }
+}
