@@ -300,6 +300,15 @@ namespace FlexiMvvm.ViewModels
             disposables.Add(disposable);
             return disposable;
         }
+
+        /// <summary>
+        /// Adds <paramref name="disposable"/> to <paramref name="disposables"/>, to be disposed with them.
+        /// </summary>
+        public static T DisposeWith<T>(this T disposable, ICollection<IDisposable> disposables)
+            where T : IDisposable
+        {
+            return disposable.TrackBy(disposables);
+        }
     }
 
     public interface ILifecycleViewModelFactory
