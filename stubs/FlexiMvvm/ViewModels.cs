@@ -140,7 +140,7 @@ namespace FlexiMvvm.ViewModels
         private readonly CancellationTokenSource _lifecycleCancellationTokenSource = new CancellationTokenSource();
         private readonly List<IDisposable> _lifecycleDisposable = new List<IDisposable>();
 
-        protected CancellationToken LifecycleCancellationToken => _lifecycleCancellationTokenSource.Token;
+        public CancellationToken LifecycleCancellationToken => _lifecycleCancellationTokenSource.Token;
 
         protected ICollection<IDisposable> LifecycleDisposable => _lifecycleDisposable;
 
@@ -299,6 +299,15 @@ namespace FlexiMvvm.ViewModels
 
             disposables.Add(disposable);
             return disposable;
+        }
+
+        /// <summary>
+        /// Adds <paramref name="disposable"/> to <paramref name="disposables"/>, to be disposed with them.
+        /// </summary>
+        public static T DisposeWith<T>(this T disposable, ICollection<IDisposable> disposables)
+            where T : IDisposable
+        {
+            return disposable.TrackBy(disposables);
         }
     }
 

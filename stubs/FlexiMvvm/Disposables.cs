@@ -1,0 +1,23 @@
+// Stand-in for FlexiMvvm (disposable collection), written from the project's calls.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+
+namespace FlexiMvvm.Collections
+{
+    /// <summary>
+    /// Holds subscriptions; disposing it disposes each of them once and empties it.
+    /// </summary>
+    public class DisposableCollection : Collection<IDisposable>, IDisposable
+    {
+        public void Dispose()
+        {
+            var disposables = new List<IDisposable>(this);
+            Clear();
+            foreach (var disposable in disposables)
+            {
+                disposable?.Dispose();
+            }
+        }
+    }
+}
