@@ -1196,6 +1196,9 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f0b1148
 			public static int order_product_customization_description_customization_textview = 2131431752;
 			
+			// aapt resource value: 0x7f0b1c07
+			public static int order_product_customization_description_product_imageview = 2131434503;
+			
 			// aapt resource value: 0x7f0b1149
 			public static int order_product_customization_description_size_textview = 2131431753;
 			
@@ -1406,6 +1409,18 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f0b118e
 			public static int pickup_time_later_edit_button = 2131431822;
 			
+			// aapt resource value: 0x7f0b1c03
+			public static int pickuptime_asap_view = 2131434499;
+			
+			// aapt resource value: 0x7f0b1c01
+			public static int pickuptime_close_imagebutton = 2131434497;
+			
+			// aapt resource value: 0x7f0b1c06
+			public static int pickuptime_indicator_view = 2131434502;
+			
+			// aapt resource value: 0x7f0b1c04
+			public static int pickuptime_later_view = 2131434500;
+			
 			// aapt resource value: 0x7f0b118f
 			public static int pickuptime_pickup_asap_radio_button = 2131431823;
 			
@@ -1414,6 +1429,15 @@ namespace WelneRo.Framework.Presentation {
 			
 			// aapt resource value: 0x7f0b1191
 			public static int pickuptime_prepare_order_timeinformationview = 2131431825;
+			
+			// aapt resource value: 0x7f0b1c05
+			public static int pickuptime_save_button = 2131434501;
+			
+			// aapt resource value: 0x7f0b1c02
+			public static int pickuptime_timemode_radio_group = 2131434498;
+			
+			// aapt resource value: 0x7f0b1c00
+			public static int pickuptime_title_text_view = 2131434496;
 			
 			// aapt resource value: 0x7f0b1192
 			public static int plus_icon_image_view = 2131431826;
@@ -2088,6 +2112,32 @@ namespace WelneRo.Framework.Presentation {
 			
 		}
 		
+		public partial class Menu {
+			
+			static Menu() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Menu() {
+			}
+			
+			// aapt resource value: 0x7f0f1000
+			public static int account_options = 2131693568;
+			
+			// aapt resource value: 0x7f0f1001
+			public static int locations = 2131693569;
+			
+			// aapt resource value: 0x7f0f1002
+			public static int payment_details_menu = 2131693570;
+			
+			// aapt resource value: 0x7f0f1003
+			public static int recents_and_favorites_options = 2131693571;
+			
+			// aapt resource value: 0x7f0f1004
+			public static int submenu_options = 2131693572;
+			
+		}
+		
 		public partial class String {
 			
 			static String() {
@@ -2096,6 +2146,12 @@ namespace WelneRo.Framework.Presentation {
 			
 			private String() {
 			}
+			
+			// aapt resource value: 0x7f131c01
+			public static int delivery_instructions_confirm = 2131958785;
+			
+			// aapt resource value: 0x7f131c00
+			public static int delivery_instructions_title = 2131958784;
 			
 			// aapt resource value: 0x7f131000
 			public static int promo_code_save = 2131955712;

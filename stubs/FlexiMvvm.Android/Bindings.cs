@@ -305,9 +305,9 @@ namespace FlexiMvvm.Bindings
             where TValueConverter : IValueConverter, new()
             => WithConversion(new TValueConverter());
 
-        public Binding<TSourceItem, TSourceValue, TTargetItem, TTargetValue> WithConversion<TValueConverter>(object parameter)
+        public Binding<TSourceItem, TSourceValue, TTargetItem, TTargetValue> WithConversion<TValueConverter>(object converterParameter)
             where TValueConverter : IValueConverter, new()
-            => WithConversion(new TValueConverter(), parameter);
+            => WithConversion(new TValueConverter(), converterParameter);
 
         public Binding<TSourceItem, TSourceValue, TTargetItem, TTargetValue> WithConversion(IValueConverter converter, object parameter = null)
         {

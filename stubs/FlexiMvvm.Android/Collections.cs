@@ -403,11 +403,20 @@ namespace FlexiMvvm.Collections
         /// <summary>The page fragment of the item at <paramref name="position"/>.</summary>
         public Fragment GetItem(int position) => _fragmentFactory(_items[position]);
     }
+}
+
+namespace FlexiMvvm.Bindings
+{
+    using FlexiMvvm.Collections;
 
     public static class AdapterBindings
     {
         public static TargetItemBinding<RecyclerViewObservablePlainAdapter, IEnumerable> ItemsBinding(this IItemReference<RecyclerViewObservablePlainAdapter> adapterReference)
             => new TargetItemOneWayCustomBinding<RecyclerViewObservablePlainAdapter, IEnumerable>(adapterReference, (adapter, items) => adapter.Items = items, () => "Items");
+
+        /// <summary>The items, declared over <typeparamref name="TItem"/>.</summary>
+        public static TargetItemBinding<RecyclerViewObservablePlainAdapter, IEnumerable<TItem>> ItemsBinding<TItem>(this IItemReference<RecyclerViewObservablePlainAdapter> adapterReference)
+            => new TargetItemOneWayCustomBinding<RecyclerViewObservablePlainAdapter, IEnumerable<TItem>>(adapterReference, (adapter, items) => adapter.Items = items, () => "Items");
 
         public static TargetItemBinding<RecyclerViewObservableGroupedAdapter, IEnumerable> GroupedItemsBinding(this IItemReference<RecyclerViewObservableGroupedAdapter> adapterReference)
             => new TargetItemOneWayCustomBinding<RecyclerViewObservableGroupedAdapter, IEnumerable>(adapterReference, (adapter, items) => adapter.Items = items, () => "GroupedItems");

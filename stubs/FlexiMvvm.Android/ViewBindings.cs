@@ -51,13 +51,19 @@ namespace FlexiMvvm.Bindings
         public static TargetItemBinding<TextView, ITransformationMethod> TransformationMethodBinding(this IItemReference<TextView> viewReference)
             => new TargetItemOneWayCustomBinding<TextView, ITransformationMethod>(viewReference, (view, value) => view.TransformationMethod = value, () => "TransformationMethod");
 
-        /// <summary>The text both ways: source values are shown, typed text goes back to the source.</summary>
-        public static TargetItemBinding<TextView, string> TextAndTextChangedBinding(this IItemReference<TextView> viewReference)
+        /// <summary>The text both ways: source values are shown, typed text goes back to the source; with <paramref name="trackCanExecuteCommandChanged"/> the view is enabled while the source command can execute.</summary>
+        public static TargetItemBinding<TextView, string> TextAndTextChangedBinding(this IItemReference<TextView> viewReference, bool trackCanExecuteCommandChanged = false)
             => new TargetItemTwoWayCustomBinding<TextView, string, TextChangedEventArgs>(
                 viewReference,
                 (view, handler) => view.TextChanged += handler,
                 (view, handler) => view.TextChanged -= handler,
-                (view, canExecuteCommand) => { },
+                (view, canExecuteCommand) =>
+                {
+                    if (trackCanExecuteCommandChanged)
+                    {
+                        view.Enabled = canExecuteCommand;
+                    }
+                },
                 (view, args) => view.Text,
                 (view, value) =>
                 {
@@ -87,6 +93,23 @@ namespace FlexiMvvm.Bindings
                     }
                 },
                 () => "CheckedAndCheckedChange");
+
+        /// <summary>The checked button's id both ways.</summary>
+        public static TargetItemBinding<RadioGroup, int> CheckAndCheckedChangeBinding(this IItemReference<RadioGroup> viewReference, bool trackCanExecuteCommandChanged = false)
+            => new TargetItemTwoWayCustomBinding<RadioGroup, int, RadioGroup.CheckedChangeEventArgs>(
+                viewReference,
+                (view, handler) => view.CheckedChange += handler,
+                (view, handler) => view.CheckedChange -= handler,
+                (view, canExecuteCommand) =>
+                {
+                    if (trackCanExecuteCommandChanged)
+                    {
+                        view.Enabled = canExecuteCommand;
+                    }
+                },
+                (view, args) => args.CheckedId,
+                (view, value) => view.Check(value),
+                () => "CheckAndCheckedChange");
 
         public static TargetItemBinding<ImageView, int> SetImageResourceBinding(this IItemReference<ImageView> viewReference)
             => new TargetItemOneWayCustomBinding<ImageView, int>(viewReference, (view, value) => view.SetImageResource(value), () => "SetImageResource");

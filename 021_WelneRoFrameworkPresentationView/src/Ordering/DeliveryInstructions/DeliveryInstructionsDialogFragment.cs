@@ -43,7 +43,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.DeliveryInstructions
 
             // When a theme is found, the layout is inflated with it so the prompt takes the flyout
             // styling. Otherwise the activity's own theme applies.
-            if (this.TryGetTheme(out var themeId))
+            if (ThemeManager.TryGetTheme(this, out var themeId))
             {
                 view = Activity.LayoutInflater.Inflate(Layout.prompt, null, false, themeId);
             }
@@ -57,12 +57,12 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.DeliveryInstructions
 
             // The generic prompt layout has no fixed text, so the title and button labels are set
             // here for delivery instructions.
-            dialog.FindViewById<TextView>(Id.prompt_title_text_view)!.SetText(String.delivery_instructions_title);
+            dialog.FindViewById<TextView>(Resource.Id.prompt_title_text_view)!.SetText(String.delivery_instructions_title);
 
-            ConfirmButton = dialog.FindViewById<FrameworkButton>(Id.prompt_confirm_button)!;
+            ConfirmButton = dialog.FindViewById<FrameworkButton>(Resource.Id.prompt_confirm_button)!;
             ConfirmButton.SetText(String.delivery_instructions_confirm);
 
-            var customTextInputLayout = dialog.FindViewById<FrameworkTextInputLayout>(Id.prompt_customtextinputlayout);
+            var customTextInputLayout = dialog.FindViewById<FrameworkTextInputLayout>(Resource.Id.prompt_customtextinputlayout);
             DeliveryInstructionsTextInputLayoutViewHolder = new FrameworkTextInputLayoutViewHolder(customTextInputLayout!);
 
             return dialog;

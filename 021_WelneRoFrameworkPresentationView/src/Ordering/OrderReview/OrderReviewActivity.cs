@@ -84,7 +84,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderReview
         }
 
         SetContentView(Resource.Layout.activity_order_review);
-        this.AdjustToolbar(Resource.Id.order_review_toolbar, shouldAdjustText: true);
+        this.AdjustToolbar(Resource.Id.order_review_toolbar);
         TitleTextView.Text = Strings.OrderReview_Title;
         OrderReviewSummaryViewHolder = new OrderReviewSummaryViewHolder(view: FindViewById(Resource.Id.order_review_summary_container));
         OrderReviewTotalViewHolder = new OrderReviewTotalViewHolder(

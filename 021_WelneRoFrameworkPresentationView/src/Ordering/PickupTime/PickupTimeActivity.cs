@@ -36,7 +36,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.PickupTime
 
 			// The theme has to be set before SetContentView. Setting it afterwards would not
 			// restyle views that are already inflated.
-			if (this.TryGetTheme(out var themeId))
+			if (ThemeManager.TryGetTheme(this, out var themeId))
 			{
 				this.SetTheme(themeId);
 			}
@@ -91,7 +91,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.PickupTime
 			// Each time SelectedPickupMode changes, the matching panel is shown. The parameter
 			// passed into the lambda is ignored and the method is called on this activity.
 			bindingSet.Bind(this)
-				.For<PickupTimeActivity, IPickupTimeModeViewModel>(v => v.GenericOneWayBinding((activity, timeMode) => this.TimeModeViewControllerFactory(timeMode)))
+				.For<PickupTimeActivity, IPickupTimeModeViewModel>(v => v.GenericOneWayBinding<PickupTimeActivity, IPickupTimeModeViewModel>((activity, timeMode) => this.TimeModeViewControllerFactory(timeMode)))
 				.To(vm => vm.SelectedPickupMode);
 
 			// Two-way binding: tapping a radio button writes SelectedTimeMode back through the

@@ -40,7 +40,7 @@ namespace WelneRo.Framework.Presentation.Views.Rewards.RedeemReward
             }
 
             SetContentView(Resource.Layout.redeem_reward);
-            this.AdjustToolbar(Resource.Id.redeem_reward_toolbar, showHomeAsUp: true);
+            this.AdjustToolbar(Resource.Id.redeem_reward_toolbar, allowBackNavigation: true);
 
             TitleTextView.Text = Strings.RedeemReward_Title;
         }

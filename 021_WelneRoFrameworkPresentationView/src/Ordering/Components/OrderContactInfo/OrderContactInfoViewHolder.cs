@@ -34,12 +34,12 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderContactI
 			base.Bind(bindingSet);
 			// Key is copied once at bind time. It does not track later changes to ViewModel.Key.
 			Key = ViewModel.Key;
-			bindingSet.Bind(ContactInfoViewHolder).SetViewModelBinding().To(vm => vm.ContactInfoNavigationItemViewModel);
-			bindingSet.Bind(InlineMessageViewHolder).SetViewModelBinding().To(vm=>vm.ErrorInlineMessageViewModel);
+			bindingSet.Bind(ContactInfoViewHolder).For(v => v.SetViewModelBinding()).To(vm => vm.ContactInfoNavigationItemViewModel);
+			bindingSet.Bind(InlineMessageViewHolder).For(v => v.SetViewModelBinding()).To(vm=>vm.ErrorInlineMessageViewModel);
 			// A non-empty ErrorMessage shows the alert icon on the navigation button, so the icon
 			// appears only while there is an error.
 			bindingSet.Bind(ContactInfoNavigationButton)
-				.SetRightCustomIconBinding()
+				.For(v => v.SetRightCustomIconBinding())
 				.To(vm=>vm.ErrorMessage)
 				.WithConversion<NonEmptyStringToImageValueConverter>(Resource.Drawable.ic_alert_24);
 		}

@@ -32,7 +32,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderTotal
             // Only the taxes row is null-checked here, because its holder is built straight from
             // it; the other lookups are used as found.
             var taxesViewItem = view.FindViewById<OrderTotalItemView>(Resource.Id.order_total_receipt_taxes_fees_item_view)
-                                        .NotNull(nameof(taxesViewItem));
+                                        .NotNull("taxesViewItem");
             TaxesAndFeesViewItemHolder = new OrderTotalItemViewHolder(taxesViewItem);
             TipAmountTextView = view.FindViewById<TextView>(Resource.Id.order_total_receipt_tip_amount_textview);
             TipTextView = view.FindViewById<TextView>(Resource.Id.order_total_receipt_tip_textview);

@@ -31,35 +31,35 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
 		public override void Bind(BindingSet<GiftCardPaymentMethodItemViewModel> bindingSet)
 		{
 			base.Bind(bindingSet);
-			bindingSet.Bind(NumberCardTextView).TextBinding()
+			bindingSet.Bind(NumberCardTextView).For(v => v.TextBinding())
 				.To(vm => vm.CardNumber);
 			
 			// The state icon is worked out from CreditCardItemState by a converter, not set
 			// directly.
-			bindingSet.Bind(PaymentMethodStateImageView).SetImageResourceBinding()
+			bindingSet.Bind(PaymentMethodStateImageView).For(v => v.SetImageResourceBinding())
 				.To(vm=>vm.CreditCardItemState)
 				.WithConversion<PaymentMethodItemStateValueConverter>();
 			
-			bindingSet.Bind(CardIconImageView).SetImageResourceBinding()
+			bindingSet.Bind(CardIconImageView).For(v => v.SetImageResourceBinding())
 				.To(vm=>vm.PaymentMethodTypeImage)
 				.WithConversion<PaymentTypeToImageValueConverter>();
 
 			// The card icon is shown only for selectable items and is otherwise Gone.
 			bindingSet.Bind(CardIconImageView)
-				.VisibilityBinding()
+				.For(v => v.VisibilityBinding())
 				.To(vm => vm.IsSelectable)
 				.WithConversion<VisibleGoneValueConverter>();
 
 			// Accessibility text is set on the whole row, so screen readers announce the card as a
 			// single item.
 			bindingSet.Bind(ItemView)
-				.SetAccessibilityBinding()
+				.For(v => v.SetAccessibilityBinding())
 				.To(vm => vm.AccessibilityDecorator.ItemAccessibilityDescriptor);
-			bindingSet.Bind(PaymentMethodBalanceTextView).TextBinding().To(vm=>vm.FormattedBalance);
+			bindingSet.Bind(PaymentMethodBalanceTextView).For(v => v.TextBinding()).To(vm=>vm.FormattedBalance);
 			// The inverted converter hides the right spacer on the checkout page and shows it
 			// everywhere else.
 			bindingSet.Bind(PaymentMethodRightSpaceView)
-				.VisibilityBinding()
+				.For(v => v.VisibilityBinding())
 				.To(vm => vm.IsCheckoutPage)
 				.WithConversion<InvertedVisibleGoneValueConverter>();
 

@@ -39,7 +39,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderProducts
 
             // FavoriteButton.ImageResource
             bindingSet.Bind(FavoriteButton)
-                .For(v => v.GenericOneWayBinding((imageButton, isFavorite) =>
+                .For(v => v.GenericOneWayBinding<ImageButton, bool>((imageButton, isFavorite) =>
                 {
                     // The icon follows IsFavorite one way; tapping only runs
                     // ToggleFavoriteCommand, so the icon changes only once the view model updates

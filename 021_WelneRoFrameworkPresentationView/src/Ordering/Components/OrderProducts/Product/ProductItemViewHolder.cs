@@ -52,53 +52,53 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderProducts
 	        base.Bind(bindingSet);
 	        // Tapping the heart only runs FavoriteCommand. The icon changes when IsFavorite
 	        // changes, not when the button is clicked.
-	        bindingSet.Bind(_productFavoriteButton).ClickBinding().To(vm => vm.FavoriteCommand);
+	        bindingSet.Bind(_productFavoriteButton).For(v => v.ClickBinding()).To(vm => vm.FavoriteCommand);
 	        
 			// The filled or empty heart is chosen from IsFavorite each time the value changes, so
 			// a recycled row never keeps the previous item's icon.
 			bindingSet.Bind(_productFavoriteButton)
-				.GenericOneWayBinding<ImageButton, bool>(
+				.For(v => v.GenericOneWayBinding<ImageButton, bool>(
 					(imageButton, isFavorite) => imageButton.SetImageResource(
-						isFavorite ? Resource.Drawable.ic_favorite_filled_24 : Resource.Drawable.ic_favorite_empty_24))
+						isFavorite ? Resource.Drawable.ic_favorite_filled_24 : Resource.Drawable.ic_favorite_empty_24)))
 				.To(vm => vm.IsFavorite);
 
-			bindingSet.Bind(_priceTextView).TextAndTextChangedBinding()
+			bindingSet.Bind(_priceTextView).For(v => v.TextAndTextChangedBinding())
 				.To(vm => vm.ItemPriceString);
 
 			// The image is requested at fixed pixel sizes taken from dimension resources, and
 			// aspect ratio is ignored, so the loaded bitmap matches the slot.
 			bindingSet.Bind(_productImageView)
-				.ImagePathWithParamsBinding(new ImageBindingParams
+				.For(v => v.ImagePathWithParamsBinding(new ImageBindingParams
 				{
 					DesiredHeightPixels = ResourcesHelper.GetDimensionInPixels(Resource.Dimension.size5_5x),
 					DesiredWidthPixels = ResourcesHelper.GetDimensionInPixels(Resource.Dimension.size8_5x),
 					IgnoreAspectRatio = true
-				})
+				}))
 				.To(vm => vm.ItemImagePath);
 			
-			bindingSet.Bind(_productTitleTextView).TextAndTextChangedBinding().To(vm => vm.Name);
+			bindingSet.Bind(_productTitleTextView).For(v => v.TextAndTextChangedBinding()).To(vm => vm.Name);
 
-			bindingSet.Bind(_productSizeTextView).TextAndTextChangedBinding().To(vm => vm.ItemSize);
+			bindingSet.Bind(_productSizeTextView).For(v => v.TextAndTextChangedBinding()).To(vm => vm.ItemSize);
 
-			bindingSet.Bind(_productCustomizationTextView).TextAndTextChangedBinding().To(vm => vm.ItemCustomizationDescription);
+			bindingSet.Bind(_productCustomizationTextView).For(v => v.TextAndTextChangedBinding()).To(vm => vm.ItemCustomizationDescription);
 			
 			// This passes the nested panel view model to the operations panel holder so the panel
 			// binds its own controls.
-			bindingSet.Bind(_orderItemOperationsPanelViewHolder).SetViewModelBinding<OrderItemOperationsPanelViewModel>().To(vm => vm.OrderItemOperationsPanelViewModel);
+			bindingSet.Bind(_orderItemOperationsPanelViewHolder).For(v => v.SetViewModelBinding<OrderItemOperationsPanelViewModel>()).To(vm => vm.OrderItemOperationsPanelViewModel);
 			
 			// IsReadonly set to true hides the whole operations panel with Gone, which removes its
 			// space from the row instead of leaving a blank gap.
 			bindingSet.Bind(_orderItemOperationsPanelViewHolder)
-				.GenericOneWayBinding<OrderItemOperationsPanelViewHolder, bool>((panel, hide) => 
-					panel.View.Visibility= hide ? ViewStates.Gone : ViewStates.Visible)
+				.For(v => v.GenericOneWayBinding<OrderItemOperationsPanelViewHolder, bool>((panel, hide) => 
+					panel.View.Visibility= hide ? ViewStates.Gone : ViewStates.Visible))
 				.To(vm => vm.IsReadonly);
 			
-			bindingSet.Bind(_productCustomTagTextView).VisibilityBinding()
+			bindingSet.Bind(_productCustomTagTextView).For(v => v.VisibilityBinding())
 				.To(vm => vm.HasCustomTag)
 				.WithConversion<VisibleGoneValueConverter>();
 
 			bindingSet.Bind(_productFavoriteButton)
-				.SetAccessibilityBinding()
+				.For(v => v.SetAccessibilityBinding())
 				.To(vm => vm.AccessibilityDecorator.FavoriteAccessibilityDescriptor);
         }
 
@@ -110,7 +110,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderProducts
         {
 	        base.Bind(bindingSet);
 	        bindingSet.Bind(_productFavoriteButton)
-		        .VisibilityBinding()
+		        .For(v => v.VisibilityBinding())
 		        .To(vm => vm.IsFavoriteAvailable)
 		        .WithConversion<VisibleGoneValueConverter>();
         }
