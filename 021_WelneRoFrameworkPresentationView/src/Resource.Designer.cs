@@ -1703,6 +1703,21 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f0b11e9
 			public static int settingsnavigationbutton_title_textview = 2131431913;
 			
+			// aapt resource value: 0x7f0b1c0a
+			public static int special_offer_card_description_text_view = 2131434506;
+			
+			// aapt resource value: 0x7f0b1c08
+			public static int special_offer_card_image_card_view = 2131434504;
+			
+			// aapt resource value: 0x7f0b1c09
+			public static int special_offer_card_name_text_view = 2131434505;
+			
+			// aapt resource value: 0x7f0b1c0c
+			public static int special_offer_card_redeem_in_app_button = 2131434508;
+			
+			// aapt resource value: 0x7f0b1c0b
+			public static int special_offer_card_redeem_in_store_button = 2131434507;
+			
 			// aapt resource value: 0x7f0b11ea
 			public static int submenu_activity_indicator_view = 2131431914;
 			
@@ -2106,6 +2121,9 @@ namespace WelneRo.Framework.Presentation {
 			
 			// aapt resource value: 0x7f0e1068
 			public static int select_car_item = 2131628136;
+			
+			// aapt resource value: 0x7f0e1c00
+			public static int special_offer_card = 2131631104;
 			
 			// aapt resource value: 0x7f0e1069
 			public static int table_side_number = 2131628137;
