@@ -39,6 +39,11 @@ namespace Android.App
         /// <summary>The host; while none is set, navigation is only recorded in Started.</summary>
         public static IActivityHost Current { get; set; }
 
+        /// <summary>The host's main thread; while none is set, every thread counts as the main one.</summary>
+        public static System.Threading.Thread MainThread { get; set; }
+
+        public static bool IsMainThread => MainThread == null || MainThread == System.Threading.Thread.CurrentThread;
+
         /// <summary>Intents started while no host was set.</summary>
         public static List<Intent> Started { get; } = new List<Intent>();
 
@@ -164,7 +169,9 @@ namespace Android.App
 
         /// <summary>Permission requests are recorded; the host answers through PerformRequestPermissionsResult.</summary>
         public List<string> RequestedPermissions { get; } = new List<string>();
-        public void RequestPermissions(string[] permissions, int requestCode) => RequestedPermissions.AddRange(permissions);
+        /// <summary>Requests the host has not answered yet.</summary>
+        public Queue<(string[] Permissions, int RequestCode)> PendingPermissionRequests { get; } = new Queue<(string[], int)>();
+        public void RequestPermissions(string[] permissions, int requestCode) { RequestedPermissions.AddRange(permissions); PendingPermissionRequests.Enqueue((permissions, requestCode)); }
         /// <summary>No rationale is asked for: the user has not turned a request down before.</summary>
         public bool ShouldShowRequestPermissionRationale(string permission) => false;
 
