@@ -156,6 +156,9 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f081010
 			public static int ic_selector_default_24 = 2131234832;
 			
+			// aapt resource value: 0x7f081c02
+			public static int img_credit_card_dark_36 = 2131237890;
+			
 			// aapt resource value: 0x7f081011
 			public static int img_credit_card_light_36 = 2131234833;
 			
@@ -167,6 +170,9 @@ namespace WelneRo.Framework.Presentation {
 			
 			// aapt resource value: 0x7f081014
 			public static int img_gift_card_36 = 2131234836;
+			
+			// aapt resource value: 0x7f081c03
+			public static int img_google_pay_icon = 2131237891;
 			
 			// aapt resource value: 0x7f081015
 			public static int img_guest_empty_state_dark_120 = 2131234837;
@@ -195,8 +201,14 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f08101d
 			public static int img_pin_closed_48 = 2131234845;
 			
+			// aapt resource value: 0x7f081c01
+			public static int img_pin_closed_online_48 = 2131237889;
+			
 			// aapt resource value: 0x7f08101e
 			public static int img_pin_opened_48 = 2131234846;
+			
+			// aapt resource value: 0x7f081c00
+			public static int img_pin_opened_online_48 = 2131237888;
 			
 		}
 		
@@ -311,6 +323,9 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f0b1021
 			public static int barcode_scan_close_imagebutton = 2131431457;
 			
+			// aapt resource value: 0x7f0b1c0d
+			public static int basket_basket_button = 2131434509;
+			
 			// aapt resource value: 0x7f0b1022
 			public static int basket_combo_bundle_footer_operations_view = 2131431458;
 			
@@ -340,6 +355,9 @@ namespace WelneRo.Framework.Presentation {
 			
 			// aapt resource value: 0x7f0b102b
 			public static int basket_combo_bundle_product_title_text_view = 2131431467;
+			
+			// aapt resource value: 0x7f0b1c0e
+			public static int basket_counter_text_view = 2131434510;
 			
 			// aapt resource value: 0x7f0b102c
 			public static int cell_nutrition_information_calories_calories_value_textview = 2131431468;
@@ -502,6 +520,12 @@ namespace WelneRo.Framework.Presentation {
 			
 			// aapt resource value: 0x7f0b1061
 			public static int checkout_payment_methods_credit_card_view_legacy = 2131431521;
+			
+			// aapt resource value: 0x7f0b1c10
+			public static int clearable_edit_text_image_button = 2131434512;
+			
+			// aapt resource value: 0x7f0b1c0f
+			public static int clearable_edit_text_input_edit_text = 2131434511;
 			
 			// aapt resource value: 0x7f0b1062
 			public static int contact_info_email_customtextinputlayout = 2131431522;
@@ -860,6 +884,12 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f0b10d8
 			public static int location_list_activity_indicator_view = 2131431640;
 			
+			// aapt resource value: 0x7f0b1c11
+			public static int location_list_empty_state_item_activity_indicator_view = 2131434513;
+			
+			// aapt resource value: 0x7f0b1c12
+			public static int location_list_empty_state_item_empty_state_view = 2131434514;
+			
 			// aapt resource value: 0x7f0b10d9
 			public static int location_list_item_details_image_button = 2131431641;
 			
@@ -877,6 +907,12 @@ namespace WelneRo.Framework.Presentation {
 			
 			// aapt resource value: 0x7f0b10de
 			public static int location_list_search_bar_view = 2131431646;
+			
+			// aapt resource value: 0x7f0b1c14
+			public static int location_list_section_header_image_view = 2131434516;
+			
+			// aapt resource value: 0x7f0b1c13
+			public static int location_list_section_header_title_text_view = 2131434515;
 			
 			// aapt resource value: 0x7f0b10df
 			public static int location_map_enable_location_image_button = 2131431647;
@@ -904,6 +940,21 @@ namespace WelneRo.Framework.Presentation {
 			
 			// aapt resource value: 0x7f0b10e7
 			public static int location_map_zoom_out_image_button = 2131431655;
+			
+			// aapt resource value: 0x7f0b1c1b
+			public static int location_settings_info_image_button = 2131434523;
+			
+			// aapt resource value: 0x7f0b1c18
+			public static int location_settings_location_description_text_view = 2131434520;
+			
+			// aapt resource value: 0x7f0b1c17
+			public static int location_settings_order_type_description_text_view = 2131434519;
+			
+			// aapt resource value: 0x7f0b1c19
+			public static int location_settings_status_text_view = 2131434521;
+			
+			// aapt resource value: 0x7f0b1c1a
+			public static int location_settings_time_text_view = 2131434522;
 			
 			// aapt resource value: 0x7f0b10e8
 			public static int locations_activity_indicator_view = 2131431656;
@@ -1550,6 +1601,9 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f0b11b6
 			public static int recent_orders_recycler_view = 2131431862;
 			
+			// aapt resource value: 0x7f0b1c1c
+			public static int recents_favorites_guest_scrollable_alternative_screen_state_component = 2131434524;
+			
 			// aapt resource value: 0x7f0b11b7
 			public static int recents_favorites_location_bar = 2131431863;
 			
@@ -1694,6 +1748,9 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f0b11e6
 			public static int scrollable_alternative_screen_state_component_content_alternative_screen_state_component = 2131431910;
 			
+			// aapt resource value: 0x7f0b1c1d
+			public static int search_bar_edit_text = 2131434525;
+			
 			// aapt resource value: 0x7f0b11e7
 			public static int select_location_title_textview = 2131431911;
 			
@@ -1702,6 +1759,12 @@ namespace WelneRo.Framework.Presentation {
 			
 			// aapt resource value: 0x7f0b11e9
 			public static int settingsnavigationbutton_title_textview = 2131431913;
+			
+			// aapt resource value: 0x7f0b1c16
+			public static int short_location_info_distance_text_view = 2131434518;
+			
+			// aapt resource value: 0x7f0b1c15
+			public static int short_location_info_location_info_view = 2131434517;
 			
 			// aapt resource value: 0x7f0b1c0a
 			public static int special_offer_card_description_text_view = 2131434506;

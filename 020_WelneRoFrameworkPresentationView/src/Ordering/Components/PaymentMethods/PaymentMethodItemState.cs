@@ -7,6 +7,8 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
     {
         Default,
         Selected,
-        Remove
+        Remove,
+        Disabled,
+        Focused
     }
 }
