@@ -404,6 +404,9 @@ namespace Android
         {
             public const int Content = 0x01020002;
             public const int Home = 0x0102002c;
+            public const int Message = 0x0102000b;
+            public const int Button1 = 0x01020019;
+            public const int Button2 = 0x0102001a;
         }
 
         public static class Attribute

@@ -407,6 +407,34 @@ namespace AndroidX.AppCompat.App
     {
         AlertDialog(Context context) : base(context) { }
         public string Message { get; private set; }
+        string positiveText, negativeText;
+        EventHandler<DialogClickEventArgs> positiveHandler, negativeHandler;
+
+        /// <summary>The title, message and buttons (android.R.id.message, button1, button2) as views; a tapped button runs its handler, then the dialog closes.</summary>
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            var content = new LinearLayout(Context) { Orientation = Orientation.Vertical };
+            if (Title != null)
+                content.AddView(new TextView(Context) { Text = Title });
+            if (Message != null)
+                content.AddView(new TextView(Context) { Id = Android.Resource.Id.Message, Text = Message });
+            AddButton(content, Android.Resource.Id.Button1, positiveText, positiveHandler, -1); // DialogInterface.ButtonPositive
+            AddButton(content, Android.Resource.Id.Button2, negativeText, negativeHandler, -2); // DialogInterface.ButtonNegative
+            SetContentView(content);
+        }
+
+        void AddButton(LinearLayout content, int id, string text, EventHandler<DialogClickEventArgs> handler, int which)
+        {
+            if (text == null)
+                return;
+            var button = new Button(Context) { Id = id, Text = text };
+            button.Click += (s, e) =>
+            {
+                handler?.Invoke(this, new DialogClickEventArgs(which));
+                Dismiss();
+            };
+            content.AddView(button);
+        }
 
         public class Builder : Java.Lang.Object
         {
@@ -414,6 +442,8 @@ namespace AndroidX.AppCompat.App
             public Builder(Context context) { dialog = new AlertDialog(context); }
             public Builder SetTitle(string title) { dialog.SetTitle(title); return this; }
             public Builder SetMessage(string message) { dialog.Message = message; return this; }
+            public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.positiveText = text; dialog.positiveHandler = handler; return this; }
+            public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.negativeText = text; dialog.negativeHandler = handler; return this; }
             public Builder SetCancelable(bool cancelable) { dialog.SetCancelable(cancelable); return this; }
             public AlertDialog Create() => dialog;
             public AlertDialog Show() { dialog.Show(); return dialog; }
