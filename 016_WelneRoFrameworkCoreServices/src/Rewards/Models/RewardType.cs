@@ -6,6 +6,10 @@ namespace WelneRo.Framework.Core.Services.Rewards.Models
     public enum RewardType
     {
         SpecialOffer,
-        UnlockableReward
+        UnlockableReward,
+        Unknown,
+        Coupon,
+        Basket,
+        Custom
     }
 }
