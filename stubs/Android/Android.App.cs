@@ -288,6 +288,35 @@ namespace Android.App
         public virtual bool DispatchTouchEvent(MotionEvent ev) => Window.DecorView.DispatchTouchEvent(ev);
     }
 
+    /// <summary>A dialog holding a <see cref="DatePicker"/>; its positive button hands the shown date to the listener.</summary>
+    public class DatePickerDialog : Dialog
+    {
+        readonly IOnDateSetListener listener;
+
+        public DatePickerDialog(Context context, IOnDateSetListener listener, int year, int month, int dayOfMonth) : base(context)
+        {
+            this.listener = listener;
+            DatePicker = new Android.Widget.DatePicker(context);
+            DatePicker.Init(year, month, dayOfMonth, null);
+        }
+
+        public Android.Widget.DatePicker DatePicker { get; }
+
+        protected override void OnCreate(Bundle savedInstanceState) => SetContentView(DatePicker);
+
+        /// <summary>Hook point: the user pressed the positive button.</summary>
+        public void PerformPositiveClick()
+        {
+            listener?.OnDateSet(DatePicker, DatePicker.Year, DatePicker.Month, DatePicker.DayOfMonth);
+            Dismiss();
+        }
+
+        public interface IOnDateSetListener : IJavaObject
+        {
+            void OnDateSet(Android.Widget.DatePicker view, int year, int month, int dayOfMonth);
+        }
+    }
+
     public abstract class Service : ContextWrapper
     {
         protected Service() : base((Context)null) { }

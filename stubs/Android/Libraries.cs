@@ -970,6 +970,17 @@ namespace FFImageLoading.Config
         public bool VerboseLoadingCancelledLogging { get; set; }
         public bool VerboseMemoryCacheLogging { get; set; }
         public bool VerbosePerformanceLogging { get; set; }
+        /// <summary>Where the image service gets the bytes of a remote image.</summary>
+        public FFImageLoading.Cache.IDownloadCache DownloadCache { get; set; }
+    }
+}
+
+namespace FFImageLoading.Cache
+{
+    /// <summary>Gets the bytes of a remote image, downloading them only when they are not kept yet.</summary>
+    public interface IDownloadCache
+    {
+        System.Threading.Tasks.Task<byte[]> GetAsync(string url, System.Threading.CancellationToken cancellationToken);
     }
 }
 

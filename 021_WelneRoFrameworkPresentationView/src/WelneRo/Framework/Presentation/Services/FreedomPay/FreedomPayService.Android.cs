@@ -7,6 +7,7 @@ using AndroidX.AppCompat.App;
 using WelneRo.Framework.Configuration;
 using WelneRo.Framework.Core.Services.Models;
 using WelneRo.Framework.Logging;
+using WelneRo.Framework.Presentation.Services.Apple;
 using Java.Interop;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
