@@ -198,6 +198,12 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f08101e
 			public static int img_pin_opened_48 = 2131234846;
 			
+			// aapt resource value: 0x7f08101f
+			public static int img_pin_opened_online_48 = 2131234847;
+			
+			// aapt resource value: 0x7f081020
+			public static int img_pin_closed_online_48 = 2131234848;
+			
 		}
 		
 		public partial class Id {
@@ -1757,6 +1763,42 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f0b1203
 			public static int working_hours_time_text = 2131431939;
 			
+			// aapt resource value: 0x7f0b1204
+			public static int profile_alternative_screen_state_component = 2131431940;
+			
+			// aapt resource value: 0x7f0b1205
+			public static int location_list_section_header_title_text_view = 2131431941;
+			
+			// aapt resource value: 0x7f0b1206
+			public static int location_list_section_header_image_view = 2131431942;
+			
+			// aapt resource value: 0x7f0b1207
+			public static int location_list_empty_state_item_activity_indicator_view = 2131431943;
+			
+			// aapt resource value: 0x7f0b1208
+			public static int location_list_empty_state_item_empty_state_view = 2131431944;
+			
+			// aapt resource value: 0x7f0b1209
+			public static int short_location_info_location_info_view = 2131431945;
+			
+			// aapt resource value: 0x7f0b120a
+			public static int short_location_info_distance_text_view = 2131431946;
+			
+			// aapt resource value: 0x7f0b120b
+			public static int location_settings_order_type_description_text_view = 2131431947;
+			
+			// aapt resource value: 0x7f0b120c
+			public static int location_settings_location_description_text_view = 2131431948;
+			
+			// aapt resource value: 0x7f0b120d
+			public static int location_settings_status_text_view = 2131431949;
+			
+			// aapt resource value: 0x7f0b120e
+			public static int location_settings_time_text_view = 2131431950;
+			
+			// aapt resource value: 0x7f0b120f
+			public static int location_settings_info_image_button = 2131431951;
+			
 		}
 		
 		public partial class Layout {
@@ -2202,6 +2244,23 @@ namespace WelneRo.Framework.Presentation {
 			
 		}
 		
+
+		public partial class Menu {
+			
+			static Menu() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Menu() {
+			}
+			
+			// aapt resource value: 0x7f1a1000
+			public static int account_options = 2132414464;
+			
+			// aapt resource value: 0x7f1a1001
+			public static int locations = 2132414465;
+			
+		}
 	}
 }
 #pragma warning restore 1591

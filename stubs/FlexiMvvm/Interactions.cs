@@ -123,6 +123,21 @@ namespace FlexiMvvm
                 (source, h) => source.Requested -= h,
                 handler);
         }
+
+        /// <summary>The same for an interaction without a request value.</summary>
+        public static IDisposable RequestedWeakSubscribe(this Interaction interaction, EventHandler handler)
+        {
+            if (interaction == null) throw new ArgumentNullException(nameof(interaction));
+            if (handler == null) throw new ArgumentNullException(nameof(handler));
+
+            // The same target and method, typed for the generic subscription (which holds the target weakly).
+            var typed = (EventHandler<EventArgs>)Delegate.CreateDelegate(typeof(EventHandler<EventArgs>), handler.Target, handler.Method);
+            return new Weak.Subscriptions.EventHandlerWeakEventSubscription<Interaction, EventArgs>(
+                interaction,
+                (source, h) => source.Requested += new EventHandler(h),
+                (source, h) => source.Requested -= new EventHandler(h),
+                typed);
+        }
     }
 }
 

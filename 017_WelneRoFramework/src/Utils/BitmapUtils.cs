@@ -7,7 +7,7 @@ namespace WelneRo.Framework.Utils
 {
     public static class BitmapUtils
     {
-        public static Bitmap GetBitmapFromVectorDrawable(int drawableId)
+        public static Bitmap GetBitmapFromVectorDrawable(this int drawableId)
         {
             var drawable = CrossCurrentActivity.Current.AppContext.GetDrawable(drawableId);
             return GetBitmapFromDrawable(drawable);

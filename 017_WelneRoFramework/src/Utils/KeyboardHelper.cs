@@ -12,7 +12,7 @@ namespace WelneRo.Framework.Utils
 {
     public static class KeyboardHelper
     {
-        public static void HideKeyboard(Activity activity)
+        public static void HideKeyboard(this Activity activity)
         {
             // With no focused view there is no window token to use, so nothing is done.
             var currentFocus = activity.CurrentFocus;
@@ -28,7 +28,7 @@ namespace WelneRo.Framework.Utils
         /// Returns true only when a focused EditText lost focus because the touch fell outside its
         /// visible area.
         /// </summary>
-        public static bool HideKeyboardIfTouchOutsideEditText(Activity activity, MotionEvent ev)
+        public static bool HideKeyboardIfTouchOutsideEditText(this Activity activity, MotionEvent ev)
         {
             var hideKeyboard = false;
 

@@ -6,6 +6,7 @@ using Android.Widget;
 using AndroidX.Core.Widget;
 using AndroidX.Fragment.App;
 using AndroidX.RecyclerView.Widget;
+using FlexiMvvm;
 using FlexiMvvm.Bindings;
 using FlexiMvvm.Commands;
 using FlexiMvvm.Operations;

@@ -3,6 +3,7 @@ using Android.OS;
 using Android.Views.InputMethods;
 using Android.Widget;
 using FlexiMvvm.Bindings;
+using FlexiMvvm.Collections;
 using FlexiMvvm.Views;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Presentation.Views.CustomEditText;

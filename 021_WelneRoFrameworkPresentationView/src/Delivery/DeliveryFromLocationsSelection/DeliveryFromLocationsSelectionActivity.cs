@@ -6,6 +6,7 @@ using AndroidX.AppCompat.App;
 using AndroidX.RecyclerView.Widget;
 using FlexiMvvm;
 using FlexiMvvm.Bindings;
+using FlexiMvvm.Collections;
 using WelneRo.Framework.Presentation.Views.Locations.LocationList;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Views;

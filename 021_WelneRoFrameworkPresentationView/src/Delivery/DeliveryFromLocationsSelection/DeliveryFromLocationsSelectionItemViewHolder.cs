@@ -4,6 +4,7 @@ using Android.Widget;
 using FlexiMvvm.Bindings;
 using FlexiMvvm.Collections;
 using FlexiMvvm.Views;
+using WelneRo.Framework.Views;
 using WelneRo.Framework.Presentation.Views.LocationInfo;
 using WelneRo.Framework.Presentation.Views.Locations;
 using WelneRo.Framework.Presentation.Views.Locations.LocationList;

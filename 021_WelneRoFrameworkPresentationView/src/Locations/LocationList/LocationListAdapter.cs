@@ -41,7 +41,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations.LocationList
                         .Inflate(Resource.Layout.cell_location_list_item, parent, false)),
                 EmptyStateItemViewTypeCode =>
                     new EmptyStateItemViewHolder(LayoutInflater.From(parent.Context)
-                        .Inflate(WelneRo.Framework.Views.Resource.Layout.empty_state_item, parent, false)),
+                        .Inflate(Resource.Layout.empty_state_item, parent, false)),
                 _ => null
             };
         }

@@ -2,6 +2,7 @@ using Android.Content;
 using Android.Views;
 using AndroidX.RecyclerView.Widget;
 using FlexiMvvm.Bindings;
+using FlexiMvvm.Collections;
 using WelneRo.Framework.Views;
 
 

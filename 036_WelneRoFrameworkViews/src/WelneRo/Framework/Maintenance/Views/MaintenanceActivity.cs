@@ -26,11 +26,11 @@ namespace WelneRo.Framework.Maintenance.Views
         /// </summary>
         public ScrollableEmptyStateViewHolder ScrollableEmptyStateViewHolder =>
             _scrollableEmptyStateViewHolder ??= new ScrollableEmptyStateViewHolder(
-                FindViewById<ScrollableEmptyStateView>(Framework.Views.Resource.Id.maintenance_scrollable_empty_state_view).NotNull());
+                FindViewById<ScrollableEmptyStateView>(Framework.Resource.Id.maintenance_scrollable_empty_state_view).NotNull());
 
         public ActivityIndicatorViewHolder ActivityIndicatorViewHolder =>
             _activityIndicatorViewHolder ??= new ActivityIndicatorViewHolder(
-                FindViewById<ActivityIndicatorView>(Framework.Views.Resource.Id.maintenance_activity_indicator_view).NotNull());
+                FindViewById<ActivityIndicatorView>(Framework.Resource.Id.maintenance_activity_indicator_view).NotNull());
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -43,7 +43,7 @@ namespace WelneRo.Framework.Maintenance.Views
                 SetTheme(themeResourceId);
             }
 
-            SetContentView(Framework.Views.Resource.Layout.maintenance);
+            SetContentView(Framework.Resource.Layout.maintenance);
         }
 
         public override void Bind(BindingSet<MaintenanceViewModel> bindingSet)
