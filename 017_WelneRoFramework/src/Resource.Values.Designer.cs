@@ -379,6 +379,12 @@ namespace WelneRo.Framework {
 			// aapt resource value: 0
 			public static int FrameworkAppBarLayout_dropShadow = 0;
 			
+			public static int[] FrameworkButton = new int[] {
+					2130976771};
+			
+			// aapt resource value: 0
+			public static int FrameworkButton_dropShadow = 0;
+			
 			public static int[] FrameworkTextInputLayout = new int[] {
 					2130976768, 2130976769, 2130976770, 2130976772, 2130976773, 2130976774, 2130976775, 2130976776};
 			

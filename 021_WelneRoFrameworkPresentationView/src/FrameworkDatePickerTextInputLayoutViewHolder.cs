@@ -148,7 +148,7 @@ namespace WelneRo.Framework.Presentation.Views
 
             bindingSet
                 .Bind(View.EditText)
-                .For(v => v.AddMaskBinding())
+                .For(v => WelneRo.Framework.Views.EditTextBindingExtensions.AddMaskBinding(v))
                 .To(vm => vm.Mask)
                 .WithConversion<InputMaskValueConverter>();
 

@@ -21,15 +21,15 @@ namespace WelneRo.Framework.Presentation.Views
             {
                 case TextInputKeyboardType.Email:
                     return ConversionResult<InputTypes>.SetValue(InputTypes.TextVariationEmailAddress);
-                case TextInputKeyboardType.Name:
+                case TextInputKeyboardType.Password:
                     return ConversionResult<InputTypes>.SetValue(InputTypes.TextVariationPassword);
-                case TextInputKeyboardType.Numbers:
-                    return ConversionResult<InputTypes>.SetValue(InputTypes.ClassPhone);
                 case TextInputKeyboardType.Phone:
+                    return ConversionResult<InputTypes>.SetValue(InputTypes.ClassPhone);
+                case TextInputKeyboardType.Number:
                     return ConversionResult<InputTypes>.SetValue(InputTypes.ClassNumber);
-                // Time combines the number class with the decimal flag so a separator key is
+                // Decimal combines the number class with the decimal flag so a separator key is
                 // offered along with the digits.
-                case TextInputKeyboardType.Time:
+                case TextInputKeyboardType.Decimal:
                     return ConversionResult<InputTypes>.SetValue(InputTypes.ClassNumber | InputTypes.NumberFlagDecimal);
             }
 

@@ -1799,6 +1799,18 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f0b120f
 			public static int location_settings_info_image_button = 2131431951;
 			
+			// aapt resource value: 0x7f0b1210
+			public static int select_car_item_make_text_view = 2131431952;
+			
+			// aapt resource value: 0x7f0b1211
+			public static int select_car_item_description_text_view = 2131431953;
+			
+			// aapt resource value: 0x7f0b1212
+			public static int select_car_item_select_button = 2131431954;
+			
+			// aapt resource value: 0x7f0b1213
+			public static int select_car_item_remove_button = 2131431955;
+			
 		}
 		
 		public partial class Layout {

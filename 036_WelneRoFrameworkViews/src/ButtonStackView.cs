@@ -42,7 +42,7 @@ namespace WelneRo.Framework.Views
             // The layout is chosen once, from the theme at construction time. Any alignment other
             // than Horizontal gets the vertical layout.
             var buttonStackButtonAlignment = Context!.NotNull().Theme!.NotNull().GetButtonStackButtonAlignment();
-            if (buttonStackButtonAlignment == ButtonStackButtonAlignment.Horizontal)
+            if (buttonStackButtonAlignment == ButtonStackButtonAlignment.HorizontalEnd)
             {
                 // Passing this as the root attaches the inflated buttons directly to this view.
                 Inflate(Context, Resource.Layout.button_stack_horizontal_end, this);

@@ -3,6 +3,7 @@ using Android.OS;
 using Android.Runtime;
 using Android.Util;
 using AndroidX.AppCompat.Widget;
+using static WelneRo.Framework.Resource;
 
 namespace WelneRo.Framework.Views
 {

@@ -23,8 +23,8 @@ namespace WelneRo.Framework.Views
             // model.
             return new TargetItemOneWayCustomBinding<Window, bool>(
                 viewReference,
-                setValue: (window, isEnabled) => window.PreventTakingScreenshot(isEnabled),
-                getTargetName: () => nameof(WindowExtensions.PreventTakingScreenshot));
+                (window, isEnabled) => window.PreventTakingScreenshot(isEnabled),
+                () => nameof(WindowExtensions.PreventTakingScreenshot));
         }
     }
 }

@@ -180,6 +180,9 @@ namespace Android.Views
         public int PaddingLeft { get; private set; }
         public int PaddingTop { get; private set; }
         public int PaddingRight { get; private set; }
+        /// <summary>Left-to-right layout: start is the left side, end the right.</summary>
+        public int PaddingStart => PaddingLeft;
+        public int PaddingEnd => PaddingRight;
         public int PaddingBottom { get; private set; }
         int scrollY;
 

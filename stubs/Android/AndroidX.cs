@@ -635,6 +635,8 @@ namespace AndroidX.RecyclerView.Widget
             public int PaddingRight => RecyclerView?.PaddingRight ?? 0;
             public int PaddingTop => RecyclerView?.PaddingTop ?? 0;
             public int PaddingBottom => RecyclerView?.PaddingBottom ?? 0;
+            public int PaddingStart => RecyclerView?.PaddingStart ?? 0;
+            public int PaddingEnd => RecyclerView?.PaddingEnd ?? 0;
             public View GetChildAt(int index) => RecyclerView?.GetChildAt(index);
             public virtual void OnLayoutChildren(Recycler recycler, State state) { }
             public virtual bool CanScrollVertically() => false;

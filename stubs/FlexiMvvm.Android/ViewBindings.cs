@@ -52,12 +52,18 @@ namespace FlexiMvvm.Bindings
             => new TargetItemOneWayCustomBinding<TextView, ITransformationMethod>(viewReference, (view, value) => view.TransformationMethod = value, () => "TransformationMethod");
 
         /// <summary>The text both ways: source values are shown, typed text goes back to the source.</summary>
-        public static TargetItemBinding<TextView, string> TextAndTextChangedBinding(this IItemReference<TextView> viewReference)
+        public static TargetItemBinding<TextView, string> TextAndTextChangedBinding(this IItemReference<TextView> viewReference, bool trackCanExecuteCommandChanged = false)
             => new TargetItemTwoWayCustomBinding<TextView, string, TextChangedEventArgs>(
                 viewReference,
                 (view, handler) => view.TextChanged += handler,
                 (view, handler) => view.TextChanged -= handler,
-                (view, canExecuteCommand) => { },
+                (view, canExecuteCommand) =>
+                {
+                    if (trackCanExecuteCommandChanged)
+                    {
+                        view.Enabled = canExecuteCommand;
+                    }
+                },
                 (view, args) => view.Text,
                 (view, value) =>
                 {

@@ -17,7 +17,7 @@ namespace WelneRo.Framework.Views.TextInput
         {
             switch (value)
             {
-                case TextInputMask.Phone:
+                case TextInputMask.PhoneNumber:
                     // Each conversion makes a new instance, because one watcher keeps state per
                     // field.
                     return ConversionResult<InputMask>.SetValue(new PhoneNumberInputMask());

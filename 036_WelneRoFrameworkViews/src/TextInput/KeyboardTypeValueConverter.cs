@@ -23,7 +23,7 @@ namespace WelneRo.Framework.Views.TextInput
                     return ConversionResult<InputTypes>.SetValue(InputTypes.TextVariationPassword);
                 case TextInputKeyboardType.Phone:
                     return ConversionResult<InputTypes>.SetValue(InputTypes.ClassPhone);
-                case TextInputKeyboardType.Integer:
+                case TextInputKeyboardType.Number:
                     return ConversionResult<InputTypes>.SetValue(InputTypes.ClassNumber);
                 case TextInputKeyboardType.Decimal:
                     // The decimal flag only takes effect together with ClassNumber, so both bits

@@ -11,6 +11,7 @@ public sealed class DateFormat
 
     public static DateFormat DayMonth { get; } = new DateFormat("MM/dd");
     public static DateFormat DayMonthYear { get; } = new DateFormat("MM/dd/yyyy");
+    public static DateFormat SecureDayMonthYear { get; } = new DateFormat("MM/dd/****");
 
     public override string ToString()
     {

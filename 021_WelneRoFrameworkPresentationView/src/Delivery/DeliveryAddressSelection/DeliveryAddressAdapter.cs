@@ -88,7 +88,7 @@ namespace WelneRo.Framework.Presentation.Views.Delivery.DeliveryAddressSelection
 
         protected override int OnGetSectionHeaderViewType(object group)
         {
-            if (group is DeliveryAddressesGroup addressGroup && addressGroup.AddressesGroupType != AddressesGroupType.Nothing)
+            if (group is DeliveryAddressesGroup addressGroup && addressGroup.AddressesGroupType != AddressesGroupType.None)
             {
                 return DefaultSectionHeaderTypeCode;
             }

@@ -5,6 +5,7 @@ using FlexiMvvm.Bindings;
 using FlexiMvvm.Collections;
 using FlexiMvvm.Views;
 using FlexiMvvm.ValueConverters;
+using static WelneRo.Framework.Presentation.Resource;
 
 namespace WelneRo.Framework.Presentation.Views.Locations.Curbside.SelectCar
 {
