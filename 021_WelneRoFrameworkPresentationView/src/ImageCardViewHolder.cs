@@ -15,13 +15,13 @@ namespace WelneRo.Framework.Presentation.Views
             base.Bind(bindingSet);
             // The source kind is read once, when Bind runs. A value outside these three cases
             // leaves the image view with no path binding at all.
-            if (ViewModel.ImageSource == Offering.ImageSource.RemoteUrl)
+            if (ViewModel.ImageSource == ImageSource.Any)
             {
                 bindingSet.Bind(View.ImageView)
                           .For(v => v.ImagePathBinding())
                           .To(vm => vm.ImageUrl);
             }
-            else if (ViewModel.ImageSource == Offering.ImageSource.CloudinaryKey)
+            else if (ViewModel.ImageSource == ImageSource.Cloudinary)
             {
                 // Same ImageUrl as the plain web case, but the converter builds the final path
                 // from it with full-width parameters.
@@ -30,7 +30,7 @@ namespace WelneRo.Framework.Presentation.Views
                           .To(vm => vm.ImageUrl)
                           .WithConversion<ImagePathValueConverter>(new CloudinaryImagePathParams { IsFullWidth = true });
             }
-            else if (ViewModel.ImageSource == Offering.ImageSource.ContentItemId)
+            else if (ViewModel.ImageSource == ImageSource.Sitecore)
             {
                 bindingSet.Bind(View.ImageView)
                           .For(v => v.ImagePathBinding())

@@ -13,7 +13,7 @@ namespace WelneRo.Framework.Presentation.Views;
 /// </summary>
 public class NavigationButton : RelativeLayout
 {
-    private NavigationButtonState _navigationButtonState = null!;
+    private NavigationButtonState _navigationButtonState;
 
     public NavigationButton(Context context) : base(context)
     {

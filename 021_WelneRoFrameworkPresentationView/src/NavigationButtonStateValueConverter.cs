@@ -12,7 +12,7 @@ namespace WelneRo.Framework.Presentation.Views
     {
         protected override ConversionResult<NavigationButtonState> Convert(bool value, Type targetType, object parameter, CultureInfo culture)
         {
-            return ConversionResult<NavigationButtonState>.SetValue(value ? NavigationButtonState.Active : NavigationButtonState.Inactive);
+            return ConversionResult<NavigationButtonState>.SetValue(value ? NavigationButtonState.Extended : NavigationButtonState.Default);
         }
     }
 }

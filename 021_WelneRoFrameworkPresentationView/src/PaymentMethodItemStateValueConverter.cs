@@ -18,12 +18,12 @@ namespace WelneRo.Framework.Presentation.Views
         /// <returns>The result of the operation.</returns>
         protected override ConversionResult<int> Convert(PaymentMethodItemState value, Type targetType, object parameter, CultureInfo culture)
         {
-            // Only None, Remove and Select have drawables. Any other value, including one added to
+            // Only Default, Remove and Selected have drawables. Any other value, including one added to
             // the enum later, falls through to the default, so a new state needs its own case
             // here.
             switch (value)
             {
-                case PaymentMethodItemState.None: 
+                case PaymentMethodItemState.Default: 
                 {
                     return ConversionResult<int>.SetValue(Resource.Drawable.ic_selector_default_24);
                 }
@@ -33,7 +33,7 @@ namespace WelneRo.Framework.Presentation.Views
                     return ConversionResult<int>.SetValue(Resource.Drawable.ic_remove_24);
                 }
 
-                case PaymentMethodItemState.Select:
+                case PaymentMethodItemState.Selected:
                 {
                     return ConversionResult<int>.SetValue(Resource.Drawable.ic_selector_active_24);
                 }

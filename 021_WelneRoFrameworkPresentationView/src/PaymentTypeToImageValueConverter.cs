@@ -17,7 +17,7 @@ namespace WelneRo.Framework.Presentation.Views
         protected override ConversionResult<int> Convert(string? value, Type targetType, object? parameter, CultureInfo culture)
         {
             // Comparisons are exact and case-sensitive; null and unknown types fall through to
-            // Resources.Id.none.
+            // Resource.Id.none.
             if (value == "CreditCard")
                 return ConversionResult<int>.SetValue(ImageResources.img_credit_card_dark_36);
 
@@ -27,7 +27,7 @@ namespace WelneRo.Framework.Presentation.Views
             if (value == "GooglePay")
                 return ConversionResult<int>.SetValue(ImageResources.img_google_pay_icon);
 
-            return ConversionResult<int>.SetValue(Resources.Id.none);
+            return ConversionResult<int>.SetValue(Resource.Id.none);
         }
     }
 }

@@ -24,16 +24,16 @@ namespace WelneRo.Framework.Presentation.Views
             // variant has its own drawable, so a new state needs a case for both.
             switch (value)
             {
-                case PaymentMethodIsSecureEyeState.ShowedNotErrored:
+                case PaymentMethodIsSecureEyeState.NotSecure:
                     image = Resource.Drawable.ic_password_eye_open_24;
                     break;
-                case PaymentMethodIsSecureEyeState.HiddenNotErrored:
+                case PaymentMethodIsSecureEyeState.Secure:
                     image = Resource.Drawable.ic_password_eye_closed_24;
                     break;
-                case PaymentMethodIsSecureEyeState.ShowedErrored:
+                case PaymentMethodIsSecureEyeState.NotSecureAndError:
                     image = Resource.Drawable.ic_password_eye_open_error_24;
                     break;
-                case PaymentMethodIsSecureEyeState.HiddenErrored:
+                case PaymentMethodIsSecureEyeState.SecureAndError:
                     image = Resource.Drawable.ic_password_eye_closed_error_24;
                     break;
             }

@@ -204,6 +204,12 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f081020
 			public static int img_pin_closed_online_48 = 2131234848;
 			
+			// aapt resource value: 0x7f081021
+			public static int img_credit_card_dark_36 = 2131234849;
+			
+			// aapt resource value: 0x7f081022
+			public static int img_google_pay_icon = 2131234850;
+			
 		}
 		
 		public partial class Id {
@@ -1811,6 +1817,30 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f0b1213
 			public static int select_car_item_remove_button = 2131431955;
 			
+			// aapt resource value: 0x7f0b1214
+			public static int container_card_content_top_border_image_view = 2131431956;
+			
+			// aapt resource value: 0x7f0b1215
+			public static int container_card_content_layout = 2131431957;
+			
+			// aapt resource value: 0x7f0b1216
+			public static int clearable_edit_text_input_edit_text = 2131431958;
+			
+			// aapt resource value: 0x7f0b1217
+			public static int clearable_edit_text_image_button = 2131431959;
+			
+			// aapt resource value: 0x7f0b1218
+			public static int search_bar_edit_text = 2131431960;
+			
+			// aapt resource value: 0x7f0b1219
+			public static int recents_favorites_guest_scrollable_alternative_screen_state_component = 2131431961;
+			
+			// aapt resource value: 0x7f0b121a
+			public static int basket_basket_button = 2131431962;
+			
+			// aapt resource value: 0x7f0b121b
+			public static int basket_counter_text_view = 2131431963;
+			
 		}
 		
 		public partial class Layout {
@@ -2140,6 +2170,9 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f0e1069
 			public static int table_side_number = 2131628137;
 			
+			// aapt resource value: 0x7f0e106a
+			public static int layout_container_card = 2131628138;
+			
 		}
 		
 		public partial class String {
@@ -2203,13 +2236,13 @@ namespace WelneRo.Framework.Presentation {
 					2130972675, 2130972676, 2130972677};
 			
 			// aapt resource value: 0
-			public static int IconButton_leftIcon = 0;
+			public const int IconButton_leftIcon = 0;
 			
 			// aapt resource value: 1
-			public static int IconButton_leftIconPadding = 1;
+			public const int IconButton_leftIconPadding = 1;
 			
 			// aapt resource value: 2
-			public static int IconButton_leftIconSize = 2;
+			public const int IconButton_leftIconSize = 2;
 			
 			public static int[] InformationView = new int[] {
 					2130972672, 2130972680, 2130972681, 2130972682};
@@ -2271,6 +2304,9 @@ namespace WelneRo.Framework.Presentation {
 			
 			// aapt resource value: 0x7f1a1001
 			public static int locations = 2132414465;
+			
+			// aapt resource value: 0x7f1a1002
+			public static int recents_and_favorites_options = 2132414466;
 			
 		}
 	}

@@ -371,6 +371,8 @@ namespace Android.Widget
         public ScrollView(Context context) : base(context) { }
         public ScrollView(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public ScrollView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+        public ScrollView(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes) { }
+        protected ScrollView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public void ScrollTo(int x, int y) => ScrollY = y;
         public void SmoothScrollTo(int x, int y) => ScrollY = y;
         public bool FullScroll(Android.Views.FocusSearchDirection direction) { ScrollY = direction == Android.Views.FocusSearchDirection.Up ? 0 : int.MaxValue; return true; }

@@ -39,6 +39,13 @@ namespace FlexiMvvm.ValueConverters
             => ConversionResult<ViewStates>.SetValue(Truth.Of(value) ? ViewStates.Visible : ViewStates.Invisible);
     }
 
+    /// <summary>Invisible when the source is "on", visible otherwise.</summary>
+    public class InvertedVisibleInvisibleValueConverter : ValueConverter<object, ViewStates>
+    {
+        protected override ConversionResult<ViewStates> Convert(object value, Type targetType, object parameter, CultureInfo culture)
+            => ConversionResult<ViewStates>.SetValue(Truth.Of(value) ? ViewStates.Invisible : ViewStates.Visible);
+    }
+
     /// <summary>Negates a boolean, both ways.</summary>
     public class InvertValueConverter : ValueConverter<bool, bool>
     {

@@ -49,8 +49,8 @@ namespace WelneRo.Framework.Presentation.Views.CustomEditText
         {
             var layoutInflater = (LayoutInflater)context.GetSystemService(Context.LayoutInflaterService);
             layoutInflater.Inflate(Resource.Layout.layout_clearable_edit_text, this);
-            EditText = FindViewById<EditText>(Id.clearable_edit_text_input_edit_text);
-            ClearButton = FindViewById<ImageButton>(Id.clearable_edit_text_image_button);
+            EditText = FindViewById<EditText>(Resource.Id.clearable_edit_text_input_edit_text);
+            ClearButton = FindViewById<ImageButton>(Resource.Id.clearable_edit_text_image_button);
 
             // Weak subscriptions keep the child views' events from holding this layout alive.
             EditText.TextChangedWeakSubscribe(TextChangedEventHandler);

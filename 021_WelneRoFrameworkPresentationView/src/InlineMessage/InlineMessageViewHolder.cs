@@ -40,11 +40,11 @@ namespace WelneRo.Framework.Presentation.Views.InlineMessage
         }
 
         /// <summary>
-        /// Only InlineError gets a coloured background; every other type falls back to transparent.
+        /// Only Error gets a coloured background; every other type falls back to transparent.
         /// </summary>
         private int GetBackgroundResource(InlineMessageType type)
         {
-            if (type == InlineMessageType.InlineError)
+            if (type == InlineMessageType.Error)
             {
                 return Resource.Attribute.errorColor;
             }

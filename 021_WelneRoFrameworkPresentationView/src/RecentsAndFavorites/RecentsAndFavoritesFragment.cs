@@ -183,7 +183,7 @@ namespace WelneRo.Framework.Presentation.Views.RecentsAndFavorites
                 {
                     case RecentsAndFavoritesModeItemType.Favorites:
                         return new FavoriteProductsFragment();
-                    case RecentsAndFavoritesModeItemType.RecentPurchases:
+                    case RecentsAndFavoritesModeItemType.RecentOrders:
                         return new RecentOrdersFragment();
                     default:
                         return default;

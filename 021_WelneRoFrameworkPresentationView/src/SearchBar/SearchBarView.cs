@@ -42,7 +42,7 @@ namespace WelneRo.Framework.Presentation.Views.SearchBar
             var layoutInflater = (LayoutInflater)context.GetSystemService(Context.LayoutInflaterService);
             layoutInflater.Inflate(Resource.Layout.layout_search_bar, this);
 
-            SearchEditText = FindViewById<WelneRo.Framework.Presentation.Views.CustomEditText.ClearableEditText>(Id.search_bar_edit_text);
+            SearchEditText = FindViewById<WelneRo.Framework.Presentation.Views.CustomEditText.ClearableEditText>(Resource.Id.search_bar_edit_text);
             // The icon is set after inflation because the EditText exists only once the layout is
             // inflated.
             SetupSearchIcon(SearchEditText.EditText);
