@@ -7,6 +7,23 @@ namespace WelneRo.Framework.Theme {
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "13.2.0.93")]
 	public partial class Resource {
 		
+		public partial class Dimension {
+			
+			static Dimension() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Dimension() {
+			}
+			
+			// aapt resource value: 0x7f071002
+			public static int size13_5x = 2131169282;
+			
+			// aapt resource value: 0x7f071003
+			public static int size20_5x = 2131169283;
+			
+		}
+		
 		/// <summary>Container for attribute resources. These can be assigned to any XML tag that accepts XML attributes.</summary>
 		public partial class Attribute {
 			

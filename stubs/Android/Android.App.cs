@@ -327,6 +327,8 @@ namespace Android.App
 
     public enum NotificationImportance { None = 0, Min = 1, Low = 2, Default = 3, High = 4, Max = 5 }
 
+    public enum NotificationPriority { Min = -2, Low = -1, Default = 0, High = 1, Max = 2 }
+
     public class NotificationChannel : Java.Lang.Object
     {
         public NotificationChannel(string id, string name, NotificationImportance importance) { Id = id; Name = name; Importance = importance; }

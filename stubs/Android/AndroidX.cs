@@ -755,8 +755,12 @@ namespace AndroidX.ConstraintLayout.Widget
                 referencedIds = ids.Split(',').Select(n => n.Trim()).Where(n => n.Length > 0).Select(n => Android.Runtime.ResourceIdManager.GetId("Id", n)).ToArray();
         }
 
-        /// <summary>The referenced view ids (the helper's mIds field).</summary>
-        protected int[] MIds => referencedIds;
+        /// <summary>The referenced view ids (the helper's mIds field); setting it replaces them.</summary>
+        protected IList<int> MIds
+        {
+            get => referencedIds;
+            set => referencedIds = value?.ToArray() ?? new int[0];
+        }
 
         public int[] GetReferencedIds() => referencedIds;
         public void SetReferencedIds(int[] ids) => referencedIds = ids ?? new int[0];

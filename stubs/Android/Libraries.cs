@@ -681,6 +681,29 @@ namespace Plugin.CurrentActivity
     }
 }
 
+namespace ZXing
+{
+    /// <summary>Encodes content into an Android bitmap: black modules on white.</summary>
+    public class BarcodeWriter : BarcodeWriter<global::Android.Graphics.Bitmap>
+    {
+        public BarcodeWriter() { Renderer = new BitmapRenderer(); }
+
+        sealed class BitmapRenderer : ZXing.Rendering.IBarcodeRenderer<global::Android.Graphics.Bitmap>
+        {
+            public global::Android.Graphics.Bitmap Render(ZXing.Common.BitMatrix matrix, BarcodeFormat format, string content) => Render(matrix, format, content, null);
+
+            public global::Android.Graphics.Bitmap Render(ZXing.Common.BitMatrix matrix, BarcodeFormat format, string content, ZXing.Common.EncodingOptions options)
+            {
+                var bitmap = global::Android.Graphics.Bitmap.CreateBitmap(matrix.Width, matrix.Height, global::Android.Graphics.Bitmap.Config.Argb8888);
+                for (var y = 0; y < matrix.Height; y++)
+                    for (var x = 0; x < matrix.Width; x++)
+                        bitmap.SetPixel(x, y, matrix[x, y] ? unchecked((int)0xFF000000) : unchecked((int)0xFFFFFFFF));
+                return bitmap;
+            }
+        }
+    }
+}
+
 namespace ZXing.Mobile
 {
     public class MobileBarcodeScanningOptions

@@ -31,7 +31,7 @@ namespace WelneRo.Framework.Ordering.Navigation
         {
             if (NavigationViewProvider.TryGetView(fromViewModel, out INavigationView<ILifecycleViewModel> navigationView))
             {
-                NavigateBack(navigationView, null, null, null);
+                NavigateBack(navigationView);
             }
         }
 
@@ -48,7 +48,7 @@ namespace WelneRo.Framework.Ordering.Navigation
         {
             if (NavigationViewProvider.TryGetView(fromViewModel, out INavigationView<ILifecycleViewModelWithResult<TResult>> navigationView))
             {
-                NavigateBack(navigationView, resultCode, result, null, null, null);
+                NavigateBack(navigationView, resultCode, result);
             }
         }
 

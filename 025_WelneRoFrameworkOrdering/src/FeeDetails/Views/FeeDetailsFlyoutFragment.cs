@@ -6,6 +6,7 @@ using Android.Widget;
 using AndroidX.RecyclerView.Widget;
 using FlexiMvvm;
 using FlexiMvvm.Bindings;
+using FlexiMvvm.Collections;
 using FlexiMvvm.Views;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Views;
@@ -79,7 +80,7 @@ namespace WelneRo.Framework.Ordering.FeeDetails.Views
 
             // Inflated with the resolved theme so the content picks up the fee details styling
             // before it is placed in the dialog.
-            View dialogContentView = Activity.NotNull().LayoutInflater.Inflate(Resource.Layout.fee_details, container: null, attachToRoot: false, themeResourceId);
+            View dialogContentView = Activity.NotNull().LayoutInflater.Inflate(Resource.Layout.fee_details, root: null, attachToRoot: false, themeResourceId);
 
             FlyoutDialog dialog = new FlyoutDialog(Activity.NotNull(), _themeResourceId);
             dialog.SetContentView(dialogContentView);

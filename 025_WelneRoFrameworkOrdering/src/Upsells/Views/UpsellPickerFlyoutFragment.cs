@@ -8,9 +8,11 @@ namespace WelneRo.Framework.Ordering.Upsells.Views
     using AndroidX.RecyclerView.Widget;
     using FlexiMvvm;
     using FlexiMvvm.Bindings;
+    using FlexiMvvm.Collections;
     using FlexiMvvm.Views;
     using WelneRo.Framework.Theme;
     using WelneRo.Framework.Views;
+    using Resource = WelneRo.Framework.Resource;
 
     [Theme(Desired = "UpsellPicker")]
     public sealed class UpsellPickerFlyoutFragment : FlyoutFragmentBase<UpsellPickerViewModel, UpsellPickerParameters>
@@ -71,7 +73,7 @@ namespace WelneRo.Framework.Ordering.Upsells.Views
             _itemsRecyclerView = view.FindViewById<RecyclerView>(Resource.Id.upsell_picker_items_recycler_view).NotNull();
             // Columns auto-fit to size20_5x per item, the same dimension the item view holder uses
             // for its image width.
-            var layoutManager = new AutoFitGridLayoutManager(Context.NotNull(), Theme.Resource.Dimension.size20_5x);
+            var layoutManager = new AutoFitGridLayoutManager(Context.NotNull(), global::WelneRo.Framework.Theme.Resource.Dimension.size20_5x);
             layoutManager.SetSpanSizeLookup(new AutoFitSpanSizeLookup(ItemsAdapter));
             _itemsRecyclerView.SetAdapter(ItemsAdapter);
             _itemsRecyclerView.SetLayoutManager(layoutManager);

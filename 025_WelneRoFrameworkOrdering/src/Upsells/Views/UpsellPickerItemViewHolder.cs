@@ -8,6 +8,7 @@ namespace WelneRo.Framework.Ordering.Upsells.Views
     using FlexiMvvm.Collections;
     using WelneRo.Framework.Theme;
     using WelneRo.Framework.Views;
+    using Resource = WelneRo.Framework.Resource;
 
     public sealed class UpsellPickerItemViewHolder : RecyclerViewBindableItemViewHolder<UpsellPickerViewModel, UpsellPickerItemViewModel>
     {

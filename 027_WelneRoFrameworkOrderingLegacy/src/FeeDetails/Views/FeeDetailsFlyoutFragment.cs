@@ -6,6 +6,7 @@ using AndroidX.Fragment.App;
 using AndroidX.RecyclerView.Widget;
 using FlexiMvvm;
 using FlexiMvvm.Bindings;
+using FlexiMvvm.Collections;
 using FlexiMvvm.Views;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Views;
