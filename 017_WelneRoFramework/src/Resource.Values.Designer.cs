@@ -284,6 +284,15 @@ namespace WelneRo.Framework {
 			// aapt resource value: 0x7f0b2042
 			public static int web_view = 2131435586;
 			
+			// aapt resource value: 0x7f0b2043
+			public static int date_time_picker_date_picker = 2131435587;
+			
+			// aapt resource value: 0x7f0b2044
+			public static int date_time_picker_time_picker = 2131435588;
+			
+			// aapt resource value: 0x7f0b2045
+			public static int date_time_picker_done_button = 2131435589;
+			
 		}
 		
 		public partial class Layout {
@@ -354,6 +363,9 @@ namespace WelneRo.Framework {
 			
 			// aapt resource value: 0x7f0e2013
 			public static int upsell_picker_item = 2131632147;
+			
+			// aapt resource value: 0x7f0e2014
+			public static int date_time_picker = 2131632148;
 			
 		}
 		

@@ -1841,6 +1841,18 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f0b121b
 			public static int basket_counter_text_view = 2131431963;
 			
+			// aapt resource value: 0x7f0b121c
+			public static int date_picker_close_button = 2131431964;
+			
+			// aapt resource value: 0x7f0b121d
+			public static int date_picker_date_picker = 2131431965;
+			
+			// aapt resource value: 0x7f0b121e
+			public static int date_picker_time_picker = 2131431966;
+			
+			// aapt resource value: 0x7f0b121f
+			public static int date_picker_done_button = 2131431967;
+			
 		}
 		
 		public partial class Layout {
@@ -2172,6 +2184,9 @@ namespace WelneRo.Framework.Presentation {
 			
 			// aapt resource value: 0x7f0e106a
 			public static int layout_container_card = 2131628138;
+			
+			// aapt resource value: 0x7f0e106b
+			public static int dialog_date_picker = 2131628139;
 			
 		}
 		

@@ -404,8 +404,22 @@ namespace AndroidX.AppCompat.App
 
     public class AlertDialog : AppCompatDialog
     {
+        public const int ButtonPositive = -1;
+        public const int ButtonNegative = -2;
+
         AlertDialog(Context context) : base(context) { }
         public string Message { get; private set; }
+        public string PositiveButtonText { get; private set; }
+        public string NegativeButtonText { get; private set; }
+        EventHandler<DialogClickEventArgs> positiveHandler;
+        EventHandler<DialogClickEventArgs> negativeHandler;
+
+        /// <summary>Hook point: the user pressed one of the buttons; the dialog then closes.</summary>
+        public void PerformButtonClick(int which)
+        {
+            (which == ButtonPositive ? positiveHandler : negativeHandler)?.Invoke(this, new DialogClickEventArgs(which));
+            Dismiss();
+        }
 
         public class Builder : Java.Lang.Object
         {
@@ -413,6 +427,8 @@ namespace AndroidX.AppCompat.App
             public Builder(Context context) { dialog = new AlertDialog(context); }
             public Builder SetTitle(string title) { dialog.SetTitle(title); return this; }
             public Builder SetMessage(string message) { dialog.Message = message; return this; }
+            public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.PositiveButtonText = text; dialog.positiveHandler = handler; return this; }
+            public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { dialog.NegativeButtonText = text; dialog.negativeHandler = handler; return this; }
             public Builder SetCancelable(bool cancelable) { dialog.SetCancelable(cancelable); return this; }
             public AlertDialog Create() => dialog;
             public AlertDialog Show() { dialog.Show(); return dialog; }

@@ -454,6 +454,7 @@ namespace Android.Gms.Wallet
     public static class WalletClass
     {
         public static PaymentsClient GetPaymentsClient(global::Android.App.Activity activity, WalletOptions options) => new PaymentsClient();
+        public static PaymentsClient GetPaymentsClient(global::Android.Content.Context context, WalletOptions options) => new PaymentsClient();
 
         public class WalletOptions : Java.Lang.Object
         {

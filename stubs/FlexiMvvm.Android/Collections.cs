@@ -404,6 +404,18 @@ namespace FlexiMvvm.Collections
         public Fragment GetItem(int position) => _fragmentFactory(_items[position]);
     }
 
+    /// <summary>
+    /// Reads the row kind an observable adapter puts in the low two bits of its view types
+    /// (item 0, section header 1, section footer 2).
+    /// </summary>
+    public static class ViewTypeExtensions
+    {
+        /// <summary>A row that is not an item: a section header or footer.</summary>
+        public static bool IsHeader(this int viewType) => (viewType & 3) != 0;
+
+        public static bool IsSectionHeader(this int viewType) => (viewType & 3) == 1;
+    }
+
     public static class AdapterBindings
     {
         public static TargetItemBinding<RecyclerViewObservablePlainAdapter, IEnumerable> ItemsBinding(this IItemReference<RecyclerViewObservablePlainAdapter> adapterReference)

@@ -44,4 +44,31 @@ namespace FlexiMvvm.Bootstrappers
             return (T)value;
         }
     }
+
+    /// <summary>Runs its bootstrappers in the given order, for registration and for startup alike.</summary>
+    public class CompositeBootstrapper : IBootstrapper
+    {
+        private readonly IBootstrapper[] _bootstrappers;
+
+        public CompositeBootstrapper(params IBootstrapper[] bootstrappers)
+        {
+            _bootstrappers = bootstrappers ?? throw new ArgumentNullException(nameof(bootstrappers));
+        }
+
+        public void Register(BootstrapperConfig config)
+        {
+            foreach (var bootstrapper in _bootstrappers)
+            {
+                bootstrapper.Register(config);
+            }
+        }
+
+        public void Startup(BootstrapperConfig config)
+        {
+            foreach (var bootstrapper in _bootstrappers)
+            {
+                bootstrapper.Startup(config);
+            }
+        }
+    }
 }

@@ -41,7 +41,7 @@ namespace WelneRo.Framework.Views
         public static string GetForFixedSizeImage(
             int widthInPoints,
             int heightInPoints,
-            bool ignoreAspectRatio)
+            bool ignoreAspectRatio = false)
         {
             // Points are converted to pixels by display density and truncated; e.g. 100 points at
             // density 2.5 gives w=250.

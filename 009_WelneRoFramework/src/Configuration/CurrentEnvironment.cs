@@ -15,6 +15,12 @@ namespace WelneRo.Framework.Configuration
 
         SecTest,
 
-        Dev
+        Dev,
+
+        LocalhostAndroid,
+
+        SharedAws,
+
+        EggAws
     }
 }

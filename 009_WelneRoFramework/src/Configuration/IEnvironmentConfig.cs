@@ -26,6 +26,10 @@ namespace WelneRo.Framework.Configuration
 
         OloConfig OloConfig { get; }
 
+        RecaptchaConfig RecaptchaConfig { get; }
+
+        GatewayMerchantConfig GatewayMerchantConfig { get; }
+
         /// <summary>
         /// This is the address of the survey shown to customers.
         /// </summary>

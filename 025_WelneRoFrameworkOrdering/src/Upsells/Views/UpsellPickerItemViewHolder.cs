@@ -22,9 +22,9 @@ namespace WelneRo.Framework.Ordering.Upsells.Views
             ImageViewHolder = new CachedImageViewHolder(
                 imageView,
                 SitecoreImageQueryString.GetForFixedSizeImage(
-                    width: (int)(itemView.Resources.NotNull().GetDimension(Theme.Resource.Dimension.size20_5x) /
+                    widthInPoints: (int)(itemView.Resources.NotNull().GetDimension(Theme.Resource.Dimension.size20_5x) /
                                  itemView.Resources.NotNull().DisplayMetrics.NotNull().Density),
-                    height: (int)(itemView.Resources.NotNull().GetDimension(Theme.Resource.Dimension.size13_5x) /
+                    heightInPoints: (int)(itemView.Resources.NotNull().GetDimension(Theme.Resource.Dimension.size13_5x) /
                                   itemView.Resources.NotNull().DisplayMetrics.NotNull().Density),
                     false));
 

@@ -14,6 +14,7 @@ using WelneRo.Framework.Infrastructure.Bootstrappers;
 using WelneRo.Framework.Presentation.Services;
 using WelneRo.Framework.Presentation.Services.Apple;
 using WelneRo.Framework.Presentation.Services.Barcode;
+using WelneRo.Framework.Presentation.Services.FreedomPay;
 using WelneRo.Framework.Presentation.Services.Location;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Presentation.Views.Locations;

@@ -83,7 +83,7 @@ namespace WelneRo.Framework.Presentation.Services.FreedomPay
         _currentEnvironment == CurrentEnvironment.EggAws)
       {
         PaymentsClient = WalletClass.GetPaymentsClient(
-          Application.Context,
+          global::Android.App.Application.Context,
           new WalletClass.WalletOptions.Builder()
               .SetEnvironment(WalletConstants.EnvironmentTest)
               .Build());
@@ -91,7 +91,7 @@ namespace WelneRo.Framework.Presentation.Services.FreedomPay
       else
       {
         PaymentsClient = WalletClass.GetPaymentsClient(
-          Application.Context,
+          global::Android.App.Application.Context,
           new WalletClass.WalletOptions.Builder()
               .SetEnvironment(WalletConstants.EnvironmentProduction)
               .Build());
