@@ -35,7 +35,6 @@ namespace WelneRo.Framework {
 			// aapt resource value: 0x7f042006
 			public static int normalStateColor = 2130976774;
 			
-			// aapt resource value: 0x7f042007
 			public static int @readonly = 2130976775;
 			
 			// aapt resource value: 0x7f042008
@@ -284,6 +283,15 @@ namespace WelneRo.Framework {
 			// aapt resource value: 0x7f0b2042
 			public static int web_view = 2131435586;
 			
+			// aapt resource value: 0x7f0b2043
+			public static int date_time_picker_date_picker = 2131435587;
+			
+			// aapt resource value: 0x7f0b2044
+			public static int date_time_picker_time_picker = 2131435588;
+			
+			// aapt resource value: 0x7f0b2045
+			public static int date_time_picker_done_button = 2131435589;
+			
 		}
 		
 		public partial class Layout {
@@ -355,6 +363,9 @@ namespace WelneRo.Framework {
 			// aapt resource value: 0x7f0e2013
 			public static int upsell_picker_item = 2131632147;
 			
+			// aapt resource value: 0x7f0e2014
+			public static int date_time_picker = 2131632148;
+			
 		}
 		
 		public partial class Style {
@@ -378,6 +389,12 @@ namespace WelneRo.Framework {
 			
 			// aapt resource value: 0
 			public static int FrameworkAppBarLayout_dropShadow = 0;
+			
+			public static int[] FrameworkButton = new int[] {
+					2130976771};
+			
+			// aapt resource value: 0
+			public static int FrameworkButton_dropShadow = 0;
 			
 			public static int[] FrameworkTextInputLayout = new int[] {
 					2130976768, 2130976769, 2130976770, 2130976772, 2130976773, 2130976774, 2130976775, 2130976776};

@@ -210,6 +210,9 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f081c00
 			public static int img_pin_opened_online_48 = 2131237888;
 			
+			
+			
+			
 		}
 		
 		public partial class Id {
@@ -1859,6 +1862,56 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f0b1203
 			public static int working_hours_time_text = 2131431939;
 			
+			// aapt resource value: 0x7f0b1204
+			public static int profile_alternative_screen_state_component = 2131431940;
+			
+			
+			
+			
+			
+			
+			
+			
+			
+			
+			
+			
+			// aapt resource value: 0x7f0b1210
+			public static int select_car_item_make_text_view = 2131431952;
+			
+			// aapt resource value: 0x7f0b1211
+			public static int select_car_item_description_text_view = 2131431953;
+			
+			// aapt resource value: 0x7f0b1212
+			public static int select_car_item_select_button = 2131431954;
+			
+			// aapt resource value: 0x7f0b1213
+			public static int select_car_item_remove_button = 2131431955;
+			
+			// aapt resource value: 0x7f0b1214
+			public static int container_card_content_top_border_image_view = 2131431956;
+			
+			// aapt resource value: 0x7f0b1215
+			public static int container_card_content_layout = 2131431957;
+			
+			
+			
+			
+			
+			
+			
+			// aapt resource value: 0x7f0b121c
+			public static int date_picker_close_button = 2131431964;
+			
+			// aapt resource value: 0x7f0b121d
+			public static int date_picker_date_picker = 2131431965;
+			
+			// aapt resource value: 0x7f0b121e
+			public static int date_picker_time_picker = 2131431966;
+			
+			// aapt resource value: 0x7f0b121f
+			public static int date_picker_done_button = 2131431967;
+			
 		}
 		
 		public partial class Layout {
@@ -2191,6 +2244,12 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f0e1069
 			public static int table_side_number = 2131628137;
 			
+			// aapt resource value: 0x7f0e106a
+			public static int layout_container_card = 2131628138;
+			
+			// aapt resource value: 0x7f0e106b
+			public static int dialog_date_picker = 2131628139;
+			
 		}
 		
 		public partial class Menu {
@@ -2285,14 +2344,11 @@ namespace WelneRo.Framework.Presentation {
 			public static int[] IconButton = new int[] {
 					2130972675, 2130972676, 2130972677};
 			
-			// aapt resource value: 0
-			public static int IconButton_leftIcon = 0;
+			public const int IconButton_leftIcon = 0;
 			
-			// aapt resource value: 1
-			public static int IconButton_leftIconPadding = 1;
+			public const int IconButton_leftIconPadding = 1;
 			
-			// aapt resource value: 2
-			public static int IconButton_leftIconSize = 2;
+			public const int IconButton_leftIconSize = 2;
 			
 			public static int[] InformationView = new int[] {
 					2130972672, 2130972680, 2130972681, 2130972682};
@@ -2339,6 +2395,20 @@ namespace WelneRo.Framework.Presentation {
 			
 		}
 		
+
+		public partial class Menu {
+			
+			static Menu() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Menu() {
+			}
+			
+			
+			
+			
+		}
 	}
 }
 #pragma warning restore 1591

@@ -454,6 +454,7 @@ namespace Android.Gms.Wallet
     public static class WalletClass
     {
         public static PaymentsClient GetPaymentsClient(global::Android.App.Activity activity, WalletOptions options) => new PaymentsClient();
+        public static PaymentsClient GetPaymentsClient(global::Android.Content.Context context, WalletOptions options) => new PaymentsClient();
 
         public class WalletOptions : Java.Lang.Object
         {
@@ -677,6 +678,29 @@ namespace Plugin.CurrentActivity
             public Context AppContext => global::Android.App.Application.Context ?? Activity;
             public void Init(global::Android.App.Application application) => global::Android.App.Application.Context = application;
             public void Init(global::Android.App.Activity activity, Bundle bundle) => Activity = activity;
+        }
+    }
+}
+
+namespace ZXing
+{
+    /// <summary>Encodes content into an Android bitmap: black modules on white.</summary>
+    public class BarcodeWriter : BarcodeWriter<global::Android.Graphics.Bitmap>
+    {
+        public BarcodeWriter() { Renderer = new BitmapRenderer(); }
+
+        sealed class BitmapRenderer : ZXing.Rendering.IBarcodeRenderer<global::Android.Graphics.Bitmap>
+        {
+            public global::Android.Graphics.Bitmap Render(ZXing.Common.BitMatrix matrix, BarcodeFormat format, string content) => Render(matrix, format, content, null);
+
+            public global::Android.Graphics.Bitmap Render(ZXing.Common.BitMatrix matrix, BarcodeFormat format, string content, ZXing.Common.EncodingOptions options)
+            {
+                var bitmap = global::Android.Graphics.Bitmap.CreateBitmap(matrix.Width, matrix.Height, global::Android.Graphics.Bitmap.Config.Argb8888);
+                for (var y = 0; y < matrix.Height; y++)
+                    for (var x = 0; x < matrix.Width; x++)
+                        bitmap.SetPixel(x, y, matrix[x, y] ? unchecked((int)0xFF000000) : unchecked((int)0xFFFFFFFF));
+                return bitmap;
+            }
         }
     }
 }
@@ -970,6 +994,17 @@ namespace FFImageLoading.Config
         public bool VerboseLoadingCancelledLogging { get; set; }
         public bool VerboseMemoryCacheLogging { get; set; }
         public bool VerbosePerformanceLogging { get; set; }
+        /// <summary>Where the image service gets the bytes of a remote image.</summary>
+        public FFImageLoading.Cache.IDownloadCache DownloadCache { get; set; }
+    }
+}
+
+namespace FFImageLoading.Cache
+{
+    /// <summary>Gets the bytes of a remote image, downloading them only when they are not kept yet.</summary>
+    public interface IDownloadCache
+    {
+        System.Threading.Tasks.Task<byte[]> GetAsync(string url, System.Threading.CancellationToken cancellationToken);
     }
 }
 

@@ -7,6 +7,7 @@ using AndroidX.AppCompat.App;
 using WelneRo.Framework.Configuration;
 using WelneRo.Framework.Core.Services.Models;
 using WelneRo.Framework.Logging;
+using WelneRo.Framework.Presentation.Services.Apple;
 using Java.Interop;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
@@ -82,7 +83,7 @@ namespace WelneRo.Framework.Presentation.Services.FreedomPay
         _currentEnvironment == CurrentEnvironment.EggAws)
       {
         PaymentsClient = WalletClass.GetPaymentsClient(
-          Application.Context,
+          global::Android.App.Application.Context,
           new WalletClass.WalletOptions.Builder()
               .SetEnvironment(WalletConstants.EnvironmentTest)
               .Build());
@@ -90,7 +91,7 @@ namespace WelneRo.Framework.Presentation.Services.FreedomPay
       else
       {
         PaymentsClient = WalletClass.GetPaymentsClient(
-          Application.Context,
+          global::Android.App.Application.Context,
           new WalletClass.WalletOptions.Builder()
               .SetEnvironment(WalletConstants.EnvironmentProduction)
               .Build());
