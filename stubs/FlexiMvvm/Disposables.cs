@@ -1,0 +1,49 @@
+// Stand-in for FlexiMvvm (FlexiMvvm.Collections disposables and the observable property marker), written from the project's calls.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using FlexiMvvm.Collections;
+
+namespace FlexiMvvm.Collections
+{
+    /// <summary>
+    /// Disposables kept together and disposed at once.
+    /// </summary>
+    public class DisposableCollection : Collection<IDisposable>, IDisposable
+    {
+        public void Dispose()
+        {
+            foreach (var disposable in this)
+            {
+                disposable.Dispose();
+            }
+
+            Clear();
+        }
+    }
+}
+
+namespace FlexiMvvm
+{
+    public static class DisposeWithExtensions
+    {
+        /// <summary>
+        /// Adds <paramref name="disposable"/> to <paramref name="disposables"/>, to be disposed with them.
+        /// </summary>
+        public static T DisposeWith<T>(this T disposable, ICollection<IDisposable> disposables)
+            where T : IDisposable
+        {
+            disposables.Add(disposable);
+
+            return disposable;
+        }
+    }
+
+    /// <summary>
+    /// Marks a view model property whose changes are observed by bindings.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Property)]
+    public sealed class ObservablePropertyAttribute : Attribute
+    {
+    }
+}
