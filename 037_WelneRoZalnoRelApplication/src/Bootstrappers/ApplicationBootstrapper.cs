@@ -244,7 +244,7 @@ namespace WelneRo.ZalnoRel.Application.Bootstrappers
             serviceCollection.Add<IMenuRepository, MenuRepository>(serviceProvider => new MenuRepository(
                 ServiceProviderExtensions.GetRequiredService<ICacheFactory>(serviceProvider),
                 ServiceProviderExtensions.GetRequiredService<IPlatformClient>(serviceProvider)),
-                FlexiMvvm.DependencyInjection.Reuse.Singleton
+                FlexiMvvm.Ioc.Reuse.Singleton
             );
 
             simpleIoc.Register<IMenuService>(() =>
@@ -276,7 +276,7 @@ namespace WelneRo.ZalnoRel.Application.Bootstrappers
             {
                 var userService = new UserShortProfileContainer(simpleIoc.Get<IUserService>());
                 return userService;
-            }, FlexiMvvm.DependencyInjection.Reuse.Singleton);
+            }, FlexiMvvm.Ioc.Reuse.Singleton);
 
             // Transient, but its only consumer here is the singleton OrderService. That service
             // keeps the instance it received for the app's lifetime.
@@ -286,7 +286,7 @@ namespace WelneRo.ZalnoRel.Application.Bootstrappers
                     simpleIoc.Get<IPlatformClient>());
 
                 return orderUpsellPlatformInvoker;
-            }, FlexiMvvm.DependencyInjection.Reuse.Transient);
+            }, FlexiMvvm.Ioc.Reuse.Transient);
 
             // Resolves thirteen services when first built, including payment, loyalty and the
             // transient upsell invoker. It needs all of them to be resolvable, including
@@ -310,7 +310,7 @@ namespace WelneRo.ZalnoRel.Application.Bootstrappers
                 );
 
                 return orderService;
-            }, FlexiMvvm.DependencyInjection.Reuse.Singleton);
+            }, FlexiMvvm.Ioc.Reuse.Singleton);
 
             simpleIoc.Register<IGiftCardService>(() =>
             {
@@ -410,7 +410,7 @@ namespace WelneRo.ZalnoRel.Application.Bootstrappers
                 var sessionContainer = new SessionContainer(simpleIoc.Get<ISecureStorage>(), simpleIoc.Get<IEncryptionService>());
 
                 return sessionContainer;
-            }, FlexiMvvm.DependencyInjection.Reuse.Singleton);
+            }, FlexiMvvm.Ioc.Reuse.Singleton);
 
             // Stored through secure storage and preferences. It is resolved by both
             // UserContextService and OrderService, so as a singleton they share one order state.
@@ -547,7 +547,7 @@ namespace WelneRo.ZalnoRel.Application.Bootstrappers
                         simpleIoc.Get<IOrderErrorResponseHandler>());
 
                 return clientWrapper;
-            }, FlexiMvvm.DependencyInjection.Reuse.Singleton);
+            }, FlexiMvvm.Ioc.Reuse.Singleton);
 
             // Talks to the payment host from OloConfig, not the platform URL, through its own
             // native handler from CreateForOlo. It is not wrapped by PlatformClientProxy, so

@@ -140,7 +140,7 @@ namespace WelneRo.ZalnoRel.Presentation.Bootstrappers
             // simpleIoc, so operations resolve their dependencies from the same container as the
             // view models. Singleton reuse means one factory and one CompositePridetecErrorHandler
             // for the whole app.
-            serviceCollection.Add<IOperationFactory, OperationFactory>(serviceProvider => new OperationFactory(simpleIoc, new CompositePridetecErrorHandler()), FlexiMvvm.DependencyInjection.Reuse.Singleton);
+            serviceCollection.Add<IOperationFactory, OperationFactory>(serviceProvider => new OperationFactory(simpleIoc, new CompositePridetecErrorHandler()), FlexiMvvm.Ioc.Reuse.Singleton);
         }
 
         /// <summary>
@@ -206,7 +206,7 @@ namespace WelneRo.ZalnoRel.Presentation.Bootstrappers
                     simpleIoc.Get<IAuthenticationService>(),
                     simpleIoc.Get<IUserService>(),
                     simpleIoc.Get<IUserContextService>()),
-                FlexiMvvm.DependencyInjection.Reuse.Transient);
+                FlexiMvvm.Ioc.Reuse.Transient);
 
             // Transient: OrderReviewViewModel is a singleton and resolves this once, so it keeps
             // that one interactor for its lifetime.
@@ -215,7 +215,7 @@ namespace WelneRo.ZalnoRel.Presentation.Bootstrappers
                     simpleIoc.Get<IOperationFactory>(),
                     simpleIoc.Get<IInAppNotificationService>(),
                     simpleIoc.Get<IOrderService>()),
-                FlexiMvvm.DependencyInjection.Reuse.Transient
+                FlexiMvvm.Ioc.Reuse.Transient
             );
 
             // From here on, most view models are singletons. A screen that is reopened gets the
