@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Common.Utils;
 using System;
 using System.Security.Cryptography;
 using System.Threading.Tasks;

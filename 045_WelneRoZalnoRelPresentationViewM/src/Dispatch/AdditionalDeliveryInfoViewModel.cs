@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Common.Utils;
 using System.Threading.Tasks;
 using FlexiMvvm;
 using FlexiMvvm.Commands;

@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.Framework.Operations;
 using WelneRo.Framework.Views;
 using WelneRo.ZalnoRel.Application.Services.Location;

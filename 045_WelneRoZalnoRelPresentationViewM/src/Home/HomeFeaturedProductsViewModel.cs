@@ -1,3 +1,5 @@
+using WelneRo.ZalnoRel.Common.Utils;
+using WelneRo.ZalnoRel.Application.Utils;
 using DynamicData;
 using DynamicData.PLinq;
 using DynamicData.Aggregation;

@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Account;
 using FlexiMvvm.ViewModels;
 

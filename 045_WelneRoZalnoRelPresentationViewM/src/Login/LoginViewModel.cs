@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Application.Domain.Exceptions;
 using WelneRo.ZalnoRel.Application.Facebook;
 using WelneRo.ZalnoRel.Application.Services.Apple;

@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Favorites;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Favorites.Items;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Home;

@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Application.Utils;
 using FlexiMvvm.ViewModels;
 using WelneRo.ZalnoRel.Presentation.ViewModels.StoreDetails;
 using System.Text;

@@ -1,3 +1,5 @@
+using WelneRo.ZalnoRel.Common.Utils;
+using WelneRo.ZalnoRel.Application.Utils;
 using FlexiMvvm;
 using FlexiMvvm.Collections;
 using FlexiMvvm.Commands;

@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Application.Utils;
 using FlexiMvvm.ViewModels;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Map;
 using WelneRo.ZalnoRel.Presentation.ViewModels.MenuCategory;

@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Common.Utils;
 using System.Diagnostics.CodeAnalysis;
 using System.Threading;
 using System.Threading.Tasks;

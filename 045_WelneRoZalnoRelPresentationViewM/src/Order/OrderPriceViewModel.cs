@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Application.Utils;
 using FlexiMvvm.Commands;
 using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Ordering.OrderTotal.Views;

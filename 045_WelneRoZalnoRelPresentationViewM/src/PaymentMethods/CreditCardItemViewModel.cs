@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Application.Utils;
 using FlexiMvvm.ViewModels;
 using WelneRo.ZalnoRel.Application.Domain.Payment.PaymentMethod;
 using WelneRo.ZalnoRel.Common.Resources;

@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Application.Utils;
 using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Logging;
 using WelneRo.ZalnoRel.Application.Domain.Payment.PaymentMethod;

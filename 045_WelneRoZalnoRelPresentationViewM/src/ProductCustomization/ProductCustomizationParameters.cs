@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Application.Utils;
 using System.Collections.Generic;
 using FlexiMvvm.ViewModels;
 using WelneRo.ZalnoRel.Platform.Client.Services.MenuService.Models;

@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Common.Utils;
 using FlexiMvvm.ViewModels;
 using WelneRo.ZalnoRel.Platform.Client.Services.MenuService.Models;
 using System;

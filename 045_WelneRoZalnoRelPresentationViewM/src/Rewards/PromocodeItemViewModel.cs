@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Common.Utils;
 using System;
 using FlexiMvvm.Commands;
 using FlexiMvvm.ViewModels;

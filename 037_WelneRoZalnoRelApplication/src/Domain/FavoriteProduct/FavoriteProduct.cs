@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Common.Utils;
 using System.Collections.Generic;
 using WelneRo.Framework.Infrastructure.Utils;
 

@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Common.Utils;
 using System;
 using System.Threading.Tasks;
 using WelneRo.ZalnoRel.Infrastructure.PlatformInteractions;

@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Platform.Client.Services.LocationsService.Models;
 using Newtonsoft.Json;
 using System;

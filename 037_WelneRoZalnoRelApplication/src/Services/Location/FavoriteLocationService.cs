@@ -1,3 +1,5 @@
+using WelneRo.ZalnoRel.Common.Utils;
+using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Application.Domain.Exceptions;
 using WelneRo.ZalnoRel.Application.Domain.OrderOptions;
 using WelneRo.ZalnoRel.Application.Services.Britefen;

@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Common.Utils;
 using FlexiMvvm;
 using WelneRo.ZalnoRel.Application.Domain.Exceptions;
 using WelneRo.ZalnoRel.Application.Domain.Menu;

@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Application.Utils;
 using System;
 using System.Collections.Generic;
 using System.Reactive.Linq;

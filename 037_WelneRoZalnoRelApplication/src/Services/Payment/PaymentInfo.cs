@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.ZalnoRel.Application.Domain.Payment.PaymentMethod;
 using WelneRo.Framework.Infrastructure.Utils;
 

@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Application.Utils;
 using System.Linq;
 using FlexiMvvm.ViewModels;
 using WelneRo.ZalnoRel.Application.Domain.RecentOrders;

@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Application.Utils;
 using System.Collections.Generic;
 using WelneRo.Framework.Ordering.FeeDetails;
 using FlexiMvvm.ViewModels;

@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Application.Utils;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderConfirmation
 {

@@ -1,3 +1,5 @@
+using WelneRo.ZalnoRel.Common.Utils;
+using WelneRo.ZalnoRel.Application.Utils;
 using FlexiMvvm.Operations;
 using FlexiMvvm.ViewModels;
 using FlexiMvvm.Weak.Subscriptions;

@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Application.Utils;
 using FlexiMvvm.ViewModels;
 using System.Collections.Generic;
 

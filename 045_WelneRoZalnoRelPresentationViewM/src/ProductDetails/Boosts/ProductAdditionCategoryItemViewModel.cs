@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Common.Utils;
 using FlexiMvvm.ViewModels;
 using WelneRo.ZalnoRel.Common.Resources;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Shared;

@@ -1,3 +1,5 @@
+using WelneRo.ZalnoRel.Common.Utils;
+using WelneRo.ZalnoRel.Application.Utils;
 using FlexiMvvm.ViewModels;
 using WelneRo.ZalnoRel.Application.Services.User;
 using WelneRo.ZalnoRel.Common.Resources;

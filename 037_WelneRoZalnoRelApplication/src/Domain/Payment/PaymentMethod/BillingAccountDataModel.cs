@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Common.Utils;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using WelneRo.ZalnoRel.Application.Services.Payment;

@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.Framework.Operations;
 using WelneRo.ZalnoRel.Application.Services.Authentication;
 using WelneRo.ZalnoRel.Application.UserInteraction;

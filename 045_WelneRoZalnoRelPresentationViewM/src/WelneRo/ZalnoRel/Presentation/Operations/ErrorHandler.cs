@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Common.Utils;
 using System;
 using WelneRo.Framework;
 using WelneRo.Framework.Operations;
