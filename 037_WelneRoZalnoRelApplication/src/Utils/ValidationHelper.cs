@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace WelneRo.ZalnoRel.Application.Utils
 {
@@ -13,6 +14,14 @@ namespace WelneRo.ZalnoRel.Application.Utils
         public static bool IsContainsOnlyNumber(string text)
         {
             return text.All(c => c >= '0' && c <= '9');
+        }
+
+        /// <summary>
+        /// True for one '@' between a local part and a dotted domain, with no spaces.
+        /// </summary>
+        public static bool IsValidEmail(string email)
+        {
+            return !string.IsNullOrWhiteSpace(email) && Regex.IsMatch(email, @"^[^@\s]+@[^@\s]+\.[^@\s]+$");
         }
     }
 }

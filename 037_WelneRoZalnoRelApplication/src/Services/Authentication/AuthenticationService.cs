@@ -20,6 +20,7 @@ using WelneRo.ZalnoRel.Platform.Client.Services.UsersService;
 using WelneRo.ZalnoRel.Platform.Client.Services.UsersService.Models;
 using Microsoft.Extensions.Logging;
 using Microsoft.Rest;
+using ValidationException = WelneRo.ZalnoRel.Application.Domain.Exceptions.ValidationException;
 using Xamarin.Essentials.Interfaces;
 using WelneRo.Framework.Infrastructure.Utils;
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Microsoft.Rest;
+using ValidationException = WelneRo.ZalnoRel.Application.Domain.Exceptions.ValidationException;
 using WelneRo.ZalnoRel.Application.Domain.Exceptions;
 using WelneRo.ZalnoRel.Application.Domain.Exceptions.Order;
 using WelneRo.ZalnoRel.Application.Services.ExceptionHandlers;

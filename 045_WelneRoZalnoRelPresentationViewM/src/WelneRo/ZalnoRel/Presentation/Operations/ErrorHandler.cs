@@ -1,4 +1,3 @@
-using WelneRo.ZalnoRel.Common.Utils;
 using System;
 using WelneRo.Framework;
 using WelneRo.Framework.Operations;
