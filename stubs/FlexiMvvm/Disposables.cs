@@ -1,4 +1,4 @@
-// Stand-in for FlexiMvvm (FlexiMvvm.Collections disposables and the observable property marker), written from the project's calls.
+// Stand-in for FlexiMvvm (FlexiMvvm.Collections disposables, weak reference target and the observable property marker), written from the project's calls.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -25,6 +25,18 @@ namespace FlexiMvvm.Collections
 
 namespace FlexiMvvm
 {
+    public static class WeakReferenceExtensions
+    {
+        /// <summary>
+        /// The referenced object while it is alive, otherwise null.
+        /// </summary>
+        public static T GetTarget<T>(this WeakReference<T> weakReference)
+            where T : class
+        {
+            return weakReference.TryGetTarget(out var target) ? target : null;
+        }
+    }
+
     public static class DisposeWithExtensions
     {
         /// <summary>

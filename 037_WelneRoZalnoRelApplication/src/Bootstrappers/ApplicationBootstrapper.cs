@@ -10,6 +10,7 @@ using WelneRo.ZalnoRel.Application.ApiServiceWrappers;
 using WelneRo.ZalnoRel.Application.ApplicationContext;
 using WelneRo.ZalnoRel.Application.AppConstants;
 using WelneRo.ZalnoRel.Application.DeviceInfo;
+using WelneRo.ZalnoRel.Application.HttpHandlers;
 using WelneRo.ZalnoRel.Application.Domain.FeaturedProduct;
 using WelneRo.ZalnoRel.Application.Domain.Menu;
 using WelneRo.ZalnoRel.Application.Services.Britefen;

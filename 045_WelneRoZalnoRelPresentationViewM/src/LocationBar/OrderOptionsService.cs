@@ -288,7 +288,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.LocationBar
             }
             catch
             {
-                transferCartResult = TransferCartResult.Dropped;
+                transferCartResult = TransferCartResult.Failed;
             }
 
             var orderOptionsModel = new Application.Domain.OrderOptions.OrderOptionsModel()
@@ -302,12 +302,12 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.LocationBar
             // cart was lost.
             await _favoriteLocationService.SetOrderOptionsAsync(orderOptionsModel);
 
-            if (transferCartResult == TransferCartResult.Dropped)
+            if (transferCartResult == TransferCartResult.Failed)
             {
                 Analytics.Current.TrackCartTransfer(false);
                 await _inAppNotificationService.PushNotificationAsync(Strings.Transfer_Cart_To_Location_Cart_Is_Emptied);
             }
-            else if (transferCartResult == TransferCartResult.Persisted)
+            else if (transferCartResult == TransferCartResult.Succeeded)
             {
                 // A persisted cart keeps its items but its wanted pickup time is cleared for the
                 // new location.

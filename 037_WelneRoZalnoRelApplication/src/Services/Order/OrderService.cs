@@ -750,7 +750,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Order
 							// through UpdateCartAsync(null).
 							transferResult = cart == null
 								? TransferCartResult.Failed
-								: TransferCartResult.Transferred;
+								: TransferCartResult.Succeeded;
 
 							await this.UpdateCartAsync(cart).ConfigureAwait(continueOnCapturedContext: false);
 						}
