@@ -95,6 +95,21 @@ namespace MonkeyCache.FileStore
             }
         }
 
+        /// <summary>Removes every entry, expired or not.</summary>
+        public void EmptyAll()
+        {
+            lock (_lock)
+            {
+                if (Directory.Exists(Folder))
+                {
+                    foreach (var path in Directory.GetFiles(Folder, "*.json"))
+                    {
+                        File.Delete(path);
+                    }
+                }
+            }
+        }
+
         private static string Folder
         {
             get

@@ -19,5 +19,7 @@ namespace MonkeyCache
         IEnumerable<string> GetKeys(CacheState state);
 
         void Empty(params string[] key);
+
+        void EmptyAll();
     }
 }

@@ -1,5 +1,6 @@
 using WelneRo.ZalnoRel.Common.Utils;
 using System;
+using FlexiMvvm;
 using System.Threading;
 using System.Threading.Tasks;
 using WelneRo.Framework.ApiClient;

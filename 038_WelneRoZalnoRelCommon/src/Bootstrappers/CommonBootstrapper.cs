@@ -5,6 +5,7 @@ using WelneRo.Framework.Bootstrappers;
 using WelneRo.Framework.Localization;
 using WelneRo.Framework.RemoteConfig;
 using WelneRo.ZalnoRel.Common.Resources;
+using Strings = WelneRo.ZalnoRel.Common.Resources.Strings;
 
 namespace WelneRo.ZalnoRel.Common.Bootstrappers {
 
@@ -32,7 +33,7 @@ namespace WelneRo.ZalnoRel.Common.Bootstrappers {
       // This ensures that any nested resources will reference the correct resource manager
 
       // Rank 2
-      Framework.Ordering.Resources.Strings.WrapWithPreferredResources(Strings.ResourceManager);
+      WelneRo.Framework.Ordering.Resources.Strings.WrapWithPreferredResources(Strings.ResourceManager);
 
       // Rank 1
       Strings.WrapWithPreferredResources(remoteConfigResourceManager);

@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Infrastructure.Connectivity;
 using System;
 using System.Collections;
 using WelneRo.ZalnoRel.Common.Resources;

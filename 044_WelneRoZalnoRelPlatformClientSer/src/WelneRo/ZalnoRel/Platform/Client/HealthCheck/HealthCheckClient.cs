@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using WelneRo.Framework.ApiClient;
 using WelneRo.Framework.ApiClient.Platform.HealthCheck;
 using WelneRo.Framework.Network.Http;
+using WelneRo.ZalnoRel.Platform.Client.Services.UsersService;
 using Xamarin.Essentials.Interfaces;
 
 namespace WelneRo.ZalnoRel.Platform.Client.HealthCheck
