@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Application.Services.Menu.Mappers;
 using WelneRo.ZalnoRel.Common.Utils;
 using System;
 using System.Collections.Generic;

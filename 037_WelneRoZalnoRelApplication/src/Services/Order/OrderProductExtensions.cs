@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Application.Services.Menu.Mappers;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -15,6 +15,7 @@ using WelneRo.Framework.SuggestedSell;
 using WelneRo.ZalnoRel.Application.Domain;
 using WelneRo.ZalnoRel.Application.Domain.Exceptions;
 using WelneRo.ZalnoRel.Application.Domain.Exceptions.Order;
+using WelneRo.ZalnoRel.Application.Domain.Exceptions.Payment;
 using WelneRo.ZalnoRel.Application.Domain.OrderOptions;
 using WelneRo.ZalnoRel.Application.Domain.RecentOrders;
 using WelneRo.ZalnoRel.Application.Services.Location;
@@ -262,7 +263,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Order
 
 				try
 				{
-					newCart = await this._ordersServiceApi.GetCartAsync(cart.Id, validateRequired: true).ConfigureAwait(continueOnCapturedContext: false);
+					newCart = await this._ordersServiceApi.GetCartAsync(cart.Id, validate: true).ConfigureAwait(continueOnCapturedContext: false);
 				}
 				catch (DomainException ex)
 				{
@@ -1168,7 +1169,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Order
 			var container = await this._userContextService.GetOrderContainerAsync().ConfigureAwait(continueOnCapturedContext: false);
 			if (cart != null)
 			{
-				await container.SetCartAsync(cart).ConfigureAwait(continueOnCapturedContext: false);
+				await container.SetCartAsync(cart, persist: true).ConfigureAwait(continueOnCapturedContext: false);
 			}
 			else
 			{
@@ -1193,7 +1194,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Order
 
 			try
 			{
-				result = await this._ordersServiceApi.GetCartAsync(cartId, validateRequired: validateRequired, includeUpsells: includeUpsells).ConfigureAwait(continueOnCapturedContext: false);
+				result = await this._ordersServiceApi.GetCartAsync(cartId, validate: validateRequired, includeUpsells: includeUpsells).ConfigureAwait(continueOnCapturedContext: false);
 			}
 			catch (InvalidCartException invalidCartException)
 			{
@@ -1492,7 +1493,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Order
 			try
 			{
 #pragma warning disable CS0612
-				return StoreShortInfo.CreateFromLocation(await this._locationService.GetLocationByIdAsync(locationId, forceLocationRefresh: false, cancellationToken).ConfigureAwait(continueOnCapturedContext: false));
+				return StoreShortInfo.CreateFromLocation(await this._locationService.GetLocationByIdAsync(locationId, forceRefresh: false, cancellationToken).ConfigureAwait(continueOnCapturedContext: false));
 #pragma warning restore CS0612
 			}
 			catch (Exception)

@@ -3,6 +3,7 @@ using WelneRo.Framework.Ordering.Upsells;
 using WelneRo.ZalnoRel.Common;
 using WelneRo.ZalnoRel.Platform.Client.Services.OrderService.Models;
 using WelneRo.ZalnoRel.Platform.Client.Services.RecommendationService.Models;
+using Images = WelneRo.Framework.Ordering.Images;
 
 namespace WelneRo.ZalnoRel.Application.Services.Order
 {

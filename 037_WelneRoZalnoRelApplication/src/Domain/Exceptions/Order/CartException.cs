@@ -8,6 +8,11 @@ namespace WelneRo.ZalnoRel.Application.Domain.Exceptions.Order
     /// </summary>
     public class CartException : DomainException, IUserFriendlyException
     {
+        public CartException(string message)
+            : base(message)
+        {
+        }
+
         public CartException(string message, Exception innerException)
             : base(message, innerException)
         {

@@ -87,7 +87,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Order.Mappers
           product.Calories,
           item.MinQuantity,
           item.MaxQuantity,
-          product.Images.Map());
+          new WelneRo.Framework.Ordering.Legacy.Images(product.Images.ThumbnailUrl, product.Images.ImageUrl, string.Empty));
     }
   }
 }
