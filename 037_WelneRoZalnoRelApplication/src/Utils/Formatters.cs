@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using WelneRo.Framework.ApiClient.Platform.Api.Models;
 using WelneRo.ZalnoRel.Common.Resources;
 
 namespace WelneRo.ZalnoRel.Application.Utils
@@ -72,5 +73,25 @@ namespace WelneRo.ZalnoRel.Application.Utils
         /// A zero subtotal gives 0 percent.
         /// </summary>
         public static double ConverDollarsToPercent(double dollars, double subtotal) => subtotal == 0 ? 0 : dollars / subtotal * 100;
+    }
+
+    public static class CustomDateExtensions
+    {
+        /// <summary>
+        /// The date when day, month and year are all given, otherwise null.
+        /// </summary>
+        public static DateTime? ToDateTime(this ICustomDate date) =>
+            date?.Day is int day && date.Month is int month && date.Year is int year
+                ? new DateTime(year, month, day)
+                : (DateTime?)null;
+    }
+
+    public static class CustomDateToStringFormatter
+    {
+        /// <summary>
+        /// The date in month/day/year form, or an empty text when there is none.
+        /// </summary>
+        public static string ToFormattedDate(DateTime? date) =>
+            date.HasValue ? DateFormatter.FormatDate(date.Value, "MM/dd/yyyy") : string.Empty;
     }
 }

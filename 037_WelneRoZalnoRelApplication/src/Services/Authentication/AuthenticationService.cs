@@ -184,8 +184,8 @@ namespace WelneRo.ZalnoRel.Application.Services.Authentication
                                                                     userRegistrationInfo.EmailNotificationsEnabled,
                                                                     pushNotificationEnabled: true,
                                                                     acceptTermsAndConditions: userRegistrationInfo.AcceptTermsAndConditions,
-                                                                    birthDate: userRegistrationInfo.Birthdate,
-                                                                    enableSmsNotifications: userRegistrationInfo.SmsNotificationsEnabled,
+                                                                    dateOfBirth: userRegistrationInfo.Birthdate,
+                                                                    sendComplianceTextMessage: userRegistrationInfo.SmsNotificationsEnabled,
                                                                     deviceId: deviceId,
                                                                     googleNotificationToken: userRegistrationInfo.GoogleNotificationToken,
                                                                     appleNotificationToken: userRegistrationInfo.AppleNotificationToken);
