@@ -21,6 +21,20 @@ namespace FlexiMvvm.Collections
             Clear();
         }
     }
+
+    public static class DisposableCollectionExtensions
+    {
+        /// <summary>
+        /// Adds <paramref name="disposable"/> to <paramref name="disposables"/>, to be disposed with them.
+        /// </summary>
+        public static T DisposeWith<T>(this T disposable, DisposableCollection disposables)
+            where T : IDisposable
+        {
+            disposables.Add(disposable);
+
+            return disposable;
+        }
+    }
 }
 
 namespace FlexiMvvm

@@ -12,6 +12,11 @@ namespace WelneRo.ZalnoRel.Application.Utils
         public static string FormatPrice(double price, string format = null) => WelneRo.Framework.Domain.Utils.PriceFormatter.FormatPrice(price, format);
     }
 
+    public static class PhoneNumberFormatter
+    {
+        public static string CleanFormattedPhone(string phoneText) => WelneRo.Framework.Globalization.Formatters.PhoneNumberFormatter.CleanFormattedPhone(phoneText);
+    }
+
     public static class CardFormatter
     {
         public static string SecureCardNumberFormat(string cardNumber) => WelneRo.Framework.Domain.Utils.CardFormatter.SecureCardNumberFormat(cardNumber);

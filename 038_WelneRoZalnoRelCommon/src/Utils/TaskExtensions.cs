@@ -18,5 +18,15 @@ namespace WelneRo.ZalnoRel.Common.Utils
                 t => Logger.LogError(t.Exception, "A task that was not awaited failed."),
                 TaskContinuationOptions.OnlyOnFaulted);
         }
+
+        /// <summary>
+        /// Waits for the task, at most <paramref name="timeoutMilliseconds"/>, then runs
+        /// <paramref name="other"/> either way.
+        /// </summary>
+        public static async Task RunOtherInTimeoutAsync(this Task task, Func<Task> other, int timeoutMilliseconds)
+        {
+            await Task.WhenAny(task, Task.Delay(timeoutMilliseconds)).ConfigureAwait(false);
+            await other().ConfigureAwait(false);
+        }
     }
 }

@@ -16,6 +16,7 @@ using WelneRo.ZalnoRel.Infrastructure.Analytics.Extensions;
 using WelneRo.ZalnoRel.Presentation.Navigation;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Base;
 using WelneRo.ZalnoRel.Presentation.ViewModels.SignUp;
+using SignUpParameters = WelneRo.ZalnoRel.Presentation.ViewModels.SignUp.SignUpParameters;
 using FlexiMvvm.Operations;
 using WelneRo.ZalnoRel.Platform.Client.Services.UsersService.Models;
 using Microsoft.Extensions.Logging;

@@ -503,7 +503,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Home
                 selectedCustomizations,
                 Strings.FavoriteProducts_AddToBasketButton_Text);
 
-            _inAppNotificationService.PushNotificationAsync(Strings.ProductDetails_AddToBasket_Notification, null, InAppNotificationType.Success);
+            _inAppNotificationService.PushNotificationAsync(Strings.ProductDetails_AddToBasket_Notification, null, InAppNotificationType.Default);
         }
 
         /// <summary>

@@ -11,6 +11,7 @@ using WelneRo.ZalnoRel.Platform.Client.Services.UsersService.Models;
 using WelneRo.ZalnoRel.Presentation.Navigation;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Shared;
 using WelneRo.ZalnoRel.Presentation.ViewModels.SignUp;
+using SignUpParameters = WelneRo.ZalnoRel.Presentation.ViewModels.SignUp.SignUpParameters;
 using WelneRo.Framework.Operations;
 using WelneRo.Framework.Views;
 using FlexiMvvm.Commands;

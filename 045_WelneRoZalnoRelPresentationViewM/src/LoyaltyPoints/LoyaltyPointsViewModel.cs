@@ -158,7 +158,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.LoyaltyPoints
 
             // Members without a tier get no points, progress text or progress value; earlier
             // values stay as they were.
-            if (LoyaltyMembershipType == LoyaltyPointsMembershipType.None)
+            if (LoyaltyMembershipType == LoyaltyPointsMembershipType.Undefined)
             {
                 ProgressBarText = string.Empty;
                 return;
@@ -167,14 +167,14 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.LoyaltyPoints
             LoyaltyPoints = Math.Min((int)loyaltyInfo.LoyaltyPoints, _maxPossiblePoints);
             AvailableLoyalityPoints = Strings.Reward_available_points;
 
-            if (LoyaltyMembershipType == LoyaltyPointsMembershipType.Green)
+            if (LoyaltyMembershipType == LoyaltyPointsMembershipType.JamFam)
             {
                 ProgressBarText = string.Format(
                     Strings.Reward_member_points_text,
                     loyaltyInfo.YearlyEarnedPoints,
                     loyaltyInfo.GoldLevelMinPoints);
             }
-            else if (LoyaltyMembershipType == LoyaltyPointsMembershipType.Gold)
+            else if (LoyaltyMembershipType == LoyaltyPointsMembershipType.JamFamGold)
             {
                 // Once the retention threshold is reached the text shows the threshold twice, so
                 // it reads as complete instead of going past it.

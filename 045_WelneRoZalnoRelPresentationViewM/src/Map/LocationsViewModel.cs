@@ -463,12 +463,12 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Map
                 // service call succeeded.
                 if (store.IsFavorite == true)
                 {
-                    await _inAppNotificationService.PushNotificationAsync(Strings.Locations_FavoriteLocation_Set, null, InAppNotificationType.SuccessNotification); 
+                    await _inAppNotificationService.PushNotificationAsync(Strings.Locations_FavoriteLocation_Set, null, InAppNotificationType.Default); 
                 }
             }
             else
             {
-                await _inAppNotificationService.PushNotificationAsync(Strings.Locations_FavoriteLocation_Cannot_Unfavorite, null, InAppNotificationType.FailNotification);    
+                await _inAppNotificationService.PushNotificationAsync(Strings.Locations_FavoriteLocation_Cannot_Unfavorite, null, InAppNotificationType.Warning);    
             }
             
             // Favourites are reloaded after both branches, so the list matches the server even if

@@ -2,6 +2,7 @@ using System;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Map
 {
+    using WelneRo.ZalnoRel.Common.Utils;
     using System.Reactive;
     using System.Reactive.Linq;
     using System.Reactive.Subjects;

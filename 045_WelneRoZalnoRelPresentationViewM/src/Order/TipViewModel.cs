@@ -181,10 +181,10 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order
             {
                 switch (TipsType)
                 {
-                    case TipValueType.ByAmount:
+                    case TipValueType.Dollars:
                         CustomTip = SelectedTip.Value.ToString();
                         break;
-                    case TipValueType.ByPercent:
+                    case TipValueType.Percent:
                         // The custom field always holds dollars, so a percent value is converted
                         // against Subtotal first; with a zero subtotal the result depends on the
                         // converter.
@@ -227,7 +227,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order
         {
             var tipValue = TipsType switch
             {
-                TipValueType.ByAmount => tipDollarValue,
+                TipValueType.Dollars => tipDollarValue,
                 _ => Math.Round(DollarPercentConverter.ConverDollarsToPercent(tipDollarValue, Subtotal))
             };
 
@@ -279,10 +279,10 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order
             {
                 switch (TipsType)
                 {
-                    case TipValueType.ByAmount:
+                    case TipValueType.Dollars:
                         tipInfo.Amount = tipValue;
                         break;
-                    case TipValueType.ByPercent:
+                    case TipValueType.Percent:
                         tipInfo.Percent = tipValue;
                         break;
                 }

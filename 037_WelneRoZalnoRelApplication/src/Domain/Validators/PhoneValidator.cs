@@ -1,5 +1,4 @@
 using WelneRo.ZalnoRel.Common.Utils;
-using WelneRo.Framework.Globalization.Formatters;
 using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Common.Resources;
 

@@ -1,5 +1,6 @@
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Account.AccountInfo
 {
+    using WelneRo.ZalnoRel.Application.Utils;
     using System;
     using System.Threading.Tasks;
     using FlexiMvvm.Commands;

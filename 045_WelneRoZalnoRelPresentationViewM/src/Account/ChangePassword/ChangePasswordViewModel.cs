@@ -1,5 +1,6 @@
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Account.ChangePassword
 {
+    using WelneRo.ZalnoRel.Common.Utils;
     using System.Threading.Tasks;
     using FlexiMvvm.Commands;
     using FlexiMvvm.Operations;

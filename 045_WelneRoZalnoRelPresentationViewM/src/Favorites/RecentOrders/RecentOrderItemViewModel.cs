@@ -110,7 +110,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Favorites.RecentOrders
                 case OrderState.Completed:
                     return Strings.RecentOrders_CompletedState_Text;
 
-                case OrderState.Cancelled:
+                case OrderState.Canceled:
                     return Strings.RecentOrders_CancelledState_Text;
 
                 case OrderState.Scheduled:

@@ -1171,7 +1171,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderCheckout
             {
                 OrderCompletedTime = Strings.OrderReview_OrderTime_Asap;
             }
-            else if (Order.CurrentPickupMode == TimeMode.Scheduled &&
+            else if (Order.CurrentPickupMode == TimeMode.Advance &&
                      TimeInfo.TryParseOrderDateTime(Order.CurrentPickupTime, out var preselectedTime))
             {
                 OrderDateTime = preselectedTime;

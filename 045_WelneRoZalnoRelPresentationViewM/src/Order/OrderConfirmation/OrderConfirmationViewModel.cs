@@ -938,7 +938,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderConfirmation
                     Location,
                     StoreLatitude.Value,
                     StoreLongitude.Value,
-                    NavigationMode.Drive))
+                    NavigationMode.Driving))
                 .OnErrorAsync<Exception>(async (ex, token) =>
                 {
                     _logger.LogDebug(ex.Exception, "Filed to initialize the external navigation. Unknown exception.");
@@ -990,14 +990,14 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderConfirmation
                         {
                             // This notification call is not awaited, so the operation finishes
                             // without waiting for it.
-                            _inAppNotificationService.PushNotificationAsync(Strings.Locations_FavoriteLocation_Set, null, InAppNotificationType.Success);
+                            _inAppNotificationService.PushNotificationAsync(Strings.Locations_FavoriteLocation_Set, null, InAppNotificationType.Default);
                         }
                     })
                     .ExecuteAsync();
             }
             else
             {
-                await _inAppNotificationService.PushNotificationAsync(Strings.Locations_FavoriteLocation_Cannot_Unfavorite, null, InAppNotificationType.Error);
+                await _inAppNotificationService.PushNotificationAsync(Strings.Locations_FavoriteLocation_Cannot_Unfavorite, null, InAppNotificationType.Warning);
             }
         }
 

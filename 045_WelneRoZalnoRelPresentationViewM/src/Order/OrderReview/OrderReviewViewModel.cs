@@ -32,6 +32,7 @@ using FlexiMvvm.Commands;
 using WelneRo.ZalnoRel.Application.Domain.Exceptions;
 using WelneRo.ZalnoRel.Application.Domain.Exceptions.Order;
 using WelneRo.ZalnoRel.Application.Domain.RecentOrders;
+using TimeMode = WelneRo.ZalnoRel.Application.Domain.RecentOrders.TimeMode;
 using WelneRo.ZalnoRel.Application.Services.Location;
 using WelneRo.ZalnoRel.Application.Services.Menu;
 using WelneRo.ZalnoRel.Application.Services.Order;
@@ -1019,7 +1020,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderReview
             {
                 DispatchTime = Strings.OrderReview_OrderTime_Asap;
             }
-            else if (Order.CurrentPickupMode == TimeMode.Timeslot &&
+            else if (Order.CurrentPickupMode == TimeMode.Advance &&
                      TimeInfo.TryParseOrderDateTime(Order.CurrentPickupTime, out var pickupDateTime))
             {
                 DispatchTime = DateFormatter.FormatDateAtTime(pickupDateTime);

@@ -477,7 +477,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.PickupTime
             // The wanted mode is stored only after the order accepts the time, so the remembered
             // choice never differs from a rejected one.
             var userPickupTimeWanted = new UserPickupTimeWanted(
-                TimeInfo.HowTo == TimeInfo.Kind.Asap ? TimeMode.ASAP : TimeMode.Later,
+                TimeInfo.HowTo == TimeInfo.Kind.Asap ? TimeMode.Asap : TimeMode.Advance,
                                              TimeInfo.When);
 
             await _orderService.SetUserPickupTimeWantedAsync(userPickupTimeWanted);

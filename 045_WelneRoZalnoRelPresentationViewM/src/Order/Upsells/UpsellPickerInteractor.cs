@@ -96,7 +96,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.Upsells
                         // The notification is not awaited so that closing or continuing is not
                         // held up by it; its 2 is passed through unchanged.
                         _inAppNotificationService
-                            .PushNotificationAsync(Resource.ProductDetails_AddToBasket_Notification, null, InAppNotificationType.Notification, 2)
+                            .PushNotificationAsync(Resource.ProductDetails_AddToBasket_Notification, null, InAppNotificationType.Default, 2)
                             .FireAndForget();
                     })
                     .ExecuteAsync();

@@ -47,6 +47,7 @@ using WelneRo.ZalnoRel.Presentation.ViewModels.Account.AccountInfo;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Account.ChangePassword;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Account.Dietary;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Account.MessagingPreferences;
+using MessagingPreferencesViewModel = WelneRo.ZalnoRel.Presentation.ViewModels.Account.MessagingPreferences.MessagingPreferencesViewModel;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Account.PaymentOptions;
 using WelneRo.ZalnoRel.Presentation.ViewModels.AuthorizationType;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Barcode;

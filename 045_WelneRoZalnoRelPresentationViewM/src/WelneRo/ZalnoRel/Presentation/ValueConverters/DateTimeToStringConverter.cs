@@ -3,6 +3,7 @@ namespace WelneRo.ZalnoRel.Presentation.ValueConverters
     using System;
     using System.Globalization;
     using FlexiMvvm.ValueConverters;
+    using WelneRo.ZalnoRel.Application.Utils;
 
     /// <summary>
     /// Shows dates as month/day with no year; a missing date is shown as an empty string, never as
