@@ -21,3 +21,18 @@ namespace FlexiMvvm.Collections
         }
     }
 }
+
+namespace FlexiMvvm
+{
+    public static class WeakReferenceExtensions
+    {
+        /// <summary>
+        /// The referenced object while it is alive, otherwise null.
+        /// </summary>
+        public static T GetTarget<T>(this WeakReference<T> weakReference)
+            where T : class
+        {
+            return weakReference.TryGetTarget(out var target) ? target : null;
+        }
+    }
+}

@@ -1,3 +1,5 @@
+using WelneRo.ZalnoRel.Common.Utils;
+using WelneRo.ZalnoRel.Application.Utils;
 using DynamicData;
 using DynamicData.PLinq;
 using DynamicData.Aggregation;
@@ -502,7 +504,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Home
                 selectedCustomizations,
                 Strings.FavoriteProducts_AddToBasketButton_Text);
 
-            _inAppNotificationService.PushNotificationAsync(Strings.ProductDetails_AddToBasket_Notification, null, InAppNotificationType.Success);
+            _inAppNotificationService.PushNotificationAsync(Strings.ProductDetails_AddToBasket_Notification, null, InAppNotificationType.Default);
         }
 
         /// <summary>

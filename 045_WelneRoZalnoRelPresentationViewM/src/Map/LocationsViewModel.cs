@@ -1,3 +1,5 @@
+using WelneRo.ZalnoRel.Common.Utils;
+using WelneRo.ZalnoRel.Application.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -461,12 +463,12 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Map
                 // service call succeeded.
                 if (store.IsFavorite == true)
                 {
-                    await _inAppNotificationService.PushNotificationAsync(Strings.Locations_FavoriteLocation_Set, null, InAppNotificationType.SuccessNotification); 
+                    await _inAppNotificationService.PushNotificationAsync(Strings.Locations_FavoriteLocation_Set, null, InAppNotificationType.Default); 
                 }
             }
             else
             {
-                await _inAppNotificationService.PushNotificationAsync(Strings.Locations_FavoriteLocation_Cannot_Unfavorite, null, InAppNotificationType.FailNotification);    
+                await _inAppNotificationService.PushNotificationAsync(Strings.Locations_FavoriteLocation_Cannot_Unfavorite, null, InAppNotificationType.Warning);    
             }
             
             // Favourites are reloaded after both branches, so the list matches the server even if

@@ -1,3 +1,6 @@
+using WelneRo.ZalnoRel.Application.Services.Menu.Mappers;
+using WelneRo.ZalnoRel.Common.Utils;
+using WelneRo.ZalnoRel.Application.Utils;
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;

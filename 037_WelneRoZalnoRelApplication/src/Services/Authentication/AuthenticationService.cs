@@ -1,3 +1,5 @@
+using WelneRo.ZalnoRel.Common.Utils;
+using WelneRo.ZalnoRel.Application.Utils;
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -18,6 +20,7 @@ using WelneRo.ZalnoRel.Platform.Client.Services.UsersService;
 using WelneRo.ZalnoRel.Platform.Client.Services.UsersService.Models;
 using Microsoft.Extensions.Logging;
 using Microsoft.Rest;
+using ValidationException = WelneRo.ZalnoRel.Application.Domain.Exceptions.ValidationException;
 using Xamarin.Essentials.Interfaces;
 using WelneRo.Framework.Infrastructure.Utils;
 using WelneRo.Framework.Logging;
@@ -182,8 +185,8 @@ namespace WelneRo.ZalnoRel.Application.Services.Authentication
                                                                     userRegistrationInfo.EmailNotificationsEnabled,
                                                                     pushNotificationEnabled: true,
                                                                     acceptTermsAndConditions: userRegistrationInfo.AcceptTermsAndConditions,
-                                                                    birthDate: userRegistrationInfo.Birthdate,
-                                                                    enableSmsNotifications: userRegistrationInfo.SmsNotificationsEnabled,
+                                                                    dateOfBirth: userRegistrationInfo.Birthdate,
+                                                                    sendComplianceTextMessage: userRegistrationInfo.SmsNotificationsEnabled,
                                                                     deviceId: deviceId,
                                                                     googleNotificationToken: userRegistrationInfo.GoogleNotificationToken,
                                                                     appleNotificationToken: userRegistrationInfo.AppleNotificationToken);

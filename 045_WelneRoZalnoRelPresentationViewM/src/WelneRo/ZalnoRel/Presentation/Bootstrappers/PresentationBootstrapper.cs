@@ -47,6 +47,7 @@ using WelneRo.ZalnoRel.Presentation.ViewModels.Account.AccountInfo;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Account.ChangePassword;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Account.Dietary;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Account.MessagingPreferences;
+using MessagingPreferencesViewModel = WelneRo.ZalnoRel.Presentation.ViewModels.Account.MessagingPreferences.MessagingPreferencesViewModel;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Account.PaymentOptions;
 using WelneRo.ZalnoRel.Presentation.ViewModels.AuthorizationType;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Barcode;
@@ -140,7 +141,7 @@ namespace WelneRo.ZalnoRel.Presentation.Bootstrappers
             // simpleIoc, so operations resolve their dependencies from the same container as the
             // view models. Singleton reuse means one factory and one CompositePridetecErrorHandler
             // for the whole app.
-            serviceCollection.Add<IOperationFactory, OperationFactory>(serviceProvider => new OperationFactory(simpleIoc, new CompositePridetecErrorHandler()), FlexiMvvm.DependencyInjection.Reuse.Singleton);
+            serviceCollection.Add<IOperationFactory, OperationFactory>(serviceProvider => new OperationFactory(simpleIoc, new CompositePridetecErrorHandler()), FlexiMvvm.Ioc.Reuse.Singleton);
         }
 
         /// <summary>
@@ -206,7 +207,7 @@ namespace WelneRo.ZalnoRel.Presentation.Bootstrappers
                     simpleIoc.Get<IAuthenticationService>(),
                     simpleIoc.Get<IUserService>(),
                     simpleIoc.Get<IUserContextService>()),
-                FlexiMvvm.DependencyInjection.Reuse.Transient);
+                FlexiMvvm.Ioc.Reuse.Transient);
 
             // Transient: OrderReviewViewModel is a singleton and resolves this once, so it keeps
             // that one interactor for its lifetime.
@@ -215,7 +216,7 @@ namespace WelneRo.ZalnoRel.Presentation.Bootstrappers
                     simpleIoc.Get<IOperationFactory>(),
                     simpleIoc.Get<IInAppNotificationService>(),
                     simpleIoc.Get<IOrderService>()),
-                FlexiMvvm.DependencyInjection.Reuse.Transient
+                FlexiMvvm.Ioc.Reuse.Transient
             );
 
             // From here on, most view models are singletons. A screen that is reopened gets the
