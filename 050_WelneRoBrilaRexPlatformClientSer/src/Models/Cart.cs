@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using WelneRo.Framework.Core.Services.Order.Models;
-using ItemTaxValue = WelneRo.Framework.Core.Services.Checkout.Shared.Common.TaxValue;
 using System.Linq;
-using Essential.Services;
 using WelneRo.Framework.Client.Services.Platform.Ordering.Models;
 using WelneRo.Framework.Client.Services.Platform.Ordering;
 using WelneRo.Framework.Client.Services.Platform.Locations;

@@ -14,7 +14,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization
         private readonly TimeSpan _cachingTime = TimeSpan.FromHours(1);
         private ICacheService _memoryCache;
 
-        public ProductCustomizationMediator(CacheFactory.ICacheFactory cacheFactory)
+        public ProductCustomizationMediator(WelneRo.Framework.Infrastructure.Cache.CacheFactory.ICacheFactory cacheFactory)
         {
             _memoryCache = cacheFactory.CreateMemoryCacheService();
         }
