@@ -5,7 +5,7 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
     /// <summary>
     /// Request body carrying the tip to set on an order.
     /// </summary>
-    public class SetTips
+    public class SetTips : WelneRo.Framework.Client.Services.Platform.Ordering.Models.ISetTips
     {
         /// <summary>
         /// Initializes a new instance of the SetTips class.

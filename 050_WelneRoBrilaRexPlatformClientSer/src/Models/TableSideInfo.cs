@@ -5,7 +5,7 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
     /// <summary>
     /// Identifies the table for an order served at a table.
     /// </summary>
-    public class TableSideInfo
+    public class TableSideInfo : WelneRo.Framework.Client.Services.Platform.Ordering.Models.ITableSideInfo
     {
         /// <summary>
         /// Initializes a new instance of the TableSideInfo class.

@@ -6,7 +6,7 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
     /// Request body for an address typeahead search. Input is the only parameter the constructor
     /// requires.
     /// </summary>
-    public class TypeaheadAddressSearchParams
+    public class TypeaheadAddressSearchParams : WelneRo.Framework.Client.Services.Platform.Locations.ITypeaheadAddressSearchParams
     {
         /// <summary> Initializes a new instance of the TypeaheadAddressSearchParams class. </summary>
         public TypeaheadAddressSearchParams() {}

@@ -2,7 +2,7 @@ using Newtonsoft.Json;
 
 namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
 {
-    public partial class UpSellItem
+    public partial class UpSellItem : WelneRo.Framework.Client.Services.Platform.Ordering.Models.IUpsellItem
     {
         public UpSellItem()
         {
@@ -46,5 +46,7 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
         /// </summary>
         [JsonProperty(PropertyName = "images")]
         public Images Images { get; set; }
+
+        WelneRo.Framework.Client.Services.Platform.IImages WelneRo.Framework.Client.Services.Platform.Ordering.Models.IUpsellItem.Images => Images;
     }
 }

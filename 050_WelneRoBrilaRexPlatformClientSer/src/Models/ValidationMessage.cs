@@ -5,7 +5,7 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
     /// <summary>
     /// A code and readable text describing a problem the service found with an order.
     /// </summary>
-    public class ValidationMessage
+    public class ValidationMessage : WelneRo.Framework.Client.Services.Platform.Ordering.Models.IValidationMessage
     {
         /// <summary>
         /// Initializes a new instance of the ValidationMessage class.

@@ -6,7 +6,7 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
     /// Opening period for one day. Open and Close are raw strings that are never parsed or compared
     /// here.
     /// </summary>
-    public class WorkHours
+    public class WorkHours : WelneRo.Framework.Client.Services.Platform.Locations.IWorkHours
     {
         /// <summary> Initializes a new instance of the WorkHours class. </summary>
         public WorkHours() {}
@@ -24,6 +24,9 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
         /// <summary> Gets or sets the dayOfWeek. </summary>
         [JsonProperty(PropertyName = "dayOfWeek")]
         public int DayOfWeek { get; set; }
+
+        // The framework reads the day as text; an int or a day name both parse back.
+        string WelneRo.Framework.Client.Services.Platform.Locations.IWorkHours.DayOfWeek { get => DayOfWeek.ToString(); set => DayOfWeek = System.Enum.TryParse(value, out System.DayOfWeek day) ? (int)day : default; }
 
         /// <summary> Gets or sets the open. </summary>
         [JsonProperty(PropertyName = "open")]
