@@ -46,7 +46,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
     /// current product state (size, customization, options) and pushes every change to the section
     /// view models; ordering, going back and combo steps are left to the interactor.
     /// </summary>
-    public class ProductDetailsViewModel : LifecycleViewModelBase<ProductDetailsParameters>, IViewModelWithLoadingStatus,
+    public class ProductDetailsViewModel : LifecycleViewModelBase<WelneRo.Framework.Presentation.Views.Menu.ProductDetails.ProductDetailsParameters>, IViewModelWithLoadingStatus,
         ILifecycleViewModelWithResultHandler
     {
         private readonly INavigationService _navigationService;
@@ -70,7 +70,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
         private readonly BehaviorSubject<CurrentProductInfo> _currentProductSubject = new BehaviorSubject<CurrentProductInfo>(null);
 
         private IProductDetailsInteractor _interactor;
-        private ProductDetailsParameters _parameters;
+        private WelneRo.Framework.Presentation.Views.Menu.ProductDetails.ProductDetailsParameters _parameters;
         private Product _product;
         private CurrentProductInfo _currentProductInfo;
         private IList<string> _initialCustomization = new List<string>();
@@ -215,7 +215,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
 
         private bool IsUpdate => _parameters.Mode == ProductDetailsMode.Update || _parameters.Mode == ProductDetailsMode.UpdateDefaultComboBundle;
 
-        public override async Task InitializeAsync(ProductDetailsParameters parameters, bool recreated)
+        public override async Task InitializeAsync(WelneRo.Framework.Presentation.Views.Menu.ProductDetails.ProductDetailsParameters parameters, bool recreated)
         {
             await base.InitializeAsync(parameters, recreated);
 
@@ -497,7 +497,8 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
                 .OnSuccess(_ => _navigationService.StartComboWizardFlow(this, new ComboWizardParameters(
                     _chooseTwoBundleId,
                     isSuggestedSell: _currentProductInfo.IsSuggestedSell,
-                    mode: ComboWizardMode.Default)))
+                    mode: ComboWizardMode.Default,
+                    suppressOpenCartAnimation: false)))
                 .ExecuteAsync(LifecycleCancellationToken);
         }
 
