@@ -61,7 +61,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Menu
             // A product id takes priority. When one is present, the category parameter is ignored.
             if (deepLink.QueryParameters.TryGetNotEmptyValue(ProductIdQueryParameter, out var productIdString))
             {
-                var productDetailsParameters = new ProductDetailsParameters(productIdString, ProductDetailsMode.RegularProduct);
+                var productDetailsParameters = new ProductDetailsParameters(productIdString, ProductDetailsMode.Default);
                 var submenuParameters = new SubmenuParameters { ProductDetailsParameters = productDetailsParameters };
 
                 menuParameters.SubmenuParameters = submenuParameters;

@@ -20,8 +20,8 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
             // one.
             switch (orderType)
             {
-                case ProductDetailsMode.ComboBundle:
-                case ProductDetailsMode.ComboBundleEntree:
+                case ProductDetailsMode.UpdateDefaultComboBundle:
+                case ProductDetailsMode.AddToDefaultComboBundle:
                     // A fresh or shared instance depends on how the container registered the type.
                     return _ioc.Get<DefaultComboBundleProductDetailsInteractor>();
                 case ProductDetailsMode.ExtendedComboBundle:

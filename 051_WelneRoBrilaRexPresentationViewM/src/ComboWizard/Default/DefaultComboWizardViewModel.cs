@@ -531,7 +531,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard.Default
             // Missing calories and cost are sent as 0. The step description becomes the details
             // title.
             var parameters =
-                new ProductDetailsParameters(productItem.Id, ProductDetailsMode.Add)
+                new ProductDetailsParameters(productItem.Id, ProductDetailsMode.UpdateDefaultComboBundle)
                 {
                     ProductName = productItem.Name,
                     ImageUrl = productItem.ImageUrl,

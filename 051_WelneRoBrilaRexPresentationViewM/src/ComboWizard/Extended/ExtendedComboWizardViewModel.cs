@@ -612,7 +612,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard.Extended
         private void NavigateToProductDetails(ProductItemViewModel productItem)
         {
             ProductDetailsParameters parameters =
-                new ProductDetailsParameters(productItem.Id, ProductDetailsMode.ProductSelector)
+                new ProductDetailsParameters(productItem.Id, ProductDetailsMode.ExtendedComboBundle)
                 {
                     ProductName = productItem.Name,
                     ImageUrl = productItem.ImageUrl,

@@ -85,7 +85,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails.Header
         {
             get
             {
-                if (_productOrderType == ProductDetailsMode.Edit)
+                if (_productOrderType == ProductDetailsMode.Update)
                     return PriceDifferenceFormatter.FormatPriceDifference(Cost);
 
                 if (!Cost.HasValue)

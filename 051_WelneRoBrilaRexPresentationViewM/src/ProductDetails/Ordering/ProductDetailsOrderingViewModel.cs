@@ -71,7 +71,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails.Ordering
         {
             switch (_mode)
             {
-                case ProductDetailsMode.AddNew:
+                case ProductDetailsMode.Default:
                     OrderText = cost == null
                         ? OrderText = Strings.ProductDetails_AddToBasket_Text
                         : string.Format(Strings.ProductDetails_AddToBasket_FormatText,
@@ -79,16 +79,16 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails.Ordering
 
                     break;
 
-                case ProductDetailsMode.NextProductInComboBuilder:
+                case ProductDetailsMode.AddToDefaultComboBundle:
                     OrderText = Strings.ProductDetails_Next_Action;
                     break;
 
-                case ProductDetailsMode.AddNewToComboBuilder:
+                case ProductDetailsMode.ExtendedComboBundle:
                     OrderText = Strings.ProductDetails_AddToChooseTwo;
                     break;
 
-                case ProductDetailsMode.UpdateExistsProduct:
-                case ProductDetailsMode.UpdateProductInComboBuilder:
+                case ProductDetailsMode.Update:
+                case ProductDetailsMode.UpdateDefaultComboBundle:
                     OrderText = Strings.ProductDetails_Update;
                     break;
             }
