@@ -680,5 +680,9 @@ namespace WelneRo.BrilaRex.Common.Resources
         public static string PaymentMethod_GooglePay => ResourceManager.GetString(nameof(PaymentMethod_GooglePay), Culture).SelfOrEmpty();
 
         public static string Menu_Footer_AllergenRequirements => ResourceManager.GetString(nameof(Menu_Footer_AllergenRequirements), Culture).SelfOrEmpty();
+
+        public static string UserError_Dialog_Message_Generic => ResourceManager.GetString(nameof(UserError_Dialog_Message_Generic), Culture).SelfOrEmpty();
+
+        public static string Something_Went_Wrong => ResourceManager.GetString(nameof(Something_Went_Wrong), Culture).SelfOrEmpty();
     }
 }

@@ -10,6 +10,7 @@ using WelneRo.BrilaRex.Presentation.ViewModels.Shared;
 using FlexiMvvm.Commands;
 using FlexiMvvm.ViewModels;
 using Microsoft.Extensions.Logging;
+using ImageDescriptor = WelneRo.BrilaRex.Presentation.ViewModels.Shared.ImageDescriptor;
 
 namespace WelneRo.BrilaRex.Presentation.ViewModels.NewRewards
 {

@@ -39,6 +39,7 @@ using WelneRo.Framework.Application.Services.UserInteraction;
 using IValidator = FluentValidation.IValidator;
 using ValidationException = WelneRo.Framework.Core.Exceptions.ValidationException;
 using WelneRo.BrilaRex.Common.Resources;
+using TextInputKeyboardType = WelneRo.Framework.Views.TextInput.TextInputKeyboardType;
 
 namespace WelneRo.BrilaRex.Presentation.ViewModels.SignUp
 {

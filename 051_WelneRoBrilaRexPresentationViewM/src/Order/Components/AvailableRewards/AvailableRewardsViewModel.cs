@@ -18,6 +18,8 @@ using WelneRo.Framework.Core.Services.User;
 using WelneRo.BrilaRex.Application;
 using WelneRo.BrilaRex.Presentation.ViewModels.Shared.EmptyState;
 using EmptyStateViewModel = WelneRo.BrilaRex.Presentation.ViewModels.Shared.EmptyState.EmptyStateViewModel;
+using EmptyStateFactory = WelneRo.BrilaRex.Presentation.ViewModels.Shared.EmptyState.EmptyStateFactory;
+using EmptyStateImage = WelneRo.BrilaRex.Presentation.ViewModels.Shared.EmptyState.EmptyStateImage;
 
 namespace WelneRo.BrilaRex.Presentation.ViewModels.Order.Components.AvailableRewards
 {

@@ -21,7 +21,7 @@ namespace WelneRo.BrilaRex.Presentation.Operations.ErrorHandlers
             var logger = loggerFactory.CreateLogger<LastChanceErrorHandler>();
             var exception = error.Exception;
             // The full exception is logged, while the user sees only the generic text.
-            logger.LogError(exception, exception.FormatForLog());
+            logger.LogError(exception, exception.FormatForLog("unhandled operation error"));
             await userInteractionService.ShowAlertAsync(Strings.UserError_Dialog_Title, Strings.UserError_Dialog_Message_Generic, Strings.UserError_Dialog_Action_Ok);
         }
     }
