@@ -22,7 +22,7 @@ namespace FlexiMvvm.ViewModels
     {
         public event PropertyChangedEventHandler PropertyChanged;
 
-        protected void RaisePropertyChanged([CallerMemberName] string propertyName = null)
+        public void RaisePropertyChanged([CallerMemberName] string propertyName = null)
         {
             OnPropertyChanged(propertyName);
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
@@ -93,6 +93,38 @@ namespace FlexiMvvm.ViewModels
         /// Makes each named command once and hands back the same instance afterwards.
         /// </summary>
         protected CommandProvider CommandProvider => _commandProvider ?? (_commandProvider = new CommandProvider());
+
+        /// <summary>
+        /// Stores <paramref name="value"/> when it differs from the stored one and then hands this view
+        /// model to <paramref name="onChanged"/>, which raises the changes it names. Returns whether it
+        /// changed.
+        /// </summary>
+        protected bool Set<T>(ref T field, T value, Action<ViewModel> onChanged)
+        {
+            if (EqualityComparer<T>.Default.Equals(field, value))
+            {
+                return false;
+            }
+
+            field = value;
+            onChanged?.Invoke(this);
+            return true;
+        }
+
+        /// <summary>
+        /// As above, for a callback method that takes the concrete view model type.
+        /// </summary>
+        protected bool Set<T>(ref T field, T value, Delegate onChanged)
+        {
+            if (EqualityComparer<T>.Default.Equals(field, value))
+            {
+                return false;
+            }
+
+            field = value;
+            onChanged?.DynamicInvoke(this);
+            return true;
+        }
     }
 
     public interface ILifecycleViewModel : IViewModel

@@ -281,25 +281,25 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization
             // their outcome arrives later in HandleResult.
             switch (customizationParameters.Action)
             {
-                case CustomizationActionKind.AddModifier:
+                case CustomizationActionKind.Add:
                     _productCustomizer.AddModifier(CurrentProductInfo.ProductModifiers, customizationParameters.Id);
                     SetCurrentProductInfo(CurrentProductInfo);
                     break;
-                case CustomizationActionKind.RemoveModifier:
+                case CustomizationActionKind.Remove:
                     _productCustomizer.RemoveModifier(CurrentProductInfo.ProductModifiers, customizationParameters.Id);
                     SetCurrentProductInfo(CurrentProductInfo);
                     break;
-                case CustomizationActionKind.RemoveModifierWithSize:
+                case CustomizationActionKind.Remove | CustomizationActionKind.ChangeQuantity:
                     _productCustomizer.RemoveModifierWithSize(CurrentProductInfo.ProductModifiers, customizationParameters.Id);
                     SetCurrentProductInfo(CurrentProductInfo);
                     break;
-                case CustomizationActionKind.ChangeModifierSizeFromAnotherSizeFamily:
+                case CustomizationActionKind.ChangeQuantity:
                     _navigationService.NavigateToModifierSizeSelection(this, new ModifierSizeSelectionParameters(RequestId, customizationParameters.Id, CurrentProductInfo));
                     break;
-                case CustomizationActionKind.AddOrChangeModifierWithSize:
+                case CustomizationActionKind.Add | CustomizationActionKind.ChangeQuantity:
                     _navigationService.NavigateToModifierSizeSelection(this, new ModifierSizeSelectionParameters(RequestId, customizationParameters.Id, CurrentProductInfo));
                     break;
-                case CustomizationActionKind.SwapModifier:
+                case CustomizationActionKind.Swap:
                     _navigationService.NavigateToModifierSwap(this, new ModifierSwapParameters(RequestId, customizationParameters.Id, CurrentProductInfo));
                     break;
             }

@@ -108,7 +108,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
                 await _operationFactory.Create(detailsViewModel)
                     .WithLoadingNotification()
                     .WithExpressionAsync(_ => _createComboBundleCommand.InvokeAsync(createComboRequest, cancellationToken))
-                    .OnSuccessAsync(token => ComboBundleCreatedAsync(addProductRequest, token))
+                    .OnSuccessAsync((_, token) => ComboBundleCreatedAsync(addProductRequest, token))
                     .ExecuteAsync(cancellationToken);
             }
         }
@@ -140,7 +140,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
                 await _operationFactory.Create(detailsViewModel)
                     .WithLoadingNotification()
                     .WithExpressionAsync(_ => _addProductToComboBundleCommand.InvokeAsync(request, cancellationToken))
-                    .OnSuccessAsync(token => ComboBundleUpdatedAsync(request, token))
+                    .OnSuccessAsync((_, token) => ComboBundleUpdatedAsync(request, token))
                     .ExecuteAsync(cancellationToken);
             }
         }

@@ -103,7 +103,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
                 await _operationFactory.Create(detailsViewModel)
                     .WithLoadingNotification()
                     .WithExpressionAsync(c => _addProductToComboBundleCommand.InvokeAsync(request))
-                    .OnSuccessAsync(token => AddToBundleSuccessAsync(addProductRequest, token))
+                    .OnSuccessAsync((_, token) => AddToBundleSuccessAsync(addProductRequest, token))
                     .ExecuteAsync(cancellationToken);
             }
         }

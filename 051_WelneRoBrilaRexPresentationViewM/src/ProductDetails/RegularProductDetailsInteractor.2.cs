@@ -100,7 +100,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
                 await _operationFactory.Create(viewModel)
                     .WithLoadingNotification()
                     .WithExpressionAsync(_ => _addProductCommand.InvokeAsync(addProductRequest))
-                    .OnSuccessAsync(ct => AddToBasketSuccessAsync(addProductRequest, ct))
+                    .OnSuccessAsync((_, ct) => AddToBasketSuccessAsync(addProductRequest, ct))
                     .OnErrorAsync<InvalidOrderTimeException>(OnInvalidOrderTimeErrorAsync)
                     .ExecuteAsync(cancellationToken);
             }
@@ -114,7 +114,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
                 await _operationFactory.Create(viewModel)
                     .WithLoadingNotification()
                     .WithExpressionAsync(_ => _updateProductCommand.InvokeAsync(updateProductRequest))
-                    .OnSuccessAsync(ct => UpdateBasketSuccessAsync(updateProductRequest, ct))
+                    .OnSuccessAsync((_, ct) => UpdateBasketSuccessAsync(updateProductRequest, ct))
                     .OnErrorAsync<InvalidOrderTimeException>(OnInvalidOrderTimeErrorAsync)
                     .ExecuteAsync(cancellationToken);
             }
@@ -212,7 +212,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
                     .WithLoadingNotification()
                     .WithExpressionAsync(token => _productService.GetProductAsync<Product>(
                         locationId, productId,
-                        cancellationToken: token))
+                        token: token))
                     .OnSuccess(res => result = res)
                     .ExecuteAsync(cancellationToken);
 

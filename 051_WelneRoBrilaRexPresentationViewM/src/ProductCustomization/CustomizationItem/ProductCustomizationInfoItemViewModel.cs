@@ -252,22 +252,22 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.Customiz
                     case CustomizationActionKind.Remove:
                         CustomizationTag = CustomizationTag.Removed;
                         break;
-                    case CustomizationActionKind.Added:
+                    case CustomizationActionKind.Add:
                         CustomizationTag = CustomizationTag.Added;
                         break;
-                    case CustomizationActionKind.RemoveWithExtra:
+                    case CustomizationActionKind.Remove | CustomizationActionKind.ChangeQuantity:
                         CustomizationTag = CustomizationTag.Removed;
                         break;
                     // SwapWithExtra counts as Added only when its first child has the same id.
                     // Otherwise it falls through to the default branch.
-                    case CustomizationActionKind.SwapWithExtra
+                    case CustomizationActionKind.Add | CustomizationActionKind.ChangeQuantity
                         when string.Equals(modifier.Id, modifier.Modifiers.FirstOrDefault()?.Id):
                         CustomizationTag = CustomizationTag.Added;
                         break;
                     default:
                         // Other kinds carrying the Replace flag get a tag built from the
                         // description. Kinds without that flag leave the previous tag unchanged.
-                        if (modifier.CustomizationActionKind.HasFlag(CustomizationActionKind.Replace))
+                        if (modifier.CustomizationActionKind.HasFlag(CustomizationActionKind.ChangeQuantity))
                         {
                             CustomizationTag = new CustomizationTag(modifier.Description);
                         }

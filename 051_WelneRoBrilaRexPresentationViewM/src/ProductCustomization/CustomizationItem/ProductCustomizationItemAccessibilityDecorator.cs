@@ -96,7 +96,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.Customiz
                 return string.Format(Strings.Accessibility_ProductCustomization_AddIngredient_FormatText, ViewModel.Name);
             }
 
-            if (ViewModel.CustomizationActionKind.HasFlag(CustomizationActionKind.Added))
+            if (ViewModel.CustomizationActionKind.HasFlag(CustomizationActionKind.Add))
             {
                 return string.Format(Strings.Accessibility_ProductCustomization_RemoveIngredient_FormatText, ViewModel.Name);
             }
@@ -120,7 +120,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.Customiz
                 return Strings.Accessibility_ProductCustomization_AddIngredient_Hint;
             }
 
-            if (ViewModel.CustomizationActionKind.HasFlag(CustomizationActionKind.Added))
+            if (ViewModel.CustomizationActionKind.HasFlag(CustomizationActionKind.Add))
             {
                 return Strings.Accessibility_ProductCustomization_RemoveIngredient_Hint;
             }

@@ -315,7 +315,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.Customiz
                 var kind = modifier.CustomizationActionKind;
                 switch (kind)
                 {
-                    case CustomizationActionKind.Replace:
+                    case CustomizationActionKind.Swap:
                         CustomizationTag = CustomizationTag.Replaced;
                         break;
                     case CustomizationActionKind.Remove:
@@ -326,10 +326,10 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.Customiz
                         break;
                     // Modify combined with Remove is tagged as removed, not with the quantity
                     // description.
-                    case CustomizationActionKind.Modify | CustomizationActionKind.Remove:
+                    case CustomizationActionKind.ChangeQuantity | CustomizationActionKind.Remove:
                         CustomizationTag = CustomizationTag.Removed;
                         break;
-                    case CustomizationActionKind.Modify | CustomizationActionKind.Add:
+                    case CustomizationActionKind.ChangeQuantity | CustomizationActionKind.Add:
                         // When the first sub-modifier has the same Id, the item itself was added;
                         // otherwise the tag text is the modifier's description, such as the chosen
                         // quantity.
@@ -345,7 +345,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.Customiz
                     // Kinds outside these cases without the Modify flag leave the previous tag in
                     // place.
                     default:
-                        if (kind.HasFlag(CustomizationActionKind.Modify))
+                        if (kind.HasFlag(CustomizationActionKind.ChangeQuantity))
                         {
                             CustomizationTag = new CustomizationTag(modifier.Description);
                         }
@@ -379,7 +379,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.Customiz
         {
             // Only Modify is ignored when deciding whether to customize; the full kind, Modify
             // included, is still sent.
-            var actionKind = CustomizationActionKind & ~CustomizationActionKind.Modify;
+            var actionKind = CustomizationActionKind & ~CustomizationActionKind.ChangeQuantity;
             // Nothing happens once the weakly held target has been collected.
             if (_customizeWeakAction.TryGetTarget(out var target) && actionKind != CustomizationActionKind.None)
             {
@@ -397,12 +397,12 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.Customiz
         {
             // Quantity changes are offered only for kinds with the Modify flag, and always send
             // Modify alone.
-            if (CustomizationActionKind.HasFlag(CustomizationActionKind.Modify) && _customizeWeakAction.TryGetTarget(out var target))
+            if (CustomizationActionKind.HasFlag(CustomizationActionKind.ChangeQuantity) && _customizeWeakAction.TryGetTarget(out var target))
             {
                 var parameters = new ItemCustomizationParameters
                 {
                     Id = Id,
-                    Action = CustomizationActionKind.Modify
+                    Action = CustomizationActionKind.ChangeQuantity
                 };
 
                 _customizeWeakAction.Invoke(target, parameters);

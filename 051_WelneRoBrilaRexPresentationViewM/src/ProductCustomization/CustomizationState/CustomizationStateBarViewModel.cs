@@ -148,7 +148,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.Customiz
             // PriceDifference, CurrentPrice and CurrentCalories are never set here; only the
             // strings change.
             PriceDifferenceString = PriceDifferenceFormatter.FormatPriceDifference(GetPriceDifference(info));
-            TotalPriceString = GetTotalCost(info).FormatPrice();
+            TotalPriceString = PriceFormatter.FormatPrice(GetTotalCost(info));
             TotalCaloriesString = CaloriesFormatter.FormatCalories(GetTotalCalories(info), Strings.Product_HeaderCalories_FormatText);
         }
 

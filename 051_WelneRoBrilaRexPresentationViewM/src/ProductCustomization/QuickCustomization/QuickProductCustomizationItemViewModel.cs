@@ -199,9 +199,9 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.QuickCus
 
             // Only Selected modifiers keep the given checked flag; otherwise a row is checked
             // unless it is Required.
-            _isChecked = CustomizationActionKind.HasFlag(CustomizationActionKind.Selected)
+            _isChecked = CustomizationActionKind.HasFlag(CustomizationActionKind.Swap)
                 ? viewModel.IsChecked
-                : !CustomizationActionKind.HasFlag(CustomizationActionKind.Required);
+                : !CustomizationActionKind.HasFlag(CustomizationActionKind.Add);
 
             RaisePropertyChanged(nameof(IsChecked));
         }
@@ -212,7 +212,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.QuickCus
         /// </summary>
         private void UpdateInfo(Modifier modifier)
         {
-            var cost = modifier.Cost.HasValue ? modifier.Cost.Value.FormatPrice() : string.Empty;
+            var cost = modifier.Cost.HasValue ? PriceFormatter.FormatPrice(modifier.Cost.Value) : string.Empty;
             var calories = modifier.Cost.HasValue
                 ? (modifier.Calories.HasValue ? CaloriesFormatter.FormatCalories(modifier.Calories.Value, Strings.Product_HeaderCalories_FormatText) : string.Empty)
                 : (modifier.Calories.HasValue ? CaloriesFormatter.FormatCalories(modifier.Calories.Value) : string.Empty);
@@ -227,9 +227,9 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.QuickCus
 
             // Same rule as in UpdateViewModel; the field is written so no customization callback
             // fires.
-            _isChecked = CustomizationActionKind.HasFlag(CustomizationActionKind.Selected)
+            _isChecked = CustomizationActionKind.HasFlag(CustomizationActionKind.Swap)
                 ? isSelected
-                : !CustomizationActionKind.HasFlag(CustomizationActionKind.Required);
+                : !CustomizationActionKind.HasFlag(CustomizationActionKind.Add);
 
             RaisePropertyChanged(nameof(IsChecked));
         }

@@ -120,15 +120,15 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.SelectSi
 
             // A required modifier must always end with a size, so cancelling will pick a default
             // instead of cancelling.
-            SetupDefaultValue = modifier.CustomizationActionKind.HasFlag(CustomizationActionKind.Required);
+            SetupDefaultValue = modifier.CustomizationActionKind.HasFlag(CustomizationActionKind.Add);
 
-            if (modifier.CustomizationActionKind.HasFlag(CustomizationActionKind.SizeSelection))
+            if (modifier.CustomizationActionKind.HasFlag(CustomizationActionKind.ChangeQuantity))
             {
                 // Required sub-modifiers are left out of the list; each remaining size is marked
                 // by whether it has the parent modifier's id.
                 var sizes = modifier.Modifiers
                     .Where(m => !m.CustomizationActionKind
-                        .HasFlag(CustomizationActionKind.Required))
+                        .HasFlag(CustomizationActionKind.Add))
                     .Select(m => new ModifierSizeItemViewModel(m, modifier, m.HasId(modifier.Id)));
                 AvailableSizes = new List<ModifierSizeItemViewModel>(sizes);
             }

@@ -115,7 +115,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails.Customization
             // Section order is replaceable included modifiers, then available groups that offer at
             // least one non-remove option, then a single remove section.
             foreach (var modifier in includedGroup.Modifiers
-                .Where(m => m.CustomizationActionKind == CustomizationActionKind.Replace).ToList())
+                .Where(m => m.CustomizationActionKind == CustomizationActionKind.Swap).ToList())
                 result.Add(CreateModifiersGroup(modifier));
 
             result.AddRange(availableModifiers.Where(m =>
@@ -126,8 +126,8 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails.Customization
             // added only when there is at least one.
             var removeModifiers = includedGroup.Modifiers
                 .Where(m =>
-                    m.CustomizationActionKind == CustomizationActionKind.Removable ||
-                    m.CustomizationActionKind == CustomizationActionKind.Optional
+                    m.CustomizationActionKind == CustomizationActionKind.Remove ||
+                    m.CustomizationActionKind == CustomizationActionKind.Add
                 ).ToList();
 
             if (removeModifiers.Any())
@@ -184,7 +184,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails.Customization
             ModifiersGroup group, Modifier selectedModifier) => new QuickProductCustomizationItemViewModel(
             _customizationAction, modifier,
             group.IsIncluded, modifier == selectedModifier,
-            group.Constraints.IsSingleChoice() || modifier.CustomizationActionKind.HasFlag(CustomizationActionKind.Replace),
+            group.Constraints.IsSingleChoice() || modifier.CustomizationActionKind.HasFlag(CustomizationActionKind.Swap),
             selectedModifier?.Id
         );
     }

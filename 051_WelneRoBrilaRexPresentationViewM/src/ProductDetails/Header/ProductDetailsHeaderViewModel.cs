@@ -229,7 +229,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails.Header
 
             // The description is set only in Required customization mode; otherwise the previous
             // text stays.
-            if (productInfo?.ProductModifiers?.CustomizationMode == CustomizationMode.Required)
+            if (productInfo?.ProductModifiers?.CustomizationMode == CustomizationMode.Full)
                 Description.SetText(productInfo.Description);
             
             // A missing flag means login is not forced, yet calories are hidden, e.g. null gives

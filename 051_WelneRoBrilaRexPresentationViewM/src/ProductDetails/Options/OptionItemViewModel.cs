@@ -105,9 +105,9 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails.Options
             // The field is written directly so copying state from another item never triggers
             // CustomizeAction. Toggle items copy the checked state; the rest are checked unless
             // they are hidden.
-            _isChecked = CustomizationActionKind.HasFlag(CustomizationActionKind.Toggle)
+            _isChecked = CustomizationActionKind.HasFlag(CustomizationActionKind.Swap)
                 ? viewModel.IsChecked
-                : !CustomizationActionKind.HasFlag(CustomizationActionKind.Hide);
+                : !CustomizationActionKind.HasFlag(CustomizationActionKind.Add);
 
             RaisePropertyChanged(nameof(IsChecked));
         }
@@ -134,7 +134,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails.Options
             CustomizationActionKind = modifier.CustomizationActionKind;
             // Like UpdateViewModel, this bypasses the IsChecked setter so loading a model does not
             // send a customization.
-            _isChecked = CustomizationActionKind.HasFlag(CustomizationActionKind.Toggle) ? isSelected : !CustomizationActionKind.HasFlag(CustomizationActionKind.Hide);
+            _isChecked = CustomizationActionKind.HasFlag(CustomizationActionKind.Swap) ? isSelected : !CustomizationActionKind.HasFlag(CustomizationActionKind.Add);
             RaisePropertyChanged(nameof(IsChecked));
         }
 

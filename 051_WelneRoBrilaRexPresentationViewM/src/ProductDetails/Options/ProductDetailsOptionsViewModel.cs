@@ -102,7 +102,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails.Options
         private OptionItemViewModel CreateCustomizationItemViewModel(Modifier modifier)
         {
             // Only modifiers whose action kind carries the Modifier flag can be toggled.
-            var canBeToggled = modifier.CustomizationActionKind.HasFlag(CustomizationActionKind.Modifier);
+            var canBeToggled = modifier.CustomizationActionKind.HasFlag(CustomizationActionKind.Remove);
             return new OptionItemViewModel(_customizationAction, modifier, canBeToggled);
         }
     }
