@@ -84,5 +84,20 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
         public Availability Availability { get; set; }
         [JsonProperty(PropertyName = "modifiersGroups")]
         public IList<ModifiersGroup> ModifiersGroups { get; set; }
+
+        /// <summary>
+        /// Choices offered with the product that are not part of its recipe.
+        /// </summary>
+        [JsonProperty(PropertyName = "options")]
+        public IList<Modifier> Options { get; set; }
+
+        /// <summary>
+        /// The modifiers the product comes with.
+        /// </summary>
+        [JsonProperty(PropertyName = "defaultModifiers")]
+        public IList<Modifier> DefaultModifiers { get; set; }
+
+        [JsonProperty(PropertyName = "tags")]
+        public IList<string> Tags { get; set; }
     }
 }

@@ -62,5 +62,11 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
         /// </summary>
         [JsonProperty(PropertyName = "pointsToUnlock")]
         public long PointsToUnlock { get; set; }
+
+        /// <summary>
+        /// Gets or sets the colour the reward is shown in.
+        /// </summary>
+        [JsonProperty(PropertyName = "color")]
+        public string Color { get; set; }
     }
 }

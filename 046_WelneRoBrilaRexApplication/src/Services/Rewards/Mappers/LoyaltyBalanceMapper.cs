@@ -18,13 +18,13 @@ namespace WelneRo.BrilaRex.Application.Services.Rewards.Mappers
                 : new LoyaltyBalance(
                     new AccountBalance
                     {
-                        LoyaltyPoints = loyaltyBalance.AccountBalance?.LoyaltyPoints ?? 0
+                        LoyaltyPoints = loyaltyBalance.AccountBalance?.BankedCurrency ?? 0
                     },
                     loyaltyBalance.Rewards?.Select(r => new SpecialOffer
                         (
                             r.Id,
                             r.Name,
-                            r.Description,
+                            r.TermsAndConditions,
                             r.ImageUrl,
                             r.CreatedDate,
                             r.StartDate,

@@ -1,0 +1,54 @@
+using System.Linq;
+using WelneRo.Framework.Core.Services.ComboBundle;
+
+namespace WelneRo.BrilaRex.Presentation.ViewModels
+{
+    /// <summary>
+    /// Combo prices as the combo screens show them: an item's additional price is what its chosen
+    /// size and modifier add (the menu item's display cost), its total adds that to the item's own
+    /// cost; a bundle's additional price sums its selected items' additional prices and its total
+    /// adds that to the bundle price. Null stays null when nothing has a price.
+    /// </summary>
+    public static class ComboBundlePriceExtensions
+    {
+        public static double? CalculateAdditionalPrice(this ComboBundleMenuItem item)
+        {
+            return item.GetDispalyCost();
+        }
+
+        public static double? CalculateTotalPrice(this ComboBundleMenuItem item)
+        {
+            var additionalPrice = item.CalculateAdditionalPrice();
+
+            if (!item.Cost.HasValue && !additionalPrice.HasValue)
+            {
+                return null;
+            }
+
+            return item.Cost.GetValueOrDefault() + additionalPrice.GetValueOrDefault();
+        }
+
+        public static double? CalculateAdditionalPrice(this ComboBundle bundle)
+        {
+            var prices = bundle.Items
+                .Where(i => i.SelectedItem != null)
+                .Select(i => i.SelectedItem.CalculateAdditionalPrice())
+                .Where(p => p.HasValue)
+                .ToList();
+
+            return prices.Any() ? prices.Sum() : null;
+        }
+
+        public static double? CalculateTotalPrice(this ComboBundle bundle)
+        {
+            var additionalPrice = bundle.CalculateAdditionalPrice();
+
+            if (!bundle.Price.HasValue && !additionalPrice.HasValue)
+            {
+                return null;
+            }
+
+            return bundle.Price.GetValueOrDefault() + additionalPrice.GetValueOrDefault();
+        }
+    }
+}
