@@ -172,7 +172,7 @@ namespace FlexiMvvm.ViewModels
         private readonly CancellationTokenSource _lifecycleCancellationTokenSource = new CancellationTokenSource();
         private readonly List<IDisposable> _lifecycleDisposable = new List<IDisposable>();
 
-        protected CancellationToken LifecycleCancellationToken => _lifecycleCancellationTokenSource.Token;
+        public CancellationToken LifecycleCancellationToken => _lifecycleCancellationTokenSource.Token;
 
         protected ICollection<IDisposable> LifecycleDisposable => _lifecycleDisposable;
 

@@ -106,7 +106,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboReview
             await _operationFactory.Create(this)
                 .WithLoadingNotification()
                 .WithExpressionAsync(token => _addProductCommand.InvokeAsync(addProductRequest))
-                .OnSuccessAsync(ct => ComboBundle_Added(addProductRequest, BundleState, ct))
+                .OnSuccessAsync((_, ct) => ComboBundle_Added(addProductRequest, BundleState, ct))
                 .ExecuteAsync(cancellationToken);
         }
 
@@ -129,11 +129,11 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboReview
                 var addProductRequest = new AddProductRequest(
                     order?.Id,
                     comboBundleMenuItem.Id,
-                    productQuantity: 1,
-                    productFreePrice: string.Empty,
-                    productSizeId: comboBundleMenuItem.SelectedSizeId,
-                    comboBundleMenuName: comboBundleMenuItem.Name,
-                    modifiers: modifiers,
+                    quantity: 1,
+                    specialInstructions: string.Empty,
+                    sizeId: comboBundleMenuItem.SelectedSizeId,
+                    name: comboBundleMenuItem.Name,
+                    customizations: modifiers,
                     isSuggestedSell: _parameters.IsSuggestedSell);
 
                 childProducts.Add(addProductRequest);
@@ -143,8 +143,8 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboReview
             return new AddProductRequest(
                 orderId: order?.Id,
                 productId: bundle.BundleTypeId,
-                productQuantity: 1,
-                productFreePrice: string.Empty,
+                quantity: 1,
+                specialInstructions: string.Empty,
                 childProducts: childProducts,
                 isSuggestedSell: _parameters.IsSuggestedSell);
         }

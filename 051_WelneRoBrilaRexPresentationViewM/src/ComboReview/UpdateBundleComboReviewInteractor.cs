@@ -126,12 +126,12 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboReview
                 var updateProductRequest = new UpdateProductRequest(
                     order?.Id,
                     comboBundleMenuItem.Id,
-                    cartProductId: 1,
-                    productQuantity: 1,
-                    productFreePrice: string.Empty,
-                    productSizeId: comboBundleMenuItem.SelectedSizeId,
-                    comboBundleMenuName: string.Empty,
-                    modifiers: modifiers);
+                    orderProductId: 1,
+                    quantity: 1,
+                    specialInstructions: string.Empty,
+                    sizeId: comboBundleMenuItem.SelectedSizeId,
+                    name: string.Empty,
+                    customizations: modifiers);
 
                 childProducts.Add(updateProductRequest);
             }
@@ -139,9 +139,9 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboReview
             return new UpdateProductRequest(
                 orderId: order?.Id,
                 productId: bundle.BundleTypeId,
-                cartProductId: cartBundleId,
-                productQuantity: 1,
-                productFreePrice: string.Empty,
+                orderProductId: cartBundleId,
+                quantity: 1,
+                specialInstructions: string.Empty,
                 childProducts: childProducts);
         }
 

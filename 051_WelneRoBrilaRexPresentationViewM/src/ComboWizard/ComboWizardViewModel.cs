@@ -1,4 +1,5 @@
 using System.Threading.Tasks;
+using FlexiMvvm;
 using FlexiMvvm.Commands;
 using FlexiMvvm.ViewModels;
 using WelneRo.BrilaRex.Presentation.Navigation;

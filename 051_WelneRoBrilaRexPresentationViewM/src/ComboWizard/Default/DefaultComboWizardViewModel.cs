@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reactive.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using FlexiMvvm;
 using FlexiMvvm.Commands;
 using FlexiMvvm.Collections;
 using FlexiMvvm.Operations;
@@ -361,7 +362,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard.Default
 
         private async Task CreateComboBundleAsync(string comboBundleId)
         {
-            var createComboBundleRequest = new CreateComboBundle.CreateComboBundleRequest(comboBundleId, null);
+            var createComboBundleRequest = new WelneRo.Framework.Core.Services.ComboBundle.CreateComboBundle.CreateComboBundleRequest(comboBundleId, null);
 
             await _operationFactory
                 .Create(this)
@@ -428,7 +429,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard.Default
                 var comboItem = comboBundle.Items[index];
                 // The name is derived from the position only, not from the item.
                 string name = (index + 1).ToString();
-                StepSelectorItemViewModel stepItem = StepSelectorItemViewModel.Create(comboItem, name, areAllPreviousStepsCompleted: index != 0, isLast: index != comboBundle.Items.Count - 1);
+                StepSelectorItemViewModel stepItem = StepSelectorItemViewModel.Create(comboItem, name, isLeftLineVisible: index != 0, isRightLineVisible: index != comboBundle.Items.Count - 1);
                 steps.Add(stepItem);
             }
 
@@ -497,7 +498,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard.Default
                     .Create(this)
                     .WithLoadingNotification()
                     .WithExpressionAsync(c => _addProductToComboBundleCommand.InvokeAsync(addProductRequest, default))
-                    .OnSuccessAsync(token => ProductAddedAsync(addProductRequest, token))
+                    .OnSuccessAsync((_, token) => ProductAddedAsync(addProductRequest, token))
                     .ExecuteAsync();
             }
             else if (productItem.Mode == ComboBundleMenuItemDisplayMode.Simple)

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reactive.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using FlexiMvvm;
 using FlexiMvvm.Commands;
 using FlexiMvvm.Operations;
 using FlexiMvvm.ViewModels;
@@ -572,7 +573,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard.Extended
                 await _operationFactory.Create(this).WithLoadingNotification()
                     .WithExpressionAsync(c =>
                         _addProductToComboBundleCommand.InvokeAsync(addProductRequest, default))
-                    .OnSuccessAsync(token =>
+                    .OnSuccessAsync((_, token) =>
                         ProductAddedAsync(addProductRequest, token))
                     .ExecuteAsync(default);
             }
