@@ -46,7 +46,7 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
         /// The getter throws when Products is null. Setting the value stores a new list of mapped
         /// CartProduct items in the same order.
         /// </summary>
-        IList<OrderProduct> ICart.Products { get => new List<OrderProduct>(this.Products.Select(product => product.ToDomain())); set { if (value == null) { this.Products = null; } else { var products = new List<CartProduct>(); value.ToList().ForEach(product => { products.Add(ProductMapper.ToPlatform<CartProduct>(product)); }); this.Products = products; } } }
+        IList<WelneRo.Framework.Core.Services.Order.Models.OrderProduct> ICart.Products { get => new List<WelneRo.Framework.Core.Services.Order.Models.OrderProduct>(this.Products.Select(product => product.ToDomain())); set { if (value == null) { this.Products = null; } else { var products = new List<CartProduct>(); value.ToList().ForEach(product => { products.Add(ProductMapper.ToPlatform<CartProduct>(product)); }); this.Products = products; } } }
         /// <summary>
         /// Reading returns the stored Location as is, and writing always goes through
         /// LocationMapper.

@@ -82,13 +82,13 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
         /// <summary>
         /// The CartProduct child product list
         /// </summary>
-        IList<OrderProduct> ICartProduct.ChildProducts
+        IList<WelneRo.Framework.Core.Services.Order.Models.OrderProduct> ICartProduct.ChildProducts
         {
             // Like Modifiers, this read builds a fresh list each time and throws when
             // ChildProducts is null.
             get
             {
-                return new List<OrderProduct>(
+                return new List<WelneRo.Framework.Core.Services.Order.Models.OrderProduct>(
                     ChildProducts.Select(product => ProductMapper.ToDomain(product)));
             }
             set
