@@ -80,6 +80,12 @@ namespace FlexiMvvm.Collections
             RaiseReset();
         }
 
+        /// <summary>Raises PropertyChanged for <paramref name="propertyName"/>.</summary>
+        protected void OnPropertyChanged(string propertyName)
+        {
+            OnPropertyChanged(new PropertyChangedEventArgs(propertyName));
+        }
+
         private void RaiseReset()
         {
             OnPropertyChanged(new PropertyChangedEventArgs(nameof(Count)));

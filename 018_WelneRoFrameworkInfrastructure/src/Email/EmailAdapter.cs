@@ -5,7 +5,7 @@ namespace WelneRo.Framework.Infrastructure.Email
     /// <summary>
     /// Email adapter.
     /// </summary>
-    public class EmailAdapter : IEmailAdapter
+    public class EmailAdapter : IEmailAdapter, WelneRo.Framework.Core.Services.Email.IEmailService
     {
         /// <inheritdoc />
         public Task ComposeAsync(string subject, string body, string recipient)

@@ -24,7 +24,11 @@ using WelneRo.Framework.Core.Services.Apple;
 using WelneRo.Framework.Core.Services.ApplicationContext;
 using WelneRo.Framework.Core.Services.Authentication;
 using WelneRo.Framework.Core.Services.Authentication.HttpHandlers.PlatformAuthentication;
+using WelneRo.Framework.Core.Services.Authentication.SignInApple;
+using WelneRo.Framework.Core.Services.Authentication.SignInCredentials;
+using WelneRo.Framework.Core.Services.Authentication.SignInFacebook;
 using WelneRo.Framework.Core.Services.Authentication.SignInGuest;
+using WelneRo.Framework.Core.Services.Authentication.SignUp;
 using WelneRo.Framework.Core.Services.Authentication.TokenRefresh;
 using WelneRo.Framework.Core.Services.Connectivity;
 using WelneRo.Framework.Core.Services.Email;
@@ -80,6 +84,9 @@ using Microsoft.Extensions.Logging;
 using Xamarin.Essentials.Implementation;
 using Xamarin.Essentials.Interfaces;
 using Reuse = FlexiMvvm.Ioc.Reuse;
+using AuthenticationService = WelneRo.Mitenex.Application.Services.Authentication.AuthenticationService;
+using ProductService = WelneRo.Mitenex.Application.Services.Menu.ProductService;
+using IConnectivity = WelneRo.Framework.Infrastructure.Connectivity.IConnectivity;
 
 namespace WelneRo.Mitenex.Application.Bootstrappers
 {
@@ -329,7 +336,7 @@ namespace WelneRo.Mitenex.Application.Bootstrappers
             simpleIoc.Register<ISetDeliveryInfoInvoker>(
                 () => new SetDeliveryInfoInvoker(simpleIoc.Get<IFrameworkClient>()), Reuse.Transient);
 
-            simpleIoc.ConfigureCheckInBarcodeUsingDefaultInvoker(x => x.GetRequiredService<IFrameworkClient>());
+            simpleIoc.ConfigureCheckInBarcodeUsingDefaultInvokers(x => x.GetRequiredService<IFrameworkClient>());
 
             simpleIoc.ConfigureUserService(x => x.Get<IUserServicePlatformInvoker>());
             // This one registration goes to serviceCollection rather than simpleIoc.
@@ -387,7 +394,7 @@ namespace WelneRo.Mitenex.Application.Bootstrappers
             serviceCollection.Add<IApplicationContextService, ApplicationContextService>(
                 serviceProvider => new ApplicationContextService(
                     simpleIoc.Get<IPreferences>()),
-                FlexiMvvm.DependencyInjection.Reuse.Singleton);
+                Reuse.Singleton);
             // Singleton user context shared by the session container, the order repository, the
             // checkout order container, loyalty balance and authentication. It takes the
             // ISecureStorage registered in simpleIoc and also a separately created
@@ -399,7 +406,7 @@ namespace WelneRo.Mitenex.Application.Bootstrappers
                     new SecureStorageImplementation(), 
                     simpleIoc.Get<ISerializer>(),
                     simpleIoc.Get<IEncryptionKeyProvider>()),
-                FlexiMvvm.DependencyInjection.Reuse.Singleton);
+                Reuse.Singleton);
 
             // ICacheFactory is registered after UserContextContainer, which uses it. This works
             // because that factory resolves ICacheFactory only when it runs.
@@ -411,7 +418,7 @@ namespace WelneRo.Mitenex.Application.Bootstrappers
                 serviceProvider => new SessionInfoContainer(
                     serviceProvider.GetRequiredService<IUserContextContainer>()
                 ),
-                FlexiMvvm.DependencyInjection.Reuse.Singleton
+                Reuse.Singleton
             );
             
             // Transient: each resolve creates a new strategy around the refresh-token invoker and
@@ -441,7 +448,7 @@ namespace WelneRo.Mitenex.Application.Bootstrappers
                         simpleIoc.Get<IHttpHandlersChainBuilder>().GetHandler("authentication"));
 
                 },
-                    FlexiMvvm.DependencyInjection.Reuse.Singleton
+                    Reuse.Singleton
             );
 
             // The payment client gets its base URL from the environment config's Olo section. Its

@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 
 namespace WelneRo.Mitenex.Platform.Client.Services.Platform
 {
-    using Models = WelneRo.Mitenex.Platform.Client.Services.Platform.Models;
 
     /// <summary>
     /// Delivery address calls. Results are passed through unchanged, apart from copying collections

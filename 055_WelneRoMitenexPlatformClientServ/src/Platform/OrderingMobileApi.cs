@@ -19,6 +19,10 @@ using SetTips = WelneRo.Framework.Core.Services.Order.Models.SetTips;
 using TimeWantedParameters = WelneRo.Framework.Core.Services.Order.Models.TimeWantedParameters;
 using AddSpecialInstruction = WelneRo.Framework.Core.Services.Order.Models.AddSpecialInstruction;
 using WelneRo.Framework.Core.Services.Order.OrderUpSell;
+using CurbsideInfo = WelneRo.Mitenex.Platform.Client.Services.Platform.Models.CurbsideInfo;
+using DispatchInfo = WelneRo.Mitenex.Platform.Client.Services.Platform.Models.DispatchInfo;
+using TableSideInfo = WelneRo.Mitenex.Platform.Client.Services.Platform.Models.TableSideInfo;
+using DeliveryAddress = WelneRo.Mitenex.Platform.Client.Services.Platform.Models.DeliveryAddress;
 
 namespace WelneRo.Mitenex.Platform.Client.Services.Platform
 {

@@ -1,4 +1,5 @@
 using WelneRo.Framework.Client.Services.Platform;
+using WelneRo.Framework.Client.Services.Platform.Loyalty.Models;
 using WelneRo.Framework.Client.Services.Platform.Rewards.Models;
 using WelneRo.Framework.Core.Services.Loyalty.Coupon;
 using WelneRo.Framework.Core.Services.Loyalty.Models;

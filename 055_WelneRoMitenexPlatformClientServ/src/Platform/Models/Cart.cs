@@ -73,7 +73,7 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models {
                     var appliedRewards = new System.Collections.Generic.List<CartReward>();
                     // Each reward is converted one by one in the given order; an empty input gives
                     // an empty list, which passes Validate.
-                    value.ToList().ForEach(reward => appliedRewards.Add(CartRewardMapper.ToPlatform<CartReward>(reward)));
+                    value.ToList().ForEach(reward => appliedRewards.Add(WelneRo.Framework.Client.Services.Platform.Ordering.Models.CartRewardMapper.ToPlatform<CartReward>(reward)));
                     AppliedRewards = appliedRewards;
                 }
             }

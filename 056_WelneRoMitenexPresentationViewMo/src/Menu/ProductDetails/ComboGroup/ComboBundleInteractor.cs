@@ -48,7 +48,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails.ComboGroup
             ViewModel = lifecycleViewModel;
         }
 
-        public virtual void Activate(CompositeDisposable lifecycleDisposables)
+        public virtual void Activate(System.Collections.Generic.ICollection<IDisposable> lifecycleDisposables)
         {
             // The latest bundle state is cached here; selection methods dereference
             // ComboBundleState.Bundle, so they fail if nothing has been emitted yet.

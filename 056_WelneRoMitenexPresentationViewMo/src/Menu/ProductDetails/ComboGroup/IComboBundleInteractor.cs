@@ -18,7 +18,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails.ComboGroup
         /// <summary>
         /// Subscriptions are added to the given disposable so they end with the screen.
         /// </summary>
-        void Activate(CompositeDisposable lifecycleDisposable);
+        void Activate(System.Collections.Generic.ICollection<IDisposable> lifecycleDisposable);
 
         void SelectComboBundleItem(ComboProductItemViewModel comboGroupItem);
 

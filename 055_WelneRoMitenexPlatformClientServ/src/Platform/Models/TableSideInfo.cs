@@ -1,0 +1,20 @@
+using Newtonsoft.Json;
+
+namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models
+{
+    /// <summary>
+    /// Identifies the table for an order served at a table.
+    /// </summary>
+    public class TableSideInfo : WelneRo.Framework.Client.Services.Platform.Ordering.Models.ITableSideInfo
+    {
+        /// <summary>
+        /// Initializes a new instance of the TableSideInfo class.
+        /// </summary>
+        public TableSideInfo()
+        {
+        }
+
+        [JsonProperty(PropertyName = "table")]
+        public string Table { get; set; }
+    }
+}
