@@ -1,10 +1,11 @@
 // Stand-in for the static Xamarin.Essentials classes the project calls (MainThread, VersionTracking,
-// DeviceDisplay, Preferences, DeviceInfo, Share, PhoneDialer, Browser, Launcher, Map), whose members
+// DeviceDisplay, Preferences, DeviceInfo, Share, PhoneDialer, Browser, Launcher, Map, Connectivity, Email), whose members
 // throw on net10.0 in the served package. This file is compiled into each project assembly that calls
 // them; being internal there, these classes are used in place of the package's (warning CS0436).
 // The main thread is the Android stand-in's host thread; preferences and launches go to the
 // file-backed implementations and to the device (implicit intents the host records).
 using System;
+using System.Collections.Generic;
 using System.Threading.Tasks;
 using Xamarin.Essentials.Implementation;
 
@@ -106,6 +107,26 @@ namespace Xamarin.Essentials
         }
 
         public static Task OpenAsync(Location location, MapLaunchOptions options) => OpenAsync(location.Latitude, location.Longitude, options);
+    }
+
+    internal static class Connectivity
+    {
+        private static readonly ConnectivityImplementation Implementation = new ConnectivityImplementation();
+
+        public static NetworkAccess NetworkAccess => Implementation.NetworkAccess;
+
+        public static IEnumerable<ConnectionProfile> ConnectionProfiles => new[] { ConnectionProfile.WiFi };
+
+        // Never raised: this machine stays online.
+#pragma warning disable CS0067
+        public static event EventHandler<ConnectivityChangedEventArgs> ConnectivityChanged;
+#pragma warning restore CS0067
+    }
+
+    internal static class Email
+    {
+        public static Task ComposeAsync(string subject, string body, params string[] to) =>
+            Launcher.OpenAsync(new Uri("mailto:" + string.Join(",", to) + "?subject=" + Uri.EscapeDataString(subject ?? string.Empty) + "&body=" + Uri.EscapeDataString(body ?? string.Empty)));
     }
 
     internal static class Device
