@@ -1,0 +1,23 @@
+using System;
+using Android.App;
+using Android.Runtime;
+using WelneRo.Mitenex.Droid.Bootstrappers;
+
+namespace WelneRo.Mitenex.Droid
+{
+    [Application]
+    public sealed class MitenexApplication : Application
+    {
+        public MitenexApplication(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+
+        public override void OnCreate()
+        {
+            base.OnCreate();
+
+            InitialBootstrapper.Execute(this);
+        }
+    }
+}
