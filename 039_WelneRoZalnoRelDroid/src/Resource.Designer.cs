@@ -9009,91 +9009,97 @@ namespace WelneRo.ZalnoRel.Droid
 			public static int AlertDialogTheme = 2132049920;
 			
 			// aapt resource value: 0x7F148001
-			public static int AppTheme.NoActionBar = 2132049921;
+			public static int AppTheme = 2132049921;
 			
 			// aapt resource value: 0x7F148002
-			public static int AppTheme.NoActionBar.Dark = 2132049922;
+			public static int AppTheme_NoActionBar = 2132049922;
 			
 			// aapt resource value: 0x7F148003
-			public static int AppTheme.NoWindowPreview = 2132049923;
+			public static int AppTheme_NoActionBar_Dark = 2132049923;
 			
 			// aapt resource value: 0x7F148004
-			public static int AppTheme.SplashScreen = 2132049924;
+			public static int AppTheme_NoWindowPreview = 2132049924;
 			
 			// aapt resource value: 0x7F148005
-			public static int Body2TextAppearance = 2132049925;
+			public static int AppTheme_SplashScreen = 2132049925;
 			
 			// aapt resource value: 0x7F148006
-			public static int Coupon = 2132049926;
+			public static int Body2TextAppearance = 2132049926;
 			
 			// aapt resource value: 0x7F148007
-			public static int CustomerSatisfactionSurveyTheme = 2132049927;
+			public static int Coupon = 2132049927;
 			
 			// aapt resource value: 0x7F148008
-			public static int DatetimePicker = 2132049928;
+			public static int CustomerSatisfactionSurveyTheme = 2132049928;
 			
 			// aapt resource value: 0x7F148009
-			public static int DialogTheme = 2132049929;
+			public static int DatetimePicker = 2132049929;
 			
 			// aapt resource value: 0x7F14800A
-			public static int Font_HelpText = 2132049930;
+			public static int DialogTheme = 2132049930;
+			
+			// aapt resource value: 0x7F14800B
+			public static int Font_HelpText = 2132049931;
 			
 			// aapt resource value: 0x7F142000
 			public static int FrameworkFlyoutDialogTheme = 2132025344;
 			
-			// aapt resource value: 0x7F14800B
-			public static int FrameworkTheme.FullyTransparent = 2132049931;
-			
 			// aapt resource value: 0x7F14800C
-			public static int FullScreenDialog = 2132049932;
+			public static int FrameworkTheme = 2132049932;
 			
 			// aapt resource value: 0x7F14800D
-			public static int InformationDetailsDialog = 2132049933;
+			public static int FrameworkTheme_FullyTransparent = 2132049933;
 			
 			// aapt resource value: 0x7F14800E
-			public static int LocationListTheme = 2132049934;
+			public static int FullScreenDialog = 2132049934;
 			
 			// aapt resource value: 0x7F14800F
-			public static int MenuDialogTheme = 2132049935;
+			public static int InformationDetailsDialog = 2132049935;
 			
 			// aapt resource value: 0x7F148010
-			public static int OrderCheckoutTheme = 2132049936;
+			public static int LocationListTheme = 2132049936;
 			
 			// aapt resource value: 0x7F148011
-			public static int RewardsDescriptionDialog = 2132049937;
+			public static int MenuDialogTheme = 2132049937;
 			
 			// aapt resource value: 0x7F148012
-			public static int ScheduleTimeTheme = 2132049938;
+			public static int OrderCheckoutTheme = 2132049938;
 			
 			// aapt resource value: 0x7F148013
-			public static int TextAppearance_CalleTro_Premier3_GreensCrush = 2132049939;
+			public static int RewardsDescriptionDialog = 2132049939;
 			
 			// aapt resource value: 0x7F148014
-			public static int TextAppearance_CalleTro_Premier4_RichRed = 2132049940;
+			public static int ScheduleTimeTheme = 2132049940;
 			
 			// aapt resource value: 0x7F148015
-			public static int TextAppearance_CalleTro_Translations_Black = 2132049941;
+			public static int TextAppearance_CalleTro_Premier3_GreensCrush = 2132049941;
 			
 			// aapt resource value: 0x7F148016
-			public static int TextAppearance_CalleTro_Variant1_Red = 2132049942;
+			public static int TextAppearance_CalleTro_Premier4_RichRed = 2132049942;
 			
 			// aapt resource value: 0x7F148017
-			public static int TextAppearance_CalleTro_Variant2_Green = 2132049943;
+			public static int TextAppearance_CalleTro_Translations_Black = 2132049943;
 			
 			// aapt resource value: 0x7F148018
-			public static int TextAppearance_CalleTro_Variant2_Light = 2132049944;
+			public static int TextAppearance_CalleTro_Variant1_Red = 2132049944;
 			
 			// aapt resource value: 0x7F148019
-			public static int TextAppearance_CalleTro_Variant3_Orange = 2132049945;
+			public static int TextAppearance_CalleTro_Variant2_Green = 2132049945;
 			
 			// aapt resource value: 0x7F14801A
-			public static int Text_OpenSans_Bold_White = 2132049946;
+			public static int TextAppearance_CalleTro_Variant2_Light = 2132049946;
 			
 			// aapt resource value: 0x7F14801B
-			public static int TransparentBottomSheetDialog = 2132049947;
+			public static int TextAppearance_CalleTro_Variant3_Orange = 2132049947;
 			
 			// aapt resource value: 0x7F14801C
-			public static int styleBoldBlack14 = 2132049948;
+			public static int Text_OpenSans_Bold_White = 2132049948;
+			
+			// aapt resource value: 0x7F14801D
+			public static int TransparentBottomSheetDialog = 2132049949;
+			
+			// aapt resource value: 0x7F14801E
+			public static int styleBoldBlack14 = 2132049950;
 			
 		}
 		

@@ -7222,25 +7222,25 @@ namespace WelneRo.BrilaRex.Droid
 			}
 			
 			// aapt resource value: 0x7F148000
-			public static int AppTheme.NoActionBar = 2132049920;
+			public static int AppTheme = 2132049920;
 			
 			// aapt resource value: 0x7F148001
-			public static int AppTheme.SplashScreen = 2132049921;
+			public static int AppTheme_Account = 2132049921;
 			
 			// aapt resource value: 0x7F148002
-			public static int AppTheme_Account = 2132049922;
+			public static int AppTheme_FeeDetails = 2132049922;
 			
 			// aapt resource value: 0x7F148003
-			public static int AppTheme_FeeDetails = 2132049923;
+			public static int AppTheme_Flyout = 2132049923;
 			
 			// aapt resource value: 0x7F148004
-			public static int AppTheme_Flyout = 2132049924;
+			public static int AppTheme_LocationList = 2132049924;
 			
 			// aapt resource value: 0x7F148005
-			public static int AppTheme_LocationList = 2132049925;
+			public static int AppTheme_NewFeatures = 2132049925;
 			
 			// aapt resource value: 0x7F148006
-			public static int AppTheme_NewFeatures = 2132049926;
+			public static int AppTheme_NoActionBar = 2132049926;
 			
 			// aapt resource value: 0x7F148007
 			public static int AppTheme_Order = 2132049927;
@@ -7264,13 +7264,16 @@ namespace WelneRo.BrilaRex.Droid
 			public static int AppTheme_SelectCar = 2132049933;
 			
 			// aapt resource value: 0x7F14800E
-			public static int AppTheme_UpsellPicker = 2132049934;
+			public static int AppTheme_SplashScreen = 2132049934;
+			
+			// aapt resource value: 0x7F14800F
+			public static int AppTheme_UpsellPicker = 2132049935;
 			
 			// aapt resource value: 0x7F142000
 			public static int FrameworkFlyoutDialogTheme = 2132025344;
 			
-			// aapt resource value: 0x7F14800F
-			public static int McAStyle_BottomSheetDialog = 2132049935;
+			// aapt resource value: 0x7F148010
+			public static int McAStyle_BottomSheetDialog = 2132049936;
 			
 		}
 		

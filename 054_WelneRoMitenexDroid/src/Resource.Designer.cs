@@ -6847,22 +6847,28 @@ namespace WelneRo.Mitenex.Droid
 			}
 			
 			// aapt resource value: 0x7F148000
-			public static int AppTheme.SplashScreen = 2132049920;
+			public static int AppTheme = 2132049920;
+			
+			// aapt resource value: 0x7F148001
+			public static int AppTheme_SplashScreen = 2132049921;
 			
 			// aapt resource value: 0x7F142000
 			public static int FrameworkFlyoutDialogTheme = 2132025344;
 			
-			// aapt resource value: 0x7F148001
-			public static int FrameworkTheme.FullyTransparent = 2132049921;
-			
 			// aapt resource value: 0x7F148002
-			public static int Theme_Overlay_App_DialogOverlay = 2132049922;
+			public static int FrameworkTheme = 2132049922;
 			
 			// aapt resource value: 0x7F148003
-			public static int WelcomeTextStyleAuthorizeFirstName = 2132049923;
+			public static int FrameworkTheme_FullyTransparent = 2132049923;
 			
 			// aapt resource value: 0x7F148004
-			public static int WelcomeTextStyleAuthorizeGeneric = 2132049924;
+			public static int Theme_Overlay_App_DialogOverlay = 2132049924;
+			
+			// aapt resource value: 0x7F148005
+			public static int WelcomeTextStyleAuthorizeFirstName = 2132049925;
+			
+			// aapt resource value: 0x7F148006
+			public static int WelcomeTextStyleAuthorizeGeneric = 2132049926;
 			
 		}
 		

@@ -278,15 +278,13 @@ namespace Android.Content.Res
                     values = new Dictionary<string, string>();
                     foreach (var file in new[] { "strings", "colors", "dimens", "integers", "bools", "values" })
                     {
-                        var xml = Android.Runtime.ResourceIdManager.ReadResourceFile("values", file);
-                        if (xml == null)
-                            continue;
-                        foreach (var element in System.Xml.Linq.XDocument.Parse(xml).Root.Elements(kind))
-                        {
-                            var key = (string)element.Attribute("name");
-                            if (key != null)
-                                values[key] = element.Value;
-                        }
+                        foreach (var xml in Android.Runtime.ResourceIdManager.ReadResourceFiles("values", file))
+                            foreach (var element in System.Xml.Linq.XDocument.Parse(xml).Root.Elements(kind))
+                            {
+                                var key = (string)element.Attribute("name");
+                                if (key != null && !values.ContainsKey(key))
+                                    values[key] = element.Value;
+                            }
                     }
                     cache[kind] = values;
                 }

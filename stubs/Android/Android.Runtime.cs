@@ -267,27 +267,27 @@ namespace Android.Runtime
         }
 
         /// <summary>The XML text of a resource file, e.g. ("layout", "item_view"), or null.</summary>
-        public static string ReadResourceFile(string folder, string name)
+        public static string ReadResourceFile(string folder, string name) => ReadResourceFiles(folder, name).FirstOrDefault();
+
+        /// <summary>Every copy of a resource file, the application's first (its resources override the libraries').</summary>
+        public static IEnumerable<string> ReadResourceFiles(string folder, string name)
         {
+            string[] paths;
             lock (directories)
-                foreach (var directory in directories)
-                {
-                    var path = System.IO.Path.Combine(directory, folder, name + ".xml");
-                    if (System.IO.File.Exists(path))
-                        return System.IO.File.ReadAllText(path);
-                }
+                paths = directories.Select(d => System.IO.Path.Combine(d, folder, name + ".xml")).Where(System.IO.File.Exists).ToArray();
+            foreach (var path in paths)
+                yield return System.IO.File.ReadAllText(path);
             var suffixes = new[] { "." + folder + "." + name + ".xml", "/" + folder + "/" + name + ".xml", "\\" + folder + "\\" + name + ".xml" };
-            foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
+            var app = ApplicationResourceType()?.Assembly;
+            var assemblies = AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).OrderBy(a => a == app ? 0 : 1).ToArray();
+            foreach (var assembly in assemblies)
             {
-                if (assembly.IsDynamic)
-                    continue;
                 var resource = assembly.GetManifestResourceNames().FirstOrDefault(n => suffixes.Any(s => n.EndsWith(s, StringComparison.OrdinalIgnoreCase)));
                 if (resource == null)
                     continue;
                 using (var reader = new System.IO.StreamReader(assembly.GetManifestResourceStream(resource)))
-                    return reader.ReadToEnd();
+                    yield return reader.ReadToEnd();
             }
-            return null;
         }
     }
 }

@@ -733,7 +733,7 @@ namespace Android.Views
             if (parts.Length != 2)
                 return 0;
             var kind = parts[0].Contains(':') ? parts[0].Substring(parts[0].IndexOf(':') + 1) : parts[0];
-            return ResourceIdManager.GetId(char.ToUpperInvariant(kind[0]) + kind.Substring(1), parts[1]);
+            return ResourceIdManager.GetId(char.ToUpperInvariant(kind[0]) + kind.Substring(1), parts[1].Replace('.', '_')); // style fields: dots become underscores
         }
 
         internal static string ResolveText(string value)
