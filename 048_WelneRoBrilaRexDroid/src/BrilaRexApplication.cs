@@ -1,12 +1,11 @@
 using System;
-using Android.App;
 using Android.Runtime;
 using WelneRo.BrilaRex.Droid.Bootstrappers;
 
 namespace WelneRo.BrilaRex.Droid
 {
     [Application]
-    public sealed class BrilaRexApplication : Application
+    public sealed class BrilaRexApplication : Android.App.Application
     {
         public BrilaRexApplication(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)

@@ -1,12 +1,11 @@
 using System;
-using Android.App;
 using Android.Runtime;
 using WelneRo.Mitenex.Droid.Bootstrappers;
 
 namespace WelneRo.Mitenex.Droid
 {
     [Application]
-    public sealed class MitenexApplication : Application
+    public sealed class MitenexApplication : Android.App.Application
     {
         public MitenexApplication(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)
