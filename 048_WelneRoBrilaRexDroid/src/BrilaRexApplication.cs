@@ -4,7 +4,7 @@ using WelneRo.BrilaRex.Droid.Bootstrappers;
 
 namespace WelneRo.BrilaRex.Droid
 {
-    [Application]
+    [Android.App.Application]
     public sealed class BrilaRexApplication : Android.App.Application
     {
         public BrilaRexApplication(IntPtr javaReference, JniHandleOwnership transfer)

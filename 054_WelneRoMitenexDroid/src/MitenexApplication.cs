@@ -4,7 +4,7 @@ using WelneRo.Mitenex.Droid.Bootstrappers;
 
 namespace WelneRo.Mitenex.Droid
 {
-    [Application]
+    [Android.App.Application]
     public sealed class MitenexApplication : Android.App.Application
     {
         public MitenexApplication(IntPtr javaReference, JniHandleOwnership transfer)
