@@ -338,6 +338,7 @@ namespace Android.App
     {
         public string Label { get; set; }
         public string Theme { get; set; }
+        public string Icon { get; set; }
         public string Name { get; set; }
         public bool MainLauncher { get; set; }
         public bool NoHistory { get; set; }
@@ -361,6 +362,7 @@ namespace Android.App
     {
         public string Label { get; set; }
         public string Theme { get; set; }
+        public bool Debuggable { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]

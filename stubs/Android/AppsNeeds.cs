@@ -1,0 +1,177 @@
+// Stand-ins for the Mono.Android, AndroidX, Material, Play services (Tag Manager) and Firebase
+// Analytics members the three Android apps call that the other stand-in files lack: toggle buttons,
+// spans, paths, card / drawer / navigation views, action-mode callbacks and analytics. Views keep the
+// state the code sets; Tag Manager and Firebase Analytics record what they were given.
+using System;
+using System.Collections.Generic;
+using Android.Content;
+using Android.Runtime;
+using Android.Util;
+
+namespace Android.Widget
+{
+    public class ToggleButton : CompoundButton
+    {
+        public ToggleButton(Context context) : base(context) { }
+        public ToggleButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        protected ToggleButton(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+}
+
+namespace Android.Views
+{
+    public abstract class ActionMode : Java.Lang.Object
+    {
+        public interface ICallback : IJavaObject
+        {
+            bool OnActionItemClicked(ActionMode mode, IMenuItem item);
+            bool OnCreateActionMode(ActionMode mode, IMenu menu);
+            void OnDestroyActionMode(ActionMode mode);
+            bool OnPrepareActionMode(ActionMode mode, IMenu menu);
+        }
+    }
+}
+
+namespace Android.Graphics
+{
+    public class PointF : Java.Lang.Object
+    {
+        public PointF() { }
+        public PointF(float x, float y) { X = x; Y = y; }
+        public float X { get; set; }
+        public float Y { get; set; }
+    }
+
+    /// <summary>A path kept as the list of its drawing steps.</summary>
+    public class Path : Java.Lang.Object
+    {
+        public List<string> Steps { get; } = new List<string>();
+        public void Reset() => Steps.Clear();
+        public void MoveTo(float x, float y) => Steps.Add($"M {x},{y}");
+        public void LineTo(float x, float y) => Steps.Add($"L {x},{y}");
+        public void CubicTo(float x1, float y1, float x2, float y2, float x3, float y3) => Steps.Add($"C {x1},{y1} {x2},{y2} {x3},{y3}");
+        public void Close() => Steps.Add("Z");
+    }
+
+    public static class CanvasPathExtensions
+    {
+        public static void DrawPath(this Canvas canvas, Path path, Paint paint) => canvas.Operations.Add("path " + string.Join(" ", path.Steps));
+    }
+}
+
+namespace Android.Text
+{
+    [Flags]
+    public enum SpanTypes { ExclusiveExclusive = 33 }
+
+    /// <summary>Text with the spans set on it (start, end, span object).</summary>
+    public class SpannableString : Java.Lang.Object, Java.Lang.ICharSequence
+    {
+        readonly string text;
+        public SpannableString(string source) { text = source ?? throw new ArgumentNullException(nameof(source)); }
+        public List<(object Span, int Start, int End)> Spans { get; } = new List<(object, int, int)>();
+        public void SetSpan(Java.Lang.Object what, int start, int end, SpanTypes flags)
+        {
+            if (start < 0 || end > text.Length || start > end)
+                throw new IndexOutOfRangeException($"span {start}..{end} outside 0..{text.Length}");
+            Spans.Add((what, start, end));
+        }
+        public override string ToString() => text;
+    }
+}
+
+namespace Android.Text.Style
+{
+    public class ForegroundColorSpan : Java.Lang.Object
+    {
+        public ForegroundColorSpan(Android.Graphics.Color color) { ForegroundColor = color; }
+        public Android.Graphics.Color ForegroundColor { get; }
+    }
+
+    public class UnderlineSpan : Java.Lang.Object { }
+
+    public class TypefaceSpan : Java.Lang.Object
+    {
+        public TypefaceSpan(Android.Graphics.Typeface typeface) { Typeface = typeface; }
+        public Android.Graphics.Typeface Typeface { get; }
+    }
+}
+
+namespace Android.Text.Method
+{
+    public interface IKeyListener : IJavaObject { }
+}
+
+namespace AndroidX.CardView.Widget
+{
+    public class CardView : Android.Widget.FrameLayout
+    {
+        public CardView(Context context) : base(context) { }
+        public CardView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+    }
+}
+
+namespace AndroidX.DrawerLayout.Widget
+{
+    /// <summary>Keeps which edge's drawer is open.</summary>
+    public class DrawerLayout : Android.Views.ViewGroup
+    {
+        readonly HashSet<int> open = new HashSet<int>();
+        public DrawerLayout(Context context) : base(context) { }
+        public DrawerLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public void OpenDrawer(int gravity) => open.Add(gravity);
+        public void CloseDrawer(int gravity) => open.Remove(gravity);
+        public bool IsDrawerOpen(int gravity) => open.Contains(gravity);
+    }
+}
+
+namespace AndroidX.Core.View
+{
+    public static class GravityCompat
+    {
+        public const int Start = 8388611;
+        public const int End = 8388613;
+    }
+}
+
+namespace Google.Android.Material.Navigation
+{
+    public class NavigationView : global::Android.Widget.FrameLayout
+    {
+        public NavigationView(Context context) : base(context) { }
+        public NavigationView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+    }
+}
+
+namespace Google.Android.Material.BottomNavigation
+{
+    public class BottomNavigationView : global::Android.Widget.FrameLayout
+    {
+        public BottomNavigationView(Context context) : base(context) { }
+        public BottomNavigationView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public global::Android.Content.Res.ColorStateList ItemIconTintList { get; set; }
+    }
+}
+
+namespace Android.Gms.TagManager
+{
+    public static class TagManagerService
+    {
+        public static List<Context> Initialized { get; } = new List<Context>();
+        public static void Initialize(Context context) { lock (Initialized) Initialized.Add(context); }
+    }
+}
+
+namespace Firebase.Analytics
+{
+    /// <summary>Records the events and user id it is given.</summary>
+    public sealed class FirebaseAnalytics : Java.Lang.Object
+    {
+        static readonly FirebaseAnalytics instance = new FirebaseAnalytics();
+        public static FirebaseAnalytics GetInstance(Context context) => instance;
+        public List<(string Name, Android.OS.Bundle Parameters)> Events { get; } = new List<(string, Android.OS.Bundle)>();
+        public string UserId { get; private set; }
+        public void LogEvent(string name, Android.OS.Bundle parameters) { lock (Events) Events.Add((name, parameters)); }
+        public void SetUserId(string id) => UserId = id;
+    }
+}
