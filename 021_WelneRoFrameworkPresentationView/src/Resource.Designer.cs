@@ -2395,20 +2395,6 @@ namespace WelneRo.Framework.Presentation {
 			
 		}
 		
-
-		public partial class Menu {
-			
-			static Menu() {
-				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
-			}
-			
-			private Menu() {
-			}
-			
-			
-			
-			
-		}
 	}
 }
 #pragma warning restore 1591

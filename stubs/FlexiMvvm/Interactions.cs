@@ -105,6 +105,10 @@ namespace FlexiMvvm.ViewModels
 {
     public static class InteractionExtensions
     {
+        /// <summary>
+        /// Subscribes <paramref name="handler"/> to the parameterless interaction without keeping its target
+        /// alive; disposing the result unsubscribes.
+        /// </summary>
         public static IDisposable RequestedWeakSubscribe(this Interaction interaction, EventHandler handler)
         {
             if (interaction == null) throw new ArgumentNullException(nameof(interaction));
@@ -134,22 +138,6 @@ namespace FlexiMvvm.ViewModels
                 (source, h) => source.Requested += h,
                 (source, h) => source.Requested -= h,
                 handler);
-        }
-
-        /// <summary>
-        /// Subscribes <paramref name="handler"/> to the parameterless interaction without keeping its target
-        /// alive; disposing the result unsubscribes.
-        /// </summary>
-        public static IDisposable RequestedWeakSubscribe(this Interaction interaction, EventHandler handler)
-        {
-            if (interaction == null) throw new ArgumentNullException(nameof(interaction));
-            if (handler == null) throw new ArgumentNullException(nameof(handler));
-
-            return new Weak.Subscriptions.EventHandlerWeakEventSubscription<Interaction, EventArgs>(
-                interaction,
-                (source, h) => source.Requested += new EventHandler(h),
-                (source, h) => source.Requested -= new EventHandler(h),
-                (EventHandler<EventArgs>)Delegate.CreateDelegate(typeof(EventHandler<EventArgs>), handler.Target, handler.Method));
         }
     }
 }
