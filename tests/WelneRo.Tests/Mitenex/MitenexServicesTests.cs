@@ -46,6 +46,10 @@ namespace WelneRo.Tests.Mitenex
             public PlatformConfig PlatformConfig { get; }
             public OloConfig OloConfig => null;
             public string CustomerSatisfactionSurveyUrl => null;
+
+            public RecaptchaConfig RecaptchaConfig => null;
+
+            public GatewayMerchantConfig GatewayMerchantConfig => null;
         }
 
         private sealed class Handlers : INativeHttpClientHandlerFactory

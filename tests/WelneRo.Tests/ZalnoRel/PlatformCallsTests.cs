@@ -117,6 +117,12 @@ namespace WelneRo.Tests.ZalnoRel
             public OloConfig OloConfig => null;
 
             public string CustomerSatisfactionSurveyUrl => null;
+
+
+            public RecaptchaConfig RecaptchaConfig => null;
+
+
+            public GatewayMerchantConfig GatewayMerchantConfig => null;
         }
     }
 }
