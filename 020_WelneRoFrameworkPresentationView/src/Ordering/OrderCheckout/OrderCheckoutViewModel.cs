@@ -334,7 +334,9 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderCheckout
         {
             string invalidFieldKey = null;
 
-            if (OrderContactInfoViewModel != null && !OrderContactInfoViewModel.IsValid())
+            // A wallet payment brings the payer's details, so the contact section is hidden and not checked.
+            if (OrderContactInfoViewModel != null && !CheckoutPaymentMethodsViewModel.CreditCardPaymentMethodViewModel.HideContactInfo &&
+                !OrderContactInfoViewModel.IsValid())
             {
                 invalidFieldKey = OrderContactInfoViewModel.Key;
             }
@@ -384,6 +386,11 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderCheckout
             CreditCardPaymentMethodItemViewModel creditCard,
             GiftCardPaymentMethodItemViewModel giftCard)
         {
+            if (creditCard?.FreedomPayPaymentType == WelneRo.Framework.Core.Services.FreedomPay.PaymentMethod.BillingAccountType.GPay)
+            {
+                return await CreateDigitalPaymentInfoAsync(order);
+            }
+
             var total = (decimal)order.Total;
             var billingAccounts = new List<BillingAccountDataModel>();
 
@@ -416,6 +423,25 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderCheckout
             sessionInfo.Information.TryGetValue(PaymentProviderTokenKey, out var paymentProviderToken);
 
             return PaymentInfo.CreateForUserWithMulitplePayments(order.Id, profile.Id.ToString(), paymentProvider, paymentProviderToken, billingAccounts.ToArray());
+        }
+
+        /// <summary>
+        /// The wallet authorizes the whole total and supplies the payer's card and contact details;
+        /// a refused authorization fails the submit with the wallet's message.
+        /// </summary>
+        private async Task<PaymentInfo> CreateDigitalPaymentInfoAsync(Order order)
+        {
+            var wallet = await _freedomPayService.AuthorizePayment((decimal)order.Total);
+            if (!wallet.IsSuccess)
+            {
+                throw new InvalidOperationException(wallet.ErrorMessage);
+            }
+
+            return IsGuest
+                ? PaymentInfo.CreateForGuestWithDigitalPayment(order.Id, 0, wallet.CardLastFour, wallet.CardType, wallet.BillingZipCode,
+                    wallet.FirstName, wallet.LastName, wallet.Email, wallet.PhoneNumber, false, wallet.Token)
+                : PaymentInfo.CreateForUserWithDigitalPayment(order.Id, 0, wallet.CardLastFour, wallet.CardType, wallet.BillingZipCode,
+                    wallet.FirstName, wallet.LastName, wallet.Email, wallet.PhoneNumber, false, wallet.Token);
         }
 
         private async Task OnOrderSubmittedAsync(
