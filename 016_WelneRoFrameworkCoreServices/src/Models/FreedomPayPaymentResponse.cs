@@ -1,8 +1,8 @@
 namespace WelneRo.Framework.Core.Services.Models
 {
     /// <summary>
-    /// Result of a wallet payment authorization: on success the payer's card, contact and
-    /// shipping details with the payment token; otherwise IsSuccess is false and ErrorMessage says why.
+    /// The outcome of a wallet payment authorization: on success the payment token with the
+    /// payer's card, contact and shipping details, otherwise the error message.
     /// </summary>
     public class FreedomPayPaymentResponse
     {
@@ -12,9 +12,9 @@ namespace WelneRo.Framework.Core.Services.Models
 
         public string Token { get; set; }
 
-        public string CardType { get; set; }
+        public string Email { get; set; }
 
-        public string CardLastFour { get; set; }
+        public string PhoneNumber { get; set; }
 
         public string CardHolderName { get; set; }
 
@@ -22,9 +22,9 @@ namespace WelneRo.Framework.Core.Services.Models
 
         public string LastName { get; set; }
 
-        public string Email { get; set; }
+        public string CardLastFour { get; set; }
 
-        public string PhoneNumber { get; set; }
+        public string CardType { get; set; }
 
         public string BillingZipCode { get; set; }
 
