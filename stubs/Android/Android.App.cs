@@ -295,6 +295,35 @@ namespace Android.App
         public virtual bool DispatchTouchEvent(MotionEvent ev) => Window.DecorView.DispatchTouchEvent(ev);
     }
 
+    /// <summary>A dialog holding a <see cref="DatePicker"/>; its positive button hands the shown date to the listener.</summary>
+    public class DatePickerDialog : Dialog
+    {
+        readonly IOnDateSetListener listener;
+
+        public DatePickerDialog(Context context, IOnDateSetListener listener, int year, int month, int dayOfMonth) : base(context)
+        {
+            this.listener = listener;
+            DatePicker = new Android.Widget.DatePicker(context);
+            DatePicker.Init(year, month, dayOfMonth, null);
+        }
+
+        public Android.Widget.DatePicker DatePicker { get; }
+
+        protected override void OnCreate(Bundle savedInstanceState) => SetContentView(DatePicker);
+
+        /// <summary>Hook point: the user pressed the positive button.</summary>
+        public void PerformPositiveClick()
+        {
+            listener?.OnDateSet(DatePicker, DatePicker.Year, DatePicker.Month, DatePicker.DayOfMonth);
+            Dismiss();
+        }
+
+        public interface IOnDateSetListener : IJavaObject
+        {
+            void OnDateSet(Android.Widget.DatePicker view, int year, int month, int dayOfMonth);
+        }
+    }
+
     public abstract class Service : ContextWrapper
     {
         protected Service() : base((Context)null) { }
@@ -304,6 +333,8 @@ namespace Android.App
     }
 
     public enum NotificationImportance { None = 0, Min = 1, Low = 2, Default = 3, High = 4, Max = 5 }
+
+    public enum NotificationPriority { Min = -2, Low = -1, Default = 0, High = 1, Max = 2 }
 
     public class NotificationChannel : Java.Lang.Object
     {
@@ -345,6 +376,7 @@ namespace Android.App
     {
         public string Label { get; set; }
         public string Theme { get; set; }
+        public string Icon { get; set; }
         public string Name { get; set; }
         public bool MainLauncher { get; set; }
         public bool NoHistory { get; set; }
@@ -368,6 +400,7 @@ namespace Android.App
     {
         public string Label { get; set; }
         public string Theme { get; set; }
+        public bool Debuggable { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
@@ -404,6 +437,9 @@ namespace Android
         {
             public const int Content = 0x01020002;
             public const int Home = 0x0102002c;
+            public const int Message = 0x0102000b;
+            public const int Button1 = 0x01020019;
+            public const int Button2 = 0x0102001a;
         }
 
         public static class Attribute

@@ -180,6 +180,9 @@ namespace Android.Views
         public int PaddingLeft { get; private set; }
         public int PaddingTop { get; private set; }
         public int PaddingRight { get; private set; }
+        /// <summary>Left-to-right layout: start is the left side, end the right.</summary>
+        public int PaddingStart => PaddingLeft;
+        public int PaddingEnd => PaddingRight;
         public int PaddingBottom { get; private set; }
         int scrollY;
 
@@ -733,7 +736,7 @@ namespace Android.Views
             if (parts.Length != 2)
                 return 0;
             var kind = parts[0].Contains(':') ? parts[0].Substring(parts[0].IndexOf(':') + 1) : parts[0];
-            return ResourceIdManager.GetId(char.ToUpperInvariant(kind[0]) + kind.Substring(1), parts[1]);
+            return ResourceIdManager.GetId(char.ToUpperInvariant(kind[0]) + kind.Substring(1), parts[1].Replace('.', '_')); // style fields: dots become underscores
         }
 
         internal static string ResolveText(string value)

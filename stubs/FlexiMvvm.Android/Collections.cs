@@ -403,11 +403,32 @@ namespace FlexiMvvm.Collections
         /// <summary>The page fragment of the item at <paramref name="position"/>.</summary>
         public Fragment GetItem(int position) => _fragmentFactory(_items[position]);
     }
+}
+
+namespace FlexiMvvm.Bindings
+{
+    using FlexiMvvm.Collections;
+
+    /// <summary>
+    /// Reads the row kind an observable adapter puts in the low two bits of its view types
+    /// (item 0, section header 1, section footer 2).
+    /// </summary>
+    public static class ViewTypeExtensions
+    {
+        /// <summary>A row that is not an item: a section header or footer.</summary>
+        public static bool IsHeader(this int viewType) => (viewType & 3) != 0;
+
+        public static bool IsSectionHeader(this int viewType) => (viewType & 3) == 1;
+    }
 
     public static class AdapterBindings
     {
         public static TargetItemBinding<RecyclerViewObservablePlainAdapter, IEnumerable> ItemsBinding(this IItemReference<RecyclerViewObservablePlainAdapter> adapterReference)
             => new TargetItemOneWayCustomBinding<RecyclerViewObservablePlainAdapter, IEnumerable>(adapterReference, (adapter, items) => adapter.Items = items, () => "Items");
+
+        /// <summary>The items, declared over <typeparamref name="TItem"/>.</summary>
+        public static TargetItemBinding<RecyclerViewObservablePlainAdapter, IEnumerable<TItem>> ItemsBinding<TItem>(this IItemReference<RecyclerViewObservablePlainAdapter> adapterReference)
+            => new TargetItemOneWayCustomBinding<RecyclerViewObservablePlainAdapter, IEnumerable<TItem>>(adapterReference, (adapter, items) => adapter.Items = items, () => "Items");
 
         public static TargetItemBinding<RecyclerViewObservableGroupedAdapter, IEnumerable> GroupedItemsBinding(this IItemReference<RecyclerViewObservableGroupedAdapter> adapterReference)
             => new TargetItemOneWayCustomBinding<RecyclerViewObservableGroupedAdapter, IEnumerable>(adapterReference, (adapter, items) => adapter.Items = items, () => "GroupedItems");

@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Common.Utils;
 using System;
 using System.Text;
 using System.Threading.Tasks;
@@ -21,6 +22,7 @@ using WelneRo.ZalnoRel.Presentation.ViewModels.Main;
 using Microsoft.Extensions.Logging;
 using Xamarin.Essentials;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Account;
 

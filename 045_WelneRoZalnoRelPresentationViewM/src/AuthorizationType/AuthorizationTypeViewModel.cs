@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Common.Utils;
 using System;
 using System.Threading;
 using System.Threading.Tasks;
@@ -15,11 +16,13 @@ using WelneRo.ZalnoRel.Infrastructure.Analytics.Extensions;
 using WelneRo.ZalnoRel.Presentation.Navigation;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Base;
 using WelneRo.ZalnoRel.Presentation.ViewModels.SignUp;
+using SignUpParameters = WelneRo.ZalnoRel.Presentation.ViewModels.SignUp.SignUpParameters;
 using FlexiMvvm.Operations;
 using WelneRo.ZalnoRel.Platform.Client.Services.UsersService.Models;
 using Microsoft.Extensions.Logging;
 using ActivityIndicatorViewModel = WelneRo.Framework.Views.ActivityIndicatorViewModel;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.AuthorizationType
 {

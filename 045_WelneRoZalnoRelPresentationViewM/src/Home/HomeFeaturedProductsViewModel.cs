@@ -1,3 +1,5 @@
+using WelneRo.ZalnoRel.Common.Utils;
+using WelneRo.ZalnoRel.Application.Utils;
 using DynamicData;
 using DynamicData.PLinq;
 using DynamicData.Aggregation;
@@ -41,6 +43,7 @@ using WelneRo.ZalnoRel.Presentation.Extensions;
 using FlexiMvvm.Collections;
 using JetBrains.Annotations;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Home
 {
@@ -501,7 +504,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Home
                 selectedCustomizations,
                 Strings.FavoriteProducts_AddToBasketButton_Text);
 
-            _inAppNotificationService.PushNotificationAsync(Strings.ProductDetails_AddToBasket_Notification, null, InAppNotificationType.Success);
+            _inAppNotificationService.PushNotificationAsync(Strings.ProductDetails_AddToBasket_Notification, null, InAppNotificationType.Default);
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Common.Utils;
 using FlexiMvvm.Commands;
 using FlexiMvvm.Operations;
 using FlexiMvvm.ViewModels;
@@ -45,6 +46,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using PridetecAnalyticsService = WelneRo.ZalnoRel.Infrastructure.Analytics;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Home
 {

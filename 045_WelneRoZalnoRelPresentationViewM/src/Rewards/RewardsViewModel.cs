@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Common.Utils;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -35,6 +36,7 @@ using FlexiMvvm.ViewModels;
 using JetBrains.Annotations;
 using Microsoft.Extensions.Logging;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Rewards
 {

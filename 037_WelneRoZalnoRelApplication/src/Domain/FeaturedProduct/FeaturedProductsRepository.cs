@@ -1,3 +1,5 @@
+using WelneRo.ZalnoRel.Application.Services.Menu.Mappers;
+using WelneRo.ZalnoRel.Common.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,6 +12,7 @@ using WelneRo.ZalnoRel.Application.Domain.Exceptions;
 using Nito.AsyncEx;
 using Microsoft.Extensions.Logging;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
 namespace WelneRo.ZalnoRel.Application.Domain.FeaturedProduct
 {

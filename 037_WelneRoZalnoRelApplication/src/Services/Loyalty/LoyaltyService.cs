@@ -1,3 +1,5 @@
+using WelneRo.ZalnoRel.Common.Utils;
+using WelneRo.ZalnoRel.Application.Utils;
 using System;
 using System.Linq;
 using System.Threading;
@@ -14,6 +16,7 @@ using WelneRo.ZalnoRel.Platform.Client.Services.ProfilesService;
 using Microsoft.Extensions.Logging;
 using BarcodeCheckInInfo = WelneRo.ZalnoRel.Platform.Client.Services.ProfilesService.Models.BarcodeCheckInInfo;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
 namespace WelneRo.ZalnoRel.Application.Services.Loyalty
 {

@@ -1,3 +1,5 @@
+using WelneRo.ZalnoRel.Application.Services.Menu.Mappers;
+using WelneRo.ZalnoRel.Common.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,6 +20,7 @@ using Microsoft.Extensions.Logging;
 using Xamarin.Essentials.Interfaces;
 using ProfileProduct = WelneRo.ZalnoRel.Platform.Client.Services.ProfilesService.Models.Product;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
 namespace WelneRo.ZalnoRel.Application.Services.Menu
 {

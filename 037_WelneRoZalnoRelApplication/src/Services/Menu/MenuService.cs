@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Common.Utils;
 using FlexiMvvm;
 using WelneRo.ZalnoRel.Application.Domain.Exceptions;
 using WelneRo.ZalnoRel.Application.Domain.Menu;
@@ -13,6 +14,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Category = WelneRo.ZalnoRel.Platform.Client.Services.MenuService.Models.Category;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
 namespace WelneRo.ZalnoRel.Application.Services.Menu
 {

@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Common.Utils;
 using System;
 using System.Threading.Tasks;
 using WelneRo.Framework.Encryption;
@@ -11,6 +12,7 @@ using Microsoft.Extensions.Logging;
 using Nito.AsyncEx;
 using Xamarin.Essentials.Interfaces;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
 namespace WelneRo.ZalnoRel.Application.Services.UserContext
 {

@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Common.Utils;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -22,6 +23,7 @@ using WelneRo.ZalnoRel.Presentation.ViewModels.LocationBar;
 using WelneRo.ZalnoRel.Presentation.ViewModels.ProductDetails;
 using Microsoft.Extensions.Logging;
 using WelneRo.Framework.Infrastructure.Utils;
+using WelneRo.Framework.Logging;
 
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Favorites.FeaturedProducts
 {
