@@ -302,6 +302,24 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f0b101a
 			public static int add_credit_card_zip_code_text_input_layout = 2131431450;
 			
+			// aapt resource value: 0x7f0b1c23
+			public static int add_gift_card_apply_button = 2131434531;
+			
+			// aapt resource value: 0x7f0b1c1e
+			public static int add_gift_card_card_number_edit_text = 2131434526;
+			
+			// aapt resource value: 0x7f0b1c20
+			public static int add_gift_card_error_text_view = 2131434528;
+			
+			// aapt resource value: 0x7f0b1c1f
+			public static int add_gift_card_pin_code_edit_text = 2131434527;
+			
+			// aapt resource value: 0x7f0b1c22
+			public static int add_gift_card_save_card_checkbox = 2131434530;
+			
+			// aapt resource value: 0x7f0b1c21
+			public static int add_gift_card_save_card_group = 2131434529;
+			
 			// aapt resource value: 0x7f0b101b
 			public static int alternative_screen_state_alternative_button = 2131431451;
 			
@@ -2010,6 +2028,9 @@ namespace WelneRo.Framework.Presentation {
 			
 			// aapt resource value: 0x7f0e102e
 			public static int dialog_add_credit_card = 2131628078;
+			
+			// aapt resource value: 0x7f0e1c01
+			public static int dialog_add_gift_card = 2131631105;
 			
 			// aapt resource value: 0x7f0e102f
 			public static int dialog_basket_contact_info = 2131628079;
