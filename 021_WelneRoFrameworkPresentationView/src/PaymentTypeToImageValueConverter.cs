@@ -27,7 +27,7 @@ namespace WelneRo.Framework.Presentation.Views
             if (value == "GooglePay")
                 return ConversionResult<int>.SetValue(ImageResources.img_google_pay_icon);
 
-            return ConversionResult<int>.SetValue(Resources.Id.none);
+            return ConversionResult<int>.SetValue(Resource.Id.none);
         }
     }
 }
