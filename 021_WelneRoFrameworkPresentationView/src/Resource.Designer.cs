@@ -1853,6 +1853,72 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f0b121f
 			public static int date_picker_done_button = 2131431967;
 			
+			// aapt resource value: 0x7f0b1220
+			public static int select_car_title_text_view = 2131431968;
+			
+			// aapt resource value: 0x7f0b1221
+			public static int select_car_toolbar = 2131431969;
+			
+			// aapt resource value: 0x7f0b1222
+			public static int select_car_edit_button = 2131431970;
+			
+			// aapt resource value: 0x7f0b1223
+			public static int select_car_add_new_car_button = 2131431971;
+			
+			// aapt resource value: 0x7f0b1224
+			public static int select_car_cars_recycler_view = 2131431972;
+			
+			// aapt resource value: 0x7f0b1225
+			public static int select_car_empty_state_view = 2131431973;
+			
+			// aapt resource value: 0x7f0b1226
+			public static int select_car_activity_indicator_view = 2131431974;
+			
+			// aapt resource value: 0x7f0b1227
+			public static int add_new_car_title_text_view = 2131431975;
+			
+			// aapt resource value: 0x7f0b1228
+			public static int add_new_car_make_text_input_layout = 2131431976;
+			
+			// aapt resource value: 0x7f0b1229
+			public static int add_new_car_model_text_input_layout = 2131431977;
+			
+			// aapt resource value: 0x7f0b122a
+			public static int add_new_car_color_text_input_layout = 2131431978;
+			
+			// aapt resource value: 0x7f0b122b
+			public static int add_new_car_save_to_profile_check_box = 2131431979;
+			
+			// aapt resource value: 0x7f0b122c
+			public static int add_new_car_add_button = 2131431980;
+			
+			// aapt resource value: 0x7f0b122d
+			public static int delivery_details_toolbar = 2131431981;
+			
+			// aapt resource value: 0x7f0b122e
+			public static int delivery_details_address_text_view = 2131431982;
+			
+			// aapt resource value: 0x7f0b122f
+			public static int delivery_details_apartment_text_input_layout = 2131431983;
+			
+			// aapt resource value: 0x7f0b1230
+			public static int delivery_details_floor_text_input_layout = 2131431984;
+			
+			// aapt resource value: 0x7f0b1231
+			public static int delivery_details_building_name_text_input_layout = 2131431985;
+			
+			// aapt resource value: 0x7f0b1232
+			public static int delivery_details_address_name_text_input_layout = 2131431986;
+			
+			// aapt resource value: 0x7f0b1233
+			public static int delivery_details_save_address_check_box = 2131431987;
+			
+			// aapt resource value: 0x7f0b1234
+			public static int delivery_details_continue_button = 2131431988;
+			
+			// aapt resource value: 0x7f0b1235
+			public static int delivery_details_activity_indicator_view = 2131431989;
+			
 		}
 		
 		public partial class Layout {
@@ -2187,6 +2253,15 @@ namespace WelneRo.Framework.Presentation {
 			
 			// aapt resource value: 0x7f0e106b
 			public static int dialog_date_picker = 2131628139;
+			
+			// aapt resource value: 0x7f0e106c
+			public static int activity_select_car = 2131628140;
+			
+			// aapt resource value: 0x7f0e106d
+			public static int dialog_add_new_car = 2131628141;
+			
+			// aapt resource value: 0x7f0e106e
+			public static int activity_delivery_details = 2131628142;
 			
 		}
 		
