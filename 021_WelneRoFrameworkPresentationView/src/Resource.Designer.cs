@@ -1919,6 +1919,21 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f0b1235
 			public static int delivery_details_activity_indicator_view = 2131431989;
 			
+			// aapt resource value: 0x7f0b1236
+			public static int special_offer_card_image_card_view = 2131431990;
+			
+			// aapt resource value: 0x7f0b1237
+			public static int special_offer_card_name_text_view = 2131431991;
+			
+			// aapt resource value: 0x7f0b1238
+			public static int special_offer_card_description_text_view = 2131431992;
+			
+			// aapt resource value: 0x7f0b1239
+			public static int special_offer_card_redeem_in_store_button = 2131431993;
+			
+			// aapt resource value: 0x7f0b123a
+			public static int special_offer_card_redeem_in_app_button = 2131431994;
+			
 		}
 		
 		public partial class Layout {
@@ -2262,6 +2277,9 @@ namespace WelneRo.Framework.Presentation {
 			
 			// aapt resource value: 0x7f0e106e
 			public static int activity_delivery_details = 2131628142;
+			
+			// aapt resource value: 0x7f0e106f
+			public static int layout_special_offer_card = 2131628143;
 			
 		}
 		
