@@ -2281,6 +2281,9 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f0e106f
 			public static int layout_special_offer_card = 2131628143;
 			
+			// aapt resource value: 0x7f0e1070
+			public static int layout_location_info = 2131628144;
+			
 		}
 		
 		public partial class String {
