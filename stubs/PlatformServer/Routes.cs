@@ -117,6 +117,9 @@ namespace WelneRo.Stubs.PlatformServer
             POST   brilarex/mobile/api/v1/auth/SignInSocial                                                             SignInSocial
             POST   brilarex/mobile/api/v1/auth/Refresh                                                                  Refresh
             POST   brilarex/mobile/api/v1/auth/CompleteSignUp                                                           SignUp
+            POST   brilarex/mobile/api/v1/auth/SignUp                                                                   SignUp
+            POST   brilarex/mobile/api/v1/auth/SignInGuest                                                              SignInGuest
+            POST   brilarex/mobile/api/v1/auth/Logout                                                                   Logout
             POST   brilarex/mobile/api/v1/auth/ForgotPassword                                                           Ok
             POST   brilarex/mobile/api/v1/auth/ResetPassword                                                            Ok
             GET    brilarex/mobile/api/v1/profile/GetProfile                                                            GetProfile

@@ -26,6 +26,9 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform
             [nameof(SignInSocialWithHttpMessagesAsync)] = ("POST", "api/v1/auth/SignInSocial"),
             [nameof(RefreshWithHttpMessagesAsync)] = ("POST", "api/v1/auth/Refresh"),
             [nameof(CompleteSignUpWithHttpMessagesAsync)] = ("POST", "api/v1/auth/CompleteSignUp"),
+            [nameof(SignUpWithHttpMessagesAsync)] = ("POST", "api/v1/auth/SignUp"),
+            [nameof(SignInGuestWithHttpMessagesAsync)] = ("POST", "api/v1/auth/SignInGuest"),
+            [nameof(LogoutWithHttpMessagesAsync)] = ("POST", "api/v1/auth/Logout"),
             [nameof(ForgotPasswordMethodWithHttpMessagesAsync)] = ("POST", "api/v1/auth/ForgotPassword"),
             [nameof(ResetPasswordWithHttpMessagesAsync)] = ("POST", "api/v1/auth/ResetPassword"),
             [nameof(GetProfileWithHttpMessagesAsync)] = ("GET", "api/v1/profile/GetProfile"),
@@ -622,6 +625,318 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform
             return _result;
         }
 
+        public async Task<HttpOperationResponse<Models.AuthenticationResult>> SignUpWithHttpMessagesAsync(Models.SignUpParameters body, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
+        {
+            if (body == null)
+            {
+                throw new ValidationException(ValidationRules.CannotBeNull, "body");
+            }
+            bool _shouldTrace = ServiceClientTracing.IsEnabled;
+            string _invocationId = null;
+
+            if (_shouldTrace)
+            {
+                _invocationId = ServiceClientTracing.NextInvocationId.ToString();
+                Dictionary<string, object> tracingParameters = new Dictionary<string, object>();
+                tracingParameters.Add("body", body);
+                tracingParameters.Add("cancellationToken", cancellationToken);
+                ServiceClientTracing.Enter(_invocationId, this, "SignUp", tracingParameters);
+            }
+            var _route = Routes[nameof(SignUpWithHttpMessagesAsync)];
+            string url = BaseUri.AbsoluteUri;
+            // The trailing slash makes the relative path append instead of replacing the last
+            // segment.
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
+            HttpRequestMessage _httpRequest = new HttpRequestMessage();
+            HttpResponseMessage _httpResponse = null;
+            _httpRequest.Method = new HttpMethod(_route.Method);
+            _httpRequest.RequestUri = new System.Uri(_url);
+            if (customHeaders != null)
+            {
+                foreach(var _header in customHeaders)
+                {
+                    // A custom header replaces any default of the same name instead of adding a
+                    // value. Names that fail TryAddWithoutValidation are skipped silently.
+                    if (_httpRequest.Headers.Contains(_header.Key))
+                    {
+                        _httpRequest.Headers.Remove(_header.Key);
+                    }
+                    _httpRequest.Headers.TryAddWithoutValidation(_header.Key, _header.Value);
+                }
+            }
+
+            string _requestContent = null;
+            if (body != null)
+            {
+                _requestContent = SafeJsonConvert.SerializeObject(body, SerializationSettings);
+                _httpRequest.Content = new StringContent(_requestContent, System.Text.Encoding.UTF8);
+                _httpRequest.Content.Headers.ContentType = System.Net.Http.Headers.MediaTypeHeaderValue.Parse("application/json; charset=utf-8");
+            }
+            if (_shouldTrace)
+            {
+                ServiceClientTracing.SendRequest(_invocationId, _httpRequest);
+            }
+            cancellationToken.ThrowIfCancellationRequested();
+            _httpResponse = await HttpClient.SendAsync(_httpRequest, cancellationToken).ConfigureAwait(false);
+            if (_shouldTrace)
+            {
+                ServiceClientTracing.ReceiveResponse(_invocationId, _httpResponse);
+            }
+            HttpStatusCode _statusCode = _httpResponse.StatusCode;
+            // Checked again after the response so a cancellation during the send still throws.
+            cancellationToken.ThrowIfCancellationRequested();
+            string _responseContent = null;
+            // Only 200 succeeds; any other status, including 201 or 204, throws
+            // HttpOperationException carrying the response body.
+            if ((int)_statusCode != 200)
+            {
+                var ex = new HttpOperationException(string.Format("Operation returned an invalid status code '{0}'", _statusCode));
+                if (_httpResponse.Content != null) {
+                    _responseContent =  await _httpResponse.Content.ReadAsStringAsync().ConfigureAwait(false);
+                }
+                else {
+                    _responseContent = string.Empty;
+                }
+                ex.Request = new HttpRequestMessageWrapper(_httpRequest, _requestContent);
+                ex.Response = new HttpResponseMessageWrapper(_httpResponse, _responseContent);
+                if (_shouldTrace)
+                {
+                    ServiceClientTracing.Error(_invocationId, ex);
+                }
+                // The body text is already copied into the wrapper, so the request and response
+                // can be disposed before throwing.
+                _httpRequest.Dispose();
+                if (_httpResponse != null)
+                {
+                    _httpResponse.Dispose();
+                }
+                throw ex;
+            }
+            // Create Result
+            var _result = new HttpOperationResponse<Models.AuthenticationResult>();
+            _result.Request = _httpRequest;
+            _result.Response = _httpResponse;
+            // Deserialize Response
+            if ((int)_statusCode == 200)
+            {
+                _responseContent = await _httpResponse.Content.ReadAsStringAsync().ConfigureAwait(false);
+                try
+                {
+                    _result.Body = Microsoft.Rest.Serialization.SafeJsonConvert.DeserializeObject<Models.AuthenticationResult>(_responseContent, DeserializationSettings);
+                }
+                catch (JsonException ex)
+                {
+                    _httpRequest.Dispose();
+                    if (_httpResponse != null)
+                    {
+                        _httpResponse.Dispose();
+                    }
+                    // JSON failures surface as SerializationException with the raw content
+                    // attached.
+                    throw new SerializationException("Unable to deserialize the response.", _responseContent, ex);
+                }
+            }
+            if (_shouldTrace)
+            {
+                ServiceClientTracing.Exit(_invocationId, _result);
+            }
+            // On success the caller owns _result; disposing it disposes the request and response.
+            return _result;
+        }
+        public async Task<HttpOperationResponse<Models.AuthenticationResult>> SignInGuestWithHttpMessagesAsync(Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
+        {
+            bool _shouldTrace = ServiceClientTracing.IsEnabled;
+            string _invocationId = null;
+
+            if (_shouldTrace)
+            {
+                _invocationId = ServiceClientTracing.NextInvocationId.ToString();
+                Dictionary<string, object> tracingParameters = new Dictionary<string, object>();
+                tracingParameters.Add("cancellationToken", cancellationToken);
+                ServiceClientTracing.Enter(_invocationId, this, "SignInGuest", tracingParameters);
+            }
+            var _route = Routes[nameof(SignInGuestWithHttpMessagesAsync)];
+            string url = BaseUri.AbsoluteUri;
+            // The trailing slash makes the relative path append instead of replacing the last
+            // segment.
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
+            HttpRequestMessage _httpRequest = new HttpRequestMessage();
+            HttpResponseMessage _httpResponse = null;
+            _httpRequest.Method = new HttpMethod(_route.Method);
+            _httpRequest.RequestUri = new System.Uri(_url);
+            if (customHeaders != null)
+            {
+                foreach(var _header in customHeaders)
+                {
+                    // A custom header replaces any default of the same name instead of adding a
+                    // value. Names that fail TryAddWithoutValidation are skipped silently.
+                    if (_httpRequest.Headers.Contains(_header.Key))
+                    {
+                        _httpRequest.Headers.Remove(_header.Key);
+                    }
+                    _httpRequest.Headers.TryAddWithoutValidation(_header.Key, _header.Value);
+                }
+            }
+
+            string _requestContent = null;
+            if (_shouldTrace)
+            {
+                ServiceClientTracing.SendRequest(_invocationId, _httpRequest);
+            }
+            cancellationToken.ThrowIfCancellationRequested();
+            _httpResponse = await HttpClient.SendAsync(_httpRequest, cancellationToken).ConfigureAwait(false);
+            if (_shouldTrace)
+            {
+                ServiceClientTracing.ReceiveResponse(_invocationId, _httpResponse);
+            }
+            HttpStatusCode _statusCode = _httpResponse.StatusCode;
+            // Checked again after the response so a cancellation during the send still throws.
+            cancellationToken.ThrowIfCancellationRequested();
+            string _responseContent = null;
+            // Only 200 succeeds; any other status, including 201 or 204, throws
+            // HttpOperationException carrying the response body.
+            if ((int)_statusCode != 200)
+            {
+                var ex = new HttpOperationException(string.Format("Operation returned an invalid status code '{0}'", _statusCode));
+                if (_httpResponse.Content != null) {
+                    _responseContent =  await _httpResponse.Content.ReadAsStringAsync().ConfigureAwait(false);
+                }
+                else {
+                    _responseContent = string.Empty;
+                }
+                ex.Request = new HttpRequestMessageWrapper(_httpRequest, _requestContent);
+                ex.Response = new HttpResponseMessageWrapper(_httpResponse, _responseContent);
+                if (_shouldTrace)
+                {
+                    ServiceClientTracing.Error(_invocationId, ex);
+                }
+                // The body text is already copied into the wrapper, so the request and response
+                // can be disposed before throwing.
+                _httpRequest.Dispose();
+                if (_httpResponse != null)
+                {
+                    _httpResponse.Dispose();
+                }
+                throw ex;
+            }
+            // Create Result
+            var _result = new HttpOperationResponse<Models.AuthenticationResult>();
+            _result.Request = _httpRequest;
+            _result.Response = _httpResponse;
+            // Deserialize Response
+            if ((int)_statusCode == 200)
+            {
+                _responseContent = await _httpResponse.Content.ReadAsStringAsync().ConfigureAwait(false);
+                try
+                {
+                    _result.Body = Microsoft.Rest.Serialization.SafeJsonConvert.DeserializeObject<Models.AuthenticationResult>(_responseContent, DeserializationSettings);
+                }
+                catch (JsonException ex)
+                {
+                    _httpRequest.Dispose();
+                    if (_httpResponse != null)
+                    {
+                        _httpResponse.Dispose();
+                    }
+                    // JSON failures surface as SerializationException with the raw content
+                    // attached.
+                    throw new SerializationException("Unable to deserialize the response.", _responseContent, ex);
+                }
+            }
+            if (_shouldTrace)
+            {
+                ServiceClientTracing.Exit(_invocationId, _result);
+            }
+            // On success the caller owns _result; disposing it disposes the request and response.
+            return _result;
+        }
+        public async Task<HttpOperationResponse> LogoutWithHttpMessagesAsync(Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
+        {
+            bool _shouldTrace = ServiceClientTracing.IsEnabled;
+            string _invocationId = null;
+
+            if (_shouldTrace)
+            {
+                _invocationId = ServiceClientTracing.NextInvocationId.ToString();
+                Dictionary<string, object> tracingParameters = new Dictionary<string, object>();
+                tracingParameters.Add("cancellationToken", cancellationToken);
+                ServiceClientTracing.Enter(_invocationId, this, "Logout", tracingParameters);
+            }
+            var _route = Routes[nameof(LogoutWithHttpMessagesAsync)];
+            string url = BaseUri.AbsoluteUri;
+            // The trailing slash makes the relative path append instead of replacing the last
+            // segment.
+            string _url = new System.Uri(new System.Uri(url + (url.EndsWith("/") ? "" : "/")), _route.Path).ToString();
+            HttpRequestMessage _httpRequest = new HttpRequestMessage();
+            HttpResponseMessage _httpResponse = null;
+            _httpRequest.Method = new HttpMethod(_route.Method);
+            _httpRequest.RequestUri = new System.Uri(_url);
+            if (customHeaders != null)
+            {
+                foreach(var _header in customHeaders)
+                {
+                    // A custom header replaces any default of the same name instead of adding a
+                    // value. Names that fail TryAddWithoutValidation are skipped silently.
+                    if (_httpRequest.Headers.Contains(_header.Key))
+                    {
+                        _httpRequest.Headers.Remove(_header.Key);
+                    }
+                    _httpRequest.Headers.TryAddWithoutValidation(_header.Key, _header.Value);
+                }
+            }
+
+            string _requestContent = null;
+            if (_shouldTrace)
+            {
+                ServiceClientTracing.SendRequest(_invocationId, _httpRequest);
+            }
+            cancellationToken.ThrowIfCancellationRequested();
+            _httpResponse = await HttpClient.SendAsync(_httpRequest, cancellationToken).ConfigureAwait(false);
+            if (_shouldTrace)
+            {
+                ServiceClientTracing.ReceiveResponse(_invocationId, _httpResponse);
+            }
+            HttpStatusCode _statusCode = _httpResponse.StatusCode;
+            // Checked again after the response so a cancellation during the send still throws.
+            cancellationToken.ThrowIfCancellationRequested();
+            string _responseContent = null;
+            // Only 200 succeeds; any other status, including 201 or 204, throws
+            // HttpOperationException carrying the response body.
+            if ((int)_statusCode != 200)
+            {
+                var ex = new HttpOperationException(string.Format("Operation returned an invalid status code '{0}'", _statusCode));
+                if (_httpResponse.Content != null) {
+                    _responseContent =  await _httpResponse.Content.ReadAsStringAsync().ConfigureAwait(false);
+                }
+                else {
+                    _responseContent = string.Empty;
+                }
+                ex.Request = new HttpRequestMessageWrapper(_httpRequest, _requestContent);
+                ex.Response = new HttpResponseMessageWrapper(_httpResponse, _responseContent);
+                if (_shouldTrace)
+                {
+                    ServiceClientTracing.Error(_invocationId, ex);
+                }
+                // The body text is already copied into the wrapper, so the request and response
+                // can be disposed before throwing.
+                _httpRequest.Dispose();
+                if (_httpResponse != null)
+                {
+                    _httpResponse.Dispose();
+                }
+                throw ex;
+            }
+            // Create Result
+            var _result = new HttpOperationResponse();
+            _result.Request = _httpRequest;
+            _result.Response = _httpResponse;
+            if (_shouldTrace)
+            {
+                ServiceClientTracing.Exit(_invocationId, _result);
+            }
+            // On success the caller owns _result; disposing it disposes the request and response.
+            return _result;
+        }
         public async Task<HttpOperationResponse> ForgotPasswordMethodWithHttpMessagesAsync(Models.ForgotPassword body, Dictionary<string, List<string>> customHeaders = null, CancellationToken cancellationToken = default(CancellationToken))
         {
             if (body == null)

@@ -24,6 +24,22 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform
             }
         }
 
+        public static async Task<Models.AuthenticationResult> SignUpAsync(this IBrilaRexMobileAPI operations, Models.SignUpParameters body, CancellationToken cancellationToken = default(CancellationToken))
+        {
+            using (var _result = await operations.SignUpWithHttpMessagesAsync(body, null, cancellationToken).ConfigureAwait(false))
+            {
+                return _result.Body;
+            }
+        }
+
+        public static async Task<Models.AuthenticationResult> SignInGuestAsync(this IBrilaRexMobileAPI operations, CancellationToken cancellationToken = default(CancellationToken))
+        {
+            using (var _result = await operations.SignInGuestWithHttpMessagesAsync(null, cancellationToken).ConfigureAwait(false))
+            {
+                return _result.Body;
+            }
+        }
+
         public static async Task<Models.AuthenticationResult> RefreshAsync(this IBrilaRexMobileAPI operations, CancellationToken cancellationToken = default(CancellationToken))
         {
             // Body is read before the response is disposed, and the deserialized object stays usable
