@@ -81,6 +81,13 @@ using Microsoft.Extensions.Logging;
 using Xamarin.Essentials.Implementation;
 using Xamarin.Essentials.Interfaces;
 using Reuse = FlexiMvvm.Ioc.Reuse;
+using AuthenticationService = WelneRo.BrilaRex.Application.Services.Authentication.AuthenticationService;
+using MenuService = WelneRo.BrilaRex.Application.Services.Menu.MenuService;
+using ProductService = WelneRo.BrilaRex.Application.Services.Menu.ProductService;
+using ModifierMapper = WelneRo.BrilaRex.Application.Services.Menu.Mappers.ModifierMapper;
+using IConnectivity = WelneRo.Framework.Infrastructure.Connectivity.IConnectivity;
+using IPaymentServiceAuthenticationConfiguration = WelneRo.Framework.Core.Services.OloPayment.IPaymentServiceAuthenticationConfiguration;
+using WelneRo.Framework.Core.Services.Authentication.HttpHandlers.PlatformAuthentication;
 
 namespace WelneRo.BrilaRex.Application.Bootstrappers
 {
@@ -414,7 +421,7 @@ namespace WelneRo.BrilaRex.Application.Bootstrappers
             // resolve.
             serviceCollection.Add<IApplicationContextService, ApplicationContextService>(
                 (serviceProvider) =>
-                    new ApplicationContextService(simpleIoc.Get<IPreferences>()), FlexiMvvm.DependencyInjection.Reuse.Singleton);
+                    new ApplicationContextService(simpleIoc.Get<IPreferences>()), Reuse.Singleton);
             
             // UserContextContainer asks for ICacheFactory, which is registered just below. That
             // works because the lambda runs only on resolve, after Register has returned. The
@@ -427,7 +434,7 @@ namespace WelneRo.BrilaRex.Application.Bootstrappers
                         simpleIoc.Get<ISecureStorage>(),
                         new SecureStorageImplementation(),
                         simpleIoc.Get<ISerializer>(),
-                        simpleIoc.Get<IEncryptionKeyProvider>()), FlexiMvvm.DependencyInjection.Reuse.Singleton);
+                        simpleIoc.Get<IEncryptionKeyProvider>()), Reuse.Singleton);
             
             simpleIoc.Register<ICacheFactory>(() =>
                     new CacheFactory(simpleIoc.Get<IEncryptionService>()),
@@ -439,7 +446,7 @@ namespace WelneRo.BrilaRex.Application.Bootstrappers
                 (serviceProvider) =>
                     new SessionInfoContainer(
                         serviceProvider.GetRequiredService<IUserContextContainer>()),
-                FlexiMvvm.DependencyInjection.Reuse.Singleton);
+                Reuse.Singleton);
 
             // With a transient lifetime every resolve builds a new strategy. Any refresh state it
             // keeps is not shared between callers.
@@ -467,7 +474,7 @@ namespace WelneRo.BrilaRex.Application.Bootstrappers
                     return ClientBuilder.Create(new Uri(platformUrl), Constants.Network.HttpTimeout,
                     httpClientHandler, authHandler);
                 },
-                FlexiMvvm.DependencyInjection.Reuse.Singleton);
+                Reuse.Singleton);
 
             simpleIoc.ConfigureOloPayment(
                 (ioc) => new WelneRo.Framework.Core.Services.OloPayment.PaymentServiceConfiguration(simpleIoc.Get<IEnvironmentConfig>().OloConfig.Url),
