@@ -39,11 +39,11 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
                     return;
                 }
 
-                var modifiers = new List<ProductModifier>();
+                var modifiers = new List<CartProductModifier>();
 
                 // Each modifier is converted to the platform ProductModifier so the list matches
                 // the declared element type used for JSON.
-                value.ToList().ForEach(modifier => modifiers.Add(modifier.ToPlatform<ProductModifier>()));
+                value.ToList().ForEach(modifier => modifiers.Add(modifier.ToPlatform<CartProductModifier>()));
 
                 Modifiers = modifiers;
             }
@@ -59,7 +59,7 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
         /// <summary>
         /// Initializes a new instance of the AddUpdateProduct class.
         /// </summary>
-        public AddUpdateProduct(string productId, int quantity = default(int), string sizeId = default(string), string name = default(string), string specialInstructions = default(string), System.Collections.Generic.IList<ProductModifier> modifiers = default(System.Collections.Generic.IList<ProductModifier>), IList<AddUpdateProduct> childProducts = default(System.Collections.Generic.IList<AddUpdateProduct>))
+        public AddUpdateProduct(string productId, int quantity = default(int), string sizeId = default(string), string name = default(string), string specialInstructions = default(string), System.Collections.Generic.IList<CartProductModifier> modifiers = default(System.Collections.Generic.IList<CartProductModifier>), IList<AddUpdateProduct> childProducts = default(System.Collections.Generic.IList<AddUpdateProduct>))
         {
             // Quantity defaults to 0 when omitted, which fails Validate's minimum of 1, so callers
             // must pass a quantity for the object to validate.
@@ -109,7 +109,7 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
         /// Gets or sets product modifier collection
         /// </summary>
         [JsonProperty(PropertyName = "modifiers")]
-        public IList<ProductModifier> Modifiers { get; set; }
+        public IList<CartProductModifier> Modifiers { get; set; }
 
         /// <summary>
         /// Gets or sets product child order product representation of

@@ -40,7 +40,7 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
                 {
                     var availableRewards = new List<CartReward>();
                     // Rewards are mapped in order, one platform CartReward per input.
-                    value.ToList().ForEach(reward => availableRewards.Add(CartRewardMapper.ToPlatform(reward)));
+                    value.ToList().ForEach(reward => availableRewards.Add(CartRewardMapper.ToPlatform<CartReward>(reward.ToFramework())));
                     AvailableRewards = availableRewards;
                 }
             }

@@ -41,5 +41,17 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
         /// </summary>
         [JsonProperty(PropertyName = "car")]
         public CartCar Car { get; set; }
+
+        /// <summary>
+        /// Curbside pickup needs the car it is for.
+        /// </summary>
+        /// <exception cref="Microsoft.Rest.ValidationException">Thrown when the car is missing.</exception>
+        public virtual void Validate()
+        {
+            if (Car == null)
+            {
+                throw new Microsoft.Rest.ValidationException(Microsoft.Rest.ValidationRules.CannotBeNull, "Car");
+            }
+        }
     }
 }
