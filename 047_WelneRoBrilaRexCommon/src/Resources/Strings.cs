@@ -682,7 +682,5 @@ namespace WelneRo.BrilaRex.Common.Resources
         public static string Menu_Footer_AllergenRequirements => ResourceManager.GetString(nameof(Menu_Footer_AllergenRequirements), Culture).SelfOrEmpty();
 
         public static string UserError_Dialog_Message_Generic => ResourceManager.GetString(nameof(UserError_Dialog_Message_Generic), Culture).SelfOrEmpty();
-
-        public static string Something_Went_Wrong => ResourceManager.GetString(nameof(Something_Went_Wrong), Culture).SelfOrEmpty();
     }
 }

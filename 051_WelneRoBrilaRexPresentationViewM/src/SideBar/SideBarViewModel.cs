@@ -178,7 +178,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.SideBar
                 // Entries that open a screen also update the selection; the link-out entries below
                 // leave it unchanged, so the highlight stays on the current screen.
                 case SideBarMenuItem.Home:
-                    _navigationService.NavigateToHome(this, setAsRoot: true);
+                    _navigationService.NavigateToHome(this, null, setAsRoot: true);
                     SelectedItem = item;
                     break;
 

@@ -12,7 +12,7 @@ using FluentValidation;
 using FlexiMvvm.Operations;
 using FlexiMvvm.Validation;
 using WelneRo.Framework;
-using WelneRo.Framework.Application.Analytics;
+using Analytics = WelneRo.Framework.Application.Analytics.Analytics;
 using WelneRo.Framework.Configuration;
 using WelneRo.Framework.Core.Exceptions;
 using WelneRo.Framework.Core.Services.Apple;
@@ -198,7 +198,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.SignUp
                                        Strings.SignUp_FirstName_Helper_Text)
         {
             Key = nameof(FirstNameItemViewModel),
-            KeyboardType = TextInputKeyboardType.Plain,
+            KeyboardType = TextInputKeyboardType.Default,
             MaxCaracters = 36
         };
 
@@ -207,7 +207,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.SignUp
                                        Strings.SignUp_LastName_Helper_Text)
         {
             Key = nameof(LastNameItemViewModel),
-            KeyboardType = TextInputKeyboardType.Plain,
+            KeyboardType = TextInputKeyboardType.Default,
             MaxCaracters = 36
         };
 
@@ -260,8 +260,8 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.SignUp
                                        DateTime.Now.AddYears(-18))
             {
                 Key = nameof(BirthdateItemViewModel),
-                KeyboardType = TextInputKeyboardType.Plain,
-                PickerMode = DatePickerMode.Date,
+                KeyboardType = TextInputKeyboardType.Default,
+                PickerMode = DatePickerMode.DayMonthYear,
             };
 
         /// <summary>
@@ -275,7 +275,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.SignUp
         public TextFieldItemViewModel InviteCodeItemViewModel { get; } = new TextFieldItemViewModel(Strings.SignUp_Referral_Placeholder_Text)
         {
             Key = nameof(InviteCodeItemViewModel),
-            KeyboardType = TextInputKeyboardType.Plain,
+            KeyboardType = TextInputKeyboardType.Default,
         };
 
         public bool IsRecieveEmailNotification
@@ -643,7 +643,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.SignUp
         {
             // Terms acceptance is passed as a constant true. This point is reached only after
             // GetIsFieldsInputValid has required the checkbox to be ticked.
-            var facebookAdditionalParameters = new FacebookAdditionalParametersBase(acceptTermsAndConditions: true,
+            var facebookAdditionalParameters = new FacebookAdditionalParametersBase(updateProfile: true,
                 GetUserInfoForSocialSignIn(),
                 GetNotificationPreferences()).SetInviteCode(InviteCodeItemViewModel.Value);
 

@@ -39,7 +39,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Shared.InlineMessage
             string accessibilityLabelText;
             switch (ViewModel.MessageType)
             {
-                case InlineMessageType.Information:
+                case InlineMessageType.Info:
                     accessibilityLabelText = string.Format(Strings.Accessibility_Information_Format_Text,
                      ViewModel.Message);
                     break;

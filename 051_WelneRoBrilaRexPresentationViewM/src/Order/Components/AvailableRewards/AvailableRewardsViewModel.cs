@@ -69,7 +69,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Order.Components.AvailableRew
             _schedulerProvider = schedulerProvider;
             _userService = userService;
 
-            _selectRewardAction = SelectRewardAsync;
+            _selectRewardAction = new WeakFunc<RewardViewModel, Task>(SelectRewardAsync);
         }
 
         /// <summary>
