@@ -260,7 +260,7 @@ namespace WelneRo.BrilaRex.Presentation
                         null, null, isSuggestedSell, true)
                 };
 
-                return new SelectItemEventModel(products);
+                return new SelectItemEventModel(products, null);
             });
         }
 
@@ -278,7 +278,7 @@ namespace WelneRo.BrilaRex.Presentation
                     new ProductListItemParamsModel(product.Title, product.Id, index + 1, 1,
                         null, null, false, true)
                 };
-                return new SelectItemEventModel(products);
+                return new SelectItemEventModel(products, null);
             });
         }
 
@@ -302,7 +302,7 @@ namespace WelneRo.BrilaRex.Presentation
                         null, null, isSuggestedSell, true)
                 };
 
-                return new SelectItemEventModel(productsListModel);
+                return new SelectItemEventModel(productsListModel, null);
             });
         }
 
