@@ -8,10 +8,14 @@ using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Logging.Abstractions;
 using WelneRo.Framework;
 using WelneRo.Framework.Bootstrappers;
+using WelneRo.Framework.Client.Services;
 using WelneRo.Framework.Configuration;
 using WelneRo.Framework.Core.Services.Authentication;
 using WelneRo.Framework.Core.Services.Authentication.SignInCredentials;
+using WelneRo.Framework.Core.Services.Authentication.SignInGuest;
 using WelneRo.Framework.Core.Services.Authentication.SignUp;
+using WelneRo.Framework.Core.Services.Order.Models;
+using WelneRo.Framework.Core.Services.Order.OrderModification;
 using WelneRo.Framework.Network.Http;
 using WelneRo.Framework.User.Session;
 using WelneRo.Mitenex.Application.Bootstrappers;
@@ -95,6 +99,22 @@ namespace WelneRo.Tests.Mitenex
             var session = await sessions.GetSessionInfoAsync();
             Assert.False(session.IsGuest);
             Assert.False(string.IsNullOrEmpty(session.AuthToken));
+        }
+
+        [Fact]
+        public async Task GuestBasketIsPricedFromTheLocationsMenu()
+        {
+            await _ioc.Get<ISignInGuestService>().SignInGuestAsync();
+            var client = _ioc.Get<IFrameworkClient>();
+
+            var menu = await client.MenuService.GetMenuAsync(101, null);
+            var cart = await client.OrderingService.CreateCartMethodAsync(
+                new CreateCartRequest { RestaurantId = 101 });
+            cart = await client.OrderingService.AddProductToCartAsync(cart.Id, new AddProductRequest(cart.Id, "3001", 2, null, "72"));
+
+            Assert.NotEmpty(menu.Items);
+            Assert.Single(cart.Products);
+            Assert.Equal(10.0, cart.Subtotal);
         }
     }
 }
