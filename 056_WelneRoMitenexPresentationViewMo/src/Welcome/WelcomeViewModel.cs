@@ -29,7 +29,6 @@ using WelneRo.Framework.Presentation.Views.Menu.ProductDetails;
 using WelneRo.Framework.Presentation.Views.Menu.Submenu;
 using WelneRo.Framework.Presentation.Views.Ordering;
 using WelneRo.Framework.Presentation.Views.Ordering.RecentOrders;
-using WelneRo.Framework.Presentation.Views.OrderingFlow;
 using WelneRo.Framework.Presentation.Views.OrderBar;
 using WelneRo.Framework.Presentation.Views.Rewards;
 using WelneRo.Framework.Presentation.Views.Rewards.RewardDetails;
