@@ -57,7 +57,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels
                 && !_applicationContextService.IsNewFeaturesShownForCurrentRun())
             {
                 _navigationService.NavigateToNewFeatures(this);
-                _applicationContextService.SetNewFeaturesAsShownForCurrentRun(isShown: true);
+                _applicationContextService.SetNewFeaturesAsShownForCurrentRun(shown: true);
                 return;
             }
 

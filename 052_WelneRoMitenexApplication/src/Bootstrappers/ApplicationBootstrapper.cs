@@ -86,6 +86,7 @@ using Xamarin.Essentials.Interfaces;
 using Reuse = FlexiMvvm.Ioc.Reuse;
 using AuthenticationService = WelneRo.Mitenex.Application.Services.Authentication.AuthenticationService;
 using ProductService = WelneRo.Mitenex.Application.Services.Menu.ProductService;
+using Serializer = WelneRo.Mitenex.Application.Utils.Serializer;
 using IConnectivity = WelneRo.Framework.Infrastructure.Connectivity.IConnectivity;
 
 namespace WelneRo.Mitenex.Application.Bootstrappers

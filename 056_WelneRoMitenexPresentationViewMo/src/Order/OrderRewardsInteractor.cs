@@ -184,7 +184,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Order
             {
                 Analytics.Current.TrackMyRewards();
                 _rewardNavigationService.NavigateToRewards(ViewModel,
-                    new RewardsParameters(default(RewardDetailsParameters)));
+                    new RewardsParameters(default(RewardDetailsParameters)), rootView: false);
             }
         }
     }

@@ -263,7 +263,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.SignUp
                     var signUpParameters = new SignUpParametersBase(Email.Text, Password.Text, userInfo, notificationPreferences);
                     if (!string.IsNullOrWhiteSpace(ReferralCode.Text))
                     {
-                        signUpParameters.SetInviteCode(ReferralCode.Text);
+                        WelneRo.Mitenex.Application.Services.Authentication.Mappers.SignUpParametersBaseExtensions.SetInviteCode(signUpParameters, ReferralCode.Text);
                     }
 
                     return _signUpService.SignUpAsync(signUpParameters, cancellationToken);

@@ -7,7 +7,11 @@ using FluentValidation;
 using WelneRo.Framework.Bootstrappers;
 using WelneRo.Framework.Core.Services.ApplicationContext;
 using WelneRo.Framework.Core.Services.Apple;
+using WelneRo.Framework.Core.Services.Authentication.SignInApple;
+using WelneRo.Framework.Core.Services.Authentication.SignInCredentials;
+using WelneRo.Framework.Core.Services.Authentication.SignInFacebook;
 using WelneRo.Framework.Core.Services.Authentication.SignInGuest;
+using WelneRo.Framework.Core.Services.Authentication.SignUp;
 using WelneRo.Framework.Core.Services.ComboBundle;
 using WelneRo.Framework.Core.Services.ComboBundle.Commands;
 using WelneRo.Framework.Core.Services.Concurrency;
@@ -118,7 +122,7 @@ namespace WelneRo.Mitenex.Presentation.Bootstrappers
         {
             // Shared presenation dependencies.
             serviceCollection.Add<IOperationFactory, OperationFactory>(serviceProvider =>
-              new OperationFactory(simpleIoc, new ApplicationErrorHandler()), FlexiMvvm.DependencyInjection.Reuse.Transient);
+              new OperationFactory(simpleIoc, new ApplicationErrorHandler()), Reuse.Transient);
 
             // The sidebar mediator must be a singleton. SideBarViewModel and SideBarMenuViewModel
             // each get it, and only a shared instance lets them reach each other.
@@ -473,7 +477,7 @@ namespace WelneRo.Mitenex.Presentation.Bootstrappers
             // WelcomeViewModel unable to resolve the handler.
             serviceCollection.Add(provider => new MenuDeepLinkHandler(
                                               provider.GetRequiredService<IDeepLinksNavigationService>()),
-                                  FlexiMvvm.DependencyInjection.Reuse.Transient);
+                                  Reuse.Transient);
             deepLinkHandlerRegistry.Add(new RecentOrdersDeepLinkHandler(
                                             serviceProvider.GetRequiredService<IDeepLinksNavigationService>()));
             deepLinkHandlerRegistry.Add(new RewardsDeepLinkHandler(
