@@ -298,7 +298,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Dispatch
         {
             await _operationFactory
                 .Create(this)
-                .WithLoadingNotification(loadingStartedDelayMilliseconds: 700)
+                .WithLoadingNotification(delay: 700)
                 .WithExpressionAsync(token =>
                     _locationService.SearchByDeliveryAddressAsync(
                         AddressInfoMapper.MapToDispatchAddressSearchInfo(selectedItem.Model),
@@ -341,7 +341,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Dispatch
             {
                 await _operationFactory
                     .Create(this)
-                    .WithLoadingNotification(loadingStartedDelayMilliseconds: 700)
+                    .WithLoadingNotification(delay: 700)
                     .WithExpressionAsync(async token =>
                         await _orderOptionsService.SetOrderOptionsAsync(store.Id, selectedItem.Model))
                     .OnSuccess(() =>

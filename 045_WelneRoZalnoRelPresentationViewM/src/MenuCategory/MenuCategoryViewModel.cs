@@ -209,7 +209,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.MenuCategory
 
             await _operationFactory
                 .Create(this)
-                .WithLoadingNotification(minVisibleMs: 700)
+                .WithLoadingNotification(minDuration: 700)
                 .WithExpressionAsync(cts => _menuService.GetCategoryAsync(
                     _lastlyLoadedRestaurantId.Value,
                     _currentCategoryId,
@@ -274,7 +274,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.MenuCategory
             // ordering.
             _operationFactory
                 .Create(this)
-                .WithLoadingNotification(minVisibleMs: 700)
+                .WithLoadingNotification(minDuration: 700)
                 .WithExpressionAsync(cts => Task.Delay(500))
                 .OnSuccess(() => _navigationService.NavigateToOrder())
                 .ExecuteAsync().FireAndForget();

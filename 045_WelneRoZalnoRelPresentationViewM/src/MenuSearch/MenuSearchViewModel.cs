@@ -217,7 +217,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.MenuSearch
         private async Task InitializeProductsAsync()
         {
             await _operationFactory.Create(this)
-                .WithLoadingNotification(timeout: 700)
+                .WithLoadingNotification(delay: 700)
                 .WithExpressionAsync(c => _menuService.GetAllProductsAsync(RestaurantId, default))
                 .OnSuccess(SetInitialProducts)
                 .ExecuteAsync();
@@ -292,7 +292,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.MenuSearch
             {
                 var products = new List<MenuProduct>();
                 await _operationFactory.Create(this)
-                    .WithLoadingNotification(timeout: 700)
+                    .WithLoadingNotification(delay: 700)
                     .WithExpressionAsync(cancellationToken => _menuService.SearchProductsAsync(RestaurantId, SearchQuery, cancellationToken))
                     .OnSuccess(result => products.AddRange(result))
                     .ExecuteAsync();

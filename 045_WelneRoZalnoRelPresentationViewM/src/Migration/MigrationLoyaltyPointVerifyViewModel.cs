@@ -126,7 +126,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Migration
             // The loading indicator is shown only if the work runs past the 700 timeout;
             // OnMigrationSuccess runs only when the whole expression completes without failure.
             await _operationFactory.Create(this)
-                .WithLoadingNotification(timeout: 700)
+                .WithLoadingNotification(delay: 700)
                 .WithExpressionAsync(cancelToken => VerifyTokenAndCompleteMigrate(VerificationCode, cancelToken))
                 .OnSuccess(OnMigrationSuccess)
                 .ExecuteAsync();
@@ -147,7 +147,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Migration
         private async Task SendMigrationTokenAsync()
         {
             await _operationFactory.Create(this)
-                .WithLoadingNotification(timeout: 700)
+                .WithLoadingNotification(delay: 700)
                 .WithExpressionAsync(cancelToken => _loyaltyService.SendMigrationTokenAsync(cancelToken))
                 .OnSuccess(OnResendSuccess)
                 .ExecuteAsync();

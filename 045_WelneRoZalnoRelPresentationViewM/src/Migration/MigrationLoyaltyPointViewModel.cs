@@ -89,7 +89,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Migration
             // Navigation to the verify screen happens only after the code was sent successfully; a
             // failed send keeps the user here.
             await _operationFactory.Create(this)
-                .WithLoadingNotification(timeout: 700)
+                .WithLoadingNotification(delay: 700)
                 .WithExpressionAsync(cancelToken => _loyaltyService.SendMigrationTokenAsync(cancelToken))
                 .OnSuccess(OnMigrationApply)
                 .ExecuteAsync();

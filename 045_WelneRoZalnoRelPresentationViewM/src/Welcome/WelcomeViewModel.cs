@@ -186,7 +186,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Welcome
             // delay. Navigation happens only on success.
             await _operationFactory
                 .Create(this)
-                .WithLoadingNotification(showDelay: 700)
+                .WithLoadingNotification(delay: 700)
                 .WithExpressionAsync(LoginAsGuestAsync)
                 .OnSuccess(HandleLoginAsGuest)
                 .ExecuteAsync();

@@ -225,7 +225,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Favorites.RecentOrders
             IsErrorState = false;
             IsGuest = false;
             await _operationFactory.Create(this)
-                .WithLoadingNotification(firstDelay: 0)
+                .WithLoadingNotification(delay: 0)
                 .WithExpressionAsync(RefreshRecentOrdersAsync)
                 .OnFinish(() => IsDataInitialized = true)
                 .ExecuteAsync();
@@ -380,7 +380,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Favorites.RecentOrders
             if (changeOrderOptionsAreOkay)
             {
                 await _operationFactory.Create(this)
-                    .WithLoadingNotification(firstDelay: 0)
+                    .WithLoadingNotification(delay: 0)
                     .WithExpressionAsync(
                         _ =>
                         {
@@ -422,7 +422,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Favorites.RecentOrders
             // The session is cleared before going to the welcome screen; if clearing fails, no
             // navigation happens.
             await _operationFactory.Create(this)
-                .WithLoadingNotification(firstDelay: 0)
+                .WithLoadingNotification(delay: 0)
                 .WithExpressionAsync(cancelToken => _authenticationService.ClearSessionAsync())
                 .OnSuccess(_ =>
                 {

@@ -192,7 +192,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.ProductDetails.AllAdditions
 
             // The loading notice appears only if the load takes longer than 700 ms.
             await _operationFactory.Create(this)
-                .WithLoadingNotification(delayMilliseconds: 700)
+                .WithLoadingNotification(delay: 700)
                 .WithExpressionAsync(cancellationToken => _menuService.GetProductAsync(parameters.RestaurantId, parameters.ProductId))
                 .OnSuccess(product =>
                 {
