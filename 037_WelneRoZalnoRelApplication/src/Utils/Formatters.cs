@@ -12,11 +12,6 @@ namespace WelneRo.ZalnoRel.Application.Utils
         public static string FormatPrice(double price, string format = null) => WelneRo.Framework.Domain.Utils.PriceFormatter.FormatPrice(price, format);
     }
 
-    public static class PhoneNumberFormatter
-    {
-        public static string CleanFormattedPhone(string phoneText) => WelneRo.Framework.Globalization.Formatters.PhoneNumberFormatter.CleanFormattedPhone(phoneText);
-    }
-
     public static class CardFormatter
     {
         public static string SecureCardNumberFormat(string cardNumber) => WelneRo.Framework.Domain.Utils.CardFormatter.SecureCardNumberFormat(cardNumber);
@@ -94,9 +89,11 @@ namespace WelneRo.ZalnoRel.Application.Utils
     public static class CustomDateToStringFormatter
     {
         /// <summary>
-        /// The date in month/day/year form, or an empty text when there is none.
+        /// The date in month/day form, with the year after a slash when it is known.
         /// </summary>
-        public static string ToFormattedDate(DateTime? date) =>
-            date.HasValue ? DateFormatter.FormatDate(date.Value, "MM/dd/yyyy") : string.Empty;
+        public static string ToFormattedDate(WelneRo.ZalnoRel.Application.Services.User.CustomDate date) =>
+            date.Year.HasValue
+                ? string.Format(CultureInfo.InvariantCulture, "{0:00}/{1:00}/{2:0000}", date.Month, date.Day, date.Year)
+                : string.Format(CultureInfo.InvariantCulture, "{0:00}/{1:00}", date.Month, date.Day);
     }
 }

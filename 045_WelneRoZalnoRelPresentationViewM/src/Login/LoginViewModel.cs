@@ -209,7 +209,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Login
 
         private void NavigateBack()
         {
-            _navigationService.NavigateBack(this, hideNavigationBar: true);
+            _navigationService.NavigateBack(this, animated: true);
         }
 
         /// <summary>

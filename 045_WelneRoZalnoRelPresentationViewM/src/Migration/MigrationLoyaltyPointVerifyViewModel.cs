@@ -118,7 +118,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Migration
             _withOnboadringFlow = parameters?.IsOnboardingFlow ?? false;
             // Set on every initialize, including a recreated one, so an interrupted session can be
             // resumed at verification; both exits below clear it again.
-            _userContextService.SetPendingMigrationVerifyFlag(isEnabled: true, isOnboardingFlow: _withOnboadringFlow);
+            _userContextService.SetPendingMigrationVerifyFlag(pending: true, isOnboardingFlow: _withOnboadringFlow);
         }
 
         private async Task VerifyMigrationTokenAsync()
@@ -137,7 +137,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Migration
             Analytics.Current.TrackMigrationEnd(Strings.Migration_Loyalty_Points_Verify_Complete_Button_Text);
             // Cleared before navigating so the pending-verify state does not outlive a completed
             // migration.
-            _userContextService.SetPendingMigrationVerifyFlag(isEnabled: false, isOnboardingFlow: false);
+            _userContextService.SetPendingMigrationVerifyFlag(pending: false, isOnboardingFlow: false);
             // The onboarding choice is carried forward so the success screen can pick the same
             // next destination.
             var successParameters = new MigrationLoyaltyPointParameters() { IsOnboardingFlow = _withOnboadringFlow };
@@ -161,7 +161,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Migration
             _userDialog.AlertAsync(
                     title: SystemStrings.Empty,
                     message: Strings.Migration_Loyalty_Points_Verify_Resend_Dialog_Message_Text,
-                    cancel: Strings.Migration_Loyalty_Points_Verify_Resend_Dialog_Action_Ok)
+                    accept: Strings.Migration_Loyalty_Points_Verify_Resend_Dialog_Action_Ok)
                 .FireAndForget();
         }
 
@@ -180,7 +180,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Migration
             Analytics.Current.TrackMigrationHold(Strings.Migration_Loyalty_Points_Maybe_Later_Button_Text);
             // Deferring also clears the pending flag, so the user is not brought back to this
             // screen until migration is started again.
-            _userContextService.SetPendingMigrationVerifyFlag(isEnabled: false, isOnboardingFlow: false);
+            _userContextService.SetPendingMigrationVerifyFlag(pending: false, isOnboardingFlow: false);
             if (_withOnboadringFlow)
             {
                 _navigationService.NavigateToOnboardingOrHome(this);

@@ -103,7 +103,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Account.ChangePassword
                     // waiting the two-second display.
                     _inAppNotificationService.PushNotificationAsync(
                             message: string.Format(Strings.Change_Password_Request_Send_Notification_Format_Text, Email),
-                            duration: 2)
+                            durationInSeconds: 2)
                         .FireAndForget();
                 })
                 .ExecuteAsync();

@@ -69,6 +69,6 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Dialog.InformationDetails
             /// Closes the dialog with viewModelExcluded set to true when navigating back.
             /// </summary>
             private void Close() =>
-        _navigationService.NavigateBack(this, viewModelExcluded: true);
+        _navigationService.NavigateBack(this, animated: true);
     }
 }
