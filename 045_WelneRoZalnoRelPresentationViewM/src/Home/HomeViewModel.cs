@@ -148,7 +148,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Home
                 userInteractionService,
                 _britefenService,
                 orderOptionsService,
-                showInitialOrderOptionsDialogIfNeeded: () => orderOptionsService.StartFlowChangeOrderTypeAsync(this, false));
+                navigateToOrderOptions: () => orderOptionsService.StartFlowChangeOrderTypeAsync(this, false));
         }
 
         public ActivityIndicatorViewModel ActivityIndicatorViewModel { get; } = new ActivityIndicatorViewModel();

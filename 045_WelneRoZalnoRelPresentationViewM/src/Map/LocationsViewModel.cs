@@ -431,7 +431,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Map
             {
                 _mapMediator.NavigateToStoreDetails(
                     new StoreDetailsParameters(
-                        restaurantId: info.Id,
+                        locationId: info.Id,
                         externalId: info.ExternalId, 
                         displayMode: StoreDetailsDisplayMode.Selection));
             }

@@ -235,7 +235,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Menu
 
             _dispatchFlowNavigationService.StartFlowFromMap(
                 this,
-                mapLocationsViewModelParameters: null);
+                parameter: null);
         }
 
         private void ChooseDelivery()

@@ -164,7 +164,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.MenuCategory
             var parameters = new ProductDetailsParameters(
                 restaurantId,
                 productId,
-                productDisplayMode: ProductDetailsDisplayMode.Add,
+                displayMode: ProductDetailsDisplayMode.Add,
                 imageUrl: imageUrl,
                 title: title);
             _mainMediator.NavigateToProductDetails(parameters);

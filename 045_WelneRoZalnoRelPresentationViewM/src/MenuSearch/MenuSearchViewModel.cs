@@ -258,7 +258,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.MenuSearch
         }
 
         private void ProductDetailsAction(MenuCategoryProductItemViewModel product)
-            => _mainMediator.NavigateToProductDetails(new ProductDetailsParameters(RestaurantId, product.Id, displayMode: ProductDetailsDisplayMode.Add, productImageUrl: product.FullImageUrl, productName: product.Title));
+            => _mainMediator.NavigateToProductDetails(new ProductDetailsParameters(RestaurantId, product.Id, displayMode: ProductDetailsDisplayMode.Add, imageUrl: product.FullImageUrl, title: product.Title));
 
         private async Task SearchProductsAsync()
         {

@@ -68,7 +68,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Rewards
                 throw new ArgumentNullException(nameof(deepLink));
             }
 
-            var rewardsParameters = new RewardsParameters(isRewardUnlocked: true);
+            var rewardsParameters = new RewardsParameters(isUnlockRewardRequested: true);
 
             return new MainViewModelParameters
             {

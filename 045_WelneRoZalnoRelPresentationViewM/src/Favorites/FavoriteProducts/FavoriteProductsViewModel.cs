@@ -356,7 +356,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Favorites.FavoriteProducts
             if (!_orderOptionsService.IsInitialized)
             {
                 _addToBasketItem = productItem;
-                await _orderOptionsService.StartFlowChangeOrderTypeAsync(this, clearBasket: false);
+                await _orderOptionsService.StartFlowChangeOrderTypeAsync(this, skipCartTransferAcceptance: false);
 
                 return;
             }

@@ -698,7 +698,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderReview
 
             var parameters = new PickupTimeParameters
             {
-                ShowPickerOnStart = TimeInfo.HowTo == TimeInfo.Kind.Timeslot
+                ShowPickerOnStart = TimeInfo.HowTo == TimeInfo.Kind.Later
             };
             _navigationService.NavigateToPickupTime(this, parameters);
         }
@@ -953,7 +953,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderReview
                             Order.RestaurantId,
                             productId,
                             displayMode: ProductDetailsDisplayMode.Add,
-                            isUpsell: true
+                            isSuggestedSell: true
                         );
 
                         _mainMediator.NavigateToProductDetails(parameters);

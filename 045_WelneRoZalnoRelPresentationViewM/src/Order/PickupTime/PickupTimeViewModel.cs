@@ -295,9 +295,9 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.PickupTime
         {
             // Only the later mode lets the user open the picker; ASAP uses the time computed by
             // TimeInfo.
-            AllowTimeChanging = SelectedMode == TimeInfo.Kind.EarlierDate;
+            AllowTimeChanging = SelectedMode == TimeInfo.Kind.Later;
             SelectedTimeHeader = GetDetails();
-            SelectedTimeText = SelectedMode == TimeInfo.Kind.EarlierDate ? DateFormatter.FormatDateAtTime(Current) : string.Empty;
+            SelectedTimeText = SelectedMode == TimeInfo.Kind.Later ? DateFormatter.FormatDateAtTime(Current) : string.Empty;
 
             // Any validation result other than Ok blocks saving. The warning names working hours
             // for a later time and a closed store for ASAP.
@@ -309,7 +309,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.PickupTime
             else
             {
                 IsNoSave = true;
-                DisclaimerInfo = SelectedMode == TimeInfo.Kind.EarlierDate ? Strings.PickupTime_OutOfWorkHour_Warning : Strings.PickupTime_ClosedStore_Warning;
+                DisclaimerInfo = SelectedMode == TimeInfo.Kind.Later ? Strings.PickupTime_OutOfWorkHour_Warning : Strings.PickupTime_ClosedStore_Warning;
             }
         }
 
@@ -368,10 +368,10 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.PickupTime
                 ? userPickupTimeWanted == null
                     ? TimeInfo.Kind.Asap
                     : TimeInfo.HowTo
-                : TimeInfo.Kind.EarlierDate;
+                : TimeInfo.Kind.Later;
 
             ChangeSelectedMode(defaultKind);
-            if (defaultKind == TimeInfo.Kind.EarlierDate)
+            if (defaultKind == TimeInfo.Kind.Later)
             {
                 // When ASAP is not available the picker opens right away, so the user must choose
                 // a time.

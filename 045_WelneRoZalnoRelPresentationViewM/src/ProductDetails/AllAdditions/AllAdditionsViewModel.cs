@@ -283,10 +283,10 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.ProductDetails.AllAdditions
         {
             // Every item gets the category id as its id, not the addition item's own id.
             return new ProductBoostItemViewModel(
-                id: AdditionCategory.Id,
+                categoryId: AdditionCategory.Id,
                 additionItem: additionItem,
                 selectedHandler: SelectedHandler,
-                dietaryRestrictionsObservable: dietaryRestrictionsObservable);
+                userDietaryRestrictionsObservable: dietaryRestrictionsObservable);
         }
 
         /// <summary>

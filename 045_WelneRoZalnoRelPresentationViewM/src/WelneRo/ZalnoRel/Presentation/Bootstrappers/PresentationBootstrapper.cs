@@ -816,7 +816,7 @@ namespace WelneRo.ZalnoRel.Presentation.Bootstrappers
             // instance built outside this registration.
             simpleIoc.Register<MyOffersViewModel>(
                 () => new MyOffersViewModel(
-                    isModal: false,
+                    isfromRewards: false,
                     mainMediator: simpleIoc.Get<IMainMediator>()),
                FlexiMvvm.Ioc.Reuse.Singleton);
 

@@ -16,7 +16,7 @@ namespace WelneRo.ZalnoRel.Presentation.Navigation
         void CloseFlow(
             ILifecycleViewModelWithResult<OrderOptionResult> fromVm,
             ResultCode resultCode,
-            OrderOptionResult result);
+            OrderOptionResult result = null);
 
         /// <summary>
         /// Each StartFlow variant opens the same flow from a different screen; fromVm gets the
@@ -40,7 +40,7 @@ namespace WelneRo.ZalnoRel.Presentation.Navigation
         void NavigateBack(
             ILifecycleViewModelWithResult<OrderOptionResult> fromVm,
             ResultCode resultCode,
-            OrderOptionResult result);
+            OrderOptionResult result = null);
 
         void NavigateToAddressOutside(ILifecycleViewModelWithResultHandler fromVm, DeliveryInfoParameters parameters);
 
