@@ -97,7 +97,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Rewards.Coupons
             }
             else
             {
-                Analytics.Current.TrackApplyRewardCode(success: false);
+                Analytics.Current.TrackApplyRewardCode(isValid: false);
             }
         }
 
