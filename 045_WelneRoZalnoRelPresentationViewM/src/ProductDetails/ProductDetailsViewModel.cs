@@ -1132,7 +1132,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.ProductDetails
             await _operationFactory.Create(this)
                 .WithLoadingNotification()
                 .WithExpressionAsync(token => _orderService.UpdateProductInOrderAsync(product, _orderProductId.Value))
-                .OnSuccessAsync((cart, token) =>
+                .OnSuccessAsync(token =>
                 {
                     // The confirmation is pushed even when navigation back is cancelled.
                     _inAppNotificationService
