@@ -217,7 +217,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.MenuSearch
         private async Task InitializeProductsAsync()
         {
             await _operationFactory.Create(this)
-                .WithLoadingNotification(timeout: 700)
+                .WithLoadingNotification(delay: 700)
                 .WithExpressionAsync(c => _menuService.GetAllProductsAsync(RestaurantId, default))
                 .OnSuccess(SetInitialProducts)
                 .ExecuteAsync();
@@ -258,7 +258,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.MenuSearch
         }
 
         private void ProductDetailsAction(MenuCategoryProductItemViewModel product)
-            => _mainMediator.NavigateToProductDetails(new ProductDetailsParameters(RestaurantId, product.Id, displayMode: ProductDetailsDisplayMode.Add, productImageUrl: product.FullImageUrl, productName: product.Title));
+            => _mainMediator.NavigateToProductDetails(new ProductDetailsParameters(RestaurantId, product.Id, displayMode: ProductDetailsDisplayMode.Add, imageUrl: product.FullImageUrl, title: product.Title));
 
         private async Task SearchProductsAsync()
         {
@@ -292,7 +292,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.MenuSearch
             {
                 var products = new List<MenuProduct>();
                 await _operationFactory.Create(this)
-                    .WithLoadingNotification(timeout: 700)
+                    .WithLoadingNotification(delay: 700)
                     .WithExpressionAsync(cancellationToken => _menuService.SearchProductsAsync(RestaurantId, SearchQuery, cancellationToken))
                     .OnSuccess(result => products.AddRange(result))
                     .ExecuteAsync();
