@@ -2598,8 +2598,8 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F03015C
 			public static int maxButtonHeight = 2130903388;
 			
-			// aapt resource value: 0x7F048000
-			public static int maxHeight = 2131001344;
+			// aapt resource value: 0x7F04A000
+			public static int maxHeight = 2131009536;
 			
 			// aapt resource value: 0x7F03015D
 			public static int maxImageSize = 2130903389;
@@ -3315,8 +3315,8 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F030244
 			public static int toolbarNavigationButtonStyle = 2130903620;
 			
-			// aapt resource value: 0x7F048001
-			public static int toolbarScrollFlags = 2131001345;
+			// aapt resource value: 0x7F04A001
+			public static int toolbarScrollFlags = 2131009537;
 			
 			// aapt resource value: 0x7F030245
 			public static int toolbarStyle = 2130903621;
@@ -3638,35 +3638,35 @@ namespace WelneRo.BrilaRex.Droid
 			{
 			}
 			
-			// aapt resource value: 0x7F068000
-			public static int CheckoutTextColor = 2131132416;
+			// aapt resource value: 0x7F06A000
+			public static int CheckoutTextColor = 2131140608;
 			
-			// aapt resource value: 0x7F068001
-			public static int FieldRequired = 2131132417;
+			// aapt resource value: 0x7F06A001
+			public static int FieldRequired = 2131140609;
 			
-			// aapt resource value: 0x7F068002
-			public static int alabaster = 2131132418;
+			// aapt resource value: 0x7F06A002
+			public static int alabaster = 2131140610;
 			
-			// aapt resource value: 0x7F068003
-			public static int red = 2131132419;
+			// aapt resource value: 0x7F06A003
+			public static int red = 2131140611;
 			
-			// aapt resource value: 0x7F068004
-			public static int saddle_brown = 2131132420;
+			// aapt resource value: 0x7F06A004
+			public static int saddle_brown = 2131140612;
 			
-			// aapt resource value: 0x7F068005
-			public static int sh_inline_error = 2131132421;
+			// aapt resource value: 0x7F06A005
+			public static int sh_inline_error = 2131140613;
 			
-			// aapt resource value: 0x7F068006
-			public static int sh_inline_information = 2131132422;
+			// aapt resource value: 0x7F06A006
+			public static int sh_inline_information = 2131140614;
 			
-			// aapt resource value: 0x7F068007
-			public static int silver = 2131132423;
+			// aapt resource value: 0x7F06A007
+			public static int silver = 2131140615;
 			
-			// aapt resource value: 0x7F068008
-			public static int stepSelectorActiveColor = 2131132424;
+			// aapt resource value: 0x7F06A008
+			public static int stepSelectorActiveColor = 2131140616;
 			
-			// aapt resource value: 0x7F068009
-			public static int stepSelectorNextActiveColor = 2131132425;
+			// aapt resource value: 0x7F06A009
+			public static int stepSelectorNextActiveColor = 2131140617;
 			
 			// aapt resource value: 0x7F061000
 			public static int transparent = 2131103744;
@@ -3691,11 +3691,11 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F071001
 			public static int basket_product_cell_image_width = 2131169281;
 			
-			// aapt resource value: 0x7F078000
-			public static int combo_review_product_item_image_height = 2131197952;
+			// aapt resource value: 0x7F07A000
+			public static int combo_review_product_item_image_height = 2131206144;
 			
-			// aapt resource value: 0x7F078001
-			public static int combo_review_product_item_image_width = 2131197953;
+			// aapt resource value: 0x7F07A001
+			public static int combo_review_product_item_image_width = 2131206145;
 			
 			// aapt resource value: 0x7F072000
 			public static int inset1x = 2131173376;
@@ -3703,20 +3703,20 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F072001
 			public static int inset2x = 2131173377;
 			
-			// aapt resource value: 0x7F078002
-			public static int product_customization_info_item_width = 2131197954;
+			// aapt resource value: 0x7F07A002
+			public static int product_customization_info_item_width = 2131206146;
 			
-			// aapt resource value: 0x7F078003
-			public static int product_customization_item_thumbnail_height = 2131197955;
+			// aapt resource value: 0x7F07A003
+			public static int product_customization_item_thumbnail_height = 2131206147;
 			
-			// aapt resource value: 0x7F078004
-			public static int product_customization_item_thumbnail_width = 2131197956;
+			// aapt resource value: 0x7F07A004
+			public static int product_customization_item_thumbnail_width = 2131206148;
 			
-			// aapt resource value: 0x7F078005
-			public static int product_item_width = 2131197957;
+			// aapt resource value: 0x7F07A005
+			public static int product_item_width = 2131206149;
 			
-			// aapt resource value: 0x7F078006
-			public static int product_thumbnail_height = 2131197958;
+			// aapt resource value: 0x7F07A006
+			public static int product_thumbnail_height = 2131206150;
 			
 			// aapt resource value: 0x7F071002
 			public static int size13_5x = 2131169282;
@@ -3730,8 +3730,8 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F071005
 			public static int size8_5x = 2131169285;
 			
-			// aapt resource value: 0x7F078007
-			public static int submenu_grid_column_width = 2131197959;
+			// aapt resource value: 0x7F07A007
+			public static int submenu_grid_column_width = 2131206151;
 			
 		}
 		
@@ -3747,29 +3747,29 @@ namespace WelneRo.BrilaRex.Droid
 			{
 			}
 			
-			// aapt resource value: 0x7F088000
-			public static int back_arrow = 2131263488;
+			// aapt resource value: 0x7F08A000
+			public static int back_arrow = 2131271680;
 			
-			// aapt resource value: 0x7F088001
-			public static int bg_menu_half_cicrcle = 2131263489;
+			// aapt resource value: 0x7F08A001
+			public static int bg_menu_half_cicrcle = 2131271681;
 			
-			// aapt resource value: 0x7F088002
-			public static int border = 2131263490;
+			// aapt resource value: 0x7F08A002
+			public static int border = 2131271682;
 			
-			// aapt resource value: 0x7F088003
-			public static int default_combo_wizard_step_selector_number_active_background = 2131263491;
+			// aapt resource value: 0x7F08A003
+			public static int default_combo_wizard_step_selector_number_active_background = 2131271683;
 			
-			// aapt resource value: 0x7F088004
-			public static int default_combo_wizard_step_selector_number_inactive_background = 2131263492;
+			// aapt resource value: 0x7F08A004
+			public static int default_combo_wizard_step_selector_number_inactive_background = 2131271684;
 			
-			// aapt resource value: 0x7F088005
-			public static int ic_action_add = 2131263493;
+			// aapt resource value: 0x7F08A005
+			public static int ic_action_add = 2131271685;
 			
-			// aapt resource value: 0x7F088006
-			public static int ic_action_remove = 2131263494;
+			// aapt resource value: 0x7F08A006
+			public static int ic_action_remove = 2131271686;
 			
-			// aapt resource value: 0x7F088007
-			public static int ic_action_side = 2131263495;
+			// aapt resource value: 0x7F08A007
+			public static int ic_action_side = 2131271687;
 			
 			// aapt resource value: 0x7F081000
 			public static int ic_alert_24 = 2131234816;
@@ -3780,14 +3780,14 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F081002
 			public static int ic_caution_24 = 2131234818;
 			
-			// aapt resource value: 0x7F088008
-			public static int ic_check_box_24dp = 2131263496;
+			// aapt resource value: 0x7F08A008
+			public static int ic_check_box_24dp = 2131271688;
 			
-			// aapt resource value: 0x7F088009
-			public static int ic_check_box_error_24dp = 2131263497;
+			// aapt resource value: 0x7F08A009
+			public static int ic_check_box_error_24dp = 2131271689;
 			
-			// aapt resource value: 0x7F08800A
-			public static int ic_cli = 2131263498;
+			// aapt resource value: 0x7F08A00A
+			public static int ic_cli = 2131271690;
 			
 			// aapt resource value: 0x7F081003
 			public static int ic_disclosure_indicator_small_24 = 2131234819;
@@ -3795,11 +3795,11 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F081004
 			public static int ic_edit_24 = 2131234820;
 			
-			// aapt resource value: 0x7F08800B
-			public static int ic_empty_state_locations = 2131263499;
+			// aapt resource value: 0x7F08A00B
+			public static int ic_empty_state_locations = 2131271691;
 			
-			// aapt resource value: 0x7F08800C
-			public static int ic_empty_state_rewards = 2131263500;
+			// aapt resource value: 0x7F08A00C
+			public static int ic_empty_state_rewards = 2131271692;
 			
 			// aapt resource value: 0x7F081005
 			public static int ic_favorite_empty_24 = 2131234821;
@@ -3807,14 +3807,14 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F081006
 			public static int ic_favorite_filled_24 = 2131234822;
 			
-			// aapt resource value: 0x7F08800D
-			public static int ic_favorite_icon_not_select = 2131263501;
+			// aapt resource value: 0x7F08A00D
+			public static int ic_favorite_icon_not_select = 2131271693;
 			
-			// aapt resource value: 0x7F08800E
-			public static int ic_favorite_icon_select = 2131263502;
+			// aapt resource value: 0x7F08A00E
+			public static int ic_favorite_icon_select = 2131271694;
 			
-			// aapt resource value: 0x7F08800F
-			public static int ic_leaf = 2131263503;
+			// aapt resource value: 0x7F08A00F
+			public static int ic_leaf = 2131271695;
 			
 			// aapt resource value: 0x7F081007
 			public static int ic_password_eye_closed_24 = 2131234823;
@@ -3864,17 +3864,17 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F081016
 			public static int img_guest_empty_state_light_120 = 2131234838;
 			
-			// aapt resource value: 0x7F088010
-			public static int img_new_reward_1 = 2131263504;
+			// aapt resource value: 0x7F08A010
+			public static int img_new_reward_1 = 2131271696;
 			
-			// aapt resource value: 0x7F088011
-			public static int img_new_reward_2 = 2131263505;
+			// aapt resource value: 0x7F08A011
+			public static int img_new_reward_2 = 2131271697;
 			
-			// aapt resource value: 0x7F088012
-			public static int img_new_reward_3 = 2131263506;
+			// aapt resource value: 0x7F08A012
+			public static int img_new_reward_3 = 2131271698;
 			
-			// aapt resource value: 0x7F088013
-			public static int img_no_restaurant = 2131263507;
+			// aapt resource value: 0x7F08A013
+			public static int img_no_restaurant = 2131271699;
 			
 			// aapt resource value: 0x7F081017
 			public static int img_order_type_delivery_120 = 2131234839;
@@ -3900,23 +3900,23 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F08101E
 			public static int img_pin_opened_48 = 2131234846;
 			
-			// aapt resource value: 0x7F088014
-			public static int product_customization_item_thumbnail_selected_background = 2131263508;
+			// aapt resource value: 0x7F08A014
+			public static int product_customization_item_thumbnail_selected_background = 2131271700;
 			
-			// aapt resource value: 0x7F088015
-			public static int sides = 2131263509;
+			// aapt resource value: 0x7F08A015
+			public static int sides = 2131271701;
 			
-			// aapt resource value: 0x7F088016
-			public static int tag_label_add = 2131263510;
+			// aapt resource value: 0x7F08A016
+			public static int tag_label_add = 2131271702;
 			
-			// aapt resource value: 0x7F088017
-			public static int tag_label_chosen = 2131263511;
+			// aapt resource value: 0x7F08A017
+			public static int tag_label_chosen = 2131271703;
 			
-			// aapt resource value: 0x7F088018
-			public static int tag_label_remove = 2131263512;
+			// aapt resource value: 0x7F08A018
+			public static int tag_label_remove = 2131271704;
 			
-			// aapt resource value: 0x7F088019
-			public static int tag_label_replace = 2131263513;
+			// aapt resource value: 0x7F08A019
+			public static int tag_label_replace = 2131271705;
 			
 			// aapt resource value: 0x7F082000
 			public static int top_bar_shadow_pattern = 2131238912;
@@ -3935,56 +3935,56 @@ namespace WelneRo.BrilaRex.Droid
 			{
 			}
 			
-			// aapt resource value: 0x7F0B8000
-			public static int AltScreenState = 2131460096;
+			// aapt resource value: 0x7F0BA000
+			public static int AltScreenState = 2131468288;
 			
 			// aapt resource value: 0x7F0B1000
 			public static int BackToMapImageButton = 2131431424;
 			
-			// aapt resource value: 0x7F0B8001
-			public static int CaloriesLabel = 2131460097;
+			// aapt resource value: 0x7F0BA001
+			public static int CaloriesLabel = 2131468289;
 			
-			// aapt resource value: 0x7F0B8002
-			public static int CaloriesTextView = 2131460098;
+			// aapt resource value: 0x7F0BA002
+			public static int CaloriesTextView = 2131468290;
 			
 			// aapt resource value: 0x7F0B1001
 			public static int ChangeMapModeImageButton = 2131431425;
 			
-			// aapt resource value: 0x7F0B8003
-			public static int DeleteItemButton = 2131460099;
+			// aapt resource value: 0x7F0BA003
+			public static int DeleteItemButton = 2131468291;
 			
 			// aapt resource value: 0x7F0B1002
 			public static int LoadingLayout = 2131431426;
 			
-			// aapt resource value: 0x7F0B8004
-			public static int MaskView = 2131460100;
+			// aapt resource value: 0x7F0BA004
+			public static int MaskView = 2131468292;
 			
-			// aapt resource value: 0x7F0B8005
-			public static int ModifiersRecyclerView = 2131460101;
+			// aapt resource value: 0x7F0BA005
+			public static int ModifiersRecyclerView = 2131468293;
 			
-			// aapt resource value: 0x7F0B8006
-			public static int NameTextView = 2131460102;
+			// aapt resource value: 0x7F0BA006
+			public static int NameTextView = 2131468294;
 			
-			// aapt resource value: 0x7F0B8007
-			public static int PriceTextView = 2131460103;
+			// aapt resource value: 0x7F0BA007
+			public static int PriceTextView = 2131468295;
 			
-			// aapt resource value: 0x7F0B8008
-			public static int ProductImageView = 2131460104;
+			// aapt resource value: 0x7F0BA008
+			public static int ProductImageView = 2131468296;
 			
-			// aapt resource value: 0x7F0B8009
-			public static int QuantityContainerView = 2131460105;
+			// aapt resource value: 0x7F0BA009
+			public static int QuantityContainerView = 2131468297;
 			
-			// aapt resource value: 0x7F0B800A
-			public static int QuantityImageView = 2131460106;
+			// aapt resource value: 0x7F0BA00A
+			public static int QuantityImageView = 2131468298;
 			
-			// aapt resource value: 0x7F0B800B
-			public static int QuantityLabel = 2131460107;
+			// aapt resource value: 0x7F0BA00B
+			public static int QuantityLabel = 2131468299;
 			
 			// aapt resource value: 0x7F0B1003
 			public static int SearchBar = 2131431427;
 			
-			// aapt resource value: 0x7F0B800C
-			public static int StatusLabel = 2131460108;
+			// aapt resource value: 0x7F0BA00C
+			public static int StatusLabel = 2131468300;
 			
 			// aapt resource value: 0x7F0B1004
 			public static int StoreDetailsNoDistanceView = 2131431428;
@@ -3992,26 +3992,26 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B1005
 			public static int StoreListRecyclerView = 2131431429;
 			
-			// aapt resource value: 0x7F0B800D
-			public static int TagTextView = 2131460109;
+			// aapt resource value: 0x7F0BA00D
+			public static int TagTextView = 2131468301;
 			
 			// aapt resource value: 0x7F0B1006
 			public static int action_button = 2131431430;
 			
-			// aapt resource value: 0x7F0B800E
-			public static int activityIndicator = 2131460110;
+			// aapt resource value: 0x7F0BA00E
+			public static int activityIndicator = 2131468302;
 			
-			// aapt resource value: 0x7F0B800F
-			public static int activityIndicatorCoordinatorLayout = 2131460111;
+			// aapt resource value: 0x7F0BA00F
+			public static int activityIndicatorCoordinatorLayout = 2131468303;
 			
-			// aapt resource value: 0x7F0B8010
-			public static int activityIndicatorView = 2131460112;
+			// aapt resource value: 0x7F0BA010
+			public static int activityIndicatorView = 2131468304;
 			
-			// aapt resource value: 0x7F0B8011
-			public static int activity_combo_wizard_content = 2131460113;
+			// aapt resource value: 0x7F0BA011
+			public static int activity_combo_wizard_content = 2131468305;
 			
-			// aapt resource value: 0x7F0B8012
-			public static int activity_indicator = 2131460114;
+			// aapt resource value: 0x7F0BA012
+			public static int activity_indicator = 2131468306;
 			
 			// aapt resource value: 0x7F0B2000
 			public static int activity_indicator_progress_bar = 2131435520;
@@ -4052,8 +4052,8 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B1012
 			public static int activity_pickup_time_toolbar_main = 2131431442;
 			
-			// aapt resource value: 0x7F0B8013
-			public static int addPromoCodeOrCouponButton = 2131460115;
+			// aapt resource value: 0x7F0BA013
+			public static int addPromoCodeOrCouponButton = 2131468307;
 			
 			// aapt resource value: 0x7F0B1013
 			public static int add_credit_card_add_card_button = 2131431443;
@@ -4079,11 +4079,11 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B101A
 			public static int add_credit_card_zip_code_text_input_layout = 2131431450;
 			
-			// aapt resource value: 0x7F0B8014
-			public static int add_quantity_image_view = 2131460116;
+			// aapt resource value: 0x7F0BA014
+			public static int add_quantity_image_view = 2131468308;
 			
-			// aapt resource value: 0x7F0B8015
-			public static int additional_price_text_view = 2131460117;
+			// aapt resource value: 0x7F0BA015
+			public static int additional_price_text_view = 2131468309;
 			
 			// aapt resource value: 0x7F0B2001
 			public static int alert_flyout_accept_button = 2131435521;
@@ -4094,17 +4094,17 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B2003
 			public static int alert_flyout_title_text_view = 2131435523;
 			
-			// aapt resource value: 0x7F0B8016
-			public static int allergentRequirements = 2131460118;
+			// aapt resource value: 0x7F0BA016
+			public static int allergentRequirements = 2131468310;
 			
-			// aapt resource value: 0x7F0B8017
-			public static int alternativeEmptyScreenState = 2131460119;
+			// aapt resource value: 0x7F0BA017
+			public static int alternativeEmptyScreenState = 2131468311;
 			
-			// aapt resource value: 0x7F0B8018
-			public static int alternativeEmptyScreenStateContainer = 2131460120;
+			// aapt resource value: 0x7F0BA018
+			public static int alternativeEmptyScreenStateContainer = 2131468312;
 			
-			// aapt resource value: 0x7F0B8019
-			public static int alternativeScreenStateComponent = 2131460121;
+			// aapt resource value: 0x7F0BA019
+			public static int alternativeScreenStateComponent = 2131468313;
 			
 			// aapt resource value: 0x7F0B101B
 			public static int alternative_screen_state_alternative_button = 2131431451;
@@ -4124,20 +4124,20 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B1020
 			public static int alternative_screen_state_title_text_view = 2131431456;
 			
-			// aapt resource value: 0x7F0B801A
-			public static int anchorsCatalogue = 2131460122;
+			// aapt resource value: 0x7F0BA01A
+			public static int anchorsCatalogue = 2131468314;
 			
-			// aapt resource value: 0x7F0B801B
-			public static int appBar = 2131460123;
+			// aapt resource value: 0x7F0BA01B
+			public static int appBar = 2131468315;
 			
-			// aapt resource value: 0x7F0B801C
-			public static int appBarLayout = 2131460124;
+			// aapt resource value: 0x7F0BA01C
+			public static int appBarLayout = 2131468316;
 			
-			// aapt resource value: 0x7F0B801D
-			public static int appVersionTextView = 2131460125;
+			// aapt resource value: 0x7F0BA01D
+			public static int appVersionTextView = 2131468317;
 			
-			// aapt resource value: 0x7F0B801E
-			public static int appbar = 2131460126;
+			// aapt resource value: 0x7F0BA01E
+			public static int appbar = 2131468318;
 			
 			// aapt resource value: 0x7F0B1021
 			public static int barcode_scan_close_imagebutton = 2131431457;
@@ -4172,50 +4172,50 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B102B
 			public static int basket_combo_bundle_product_title_text_view = 2131431467;
 			
-			// aapt resource value: 0x7F0B801F
-			public static int birthdateEditText = 2131460127;
+			// aapt resource value: 0x7F0BA01F
+			public static int birthdateEditText = 2131468319;
 			
-			// aapt resource value: 0x7F0B8020
-			public static int birthdate_container = 2131460128;
+			// aapt resource value: 0x7F0BA020
+			public static int birthdate_container = 2131468320;
 			
-			// aapt resource value: 0x7F0B8021
-			public static int bottom_overlay_activity_indicator = 2131460129;
+			// aapt resource value: 0x7F0BA021
+			public static int bottom_overlay_activity_indicator = 2131468321;
 			
-			// aapt resource value: 0x7F0B8022
-			public static int bottom_overlay_close_btn = 2131460130;
+			// aapt resource value: 0x7F0BA022
+			public static int bottom_overlay_close_btn = 2131468322;
 			
-			// aapt resource value: 0x7F0B8023
-			public static int bottom_overlay_container = 2131460131;
+			// aapt resource value: 0x7F0BA023
+			public static int bottom_overlay_container = 2131468323;
 			
-			// aapt resource value: 0x7F0B8024
-			public static int bottom_overlay_content_container = 2131460132;
+			// aapt resource value: 0x7F0BA024
+			public static int bottom_overlay_content_container = 2131468324;
 			
-			// aapt resource value: 0x7F0B8025
-			public static int btn_product_details_choose_two = 2131460133;
+			// aapt resource value: 0x7F0BA025
+			public static int btn_product_details_choose_two = 2131468325;
 			
-			// aapt resource value: 0x7F0B8026
-			public static int btn_product_details_customize = 2131460134;
+			// aapt resource value: 0x7F0BA026
+			public static int btn_product_details_customize = 2131468326;
 			
-			// aapt resource value: 0x7F0B8027
-			public static int button = 2131460135;
+			// aapt resource value: 0x7F0BA027
+			public static int button = 2131468327;
 			
-			// aapt resource value: 0x7F0B8028
-			public static int buttonAction = 2131460136;
+			// aapt resource value: 0x7F0BA028
+			public static int buttonAction = 2131468328;
 			
-			// aapt resource value: 0x7F0B8029
-			public static int buttonFacebook = 2131460137;
+			// aapt resource value: 0x7F0BA029
+			public static int buttonFacebook = 2131468329;
 			
-			// aapt resource value: 0x7F0B802A
-			public static int buttonSignUp = 2131460138;
+			// aapt resource value: 0x7F0BA02A
+			public static int buttonSignUp = 2131468330;
 			
-			// aapt resource value: 0x7F0B802B
-			public static int button_all_rewards_terms_and_conditions = 2131460139;
+			// aapt resource value: 0x7F0BA02B
+			public static int button_all_rewards_terms_and_conditions = 2131468331;
 			
-			// aapt resource value: 0x7F0B802C
-			public static int button_reset = 2131460140;
+			// aapt resource value: 0x7F0BA02C
+			public static int button_reset = 2131468332;
 			
-			// aapt resource value: 0x7F0B802D
-			public static int button_save = 2131460141;
+			// aapt resource value: 0x7F0BA02D
+			public static int button_save = 2131468333;
 			
 			// aapt resource value: 0x7F0B2004
 			public static int button_stack_primary_button = 2131435524;
@@ -4223,11 +4223,11 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B2005
 			public static int button_stack_secondary_button = 2131435525;
 			
-			// aapt resource value: 0x7F0B802E
-			public static int calories_text_view = 2131460142;
+			// aapt resource value: 0x7F0BA02E
+			public static int calories_text_view = 2131468334;
 			
-			// aapt resource value: 0x7F0B802F
-			public static int category_title_text_view = 2131460143;
+			// aapt resource value: 0x7F0BA02F
+			public static int category_title_text_view = 2131468335;
 			
 			// aapt resource value: 0x7F0B102C
 			public static int cell_nutrition_information_calories_calories_value_textview = 2131431468;
@@ -4376,8 +4376,8 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B105C
 			public static int cell_upsell_product_name_textview = 2131431516;
 			
-			// aapt resource value: 0x7F0B8030
-			public static int changePasswordButton = 2131460144;
+			// aapt resource value: 0x7F0BA030
+			public static int changePasswordButton = 2131468336;
 			
 			// aapt resource value: 0x7F0B105D
 			public static int change_location_confirmation_button = 2131431517;
@@ -4397,50 +4397,50 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B2006
 			public static int close_button = 2131435526;
 			
-			// aapt resource value: 0x7F0B8031
-			public static int combo_review_product_item_custom_mark_text_view = 2131460145;
+			// aapt resource value: 0x7F0BA031
+			public static int combo_review_product_item_custom_mark_text_view = 2131468337;
 			
-			// aapt resource value: 0x7F0B8032
-			public static int combo_review_product_item_customization_text_view = 2131460146;
+			// aapt resource value: 0x7F0BA032
+			public static int combo_review_product_item_customization_text_view = 2131468338;
 			
-			// aapt resource value: 0x7F0B8033
-			public static int combo_review_product_item_edit_button = 2131460147;
+			// aapt resource value: 0x7F0BA033
+			public static int combo_review_product_item_edit_button = 2131468339;
 			
-			// aapt resource value: 0x7F0B8034
-			public static int combo_review_product_item_price_text_view = 2131460148;
+			// aapt resource value: 0x7F0BA034
+			public static int combo_review_product_item_price_text_view = 2131468340;
 			
-			// aapt resource value: 0x7F0B8035
-			public static int combo_review_product_item_product_image_view = 2131460149;
+			// aapt resource value: 0x7F0BA035
+			public static int combo_review_product_item_product_image_view = 2131468341;
 			
-			// aapt resource value: 0x7F0B8036
-			public static int combo_review_product_item_size_text_view = 2131460150;
+			// aapt resource value: 0x7F0BA036
+			public static int combo_review_product_item_size_text_view = 2131468342;
 			
-			// aapt resource value: 0x7F0B8037
-			public static int combo_review_product_item_title_text_view = 2131460151;
+			// aapt resource value: 0x7F0BA037
+			public static int combo_review_product_item_title_text_view = 2131468343;
 			
-			// aapt resource value: 0x7F0B8038
-			public static int combo_review_total_item_combo_price_text_view = 2131460152;
+			// aapt resource value: 0x7F0BA038
+			public static int combo_review_total_item_combo_price_text_view = 2131468344;
 			
-			// aapt resource value: 0x7F0B8039
-			public static int combo_review_total_item_combo_price_title_text_view = 2131460153;
+			// aapt resource value: 0x7F0BA039
+			public static int combo_review_total_item_combo_price_title_text_view = 2131468345;
 			
-			// aapt resource value: 0x7F0B803A
-			public static int combo_review_total_item_extras_price_text_view = 2131460154;
+			// aapt resource value: 0x7F0BA03A
+			public static int combo_review_total_item_extras_price_text_view = 2131468346;
 			
-			// aapt resource value: 0x7F0B803B
-			public static int combo_review_total_item_extras_price_title_text_view = 2131460155;
+			// aapt resource value: 0x7F0BA03B
+			public static int combo_review_total_item_extras_price_title_text_view = 2131468347;
 			
-			// aapt resource value: 0x7F0B803C
-			public static int combo_review_total_item_total_price_text_view = 2131460156;
+			// aapt resource value: 0x7F0BA03C
+			public static int combo_review_total_item_total_price_text_view = 2131468348;
 			
-			// aapt resource value: 0x7F0B803D
-			public static int combo_review_total_item_total_price_title_text_view = 2131460157;
+			// aapt resource value: 0x7F0BA03D
+			public static int combo_review_total_item_total_price_title_text_view = 2131468349;
 			
-			// aapt resource value: 0x7F0B803E
-			public static int combo_wizard_default_activity_indicator = 2131460158;
+			// aapt resource value: 0x7F0BA03E
+			public static int combo_wizard_default_activity_indicator = 2131468350;
 			
-			// aapt resource value: 0x7F0B803F
-			public static int combo_wizard_default_step_selector = 2131460159;
+			// aapt resource value: 0x7F0BA03F
+			public static int combo_wizard_default_step_selector = 2131468351;
 			
 			// aapt resource value: 0x7F0B2007
 			public static int confirmation_flyout_cancel_button = 2131435527;
@@ -4481,38 +4481,38 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B1068
 			public static int contact_info_save_button = 2131431528;
 			
-			// aapt resource value: 0x7F0B8040
-			public static int copyRightTextView = 2131460160;
+			// aapt resource value: 0x7F0BA040
+			public static int copyRightTextView = 2131468352;
 			
-			// aapt resource value: 0x7F0B8041
-			public static int cost_text_view = 2131460161;
+			// aapt resource value: 0x7F0BA041
+			public static int cost_text_view = 2131468353;
 			
-			// aapt resource value: 0x7F0B8042
-			public static int customAppBarLayout = 2131460162;
+			// aapt resource value: 0x7F0BA042
+			public static int customAppBarLayout = 2131468354;
 			
-			// aapt resource value: 0x7F0B8043
-			public static int custom_app_bar_layout = 2131460163;
+			// aapt resource value: 0x7F0BA043
+			public static int custom_app_bar_layout = 2131468355;
 			
-			// aapt resource value: 0x7F0B8044
-			public static int custom_appbar_container = 2131460164;
+			// aapt resource value: 0x7F0BA044
+			public static int custom_appbar_container = 2131468356;
 			
-			// aapt resource value: 0x7F0B8045
-			public static int custom_appbar_layout = 2131460165;
+			// aapt resource value: 0x7F0BA045
+			public static int custom_appbar_layout = 2131468357;
 			
-			// aapt resource value: 0x7F0B8046
-			public static int custom_appbar_toolbar = 2131460166;
+			// aapt resource value: 0x7F0BA046
+			public static int custom_appbar_toolbar = 2131468358;
 			
-			// aapt resource value: 0x7F0B8047
-			public static int custom_appbar_toolbar_title = 2131460167;
+			// aapt resource value: 0x7F0BA047
+			public static int custom_appbar_toolbar_title = 2131468359;
 			
-			// aapt resource value: 0x7F0B8048
-			public static int customizationActionButton = 2131460168;
+			// aapt resource value: 0x7F0BA048
+			public static int customizationActionButton = 2131468360;
 			
-			// aapt resource value: 0x7F0B8049
-			public static int customization_price_label = 2131460169;
+			// aapt resource value: 0x7F0BA049
+			public static int customization_price_label = 2131468361;
 			
-			// aapt resource value: 0x7F0B804A
-			public static int deleteAccountButton = 2131460170;
+			// aapt resource value: 0x7F0BA04A
+			public static int deleteAccountButton = 2131468362;
 			
 			// aapt resource value: 0x7F0B1069
 			public static int delivery_address_selection_activity_indicator_view = 2131431529;
@@ -4544,17 +4544,17 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B1072
 			public static int delivery_address_selection_toolbar = 2131431538;
 			
-			// aapt resource value: 0x7F0B804B
-			public static int description = 2131460171;
+			// aapt resource value: 0x7F0BA04B
+			public static int description = 2131468363;
 			
 			// aapt resource value: 0x7F0B1073
 			public static int description_text_view = 2131431539;
 			
-			// aapt resource value: 0x7F0B804C
-			public static int description_textview = 2131460172;
+			// aapt resource value: 0x7F0BA04C
+			public static int description_textview = 2131468364;
 			
-			// aapt resource value: 0x7F0B804D
-			public static int earn_points_action_button = 2131460173;
+			// aapt resource value: 0x7F0BA04D
+			public static int earn_points_action_button = 2131468365;
 			
 			// aapt resource value: 0x7F0B1074
 			public static int earn_points_activity_indicator_view = 2131431540;
@@ -4574,14 +4574,14 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B1079
 			public static int earn_points_toolbar = 2131431545;
 			
-			// aapt resource value: 0x7F0B804E
-			public static int editText = 2131460174;
+			// aapt resource value: 0x7F0BA04E
+			public static int editText = 2131468366;
 			
-			// aapt resource value: 0x7F0B804F
-			public static int emailNotificationsViewGroup = 2131460175;
+			// aapt resource value: 0x7F0BA04F
+			public static int emailNotificationsViewGroup = 2131468367;
 			
-			// aapt resource value: 0x7F0B8050
-			public static int email_container = 2131460176;
+			// aapt resource value: 0x7F0BA050
+			public static int email_container = 2131468368;
 			
 			// aapt resource value: 0x7F0B107A
 			public static int emptyView = 2131431546;
@@ -4724,8 +4724,8 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B2019
 			public static int fee_details_title_text_view = 2131435545;
 			
-			// aapt resource value: 0x7F0B8051
-			public static int first_name_container = 2131460177;
+			// aapt resource value: 0x7F0BA051
+			public static int first_name_container = 2131468369;
 			
 			// aapt resource value: 0x7F0B201A
 			public static int flyout_activity_indicator_view = 2131435546;
@@ -4748,50 +4748,50 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B2020
 			public static int flyout_disabling_view = 2131435552;
 			
-			// aapt resource value: 0x7F0B8052
-			public static int forgotPasswordEmailEditText = 2131460178;
+			// aapt resource value: 0x7F0BA052
+			public static int forgotPasswordEmailEditText = 2131468370;
 			
-			// aapt resource value: 0x7F0B8053
-			public static int forgotPasswordSubmit = 2131460179;
+			// aapt resource value: 0x7F0BA053
+			public static int forgotPasswordSubmit = 2131468371;
 			
-			// aapt resource value: 0x7F0B8054
-			public static int full_info_layout = 2131460180;
+			// aapt resource value: 0x7F0BA054
+			public static int full_info_layout = 2131468372;
 			
 			// aapt resource value: 0x7F0B10A5
 			public static int gift_card_payment_methods_cards_recyclerView = 2131431589;
 			
-			// aapt resource value: 0x7F0B8055
-			public static int group_title_text_view = 2131460181;
+			// aapt resource value: 0x7F0BA055
+			public static int group_title_text_view = 2131468373;
 			
-			// aapt resource value: 0x7F0B8056
-			public static int guestAlternativeScreenStateComponent = 2131460182;
+			// aapt resource value: 0x7F0BA056
+			public static int guestAlternativeScreenStateComponent = 2131468374;
 			
-			// aapt resource value: 0x7F0B8057
-			public static int guestCopyRightTextView = 2131460183;
+			// aapt resource value: 0x7F0BA057
+			public static int guestCopyRightTextView = 2131468375;
 			
-			// aapt resource value: 0x7F0B8058
-			public static int guestScreenState = 2131460184;
+			// aapt resource value: 0x7F0BA058
+			public static int guestScreenState = 2131468376;
 			
-			// aapt resource value: 0x7F0B8059
-			public static int guestScreenStateContainer = 2131460185;
+			// aapt resource value: 0x7F0BA059
+			public static int guestScreenStateContainer = 2131468377;
 			
-			// aapt resource value: 0x7F0B805A
-			public static int guestVersionTextView = 2131460186;
+			// aapt resource value: 0x7F0BA05A
+			public static int guestVersionTextView = 2131468378;
 			
-			// aapt resource value: 0x7F0B805B
-			public static int hamburgerButton = 2131460187;
+			// aapt resource value: 0x7F0BA05B
+			public static int hamburgerButton = 2131468379;
 			
-			// aapt resource value: 0x7F0B805C
-			public static int header_textview = 2131460188;
+			// aapt resource value: 0x7F0BA05C
+			public static int header_textview = 2131468380;
 			
-			// aapt resource value: 0x7F0B805D
-			public static int imageView = 2131460189;
+			// aapt resource value: 0x7F0BA05D
+			public static int imageView = 2131468381;
 			
 			// aapt resource value: 0x7F0B10A6
 			public static int image_card_image_view = 2131431590;
 			
-			// aapt resource value: 0x7F0B805E
-			public static int imageview_expand = 2131460190;
+			// aapt resource value: 0x7F0BA05E
+			public static int imageview_expand = 2131468382;
 			
 			// aapt resource value: 0x7F0B2021
 			public static int in_app_error_notification_close_button = 2131435553;
@@ -4805,11 +4805,11 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B2024
 			public static int in_app_message_notification_message_text_view = 2131435556;
 			
-			// aapt resource value: 0x7F0B805F
-			public static int includeSettingsNavigation_snbProfilePayments = 2131460191;
+			// aapt resource value: 0x7F0BA05F
+			public static int includeSettingsNavigation_snbProfilePayments = 2131468383;
 			
-			// aapt resource value: 0x7F0B8060
-			public static int includeSettingsNavigation_snbProile_MessagingPreferences = 2131460192;
+			// aapt resource value: 0x7F0BA060
+			public static int includeSettingsNavigation_snbProile_MessagingPreferences = 2131468384;
 			
 			// aapt resource value: 0x7F0B10A7
 			public static int indicator_progress_bar = 2131431591;
@@ -4823,68 +4823,68 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B10AA
 			public static int informationview_icon_imageview = 2131431594;
 			
-			// aapt resource value: 0x7F0B8061
-			public static int ing_customize_btn = 2131460193;
+			// aapt resource value: 0x7F0BA061
+			public static int ing_customize_btn = 2131468385;
 			
-			// aapt resource value: 0x7F0B8062
-			public static int ingredient_image_view = 2131460194;
+			// aapt resource value: 0x7F0BA062
+			public static int ingredient_image_view = 2131468386;
 			
-			// aapt resource value: 0x7F0B8063
-			public static int ingredient_imageview = 2131460195;
+			// aapt resource value: 0x7F0BA063
+			public static int ingredient_imageview = 2131468387;
 			
 			// aapt resource value: 0x7F0B10AB
 			public static int inline_message_text = 2131431595;
 			
-			// aapt resource value: 0x7F0B8064
-			public static int itemCaloriesTextView = 2131460196;
+			// aapt resource value: 0x7F0BA064
+			public static int itemCaloriesTextView = 2131468388;
 			
-			// aapt resource value: 0x7F0B8065
-			public static int itemCalories_textview = 2131460197;
+			// aapt resource value: 0x7F0BA065
+			public static int itemCalories_textview = 2131468389;
 			
-			// aapt resource value: 0x7F0B8066
-			public static int itemCost_textview = 2131460198;
+			// aapt resource value: 0x7F0BA066
+			public static int itemCost_textview = 2131468390;
 			
-			// aapt resource value: 0x7F0B8067
-			public static int itemNameTextView = 2131460199;
+			// aapt resource value: 0x7F0BA067
+			public static int itemNameTextView = 2131468391;
 			
-			// aapt resource value: 0x7F0B8068
-			public static int itemPriceTextView = 2131460200;
+			// aapt resource value: 0x7F0BA068
+			public static int itemPriceTextView = 2131468392;
 			
-			// aapt resource value: 0x7F0B8069
-			public static int itemStatusTextView = 2131460201;
+			// aapt resource value: 0x7F0BA069
+			public static int itemStatusTextView = 2131468393;
 			
-			// aapt resource value: 0x7F0B806A
-			public static int itemTextView = 2131460202;
+			// aapt resource value: 0x7F0BA06A
+			public static int itemTextView = 2131468394;
 			
-			// aapt resource value: 0x7F0B806B
-			public static int item_calories_label = 2131460203;
+			// aapt resource value: 0x7F0BA06B
+			public static int item_calories_label = 2131468395;
 			
-			// aapt resource value: 0x7F0B806C
-			public static int item_img = 2131460204;
+			// aapt resource value: 0x7F0BA06C
+			public static int item_img = 2131468396;
 			
-			// aapt resource value: 0x7F0B806D
-			public static int item_quantity_label = 2131460205;
+			// aapt resource value: 0x7F0BA06D
+			public static int item_quantity_label = 2131468397;
 			
-			// aapt resource value: 0x7F0B806E
-			public static int item_state = 2131460206;
+			// aapt resource value: 0x7F0BA06E
+			public static int item_state = 2131468398;
 			
-			// aapt resource value: 0x7F0B806F
-			public static int iv_product = 2131460207;
+			// aapt resource value: 0x7F0BA06F
+			public static int iv_product = 2131468399;
 			
-			// aapt resource value: 0x7F0B8070
-			public static int last_name_container = 2131460208;
+			// aapt resource value: 0x7F0BA070
+			public static int last_name_container = 2131468400;
 			
-			// aapt resource value: 0x7F0B8071
-			public static int layoutAppBar = 2131460209;
+			// aapt resource value: 0x7F0BA071
+			public static int layoutAppBar = 2131468401;
 			
-			// aapt resource value: 0x7F0B8072
-			public static int layout_activity_indicator = 2131460210;
+			// aapt resource value: 0x7F0BA072
+			public static int layout_activity_indicator = 2131468402;
 			
-			// aapt resource value: 0x7F0B8073
-			public static int layout_card_view = 2131460211;
+			// aapt resource value: 0x7F0BA073
+			public static int layout_card_view = 2131468403;
 			
-			// aapt resource value: 0x7F0B8074
-			public static int layout_custom_app_bar_layout = 2131460212;
+			// aapt resource value: 0x7F0BA074
+			public static int layout_custom_app_bar_layout = 2131468404;
 			
 			// aapt resource value: 0x7F0B10AC
 			public static int layout_location_details_activity_indicator_view = 2131431596;
@@ -4898,8 +4898,8 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B10AF
 			public static int layout_location_details_working_hours_recyclerview = 2131431599;
 			
-			// aapt resource value: 0x7F0B8075
-			public static int leftRouteImageView = 2131460213;
+			// aapt resource value: 0x7F0BA075
+			public static int leftRouteImageView = 2131468405;
 			
 			// aapt resource value: 0x7F0B10B0
 			public static int location_confirmation_action_button = 2131431600;
@@ -5093,8 +5093,8 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B10EF
 			public static int locations_toolbar = 2131431663;
 			
-			// aapt resource value: 0x7F0B8076
-			public static int logout = 2131460214;
+			// aapt resource value: 0x7F0BA076
+			public static int logout = 2131468406;
 			
 			// aapt resource value: 0x7F0B10F0
 			public static int lost_product_error_submit_button = 2131431664;
@@ -5123,26 +5123,26 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B10F6
 			public static int manual_entering_reward_redeem_button = 2131431670;
 			
-			// aapt resource value: 0x7F0B8077
-			public static int mask_view = 2131460215;
+			// aapt resource value: 0x7F0BA077
+			public static int mask_view = 2131468407;
 			
-			// aapt resource value: 0x7F0B8078
-			public static int maskview = 2131460216;
+			// aapt resource value: 0x7F0BA078
+			public static int maskview = 2131468408;
 			
-			// aapt resource value: 0x7F0B8079
-			public static int menu_activityIndicatorView = 2131460217;
+			// aapt resource value: 0x7F0BA079
+			public static int menu_activityIndicatorView = 2131468409;
 			
-			// aapt resource value: 0x7F0B807A
-			public static int menu_appBarLayout = 2131460218;
+			// aapt resource value: 0x7F0BA07A
+			public static int menu_appBarLayout = 2131468410;
 			
-			// aapt resource value: 0x7F0B807B
-			public static int menu_noStoreSelectedState = 2131460219;
+			// aapt resource value: 0x7F0BA07B
+			public static int menu_noStoreSelectedState = 2131468411;
 			
-			// aapt resource value: 0x7F0B807C
-			public static int menu_orderBar = 2131460220;
+			// aapt resource value: 0x7F0BA07C
+			public static int menu_orderBar = 2131468412;
 			
-			// aapt resource value: 0x7F0B807D
-			public static int menu_recyclerView = 2131460221;
+			// aapt resource value: 0x7F0BA07D
+			public static int menu_recyclerView = 2131468413;
 			
 			// aapt resource value: 0x7F0B10F7
 			public static int messagingPreferences_pLoadingContainer = 2131431671;
@@ -5177,23 +5177,23 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B1101
 			public static int messaging_preferences_toolbar = 2131431681;
 			
-			// aapt resource value: 0x7F0B807E
-			public static int modifiersCatalogue = 2131460222;
+			// aapt resource value: 0x7F0BA07E
+			public static int modifiersCatalogue = 2131468414;
 			
-			// aapt resource value: 0x7F0B807F
-			public static int modifiersInfoRecyclerView = 2131460223;
+			// aapt resource value: 0x7F0BA07F
+			public static int modifiersInfoRecyclerView = 2131468415;
 			
-			// aapt resource value: 0x7F0B8080
-			public static int modifiersRecyclerView = 2131460224;
+			// aapt resource value: 0x7F0BA080
+			public static int modifiersRecyclerView = 2131468416;
 			
-			// aapt resource value: 0x7F0B8081
-			public static int modifiers_recycler = 2131460225;
+			// aapt resource value: 0x7F0BA081
+			public static int modifiers_recycler = 2131468417;
 			
-			// aapt resource value: 0x7F0B8082
-			public static int name = 2131460226;
+			// aapt resource value: 0x7F0BA082
+			public static int name = 2131468418;
 			
-			// aapt resource value: 0x7F0B8083
-			public static int name_text_view = 2131460227;
+			// aapt resource value: 0x7F0BA083
+			public static int name_text_view = 2131468419;
 			
 			// aapt resource value: 0x7F0B1102
 			public static int navigation_button_description_textview = 2131431682;
@@ -5210,38 +5210,38 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B1106
 			public static int none = 2131431686;
 			
-			// aapt resource value: 0x7F0B8084
-			public static int number = 2131460228;
+			// aapt resource value: 0x7F0BA084
+			public static int number = 2131468420;
 			
-			// aapt resource value: 0x7F0B8085
-			public static int nutritionFactsButton = 2131460229;
+			// aapt resource value: 0x7F0BA085
+			public static int nutritionFactsButton = 2131468421;
 			
 			// aapt resource value: 0x7F0B1107
 			public static int nutrition_information_products_nutritions_recyclerview = 2131431687;
 			
-			// aapt resource value: 0x7F0B8086
-			public static int onboarding_activityIndicatorView = 2131460230;
+			// aapt resource value: 0x7F0BA086
+			public static int onboarding_activityIndicatorView = 2131468422;
 			
-			// aapt resource value: 0x7F0B8087
-			public static int onboarding_continueBtn = 2131460231;
+			// aapt resource value: 0x7F0BA087
+			public static int onboarding_continueBtn = 2131468423;
 			
-			// aapt resource value: 0x7F0B8088
-			public static int onboarding_layout = 2131460232;
+			// aapt resource value: 0x7F0BA088
+			public static int onboarding_layout = 2131468424;
 			
-			// aapt resource value: 0x7F0B8089
-			public static int orderBar = 2131460233;
+			// aapt resource value: 0x7F0BA089
+			public static int orderBar = 2131468425;
 			
-			// aapt resource value: 0x7F0B808A
-			public static int orderBarLayout = 2131460234;
+			// aapt resource value: 0x7F0BA08A
+			public static int orderBarLayout = 2131468426;
 			
-			// aapt resource value: 0x7F0B808B
-			public static int orderBarLocation = 2131460235;
+			// aapt resource value: 0x7F0BA08B
+			public static int orderBarLocation = 2131468427;
 			
-			// aapt resource value: 0x7F0B808C
-			public static int orderButton = 2131460236;
+			// aapt resource value: 0x7F0BA08C
+			public static int orderButton = 2131468428;
 			
-			// aapt resource value: 0x7F0B808D
-			public static int orderHeaderDateLabel = 2131460237;
+			// aapt resource value: 0x7F0BA08D
+			public static int orderHeaderDateLabel = 2131468429;
 			
 			// aapt resource value: 0x7F0B1108
 			public static int order_bar_arrow_image_view = 2131431688;
@@ -5624,11 +5624,11 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B1183
 			public static int payment_methods_gift_cards_view = 2131431811;
 			
-			// aapt resource value: 0x7F0B808E
-			public static int pd_v_nutrition_facts = 2131460238;
+			// aapt resource value: 0x7F0BA08E
+			public static int pd_v_nutrition_facts = 2131468430;
 			
-			// aapt resource value: 0x7F0B808F
-			public static int phone_number_container = 2131460239;
+			// aapt resource value: 0x7F0BA08F
+			public static int phone_number_container = 2131468431;
 			
 			// aapt resource value: 0x7F0B1184
 			public static int pickup_options_description_item_text_view = 2131431812;
@@ -5675,62 +5675,62 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B1192
 			public static int plus_icon_image_view = 2131431826;
 			
-			// aapt resource value: 0x7F0B8090
-			public static int priceDifference_textview = 2131460240;
+			// aapt resource value: 0x7F0BA090
+			public static int priceDifference_textview = 2131468432;
 			
-			// aapt resource value: 0x7F0B8091
-			public static int productCategorySelectorView = 2131460241;
+			// aapt resource value: 0x7F0BA091
+			public static int productCategorySelectorView = 2131468433;
 			
-			// aapt resource value: 0x7F0B8092
-			public static int productInfoRecyclerView = 2131460242;
+			// aapt resource value: 0x7F0BA092
+			public static int productInfoRecyclerView = 2131468434;
 			
-			// aapt resource value: 0x7F0B8093
-			public static int productSelectorView = 2131460243;
+			// aapt resource value: 0x7F0BA093
+			public static int productSelectorView = 2131468435;
 			
-			// aapt resource value: 0x7F0B8094
-			public static int productSizeCaloriesTextView = 2131460244;
+			// aapt resource value: 0x7F0BA094
+			public static int productSizeCaloriesTextView = 2131468436;
 			
-			// aapt resource value: 0x7F0B8095
-			public static int productSizeCostTextView = 2131460245;
+			// aapt resource value: 0x7F0BA095
+			public static int productSizeCostTextView = 2131468437;
 			
-			// aapt resource value: 0x7F0B8096
-			public static int productSizeNameTextView = 2131460246;
+			// aapt resource value: 0x7F0BA096
+			public static int productSizeNameTextView = 2131468438;
 			
-			// aapt resource value: 0x7F0B8097
-			public static int productSizeVolumeTextView = 2131460247;
+			// aapt resource value: 0x7F0BA097
+			public static int productSizeVolumeTextView = 2131468439;
 			
-			// aapt resource value: 0x7F0B8098
-			public static int productSizesRecyclerView = 2131460248;
+			// aapt resource value: 0x7F0BA098
+			public static int productSizesRecyclerView = 2131468440;
 			
-			// aapt resource value: 0x7F0B8099
-			public static int product_category_item_selection_indicator_v = 2131460249;
+			// aapt resource value: 0x7F0BA099
+			public static int product_category_item_selection_indicator_v = 2131468441;
 			
-			// aapt resource value: 0x7F0B809A
-			public static int product_category_item_title_tv = 2131460250;
+			// aapt resource value: 0x7F0BA09A
+			public static int product_category_item_title_tv = 2131468442;
 			
-			// aapt resource value: 0x7F0B809B
-			public static int product_category_selector_categories_rv = 2131460251;
+			// aapt resource value: 0x7F0BA09B
+			public static int product_category_selector_categories_rv = 2131468443;
 			
-			// aapt resource value: 0x7F0B809C
-			public static int product_image_view = 2131460252;
+			// aapt resource value: 0x7F0BA09C
+			public static int product_image_view = 2131468444;
 			
-			// aapt resource value: 0x7F0B809D
-			public static int product_selector = 2131460253;
+			// aapt resource value: 0x7F0BA09D
+			public static int product_selector = 2131468445;
 			
-			// aapt resource value: 0x7F0B809E
-			public static int products = 2131460254;
+			// aapt resource value: 0x7F0BA09E
+			public static int products = 2131468446;
 			
-			// aapt resource value: 0x7F0B809F
-			public static int profileContentContainer = 2131460255;
+			// aapt resource value: 0x7F0BA09F
+			public static int profileContentContainer = 2131468447;
 			
-			// aapt resource value: 0x7F0B80A0
-			public static int profileGuestStateView = 2131460256;
+			// aapt resource value: 0x7F0BA0A0
+			public static int profileGuestStateView = 2131468448;
 			
-			// aapt resource value: 0x7F0B80A1
-			public static int profileInfoViewGroup = 2131460257;
+			// aapt resource value: 0x7F0BA0A1
+			public static int profileInfoViewGroup = 2131468449;
 			
-			// aapt resource value: 0x7F0B80A2
-			public static int profileSettingsNavigationViewGroup = 2131460258;
+			// aapt resource value: 0x7F0BA0A2
+			public static int profileSettingsNavigationViewGroup = 2131468450;
 			
 			// aapt resource value: 0x7F0B1193
 			public static int profile_activity_indicator_view = 2131431827;
@@ -5774,14 +5774,14 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B11A0
 			public static int profile_indicator_view = 2131431840;
 			
-			// aapt resource value: 0x7F0B80A3
-			public static int profile_info_cancel_button = 2131460259;
+			// aapt resource value: 0x7F0BA0A3
+			public static int profile_info_cancel_button = 2131468451;
 			
-			// aapt resource value: 0x7F0B80A4
-			public static int profile_info_edit_button = 2131460260;
+			// aapt resource value: 0x7F0BA0A4
+			public static int profile_info_edit_button = 2131468452;
 			
-			// aapt resource value: 0x7F0B80A5
-			public static int profile_info_save_button = 2131460261;
+			// aapt resource value: 0x7F0BA0A5
+			public static int profile_info_save_button = 2131468453;
 			
 			// aapt resource value: 0x7F0B11A1
 			public static int profile_last_name_customtextinputlayout = 2131431841;
@@ -5837,17 +5837,17 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B11B2
 			public static int prompt_title_text_view = 2131431858;
 			
-			// aapt resource value: 0x7F0B80A6
-			public static int quantity_container = 2131460262;
+			// aapt resource value: 0x7F0BA0A6
+			public static int quantity_container = 2131468454;
 			
-			// aapt resource value: 0x7F0B80A7
-			public static int quantity_inside_label_container = 2131460263;
+			// aapt resource value: 0x7F0BA0A7
+			public static int quantity_inside_label_container = 2131468455;
 			
-			// aapt resource value: 0x7F0B80A8
-			public static int radar_view = 2131460264;
+			// aapt resource value: 0x7F0BA0A8
+			public static int radar_view = 2131468456;
 			
-			// aapt resource value: 0x7F0B80A9
-			public static int recentOrdersRecyclerView = 2131460265;
+			// aapt resource value: 0x7F0BA0A9
+			public static int recentOrdersRecyclerView = 2131468457;
 			
 			// aapt resource value: 0x7F0B11B3
 			public static int recent_orders_activity_indicator_view = 2131431859;
@@ -5876,17 +5876,17 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B11BB
 			public static int recents_favorites_view_pager = 2131431867;
 			
-			// aapt resource value: 0x7F0B80AA
-			public static int recyclerView = 2131460266;
+			// aapt resource value: 0x7F0BA0AA
+			public static int recyclerView = 2131468458;
 			
-			// aapt resource value: 0x7F0B80AB
-			public static int recycler_view_loyalty_program_details_points = 2131460267;
+			// aapt resource value: 0x7F0BA0AB
+			public static int recycler_view_loyalty_program_details_points = 2131468459;
 			
-			// aapt resource value: 0x7F0B80AC
-			public static int recycler_view_reward_list = 2131460268;
+			// aapt resource value: 0x7F0BA0AC
+			public static int recycler_view_reward_list = 2131468460;
 			
-			// aapt resource value: 0x7F0B80AD
-			public static int redeem_in_basket_button = 2131460269;
+			// aapt resource value: 0x7F0BA0AD
+			public static int redeem_in_basket_button = 2131468461;
 			
 			// aapt resource value: 0x7F0B11BC
 			public static int redeem_in_store_activity_indicator_view = 2131431868;
@@ -5939,11 +5939,11 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B11CC
 			public static int refer_friend_toolbar = 2131431884;
 			
-			// aapt resource value: 0x7F0B80AE
-			public static int reorderBtn = 2131460270;
+			// aapt resource value: 0x7F0BA0AE
+			public static int reorderBtn = 2131468462;
 			
-			// aapt resource value: 0x7F0B80AF
-			public static int reorderButton = 2131460271;
+			// aapt resource value: 0x7F0BA0AF
+			public static int reorderButton = 2131468463;
 			
 			// aapt resource value: 0x7F0B11CD
 			public static int reward_details_activity_indicator_view = 2131431885;
@@ -5990,26 +5990,26 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B11DB
 			public static int reward_qr_code_tracking_code_text_view = 2131431899;
 			
-			// aapt resource value: 0x7F0B80B0
-			public static int rewardsActivityIndicatorView = 2131460272;
+			// aapt resource value: 0x7F0BA0B0
+			public static int rewardsActivityIndicatorView = 2131468464;
 			
-			// aapt resource value: 0x7F0B80B1
-			public static int rewardsGuestStateComponent = 2131460273;
+			// aapt resource value: 0x7F0BA0B1
+			public static int rewardsGuestStateComponent = 2131468465;
 			
-			// aapt resource value: 0x7F0B80B2
-			public static int rewardsGuestStateContainerView = 2131460274;
+			// aapt resource value: 0x7F0BA0B2
+			public static int rewardsGuestStateContainerView = 2131468466;
 			
-			// aapt resource value: 0x7F0B80B3
-			public static int rewardsHeaderEarnPointsBtn = 2131460275;
+			// aapt resource value: 0x7F0BA0B3
+			public static int rewardsHeaderEarnPointsBtn = 2131468467;
 			
-			// aapt resource value: 0x7F0B80B4
-			public static int rewardsHeaderRewardsBtn = 2131460276;
+			// aapt resource value: 0x7F0BA0B4
+			public static int rewardsHeaderRewardsBtn = 2131468468;
 			
-			// aapt resource value: 0x7F0B80B5
-			public static int rewardsTitle = 2131460277;
+			// aapt resource value: 0x7F0BA0B5
+			public static int rewardsTitle = 2131468469;
 			
-			// aapt resource value: 0x7F0B80B6
-			public static int rewardsViewPager = 2131460278;
+			// aapt resource value: 0x7F0BA0B6
+			public static int rewardsViewPager = 2131468470;
 			
 			// aapt resource value: 0x7F0B11DC
 			public static int rewards_history_activity_indicator_view = 2131431900;
@@ -6026,14 +6026,14 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B11E0
 			public static int rewards_history_toolbar = 2131431904;
 			
-			// aapt resource value: 0x7F0B80B7
-			public static int rightRouteImageView = 2131460279;
+			// aapt resource value: 0x7F0BA0B7
+			public static int rightRouteImageView = 2131468471;
 			
-			// aapt resource value: 0x7F0B80B8
-			public static int roundedImageView = 2131460280;
+			// aapt resource value: 0x7F0BA0B8
+			public static int roundedImageView = 2131468472;
 			
-			// aapt resource value: 0x7F0B80B9
-			public static int rv_sizes = 2131460281;
+			// aapt resource value: 0x7F0BA0B9
+			public static int rv_sizes = 2131468473;
 			
 			// aapt resource value: 0x7F0B11E1
 			public static int scan_barcode_activity_indicator_view = 2131431905;
@@ -6062,206 +6062,206 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B11E8
 			public static int select_location_toolbar = 2131431912;
 			
-			// aapt resource value: 0x7F0B80BA
-			public static int selector = 2131460282;
+			// aapt resource value: 0x7F0BA0BA
+			public static int selector = 2131468474;
 			
-			// aapt resource value: 0x7F0B80BB
-			public static int selector_image_view = 2131460283;
+			// aapt resource value: 0x7F0BA0BB
+			public static int selector_image_view = 2131468475;
 			
 			// aapt resource value: 0x7F0B11E9
 			public static int settingsnavigationbutton_title_textview = 2131431913;
 			
-			// aapt resource value: 0x7F0B80BC
-			public static int shInlineMessageTextView = 2131460284;
+			// aapt resource value: 0x7F0BA0BC
+			public static int shInlineMessageTextView = 2131468476;
 			
-			// aapt resource value: 0x7F0B80BD
-			public static int shPointsRadarActivityIndicator = 2131460285;
+			// aapt resource value: 0x7F0BA0BD
+			public static int shPointsRadarActivityIndicator = 2131468477;
 			
-			// aapt resource value: 0x7F0B80BE
-			public static int shPointsRadarDescriptionPointsTextView = 2131460286;
+			// aapt resource value: 0x7F0BA0BE
+			public static int shPointsRadarDescriptionPointsTextView = 2131468478;
 			
-			// aapt resource value: 0x7F0B80BF
-			public static int shPointsRadarDescriptionTextView = 2131460287;
+			// aapt resource value: 0x7F0BA0BF
+			public static int shPointsRadarDescriptionTextView = 2131468479;
 			
-			// aapt resource value: 0x7F0B80C0
-			public static int shPointsRadarPointsTextView = 2131460288;
+			// aapt resource value: 0x7F0BA0C0
+			public static int shPointsRadarPointsTextView = 2131468480;
 			
-			// aapt resource value: 0x7F0B80C1
-			public static int shPointsRadarProgress = 2131460289;
+			// aapt resource value: 0x7F0BA0C1
+			public static int shPointsRadarProgress = 2131468481;
 			
-			// aapt resource value: 0x7F0B80C2
-			public static int shPointsRadarTextView = 2131460290;
+			// aapt resource value: 0x7F0BA0C2
+			public static int shPointsRadarTextView = 2131468482;
 			
-			// aapt resource value: 0x7F0B80C3
-			public static int shRoundedImageCardView = 2131460291;
+			// aapt resource value: 0x7F0BA0C3
+			public static int shRoundedImageCardView = 2131468483;
 			
-			// aapt resource value: 0x7F0B80C4
-			public static int shRoundedImageView = 2131460292;
+			// aapt resource value: 0x7F0BA0C4
+			public static int shRoundedImageView = 2131468484;
 			
-			// aapt resource value: 0x7F0B80C5
-			public static int shSettingsNavButtonTitleTextView = 2131460293;
+			// aapt resource value: 0x7F0BA0C5
+			public static int shSettingsNavButtonTitleTextView = 2131468485;
 			
-			// aapt resource value: 0x7F0B80C6
-			public static int short_product_info = 2131460294;
+			// aapt resource value: 0x7F0BA0C6
+			public static int short_product_info = 2131468486;
 			
-			// aapt resource value: 0x7F0B80C7
-			public static int side_bar_menu_catering_button = 2131460295;
+			// aapt resource value: 0x7F0BA0C7
+			public static int side_bar_menu_catering_button = 2131468487;
 			
-			// aapt resource value: 0x7F0B80C8
-			public static int side_bar_menu_close_button = 2131460296;
+			// aapt resource value: 0x7F0BA0C8
+			public static int side_bar_menu_close_button = 2131468488;
 			
-			// aapt resource value: 0x7F0B80C9
-			public static int side_bar_menu_consumer_privacy_act_button = 2131460297;
+			// aapt resource value: 0x7F0BA0C9
+			public static int side_bar_menu_consumer_privacy_act_button = 2131468489;
 			
-			// aapt resource value: 0x7F0B80CA
-			public static int side_bar_menu_do_not_sell_info_button = 2131460298;
+			// aapt resource value: 0x7F0BA0CA
+			public static int side_bar_menu_do_not_sell_info_button = 2131468490;
 			
-			// aapt resource value: 0x7F0B80CB
-			public static int side_bar_menu_faq_button = 2131460299;
+			// aapt resource value: 0x7F0BA0CB
+			public static int side_bar_menu_faq_button = 2131468491;
 			
-			// aapt resource value: 0x7F0B80CC
-			public static int side_bar_menu_favorites_and_recent_button = 2131460300;
+			// aapt resource value: 0x7F0BA0CC
+			public static int side_bar_menu_favorites_and_recent_button = 2131468492;
 			
-			// aapt resource value: 0x7F0B80CD
-			public static int side_bar_menu_feedback_button = 2131460301;
+			// aapt resource value: 0x7F0BA0CD
+			public static int side_bar_menu_feedback_button = 2131468493;
 			
-			// aapt resource value: 0x7F0B80CE
-			public static int side_bar_menu_home_button = 2131460302;
+			// aapt resource value: 0x7F0BA0CE
+			public static int side_bar_menu_home_button = 2131468494;
 			
-			// aapt resource value: 0x7F0B80CF
-			public static int side_bar_menu_navigationView = 2131460303;
+			// aapt resource value: 0x7F0BA0CF
+			public static int side_bar_menu_navigationView = 2131468495;
 			
-			// aapt resource value: 0x7F0B80D0
-			public static int side_bar_menu_our_menu_button = 2131460304;
+			// aapt resource value: 0x7F0BA0D0
+			public static int side_bar_menu_our_menu_button = 2131468496;
 			
-			// aapt resource value: 0x7F0B80D1
-			public static int side_bar_menu_policy_button = 2131460305;
+			// aapt resource value: 0x7F0BA0D1
+			public static int side_bar_menu_policy_button = 2131468497;
 			
-			// aapt resource value: 0x7F0B80D2
-			public static int side_bar_menu_rewards_button = 2131460306;
+			// aapt resource value: 0x7F0BA0D2
+			public static int side_bar_menu_rewards_button = 2131468498;
 			
-			// aapt resource value: 0x7F0B80D3
-			public static int side_bar_menu_terms_button = 2131460307;
+			// aapt resource value: 0x7F0BA0D3
+			public static int side_bar_menu_terms_button = 2131468499;
 			
-			// aapt resource value: 0x7F0B80D4
-			public static int side_bar_menu_user_profile_and_settings_button = 2131460308;
+			// aapt resource value: 0x7F0BA0D4
+			public static int side_bar_menu_user_profile_and_settings_button = 2131468500;
 			
-			// aapt resource value: 0x7F0B80D5
-			public static int signOutButton = 2131460309;
+			// aapt resource value: 0x7F0BA0D5
+			public static int signOutButton = 2131468501;
 			
-			// aapt resource value: 0x7F0B80D6
-			public static int sign_up_accept_terms_checkbox = 2131460310;
+			// aapt resource value: 0x7F0BA0D6
+			public static int sign_up_accept_terms_checkbox = 2131468502;
 			
-			// aapt resource value: 0x7F0B80D7
-			public static int sign_up_accept_terms_error_imageview = 2131460311;
+			// aapt resource value: 0x7F0BA0D7
+			public static int sign_up_accept_terms_error_imageview = 2131468503;
 			
-			// aapt resource value: 0x7F0B80D8
-			public static int sign_up_accept_terms_error_textview = 2131460312;
+			// aapt resource value: 0x7F0BA0D8
+			public static int sign_up_accept_terms_error_textview = 2131468504;
 			
-			// aapt resource value: 0x7F0B80D9
-			public static int sign_up_activity_indicator = 2131460313;
+			// aapt resource value: 0x7F0BA0D9
+			public static int sign_up_activity_indicator = 2131468505;
 			
-			// aapt resource value: 0x7F0B80DA
-			public static int sign_up_agree_to_terms_and_conditions_button = 2131460314;
+			// aapt resource value: 0x7F0BA0DA
+			public static int sign_up_agree_to_terms_and_conditions_button = 2131468506;
 			
-			// aapt resource value: 0x7F0B80DB
-			public static int sign_up_appbarlayout = 2131460315;
+			// aapt resource value: 0x7F0BA0DB
+			public static int sign_up_appbarlayout = 2131468507;
 			
-			// aapt resource value: 0x7F0B80DC
-			public static int sign_up_birthday_edittext = 2131460316;
+			// aapt resource value: 0x7F0BA0DC
+			public static int sign_up_birthday_edittext = 2131468508;
 			
-			// aapt resource value: 0x7F0B80DD
-			public static int sign_up_birthday_edittext_layout = 2131460317;
+			// aapt resource value: 0x7F0BA0DD
+			public static int sign_up_birthday_edittext_layout = 2131468509;
 			
-			// aapt resource value: 0x7F0B80DE
-			public static int sign_up_button = 2131460318;
+			// aapt resource value: 0x7F0BA0DE
+			public static int sign_up_button = 2131468510;
 			
-			// aapt resource value: 0x7F0B80DF
-			public static int sign_up_confirm_password_edittext_layout = 2131460319;
+			// aapt resource value: 0x7F0BA0DF
+			public static int sign_up_confirm_password_edittext_layout = 2131468511;
 			
-			// aapt resource value: 0x7F0B80E0
-			public static int sign_up_consumer_privacy_button = 2131460320;
+			// aapt resource value: 0x7F0BA0E0
+			public static int sign_up_consumer_privacy_button = 2131468512;
 			
-			// aapt resource value: 0x7F0B80E1
-			public static int sign_up_container_scrollview = 2131460321;
+			// aapt resource value: 0x7F0BA0E1
+			public static int sign_up_container_scrollview = 2131468513;
 			
-			// aapt resource value: 0x7F0B80E2
-			public static int sign_up_do_not_sell_my_button = 2131460322;
+			// aapt resource value: 0x7F0BA0E2
+			public static int sign_up_do_not_sell_my_button = 2131468514;
 			
-			// aapt resource value: 0x7F0B80E3
-			public static int sign_up_email_edittext_layout = 2131460323;
+			// aapt resource value: 0x7F0BA0E3
+			public static int sign_up_email_edittext_layout = 2131468515;
 			
-			// aapt resource value: 0x7F0B80E4
-			public static int sign_up_email_notifications_checkbox = 2131460324;
+			// aapt resource value: 0x7F0BA0E4
+			public static int sign_up_email_notifications_checkbox = 2131468516;
 			
-			// aapt resource value: 0x7F0B80E5
-			public static int sign_up_email_notifications_helper_textview = 2131460325;
+			// aapt resource value: 0x7F0BA0E5
+			public static int sign_up_email_notifications_helper_textview = 2131468517;
 			
-			// aapt resource value: 0x7F0B80E6
-			public static int sign_up_firstname_edittext_layout = 2131460326;
+			// aapt resource value: 0x7F0BA0E6
+			public static int sign_up_firstname_edittext_layout = 2131468518;
 			
-			// aapt resource value: 0x7F0B80E7
-			public static int sign_up_lastname_edittext_layout = 2131460327;
+			// aapt resource value: 0x7F0BA0E7
+			public static int sign_up_lastname_edittext_layout = 2131468519;
 			
-			// aapt resource value: 0x7F0B80E8
-			public static int sign_up_password_edittext_layout = 2131460328;
+			// aapt resource value: 0x7F0BA0E8
+			public static int sign_up_password_edittext_layout = 2131468520;
 			
-			// aapt resource value: 0x7F0B80E9
-			public static int sign_up_phonenumber_edittext_layout = 2131460329;
+			// aapt resource value: 0x7F0BA0E9
+			public static int sign_up_phonenumber_edittext_layout = 2131468521;
 			
-			// aapt resource value: 0x7F0B80EA
-			public static int sign_up_privacy_policy_button = 2131460330;
+			// aapt resource value: 0x7F0BA0EA
+			public static int sign_up_privacy_policy_button = 2131468522;
 			
-			// aapt resource value: 0x7F0B80EB
-			public static int sign_up_referral_code_edittext_layout = 2131460331;
+			// aapt resource value: 0x7F0BA0EB
+			public static int sign_up_referral_code_edittext_layout = 2131468523;
 			
-			// aapt resource value: 0x7F0B80EC
-			public static int sign_up_sms_checkbox = 2131460332;
+			// aapt resource value: 0x7F0BA0EC
+			public static int sign_up_sms_checkbox = 2131468524;
 			
-			// aapt resource value: 0x7F0B80ED
-			public static int sign_up_social_description_textview = 2131460333;
+			// aapt resource value: 0x7F0BA0ED
+			public static int sign_up_social_description_textview = 2131468525;
 			
-			// aapt resource value: 0x7F0B80EE
-			public static int sign_up_social_header_textview = 2131460334;
+			// aapt resource value: 0x7F0BA0EE
+			public static int sign_up_social_header_textview = 2131468526;
 			
-			// aapt resource value: 0x7F0B80EF
-			public static int sign_up_terms_container = 2131460335;
+			// aapt resource value: 0x7F0BA0EF
+			public static int sign_up_terms_container = 2131468527;
 			
-			// aapt resource value: 0x7F0B80F0
-			public static int smsNotificationsViewGroup = 2131460336;
+			// aapt resource value: 0x7F0BA0F0
+			public static int smsNotificationsViewGroup = 2131468528;
 			
-			// aapt resource value: 0x7F0B80F1
-			public static int specialOfferCardView = 2131460337;
+			// aapt resource value: 0x7F0BA0F1
+			public static int specialOfferCardView = 2131468529;
 			
-			// aapt resource value: 0x7F0B80F2
-			public static int specialOffersActivityIndicatorView = 2131460338;
+			// aapt resource value: 0x7F0BA0F2
+			public static int specialOffersActivityIndicatorView = 2131468530;
 			
-			// aapt resource value: 0x7F0B80F3
-			public static int specialOffersList = 2131460339;
+			// aapt resource value: 0x7F0BA0F3
+			public static int specialOffersList = 2131468531;
 			
-			// aapt resource value: 0x7F0B80F4
-			public static int startOrderBtn = 2131460340;
+			// aapt resource value: 0x7F0BA0F4
+			public static int startOrderBtn = 2131468532;
 			
-			// aapt resource value: 0x7F0B80F5
-			public static int stateBar = 2131460341;
+			// aapt resource value: 0x7F0BA0F5
+			public static int stateBar = 2131468533;
 			
-			// aapt resource value: 0x7F0B80F6
-			public static int state_bar_layout = 2131460342;
+			// aapt resource value: 0x7F0BA0F6
+			public static int state_bar_layout = 2131468534;
 			
-			// aapt resource value: 0x7F0B80F7
-			public static int stay_in = 2131460343;
+			// aapt resource value: 0x7F0BA0F7
+			public static int stay_in = 2131468535;
 			
-			// aapt resource value: 0x7F0B80F8
-			public static int stepSelectorRecyclerView = 2131460344;
+			// aapt resource value: 0x7F0BA0F8
+			public static int stepSelectorRecyclerView = 2131468536;
 			
-			// aapt resource value: 0x7F0B80F9
-			public static int stepSelectorView = 2131460345;
+			// aapt resource value: 0x7F0BA0F9
+			public static int stepSelectorView = 2131468537;
 			
-			// aapt resource value: 0x7F0B80FA
-			public static int steps = 2131460346;
+			// aapt resource value: 0x7F0BA0FA
+			public static int steps = 2131468538;
 			
-			// aapt resource value: 0x7F0B80FB
-			public static int submenu = 2131460347;
+			// aapt resource value: 0x7F0BA0FB
+			public static int submenu = 2131468539;
 			
 			// aapt resource value: 0x7F0B11EA
 			public static int submenu_activity_indicator_view = 2131431914;
@@ -6281,8 +6281,8 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B11EF
 			public static int subtitle_text_view = 2131431919;
 			
-			// aapt resource value: 0x7F0B80FC
-			public static int tabIndicator = 2131460348;
+			// aapt resource value: 0x7F0BA0FC
+			public static int tabIndicator = 2131468540;
 			
 			// aapt resource value: 0x7F0B11F0
 			public static int table_side_location_info_address_text_view = 2131431920;
@@ -6320,29 +6320,29 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B11FB
 			public static int table_side_number_toolbar = 2131431931;
 			
-			// aapt resource value: 0x7F0B80FD
-			public static int tabsRewardRecyclerView = 2131460349;
+			// aapt resource value: 0x7F0BA0FD
+			public static int tabsRewardRecyclerView = 2131468541;
 			
-			// aapt resource value: 0x7F0B80FE
-			public static int tag_text_view = 2131460350;
+			// aapt resource value: 0x7F0BA0FE
+			public static int tag_text_view = 2131468542;
 			
-			// aapt resource value: 0x7F0B80FF
-			public static int textViewAllOptions = 2131460351;
+			// aapt resource value: 0x7F0BA0FF
+			public static int textViewAllOptions = 2131468543;
 			
-			// aapt resource value: 0x7F0B8100
-			public static int textViewCost = 2131460352;
+			// aapt resource value: 0x7F0BA100
+			public static int textViewCost = 2131468544;
 			
-			// aapt resource value: 0x7F0B8101
-			public static int textViewDescription = 2131460353;
+			// aapt resource value: 0x7F0BA101
+			public static int textViewDescription = 2131468545;
 			
-			// aapt resource value: 0x7F0B8102
-			public static int textViewName = 2131460354;
+			// aapt resource value: 0x7F0BA102
+			public static int textViewName = 2131468546;
 			
-			// aapt resource value: 0x7F0B8103
-			public static int textViewTitle = 2131460355;
+			// aapt resource value: 0x7F0BA103
+			public static int textViewTitle = 2131468547;
 			
-			// aapt resource value: 0x7F0B8104
-			public static int textViewTotalCost = 2131460356;
+			// aapt resource value: 0x7F0BA104
+			public static int textViewTotalCost = 2131468548;
 			
 			// aapt resource value: 0x7F0B202B
 			public static int text_input_layout_button = 2131435563;
@@ -6368,47 +6368,47 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B2032
 			public static int text_input_layout_underline_view = 2131435570;
 			
-			// aapt resource value: 0x7F0B8105
-			public static int text_view_points_availability_description = 2131460357;
+			// aapt resource value: 0x7F0BA105
+			public static int text_view_points_availability_description = 2131468549;
 			
-			// aapt resource value: 0x7F0B8106
-			public static int text_view_points_conversion = 2131460358;
+			// aapt resource value: 0x7F0BA106
+			public static int text_view_points_conversion = 2131468550;
 			
-			// aapt resource value: 0x7F0B8107
-			public static int text_view_points_conversion_description = 2131460359;
+			// aapt resource value: 0x7F0BA107
+			public static int text_view_points_conversion_description = 2131468551;
 			
-			// aapt resource value: 0x7F0B8108
-			public static int text_view_points_count = 2131460360;
+			// aapt resource value: 0x7F0BA108
+			public static int text_view_points_count = 2131468552;
 			
-			// aapt resource value: 0x7F0B8109
-			public static int text_view_points_description = 2131460361;
+			// aapt resource value: 0x7F0BA109
+			public static int text_view_points_description = 2131468553;
 			
-			// aapt resource value: 0x7F0B810A
-			public static int textview_group = 2131460362;
+			// aapt resource value: 0x7F0BA10A
+			public static int textview_group = 2131468554;
 			
 			// aapt resource value: 0x7F0B11FC
 			public static int thumbnail_image_view = 2131431932;
 			
-			// aapt resource value: 0x7F0B810B
-			public static int title = 2131460363;
+			// aapt resource value: 0x7F0BA10B
+			public static int title = 2131468555;
 			
-			// aapt resource value: 0x7F0B810C
-			public static int titleText = 2131460364;
+			// aapt resource value: 0x7F0BA10C
+			public static int titleText = 2131468556;
 			
 			// aapt resource value: 0x7F0B11FD
 			public static int title_text_view = 2131431933;
 			
-			// aapt resource value: 0x7F0B810D
-			public static int tl_product_details_options = 2131460365;
+			// aapt resource value: 0x7F0BA10D
+			public static int tl_product_details_options = 2131468557;
 			
-			// aapt resource value: 0x7F0B810E
-			public static int total_calories_text_view = 2131460366;
+			// aapt resource value: 0x7F0BA10E
+			public static int total_calories_text_view = 2131468558;
 			
-			// aapt resource value: 0x7F0B810F
-			public static int total_price_text_view = 2131460367;
+			// aapt resource value: 0x7F0BA10F
+			public static int total_price_text_view = 2131468559;
 			
-			// aapt resource value: 0x7F0B8110
-			public static int tv_tag = 2131460368;
+			// aapt resource value: 0x7F0BA110
+			public static int tv_tag = 2131468560;
 			
 			// aapt resource value: 0x7F0B2033
 			public static int two_options_flyout_message_text_view = 2131435571;
@@ -6428,14 +6428,14 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B2038
 			public static int two_options_flyout_warning_text_view = 2131435576;
 			
-			// aapt resource value: 0x7F0B8111
-			public static int txt_name = 2131460369;
+			// aapt resource value: 0x7F0BA111
+			public static int txt_name = 2131468561;
 			
 			// aapt resource value: 0x7F0B11FE
 			public static int unauthorized_sign_in_button = 2131431934;
 			
-			// aapt resource value: 0x7F0B8112
-			public static int underline = 2131460370;
+			// aapt resource value: 0x7F0BA112
+			public static int underline = 2131468562;
 			
 			// aapt resource value: 0x7F0B11FF
 			public static int update_required_open_app_store_page_button = 2131431935;
@@ -6473,50 +6473,50 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B1201
 			public static int upsell_selection_recyclerview = 2131431937;
 			
-			// aapt resource value: 0x7F0B8113
-			public static int vProductName = 2131460371;
+			// aapt resource value: 0x7F0BA113
+			public static int vProductName = 2131468563;
 			
-			// aapt resource value: 0x7F0B8114
-			public static int vProductThumbnail = 2131460372;
+			// aapt resource value: 0x7F0BA114
+			public static int vProductThumbnail = 2131468564;
 			
-			// aapt resource value: 0x7F0B8115
-			public static int vShowItemsActivityIndicator = 2131460373;
+			// aapt resource value: 0x7F0BA115
+			public static int vShowItemsActivityIndicator = 2131468565;
 			
-			// aapt resource value: 0x7F0B8116
-			public static int vSubmenuName = 2131460374;
+			// aapt resource value: 0x7F0BA116
+			public static int vSubmenuName = 2131468566;
 			
-			// aapt resource value: 0x7F0B8117
-			public static int v_activity_indicator = 2131460375;
+			// aapt resource value: 0x7F0BA117
+			public static int v_activity_indicator = 2131468567;
 			
-			// aapt resource value: 0x7F0B8118
-			public static int v_customization = 2131460376;
+			// aapt resource value: 0x7F0BA118
+			public static int v_customization = 2131468568;
 			
-			// aapt resource value: 0x7F0B8119
-			public static int v_ordering = 2131460377;
+			// aapt resource value: 0x7F0BA119
+			public static int v_ordering = 2131468569;
 			
-			// aapt resource value: 0x7F0B811A
-			public static int v_product_details_full_customization = 2131460378;
+			// aapt resource value: 0x7F0BA11A
+			public static int v_product_details_full_customization = 2131468570;
 			
-			// aapt resource value: 0x7F0B811B
-			public static int v_product_details_header = 2131460379;
+			// aapt resource value: 0x7F0BA11B
+			public static int v_product_details_header = 2131468571;
 			
-			// aapt resource value: 0x7F0B811C
-			public static int viewActivityIndicator = 2131460380;
+			// aapt resource value: 0x7F0BA11C
+			public static int viewActivityIndicator = 2131468572;
 			
-			// aapt resource value: 0x7F0B811D
-			public static int viewMessagingPreferencesItem_SwitchPrimary = 2131460381;
+			// aapt resource value: 0x7F0BA11D
+			public static int viewMessagingPreferencesItem_SwitchPrimary = 2131468573;
 			
-			// aapt resource value: 0x7F0B811E
-			public static int viewMessagingPreferencesItem_TextViewDescription = 2131460382;
+			// aapt resource value: 0x7F0BA11E
+			public static int viewMessagingPreferencesItem_TextViewDescription = 2131468574;
 			
-			// aapt resource value: 0x7F0B811F
-			public static int viewMessagingPreferencesItem_TextViewTitle = 2131460383;
+			// aapt resource value: 0x7F0BA11F
+			public static int viewMessagingPreferencesItem_TextViewTitle = 2131468575;
 			
-			// aapt resource value: 0x7F0B8120
-			public static int view_action_button = 2131460384;
+			// aapt resource value: 0x7F0BA120
+			public static int view_action_button = 2131468576;
 			
-			// aapt resource value: 0x7F0B8121
-			public static int view_btn = 2131460385;
+			// aapt resource value: 0x7F0BA121
+			public static int view_btn = 2131468577;
 			
 			// aapt resource value: 0x7F0B2042
 			public static int web_view = 2131435586;
@@ -6541,32 +6541,32 @@ namespace WelneRo.BrilaRex.Droid
 			{
 			}
 			
-			// aapt resource value: 0x7F0E8000
-			public static int FragmentHome = 2131656704;
+			// aapt resource value: 0x7F0EA000
+			public static int FragmentHome = 2131664896;
 			
-			// aapt resource value: 0x7F0E8001
-			public static int HomeGuestStateItemView = 2131656705;
+			// aapt resource value: 0x7F0EA001
+			public static int HomeGuestStateItemView = 2131664897;
 			
-			// aapt resource value: 0x7F0E8002
-			public static int HomeHeaderItemView = 2131656706;
+			// aapt resource value: 0x7F0EA002
+			public static int HomeHeaderItemView = 2131664898;
 			
-			// aapt resource value: 0x7F0E8003
-			public static int HomeRewardsActionsItemView = 2131656707;
+			// aapt resource value: 0x7F0EA003
+			public static int HomeRewardsActionsItemView = 2131664899;
 			
-			// aapt resource value: 0x7F0E8004
-			public static int RecentOrders_Fragment = 2131656708;
+			// aapt resource value: 0x7F0EA004
+			public static int RecentOrders_Fragment = 2131664900;
 			
-			// aapt resource value: 0x7F0E8005
-			public static int Rewards_fragment = 2131656709;
+			// aapt resource value: 0x7F0EA005
+			public static int Rewards_fragment = 2131664901;
 			
-			// aapt resource value: 0x7F0E8006
-			public static int Rewards_tab_cell_view_container = 2131656710;
+			// aapt resource value: 0x7F0EA006
+			public static int Rewards_tab_cell_view_container = 2131664902;
 			
-			// aapt resource value: 0x7F0E8007
-			public static int activity_combo_wizard = 2131656711;
+			// aapt resource value: 0x7F0EA007
+			public static int activity_combo_wizard = 2131664903;
 			
-			// aapt resource value: 0x7F0E8008
-			public static int activity_create_account = 2131656712;
+			// aapt resource value: 0x7F0EA008
+			public static int activity_create_account = 2131664904;
 			
 			// aapt resource value: 0x7F0E1000
 			public static int activity_delivery_from_location_selection = 2131628032;
@@ -6586,11 +6586,11 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0E1004
 			public static int activity_pickup_time = 2131628036;
 			
-			// aapt resource value: 0x7F0E8009
-			public static int activity_productcustomization = 2131656713;
+			// aapt resource value: 0x7F0EA009
+			public static int activity_productcustomization = 2131664905;
 			
-			// aapt resource value: 0x7F0E800A
-			public static int activity_sign_up = 2131656714;
+			// aapt resource value: 0x7F0EA00A
+			public static int activity_sign_up = 2131664906;
 			
 			// aapt resource value: 0x7F0E1005
 			public static int activity_unauthorized = 2131628037;
@@ -6601,8 +6601,8 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0E2001
 			public static int alert_flyout = 2131632129;
 			
-			// aapt resource value: 0x7F0E800B
-			public static int bottom_overlay_dialog = 2131656715;
+			// aapt resource value: 0x7F0EA00B
+			public static int bottom_overlay_dialog = 2131664907;
 			
 			// aapt resource value: 0x7F0E2002
 			public static int button_stack_horizontal_end = 2131632130;
@@ -6622,11 +6622,11 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0E100A
 			public static int cell_credit_card_payment_method = 2131628042;
 			
-			// aapt resource value: 0x7F0E800C
-			public static int cell_customization_header = 2131656716;
+			// aapt resource value: 0x7F0EA00C
+			public static int cell_customization_header = 2131664908;
 			
-			// aapt resource value: 0x7F0E800D
-			public static int cell_customization_item = 2131656717;
+			// aapt resource value: 0x7F0EA00D
+			public static int cell_customization_item = 2131664909;
 			
 			// aapt resource value: 0x7F0E100B
 			public static int cell_favorite_combo_bundle_item = 2131628043;
@@ -6643,8 +6643,8 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0E100F
 			public static int cell_gift_card_payment_method = 2131628047;
 			
-			// aapt resource value: 0x7F0E800E
-			public static int cell_included_quick_product_customization_item = 2131656718;
+			// aapt resource value: 0x7F0EA00E
+			public static int cell_included_quick_product_customization_item = 2131664910;
 			
 			// aapt resource value: 0x7F0E1010
 			public static int cell_location_list_empty_state_item = 2131628048;
@@ -6658,8 +6658,8 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0E1013
 			public static int cell_lost_product = 2131628051;
 			
-			// aapt resource value: 0x7F0E800F
-			public static int cell_modifiercustomization_1 = 2131656719;
+			// aapt resource value: 0x7F0EA00F
+			public static int cell_modifiercustomization_1 = 2131664911;
 			
 			// aapt resource value: 0x7F0E1014
 			public static int cell_nutrition_information_calories_item = 2131628052;
@@ -6700,14 +6700,14 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0E1020
 			public static int cell_payment_method_header = 2131628064;
 			
-			// aapt resource value: 0x7F0E8010
-			public static int cell_product_size = 2131656720;
+			// aapt resource value: 0x7F0EA010
+			public static int cell_product_size = 2131664912;
 			
-			// aapt resource value: 0x7F0E8011
-			public static int cell_quick_product_customization_group = 2131656721;
+			// aapt resource value: 0x7F0EA011
+			public static int cell_quick_product_customization_group = 2131664913;
 			
-			// aapt resource value: 0x7F0E8012
-			public static int cell_quick_product_customization_item = 2131656722;
+			// aapt resource value: 0x7F0EA012
+			public static int cell_quick_product_customization_item = 2131664914;
 			
 			// aapt resource value: 0x7F0E1021
 			public static int cell_recent_order_product_item = 2131628065;
@@ -6724,14 +6724,14 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0E1025
 			public static int cell_rewards_history_event_item = 2131628069;
 			
-			// aapt resource value: 0x7F0E8013
-			public static int cell_special_offer = 2131656723;
+			// aapt resource value: 0x7F0EA013
+			public static int cell_special_offer = 2131664915;
 			
-			// aapt resource value: 0x7F0E8014
-			public static int cell_special_offer_footer = 2131656724;
+			// aapt resource value: 0x7F0EA014
+			public static int cell_special_offer_footer = 2131664916;
 			
-			// aapt resource value: 0x7F0E8015
-			public static int cell_special_offers_emptystate = 2131656725;
+			// aapt resource value: 0x7F0EA015
+			public static int cell_special_offers_emptystate = 2131664917;
 			
 			// aapt resource value: 0x7F0E1026
 			public static int cell_submenu_category_item = 2131628070;
@@ -6745,29 +6745,29 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0E1029
 			public static int cell_working_hours = 2131628073;
 			
-			// aapt resource value: 0x7F0E8016
-			public static int combo_wizard_product_selector_product_category_section_header = 2131656726;
+			// aapt resource value: 0x7F0EA016
+			public static int combo_wizard_product_selector_product_category_section_header = 2131664918;
 			
-			// aapt resource value: 0x7F0E8017
-			public static int combo_wizard_product_selector_product_group_section_header = 2131656727;
+			// aapt resource value: 0x7F0EA017
+			public static int combo_wizard_product_selector_product_group_section_header = 2131664919;
 			
-			// aapt resource value: 0x7F0E8018
-			public static int combo_wizard_product_selector_product_item = 2131656728;
+			// aapt resource value: 0x7F0EA018
+			public static int combo_wizard_product_selector_product_item = 2131664920;
 			
 			// aapt resource value: 0x7F0E2004
 			public static int confirmation_flyout = 2131632132;
 			
-			// aapt resource value: 0x7F0E8019
-			public static int custom_appbar = 2131656729;
+			// aapt resource value: 0x7F0EA019
+			public static int custom_appbar = 2131664921;
 			
 			// aapt resource value: 0x7F0E2005
 			public static int customer_satisfaction_survey = 2131632133;
 			
-			// aapt resource value: 0x7F0E801A
-			public static int default_combo_wizard_fragment = 2131656730;
+			// aapt resource value: 0x7F0EA01A
+			public static int default_combo_wizard_fragment = 2131664922;
 			
-			// aapt resource value: 0x7F0E801B
-			public static int default_combo_wizard_step_selector_item = 2131656731;
+			// aapt resource value: 0x7F0EA01B
+			public static int default_combo_wizard_step_selector_item = 2131664923;
 			
 			// aapt resource value: 0x7F0E102A
 			public static int delivery_address_selection = 2131628074;
@@ -6796,14 +6796,14 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0E1032
 			public static int dialog_favorite_location_remove_error = 2131628082;
 			
-			// aapt resource value: 0x7F0E801C
-			public static int dialog_fragment_redeem_in_basket = 2131656732;
+			// aapt resource value: 0x7F0EA01C
+			public static int dialog_fragment_redeem_in_basket = 2131664924;
 			
-			// aapt resource value: 0x7F0E801D
-			public static int dialog_fragment_select_modifiers_size = 2131656733;
+			// aapt resource value: 0x7F0EA01D
+			public static int dialog_fragment_select_modifiers_size = 2131664925;
 			
-			// aapt resource value: 0x7F0E801E
-			public static int dialog_infomodifierscustomization = 2131656734;
+			// aapt resource value: 0x7F0EA01E
+			public static int dialog_infomodifierscustomization = 2131664926;
 			
 			// aapt resource value: 0x7F0E1033
 			public static int dialog_location_confirmation = 2131628083;
@@ -6823,8 +6823,8 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0E1038
 			public static int earn_points = 2131628088;
 			
-			// aapt resource value: 0x7F0E801F
-			public static int edit_password_dialog_fragment = 2131656735;
+			// aapt resource value: 0x7F0EA01F
+			public static int edit_password_dialog_fragment = 2131664927;
 			
 			// aapt resource value: 0x7F0E2006
 			public static int empty_state = 2131632134;
@@ -6847,8 +6847,8 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0E103A
 			public static int flyout2 = 2131628090;
 			
-			// aapt resource value: 0x7F0E8020
-			public static int fragment_extended_combo_wizard = 2131656736;
+			// aapt resource value: 0x7F0EA020
+			public static int fragment_extended_combo_wizard = 2131664928;
 			
 			// aapt resource value: 0x7F0E103B
 			public static int fragment_favorite_products = 2131628091;
@@ -6868,11 +6868,11 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0E1040
 			public static int fragment_recents_favorites = 2131628096;
 			
-			// aapt resource value: 0x7F0E8021
-			public static int fragment_reward_list = 2131656737;
+			// aapt resource value: 0x7F0EA021
+			public static int fragment_reward_list = 2131664929;
 			
-			// aapt resource value: 0x7F0E8022
-			public static int fragment_special_offers = 2131656738;
+			// aapt resource value: 0x7F0EA022
+			public static int fragment_special_offers = 2131664930;
 			
 			// aapt resource value: 0x7F0E1041
 			public static int fragment_submenu = 2131628097;
@@ -6889,8 +6889,8 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0E1043
 			public static int inline_message = 2131628099;
 			
-			// aapt resource value: 0x7F0E8023
-			public static int item_extended_step_selector = 2131656739;
+			// aapt resource value: 0x7F0EA023
+			public static int item_extended_step_selector = 2131664931;
 			
 			// aapt resource value: 0x7F0E1044
 			public static int layout_alternative_screen_state_component = 2131628100;
@@ -6910,32 +6910,32 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0E1049
 			public static int layout_location_details_map = 2131628105;
 			
-			// aapt resource value: 0x7F0E8024
-			public static int layout_loyalty_program_actions = 2131656740;
+			// aapt resource value: 0x7F0EA024
+			public static int layout_loyalty_program_actions = 2131664932;
 			
-			// aapt resource value: 0x7F0E8025
-			public static int layout_loyalty_program_details = 2131656741;
+			// aapt resource value: 0x7F0EA025
+			public static int layout_loyalty_program_details = 2131664933;
 			
-			// aapt resource value: 0x7F0E8026
-			public static int layout_loyalty_program_details_points_item = 2131656742;
+			// aapt resource value: 0x7F0EA026
+			public static int layout_loyalty_program_details_points_item = 2131664934;
 			
 			// aapt resource value: 0x7F0E104A
 			public static int layout_pickup_time_information = 2131628106;
 			
-			// aapt resource value: 0x7F0E8027
-			public static int layout_referral_code = 2131656743;
+			// aapt resource value: 0x7F0EA027
+			public static int layout_referral_code = 2131664935;
 			
-			// aapt resource value: 0x7F0E8028
-			public static int layout_reward = 2131656744;
+			// aapt resource value: 0x7F0EA028
+			public static int layout_reward = 2131664936;
 			
-			// aapt resource value: 0x7F0E8029
-			public static int layout_reward_actions = 2131656745;
+			// aapt resource value: 0x7F0EA029
+			public static int layout_reward_actions = 2131664937;
 			
-			// aapt resource value: 0x7F0E802A
-			public static int layout_rewards_radar = 2131656746;
+			// aapt resource value: 0x7F0EA02A
+			public static int layout_rewards_radar = 2131664938;
 			
-			// aapt resource value: 0x7F0E802B
-			public static int layout_rewards_reward_footer = 2131656747;
+			// aapt resource value: 0x7F0EA02B
+			public static int layout_rewards_reward_footer = 2131664939;
 			
 			// aapt resource value: 0x7F0E104B
 			public static int layout_scrollable_alternative_screen_state_component = 2131628107;
@@ -6949,8 +6949,8 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0E104E
 			public static int location_details = 2131628110;
 			
-			// aapt resource value: 0x7F0E802C
-			public static int logout_dialog_view = 2131656748;
+			// aapt resource value: 0x7F0EA02C
+			public static int logout_dialog_view = 2131664940;
 			
 			// aapt resource value: 0x7F0E200D
 			public static int maintenance = 2131632141;
@@ -6958,23 +6958,23 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0E104F
 			public static int manual_entering_reward = 2131628111;
 			
-			// aapt resource value: 0x7F0E802D
-			public static int menu_footer = 2131656749;
+			// aapt resource value: 0x7F0EA02D
+			public static int menu_footer = 2131664941;
 			
-			// aapt resource value: 0x7F0E802E
-			public static int menu_fragment = 2131656750;
+			// aapt resource value: 0x7F0EA02E
+			public static int menu_fragment = 2131664942;
 			
-			// aapt resource value: 0x7F0E802F
-			public static int menu_header = 2131656751;
+			// aapt resource value: 0x7F0EA02F
+			public static int menu_header = 2131664943;
 			
-			// aapt resource value: 0x7F0E8030
-			public static int menu_item = 2131656752;
+			// aapt resource value: 0x7F0EA030
+			public static int menu_item = 2131664944;
 			
 			// aapt resource value: 0x7F0E1050
 			public static int navigation_button = 2131628112;
 			
-			// aapt resource value: 0x7F0E8031
-			public static int onboarding = 2131656753;
+			// aapt resource value: 0x7F0EA031
+			public static int onboarding = 2131664945;
 			
 			// aapt resource value: 0x7F0E1051
 			public static int order_confirmation = 2131628113;
@@ -6994,11 +6994,11 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0E1056
 			public static int order_confirmation_summary_product = 2131628118;
 			
-			// aapt resource value: 0x7F0E8032
-			public static int order_items_section_footer_view = 2131656754;
+			// aapt resource value: 0x7F0EA032
+			public static int order_items_section_footer_view = 2131664946;
 			
-			// aapt resource value: 0x7F0E8033
-			public static int order_items_section_item_view = 2131656755;
+			// aapt resource value: 0x7F0EA033
+			public static int order_items_section_item_view = 2131664947;
 			
 			// aapt resource value: 0x7F0E1057
 			public static int order_promo_code = 2131628119;
@@ -7015,8 +7015,8 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0E105A
 			public static int order_type_item = 2131628122;
 			
-			// aapt resource value: 0x7F0E8034
-			public static int orders_header_view = 2131656756;
+			// aapt resource value: 0x7F0EA034
+			public static int orders_header_view = 2131664948;
 			
 			// aapt resource value: 0x7F0E105B
 			public static int payment_details = 2131628123;
@@ -7030,8 +7030,8 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0E105E
 			public static int pickup_options_item = 2131628126;
 			
-			// aapt resource value: 0x7F0E8035
-			public static int product_modifier_size_selection_cell_layout = 2131656757;
+			// aapt resource value: 0x7F0EA035
+			public static int product_modifier_size_selection_cell_layout = 2131664949;
 			
 			// aapt resource value: 0x7F0E105F
 			public static int prompt = 2131628127;
@@ -7066,23 +7066,23 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0E1068
 			public static int select_car_item = 2131628136;
 			
-			// aapt resource value: 0x7F0E8036
-			public static int sh_divider = 2131656758;
+			// aapt resource value: 0x7F0EA036
+			public static int sh_divider = 2131664950;
 			
-			// aapt resource value: 0x7F0E8037
-			public static int sh_inline_message = 2131656759;
+			// aapt resource value: 0x7F0EA037
+			public static int sh_inline_message = 2131664951;
 			
-			// aapt resource value: 0x7F0E8038
-			public static int sh_rounded_image_view = 2131656760;
+			// aapt resource value: 0x7F0EA038
+			public static int sh_rounded_image_view = 2131664952;
 			
-			// aapt resource value: 0x7F0E8039
-			public static int sh_settings_nav_button = 2131656761;
+			// aapt resource value: 0x7F0EA039
+			public static int sh_settings_nav_button = 2131664953;
 			
-			// aapt resource value: 0x7F0E803A
-			public static int sh_user_points_radar = 2131656762;
+			// aapt resource value: 0x7F0EA03A
+			public static int sh_user_points_radar = 2131664954;
 			
-			// aapt resource value: 0x7F0E803B
-			public static int side_bar_menu_fragment = 2131656763;
+			// aapt resource value: 0x7F0EA03B
+			public static int side_bar_menu_fragment = 2131664955;
 			
 			// aapt resource value: 0x7F0E1069
 			public static int table_side_number = 2131628137;
@@ -7099,44 +7099,44 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0E2013
 			public static int upsell_picker_item = 2131632147;
 			
-			// aapt resource value: 0x7F0E803C
-			public static int v_product_details_activity = 2131656764;
+			// aapt resource value: 0x7F0EA03C
+			public static int v_product_details_activity = 2131664956;
 			
-			// aapt resource value: 0x7F0E803D
-			public static int viewFormWithButtonItemInDialog = 2131656765;
+			// aapt resource value: 0x7F0EA03D
+			public static int viewFormWithButtonItemInDialog = 2131664957;
 			
-			// aapt resource value: 0x7F0E803E
-			public static int viewImageAndInfo = 2131656766;
+			// aapt resource value: 0x7F0EA03E
+			public static int viewImageAndInfo = 2131664958;
 			
-			// aapt resource value: 0x7F0E803F
-			public static int view_anchor_item_cell = 2131656767;
+			// aapt resource value: 0x7F0EA03F
+			public static int view_anchor_item_cell = 2131664959;
 			
-			// aapt resource value: 0x7F0E8040
-			public static int view_combo_review_product_item = 2131656768;
+			// aapt resource value: 0x7F0EA040
+			public static int view_combo_review_product_item = 2131664960;
 			
-			// aapt resource value: 0x7F0E8041
-			public static int view_combo_review_title_item = 2131656769;
+			// aapt resource value: 0x7F0EA041
+			public static int view_combo_review_title_item = 2131664961;
 			
-			// aapt resource value: 0x7F0E8042
-			public static int view_combo_review_total_item = 2131656770;
+			// aapt resource value: 0x7F0EA042
+			public static int view_combo_review_total_item = 2131664962;
 			
-			// aapt resource value: 0x7F0E8043
-			public static int view_new_feature = 2131656771;
+			// aapt resource value: 0x7F0EA043
+			public static int view_new_feature = 2131664963;
 			
-			// aapt resource value: 0x7F0E8044
-			public static int view_product_category_item = 2131656772;
+			// aapt resource value: 0x7F0EA044
+			public static int view_product_category_item = 2131664964;
 			
-			// aapt resource value: 0x7F0E8045
-			public static int view_product_customization_group_cell = 2131656773;
+			// aapt resource value: 0x7F0EA045
+			public static int view_product_customization_group_cell = 2131664965;
 			
-			// aapt resource value: 0x7F0E8046
-			public static int view_product_customization_item_cell = 2131656774;
+			// aapt resource value: 0x7F0EA046
+			public static int view_product_customization_item_cell = 2131664966;
 			
-			// aapt resource value: 0x7F0E8047
-			public static int view_submenu_item_cell = 2131656775;
+			// aapt resource value: 0x7F0EA047
+			public static int view_submenu_item_cell = 2131664967;
 			
-			// aapt resource value: 0x7F0E8048
-			public static int view_submenu_product_item_cell = 2131656776;
+			// aapt resource value: 0x7F0EA048
+			public static int view_submenu_product_item_cell = 2131664968;
 			
 		}
 		
@@ -7166,17 +7166,17 @@ namespace WelneRo.BrilaRex.Droid
 			{
 			}
 			
-			// aapt resource value: 0x7F108000
-			public static int bg_item_route_active = 2131787776;
+			// aapt resource value: 0x7F10A000
+			public static int bg_item_route_active = 2131795968;
 			
-			// aapt resource value: 0x7F108001
-			public static int bg_item_route_inactive = 2131787777;
+			// aapt resource value: 0x7F10A001
+			public static int bg_item_route_inactive = 2131795969;
 			
-			// aapt resource value: 0x7F108002
-			public static int logo = 2131787778;
+			// aapt resource value: 0x7F10A002
+			public static int logo = 2131795970;
 			
-			// aapt resource value: 0x7F108003
-			public static int manager_with_gift = 2131787779;
+			// aapt resource value: 0x7F10A003
+			public static int manager_with_gift = 2131795971;
 			
 		}
 		
@@ -7221,59 +7221,59 @@ namespace WelneRo.BrilaRex.Droid
 			{
 			}
 			
-			// aapt resource value: 0x7F148000
-			public static int AppTheme = 2132049920;
+			// aapt resource value: 0x7F14A000
+			public static int AppTheme = 2132058112;
 			
-			// aapt resource value: 0x7F148001
-			public static int AppTheme_Account = 2132049921;
+			// aapt resource value: 0x7F14A001
+			public static int AppTheme_Account = 2132058113;
 			
-			// aapt resource value: 0x7F148002
-			public static int AppTheme_FeeDetails = 2132049922;
+			// aapt resource value: 0x7F14A002
+			public static int AppTheme_FeeDetails = 2132058114;
 			
-			// aapt resource value: 0x7F148003
-			public static int AppTheme_Flyout = 2132049923;
+			// aapt resource value: 0x7F14A003
+			public static int AppTheme_Flyout = 2132058115;
 			
-			// aapt resource value: 0x7F148004
-			public static int AppTheme_LocationList = 2132049924;
+			// aapt resource value: 0x7F14A004
+			public static int AppTheme_LocationList = 2132058116;
 			
-			// aapt resource value: 0x7F148005
-			public static int AppTheme_NewFeatures = 2132049925;
+			// aapt resource value: 0x7F14A005
+			public static int AppTheme_NewFeatures = 2132058117;
 			
-			// aapt resource value: 0x7F148006
-			public static int AppTheme_NoActionBar = 2132049926;
+			// aapt resource value: 0x7F14A006
+			public static int AppTheme_NoActionBar = 2132058118;
 			
-			// aapt resource value: 0x7F148007
-			public static int AppTheme_Order = 2132049927;
+			// aapt resource value: 0x7F14A007
+			public static int AppTheme_Order = 2132058119;
 			
-			// aapt resource value: 0x7F148008
-			public static int AppTheme_OrderConfirmation = 2132049928;
+			// aapt resource value: 0x7F14A008
+			public static int AppTheme_OrderConfirmation = 2132058120;
 			
-			// aapt resource value: 0x7F148009
-			public static int AppTheme_ReferFriend = 2132049929;
+			// aapt resource value: 0x7F14A009
+			public static int AppTheme_ReferFriend = 2132058121;
 			
-			// aapt resource value: 0x7F14800A
-			public static int AppTheme_RewardDetails = 2132049930;
+			// aapt resource value: 0x7F14A00A
+			public static int AppTheme_RewardDetails = 2132058122;
 			
-			// aapt resource value: 0x7F14800B
-			public static int AppTheme_Rewards = 2132049931;
+			// aapt resource value: 0x7F14A00B
+			public static int AppTheme_Rewards = 2132058123;
 			
-			// aapt resource value: 0x7F14800C
-			public static int AppTheme_RewardsBarcodeScanner = 2132049932;
+			// aapt resource value: 0x7F14A00C
+			public static int AppTheme_RewardsBarcodeScanner = 2132058124;
 			
-			// aapt resource value: 0x7F14800D
-			public static int AppTheme_SelectCar = 2132049933;
+			// aapt resource value: 0x7F14A00D
+			public static int AppTheme_SelectCar = 2132058125;
 			
-			// aapt resource value: 0x7F14800E
-			public static int AppTheme_SplashScreen = 2132049934;
+			// aapt resource value: 0x7F14A00E
+			public static int AppTheme_SplashScreen = 2132058126;
 			
-			// aapt resource value: 0x7F14800F
-			public static int AppTheme_UpsellPicker = 2132049935;
+			// aapt resource value: 0x7F14A00F
+			public static int AppTheme_UpsellPicker = 2132058127;
 			
 			// aapt resource value: 0x7F142000
 			public static int FrameworkFlyoutDialogTheme = 2132025344;
 			
-			// aapt resource value: 0x7F148010
-			public static int McAStyle_BottomSheetDialog = 2132049936;
+			// aapt resource value: 0x7F14A010
+			public static int McAStyle_BottomSheetDialog = 2132058128;
 			
 		}
 		
@@ -7308,7 +7308,7 @@ namespace WelneRo.BrilaRex.Droid
 			public static int ClearableEditText_android_nextFocusDown = 3;
 			
 			public static int[] CustomAppBarLayout = new int[] {
-					2131001345};
+					2131009537};
 			
 			// aapt resource value: 0
 			public static int CustomAppBarLayout_toolbarScrollFlags = 0;
@@ -7386,7 +7386,7 @@ namespace WelneRo.BrilaRex.Droid
 			public static int InformationView_textColor = 3;
 			
 			public static int[] MaxHeightRecyclerView = new int[] {
-					2131001344};
+					2131009536};
 			
 			// aapt resource value: 0
 			public static int MaxHeightRecyclerView_maxHeight = 0;

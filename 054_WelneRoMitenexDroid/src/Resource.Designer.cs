@@ -3632,38 +3632,38 @@ namespace WelneRo.Mitenex.Droid
 			{
 			}
 			
-			// aapt resource value: 0x7F068000
-			public static int brand_orange = 2131132416;
+			// aapt resource value: 0x7F06C000
+			public static int brand_orange = 2131148800;
 			
-			// aapt resource value: 0x7F068001
-			public static int brand_orange_gradient_to = 2131132417;
+			// aapt resource value: 0x7F06C001
+			public static int brand_orange_gradient_to = 2131148801;
 			
-			// aapt resource value: 0x7F068002
-			public static int customize_product_item_background_color = 2131132418;
+			// aapt resource value: 0x7F06C002
+			public static int customize_product_item_background_color = 2131148802;
 			
-			// aapt resource value: 0x7F068003
-			public static int customize_product_modifier_selected_item_background_color = 2131132419;
+			// aapt resource value: 0x7F06C003
+			public static int customize_product_modifier_selected_item_background_color = 2131148803;
 			
-			// aapt resource value: 0x7F068004
-			public static int main = 2131132420;
+			// aapt resource value: 0x7F06C004
+			public static int main = 2131148804;
 			
-			// aapt resource value: 0x7F068005
-			public static int mitenex_dark_gray_4 = 2131132421;
+			// aapt resource value: 0x7F06C005
+			public static int mitenex_dark_gray_4 = 2131148805;
 			
-			// aapt resource value: 0x7F068006
-			public static int mitenex_red = 2131132422;
+			// aapt resource value: 0x7F06C006
+			public static int mitenex_red = 2131148806;
 			
-			// aapt resource value: 0x7F068007
-			public static int textColorOnPrimary = 2131132423;
+			// aapt resource value: 0x7F06C007
+			public static int textColorOnPrimary = 2131148807;
 			
-			// aapt resource value: 0x7F068008
-			public static int textColorPrimary = 2131132424;
+			// aapt resource value: 0x7F06C008
+			public static int textColorPrimary = 2131148808;
 			
 			// aapt resource value: 0x7F061000
 			public static int transparent = 2131103744;
 			
-			// aapt resource value: 0x7F068009
-			public static int white = 2131132425;
+			// aapt resource value: 0x7F06C009
+			public static int white = 2131148809;
 			
 		}
 		
@@ -3685,11 +3685,11 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F071001
 			public static int basket_product_cell_image_width = 2131169281;
 			
-			// aapt resource value: 0x7F078000
-			public static int combo_image_size = 2131197952;
+			// aapt resource value: 0x7F07C000
+			public static int combo_image_size = 2131214336;
 			
-			// aapt resource value: 0x7F078001
-			public static int combo_item_width = 2131197953;
+			// aapt resource value: 0x7F07C001
+			public static int combo_item_width = 2131214337;
 			
 			// aapt resource value: 0x7F072000
 			public static int inset1x = 2131173376;
@@ -3709,14 +3709,14 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F071005
 			public static int size8_5x = 2131169285;
 			
-			// aapt resource value: 0x7F078002
-			public static int welcomeTextLineSpacingAuthorizeFirstName = 2131197954;
+			// aapt resource value: 0x7F07C002
+			public static int welcomeTextLineSpacingAuthorizeFirstName = 2131214338;
 			
-			// aapt resource value: 0x7F078003
-			public static int welcomeTextLineSpacingAuthorizeGeneric = 2131197955;
+			// aapt resource value: 0x7F07C003
+			public static int welcomeTextLineSpacingAuthorizeGeneric = 2131214339;
 			
-			// aapt resource value: 0x7F078004
-			public static int welcome_my_mitenex_header_height = 2131197956;
+			// aapt resource value: 0x7F07C004
+			public static int welcome_my_mitenex_header_height = 2131214340;
 			
 		}
 		
@@ -3732,11 +3732,11 @@ namespace WelneRo.Mitenex.Droid
 			{
 			}
 			
-			// aapt resource value: 0x7F088000
-			public static int content2_border = 2131263488;
+			// aapt resource value: 0x7F08C000
+			public static int content2_border = 2131279872;
 			
-			// aapt resource value: 0x7F088001
-			public static int content2_border_selected = 2131263489;
+			// aapt resource value: 0x7F08C001
+			public static int content2_border_selected = 2131279873;
 			
 			// aapt resource value: 0x7F081000
 			public static int ic_alert_24 = 2131234816;
@@ -3831,23 +3831,23 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F08101E
 			public static int img_pin_opened_48 = 2131234846;
 			
-			// aapt resource value: 0x7F088002
-			public static int item_background = 2131263490;
+			// aapt resource value: 0x7F08C002
+			public static int item_background = 2131279874;
 			
-			// aapt resource value: 0x7F088003
-			public static int item_selected_background = 2131263491;
+			// aapt resource value: 0x7F08C003
+			public static int item_selected_background = 2131279875;
 			
-			// aapt resource value: 0x7F088004
-			public static int overlay_product_size_rounded = 2131263492;
+			// aapt resource value: 0x7F08C004
+			public static int overlay_product_size_rounded = 2131279876;
 			
-			// aapt resource value: 0x7F088005
-			public static int section_button_selected_shape = 2131263493;
+			// aapt resource value: 0x7F08C005
+			public static int section_button_selected_shape = 2131279877;
 			
-			// aapt resource value: 0x7F088006
-			public static int section_button_shape = 2131263494;
+			// aapt resource value: 0x7F08C006
+			public static int section_button_shape = 2131279878;
 			
-			// aapt resource value: 0x7F088007
-			public static int selected_size_border = 2131263495;
+			// aapt resource value: 0x7F08C007
+			public static int selected_size_border = 2131279879;
 			
 			// aapt resource value: 0x7F082000
 			public static int top_bar_shadow_pattern = 2131238912;
@@ -3866,128 +3866,128 @@ namespace WelneRo.Mitenex.Droid
 			{
 			}
 			
-			// aapt resource value: 0x7F0B8000
-			public static int AcceptTermsCheckBox = 2131460096;
+			// aapt resource value: 0x7F0BC000
+			public static int AcceptTermsCheckBox = 2131476480;
 			
-			// aapt resource value: 0x7F0B8001
-			public static int AcceptTermsErrorImageView = 2131460097;
+			// aapt resource value: 0x7F0BC001
+			public static int AcceptTermsErrorImageView = 2131476481;
 			
-			// aapt resource value: 0x7F0B8002
-			public static int AcceptTermsErrorTextView = 2131460098;
+			// aapt resource value: 0x7F0BC002
+			public static int AcceptTermsErrorTextView = 2131476482;
 			
-			// aapt resource value: 0x7F0B8003
-			public static int ActivityIndicatorView = 2131460099;
+			// aapt resource value: 0x7F0BC003
+			public static int ActivityIndicatorView = 2131476483;
 			
 			// aapt resource value: 0x7F0B1000
 			public static int BackToMapImageButton = 2131431424;
 			
-			// aapt resource value: 0x7F0B8004
-			public static int BirthdayEditTextView = 2131460100;
+			// aapt resource value: 0x7F0BC004
+			public static int BirthdayEditTextView = 2131476484;
 			
-			// aapt resource value: 0x7F0B8005
-			public static int CaliforniaPrivacyNoticeButton = 2131460101;
+			// aapt resource value: 0x7F0BC005
+			public static int CaliforniaPrivacyNoticeButton = 2131476485;
 			
 			// aapt resource value: 0x7F0B1001
 			public static int ChangeMapModeImageButton = 2131431425;
 			
-			// aapt resource value: 0x7F0B8006
-			public static int ConfirmPasswordEditTextView = 2131460102;
+			// aapt resource value: 0x7F0BC006
+			public static int ConfirmPasswordEditTextView = 2131476486;
 			
-			// aapt resource value: 0x7F0B8007
-			public static int ContentScrollView = 2131460103;
+			// aapt resource value: 0x7F0BC007
+			public static int ContentScrollView = 2131476487;
 			
-			// aapt resource value: 0x7F0B8008
-			public static int ContinueWithFacebookButton = 2131460104;
+			// aapt resource value: 0x7F0BC008
+			public static int ContinueWithFacebookButton = 2131476488;
 			
-			// aapt resource value: 0x7F0B8009
-			public static int CreateAccountButton = 2131460105;
+			// aapt resource value: 0x7F0BC009
+			public static int CreateAccountButton = 2131476489;
 			
-			// aapt resource value: 0x7F0B800A
-			public static int DoNotSellMyInfoButton = 2131460106;
+			// aapt resource value: 0x7F0BC00A
+			public static int DoNotSellMyInfoButton = 2131476490;
 			
-			// aapt resource value: 0x7F0B800B
-			public static int EmailEditTextLayout = 2131460107;
+			// aapt resource value: 0x7F0BC00B
+			public static int EmailEditTextLayout = 2131476491;
 			
-			// aapt resource value: 0x7F0B800C
-			public static int EmailEditTextView = 2131460108;
+			// aapt resource value: 0x7F0BC00C
+			public static int EmailEditTextView = 2131476492;
 			
-			// aapt resource value: 0x7F0B800D
-			public static int EmailNotificationsCheckBox = 2131460109;
+			// aapt resource value: 0x7F0BC00D
+			public static int EmailNotificationsCheckBox = 2131476493;
 			
-			// aapt resource value: 0x7F0B800E
-			public static int EmailNotificationsHelperTextView = 2131460110;
+			// aapt resource value: 0x7F0BC00E
+			public static int EmailNotificationsHelperTextView = 2131476494;
 			
-			// aapt resource value: 0x7F0B800F
-			public static int FirstNameEditTextView = 2131460111;
+			// aapt resource value: 0x7F0BC00F
+			public static int FirstNameEditTextView = 2131476495;
 			
-			// aapt resource value: 0x7F0B8010
-			public static int FooterTitleTextView = 2131460112;
+			// aapt resource value: 0x7F0BC010
+			public static int FooterTitleTextView = 2131476496;
 			
-			// aapt resource value: 0x7F0B8011
-			public static int ForgotPasswordButton = 2131460113;
+			// aapt resource value: 0x7F0BC011
+			public static int ForgotPasswordButton = 2131476497;
 			
-			// aapt resource value: 0x7F0B8012
-			public static int GetStartedLinkButton = 2131460114;
+			// aapt resource value: 0x7F0BC012
+			public static int GetStartedLinkButton = 2131476498;
 			
-			// aapt resource value: 0x7F0B8013
-			public static int GuestRewardsContainer = 2131460115;
+			// aapt resource value: 0x7F0BC013
+			public static int GuestRewardsContainer = 2131476499;
 			
-			// aapt resource value: 0x7F0B8014
-			public static int GuestRewardsRecyclerView = 2131460116;
+			// aapt resource value: 0x7F0BC014
+			public static int GuestRewardsRecyclerView = 2131476500;
 			
-			// aapt resource value: 0x7F0B8015
-			public static int LastNameEditTextView = 2131460117;
+			// aapt resource value: 0x7F0BC015
+			public static int LastNameEditTextView = 2131476501;
 			
 			// aapt resource value: 0x7F0B1002
 			public static int LoadingLayout = 2131431426;
 			
-			// aapt resource value: 0x7F0B8016
-			public static int LoginButton = 2131460118;
+			// aapt resource value: 0x7F0BC016
+			public static int LoginButton = 2131476502;
 			
-			// aapt resource value: 0x7F0B8017
-			public static int LoginErrorMessageTextView = 2131460119;
+			// aapt resource value: 0x7F0BC017
+			public static int LoginErrorMessageTextView = 2131476503;
 			
-			// aapt resource value: 0x7F0B8018
-			public static int OrderButton = 2131460120;
+			// aapt resource value: 0x7F0BC018
+			public static int OrderButton = 2131476504;
 			
-			// aapt resource value: 0x7F0B8019
-			public static int PasswordEditTextLayout = 2131460121;
+			// aapt resource value: 0x7F0BC019
+			public static int PasswordEditTextLayout = 2131476505;
 			
-			// aapt resource value: 0x7F0B801A
-			public static int PasswordEditTextView = 2131460122;
+			// aapt resource value: 0x7F0BC01A
+			public static int PasswordEditTextView = 2131476506;
 			
-			// aapt resource value: 0x7F0B801B
-			public static int PhoneNumberEditTextView = 2131460123;
+			// aapt resource value: 0x7F0BC01B
+			public static int PhoneNumberEditTextView = 2131476507;
 			
-			// aapt resource value: 0x7F0B801C
-			public static int PointsConversionTextView = 2131460124;
+			// aapt resource value: 0x7F0BC01C
+			public static int PointsConversionTextView = 2131476508;
 			
-			// aapt resource value: 0x7F0B801D
-			public static int PointsConversionThresholdTextView = 2131460125;
+			// aapt resource value: 0x7F0BC01D
+			public static int PointsConversionThresholdTextView = 2131476509;
 			
-			// aapt resource value: 0x7F0B801E
-			public static int PrivacyPolicyButton = 2131460126;
+			// aapt resource value: 0x7F0BC01E
+			public static int PrivacyPolicyButton = 2131476510;
 			
-			// aapt resource value: 0x7F0B801F
-			public static int ReferFriendButton = 2131460127;
+			// aapt resource value: 0x7F0BC01F
+			public static int ReferFriendButton = 2131476511;
 			
-			// aapt resource value: 0x7F0B8020
-			public static int ReferralCodeEditTextView = 2131460128;
+			// aapt resource value: 0x7F0BC020
+			public static int ReferralCodeEditTextView = 2131476512;
 			
-			// aapt resource value: 0x7F0B8021
-			public static int RequiredFieldsFootnoteTextView = 2131460129;
+			// aapt resource value: 0x7F0BC021
+			public static int RequiredFieldsFootnoteTextView = 2131476513;
 			
 			// aapt resource value: 0x7F0B1003
 			public static int SearchBar = 2131431427;
 			
-			// aapt resource value: 0x7F0B8022
-			public static int SignUpToolbar = 2131460130;
+			// aapt resource value: 0x7F0BC022
+			public static int SignUpToolbar = 2131476514;
 			
-			// aapt resource value: 0x7F0B8023
-			public static int SocialAdditionalInfoRequestDescriptionTextView = 2131460131;
+			// aapt resource value: 0x7F0BC023
+			public static int SocialAdditionalInfoRequestDescriptionTextView = 2131476515;
 			
-			// aapt resource value: 0x7F0B8024
-			public static int SocialButtonsGroup = 2131460132;
+			// aapt resource value: 0x7F0BC024
+			public static int SocialButtonsGroup = 2131476516;
 			
 			// aapt resource value: 0x7F0B1004
 			public static int StoreDetailsNoDistanceView = 2131431428;
@@ -3995,35 +3995,35 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B1005
 			public static int StoreListRecyclerView = 2131431429;
 			
-			// aapt resource value: 0x7F0B8025
-			public static int TermsAndConditionsButton = 2131460133;
+			// aapt resource value: 0x7F0BC025
+			public static int TermsAndConditionsButton = 2131476517;
 			
-			// aapt resource value: 0x7F0B8026
-			public static int TitleTextView = 2131460134;
+			// aapt resource value: 0x7F0BC026
+			public static int TitleTextView = 2131476518;
 			
-			// aapt resource value: 0x7F0B8027
-			public static int ToolbarLayout = 2131460135;
+			// aapt resource value: 0x7F0BC027
+			public static int ToolbarLayout = 2131476519;
 			
-			// aapt resource value: 0x7F0B8028
-			public static int actionButton = 2131460136;
+			// aapt resource value: 0x7F0BC028
+			public static int actionButton = 2131476520;
 			
-			// aapt resource value: 0x7F0B8029
-			public static int actionTextView = 2131460137;
+			// aapt resource value: 0x7F0BC029
+			public static int actionTextView = 2131476521;
 			
 			// aapt resource value: 0x7F0B1006
 			public static int action_button = 2131431430;
 			
-			// aapt resource value: 0x7F0B802A
-			public static int action_menu = 2131460138;
+			// aapt resource value: 0x7F0BC02A
+			public static int action_menu = 2131476522;
 			
-			// aapt resource value: 0x7F0B802B
-			public static int action_tv = 2131460139;
+			// aapt resource value: 0x7F0BC02B
+			public static int action_tv = 2131476523;
 			
-			// aapt resource value: 0x7F0B802C
-			public static int activityIndicator = 2131460140;
+			// aapt resource value: 0x7F0BC02C
+			public static int activityIndicator = 2131476524;
 			
-			// aapt resource value: 0x7F0B802D
-			public static int activityIndicatorView = 2131460141;
+			// aapt resource value: 0x7F0BC02D
+			public static int activityIndicatorView = 2131476525;
 			
 			// aapt resource value: 0x7F0B2000
 			public static int activity_indicator_progress_bar = 2131435520;
@@ -4088,14 +4088,14 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B101A
 			public static int add_credit_card_zip_code_text_input_layout = 2131431450;
 			
-			// aapt resource value: 0x7F0B802E
-			public static int add_special_instructions_text_input_layout = 2131460142;
+			// aapt resource value: 0x7F0BC02E
+			public static int add_special_instructions_text_input_layout = 2131476526;
 			
-			// aapt resource value: 0x7F0B802F
-			public static int addition_info_text_view = 2131460143;
+			// aapt resource value: 0x7F0BC02F
+			public static int addition_info_text_view = 2131476527;
 			
-			// aapt resource value: 0x7F0B8030
-			public static int additional_info_text_view = 2131460144;
+			// aapt resource value: 0x7F0BC030
+			public static int additional_info_text_view = 2131476528;
 			
 			// aapt resource value: 0x7F0B2001
 			public static int alert_flyout_accept_button = 2131435521;
@@ -4106,8 +4106,8 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B2003
 			public static int alert_flyout_title_text_view = 2131435523;
 			
-			// aapt resource value: 0x7F0B8031
-			public static int alert_image_view = 2131460145;
+			// aapt resource value: 0x7F0BC031
+			public static int alert_image_view = 2131476529;
 			
 			// aapt resource value: 0x7F0B101B
 			public static int alternative_screen_state_alternative_button = 2131431451;
@@ -4127,23 +4127,23 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B1020
 			public static int alternative_screen_state_title_text_view = 2131431456;
 			
-			// aapt resource value: 0x7F0B8032
-			public static int amountTextView = 2131460146;
+			// aapt resource value: 0x7F0BC032
+			public static int amountTextView = 2131476530;
 			
-			// aapt resource value: 0x7F0B8033
-			public static int available_rewards_description_textview = 2131460147;
+			// aapt resource value: 0x7F0BC033
+			public static int available_rewards_description_textview = 2131476531;
 			
-			// aapt resource value: 0x7F0B8034
-			public static int available_rewards_items_view = 2131460148;
+			// aapt resource value: 0x7F0BC034
+			public static int available_rewards_items_view = 2131476532;
 			
-			// aapt resource value: 0x7F0B8035
-			public static int b_learnMore = 2131460149;
+			// aapt resource value: 0x7F0BC035
+			public static int b_learnMore = 2131476533;
 			
-			// aapt resource value: 0x7F0B8036
-			public static int b_placeFirstOrder = 2131460150;
+			// aapt resource value: 0x7F0BC036
+			public static int b_placeFirstOrder = 2131476534;
 			
-			// aapt resource value: 0x7F0B8037
-			public static int backgroundImage = 2131460151;
+			// aapt resource value: 0x7F0BC037
+			public static int backgroundImage = 2131476535;
 			
 			// aapt resource value: 0x7F0B1021
 			public static int barcode_scan_close_imagebutton = 2131431457;
@@ -4178,14 +4178,14 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B102B
 			public static int basket_combo_bundle_product_title_text_view = 2131431467;
 			
-			// aapt resource value: 0x7F0B8038
-			public static int borderView = 2131460152;
+			// aapt resource value: 0x7F0BC038
+			public static int borderView = 2131476536;
 			
-			// aapt resource value: 0x7F0B8039
-			public static int border_view = 2131460153;
+			// aapt resource value: 0x7F0BC039
+			public static int border_view = 2131476537;
 			
-			// aapt resource value: 0x7F0B803A
-			public static int bottomContainer = 2131460154;
+			// aapt resource value: 0x7F0BC03A
+			public static int bottomContainer = 2131476538;
 			
 			// aapt resource value: 0x7F0B2004
 			public static int button_stack_primary_button = 2131435524;
@@ -4193,17 +4193,17 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B2005
 			public static int button_stack_secondary_button = 2131435525;
 			
-			// aapt resource value: 0x7F0B803B
-			public static int californiaPrivacyNoticeButton = 2131460155;
+			// aapt resource value: 0x7F0BC03B
+			public static int californiaPrivacyNoticeButton = 2131476539;
 			
-			// aapt resource value: 0x7F0B803C
-			public static int caloriesTextView = 2131460156;
+			// aapt resource value: 0x7F0BC03C
+			public static int caloriesTextView = 2131476540;
 			
-			// aapt resource value: 0x7F0B803D
-			public static int calories_tv = 2131460157;
+			// aapt resource value: 0x7F0BC03D
+			public static int calories_tv = 2131476541;
 			
-			// aapt resource value: 0x7F0B803E
-			public static int cateringButton = 2131460158;
+			// aapt resource value: 0x7F0BC03E
+			public static int cateringButton = 2131476542;
 			
 			// aapt resource value: 0x7F0B102C
 			public static int cell_nutrition_information_calories_calories_value_textview = 2131431468;
@@ -4361,8 +4361,8 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B105F
 			public static int change_payment_method_textview_legacy = 2131431519;
 			
-			// aapt resource value: 0x7F0B803F
-			public static int check_mark_iv = 2131460159;
+			// aapt resource value: 0x7F0BC03F
+			public static int check_mark_iv = 2131476543;
 			
 			// aapt resource value: 0x7F0B1060
 			public static int checkout_payment_methods_credit_card_view = 2131431520;
@@ -4370,32 +4370,32 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B1061
 			public static int checkout_payment_methods_credit_card_view_legacy = 2131431521;
 			
-			// aapt resource value: 0x7F0B8040
-			public static int choice_item_border = 2131460160;
+			// aapt resource value: 0x7F0BC040
+			public static int choice_item_border = 2131476544;
 			
-			// aapt resource value: 0x7F0B8041
-			public static int choice_item_name = 2131460161;
+			// aapt resource value: 0x7F0BC041
+			public static int choice_item_name = 2131476545;
 			
-			// aapt resource value: 0x7F0B8042
-			public static int closeButton = 2131460162;
+			// aapt resource value: 0x7F0BC042
+			public static int closeButton = 2131476546;
 			
 			// aapt resource value: 0x7F0B2006
 			public static int close_button = 2131435526;
 			
-			// aapt resource value: 0x7F0B8043
-			public static int comboDescriptionTextView = 2131460163;
+			// aapt resource value: 0x7F0BC043
+			public static int comboDescriptionTextView = 2131476547;
 			
-			// aapt resource value: 0x7F0B8044
-			public static int comboHeaderTextView = 2131460164;
+			// aapt resource value: 0x7F0BC044
+			public static int comboHeaderTextView = 2131476548;
 			
-			// aapt resource value: 0x7F0B8045
-			public static int comboImageView = 2131460165;
+			// aapt resource value: 0x7F0BC045
+			public static int comboImageView = 2131476549;
 			
-			// aapt resource value: 0x7F0B8046
-			public static int comboPriceTextView = 2131460166;
+			// aapt resource value: 0x7F0BC046
+			public static int comboPriceTextView = 2131476550;
 			
-			// aapt resource value: 0x7F0B8047
-			public static int comboToggleButton = 2131460167;
+			// aapt resource value: 0x7F0BC047
+			public static int comboToggleButton = 2131476551;
 			
 			// aapt resource value: 0x7F0B2007
 			public static int confirmation_flyout_cancel_button = 2131435527;
@@ -4436,23 +4436,23 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B1068
 			public static int contact_info_save_button = 2131431528;
 			
-			// aapt resource value: 0x7F0B8048
-			public static int content = 2131460168;
+			// aapt resource value: 0x7F0BC048
+			public static int content = 2131476552;
 			
-			// aapt resource value: 0x7F0B8049
-			public static int contentFrameLayout = 2131460169;
+			// aapt resource value: 0x7F0BC049
+			public static int contentFrameLayout = 2131476553;
 			
-			// aapt resource value: 0x7F0B804A
-			public static int contentTitleTextView = 2131460170;
+			// aapt resource value: 0x7F0BC04A
+			public static int contentTitleTextView = 2131476554;
 			
-			// aapt resource value: 0x7F0B804B
-			public static int continue_button = 2131460171;
+			// aapt resource value: 0x7F0BC04B
+			public static int continue_button = 2131476555;
 			
-			// aapt resource value: 0x7F0B804C
-			public static int continue_to_cart_button = 2131460172;
+			// aapt resource value: 0x7F0BC04C
+			public static int continue_to_cart_button = 2131476556;
 			
-			// aapt resource value: 0x7F0B804D
-			public static int cost_tv = 2131460173;
+			// aapt resource value: 0x7F0BC04D
+			public static int cost_tv = 2131476557;
 			
 			// aapt resource value: 0x7F0B1069
 			public static int delivery_address_selection_activity_indicator_view = 2131431529;
@@ -4484,23 +4484,23 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B1072
 			public static int delivery_address_selection_toolbar = 2131431538;
 			
-			// aapt resource value: 0x7F0B804E
-			public static int description = 2131460174;
+			// aapt resource value: 0x7F0BC04E
+			public static int description = 2131476558;
 			
-			// aapt resource value: 0x7F0B804F
-			public static int descriptionTextView = 2131460175;
+			// aapt resource value: 0x7F0BC04F
+			public static int descriptionTextView = 2131476559;
 			
 			// aapt resource value: 0x7F0B1073
 			public static int description_text_view = 2131431539;
 			
-			// aapt resource value: 0x7F0B8050
-			public static int doNotSellMyInfoButton = 2131460176;
+			// aapt resource value: 0x7F0BC050
+			public static int doNotSellMyInfoButton = 2131476560;
 			
-			// aapt resource value: 0x7F0B8051
-			public static int drawerLayout = 2131460177;
+			// aapt resource value: 0x7F0BC051
+			public static int drawerLayout = 2131476561;
 			
-			// aapt resource value: 0x7F0B8052
-			public static int earnPointsImageView = 2131460178;
+			// aapt resource value: 0x7F0BC052
+			public static int earnPointsImageView = 2131476562;
 			
 			// aapt resource value: 0x7F0B1074
 			public static int earn_points_activity_indicator_view = 2131431540;
@@ -4520,11 +4520,11 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B1079
 			public static int earn_points_toolbar = 2131431545;
 			
-			// aapt resource value: 0x7F0B8053
-			public static int email_edit_text = 2131460179;
+			// aapt resource value: 0x7F0BC053
+			public static int email_edit_text = 2131476563;
 			
-			// aapt resource value: 0x7F0B8054
-			public static int emptyStateView = 2131460180;
+			// aapt resource value: 0x7F0BC054
+			public static int emptyStateView = 2131476564;
 			
 			// aapt resource value: 0x7F0B107A
 			public static int emptyView = 2131431546;
@@ -4550,17 +4550,17 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B2012
 			public static int empty_state_title_text_view = 2131435538;
 			
-			// aapt resource value: 0x7F0B8055
-			public static int empty_state_view = 2131460181;
+			// aapt resource value: 0x7F0BC055
+			public static int empty_state_view = 2131476565;
 			
-			// aapt resource value: 0x7F0B8056
-			public static int emptystate_view = 2131460182;
+			// aapt resource value: 0x7F0BC056
+			public static int emptystate_view = 2131476566;
 			
-			// aapt resource value: 0x7F0B8057
-			public static int extra_container_layout = 2131460183;
+			// aapt resource value: 0x7F0BC057
+			public static int extra_container_layout = 2131476567;
 			
-			// aapt resource value: 0x7F0B8058
-			public static int faqsButton = 2131460184;
+			// aapt resource value: 0x7F0BC058
+			public static int faqsButton = 2131476568;
 			
 			// aapt resource value: 0x7F0B107E
 			public static int favoriteProductAddToBasketLayout = 2131431550;
@@ -4658,8 +4658,8 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B109D
 			public static int favorite_products_recycler_view = 2131431581;
 			
-			// aapt resource value: 0x7F0B8059
-			public static int favoritesAndRecentsButton = 2131460185;
+			// aapt resource value: 0x7F0BC059
+			public static int favoritesAndRecentsButton = 2131476569;
 			
 			// aapt resource value: 0x7F0B2013
 			public static int fee_details_button_stack_view = 2131435539;
@@ -4682,8 +4682,8 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B2019
 			public static int fee_details_title_text_view = 2131435545;
 			
-			// aapt resource value: 0x7F0B805A
-			public static int feedbackButton = 2131460186;
+			// aapt resource value: 0x7F0BC05A
+			public static int feedbackButton = 2131476570;
 			
 			// aapt resource value: 0x7F0B201A
 			public static int flyout_activity_indicator_view = 2131435546;
@@ -4706,47 +4706,47 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B2020
 			public static int flyout_disabling_view = 2131435552;
 			
-			// aapt resource value: 0x7F0B805B
-			public static int forgot_password_activity_indicator = 2131460187;
+			// aapt resource value: 0x7F0BC05B
+			public static int forgot_password_activity_indicator = 2131476571;
 			
-			// aapt resource value: 0x7F0B805C
-			public static int forgot_password_create_account_button = 2131460188;
+			// aapt resource value: 0x7F0BC05C
+			public static int forgot_password_create_account_button = 2131476572;
 			
-			// aapt resource value: 0x7F0B805D
-			public static int forgot_password_email_sent_container = 2131460189;
+			// aapt resource value: 0x7F0BC05D
+			public static int forgot_password_email_sent_container = 2131476573;
 			
-			// aapt resource value: 0x7F0B805E
-			public static int forgot_password_send_email_button = 2131460190;
+			// aapt resource value: 0x7F0BC05E
+			public static int forgot_password_send_email_button = 2131476574;
 			
-			// aapt resource value: 0x7F0B805F
-			public static int forgot_password_send_email_container = 2131460191;
+			// aapt resource value: 0x7F0BC05F
+			public static int forgot_password_send_email_container = 2131476575;
 			
 			// aapt resource value: 0x7F0B10A5
 			public static int gift_card_payment_methods_cards_recyclerView = 2131431589;
 			
-			// aapt resource value: 0x7F0B8060
-			public static int go_to_my_rewards_button = 2131460192;
+			// aapt resource value: 0x7F0BC060
+			public static int go_to_my_rewards_button = 2131476576;
 			
-			// aapt resource value: 0x7F0B8061
-			public static int gr_startOrder = 2131460193;
+			// aapt resource value: 0x7F0BC061
+			public static int gr_startOrder = 2131476577;
 			
-			// aapt resource value: 0x7F0B8062
-			public static int guestReward = 2131460194;
+			// aapt resource value: 0x7F0BC062
+			public static int guestReward = 2131476578;
 			
-			// aapt resource value: 0x7F0B8063
-			public static int hamburgerMenu = 2131460195;
+			// aapt resource value: 0x7F0BC063
+			public static int hamburgerMenu = 2131476579;
 			
-			// aapt resource value: 0x7F0B8064
-			public static int helpButton = 2131460196;
+			// aapt resource value: 0x7F0BC064
+			public static int helpButton = 2131476580;
 			
-			// aapt resource value: 0x7F0B8065
-			public static int heroImageView = 2131460197;
+			// aapt resource value: 0x7F0BC065
+			public static int heroImageView = 2131476581;
 			
-			// aapt resource value: 0x7F0B8066
-			public static int homeButton = 2131460198;
+			// aapt resource value: 0x7F0BC066
+			public static int homeButton = 2131476582;
 			
-			// aapt resource value: 0x7F0B8067
-			public static int imageView = 2131460199;
+			// aapt resource value: 0x7F0BC067
+			public static int imageView = 2131476583;
 			
 			// aapt resource value: 0x7F0B10A6
 			public static int image_card_image_view = 2131431590;
@@ -4766,11 +4766,11 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B10A7
 			public static int indicator_progress_bar = 2131431591;
 			
-			// aapt resource value: 0x7F0B8068
-			public static int infoButton = 2131460200;
+			// aapt resource value: 0x7F0BC068
+			public static int infoButton = 2131476584;
 			
-			// aapt resource value: 0x7F0B8069
-			public static int infoTextView = 2131460201;
+			// aapt resource value: 0x7F0BC069
+			public static int infoTextView = 2131476585;
 			
 			// aapt resource value: 0x7F0B10A8
 			public static int informationview_container_viewgroup = 2131431592;
@@ -4784,8 +4784,8 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B10AB
 			public static int inline_message_text = 2131431595;
 			
-			// aapt resource value: 0x7F0B806A
-			public static int iv_welcomeDrink = 2131460202;
+			// aapt resource value: 0x7F0BC06A
+			public static int iv_welcomeDrink = 2131476586;
 			
 			// aapt resource value: 0x7F0B10AC
 			public static int layout_location_details_activity_indicator_view = 2131431596;
@@ -4991,8 +4991,8 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B10EF
 			public static int locations_toolbar = 2131431663;
 			
-			// aapt resource value: 0x7F0B806B
-			public static int loginButton = 2131460203;
+			// aapt resource value: 0x7F0BC06B
+			public static int loginButton = 2131476587;
 			
 			// aapt resource value: 0x7F0B10F0
 			public static int lost_product_error_submit_button = 2131431664;
@@ -5003,11 +5003,11 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B10F2
 			public static int lost_product_recycler_view = 2131431666;
 			
-			// aapt resource value: 0x7F0B806C
-			public static int loyaltyBarMoving = 2131460204;
+			// aapt resource value: 0x7F0BC06C
+			public static int loyaltyBarMoving = 2131476588;
 			
-			// aapt resource value: 0x7F0B806D
-			public static int loyaltyBarView = 2131460205;
+			// aapt resource value: 0x7F0BC06D
+			public static int loyaltyBarView = 2131476589;
 			
 			// aapt resource value: 0x7F0B2025
 			public static int maintenance_activity_indicator_view = 2131435557;
@@ -5027,20 +5027,20 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B10F6
 			public static int manual_entering_reward_redeem_button = 2131431670;
 			
-			// aapt resource value: 0x7F0B806E
-			public static int menuButton = 2131460206;
+			// aapt resource value: 0x7F0BC06E
+			public static int menuButton = 2131476590;
 			
-			// aapt resource value: 0x7F0B806F
-			public static int menu__product_details__bar__apply = 2131460207;
+			// aapt resource value: 0x7F0BC06F
+			public static int menu__product_details__bar__apply = 2131476591;
 			
-			// aapt resource value: 0x7F0B8070
-			public static int menu__product_details__bar__basket = 2131460208;
+			// aapt resource value: 0x7F0BC070
+			public static int menu__product_details__bar__basket = 2131476592;
 			
-			// aapt resource value: 0x7F0B8071
-			public static int menu__product_details__bar__calories = 2131460209;
+			// aapt resource value: 0x7F0BC071
+			public static int menu__product_details__bar__calories = 2131476593;
 			
-			// aapt resource value: 0x7F0B8072
-			public static int menu__product_details__bar__price = 2131460210;
+			// aapt resource value: 0x7F0BC072
+			public static int menu__product_details__bar__price = 2131476594;
 			
 			// aapt resource value: 0x7F0B10F7
 			public static int messagingPreferences_pLoadingContainer = 2131431671;
@@ -5075,38 +5075,38 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B1101
 			public static int messaging_preferences_toolbar = 2131431681;
 			
-			// aapt resource value: 0x7F0B8073
-			public static int modifiersRecyclerView = 2131460211;
+			// aapt resource value: 0x7F0BC073
+			public static int modifiersRecyclerView = 2131476595;
 			
-			// aapt resource value: 0x7F0B8074
-			public static int modifiers_group_item_additional_info_textview = 2131460212;
+			// aapt resource value: 0x7F0BC074
+			public static int modifiers_group_item_additional_info_textview = 2131476596;
 			
-			// aapt resource value: 0x7F0B8075
-			public static int modifiers_group_item_extra_constraintlayout = 2131460213;
+			// aapt resource value: 0x7F0BC075
+			public static int modifiers_group_item_extra_constraintlayout = 2131476597;
 			
-			// aapt resource value: 0x7F0B8076
-			public static int modifiers_group_item_homewrecker_badge_imageview = 2131460214;
+			// aapt resource value: 0x7F0BC076
+			public static int modifiers_group_item_homewrecker_badge_imageview = 2131476598;
 			
-			// aapt resource value: 0x7F0B8077
-			public static int modifiers_group_item_selection_mark_imageview = 2131460215;
+			// aapt resource value: 0x7F0BC077
+			public static int modifiers_group_item_selection_mark_imageview = 2131476599;
 			
-			// aapt resource value: 0x7F0B8078
-			public static int modifiers_group_item_thumbnail_imageview = 2131460216;
+			// aapt resource value: 0x7F0BC078
+			public static int modifiers_group_item_thumbnail_imageview = 2131476600;
 			
-			// aapt resource value: 0x7F0B8079
-			public static int modifiers_group_item_title_textview = 2131460217;
+			// aapt resource value: 0x7F0BC079
+			public static int modifiers_group_item_title_textview = 2131476601;
 			
-			// aapt resource value: 0x7F0B807A
-			public static int myRewardsButton = 2131460218;
+			// aapt resource value: 0x7F0BC07A
+			public static int myRewardsButton = 2131476602;
 			
-			// aapt resource value: 0x7F0B807B
-			public static int myRewardsCounterTextView = 2131460219;
+			// aapt resource value: 0x7F0BC07B
+			public static int myRewardsCounterTextView = 2131476603;
 			
-			// aapt resource value: 0x7F0B807C
-			public static int nameTextView = 2131460220;
+			// aapt resource value: 0x7F0BC07C
+			public static int nameTextView = 2131476604;
 			
-			// aapt resource value: 0x7F0B807D
-			public static int name_meal_text_input_layout = 2131460221;
+			// aapt resource value: 0x7F0BC07D
+			public static int name_meal_text_input_layout = 2131476605;
 			
 			// aapt resource value: 0x7F0B1102
 			public static int navigation_button_description_textview = 2131431682;
@@ -5138,8 +5138,8 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B110B
 			public static int order_bar_location_address_text_view = 2131431691;
 			
-			// aapt resource value: 0x7F0B807E
-			public static int order_bar_view = 2131460222;
+			// aapt resource value: 0x7F0BC07E
+			public static int order_bar_view = 2131476606;
 			
 			// aapt resource value: 0x7F0B110C
 			public static int order_checkout_products_collapse_imagebutton = 2131431692;
@@ -5318,8 +5318,8 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B1146
 			public static int order_details_type_item = 2131431750;
 			
-			// aapt resource value: 0x7F0B807F
-			public static int order_more_button = 2131460223;
+			// aapt resource value: 0x7F0BC07F
+			public static int order_more_button = 2131476607;
 			
 			// aapt resource value: 0x7F0B1147
 			public static int order_product_customization_description_custom_tag_textview = 2131431751;
@@ -5558,38 +5558,38 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B1192
 			public static int plus_icon_image_view = 2131431826;
 			
-			// aapt resource value: 0x7F0B8080
-			public static int pointsCountTextView = 2131460224;
+			// aapt resource value: 0x7F0BC080
+			public static int pointsCountTextView = 2131476608;
 			
-			// aapt resource value: 0x7F0B8081
-			public static int priceCaloriesContainer = 2131460225;
+			// aapt resource value: 0x7F0BC081
+			public static int priceCaloriesContainer = 2131476609;
 			
-			// aapt resource value: 0x7F0B8082
-			public static int priceTextView = 2131460226;
+			// aapt resource value: 0x7F0BC082
+			public static int priceTextView = 2131476610;
 			
-			// aapt resource value: 0x7F0B8083
-			public static int privacyPolicyButton = 2131460227;
+			// aapt resource value: 0x7F0BC083
+			public static int privacyPolicyButton = 2131476611;
 			
-			// aapt resource value: 0x7F0B8084
-			public static int productDetailsBar = 2131460228;
+			// aapt resource value: 0x7F0BC084
+			public static int productDetailsBar = 2131476612;
 			
-			// aapt resource value: 0x7F0B8085
-			public static int productDetailsBarSegmentRoot = 2131460229;
+			// aapt resource value: 0x7F0BC085
+			public static int productDetailsBarSegmentRoot = 2131476613;
 			
-			// aapt resource value: 0x7F0B8086
-			public static int productDetailsRecyclerView = 2131460230;
+			// aapt resource value: 0x7F0BC086
+			public static int productDetailsRecyclerView = 2131476614;
 			
-			// aapt resource value: 0x7F0B8087
-			public static int productDetailsToolbar = 2131460231;
+			// aapt resource value: 0x7F0BC087
+			public static int productDetailsToolbar = 2131476615;
 			
-			// aapt resource value: 0x7F0B8088
-			public static int productSizesRecyclerView = 2131460232;
+			// aapt resource value: 0x7F0BC088
+			public static int productSizesRecyclerView = 2131476616;
 			
-			// aapt resource value: 0x7F0B8089
-			public static int product_iv = 2131460233;
+			// aapt resource value: 0x7F0BC089
+			public static int product_iv = 2131476617;
 			
-			// aapt resource value: 0x7F0B808A
-			public static int profileAndSettingsButton = 2131460234;
+			// aapt resource value: 0x7F0BC08A
+			public static int profileAndSettingsButton = 2131476618;
 			
 			// aapt resource value: 0x7F0B1193
 			public static int profile_activity_indicator_view = 2131431827;
@@ -5714,8 +5714,8 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B11BB
 			public static int recents_favorites_view_pager = 2131431867;
 			
-			// aapt resource value: 0x7F0B808B
-			public static int recyclerView = 2131460235;
+			// aapt resource value: 0x7F0BC08B
+			public static int recyclerView = 2131476619;
 			
 			// aapt resource value: 0x7F0B11BC
 			public static int redeem_in_store_activity_indicator_view = 2131431868;
@@ -5768,8 +5768,8 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B11CC
 			public static int refer_friend_toolbar = 2131431884;
 			
-			// aapt resource value: 0x7F0B808C
-			public static int return_button = 2131460236;
+			// aapt resource value: 0x7F0BC08C
+			public static int return_button = 2131476620;
 			
 			// aapt resource value: 0x7F0B11CD
 			public static int reward_details_activity_indicator_view = 2131431885;
@@ -5831,29 +5831,29 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B11E0
 			public static int rewards_history_toolbar = 2131431904;
 			
-			// aapt resource value: 0x7F0B808D
-			public static int rewards_indicator_view = 2131460237;
+			// aapt resource value: 0x7F0BC08D
+			public static int rewards_indicator_view = 2131476621;
 			
-			// aapt resource value: 0x7F0B808E
-			public static int rewards_order_bar = 2131460238;
+			// aapt resource value: 0x7F0BC08E
+			public static int rewards_order_bar = 2131476622;
 			
-			// aapt resource value: 0x7F0B808F
-			public static int rewards_recyclerview = 2131460239;
+			// aapt resource value: 0x7F0BC08F
+			public static int rewards_recyclerview = 2131476623;
 			
-			// aapt resource value: 0x7F0B8090
-			public static int rewards_toolbar = 2131460240;
+			// aapt resource value: 0x7F0BC090
+			public static int rewards_toolbar = 2131476624;
 			
-			// aapt resource value: 0x7F0B8091
-			public static int rewards_toolbar_title = 2131460241;
+			// aapt resource value: 0x7F0BC091
+			public static int rewards_toolbar_title = 2131476625;
 			
-			// aapt resource value: 0x7F0B8092
-			public static int sbtn_welcome_favorites = 2131460242;
+			// aapt resource value: 0x7F0BC092
+			public static int sbtn_welcome_favorites = 2131476626;
 			
-			// aapt resource value: 0x7F0B8093
-			public static int sbtn_welcome_menu = 2131460243;
+			// aapt resource value: 0x7F0BC093
+			public static int sbtn_welcome_menu = 2131476627;
 			
-			// aapt resource value: 0x7F0B8094
-			public static int sbtn_welcome_recents = 2131460244;
+			// aapt resource value: 0x7F0BC094
+			public static int sbtn_welcome_recents = 2131476628;
 			
 			// aapt resource value: 0x7F0B11E1
 			public static int scan_barcode_activity_indicator_view = 2131431905;
@@ -5876,14 +5876,14 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B202A
 			public static int scrollable_empty_state_empty_state_view = 2131435562;
 			
-			// aapt resource value: 0x7F0B8095
-			public static int selectLocationButton = 2131460245;
+			// aapt resource value: 0x7F0BC095
+			public static int selectLocationButton = 2131476629;
 			
-			// aapt resource value: 0x7F0B8096
-			public static int select_button = 2131460246;
+			// aapt resource value: 0x7F0BC096
+			public static int select_button = 2131476630;
 			
-			// aapt resource value: 0x7F0B8097
-			public static int select_cancel_product_button = 2131460247;
+			// aapt resource value: 0x7F0BC097
+			public static int select_cancel_product_button = 2131476631;
 			
 			// aapt resource value: 0x7F0B11E7
 			public static int select_location_title_textview = 2131431911;
@@ -5891,83 +5891,83 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B11E8
 			public static int select_location_toolbar = 2131431912;
 			
-			// aapt resource value: 0x7F0B8098
-			public static int select_product_button = 2131460248;
+			// aapt resource value: 0x7F0BC098
+			public static int select_product_button = 2131476632;
 			
-			// aapt resource value: 0x7F0B8099
-			public static int selectedImageView = 2131460249;
+			// aapt resource value: 0x7F0BC099
+			public static int selectedImageView = 2131476633;
 			
-			// aapt resource value: 0x7F0B809A
-			public static int selection_indicator = 2131460250;
+			// aapt resource value: 0x7F0BC09A
+			public static int selection_indicator = 2131476634;
 			
-			// aapt resource value: 0x7F0B809B
-			public static int selection_mark_image_view = 2131460251;
+			// aapt resource value: 0x7F0BC09B
+			public static int selection_mark_image_view = 2131476635;
 			
 			// aapt resource value: 0x7F0B11E9
 			public static int settingsnavigationbutton_title_textview = 2131431913;
 			
-			// aapt resource value: 0x7F0B809C
-			public static int sideBarMenuAuthorizedContainerView = 2131460252;
+			// aapt resource value: 0x7F0BC09C
+			public static int sideBarMenuAuthorizedContainerView = 2131476636;
 			
-			// aapt resource value: 0x7F0B809D
-			public static int sideBarMenuHeaderAvatarImage = 2131460253;
+			// aapt resource value: 0x7F0BC09D
+			public static int sideBarMenuHeaderAvatarImage = 2131476637;
 			
-			// aapt resource value: 0x7F0B809E
-			public static int sideBarMenuHeaderCloseButton = 2131460254;
+			// aapt resource value: 0x7F0BC09E
+			public static int sideBarMenuHeaderCloseButton = 2131476638;
 			
-			// aapt resource value: 0x7F0B809F
-			public static int sideBarMenuHeaderView = 2131460255;
+			// aapt resource value: 0x7F0BC09F
+			public static int sideBarMenuHeaderView = 2131476639;
 			
-			// aapt resource value: 0x7F0B80A0
-			public static int sideBarMenuUnauthorizedContainerView = 2131460256;
+			// aapt resource value: 0x7F0BC0A0
+			public static int sideBarMenuUnauthorizedContainerView = 2131476640;
 			
-			// aapt resource value: 0x7F0B80A1
-			public static int sideBarMenuWelcomeMessageText = 2131460257;
+			// aapt resource value: 0x7F0BC0A1
+			public static int sideBarMenuWelcomeMessageText = 2131476641;
 			
-			// aapt resource value: 0x7F0B80A2
-			public static int sideBarMenuWelcomeSubtextText = 2131460258;
+			// aapt resource value: 0x7F0BC0A2
+			public static int sideBarMenuWelcomeSubtextText = 2131476642;
 			
-			// aapt resource value: 0x7F0B80A3
-			public static int sideBarUnauthorizedLearnMoreButton = 2131460259;
+			// aapt resource value: 0x7F0BC0A3
+			public static int sideBarUnauthorizedLearnMoreButton = 2131476643;
 			
-			// aapt resource value: 0x7F0B80A4
-			public static int sideBarUnauthorizedLoginButton = 2131460260;
+			// aapt resource value: 0x7F0BC0A4
+			public static int sideBarUnauthorizedLoginButton = 2131476644;
 			
-			// aapt resource value: 0x7F0B80A5
-			public static int sideBarUnauthorizedSignUpButton = 2131460261;
+			// aapt resource value: 0x7F0BC0A5
+			public static int sideBarUnauthorizedSignUpButton = 2131476645;
 			
-			// aapt resource value: 0x7F0B80A6
-			public static int signUpButton = 2131460262;
+			// aapt resource value: 0x7F0BC0A6
+			public static int signUpButton = 2131476646;
 			
-			// aapt resource value: 0x7F0B80A7
-			public static int sizeCaloriesTextView = 2131460263;
+			// aapt resource value: 0x7F0BC0A7
+			public static int sizeCaloriesTextView = 2131476647;
 			
-			// aapt resource value: 0x7F0B80A8
-			public static int sizeImageView = 2131460264;
+			// aapt resource value: 0x7F0BC0A8
+			public static int sizeImageView = 2131476648;
 			
-			// aapt resource value: 0x7F0B80A9
-			public static int sizeNameTextView = 2131460265;
+			// aapt resource value: 0x7F0BC0A9
+			public static int sizeNameTextView = 2131476649;
 			
-			// aapt resource value: 0x7F0B80AA
-			public static int sizePriceTextView = 2131460266;
+			// aapt resource value: 0x7F0BC0AA
+			public static int sizePriceTextView = 2131476650;
 			
-			// aapt resource value: 0x7F0B80AB
-			public static int size_calories_text_view = 2131460267;
+			// aapt resource value: 0x7F0BC0AB
+			public static int size_calories_text_view = 2131476651;
 			
-			// aapt resource value: 0x7F0B80AC
-			public static int size_image_view = 2131460268;
+			// aapt resource value: 0x7F0BC0AC
+			public static int size_image_view = 2131476652;
 			
-			// aapt resource value: 0x7F0B80AD
-			public static int size_name_text_view = 2131460269;
+			// aapt resource value: 0x7F0BC0AD
+			public static int size_name_text_view = 2131476653;
 			
-			// aapt resource value: 0x7F0B80AE
-			public static int size_price_text_view = 2131460270;
+			// aapt resource value: 0x7F0BC0AE
+			public static int size_price_text_view = 2131476654;
 			
-			// aapt resource value: 0x7F0B80AF
-			public static int sizes_recycler_view = 2131460271;
+			// aapt resource value: 0x7F0BC0AF
+			public static int sizes_recycler_view = 2131476655;
 			
-			// aapt resource value: 0x7F0B80B0
-			public static int startOrderButton = 2131460272;
+			// aapt resource value: 0x7F0BC0B0
+			public static int startOrderButton = 2131476656;
 			
 			// aapt resource value: 0x7F0B11EA
 			public static int submenu_activity_indicator_view = 2131431914;
@@ -6023,11 +6023,11 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B11FB
 			public static int table_side_number_toolbar = 2131431931;
 			
-			// aapt resource value: 0x7F0B80B1
-			public static int tagTextView = 2131460273;
+			// aapt resource value: 0x7F0BC0B1
+			public static int tagTextView = 2131476657;
 			
-			// aapt resource value: 0x7F0B80B2
-			public static int termsAndConditionsButton = 2131460274;
+			// aapt resource value: 0x7F0BC0B2
+			public static int termsAndConditionsButton = 2131476658;
 			
 			// aapt resource value: 0x7F0B202B
 			public static int text_input_layout_button = 2131435563;
@@ -6053,47 +6053,47 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B2032
 			public static int text_input_layout_underline_view = 2131435570;
 			
-			// aapt resource value: 0x7F0B80B3
-			public static int thumbnailImageView = 2131460275;
+			// aapt resource value: 0x7F0BC0B3
+			public static int thumbnailImageView = 2131476659;
 			
-			// aapt resource value: 0x7F0B80B4
-			public static int thumbnail_icon_image_view = 2131460276;
+			// aapt resource value: 0x7F0BC0B4
+			public static int thumbnail_icon_image_view = 2131476660;
 			
 			// aapt resource value: 0x7F0B11FC
 			public static int thumbnail_image_view = 2131431932;
 			
-			// aapt resource value: 0x7F0B80B5
-			public static int tipDescriptionTextView = 2131460277;
+			// aapt resource value: 0x7F0BC0B5
+			public static int tipDescriptionTextView = 2131476661;
 			
-			// aapt resource value: 0x7F0B80B6
-			public static int tipTitleTextView = 2131460278;
+			// aapt resource value: 0x7F0BC0B6
+			public static int tipTitleTextView = 2131476662;
 			
-			// aapt resource value: 0x7F0B80B7
-			public static int title = 2131460279;
+			// aapt resource value: 0x7F0BC0B7
+			public static int title = 2131476663;
 			
-			// aapt resource value: 0x7F0B80B8
-			public static int titleTextView = 2131460280;
+			// aapt resource value: 0x7F0BC0B8
+			public static int titleTextView = 2131476664;
 			
 			// aapt resource value: 0x7F0B11FD
 			public static int title_text_view = 2131431933;
 			
-			// aapt resource value: 0x7F0B80B9
-			public static int toggleVisibilityImageView = 2131460281;
+			// aapt resource value: 0x7F0BC0B9
+			public static int toggleVisibilityImageView = 2131476665;
 			
-			// aapt resource value: 0x7F0B80BA
-			public static int toggle_visibility_image_view = 2131460282;
+			// aapt resource value: 0x7F0BC0BA
+			public static int toggle_visibility_image_view = 2131476666;
 			
-			// aapt resource value: 0x7F0B80BB
-			public static int toolbar = 2131460283;
+			// aapt resource value: 0x7F0BC0BB
+			public static int toolbar = 2131476667;
 			
-			// aapt resource value: 0x7F0B80BC
-			public static int toolbar_title = 2131460284;
+			// aapt resource value: 0x7F0BC0BC
+			public static int toolbar_title = 2131476668;
 			
-			// aapt resource value: 0x7F0B80BD
-			public static int tv_placeFirstOrderDescription = 2131460285;
+			// aapt resource value: 0x7F0BC0BD
+			public static int tv_placeFirstOrderDescription = 2131476669;
 			
-			// aapt resource value: 0x7F0B80BE
-			public static int tv_welcomeTitle = 2131460286;
+			// aapt resource value: 0x7F0BC0BE
+			public static int tv_welcomeTitle = 2131476670;
 			
 			// aapt resource value: 0x7F0B2033
 			public static int two_options_flyout_message_text_view = 2131435571;
@@ -6152,32 +6152,32 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B1201
 			public static int upsell_selection_recyclerview = 2131431937;
 			
-			// aapt resource value: 0x7F0B80BF
-			public static int vegie_badge_image_view = 2131460287;
+			// aapt resource value: 0x7F0BC0BF
+			public static int vegie_badge_image_view = 2131476671;
 			
-			// aapt resource value: 0x7F0B80C0
-			public static int viewMenuButton = 2131460288;
+			// aapt resource value: 0x7F0BC0C0
+			public static int viewMenuButton = 2131476672;
 			
-			// aapt resource value: 0x7F0B80C1
-			public static int vw_rewards_earnpoints_button = 2131460289;
+			// aapt resource value: 0x7F0BC0C1
+			public static int vw_rewards_earnpoints_button = 2131476673;
 			
-			// aapt resource value: 0x7F0B80C2
-			public static int vw_rewards_redeemrewards_button = 2131460290;
+			// aapt resource value: 0x7F0BC0C2
+			public static int vw_rewards_redeemrewards_button = 2131476674;
 			
-			// aapt resource value: 0x7F0B80C3
-			public static int vw_rewards_useincart_button = 2131460291;
+			// aapt resource value: 0x7F0BC0C3
+			public static int vw_rewards_useincart_button = 2131476675;
 			
 			// aapt resource value: 0x7F0B2042
 			public static int web_view = 2131435586;
 			
-			// aapt resource value: 0x7F0B80C4
-			public static int welcomeTextView = 2131460292;
+			// aapt resource value: 0x7F0BC0C4
+			public static int welcomeTextView = 2131476676;
 			
-			// aapt resource value: 0x7F0B80C5
-			public static int welcome_error_guest_state_view = 2131460293;
+			// aapt resource value: 0x7F0BC0C5
+			public static int welcome_error_guest_state_view = 2131476677;
 			
-			// aapt resource value: 0x7F0B80C6
-			public static int welcome_recyclerview = 2131460294;
+			// aapt resource value: 0x7F0BC0C6
+			public static int welcome_recyclerview = 2131476678;
 			
 			// aapt resource value: 0x7F0B1202
 			public static int working_hours_days_text = 2131431938;
@@ -6199,8 +6199,8 @@ namespace WelneRo.Mitenex.Droid
 			{
 			}
 			
-			// aapt resource value: 0x7F0E8000
-			public static int SignUpActivity = 2131656704;
+			// aapt resource value: 0x7F0EC000
+			public static int SignUpActivity = 2131673088;
 			
 			// aapt resource value: 0x7F0E1000
 			public static int activity_delivery_from_location_selection = 2131628032;
@@ -6211,17 +6211,17 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0E1001
 			public static int activity_locations = 2131628033;
 			
-			// aapt resource value: 0x7F0E8001
-			public static int activity_login = 2131656705;
+			// aapt resource value: 0x7F0EC001
+			public static int activity_login = 2131673089;
 			
-			// aapt resource value: 0x7F0E8002
-			public static int activity_loyalty_program_details = 2131656706;
+			// aapt resource value: 0x7F0EC002
+			public static int activity_loyalty_program_details = 2131673090;
 			
 			// aapt resource value: 0x7F0E1002
 			public static int activity_messaging_preferences = 2131628034;
 			
-			// aapt resource value: 0x7F0E8003
-			public static int activity_new_features = 2131656707;
+			// aapt resource value: 0x7F0EC003
+			public static int activity_new_features = 2131673091;
 			
 			// aapt resource value: 0x7F0E1003
 			public static int activity_order_review = 2131628035;
@@ -6229,17 +6229,17 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0E1004
 			public static int activity_pickup_time = 2131628036;
 			
-			// aapt resource value: 0x7F0E8004
-			public static int activity_preferred_location = 2131656708;
+			// aapt resource value: 0x7F0EC004
+			public static int activity_preferred_location = 2131673092;
 			
-			// aapt resource value: 0x7F0E8005
-			public static int activity_rewards_host = 2131656709;
+			// aapt resource value: 0x7F0EC005
+			public static int activity_rewards_host = 2131673093;
 			
-			// aapt resource value: 0x7F0E8006
-			public static int activity_side_bar = 2131656710;
+			// aapt resource value: 0x7F0EC006
+			public static int activity_side_bar = 2131673094;
 			
-			// aapt resource value: 0x7F0E8007
-			public static int activity_tacos = 2131656711;
+			// aapt resource value: 0x7F0EC007
+			public static int activity_tacos = 2131673095;
 			
 			// aapt resource value: 0x7F0E1005
 			public static int activity_unauthorized = 2131628037;
@@ -6250,8 +6250,8 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0E2001
 			public static int alert_flyout = 2131632129;
 			
-			// aapt resource value: 0x7F0E8008
-			public static int bottom_overlay_layout = 2131656712;
+			// aapt resource value: 0x7F0EC008
+			public static int bottom_overlay_layout = 2131673096;
 			
 			// aapt resource value: 0x7F0E2002
 			public static int button_stack_horizontal_end = 2131632130;
@@ -6352,8 +6352,8 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0E1025
 			public static int cell_rewards_history_event_item = 2131628069;
 			
-			// aapt resource value: 0x7F0E8009
-			public static int cell_size = 2131656713;
+			// aapt resource value: 0x7F0EC009
+			public static int cell_size = 2131673097;
 			
 			// aapt resource value: 0x7F0E1026
 			public static int cell_submenu_category_item = 2131628070;
@@ -6367,8 +6367,8 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0E1029
 			public static int cell_working_hours = 2131628073;
 			
-			// aapt resource value: 0x7F0E800A
-			public static int combo_item = 2131656714;
+			// aapt resource value: 0x7F0EC00A
+			public static int combo_item = 2131673098;
 			
 			// aapt resource value: 0x7F0E2004
 			public static int confirmation_flyout = 2131632132;
@@ -6376,8 +6376,8 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0E2005
 			public static int customer_satisfaction_survey = 2131632133;
 			
-			// aapt resource value: 0x7F0E800B
-			public static int customization_dialog_product_item = 2131656715;
+			// aapt resource value: 0x7F0EC00B
+			public static int customization_dialog_product_item = 2131673099;
 			
 			// aapt resource value: 0x7F0E102A
 			public static int delivery_address_selection = 2131628074;
@@ -6406,8 +6406,8 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0E1032
 			public static int dialog_favorite_location_remove_error = 2131628082;
 			
-			// aapt resource value: 0x7F0E800C
-			public static int dialog_flyout_select_size = 2131656716;
+			// aapt resource value: 0x7F0EC00C
+			public static int dialog_flyout_select_size = 2131673100;
 			
 			// aapt resource value: 0x7F0E1033
 			public static int dialog_location_confirmation = 2131628083;
@@ -6433,14 +6433,14 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0E1039
 			public static int empty_state_item = 2131628089;
 			
-			// aapt resource value: 0x7F0E800D
-			public static int favorite_combo_bundle_item = 2131656717;
+			// aapt resource value: 0x7F0EC00D
+			public static int favorite_combo_bundle_item = 2131673101;
 			
-			// aapt resource value: 0x7F0E800E
-			public static int favorite_products_item = 2131656718;
+			// aapt resource value: 0x7F0EC00E
+			public static int favorite_products_item = 2131673102;
 			
-			// aapt resource value: 0x7F0E800F
-			public static int favorite_products_item_header = 2131656719;
+			// aapt resource value: 0x7F0EC00F
+			public static int favorite_products_item_header = 2131673103;
 			
 			// aapt resource value: 0x7F0E2007
 			public static int fee_details = 2131632135;
@@ -6457,11 +6457,11 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0E103A
 			public static int flyout2 = 2131628090;
 			
-			// aapt resource value: 0x7F0E8010
-			public static int forgot_password = 2131656720;
+			// aapt resource value: 0x7F0EC010
+			public static int forgot_password = 2131673104;
 			
-			// aapt resource value: 0x7F0E8011
-			public static int fragment_available_rewards = 2131656721;
+			// aapt resource value: 0x7F0EC011
+			public static int fragment_available_rewards = 2131673105;
 			
 			// aapt resource value: 0x7F0E103B
 			public static int fragment_favorite_products = 2131628091;
@@ -6481,11 +6481,11 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0E1040
 			public static int fragment_recents_favorites = 2131628096;
 			
-			// aapt resource value: 0x7F0E8012
-			public static int fragment_rewards = 2131656722;
+			// aapt resource value: 0x7F0EC012
+			public static int fragment_rewards = 2131673106;
 			
-			// aapt resource value: 0x7F0E8013
-			public static int fragment_sidebar_menu = 2131656723;
+			// aapt resource value: 0x7F0EC013
+			public static int fragment_sidebar_menu = 2131673107;
 			
 			// aapt resource value: 0x7F0E1041
 			public static int fragment_submenu = 2131628097;
@@ -6502,62 +6502,62 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0E1043
 			public static int inline_message = 2131628099;
 			
-			// aapt resource value: 0x7F0E8014
-			public static int item_add_special_instructions_group_header = 2131656724;
+			// aapt resource value: 0x7F0EC014
+			public static int item_add_special_instructions_group_header = 2131673108;
 			
-			// aapt resource value: 0x7F0E8015
-			public static int item_combo_group = 2131656725;
+			// aapt resource value: 0x7F0EC015
+			public static int item_combo_group = 2131673109;
 			
-			// aapt resource value: 0x7F0E8016
-			public static int item_combo_group_header = 2131656726;
+			// aapt resource value: 0x7F0EC016
+			public static int item_combo_group_header = 2131673110;
 			
-			// aapt resource value: 0x7F0E8017
-			public static int item_loyalty_guest_rewards = 2131656727;
+			// aapt resource value: 0x7F0EC017
+			public static int item_loyalty_guest_rewards = 2131673111;
 			
-			// aapt resource value: 0x7F0E8018
-			public static int item_modifiers_group_guacamole_item = 2131656728;
+			// aapt resource value: 0x7F0EC018
+			public static int item_modifiers_group_guacamole_item = 2131673112;
 			
-			// aapt resource value: 0x7F0E8019
-			public static int item_modifiers_group_header = 2131656729;
+			// aapt resource value: 0x7F0EC019
+			public static int item_modifiers_group_header = 2131673113;
 			
-			// aapt resource value: 0x7F0E801A
-			public static int item_modifiers_group_item = 2131656730;
+			// aapt resource value: 0x7F0EC01A
+			public static int item_modifiers_group_item = 2131673114;
 			
-			// aapt resource value: 0x7F0E801B
-			public static int item_product_details_add_instructions_group_header = 2131656731;
+			// aapt resource value: 0x7F0EC01B
+			public static int item_product_details_add_instructions_group_header = 2131673115;
 			
-			// aapt resource value: 0x7F0E801C
-			public static int item_product_details_combo_group_header = 2131656732;
+			// aapt resource value: 0x7F0EC01C
+			public static int item_product_details_combo_group_header = 2131673116;
 			
-			// aapt resource value: 0x7F0E801D
-			public static int item_product_details_combo_group_item = 2131656733;
+			// aapt resource value: 0x7F0EC01D
+			public static int item_product_details_combo_group_item = 2131673117;
 			
-			// aapt resource value: 0x7F0E801E
-			public static int item_product_details_header = 2131656734;
+			// aapt resource value: 0x7F0EC01E
+			public static int item_product_details_header = 2131673118;
 			
-			// aapt resource value: 0x7F0E801F
-			public static int item_product_details_modifiers_group_guacamole_item = 2131656735;
+			// aapt resource value: 0x7F0EC01F
+			public static int item_product_details_modifiers_group_guacamole_item = 2131673119;
 			
-			// aapt resource value: 0x7F0E8020
-			public static int item_product_details_modifiers_group_header = 2131656736;
+			// aapt resource value: 0x7F0EC020
+			public static int item_product_details_modifiers_group_header = 2131673120;
 			
-			// aapt resource value: 0x7F0E8021
-			public static int item_product_details_modifiers_group_item = 2131656737;
+			// aapt resource value: 0x7F0EC021
+			public static int item_product_details_modifiers_group_item = 2131673121;
 			
-			// aapt resource value: 0x7F0E8022
-			public static int item_product_details_nutrition_information = 2131656738;
+			// aapt resource value: 0x7F0EC022
+			public static int item_product_details_nutrition_information = 2131673122;
 			
-			// aapt resource value: 0x7F0E8023
-			public static int item_product_details_reset_product_header = 2131656739;
+			// aapt resource value: 0x7F0EC023
+			public static int item_product_details_reset_product_header = 2131673123;
 			
-			// aapt resource value: 0x7F0E8024
-			public static int item_tacos_product_group_action = 2131656740;
+			// aapt resource value: 0x7F0EC024
+			public static int item_tacos_product_group_action = 2131673124;
 			
-			// aapt resource value: 0x7F0E8025
-			public static int item_tacos_product_group_header = 2131656741;
+			// aapt resource value: 0x7F0EC025
+			public static int item_tacos_product_group_header = 2131673125;
 			
-			// aapt resource value: 0x7F0E8026
-			public static int item_view_available_reward = 2131656742;
+			// aapt resource value: 0x7F0EC026
+			public static int item_view_available_reward = 2131673126;
 			
 			// aapt resource value: 0x7F0E1044
 			public static int layout_alternative_screen_state_component = 2131628100;
@@ -6598,11 +6598,11 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0E104F
 			public static int manual_entering_reward = 2131628111;
 			
-			// aapt resource value: 0x7F0E8027
-			public static int meal_not_made = 2131656743;
+			// aapt resource value: 0x7F0EC027
+			public static int meal_not_made = 2131673127;
 			
-			// aapt resource value: 0x7F0E8028
-			public static int name_meal = 2131656744;
+			// aapt resource value: 0x7F0EC028
+			public static int name_meal = 2131673128;
 			
 			// aapt resource value: 0x7F0E1050
 			public static int navigation_button = 2131628112;
@@ -6652,20 +6652,20 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0E105E
 			public static int pickup_options_item = 2131628126;
 			
-			// aapt resource value: 0x7F0E8029
-			public static int product_details_activity = 2131656745;
+			// aapt resource value: 0x7F0EC029
+			public static int product_details_activity = 2131673129;
 			
 			// aapt resource value: 0x7F0E105F
 			public static int prompt = 2131628127;
 			
-			// aapt resource value: 0x7F0E802A
-			public static int recent_order_item_footer = 2131656746;
+			// aapt resource value: 0x7F0EC02A
+			public static int recent_order_item_footer = 2131673130;
 			
-			// aapt resource value: 0x7F0E802B
-			public static int recent_order_item_header = 2131656747;
+			// aapt resource value: 0x7F0EC02B
+			public static int recent_order_item_header = 2131673131;
 			
-			// aapt resource value: 0x7F0E802C
-			public static int recent_order_product_item = 2131656748;
+			// aapt resource value: 0x7F0EC02C
+			public static int recent_order_product_item = 2131673132;
 			
 			// aapt resource value: 0x7F0E1060
 			public static int redeem_in_store = 2131628128;
@@ -6697,11 +6697,11 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0E1068
 			public static int select_car_item = 2131628136;
 			
-			// aapt resource value: 0x7F0E802D
-			public static int select_modifier_fragment = 2131656749;
+			// aapt resource value: 0x7F0EC02D
+			public static int select_modifier_fragment = 2131673133;
 			
-			// aapt resource value: 0x7F0E802E
-			public static int select_modifier_fragment_item = 2131656750;
+			// aapt resource value: 0x7F0EC02E
+			public static int select_modifier_fragment_item = 2131673134;
 			
 			// aapt resource value: 0x7F0E1069
 			public static int table_side_number = 2131628137;
@@ -6718,44 +6718,44 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0E2013
 			public static int upsell_picker_item = 2131632147;
 			
-			// aapt resource value: 0x7F0E802F
-			public static int view_empty_state_item = 2131656751;
+			// aapt resource value: 0x7F0EC02F
+			public static int view_empty_state_item = 2131673135;
 			
-			// aapt resource value: 0x7F0E8030
-			public static int view_rewards_buttons = 2131656752;
+			// aapt resource value: 0x7F0EC030
+			public static int view_rewards_buttons = 2131673136;
 			
-			// aapt resource value: 0x7F0E8031
-			public static int view_rewards_header = 2131656753;
+			// aapt resource value: 0x7F0EC031
+			public static int view_rewards_header = 2131673137;
 			
-			// aapt resource value: 0x7F0E8032
-			public static int view_rewards_offer = 2131656754;
+			// aapt resource value: 0x7F0EC032
+			public static int view_rewards_offer = 2131673138;
 			
-			// aapt resource value: 0x7F0E8033
-			public static int view_rewards_offers_empty = 2131656755;
+			// aapt resource value: 0x7F0EC033
+			public static int view_rewards_offers_empty = 2131673139;
 			
-			// aapt resource value: 0x7F0E8034
-			public static int view_rewards_offers_footer = 2131656756;
+			// aapt resource value: 0x7F0EC034
+			public static int view_rewards_offers_footer = 2131673140;
 			
-			// aapt resource value: 0x7F0E8035
-			public static int view_rewards_offers_header = 2131656757;
+			// aapt resource value: 0x7F0EC035
+			public static int view_rewards_offers_header = 2131673141;
 			
-			// aapt resource value: 0x7F0E8036
-			public static int view_rewards_refer_friend = 2131656758;
+			// aapt resource value: 0x7F0EC036
+			public static int view_rewards_refer_friend = 2131673142;
 			
-			// aapt resource value: 0x7F0E8037
-			public static int welcome_footer_item = 2131656759;
+			// aapt resource value: 0x7F0EC037
+			public static int welcome_footer_item = 2131673143;
 			
-			// aapt resource value: 0x7F0E8038
-			public static int welcome_fragment = 2131656760;
+			// aapt resource value: 0x7F0EC038
+			public static int welcome_fragment = 2131673144;
 			
-			// aapt resource value: 0x7F0E8039
-			public static int welcome_header_item = 2131656761;
+			// aapt resource value: 0x7F0EC039
+			public static int welcome_header_item = 2131673145;
 			
-			// aapt resource value: 0x7F0E803A
-			public static int welcome_menu_item = 2131656762;
+			// aapt resource value: 0x7F0EC03A
+			public static int welcome_menu_item = 2131673146;
 			
-			// aapt resource value: 0x7F0E803B
-			public static int welcome_section_selector_item = 2131656763;
+			// aapt resource value: 0x7F0EC03B
+			public static int welcome_section_selector_item = 2131673147;
 			
 		}
 		
@@ -6771,11 +6771,11 @@ namespace WelneRo.Mitenex.Droid
 			{
 			}
 			
-			// aapt resource value: 0x7F0D8000
-			public static int rewards = 2131591168;
+			// aapt resource value: 0x7F0DC000
+			public static int rewards = 2131607552;
 			
-			// aapt resource value: 0x7F0D8001
-			public static int welcome_menu = 2131591169;
+			// aapt resource value: 0x7F0DC001
+			public static int welcome_menu = 2131607553;
 			
 		}
 		
@@ -6805,11 +6805,11 @@ namespace WelneRo.Mitenex.Droid
 			{
 			}
 			
-			// aapt resource value: 0x7F138000
-			public static int available_reward_button_title = 2131984384;
+			// aapt resource value: 0x7F13C000
+			public static int available_reward_button_title = 2132000768;
 			
-			// aapt resource value: 0x7F138001
-			public static int available_reward_removal_btn_title = 2131984385;
+			// aapt resource value: 0x7F13C001
+			public static int available_reward_removal_btn_title = 2132000769;
 			
 			// aapt resource value: 0x7F131000
 			public static int promo_code_save = 2131955712;
@@ -6826,11 +6826,11 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F131004
 			public static int tips_add_custom_title = 2131955716;
 			
-			// aapt resource value: 0x7F138002
-			public static int welcome_startOrderingButtonTitle = 2131984386;
+			// aapt resource value: 0x7F13C002
+			public static int welcome_startOrderingButtonTitle = 2132000770;
 			
-			// aapt resource value: 0x7F138003
-			public static int welcome_viewMenu_title = 2131984387;
+			// aapt resource value: 0x7F13C003
+			public static int welcome_viewMenu_title = 2132000771;
 			
 		}
 		
@@ -6846,29 +6846,29 @@ namespace WelneRo.Mitenex.Droid
 			{
 			}
 			
-			// aapt resource value: 0x7F148000
-			public static int AppTheme = 2132049920;
+			// aapt resource value: 0x7F14C000
+			public static int AppTheme = 2132066304;
 			
-			// aapt resource value: 0x7F148001
-			public static int AppTheme_SplashScreen = 2132049921;
+			// aapt resource value: 0x7F14C001
+			public static int AppTheme_SplashScreen = 2132066305;
 			
 			// aapt resource value: 0x7F142000
 			public static int FrameworkFlyoutDialogTheme = 2132025344;
 			
-			// aapt resource value: 0x7F148002
-			public static int FrameworkTheme = 2132049922;
+			// aapt resource value: 0x7F14C002
+			public static int FrameworkTheme = 2132066306;
 			
-			// aapt resource value: 0x7F148003
-			public static int FrameworkTheme_FullyTransparent = 2132049923;
+			// aapt resource value: 0x7F14C003
+			public static int FrameworkTheme_FullyTransparent = 2132066307;
 			
-			// aapt resource value: 0x7F148004
-			public static int Theme_Overlay_App_DialogOverlay = 2132049924;
+			// aapt resource value: 0x7F14C004
+			public static int Theme_Overlay_App_DialogOverlay = 2132066308;
 			
-			// aapt resource value: 0x7F148005
-			public static int WelcomeTextStyleAuthorizeFirstName = 2132049925;
+			// aapt resource value: 0x7F14C005
+			public static int WelcomeTextStyleAuthorizeFirstName = 2132066309;
 			
-			// aapt resource value: 0x7F148006
-			public static int WelcomeTextStyleAuthorizeGeneric = 2132049926;
+			// aapt resource value: 0x7F14C006
+			public static int WelcomeTextStyleAuthorizeGeneric = 2132066310;
 			
 		}
 		

@@ -202,6 +202,11 @@ namespace Android.Runtime
 
         static Type ApplicationResourceType()
         {
+            // The running application's own assembly first: a process may have several apps loaded.
+            var running = Android.App.Application.Context?.GetType().Assembly;
+            var own = running?.GetCustomAttribute<ResourceDesignerAttribute>();
+            if (own != null && own.IsApplication)
+                return running.GetType(own.FullName);
             foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
             {
                 var designer = assembly.GetCustomAttribute<ResourceDesignerAttribute>();
