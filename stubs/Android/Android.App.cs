@@ -415,6 +415,11 @@ namespace Android
             public const int White = 0x0106000b;
             public const int Black = 0x0106000c;
         }
+
+        /// <summary>Named by the apps' using aliases; none of their members is read.</summary>
+        public static class String { }
+
+        public static class Drawable { }
     }
 
     public static class Manifest

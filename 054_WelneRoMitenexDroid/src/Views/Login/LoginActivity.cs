@@ -177,7 +177,7 @@ namespace WelneRo.Mitenex.Droid.Views.Login
         /// Forwards every activity result to the Facebook service so the SDK can finish its sign-in
         /// flow; base.OnActivityResult is not called, so no other result handling runs here.
         /// </summary>
-        protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        protected override void OnActivityResult(int requestCode, Android.App.Result resultCode, Intent data)
         {
             FacebookService.OnActivityResult(requestCode, resultCode, data);
         }

@@ -242,7 +242,7 @@ namespace WelneRo.Mitenex.Droid.Views.SignUp
         /// Every activity result is forwarded to the Facebook service and none is handled here.
         /// Base is not called, so any other result this activity receives is dropped.
         /// </summary>
-        protected override void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data)
+        protected override void OnActivityResult(int requestCode, [GeneratedEnum] Android.App.Result resultCode, Intent data)
         {
             FacebookService.OnActivityResult(requestCode, resultCode, data);
         }

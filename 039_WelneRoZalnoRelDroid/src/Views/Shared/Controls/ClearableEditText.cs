@@ -18,7 +18,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.Controls
     {
         private bool _isFocused;
 
-        public ClearableEditText(Activity activity) : base(activity)
+        public ClearableEditText(Android.App.Activity activity) : base(activity)
         {
             Init(activity);
         }

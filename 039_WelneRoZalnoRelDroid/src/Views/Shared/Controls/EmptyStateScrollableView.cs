@@ -14,7 +14,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.Controls
     /// </summary>
     public class EmptyStateScrollableView : RelativeLayout
     {
-        public EmptyStateScrollableView(Activity activity) : base(activity)
+        public EmptyStateScrollableView(Android.App.Activity activity) : base(activity)
         {
             Init(activity);
         }

@@ -16,7 +16,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.Controls
     /// </summary>
     public class EmptyStateView : LinearLayout
     {
-        public EmptyStateView(Activity activity) : base(activity)
+        public EmptyStateView(Android.App.Activity activity) : base(activity)
         {
             Init(activity);
         }

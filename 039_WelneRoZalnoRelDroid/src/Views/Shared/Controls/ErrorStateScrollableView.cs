@@ -11,7 +11,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.Controls
     /// </summary>
     public class ErrorStateScrollableView : EmptyStateScrollableView
     {
-        public ErrorStateScrollableView(Activity activity) : base(activity)
+        public ErrorStateScrollableView(Android.App.Activity activity) : base(activity)
         {
         }
 

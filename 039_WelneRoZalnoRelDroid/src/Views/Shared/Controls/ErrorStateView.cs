@@ -10,7 +10,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.Controls
     /// </summary>
     public class ErrorStateView : EmptyStateView
     {
-        public ErrorStateView(Activity activity) : base(activity)
+        public ErrorStateView(Android.App.Activity activity) : base(activity)
         {
         }
 

@@ -13,7 +13,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.Controls
     /// </summary>
     public class GroupHeaderView : LinearLayout
     {
-        public GroupHeaderView(Activity activity) : base(activity)
+        public GroupHeaderView(Android.App.Activity activity) : base(activity)
         {
             Init(activity);
         }

@@ -13,7 +13,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.Controls
     /// </summary>
     public class InformationView : LinearLayout
     {
-        public InformationView(Activity activity) : base(activity)
+        public InformationView(Android.App.Activity activity) : base(activity)
         {
             Init(activity);
         }

@@ -43,7 +43,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.MenuFeaturedHeader
 
         #region Constructors
 
-        public MenuFeaturedHeaderView(Activity activity) : base(activity)
+        public MenuFeaturedHeaderView(Android.App.Activity activity) : base(activity)
         {
             Init(activity);
         }
