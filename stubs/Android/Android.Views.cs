@@ -158,7 +158,9 @@ namespace Android.Views
         public virtual bool FocusableInTouchMode { get; set; }
         public virtual bool IsFocused { get; private set; }
         public bool HasFocus => IsFocused;
-        public virtual string ContentDescription { get; set; }
+        Java.Lang.ICharSequence contentDescription;
+        public virtual string ContentDescription { get => ContentDescriptionFormatted?.ToString(); set => contentDescription = value == null ? null : new Java.Lang.String(value); }
+        public virtual Java.Lang.ICharSequence ContentDescriptionFormatted => contentDescription;
         public ImportantForAccessibility ImportantForAccessibility { get; set; }
         public bool IsShown { get { View v = this; while (v != null) { if (v.Visibility != ViewStates.Visible) return false; v = v.Parent as View; } return true; } }
         public bool IsAttachedToWindow { get; private set; }
@@ -303,12 +305,23 @@ namespace Android.Views
 
         public void Invalidate() { }
         public void RequestLayout() { }
-        public void Measure(int widthMeasureSpec, int heightMeasureSpec)
+        public void Measure(int widthMeasureSpec, int heightMeasureSpec) => OnMeasure(widthMeasureSpec, heightMeasureSpec);
+        protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
         {
-            if (MeasureSpec.GetMode(widthMeasureSpec) != Android.Views.MeasureSpecMode.Unspecified) Width = MeasureSpec.GetSize(widthMeasureSpec);
-            if (MeasureSpec.GetMode(heightMeasureSpec) != MeasureSpecMode.Unspecified) Height = MeasureSpec.GetSize(heightMeasureSpec);
+            SetMeasuredDimension(
+                MeasureSpec.GetMode(widthMeasureSpec) != MeasureSpecMode.Unspecified ? MeasureSpec.GetSize(widthMeasureSpec) : Width,
+                MeasureSpec.GetMode(heightMeasureSpec) != MeasureSpecMode.Unspecified ? MeasureSpec.GetSize(heightMeasureSpec) : Height);
         }
-        public void Layout(int l, int t, int r, int b) { Left = l; Top = t; Width = r - l; Height = b - t; OnLayout(true, l, t, r, b); }
+        protected void SetMeasuredDimension(int measuredWidth, int measuredHeight) { Width = measuredWidth; Height = measuredHeight; }
+        public void Layout(int l, int t, int r, int b)
+        {
+            int oldWidth = Width, oldHeight = Height;
+            Left = l; Top = t; Width = r - l; Height = b - t;
+            if (oldWidth != Width || oldHeight != Height)
+                OnSizeChanged(Width, Height, oldWidth, oldHeight);
+            OnLayout(true, l, t, r, b);
+        }
+        protected virtual void OnSizeChanged(int w, int h, int oldw, int oldh) { }
         protected virtual void OnLayout(bool changed, int left, int top, int right, int bottom) { }
         protected virtual void OnDraw(Android.Graphics.Canvas canvas) { }
 

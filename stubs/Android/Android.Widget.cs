@@ -172,6 +172,13 @@ namespace Android.Widget
         public void SetSelection(int start, int stop) { SelectionStart = start; SelectionEnd = stop; }
         public void SelectAll() { SelectionStart = 0; SelectionEnd = Text.Length; }
         public override string Text { get => base.Text; set { base.Text = value; SetSelection((value ?? string.Empty).Length); } }
+
+        public Android.Text.Method.IKeyListener KeyListener { get; set; }
+        public Android.Views.ActionMode.ICallback CustomSelectionActionModeCallback { get; set; }
+        public Android.Views.ActionMode.ICallback CustomInsertionActionModeCallback { get; set; }
+
+        /// <summary>A context-menu action (cut, copy, paste, ...) on the text; true when handled.</summary>
+        public virtual bool OnTextContextMenuItem(int id) => false;
     }
 
     public class AutoCompleteTextView : EditText
@@ -257,6 +264,14 @@ namespace Android.Widget
         public ImageView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         public ImageView(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes) { }
         protected ImageView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        /// <summary>Places the image view; true when its size changed.</summary>
+        protected virtual bool SetFrame(int l, int t, int r, int b)
+        {
+            var changed = r - l != Width || b - t != Height;
+            Layout(l, t, r, b);
+            return changed;
+        }
 
         /// <summary>The drawable resource id shown, 0 when none (or a bitmap) is shown.</summary>
         public int ImageResourceId { get; private set; }

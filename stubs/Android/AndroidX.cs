@@ -525,6 +525,40 @@ namespace AndroidX.RecyclerView.Widget
 
         public event EventHandler<ScrollEventArgs> ScrollChange;
 
+        readonly Dictionary<OnScrollListener, EventHandler<ScrollEventArgs>> scrollListeners = new Dictionary<OnScrollListener, EventHandler<ScrollEventArgs>>();
+
+        /// <summary>The listener hears every scroll the list reports (ScrollChange).</summary>
+        public void AddOnScrollListener(OnScrollListener listener)
+        {
+            EventHandler<ScrollEventArgs> handler = (s, e) => listener.OnScrolled(this, e.Dx, e.Dy);
+            scrollListeners[listener] = handler;
+            ScrollChange += handler;
+        }
+
+        public void RemoveOnScrollListener(OnScrollListener listener)
+        {
+            if (scrollListeners.Remove(listener, out var handler))
+                ScrollChange -= handler;
+        }
+
+        public abstract class OnScrollListener : Java.Lang.Object
+        {
+            public virtual void OnScrolled(RecyclerView recyclerView, int dx, int dy) { }
+        }
+
+        /// <summary>Scrolls the list to its target position when started by a layout manager.</summary>
+        public abstract class SmoothScroller : Java.Lang.Object
+        {
+            public int TargetPosition { get; set; } = NoPosition;
+
+            public virtual Android.Graphics.PointF ComputeScrollVectorForPosition(int targetPosition) => null;
+
+            public interface IScrollVectorProvider : IJavaObject
+            {
+                Android.Graphics.PointF ComputeScrollVectorForPosition(int targetPosition);
+            }
+        }
+
         public void SetLayoutManager(LayoutManager layout)
         {
             layoutManager = layout;
@@ -637,6 +671,9 @@ namespace AndroidX.RecyclerView.Widget
             public int PaddingBottom => RecyclerView?.PaddingBottom ?? 0;
             public View GetChildAt(int index) => RecyclerView?.GetChildAt(index);
             public virtual void OnLayoutChildren(Recycler recycler, State state) { }
+            public virtual void SmoothScrollToPosition(RecyclerView recyclerView, State state, int position) { }
+            public void StartSmoothScroll(SmoothScroller smoothScroller) => RecyclerView?.ScrollToPosition(smoothScroller.TargetPosition);
+            public virtual bool CheckLayoutParams(LayoutParams lp) => lp != null;
             public virtual bool CanScrollVertically() => false;
             public virtual bool CanScrollHorizontally() => false;
         }
@@ -650,7 +687,9 @@ namespace AndroidX.RecyclerView.Widget
 
         public abstract class ItemDecoration : Java.Lang.Object
         {
-            public virtual void GetItemOffsets(Android.Graphics.Rect outRect, View view, RecyclerView parent, State state) { }
+            public virtual void GetItemOffsets(Android.Graphics.Rect outRect, View view, RecyclerView parent, State state) => GetItemOffsets(outRect, parent.GetChildAdapterPosition(view), parent);
+            public virtual void GetItemOffsets(Android.Graphics.Rect outRect, int itemPosition, RecyclerView parent) => outRect.Set(0, 0, 0, 0);
+            public virtual void OnDraw(Android.Graphics.Canvas c, RecyclerView parent, State state) { }
         }
 
         public abstract class ItemAnimator : Java.Lang.Object { }
@@ -663,8 +702,17 @@ namespace AndroidX.RecyclerView.Widget
         }
     }
 
-    public class LinearLayoutManager : RecyclerView.LayoutManager
+    public class LinearLayoutManager : RecyclerView.LayoutManager, RecyclerView.SmoothScroller.IScrollVectorProvider
     {
+        /// <summary>Towards the target: -1 before the first item shown, +1 after it, along the orientation.</summary>
+        public virtual Android.Graphics.PointF ComputeScrollVectorForPosition(int targetPosition)
+        {
+            if (ChildCount == 0)
+                return null;
+            var direction = targetPosition < FindFirstVisibleItemPosition() ? -1 : 1;
+            return Orientation == Horizontal ? new Android.Graphics.PointF(direction, 0) : new Android.Graphics.PointF(0, direction);
+        }
+
         public const int Vertical = 1;
         public const int Horizontal = 0;
         public LinearLayoutManager(Context context) : this(context, Vertical, false) { }
@@ -680,6 +728,44 @@ namespace AndroidX.RecyclerView.Widget
         public void ScrollToPositionWithOffset(int position, int offset) => RecyclerView?.ScrollToPosition(position);
     }
 
+    public class StaggeredGridLayoutManager : RecyclerView.LayoutManager, RecyclerView.SmoothScroller.IScrollVectorProvider
+    {
+        public const int Vertical = 1;
+        public const int Horizontal = 0;
+        public StaggeredGridLayoutManager(int spanCount, int orientation) { SpanCount = spanCount; Orientation = orientation; }
+        public int SpanCount { get; set; }
+        public int Orientation { get; set; }
+        public override bool CanScrollVertically() => Orientation == Vertical;
+        public override bool CanScrollHorizontally() => Orientation == Horizontal;
+        public virtual Android.Graphics.PointF ComputeScrollVectorForPosition(int targetPosition) => Orientation == Horizontal ? new Android.Graphics.PointF(1, 0) : new Android.Graphics.PointF(0, 1);
+    }
+
+    /// <summary>Snaps the target view into place: CalculateDyToMakeVisible gives the distance to move it by.</summary>
+    public class LinearSmoothScroller : RecyclerView.SmoothScroller
+    {
+        public const int SnapToStart = -1;
+        public const int SnapToEnd = 1;
+        public const int SnapToAny = 0;
+
+        public LinearSmoothScroller(Context context) { }
+
+        protected virtual int VerticalSnapPreference => SnapToAny;
+
+        public virtual int CalculateDyToMakeVisible(View view, int snapPreference)
+        {
+            var parent = view?.Parent as RecyclerView;
+            if (parent == null)
+                return 0;
+            int start = parent.PaddingTop, end = parent.Height - parent.PaddingBottom;
+            return snapPreference switch
+            {
+                SnapToStart => start - view.Top,
+                SnapToEnd => end - view.Bottom,
+                _ => view.Top < start ? start - view.Top : view.Bottom > end ? end - view.Bottom : 0,
+            };
+        }
+    }
+
     public class GridLayoutManager : LinearLayoutManager
     {
         SpanSizeLookup spanSizeLookup = new DefaultSpanSizeLookup();
@@ -690,7 +776,7 @@ namespace AndroidX.RecyclerView.Widget
         public int SpanCount { get; set; }
         public void SetSpanCount(int spanCount) => SpanCount = spanCount;
         public SpanSizeLookup GetSpanSizeLookup() => spanSizeLookup;
-        public void SetSpanSizeLookup(SpanSizeLookup lookup) => spanSizeLookup = lookup ?? new DefaultSpanSizeLookup();
+        public virtual void SetSpanSizeLookup(SpanSizeLookup lookup) => spanSizeLookup = lookup ?? new DefaultSpanSizeLookup();
 
         public abstract class SpanSizeLookup : Java.Lang.Object
         {
