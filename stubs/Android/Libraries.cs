@@ -24,8 +24,19 @@ namespace Google.Android.Material.BottomSheet
         public const int StateHidden = 5;
         static readonly System.Runtime.CompilerServices.ConditionalWeakTable<View, BottomSheetBehavior> behaviors = new System.Runtime.CompilerServices.ConditionalWeakTable<View, BottomSheetBehavior>();
         public static BottomSheetBehavior From(View view) => behaviors.GetValue(view, v => new BottomSheetBehavior());
+        public const int StateDragging = 1;
         public int PeekHeight { get; set; }
-        public int State { get; set; } = StateCollapsed;
+        BottomSheetCallback callback;
+        int state = StateCollapsed;
+        /// <summary>A change of state is reported to the callback set.</summary>
+        public int State { get => state; set { if (state == value) return; state = value; callback?.OnStateChanged(null, value); } }
+        public void SetBottomSheetCallback(BottomSheetCallback bottomSheetCallback) => callback = bottomSheetCallback;
+
+        public abstract class BottomSheetCallback : Java.Lang.Object
+        {
+            public abstract void OnSlide(View bottomSheet, float slideOffset);
+            public abstract void OnStateChanged(View bottomSheet, int newState);
+        }
         public bool Hideable { get; set; } = true;
         public bool SkipCollapsed { get; set; }
     }
@@ -897,8 +908,21 @@ namespace Android.Animation
         public virtual void Start()
         {
             AnimationStart?.Invoke(this, EventArgs.Empty);
+            foreach (var listener in listeners.ToArray()) listener.OnAnimationStart(this);
             Apply();
             AnimationEnd?.Invoke(this, EventArgs.Empty);
+            foreach (var listener in listeners.ToArray()) listener.OnAnimationEnd(this);
+        }
+
+        readonly System.Collections.Generic.List<IAnimatorListener> listeners = new System.Collections.Generic.List<IAnimatorListener>();
+        public void AddListener(IAnimatorListener listener) => listeners.Add(listener);
+
+        public interface IAnimatorListener : IJavaObject
+        {
+            void OnAnimationCancel(Animator animation);
+            void OnAnimationEnd(Animator animation);
+            void OnAnimationRepeat(Animator animation);
+            void OnAnimationStart(Animator animation);
         }
         internal abstract void Apply();
     }
