@@ -387,7 +387,7 @@ namespace WelneRo.Mitenex.Application.Bootstrappers
             simpleIoc.Register<IConnectivityService>(
                 () => new ConnectivityService(simpleIoc.Get<IConnectivity>()),
                 Reuse.Singleton);
-            simpleIoc.Register<ISerializer>(() => new Serializer(), Reuse.Transient);
+            simpleIoc.Register<ISerializer>(() => new Utils.Serializer(), Reuse.Transient);
                         
             // Registered with serviceCollection but built from simpleIoc's IPreferences.
             // Singleton, so application context lives for the app's lifetime.

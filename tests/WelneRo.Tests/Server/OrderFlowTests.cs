@@ -1,0 +1,144 @@
+using System;
+using System.Linq;
+using System.Net.Http;
+using System.Threading.Tasks;
+using FlexiMvvm.Bootstrappers;
+using FlexiMvvm.DependencyInjection;
+using FlexiMvvm.Ioc;
+using Microsoft.Extensions.Logging;
+using Microsoft.Extensions.Logging.Abstractions;
+using WelneRo.Framework;
+using WelneRo.Framework.Bootstrappers;
+using WelneRo.Framework.Configuration;
+using WelneRo.Framework.Core.Services.Authentication;
+using WelneRo.Framework.Core.Services.Authentication.SignInCredentials;
+using WelneRo.Framework.Core.Services.Authentication.SignUp;
+using WelneRo.Framework.Core.Services.Locations;
+using WelneRo.Framework.Core.Services.Menu;
+using WelneRo.Framework.Core.Services.OloPayment;
+using WelneRo.Framework.Core.Services.OloPayment.Command;
+using WelneRo.Framework.Core.Services.Order;
+using WelneRo.Framework.Core.Services.Order.Models;
+using WelneRo.Framework.Core.Services.Order.OrderCreation;
+using WelneRo.Framework.Core.Services.Order.OrderModification;
+using WelneRo.Framework.Core.Services.Rewards;
+using WelneRo.Framework.FeatureToggles;
+using WelneRo.Framework.Network.Http;
+using WelneRo.Framework.RemoteConfig;
+using WelneRo.Framework.SuggestedSell;
+using WelneRo.Framework.User.Session;
+using WelneRo.Stubs.PlatformServer;
+using Xunit;
+
+namespace WelneRo.Tests.Server
+{
+    /// <summary>
+    /// A customer's whole way through each app's own services, as its bootstrappers join them, against
+    /// the backend stand-in started in this process: sign up, sign in, the menu of a location, a basket,
+    /// the order placed with a card, then the order among recent orders and the loyalty points grown.
+    /// The tests register only the device's part the Android start would (environment, HTTP handler
+    /// that sends the apps' backend hosts to WELNERO_BACKEND_URL, logging, storage).
+    /// </summary>
+    public sealed class OrderFlowTests : IAsyncLifetime
+    {
+        private const string BackendHost = "https://api.storefront.example/";
+        private PlatformServer _server;
+
+        public async Task InitializeAsync()
+        {
+            _server = await PlatformServerApp.StartAsync();
+            _server.Billing.AcceptCards = true;
+            Environment.SetEnvironmentVariable(Xamarin.Android.Net.AndroidClientHandler.BackendUrlVariable, _server.Url);
+        }
+
+        public async Task DisposeAsync()
+        {
+            Environment.SetEnvironmentVariable(Xamarin.Android.Net.AndroidClientHandler.BackendUrlVariable, null);
+            await _server.DisposeAsync();
+        }
+
+        private sealed class Env : IEnvironmentConfig
+        {
+            private static readonly SslPinningConfig NoPins = new SslPinningConfig(false, new SslCertificateChain(null, null, null), new SslCertificateChain(null, null, null));
+
+            public PlatformConfig PlatformConfig { get; } = new PlatformConfig(BackendHost, "key", NoPins);
+            public OloConfig OloConfig { get; } = new OloConfig(BackendHost, "key", NoPins);
+            public CurrentEnvironment CurrentEnvironment => CurrentEnvironment.Qa;
+            public bool IsUiTest => true;
+            public bool EnableCrashReporting => false;
+            public bool EnableAnalytics => false;
+            public AppCenterConfig AppCenterConfig => null;
+            public ApplicationInsightsConfig ApplicationInsightsConfig => null;
+            public KochavaConfig KochavaConfig => null;
+            public BritefenConfig BritefenConfig => null;
+            public string CustomerSatisfactionSurveyUrl => null;
+        }
+
+        private sealed class DeviceHandlers : INativeHttpClientHandlerFactory
+        {
+            public HttpMessageHandler CreateForPlatform() => new Xamarin.Android.Net.AndroidClientHandler();
+            public HttpMessageHandler CreateForPlatformSession() => new Xamarin.Android.Net.AndroidClientHandler();
+            public HttpMessageHandler CreateForPlatformHealth() => new Xamarin.Android.Net.AndroidClientHandler();
+            public HttpMessageHandler CreateForOlo() => new Xamarin.Android.Net.AndroidClientHandler();
+            public HttpMessageHandler CreateForCheetah() => new Xamarin.Android.Net.AndroidClientHandler();
+            public HttpMessageHandler CreateForImages() => new Xamarin.Android.Net.AndroidClientHandler();
+        }
+
+        private sealed class NoRemoteDefaults : IRemoteConfigDefaultParametersFactory
+        {
+            public RemoteConfigParameters Create() => new RemoteConfigParametersBuilder().Build();
+        }
+
+        /// <summary>The device's registrations, then the brand's bootstrappers, as the Android start runs them.</summary>
+        private static ISimpleIoc Start(params IBootstrapper[] bootstrappers)
+        {
+            var services = new ServiceCollection();
+            var ioc = new SimpleIoc(services);
+            var config = new BootstrapperConfig();
+            config.SetServiceCollection(services);
+            config.SetSimpleIoc(ioc);
+            ioc.Register<IEnvironmentConfig>(() => new Env(), Reuse.Singleton);
+            ioc.Register<INativeHttpClientHandlerFactory>(() => new DeviceHandlers(), Reuse.Singleton);
+            ioc.Register<ILoggerFactory>(() => NullLoggerFactory.Instance, Reuse.Singleton);
+            services.RegisterDefaultSecureStorageDependencies(
+                p => p.GetRequiredService<WelneRo.Framework.Encryption.IValueEncryptor>(),
+                p => p.GetRequiredService<Xamarin.Essentials.Interfaces.IVersionTracking>());
+            services.RegisterDefaultValueEncryptorDependencies();
+            services.RegisterDefaultVersionTrackingDependencies();
+            services.RegisterDefaultRemoteConfigPlatformDependencies();
+            services.RegisterDefaultRemoteConfigDependencies(_ => new NoRemoteDefaults());
+            services.RegisterDefaultFeatureTogglesDependencies(p => p.GetRequiredService<IRemoteConfigReadOnlyStorage>());
+            services.RegisterDefaultSuggestedSellDependencies(p => p.GetRequiredService<IRemoteConfigReadOnlyStorage>());
+            foreach (var bootstrapper in bootstrappers)
+            {
+                bootstrapper.Register(config);
+            }
+            return ioc;
+        }
+
+        [Fact]
+        public async Task Mitenex_SignUpSignInMenuBasketOrder_ShowsOrderAndPoints()
+        {
+            var ioc = Start(new WelneRo.Mitenex.Application.Bootstrappers.ApplicationBootstrapper());
+            await ioc.Get<ISignUpService>().SignUpAsync(new SignUpParametersBase(
+                "mia@example.com", "Secret123!", new UserInfo("Mia", "Lee", "5550100", true), new NotificationPreferencesInfo()));
+            await ioc.Get<ISessionInfoContainer>().ClearAsync();
+            await ioc.Get<ISignInCredentialsService>().SignInCredentialsAsync(new SignInCredentialsBase("mia@example.com", "Secret123!"));
+            var pointsBefore = (await ioc.Get<IRewardsService>().GetRewardsInfo()).AccountBalance.LoyaltyPoints;
+
+            var menu = await ioc.Get<IMenuService>().GetMenuAsync(101);
+            var product = menu.MenuItems.SelectMany(c => c.Items).First(i => i.Type == MenuItemType.Product);
+            var orders = ioc.Get<IOrderService>();
+            var order = await orders.Create().CreateOrderAsync(new CreateOrderRequest(101, new DeliveryInfo(DeliveryMode.PickUpStation)));
+            order = await orders.Products().AddProductAsync(new AddProductRequest(order.Id, product.Id, 2, null));
+            var user = await ioc.Get<ISessionInfoContainer>().GetSessionInfoAsync();
+            await ioc.Get<IPaymentService>().SubmitOrderAsync(
+                PaymentInfo.CreateForUserWithCreditCard(order.Id, "Mia Lee", "4111111111111111", "123", 2030, 12, "10001", user.User.Id.ToString(), "platform", user.AuthToken, false),
+                user.User.Id.ToString(), "platform", user.AuthToken);
+
+            var recent = Assert.Single(await orders.OrderHistory().GetRecentOrdersAsync());
+            Assert.Equal(order.Total, recent.Total);
+            Assert.True((await ioc.Get<IRewardsService>().GetRewardsInfo()).AccountBalance.LoyaltyPoints > pointsBefore);
+        }
+    }
+}
