@@ -506,7 +506,12 @@ namespace WelneRo.Stubs.PlatformServer
                 // The provider token is the platform token the app holds; the user id must match it.
                 var user = c.Store.Tokens.TryGetValue(c.Field("providertoken") ?? "", out var found) && found.Id.ToString(CultureInfo.InvariantCulture) == c.Field("provideruserid")
                     ? found : throw new ApiError(401, new JsonObject { ["code"] = 401, ["num"] = 401, ["message"] = "The user was not found." });
-                return new JsonObject { ["authtoken"] = c.Store.IssueToken(user) };
+                // The answer repeats the request's provider fields, as the client's response model requires them.
+                return new JsonObject
+                {
+                    ["provider"] = c.Field("provider"), ["providertoken"] = c.Field("providertoken"), ["provideruserid"] = c.Field("provideruserid"),
+                    ["contactnumber"] = c.Field("contactnumber"), ["basketid"] = c.Field("basketid"), ["authtoken"] = c.Store.IssueToken(user),
+                };
             },
             ["CardSchemes"] = c => new JsonObject { ["billingschemes"] = new JsonArray(CardScheme(new List<JsonObject>())) },
             ["DigitalWallet"] = c => new JsonObject { ["paymentType"] = c.Field("paymentType"), ["storeName"] = c.Field("storeName"), ["sessionKey"] = Guid.NewGuid().ToString("N") },

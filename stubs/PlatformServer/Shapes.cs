@@ -322,6 +322,10 @@ namespace WelneRo.Stubs.PlatformServer
             ["quantityAvailable"] = 1.0, ["quantityApplied"] = applied ? 1.0 : 0.0, ["image"] = "",
         };
 
+        /// <summary>The platform APIs send times as RFC 3339 text; the ordering API's "yyyyMMdd HH:mm" is kept on the order.</summary>
+        private static string Rfc3339(string orderingTime) =>
+            DateTime.ParseExact(orderingTime, "yyyyMMdd HH:mm", CultureInfo.InvariantCulture).ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture);
+
         public static JsonObject Order(Store store, Order order)
         {
             var location = store.Location(order.LocationId);
@@ -336,7 +340,7 @@ namespace WelneRo.Stubs.PlatformServer
                 ["timeMode"] = cart.TimeWanted == null ? "Asap" : "Advance", ["billingAccountId"] = null, ["billingAccountIds"] = new JsonArray(),
                 ["deliveryAddress"] = cart.DeliveryAddress?.DeepClone(), ["discount"] = order.Totals.Discount,
                 ["discounts"] = Array(order.Totals.Discounts.Select(d => (JsonNode)new JsonObject { ["amount"] = d.Amount, ["description"] = d.Description })),
-                ["timePlaced"] = order.TimePlaced, ["readyTime"] = order.ReadyTime, ["deliveryMode"] = order.Mode,
+                ["timePlaced"] = Rfc3339(order.TimePlaced), ["readyTime"] = Rfc3339(order.ReadyTime), ["deliveryMode"] = order.Mode,
                 ["customerHandoffCharge"] = order.Mode == "Delivery" || order.Mode == "Dispatch" ? store.Num("deliveryFee") : 0.0,
                 ["products"] = Array(cart.Lines.Select(l => (JsonNode)new JsonObject
                 {

@@ -364,7 +364,7 @@ namespace WelneRo.Stubs.PlatformServer
                 throw new ApiError(400, new JsonObject { ["code"] = 300, ["num"] = 301, ["message"] = "The card was declined." });
             }
             var now = DateTime.UtcNow;
-            var ready = cart.TimeWanted != null && DateTime.TryParse(cart.TimeWanted, CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal, out var wanted)
+            var ready = cart.TimeWanted != null && DateTime.TryParseExact(cart.TimeWanted, "yyyyMMdd HH:mm", CultureInfo.InvariantCulture, DateTimeStyles.None, out var wanted)
                 ? wanted : LocalNow(location).AddMinutes(Num("leadTimeMinutes"));
             var order = new Order
             {

@@ -84,6 +84,11 @@ namespace WelneRo.Tests.Server
             public HttpMessageHandler CreateForImages() => new Xamarin.Android.Net.AndroidClientHandler();
         }
 
+        private sealed class OloKey : IPaymentServiceAuthenticationConfiguration
+        {
+            public string ApiKey => "key";
+        }
+
         private sealed class NoRemoteDefaults : IRemoteConfigDefaultParametersFactory
         {
             public RemoteConfigParameters Create() => new RemoteConfigParametersBuilder().Build();
@@ -100,6 +105,7 @@ namespace WelneRo.Tests.Server
             ioc.Register<IEnvironmentConfig>(() => new Env(), Reuse.Singleton);
             ioc.Register<INativeHttpClientHandlerFactory>(() => new DeviceHandlers(), Reuse.Singleton);
             ioc.Register<ILoggerFactory>(() => NullLoggerFactory.Instance, Reuse.Singleton);
+            ioc.Register<IPaymentServiceAuthenticationConfiguration>(() => new OloKey(), Reuse.Singleton);
             services.RegisterDefaultSecureStorageDependencies(
                 p => p.GetRequiredService<WelneRo.Framework.Encryption.IValueEncryptor>(),
                 p => p.GetRequiredService<Xamarin.Essentials.Interfaces.IVersionTracking>());

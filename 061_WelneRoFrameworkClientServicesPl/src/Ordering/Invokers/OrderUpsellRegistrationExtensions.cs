@@ -2,6 +2,7 @@ using System;
 using FlexiMvvm.Ioc;
 
 using WelneRo.Framework.Core.Services.Order.OrderUpSell;
+using WelneRo.Framework.Core.Services.Order.OrderUpsell;
 
 namespace WelneRo.Framework.Client.Services.Platform.Ordering.Invokers
 {
@@ -16,6 +17,7 @@ namespace WelneRo.Framework.Client.Services.Platform.Ordering.Invokers
             Func<IServiceProvider, IFrameworkClient> client)
         {
             ioc.ConfigureOrderUpSell(r => new OrderUpSellFrameworkInvoker(client.Invoke(r)));
+            ioc.ConfigureOrderUpsell(r => new OrderUpsellFrameworkInvoker(client.Invoke(r)));
 
             return ioc;
         }
