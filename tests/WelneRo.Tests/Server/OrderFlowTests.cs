@@ -22,6 +22,7 @@ using WelneRo.Framework.Core.Services.Order.Models;
 using WelneRo.Framework.Core.Services.Order.OrderCreation;
 using WelneRo.Framework.Core.Services.Order.OrderModification;
 using WelneRo.Framework.Core.Services.Rewards;
+using WelneRo.Framework.Core.Services.Rewards.Models;
 using WelneRo.Framework.FeatureToggles;
 using WelneRo.Framework.Network.Http;
 using WelneRo.Framework.RemoteConfig;
@@ -130,7 +131,7 @@ namespace WelneRo.Tests.Server
                 "mia@example.com", "Secret123!", new UserInfo("Mia", "Lee", "5550100", true), new NotificationPreferencesInfo()));
             await ioc.Get<ISessionInfoContainer>().ClearAsync();
             await ioc.Get<ISignInCredentialsService>().SignInCredentialsAsync(new SignInCredentialsBase("mia@example.com", "Secret123!"));
-            var pointsBefore = (await ioc.Get<IRewardsService>().GetRewardsInfo()).AccountBalance.LoyaltyPoints;
+            var pointsBefore = (await ioc.Get<IRewardsService>().GetRewardsInfo()).AccountBalance.GetUnbankedPoints();
 
             var menu = await ioc.Get<IMenuService>().GetMenuAsync(101);
             var product = menu.MenuItems.SelectMany(c => c.Items).First(i => i.Type == MenuItemType.Product);
@@ -144,7 +145,7 @@ namespace WelneRo.Tests.Server
 
             var recent = Assert.Single(await orders.OrderHistory().GetRecentOrdersAsync());
             Assert.Equal(order.Total, recent.Total);
-            Assert.True((await ioc.Get<IRewardsService>().GetRewardsInfo()).AccountBalance.LoyaltyPoints > pointsBefore);
+            Assert.True((await ioc.Get<IRewardsService>().GetRewardsInfo()).AccountBalance.GetUnbankedPoints() > pointsBefore);
         }
     }
 }
