@@ -137,21 +137,6 @@ namespace FlexiMvvm
                 (source, h) => source.Requested -= h,
                 handler);
         }
-
-        /// <summary>
-        /// The same for an interaction that carries no request.
-        /// </summary>
-        public static IDisposable RequestedWeakSubscribe(this Interaction interaction, EventHandler handler)
-        {
-            if (interaction == null) throw new ArgumentNullException(nameof(interaction));
-            if (handler == null) throw new ArgumentNullException(nameof(handler));
-
-            return new Weak.Subscriptions.EventHandlerWeakEventSubscription<Interaction, EventArgs>(
-                interaction,
-                (source, h) => source.Requested += new EventHandler(h),
-                (source, h) => source.Requested -= new EventHandler(h),
-                (EventHandler<EventArgs>)Delegate.CreateDelegate(typeof(EventHandler<EventArgs>), handler.Target, handler.Method));
-        }
     }
 }
 

@@ -414,7 +414,7 @@ namespace WelneRo.BrilaRex.Application.Bootstrappers
                     new ConnectivityService(simpleIoc.Get<IConnectivity>()),
                 Reuse.Singleton);
 
-            simpleIoc.Register<ISerializer>(() => new Serializer());
+            simpleIoc.Register<ISerializer>(() => new Utils.Serializer());
 
             // These are added to the service collection, but their factories resolve dependencies
             // from simpleIoc. Both containers must therefore be fully populated before the first
@@ -492,7 +492,7 @@ namespace WelneRo.BrilaRex.Application.Bootstrappers
                 });
             
             simpleIoc.ConfigureFreedomPayPayment(
-                (ioc) => new WelneRo.Framework.Core.Services.FreedomPay.PaymentServiceConfiguration(simpleIoc.Get<IEnvironmentConfig>().FreedomPayConfig.Url),
+                (ioc) => new WelneRo.Framework.Core.Services.FreedomPay.PaymentServiceConfiguration(simpleIoc.Get<IEnvironmentConfig>().OloConfig.Url),
                 (ioc) =>
                 {
                     IHttpHandlersChainBuilder builder = simpleIoc.Get<IHttpHandlersChainBuilder>();
