@@ -370,11 +370,13 @@ namespace WelneRo.Stubs.PlatformServer
         public static JsonObject LoyaltyBalance(Store store, User user)
         {
             var level = store.Data["membershipLevels"].AsArray().Last(l => user.Points >= (double)l["minimumPoints"]);
+            // BrilaRex's app reads its points balance from the banked field; Mitenex's keeps banked
+            // currency apart from the unbanked points it shows.
             return new JsonObject
             {
                 ["accountBalance"] = new JsonObject
                 {
-                    ["loyaltyPoints"] = user.Points, ["unbankedPoints"] = user.Points, ["bankedCurrency"] = 0.0, ["expiringBankedCurrency"] = 0.0,
+                    ["loyaltyPoints"] = user.Points, ["unbankedPoints"] = user.Points, ["bankedCurrency"] = user.Brand == "brilarex" ? user.Points : 0.0, ["expiringBankedCurrency"] = 0.0,
                     ["currentMembershipLevelId"] = (long)level["id"], ["currentMembershipLevel"] = (int)level["id"],
                     ["currentMembershipLevelName"] = (string)level["name"], ["yearlyEarnedLoyaltyPoints"] = user.Points,
                     ["lifetimeVisits"] = user.Orders.Count, ["currencyExchangeRate"] = 1.0, ["pointsToCurrencyExchangeRate"] = 0.01,

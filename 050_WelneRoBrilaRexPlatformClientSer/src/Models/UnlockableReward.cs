@@ -1,12 +1,13 @@
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json;
+using WelneRo.Framework.Client.Services.Platform.Rewards.Models;
 
 namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
 {
     /// <summary>
     /// A loyalty reward that unlocks at a given points threshold.
     /// </summary>
-    public class UnlockableReward
+    public class UnlockableReward : IUnlockableReward
     {
         /// <summary>
         /// Needed so the JSON deserializer can construct the object before setting properties.

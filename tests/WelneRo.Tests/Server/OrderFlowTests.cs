@@ -123,15 +123,18 @@ namespace WelneRo.Tests.Server
             return ioc;
         }
 
-        [Fact]
-        public async Task Mitenex_SignUpSignInMenuBasketOrder_ShowsOrderAndPoints()
+        /// <summary>
+        /// The customer's way through the framework's services both mobile-API brands join: sign up,
+        /// sign in, a location's menu, a basket with one product, the order paid by card, then recent
+        /// orders and the points as <paramref name="points"/> reads them from the loyalty balance.
+        /// </summary>
+        private static async Task OrderThroughTheAppsServices(ISimpleIoc ioc, Func<AccountBalance, double> points)
         {
-            var ioc = Start(new WelneRo.Mitenex.Application.Bootstrappers.ApplicationBootstrapper());
             await ioc.Get<ISignUpService>().SignUpAsync(new SignUpParametersBase(
                 "mia@example.com", "Secret123!", new UserInfo("Mia", "Lee", "5550100", true), new NotificationPreferencesInfo()));
             await ioc.Get<ISessionInfoContainer>().ClearAsync();
             await ioc.Get<ISignInCredentialsService>().SignInCredentialsAsync(new SignInCredentialsBase("mia@example.com", "Secret123!"));
-            var pointsBefore = (await ioc.Get<IRewardsService>().GetRewardsInfo()).AccountBalance.GetUnbankedPoints();
+            var pointsBefore = points((await ioc.Get<IRewardsService>().GetRewardsInfo()).AccountBalance);
 
             var menu = await ioc.Get<IMenuService>().GetMenuAsync(101);
             var product = menu.MenuItems.SelectMany(c => c.Items).First(i => i.Type == MenuItemType.Product);
@@ -139,13 +142,22 @@ namespace WelneRo.Tests.Server
             var order = await orders.Create().CreateOrderAsync(new CreateOrderRequest(101, new DeliveryInfo(DeliveryMode.PickUpStation)));
             order = await orders.Products().AddProductAsync(new AddProductRequest(order.Id, product.Id, 2, null));
             var user = await ioc.Get<ISessionInfoContainer>().GetSessionInfoAsync();
+            var userId = user.User.Id.ToString();
             await ioc.Get<IPaymentService>().SubmitOrderAsync(
-                PaymentInfo.CreateForUserWithCreditCard(order.Id, "Mia Lee", "4111111111111111", "123", 2030, 12, "10001", user.User.Id.ToString(), "platform", user.AuthToken, false),
-                user.User.Id.ToString(), "platform", user.AuthToken);
+                PaymentInfo.CreateForUserWithCreditCard(order.Id, "Mia Lee", "4111111111111111", "123", 2030, 12, "10001", userId, "platform", user.AuthToken, false),
+                userId, "platform", user.AuthToken);
 
             var recent = Assert.Single(await orders.OrderHistory().GetRecentOrdersAsync());
             Assert.Equal(order.Total, recent.Total);
-            Assert.True((await ioc.Get<IRewardsService>().GetRewardsInfo()).AccountBalance.GetUnbankedPoints() > pointsBefore);
+            Assert.True(points((await ioc.Get<IRewardsService>().GetRewardsInfo()).AccountBalance) > pointsBefore);
         }
+
+        [Fact]
+        public Task Mitenex_SignUpSignInMenuBasketOrder_ShowsOrderAndPoints() =>
+            OrderThroughTheAppsServices(Start(new WelneRo.Mitenex.Application.Bootstrappers.ApplicationBootstrapper()), b => b.GetUnbankedPoints());
+
+        [Fact]
+        public Task BrilaRex_SignUpSignInMenuBasketOrder_ShowsOrderAndPoints() =>
+            OrderThroughTheAppsServices(Start(new WelneRo.BrilaRex.Application.Bootstrappers.ApplicationBootstrapper()), b => b.LoyaltyPoints);
     }
 }
