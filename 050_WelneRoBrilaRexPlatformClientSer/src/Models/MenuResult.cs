@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json;
 using WelneRo.Framework.Client.Services.Platform.Menu;
 
 namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
@@ -12,6 +14,15 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
         {
             Items = menuItems;
             Tag = tag;
+        }
+
+        /// <summary>
+        /// The platform API's menu body, read by the generated client: its items as the platform's menu items.
+        /// </summary>
+        [JsonConstructor]
+        public MenuResult(IList<MenuItem> items)
+            : this(items?.ToList<IMenuItem>(), null)
+        {
         }
 
         public IList<IMenuItem> Items { get; }

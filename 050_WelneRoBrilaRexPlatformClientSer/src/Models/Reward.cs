@@ -1,10 +1,11 @@
 using Microsoft.Rest;
 using Newtonsoft.Json;
 using System;
+using WelneRo.Framework.Client.Services.Platform.Rewards.Models;
 
 namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
 {
-    public partial class Reward
+    public partial class Reward : IReward
     {
         /// <summary>
         /// Initializes a new instance of the Reward class.
@@ -56,6 +57,11 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
         /// </summary>
         [JsonProperty(PropertyName = "termsAndConditions")]
         public string TermsAndConditions { get; set; }
+
+        /// <summary>
+        /// The framework's description of the reward is its terms and conditions.
+        /// </summary>
+        string IReward.Description { get => TermsAndConditions; set => TermsAndConditions = value; }
 
         /// <summary>
         /// Gets or sets URL for image to be displayed with reward
