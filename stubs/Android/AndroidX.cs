@@ -666,6 +666,8 @@ namespace AndroidX.RecyclerView.Widget
             public int PaddingRight => RecyclerView?.PaddingRight ?? 0;
             public int PaddingTop => RecyclerView?.PaddingTop ?? 0;
             public int PaddingBottom => RecyclerView?.PaddingBottom ?? 0;
+            public int PaddingStart => RecyclerView?.PaddingStart ?? 0;
+            public int PaddingEnd => RecyclerView?.PaddingEnd ?? 0;
             public View GetChildAt(int index) => RecyclerView?.GetChildAt(index);
             public virtual void OnLayoutChildren(Recycler recycler, State state) { }
             public virtual bool CanScrollVertically() => false;
@@ -785,7 +787,7 @@ namespace AndroidX.ConstraintLayout.Widget
         }
 
         /// <summary>The referenced view ids (the helper's mIds field).</summary>
-        protected int[] MIds => referencedIds;
+        protected IList<int> MIds { get => referencedIds; set => referencedIds = value?.ToArray() ?? new int[0]; }
 
         public int[] GetReferencedIds() => referencedIds;
         public void SetReferencedIds(int[] ids) => referencedIds = ids ?? new int[0];

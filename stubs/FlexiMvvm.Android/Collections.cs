@@ -403,11 +403,6 @@ namespace FlexiMvvm.Collections
         /// <summary>The page fragment of the item at <paramref name="position"/>.</summary>
         public Fragment GetItem(int position) => _fragmentFactory(_items[position]);
     }
-}
-
-namespace FlexiMvvm.Bindings
-{
-    using FlexiMvvm.Collections;
 
     /// <summary>
     /// Reads the row kind an observable adapter puts in the low two bits of its view types
@@ -420,6 +415,11 @@ namespace FlexiMvvm.Bindings
 
         public static bool IsSectionHeader(this int viewType) => (viewType & 3) == 1;
     }
+}
+
+namespace FlexiMvvm.Bindings
+{
+    using FlexiMvvm.Collections;
 
     public static class AdapterBindings
     {

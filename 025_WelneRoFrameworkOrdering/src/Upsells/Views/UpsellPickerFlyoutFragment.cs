@@ -63,9 +63,7 @@ namespace WelneRo.Framework.Ordering.Upsells.Views
 
             var flyoutDialog = new FlyoutDialog(
                 Activity.NotNull(),
-                _themeResourceId,
-                maximumWidth: 800,
-                verticalCentered: false);
+                _themeResourceId);
 
             flyoutDialog.SetContentView(view);
             // Dialog is not yet set while OnCreateDialog runs. The backing fields are therefore
