@@ -86,6 +86,7 @@ using Xamarin.Essentials.Interfaces;
 using Reuse = FlexiMvvm.Ioc.Reuse;
 using AuthenticationService = WelneRo.Mitenex.Application.Services.Authentication.AuthenticationService;
 using ProductService = WelneRo.Mitenex.Application.Services.Menu.ProductService;
+using Serializer = WelneRo.Mitenex.Application.Utils.Serializer;
 using IConnectivity = WelneRo.Framework.Infrastructure.Connectivity.IConnectivity;
 
 namespace WelneRo.Mitenex.Application.Bootstrappers
@@ -387,7 +388,7 @@ namespace WelneRo.Mitenex.Application.Bootstrappers
             simpleIoc.Register<IConnectivityService>(
                 () => new ConnectivityService(simpleIoc.Get<IConnectivity>()),
                 Reuse.Singleton);
-            simpleIoc.Register<ISerializer>(() => new Serializer(), Reuse.Transient);
+            simpleIoc.Register<ISerializer>(() => new Utils.Serializer(), Reuse.Transient);
                         
             // Registered with serviceCollection but built from simpleIoc's IPreferences.
             // Singleton, so application context lives for the app's lifetime.
