@@ -1,4 +1,4 @@
-// Stand-in for FlexiMvvm (disposable collection), written from the project's calls.
+// Stand-in for FlexiMvvm (disposable collection and weak reference target), written from the project's calls.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -18,6 +18,21 @@ namespace FlexiMvvm.Collections
             {
                 disposable?.Dispose();
             }
+        }
+    }
+}
+
+namespace FlexiMvvm
+{
+    public static class WeakReferenceExtensions
+    {
+        /// <summary>
+        /// The referenced object while it is alive, otherwise null.
+        /// </summary>
+        public static T GetTarget<T>(this WeakReference<T> weakReference)
+            where T : class
+        {
+            return weakReference.TryGetTarget(out var target) ? target : null;
         }
     }
 }

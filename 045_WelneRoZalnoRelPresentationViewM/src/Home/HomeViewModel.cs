@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Common.Utils;
 using FlexiMvvm.Commands;
 using FlexiMvvm.Operations;
 using FlexiMvvm.ViewModels;
@@ -148,7 +149,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Home
                 userInteractionService,
                 _britefenService,
                 orderOptionsService,
-                showInitialOrderOptionsDialogIfNeeded: () => orderOptionsService.StartFlowChangeOrderTypeAsync(this, false));
+                navigateToOrderOptions: () => orderOptionsService.StartFlowChangeOrderTypeAsync(this, false));
         }
 
         public ActivityIndicatorViewModel ActivityIndicatorViewModel { get; } = new ActivityIndicatorViewModel();

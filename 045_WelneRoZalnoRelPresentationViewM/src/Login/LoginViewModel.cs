@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Application.Domain.Exceptions;
 using WelneRo.ZalnoRel.Application.Facebook;
 using WelneRo.ZalnoRel.Application.Services.Apple;
@@ -10,6 +11,7 @@ using WelneRo.ZalnoRel.Platform.Client.Services.UsersService.Models;
 using WelneRo.ZalnoRel.Presentation.Navigation;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Shared;
 using WelneRo.ZalnoRel.Presentation.ViewModels.SignUp;
+using SignUpParameters = WelneRo.ZalnoRel.Presentation.ViewModels.SignUp.SignUpParameters;
 using WelneRo.Framework.Operations;
 using WelneRo.Framework.Views;
 using FlexiMvvm.Commands;
@@ -207,7 +209,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Login
 
         private void NavigateBack()
         {
-            _navigationService.NavigateBack(this, hideNavigationBar: true);
+            _navigationService.NavigateBack(this, animated: true);
         }
 
         /// <summary>

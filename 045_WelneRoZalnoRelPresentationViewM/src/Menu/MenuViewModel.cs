@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Common.Utils;
 using System;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
@@ -234,7 +235,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Menu
 
             _dispatchFlowNavigationService.StartFlowFromMap(
                 this,
-                mapLocationsViewModelParameters: null);
+                parameter: null);
         }
 
         private void ChooseDelivery()

@@ -1,3 +1,4 @@
+using WelneRo.ZalnoRel.Common.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -163,7 +164,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.MenuCategory
             var parameters = new ProductDetailsParameters(
                 restaurantId,
                 productId,
-                productDisplayMode: ProductDetailsDisplayMode.Add,
+                displayMode: ProductDetailsDisplayMode.Add,
                 imageUrl: imageUrl,
                 title: title);
             _mainMediator.NavigateToProductDetails(parameters);
@@ -208,7 +209,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.MenuCategory
 
             await _operationFactory
                 .Create(this)
-                .WithLoadingNotification(minVisibleMs: 700)
+                .WithLoadingNotification(minDuration: 700)
                 .WithExpressionAsync(cts => _menuService.GetCategoryAsync(
                     _lastlyLoadedRestaurantId.Value,
                     _currentCategoryId,
@@ -273,7 +274,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.MenuCategory
             // ordering.
             _operationFactory
                 .Create(this)
-                .WithLoadingNotification(minVisibleMs: 700)
+                .WithLoadingNotification(minDuration: 700)
                 .WithExpressionAsync(cts => Task.Delay(500))
                 .OnSuccess(() => _navigationService.NavigateToOrder())
                 .ExecuteAsync().FireAndForget();

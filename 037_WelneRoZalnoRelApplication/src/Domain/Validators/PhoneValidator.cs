@@ -1,4 +1,4 @@
-using WelneRo.Framework.Globalization.Formatters;
+using WelneRo.ZalnoRel.Common.Utils;
 using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Common.Resources;
 

@@ -1,3 +1,5 @@
+using WelneRo.ZalnoRel.Common.Utils;
+using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Application.Domain.Exceptions;
 using WelneRo.ZalnoRel.Application.Domain.OrderOptions;
 using WelneRo.ZalnoRel.Application.Services.Britefen;
@@ -12,6 +14,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Essentials.Interfaces;
 using WelneRo.Framework.Infrastructure.Utils;
+using Serializer = WelneRo.ZalnoRel.Application.Utils.Serializer;
 using WelneRo.Framework.Logging;
 
 namespace WelneRo.ZalnoRel.Application.Services.Location

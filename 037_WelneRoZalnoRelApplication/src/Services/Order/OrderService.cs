@@ -1,3 +1,5 @@
+using WelneRo.ZalnoRel.Common.Utils;
+using WelneRo.ZalnoRel.Application.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,6 +15,7 @@ using WelneRo.Framework.SuggestedSell;
 using WelneRo.ZalnoRel.Application.Domain;
 using WelneRo.ZalnoRel.Application.Domain.Exceptions;
 using WelneRo.ZalnoRel.Application.Domain.Exceptions.Order;
+using WelneRo.ZalnoRel.Application.Domain.Exceptions.Payment;
 using WelneRo.ZalnoRel.Application.Domain.OrderOptions;
 using WelneRo.ZalnoRel.Application.Domain.RecentOrders;
 using WelneRo.ZalnoRel.Application.Services.Location;
@@ -261,7 +264,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Order
 
 				try
 				{
-					newCart = await this._ordersServiceApi.GetCartAsync(cart.Id, validateRequired: true).ConfigureAwait(continueOnCapturedContext: false);
+					newCart = await this._ordersServiceApi.GetCartAsync(cart.Id, validate: true).ConfigureAwait(continueOnCapturedContext: false);
 				}
 				catch (DomainException ex)
 				{
@@ -749,7 +752,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Order
 							// through UpdateCartAsync(null).
 							transferResult = cart == null
 								? TransferCartResult.Failed
-								: TransferCartResult.Transferred;
+								: TransferCartResult.Succeeded;
 
 							await this.UpdateCartAsync(cart).ConfigureAwait(continueOnCapturedContext: false);
 						}
@@ -1167,7 +1170,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Order
 			var container = await this._userContextService.GetOrderContainerAsync().ConfigureAwait(continueOnCapturedContext: false);
 			if (cart != null)
 			{
-				await container.SetCartAsync(cart).ConfigureAwait(continueOnCapturedContext: false);
+				await container.SetCartAsync(cart, persist: true).ConfigureAwait(continueOnCapturedContext: false);
 			}
 			else
 			{
@@ -1192,7 +1195,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Order
 
 			try
 			{
-				result = await this._ordersServiceApi.GetCartAsync(cartId, validateRequired: validateRequired, includeUpsells: includeUpsells).ConfigureAwait(continueOnCapturedContext: false);
+				result = await this._ordersServiceApi.GetCartAsync(cartId, validate: validateRequired, includeUpsells: includeUpsells).ConfigureAwait(continueOnCapturedContext: false);
 			}
 			catch (InvalidCartException invalidCartException)
 			{
@@ -1491,7 +1494,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Order
 			try
 			{
 #pragma warning disable CS0612
-				return StoreShortInfo.CreateFromLocation(await this._locationService.GetLocationByIdAsync(locationId, forceLocationRefresh: false, cancellationToken).ConfigureAwait(continueOnCapturedContext: false));
+				return StoreShortInfo.CreateFromLocation(await this._locationService.GetLocationByIdAsync(locationId, forceRefresh: false, cancellationToken).ConfigureAwait(continueOnCapturedContext: false));
 #pragma warning restore CS0612
 			}
 			catch (Exception)

@@ -1,3 +1,5 @@
+using WelneRo.ZalnoRel.Common.Utils;
+using WelneRo.ZalnoRel.Application.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -1169,7 +1171,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderCheckout
             {
                 OrderCompletedTime = Strings.OrderReview_OrderTime_Asap;
             }
-            else if (Order.CurrentPickupMode == TimeMode.Scheduled &&
+            else if (Order.CurrentPickupMode == TimeMode.Advance &&
                      TimeInfo.TryParseOrderDateTime(Order.CurrentPickupTime, out var preselectedTime))
             {
                 OrderDateTime = preselectedTime;

@@ -1,3 +1,6 @@
+using WelneRo.ZalnoRel.Application.Services.Menu.Mappers;
+using WelneRo.ZalnoRel.Common.Utils;
+using WelneRo.ZalnoRel.Application.Utils;
 using FlexiMvvm.Operations;
 using FlexiMvvm.ViewModels;
 using FlexiMvvm.Weak.Subscriptions;
@@ -29,6 +32,7 @@ using FlexiMvvm.Commands;
 using WelneRo.ZalnoRel.Application.Domain.Exceptions;
 using WelneRo.ZalnoRel.Application.Domain.Exceptions.Order;
 using WelneRo.ZalnoRel.Application.Domain.RecentOrders;
+using TimeMode = WelneRo.ZalnoRel.Application.Domain.RecentOrders.TimeMode;
 using WelneRo.ZalnoRel.Application.Services.Location;
 using WelneRo.ZalnoRel.Application.Services.Menu;
 using WelneRo.ZalnoRel.Application.Services.Order;
@@ -694,7 +698,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderReview
 
             var parameters = new PickupTimeParameters
             {
-                ShowPickerOnStart = TimeInfo.HowTo == TimeInfo.Kind.Timeslot
+                ShowPickerOnStart = TimeInfo.HowTo == TimeInfo.Kind.Later
             };
             _navigationService.NavigateToPickupTime(this, parameters);
         }
@@ -949,7 +953,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderReview
                             Order.RestaurantId,
                             productId,
                             displayMode: ProductDetailsDisplayMode.Add,
-                            isUpsell: true
+                            isSuggestedSell: true
                         );
 
                         _mainMediator.NavigateToProductDetails(parameters);
@@ -1016,7 +1020,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderReview
             {
                 DispatchTime = Strings.OrderReview_OrderTime_Asap;
             }
-            else if (Order.CurrentPickupMode == TimeMode.Timeslot &&
+            else if (Order.CurrentPickupMode == TimeMode.Advance &&
                      TimeInfo.TryParseOrderDateTime(Order.CurrentPickupTime, out var pickupDateTime))
             {
                 DispatchTime = DateFormatter.FormatDateAtTime(pickupDateTime);

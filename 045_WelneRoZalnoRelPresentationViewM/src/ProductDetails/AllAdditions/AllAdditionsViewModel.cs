@@ -192,7 +192,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.ProductDetails.AllAdditions
 
             // The loading notice appears only if the load takes longer than 700 ms.
             await _operationFactory.Create(this)
-                .WithLoadingNotification(delayMilliseconds: 700)
+                .WithLoadingNotification(delay: 700)
                 .WithExpressionAsync(cancellationToken => _menuService.GetProductAsync(parameters.RestaurantId, parameters.ProductId))
                 .OnSuccess(product =>
                 {
@@ -283,10 +283,10 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.ProductDetails.AllAdditions
         {
             // Every item gets the category id as its id, not the addition item's own id.
             return new ProductBoostItemViewModel(
-                id: AdditionCategory.Id,
+                categoryId: AdditionCategory.Id,
                 additionItem: additionItem,
                 selectedHandler: SelectedHandler,
-                dietaryRestrictionsObservable: dietaryRestrictionsObservable);
+                userDietaryRestrictionsObservable: dietaryRestrictionsObservable);
         }
 
         /// <summary>
