@@ -30,6 +30,7 @@ using WelneRo.Framework.SuggestedSell;
 using WelneRo.Framework.User.Session;
 using WelneRo.Stubs.PlatformServer;
 using Xunit;
+using ZalnoRelApp = WelneRo.ZalnoRel.Application.Services;
 
 namespace WelneRo.Tests.Server
 {
@@ -93,6 +94,32 @@ namespace WelneRo.Tests.Server
         private sealed class NoRemoteDefaults : IRemoteConfigDefaultParametersFactory
         {
             public RemoteConfigParameters Create() => new RemoteConfigParametersBuilder().Build();
+        }
+
+        /// <summary>The ZalnoRel device's own services its Android platform bootstrapper registers.</summary>
+        private sealed class ZalnoRelDevice : WelneRo.ZalnoRel.Application.DeviceInfo.IDeviceInfoService, WelneRo.ZalnoRel.Application.Services.Britefen.IBritefenService
+        {
+            public Task<string> GetDeviceGuidAsync() => Task.FromResult("device-1");
+            public void Engage(string eventName, System.Collections.Generic.IDictionary<string, object> customData = null) { }
+            public void SetLocation(long locationId, string locationName) { }
+            public void SetUser(long userId) { }
+        }
+
+        private sealed class Defaults : BootstrapperBase
+        {
+            public override void Register(BootstrapperConfig config)
+            {
+                var services = config.GetServiceCollection();
+                services.RegisterDefaultConnectivityDependencies();
+                services.RegisterDefaultPreferencesDependencies();
+                services.RegisterDefaultCacheDependencies(
+                    "Pridetec",
+                    p => p.GetRequiredService<WelneRo.Framework.Encryption.IValueEncryptor>(),
+                    p => p.GetRequiredService<WelneRo.Framework.Encryption.IEncryptionKeyProvider>());
+                var device = new ZalnoRelDevice();
+                config.GetSimpleIoc().Register<WelneRo.ZalnoRel.Application.DeviceInfo.IDeviceInfoService>(() => device, Reuse.Singleton);
+                config.GetSimpleIoc().Register<WelneRo.ZalnoRel.Application.Services.Britefen.IBritefenService>(() => device, Reuse.Singleton);
+            }
         }
 
         /// <summary>The device's registrations, then the brand's bootstrappers, as the Android start runs them.</summary>
@@ -159,5 +186,40 @@ namespace WelneRo.Tests.Server
         [Fact]
         public Task BrilaRex_SignUpSignInMenuBasketOrder_ShowsOrderAndPoints() =>
             OrderThroughTheAppsServices(Start(new WelneRo.BrilaRex.Application.Bootstrappers.ApplicationBootstrapper()), b => b.LoyaltyPoints);
+
+        [Fact]
+        public async Task ZalnoRel_SignUpSignInMenuBasketOrder_ShowsOrderAndPoints()
+        {
+            // The framework defaults ZalnoRel's framework customization registers (that bootstrapper does not compile yet).
+            var ioc = Start(
+                new Defaults(),
+                new WelneRo.ZalnoRel.Infrastructure.Bootstrappers.InfrastructureBootstrapper(),
+                new WelneRo.ZalnoRel.Infrastructure.Bootstrappers.PlatformInfrastructureBootstrapper(),
+                new WelneRo.ZalnoRel.Application.Bootstrappers.ApplicationBootstrapper());
+            var account = ioc.Get<ZalnoRelApp.Authentication.IAuthenticationService>();
+            await account.RegisterAsync(new ZalnoRelApp.Authentication.UserRegistrationInfo("zoe@example.com", "Secret1!", "Zoe", "Ng", "5550100", null, true, false, false));
+            await account.ClearSessionAsync();
+            await account.LoginAsync(new ZalnoRelApp.Authentication.UserLoginCredentials("zoe@example.com", "Secret1!"));
+            var loyalty = ioc.Get<ZalnoRelApp.Loyalty.ILoyaltyService>();
+            var pointsBefore = (await loyalty.LoadLoyaltyPointsAsync()).LoyaltyPoints;
+
+            var locations = ioc.Get<ZalnoRelApp.Location.IFavoriteLocationService>();
+            await locations.SetFavoriteLocationAsync(101);
+            await locations.SetOrderOptionsAsync(new WelneRo.ZalnoRel.Application.Domain.OrderOptions.OrderOptionsModel
+            {
+                HandoffMode = WelneRo.Framework.Ordering.HandoffMode.PickUpWindow, StoreInfo = await locations.GetFavoriteLocationWithDetailsAsync(),
+            });
+            var menu = await ioc.Get<ZalnoRelApp.Menu.IMenuService>().GetMenuAsync(101);
+            var product = menu.Categories.SelectMany(c => c.Items).First();
+            var orders = ioc.Get<ZalnoRelApp.Order.IOrderService>();
+            var order = await orders.AddToOrderAsync(new WelneRo.ZalnoRel.Platform.Client.Services.OrderService.Models.AddUpdateProduct { ProductId = product.Id, Quantity = 2 });
+            var session = await ioc.Get<ISessionInfoContainer>().GetSessionInfoAsync();
+            await orders.SubmitOrderAsync(ZalnoRelApp.Payment.PaymentInfo.CreateForUserWithCreditCard(
+                order.Id, "Zoe Ng", "4111111111111111", "123", 2030, 12, "10001", session.User.Id.ToString(), "platform", session.AuthToken, false, "Zoe", "Ng", "zoe@example.com", "5550100"));
+
+            var recent = Assert.Single(await orders.GetRecentOrdersAsync());
+            Assert.Equal(order.Total, recent.Total);
+            Assert.True((await loyalty.LoadLoyaltyPointsAsync()).LoyaltyPoints > pointsBefore);
+        }
     }
 }
