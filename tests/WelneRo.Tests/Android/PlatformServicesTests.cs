@@ -13,6 +13,7 @@ using Xunit;
 
 namespace WelneRo.Tests.Android
 {
+    [Collection("WELNERO_BACKEND_URL")] // the process-wide backend address other tests set too
     public class PlatformServicesTests
     {
         private sealed class NoPinning : ISslPinningService

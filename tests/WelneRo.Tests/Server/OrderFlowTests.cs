@@ -41,6 +41,7 @@ namespace WelneRo.Tests.Server
     /// The tests register only the device's part the Android start would (environment, HTTP handler
     /// that sends the apps' backend hosts to WELNERO_BACKEND_URL, logging, storage).
     /// </summary>
+    [Collection("WELNERO_BACKEND_URL")]
     public sealed class OrderFlowTests : IAsyncLifetime
     {
         private const string BackendHost = "https://api.storefront.example/";
