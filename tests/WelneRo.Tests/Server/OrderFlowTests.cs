@@ -97,7 +97,6 @@ namespace WelneRo.Tests.Server
             public RemoteConfigParameters Create() => new RemoteConfigParametersBuilder().Build();
         }
 
-        /// <summary>The ZalnoRel device's own services its Android platform bootstrapper registers.</summary>
         private sealed class ZalnoRelDevice : WelneRo.ZalnoRel.Application.DeviceInfo.IDeviceInfoService, WelneRo.ZalnoRel.Application.Services.Britefen.IBritefenService
         {
             public Task<string> GetDeviceGuidAsync() => Task.FromResult("device-1");
@@ -106,7 +105,11 @@ namespace WelneRo.Tests.Server
             public void SetUser(long userId) { }
         }
 
-        private sealed class Defaults : BootstrapperBase
+        /// <summary>
+        /// What ZalnoRel's framework customization and Android platform bootstrappers register for its services
+        /// (those two do not compile yet): the framework's connectivity, preferences and cache, and the device's services.
+        /// </summary>
+        private sealed class ZalnoRelDefaults : BootstrapperBase
         {
             public override void Register(BootstrapperConfig config)
             {
@@ -191,9 +194,8 @@ namespace WelneRo.Tests.Server
         [Fact]
         public async Task ZalnoRel_SignUpSignInMenuBasketOrder_ShowsOrderAndPoints()
         {
-            // The framework defaults ZalnoRel's framework customization registers (that bootstrapper does not compile yet).
             var ioc = Start(
-                new Defaults(),
+                new ZalnoRelDefaults(),
                 new WelneRo.ZalnoRel.Infrastructure.Bootstrappers.InfrastructureBootstrapper(),
                 new WelneRo.ZalnoRel.Infrastructure.Bootstrappers.PlatformInfrastructureBootstrapper(),
                 new WelneRo.ZalnoRel.Application.Bootstrappers.ApplicationBootstrapper());
