@@ -14,6 +14,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Essentials.Interfaces;
 using WelneRo.Framework.Infrastructure.Utils;
+using Serializer = WelneRo.ZalnoRel.Application.Utils.Serializer;
 using WelneRo.Framework.Logging;
 
 namespace WelneRo.ZalnoRel.Application.Services.Location
