@@ -15,6 +15,7 @@ using System.Threading.Tasks;
 using Xamarin.Essentials.Interfaces;
 using WelneRo.Framework.Infrastructure.Utils;
 using WelneRo.Framework.Logging;
+using Serializer = WelneRo.ZalnoRel.Application.Utils.Serializer;
 
 namespace WelneRo.ZalnoRel.Application.Services.Location
 {
