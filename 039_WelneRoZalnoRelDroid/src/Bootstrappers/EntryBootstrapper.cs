@@ -39,6 +39,49 @@ namespace WelneRo.ZalnoRel.Droid.Bootstrappers
     /// </summary>
     public sealed class EntryBootstrapper : BootstrapperBase, IEntryBootstrapper
     {
+        private readonly IBootstrapper _childrenBootstrappers;
+
+        private IEnvironmentConfig _environmentConfig;
+
+        public EntryBootstrapper()
+        {
+            _childrenBootstrappers = CreateChildrenBootstrappers();
+        }
+
+        /// <summary>
+        /// Config first (everything after reads it), then crash reporting and logging, so the
+        /// child bootstrappers' output is logged; the children register last.
+        /// </summary>
+        public override void Register(BootstrapperConfig config)
+        {
+            var application = (Android.App.Application)Android.App.Application.Context;
+            var serviceCollection = config.GetServiceCollection();
+
+            _environmentConfig = CreateEnvironmentConfig();
+            SetupEnvironmentConfig(_environmentConfig, serviceCollection);
+            SetupAppCenter(_environmentConfig);
+            SetupLogging(_environmentConfig, serviceCollection);
+            SetupPlugins(application);
+            SetupFlexiMvvm();
+            SetupGoogleTagManager(application);
+            SetupBritefen(_environmentConfig, application);
+
+            _childrenBootstrappers.Register(config);
+        }
+
+        /// <summary>
+        /// The analytics trackers resolve IUserTrackingService, so they come after the children
+        /// have started.
+        /// </summary>
+        public override void Startup(BootstrapperConfig config)
+        {
+            _childrenBootstrappers.Startup(config);
+
+            var serviceProvider = config.GetSimpleIoc();
+            SetupFirebaseAnalytics(serviceProvider, _environmentConfig);
+            SetupKochavaAnalytics(serviceProvider, _environmentConfig);
+        }
+
         public IEnvironmentConfig CreateEnvironmentConfig()
         {
             return new EnvironmentConfig();

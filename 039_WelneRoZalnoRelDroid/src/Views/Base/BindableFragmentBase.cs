@@ -19,7 +19,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Base
     /// resets the app bar and activates the view model; each pause deactivates it.
     /// </summary>
     public class BindableFragmentBase<TViewModel> : FlexiBindableFragment<TViewModel>
-        where TViewModel : class, ILifecycleViewModelWithoutParameters, IStateOwner
+        where TViewModel : class, ILifecycleViewModel, IStateOwner
     {
         /// <summary>
         /// Runs after the base so that the view exists and is bound before it is marked important
@@ -165,7 +165,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Base
     /// Parameters.
     /// </summary>
     public class BindableFragmentBase<TViewModel, TParameters> : FlexiBindableFragment<TViewModel, TParameters>
-        where TViewModel : class, ILifecycleViewModelWithParameters<TParameters>, IStateOwner
+        where TViewModel : class, ILifecycleViewModel<TParameters>, IStateOwner
         where TParameters : Parameters
     {
         public override void OnViewCreated(View view, Bundle savedInstanceState)
@@ -287,7 +287,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Base
     /// focus and the app bar alone.
     /// </summary>
     public class BindableDialogFragmentBase<TViewModel> : FlexiBindableDialogFragment<TViewModel>
-        where TViewModel : class, ILifecycleViewModelWithoutParameters, IStateOwner
+        where TViewModel : class, ILifecycleViewModel, IStateOwner
     {
         public override void OnResume()
         {
@@ -322,7 +322,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Base
     /// base without parameters.
     /// </summary>
     public class BindableDialogFragmentBase<TViewModel, TParameters> : FlexiBindableDialogFragment<TViewModel, TParameters>
-        where TViewModel : class, ILifecycleViewModelWithParameters<TParameters>, IStateOwner
+        where TViewModel : class, ILifecycleViewModel<TParameters>, IStateOwner
         where TParameters : Parameters
     {
         public override void OnResume()

@@ -4,7 +4,6 @@ using WelneRo.ZalnoRel.Infrastructure.Analytics.Extensions;
 using Google.Android.Material.BottomNavigation;
 using Google.Android.Material.BottomSheet;
 using AndroidX.Fragment.App;
-using TabLayout = Google.Android.Material.Tabs.TabLayout;
 
 namespace WelneRo.ZalnoRel.Droid.Views.Base
 {
@@ -12,8 +11,8 @@ namespace WelneRo.ZalnoRel.Droid.Views.Base
     /// Fragment counterpart of the activity base: tracks the view on every resume and passes resume
     /// and pause on to lifecycle-aware view models.
     /// </summary>
-    public class FragmentBase<TViewModel> : FlexiMvvm.Views.FlexiFragment<TViewModel>
-        where TViewModel : class, FlexiMvvm.ViewModels.ILifecycleViewModelWithoutParameters, IStateOwner
+    public class FragmentBase<TViewModel> : FlexiMvvm.Views.FlexiBindableFragment<TViewModel>
+        where TViewModel : class, FlexiMvvm.ViewModels.ILifecycleViewModel, IStateOwner
     {
         public override void OnResume()
         {
@@ -49,8 +48,8 @@ namespace WelneRo.ZalnoRel.Droid.Views.Base
     /// Version for view models that take parameters; the view model must also meet the
     /// parameterless lifecycle constraint.
     /// </summary>
-    public class FragmentBase<TViewModel, TParameters> : FlexiMvvm.Views.FlexiFragment<TViewModel, TParameters> 
-        where TViewModel : class, FlexiMvvm.ViewModels.ILifecycleViewModelWithParameters<TParameters>, FlexiMvvm.ViewModels.ILifecycleViewModelWithoutParameters, IStateOwner
+    public class FragmentBase<TViewModel, TParameters> : FlexiMvvm.Views.FlexiBindableFragment<TViewModel, TParameters> 
+        where TViewModel : class, FlexiMvvm.ViewModels.ILifecycleViewModel<TParameters>, FlexiMvvm.ViewModels.ILifecycleViewModel, IStateOwner
         where TParameters : FlexiMvvm.ViewModels.Parameters
     {
         public override void OnResume()

@@ -52,7 +52,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Base
     /// scrolling.
     /// </summary>
     public class BindableAppCompatActivityBase<TViewModel> : FlexiMvvm.Views.FlexiBindableAppCompatActivity<TViewModel>, IActivityWithActionBar
-        where TViewModel : class, FlexiMvvm.ViewModels.ILifecycleViewModelWithoutParameters, FlexiMvvm.Persistence.Core.IStateOwner
+        where TViewModel : class, FlexiMvvm.ViewModels.ILifecycleViewModel, FlexiMvvm.Persistence.Core.IStateOwner
     {
         /// <summary>
         /// Completes on OnStart and is replaced on OnStop, so a caller awaiting GetActivationTask
@@ -270,7 +270,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Base
     /// tracking can be turned off through IgnoreViewTracking.
     /// </summary>
     public class BindableAppCompatActivityBase<TViewModel, TParameters> : FlexiMvvm.Views.FlexiBindableAppCompatActivity<TViewModel, TParameters>, IActivityWithActionBar
-        where TViewModel : class, FlexiMvvm.ViewModels.ILifecycleViewModelWithParameters<TParameters>, FlexiMvvm.Persistence.Core.IStateOwner
+        where TViewModel : class, FlexiMvvm.ViewModels.ILifecycleViewModel<TParameters>, FlexiMvvm.Persistence.Core.IStateOwner
         where TParameters : FlexiMvvm.ViewModels.Parameters
     {
         protected bool IgnoreViewTracking { get; set; }
