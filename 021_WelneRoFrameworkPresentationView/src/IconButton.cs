@@ -86,16 +86,16 @@ public class IconButton : AppCompatButton
 
             switch (attr)
             {
-                case Resource.Styleable.IconButton_leftIcon:
+                case var _ when attr == Resource.Styleable.IconButton_leftIcon:
                     _leftIcon = BitmapUtils.GetBitmapFromDrawable(typedArray.GetDrawable(attr));
                     break;
 
-                case Resource.Styleable.IconButton_leftIconSize:
+                case var _ when attr == Resource.Styleable.IconButton_leftIconSize:
                     // Size and padding stay 0 when the attribute is absent.
                     _leftIconSize = typedArray.GetDimensionPixelSize(attr, 0);
                     break;
 
-                case Resource.Styleable.IconButton_leftIconPadding:
+                case var _ when attr == Resource.Styleable.IconButton_leftIconPadding:
                     _leftIconPadding = typedArray.GetDimensionPixelSize(attr, 0);
                     break;
             }

@@ -2451,11 +2451,11 @@ namespace WelneRo.Framework.Presentation {
 			public static int[] IconButton = new int[] {
 					2130972675, 2130972676, 2130972677};
 			
-			public const int IconButton_leftIcon = 0;
+			public static int IconButton_leftIcon = 0;
 			
-			public const int IconButton_leftIconPadding = 1;
+			public static int IconButton_leftIconPadding = 1;
 			
-			public const int IconButton_leftIconSize = 2;
+			public static int IconButton_leftIconSize = 2;
 			
 			public static int[] InformationView = new int[] {
 					2130972672, 2130972680, 2130972681, 2130972682};

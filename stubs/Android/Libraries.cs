@@ -312,7 +312,20 @@ namespace Android.Gms.Maps
 
     public static class MapsInitializer
     {
+        public enum Renderer { Latest, Legacy }
+
         public static void Initialize(Context context) { }
+
+        /// <summary>Picks the map renderer before any map is shown; the callback (when given) hears the renderer chosen.</summary>
+        public static void Initialize(Context context, Renderer preferredRenderer, IOnMapsSdkInitializedCallback callback)
+        {
+            callback?.OnMapsSdkInitialized(preferredRenderer);
+        }
+    }
+
+    public interface IOnMapsSdkInitializedCallback
+    {
+        void OnMapsSdkInitialized(MapsInitializer.Renderer renderer);
     }
 }
 
@@ -356,6 +369,7 @@ namespace Android.Gms.Location
         readonly List<LocationCallback> callbacks = new List<LocationCallback>();
         public IReadOnlyList<LocationCallback> Callbacks => callbacks;
         public Task RequestLocationUpdatesAsync(LocationRequest request, LocationCallback callback, Looper looper) { callbacks.Add(callback); return Task.CompletedTask; }
+        public Task RequestLocationUpdatesAsync(LocationRequest request, LocationCallback callback) => RequestLocationUpdatesAsync(request, callback, Looper.MainLooper);
         public Task RemoveLocationUpdatesAsync(LocationCallback callback) { callbacks.Remove(callback); return Task.CompletedTask; }
         public Task<global::Android.Locations.Location> GetLastLocationAsync() => Task.FromResult(last);
         global::Android.Locations.Location last;

@@ -21,6 +21,8 @@ namespace WelneRo.Framework.Configuration
 
         SharedAws,
 
-        EggAws
+        EggAws,
+
+        UiTests
     }
 }

@@ -5,6 +5,7 @@ using FlexiMvvm;
 using FlexiMvvm.Bootstrappers;
 using FlexiMvvm.Configuration;
 using FlexiMvvm.DependencyInjection;
+using FlexiMvvm.Ioc;
 using WelneRo.Framework;
 using WelneRo.Framework.Bootstrappers;
 using WelneRo.Framework.Configuration;
@@ -130,7 +131,7 @@ namespace WelneRo.ZalnoRel.Droid.Bootstrappers
 
             // Production sends only Warning and above, and only to Application Insights; other
             // environments log everything at Verbose.
-            if (environmentConfig.CurrentEnvironment == CurrentEnvironment.Production)
+            if (environmentConfig.CurrentEnvironment == CurrentEnvironment.Prod)
             {
                 Serilog.Log.Logger = new Serilog.LoggerConfiguration()
                     .Enrich.FromLogContext()

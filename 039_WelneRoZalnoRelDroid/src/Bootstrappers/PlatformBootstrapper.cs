@@ -58,19 +58,19 @@ namespace WelneRo.ZalnoRel.Droid.Bootstrappers
             // services use the simple container.
             serviceCollection
                 .Add<INavigationService, AppNavigationService>(_ => new AppNavigationService(),
-                    FlexiMvvm.DependencyInjection.Reuse.Singleton);
+                    FlexiMvvm.Ioc.Reuse.Singleton);
             // Transient, so each resolution gets a new instance instead of a shared one.
             serviceCollection
                 .Add<IDispatchFlowNavigationService, DispatchFlowNavigationService>(
                     _ => new DispatchFlowNavigationService(),
-                    FlexiMvvm.DependencyInjection.Reuse.Transient);
+                    FlexiMvvm.Ioc.Reuse.Transient);
             serviceCollection
                 .Add<IFrameworkNavigationService, AppFrameworkNavigationService>(provider =>
                         new AppFrameworkNavigationService(provider.GetRequiredService<IActivityProvider>()),
-                    FlexiMvvm.DependencyInjection.Reuse.Singleton);
+                    FlexiMvvm.Ioc.Reuse.Singleton);
             serviceCollection
                 .Add<IDeepLinksNavigationService, DeepLinksNavigationService>(_ => new DeepLinksNavigationService(),
-                    FlexiMvvm.DependencyInjection.Reuse.Singleton);
+                    FlexiMvvm.Ioc.Reuse.Singleton);
 
             simpleIoc.Register<IFacebookService>(() => new FacebookService(), FlexiMvvm.Ioc.Reuse.Singleton);
             // Returns an existing static instance; the container does not create a new object.

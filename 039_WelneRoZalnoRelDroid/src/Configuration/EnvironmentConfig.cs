@@ -56,24 +56,24 @@ namespace WelneRo.ZalnoRel.Droid.Configuration
         public KochavaConfig KochavaConfig { get; } = new KochavaConfig("YOUR_KOCHAVA_APP_GUID");
 
         public BritefenConfig BritefenConfig { get; } = new BritefenConfig(
-            appKey: "YOUR_BRITEFEN_APP_KEY",
+            key: "YOUR_BRITEFEN_APP_KEY",
             signature: "YOUR_BRITEFEN_APP_SIGNATURE");
 
         public PlatformConfig PlatformConfig { get; } = new PlatformConfig(
-            baseUrl: "https://api.storefront.example/",
-            subscriptionKey: "YOUR_PLATFORM_SUBSCRIPTION_KEY",
-            sslPinningConfig: new SslPinningConfig(
-                isPinningEnabled: false,
-                sslPrimaryCert: new WelneRo.Framework.Network.Http.SslCertificateChain(string.Empty, string.Empty, string.Empty),
-                sslSecondaryCert: new WelneRo.Framework.Network.Http.SslCertificateChain(string.Empty, string.Empty, string.Empty)));
+            url: "https://api.storefront.example/",
+            apiKey: "YOUR_PLATFORM_SUBSCRIPTION_KEY",
+            defaultSslPinningConfig: new SslPinningConfig(
+                isSslPinningEnabled: false,
+                sslCertificateChain: new WelneRo.Framework.Network.Http.SslCertificateChain(string.Empty, string.Empty, string.Empty),
+                fallbackSslCertificateChain: new WelneRo.Framework.Network.Http.SslCertificateChain(string.Empty, string.Empty, string.Empty)));
             
         public OloConfig OloConfig { get; } = new OloConfig(
-            baseUrl: "https://ordering.api.olo.com/v1.1/",
+            url: "https://ordering.api.olo.com/v1.1/",
             apiKey: "YOUR_OLO_API_KEY",
-            sslPinningConfig: new SslPinningConfig(
-                isPinningEnabled: false,
-                sslPrimaryCert: new WelneRo.Framework.Network.Http.SslCertificateChain(string.Empty, string.Empty, string.Empty),
-                sslSecondaryCert: new WelneRo.Framework.Network.Http.SslCertificateChain(string.Empty, string.Empty, string.Empty)));
+            defaultSslPinningConfig: new SslPinningConfig(
+                isSslPinningEnabled: false,
+                sslCertificateChain: new WelneRo.Framework.Network.Http.SslCertificateChain(string.Empty, string.Empty, string.Empty),
+                fallbackSslCertificateChain: new WelneRo.Framework.Network.Http.SslCertificateChain(string.Empty, string.Empty, string.Empty)));
 
         public GoogleMapsConfig GoogleMapsConfig 
         {

@@ -40,7 +40,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Base
 
         protected virtual void TrackView()
         {
-            Infrastructure.Analytics.Analytics.Current.Track(ViewModel);
+            ZalnoRel.Infrastructure.Analytics.Analytics.Current.Track(ViewModel);
         }
     }
 
@@ -76,7 +76,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Base
 
         protected virtual void TrackView()
         {
-            Infrastructure.Analytics.Analytics.Current.Track(ViewModel);
+            ZalnoRel.Infrastructure.Analytics.Analytics.Current.Track(ViewModel);
         }
     }
 }

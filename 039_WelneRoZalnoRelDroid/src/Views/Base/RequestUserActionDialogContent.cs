@@ -114,7 +114,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Base
 
         protected virtual void TrackView()
         {
-            Infrastructure.Analytics.Analytics.Current.Track(ViewModel);
+            ZalnoRel.Infrastructure.Analytics.Analytics.Current.Track(ViewModel);
         }
 
         protected void SetupAppBarLayout(int appbarLayoutResourceId)
@@ -328,7 +328,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Base
         {
             if (IgnoreViewTracking == false)
             {
-                Infrastructure.Analytics.Analytics.Current.Track(ViewModel);
+                ZalnoRel.Infrastructure.Analytics.Analytics.Current.Track(ViewModel);
             }
         }
 

@@ -11,7 +11,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.Activity
 
         public LoadingLayoutView(View rootView)
         {
-            Guard.NotNull(rootView, nameof(rootView));
+            WelneRo.Framework.Infrastructure.Utils.Guard.NotNull(rootView, nameof(rootView));
 
             LoadingFrameLayout = (ViewGroup)rootView;
         }
