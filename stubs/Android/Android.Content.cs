@@ -493,6 +493,8 @@ namespace Android.OS
     {
         public static Looper MainLooper { get; } = new Looper();
         public static Looper MyLooper() => MainLooper;
+        /// <summary>The main looper's thread: the host's main thread.</summary>
+        public Java.Lang.Thread Thread => new Java.Lang.Thread(global::Android.App.ActivityHost.MainThread ?? System.Threading.Thread.CurrentThread);
     }
 
     public class Handler : Java.Lang.Object

@@ -109,6 +109,18 @@ namespace Java.Lang
     {
     }
 
+    /// <summary>A thread as Java sees it; its id is the managed thread's.</summary>
+    public class Thread : Object
+    {
+        readonly System.Threading.Thread thread;
+
+        public Thread(System.Threading.Thread thread) { this.thread = thread; }
+
+        public static Thread CurrentThread() => new Thread(System.Threading.Thread.CurrentThread);
+
+        public long Id => thread.ManagedThreadId;
+    }
+
     public interface IRunnable : IJavaObject
     {
         void Run();

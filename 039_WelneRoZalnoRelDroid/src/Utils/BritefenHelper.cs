@@ -24,7 +24,7 @@ namespace WelneRo.ZalnoRel.Droid.Utils
             {
                 try
                 {
-                    Activity activity = CrossCurrentActivity.Current.Activity;
+                    Android.App.Activity activity = CrossCurrentActivity.Current.Activity;
 
                     if (activity == null)
                     {

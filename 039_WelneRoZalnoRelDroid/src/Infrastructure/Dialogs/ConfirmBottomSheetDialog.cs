@@ -37,6 +37,16 @@ namespace WelneRo.ZalnoRel.Droid.Infrastructure.Dialogs
             this.SetContentView(contentView);
         }
 
+        /// <summary>
+        /// Shows the dialog; the task completes with the user's answer (accept true, cancel or dismiss false).
+        /// </summary>
+        public Task<bool> ShowAsync()
+        {
+            Show();
+
+            return _taskCompletionSource.Task;
+        }
+
         private void SetupTextView(TextView textView, string? text)
         {
             if (!string.IsNullOrWhiteSpace(text))

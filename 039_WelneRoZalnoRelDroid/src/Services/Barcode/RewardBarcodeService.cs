@@ -17,7 +17,6 @@ using Android.Widget;
 using FlexiMvvm.Views;
 using Android.OS;
 using WelneRo.ZalnoRel.Application.Services.Barcode;
-using WelneRo.ZalnoRel.Droid.Services.Barcode.CustomScanner;
 
 namespace WelneRo.ZalnoRel.Droid.Services.Barcode
 {
@@ -32,7 +31,7 @@ namespace WelneRo.ZalnoRel.Droid.Services.Barcode
         /// Static, so only one permission request is pending across all instances.
         /// </summary>
         static TaskCompletionSource<bool> _requestPermissionTaskCompletionSource;
-        private CustomScanner.MobileBarcodeScanner _scanner;
+        private MobileBarcodeScanner _scanner;
 
         #region Static methods
 
@@ -62,7 +61,7 @@ namespace WelneRo.ZalnoRel.Droid.Services.Barcode
                     return string.Empty;
                 }
             }
-            _scanner = new CustomScanner.MobileBarcodeScanner();
+            _scanner = new MobileBarcodeScanner();
             _scanner.UseCustomOverlay = true;
             var customOverlay = LayoutInflater.From(CrossCurrentActivity.Current.Activity).Inflate(Resource.Layout.Barcode_View, null);
             var closeButton = customOverlay.FindViewById<ImageButton>(Resource.Id.CloseButton);

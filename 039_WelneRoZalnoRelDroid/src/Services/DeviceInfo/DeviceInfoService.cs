@@ -32,7 +32,7 @@ namespace WelneRo.ZalnoRel.Droid.Services.DeviceInfo
                 string deviceGuid;
                 // Only production keeps one stable identifier across launches; other environments
                 // get a new one on every call, so two calls never match.
-                if (_environmentConfig.CurrentEnvironment == CurrentEnvironment.Production)
+                if (_environmentConfig.CurrentEnvironment == CurrentEnvironment.Prod)
                 {
                     deviceGuid = Preferences.Get(DeviceGuildFiledKey, string.Empty);
                     // An empty stored value counts as missing and is replaced with a new GUID that

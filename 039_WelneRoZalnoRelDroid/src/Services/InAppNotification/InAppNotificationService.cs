@@ -1,7 +1,6 @@
 using WelneRo.ZalnoRel.Application.Services.InAppNotification;
 using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Droid.Views.Shared.InAppNotification;
-using WelneRo.ZalnoRel.Droid.Views.Shared.InAppNotification.TimedBackground;
 using Plugin.CurrentActivity;
 using System;
 using System.Threading.Tasks;

@@ -5,13 +5,11 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using WelneRo.ZalnoRel.Application.Services.InAppNotification;
-using WelneRo.ZalnoRel.Droid.Extensions;
 using WelneRo.ZalnoRel.Droid.Utils;
 using WelneRo.ZalnoRel.Droid.Views.Shared.InlineMessage;
 using FlexiMvvm.Views;
 using System;
 using Android.Graphics.Drawables;
-using Android.Views.Animations;
 using WelneRo.ZalnoRel.Application.Utils;
 
 namespace WelneRo.ZalnoRel.Droid.Views.Shared.InAppNotification
@@ -76,12 +74,12 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.InAppNotification
                 iconImageView.Visibility = ViewStates.Gone;
             }
 
-            if (notificationType == InAppNotificationType.SUCCESS)
+            if (notificationType == InAppNotificationType.Default)
             {
                 var notifActionView = FindViewById<LinearLayout>(Resource.Id.notification_action_layout);
                 notifActionView.SetBackgroundResource(Resource.Drawable.in_app_notification_background_success);
             }
-            else if (notificationType == InAppNotificationType.ERROR)
+            else if (notificationType == InAppNotificationType.Warning)
             {
                 var notifActionView = FindViewById<LinearLayout>(Resource.Id.notification_action_layout);
                 var titleTextView = FindViewById<TextView>(Resource.Id.notification_message_text_view);
