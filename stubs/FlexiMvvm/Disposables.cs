@@ -1,4 +1,4 @@
-// Stand-in for FlexiMvvm (disposable collection), written from the project's calls.
+// Stand-in for FlexiMvvm (disposable collection and weak reference target), written from the project's calls.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
