@@ -298,6 +298,17 @@ namespace AndroidX.Fragment.App
         public bool IsDestroyed => false;
 
         public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
+
+        /// <summary>Told after each change to the back stack (an entry added or popped).</summary>
+        public interface IOnBackStackChangedListener : IJavaObject
+        {
+            void OnBackStackChanged();
+        }
+
+        readonly List<IOnBackStackChangedListener> backStackListeners = new List<IOnBackStackChangedListener>();
+        public void AddOnBackStackChangedListener(IOnBackStackChangedListener listener) => backStackListeners.Add(listener);
+        void NotifyBackStackChanged() { foreach (var listener in backStackListeners.ToArray()) listener.OnBackStackChanged(); }
+
         public Fragment FindFragmentByTag(string tag) => fragments.LastOrDefault(f => f.Tag == tag);
         public Fragment FindFragmentById(int id) => fragments.LastOrDefault(f => f.Id == id);
         public bool ExecutePendingTransactions() => false;
@@ -329,6 +340,8 @@ namespace AndroidX.Fragment.App
             if (transaction.BackStackName != null)
                 backStack.Push(operations);
             ActivityHost.Current?.CommitFragmentTransaction(this, operations);
+            if (transaction.BackStackName != null)
+                NotifyBackStackChanged();
         }
 
         public void PopBackStack() => PopBackStackImmediate();
@@ -346,6 +359,7 @@ namespace AndroidX.Fragment.App
                 else if (operation.Kind == "add" && !fragments.Contains(fragment)) fragments.Add(fragment);
             }
             ActivityHost.Current?.CommitFragmentTransaction(this, undo);
+            NotifyBackStackChanged();
             return true;
         }
     }

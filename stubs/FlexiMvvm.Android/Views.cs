@@ -179,7 +179,12 @@ namespace FlexiMvvm.Views
         }
     }
 
-    public class FlexiBindableFragment<TViewModel> : Fragment, INavigationView<TViewModel>, IOptionsMenuSource
+    /// <summary>The common base of the library's fragments, so a screen can hold any of them.</summary>
+    public class FlexiFragment : Fragment
+    {
+    }
+
+    public class FlexiBindableFragment<TViewModel> : FlexiFragment, INavigationView<TViewModel>, IOptionsMenuSource
         where TViewModel : class, ILifecycleViewModel
     {
         private readonly BindableViewCore<TViewModel> _core;
