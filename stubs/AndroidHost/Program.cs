@@ -27,8 +27,13 @@ namespace WelneRo.AndroidHost
             ActivityHost.Current = host;
             var app = Assembly.Load("WelneRo." + args[0]);
             var types = app.GetTypes();
-            var applicationType = types.Single(t => t.IsSubclassOf(typeof(Application)) && t.GetCustomAttribute<ApplicationAttribute>() != null);
-            var launcher = types.Single(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
+            var applicationType = types.SingleOrDefault(t => t.IsSubclassOf(typeof(Application)) && t.GetCustomAttribute<ApplicationAttribute>() != null);
+            var launcher = types.SingleOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
+            if (applicationType == null || launcher == null)
+            {
+                Console.Error.WriteLine($"{app.GetName().Name} has no {(applicationType == null ? "[Application] class" : "launcher activity")} in its build");
+                return 1;
+            }
             host.Post(() =>
             {
                 var constructor = applicationType.GetConstructor(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(IntPtr), typeof(JniHandleOwnership) }, null);
