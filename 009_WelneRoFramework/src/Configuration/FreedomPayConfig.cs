@@ -3,7 +3,7 @@ using System;
 namespace WelneRo.Framework.Configuration;
 
 /// <summary>
-/// Where the payment provider's service lives, the key it is called with, and its certificate pinning.
+/// Where the payment gateway's calls go, the key they are sent with and the pinning they use.
 /// </summary>
 public sealed class FreedomPayConfig
 {
@@ -14,19 +14,9 @@ public sealed class FreedomPayConfig
             throw new ArgumentException("Value cannot be null or empty.", nameof(url));
         }
 
-        if (string.IsNullOrEmpty(apiKey))
-        {
-            throw new ArgumentException("Value cannot be null or empty.", nameof(apiKey));
-        }
-
-        if (defaultSslPinningConfig is null)
-        {
-            throw new ArgumentNullException(nameof(defaultSslPinningConfig));
-        }
-
         Url = url;
         ApiKey = apiKey;
-        DefaultSslPinningConfig = defaultSslPinningConfig;
+        DefaultSslPinningConfig = defaultSslPinningConfig ?? throw new ArgumentNullException(nameof(defaultSslPinningConfig));
     }
 
     public string Url { get; }

@@ -1,7 +1,7 @@
 namespace WelneRo.Framework.Configuration;
 
 /// <summary>
-/// Map settings; the Android brands never supply them (their property throws), so it carries nothing.
+/// The maps settings an app's environment names; no app sets any (their getters throw).
 /// </summary>
 public sealed class GoogleMapsConfig
 {

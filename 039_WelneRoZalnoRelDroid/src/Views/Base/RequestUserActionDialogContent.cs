@@ -52,7 +52,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Base
     /// scrolling.
     /// </summary>
     public class BindableAppCompatActivityBase<TViewModel> : FlexiMvvm.Views.FlexiBindableAppCompatActivity<TViewModel>, IActivityWithActionBar
-        where TViewModel : class, FlexiMvvm.ViewModels.ILifecycleViewModelWithoutParameters, FlexiMvvm.Persistence.Core.IStateOwner
+        where TViewModel : class, FlexiMvvm.ViewModels.ILifecycleViewModel, FlexiMvvm.Persistence.Core.IStateOwner
     {
         /// <summary>
         /// Completes on OnStart and is replaced on OnStop, so a caller awaiting GetActivationTask
@@ -114,7 +114,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Base
 
         protected virtual void TrackView()
         {
-            Infrastructure.Analytics.Analytics.Current.Track(ViewModel);
+            ZalnoRel.Infrastructure.Analytics.Analytics.Current.Track(ViewModel);
         }
 
         protected void SetupAppBarLayout(int appbarLayoutResourceId)
@@ -270,7 +270,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Base
     /// tracking can be turned off through IgnoreViewTracking.
     /// </summary>
     public class BindableAppCompatActivityBase<TViewModel, TParameters> : FlexiMvvm.Views.FlexiBindableAppCompatActivity<TViewModel, TParameters>, IActivityWithActionBar
-        where TViewModel : class, FlexiMvvm.ViewModels.ILifecycleViewModelWithParameters<TParameters>, FlexiMvvm.Persistence.Core.IStateOwner
+        where TViewModel : class, FlexiMvvm.ViewModels.ILifecycleViewModel<TParameters>, FlexiMvvm.Persistence.Core.IStateOwner
         where TParameters : FlexiMvvm.ViewModels.Parameters
     {
         protected bool IgnoreViewTracking { get; set; }
@@ -328,7 +328,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Base
         {
             if (IgnoreViewTracking == false)
             {
-                Infrastructure.Analytics.Analytics.Current.Track(ViewModel);
+                ZalnoRel.Infrastructure.Analytics.Analytics.Current.Track(ViewModel);
             }
         }
 
