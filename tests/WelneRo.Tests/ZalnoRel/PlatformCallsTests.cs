@@ -1,7 +1,17 @@
 using System;
 using System.Net.Http;
 using System.Threading.Tasks;
+using FlexiMvvm.Bootstrappers;
+using FlexiMvvm.DependencyInjection;
+using FlexiMvvm.Ioc;
+using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Logging.Abstractions;
+using WelneRo.Framework;
+using WelneRo.Framework.Bootstrappers;
+using WelneRo.Framework.Encryption;
+using WelneRo.ZalnoRel.Application.Bootstrappers;
+using WelneRo.ZalnoRel.Infrastructure.Security;
+using Xamarin.Essentials.Interfaces;
 using WelneRo.Framework.Configuration;
 using WelneRo.Framework.Network.Http;
 using WelneRo.Framework.User.Session;
@@ -36,19 +46,29 @@ namespace WelneRo.Tests.ZalnoRel
             var url = new Uri(_server.Url);
             var signUp = await new PlatformClient(url, new HttpClientHandler()).UsersService
                 .SignUpAsync(new SignUpParameters { Email = "eve@example.com", Password = "Secret1!", FirstName = "Eve" });
-            var sessions = new Sessions(new SessionInfo
+            // The handler chain as ApplicationBootstrapper.SetupPlatformClient joins it; the test
+            // registers only the device's part the Android start would.
+            var services = new ServiceCollection();
+            var ioc = new SimpleIoc(services);
+            var config = new BootstrapperConfig();
+            config.SetServiceCollection(services);
+            config.SetSimpleIoc(ioc);
+            ioc.Register<IEnvironmentConfig>(() => new Env(_server.Url), Reuse.Singleton);
+            ioc.Register<INativeHttpClientHandlerFactory>(() => new Handlers(), Reuse.Singleton);
+            ioc.Register<ILoggerFactory>(() => NullLoggerFactory.Instance, Reuse.Singleton);
+            services.RegisterDefaultSecureStorageDependencies(
+                p => p.GetRequiredService<IValueEncryptor>(), p => p.GetRequiredService<IVersionTracking>());
+            services.RegisterDefaultValueEncryptorDependencies();
+            services.RegisterDefaultVersionTrackingDependencies();
+            services.RegisterDefaultConnectivityDependencies();
+            ioc.Register<IEncryptionService>(() => new EncryptionService(ioc.Get<IEncryptionKeyProvider>()), Reuse.Singleton);
+            new ApplicationBootstrapper().Register(config);
+            var sessions = ioc.Get<ISessionInfoContainer>();
+            await sessions.SetSessionInfoAsync(new SessionInfo
             {
                 AuthToken = signUp.Token, RefreshToken = signUp.RefreshToken, TokenExpirationDate = DateTime.UtcNow.AddMinutes(-1)
             });
-
-            // As ApplicationBootstrapper.SetupPlatformClient joins them.
-            var env = new Env(_server.Url);
-            var refreshClient = ClientBuilder.Create(url, new HttpClientHandler(),
-                new PlatformUserRefreshAccessTokenDelegatingHandler(sessions, new PlatformAuthenticationDelegatingHandler(env)));
-            var strategy = new PlatformUserRefreshAccessTokenStrategy(
-                new PlatformUserRefreshAccessTokenInvoker(refreshClient), sessions, NullLoggerFactory.Instance);
-            var client = ClientBuilder.Create(url, TimeSpan.FromSeconds(30), new HttpClientHandler(),
-                new TelemetryDelegatingHandler(new PlatformUserAuthenticationDelegatingHandler(sessions, strategy, new PlatformAuthenticationDelegatingHandler(env))));
+            var client = ioc.Get<IPlatformClient>();
 
             var profile = await client.ProfileService.GetProfileAsync();
 
@@ -69,23 +89,14 @@ namespace WelneRo.Tests.ZalnoRel
             Assert.Equal(125, points); // 10 points a dollar of subtotal, whole points only
         }
 
-        private sealed class Sessions : ISessionInfoContainer
+        private sealed class Handlers : INativeHttpClientHandlerFactory
         {
-            private SessionInfo _session;
-
-            public Sessions(SessionInfo session) => _session = session;
-
-            public IObservable<SessionInfo> SessionInfoChanged => throw new NotSupportedException();
-
-            public Task<SessionInfo> GetSessionInfoAsync() => Task.FromResult(_session);
-
-            public Task SetSessionInfoAsync(SessionInfo sessionInfo)
-            {
-                _session = sessionInfo;
-                return Task.CompletedTask;
-            }
-
-            public Task ClearAsync() => SetSessionInfoAsync(null);
+            public HttpMessageHandler CreateForPlatform() => new HttpClientHandler();
+            public HttpMessageHandler CreateForPlatformSession() => new HttpClientHandler();
+            public HttpMessageHandler CreateForPlatformHealth() => new HttpClientHandler();
+            public HttpMessageHandler CreateForOlo() => new HttpClientHandler();
+            public HttpMessageHandler CreateForCheetah() => new HttpClientHandler();
+            public HttpMessageHandler CreateForImages() => new HttpClientHandler();
         }
 
         private sealed class Env : IEnvironmentConfig
