@@ -41,7 +41,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Map
         private readonly IFavoriteLocationService _favoriteLocationService;
         private readonly IOperationFactory _operationFactory;
         private readonly IUserService _userService;
-        private readonly MapMediator _mapMediator;
+        private readonly IMapMediator _mapMediator;
         private readonly ILogger _logger;
         private readonly IInAppNotificationService _inAppNotificationService;
         private readonly IBritefenService _britefenService;
@@ -60,7 +60,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Map
                                   IFavoriteLocationService favoriteLocationService,
                                   IOperationFactory operationFactory,
                                   IUserService userService,
-                                  MapMediator mapMediator,
+                                  IMapMediator mapMediator,
                                   ILoggerFactory loggerFactory,
                                   IInAppNotificationService inAppNotificationService,
                                   IBritefenService britefenService)

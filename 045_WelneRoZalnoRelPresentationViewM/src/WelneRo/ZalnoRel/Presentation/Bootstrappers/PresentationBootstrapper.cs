@@ -280,7 +280,7 @@ namespace WelneRo.ZalnoRel.Presentation.Bootstrappers
                     simpleIoc.Get<IUserService>(),
                     simpleIoc.Get<IFacebookService>(),
                     simpleIoc.Get<Microsoft.Extensions.Logging.ILoggerFactory>(),
-                    Platform.Platform == Environment.iOS ? simpleIoc.Get<IAppleSignInService>() : null),
+                    Xamarin.Essentials.DeviceInfo.Platform == Environment.iOS ? simpleIoc.Get<IAppleSignInService>() : null),
                 FlexiMvvm.Ioc.Reuse.Singleton);
 
             // Same iOS-only rule as SignUpViewModel: the Apple service is null off iOS.
@@ -290,7 +290,7 @@ namespace WelneRo.ZalnoRel.Presentation.Bootstrappers
                     simpleIoc.Get<IAuthenticationService>(),
                     simpleIoc.Get<IOperationFactory>(),
                     simpleIoc.Get<IFacebookService>(),
-                    Platform.Platform == Environment.iOS ? simpleIoc.Get<IAppleSignInService>() : null),
+                    Xamarin.Essentials.DeviceInfo.Platform == Environment.iOS ? simpleIoc.Get<IAppleSignInService>() : null),
                 FlexiMvvm.Ioc.Reuse.Singleton);
 
             // Same iOS-only rule: the Apple service is null off iOS.
@@ -301,7 +301,7 @@ namespace WelneRo.ZalnoRel.Presentation.Bootstrappers
                     simpleIoc.Get<IAuthenticationService>(),
                     simpleIoc.Get<IOperationFactory>(),
                     simpleIoc.Get<Microsoft.Extensions.Logging.ILoggerFactory>(),
-                    Platform.Platform == Environment.iOS ? simpleIoc.Get<IAppleSignInService>() : null),
+                    Xamarin.Essentials.DeviceInfo.Platform == Environment.iOS ? simpleIoc.Get<IAppleSignInService>() : null),
                 FlexiMvvm.Ioc.Reuse.Singleton);
 
             simpleIoc.Register<ForgotPasswordViewModel>(
