@@ -16,7 +16,6 @@ using Xamarin.Essentials.Interfaces;
 using WelneRo.Framework.Infrastructure.Utils;
 using Serializer = WelneRo.ZalnoRel.Application.Utils.Serializer;
 using WelneRo.Framework.Logging;
-using Serializer = WelneRo.ZalnoRel.Application.Utils.Serializer;
 
 namespace WelneRo.ZalnoRel.Application.Services.Location
 {
