@@ -46,23 +46,7 @@ namespace WelneRo.Tests.ZalnoRel
             var url = new Uri(_server.Url);
             var signUp = await new PlatformClient(url, new HttpClientHandler()).UsersService
                 .SignUpAsync(new SignUpParameters { Email = "eve@example.com", Password = "Secret1!", FirstName = "Eve" });
-            // The handler chain as ApplicationBootstrapper.SetupPlatformClient joins it; the test
-            // registers only the device's part the Android start would.
-            var services = new ServiceCollection();
-            var ioc = new SimpleIoc(services);
-            var config = new BootstrapperConfig();
-            config.SetServiceCollection(services);
-            config.SetSimpleIoc(ioc);
-            ioc.Register<IEnvironmentConfig>(() => new Env(_server.Url), Reuse.Singleton);
-            ioc.Register<INativeHttpClientHandlerFactory>(() => new Handlers(), Reuse.Singleton);
-            ioc.Register<ILoggerFactory>(() => NullLoggerFactory.Instance, Reuse.Singleton);
-            services.RegisterDefaultSecureStorageDependencies(
-                p => p.GetRequiredService<IValueEncryptor>(), p => p.GetRequiredService<IVersionTracking>());
-            services.RegisterDefaultValueEncryptorDependencies();
-            services.RegisterDefaultVersionTrackingDependencies();
-            services.RegisterDefaultConnectivityDependencies();
-            ioc.Register<IEncryptionService>(() => new EncryptionService(ioc.Get<IEncryptionKeyProvider>()), Reuse.Singleton);
-            new ApplicationBootstrapper().Register(config);
+            var ioc = BuildContainer();
             var sessions = ioc.Get<ISessionInfoContainer>();
             await sessions.SetSessionInfoAsync(new SessionInfo
             {
@@ -81,12 +65,36 @@ namespace WelneRo.Tests.ZalnoRel
         [Fact]
         public async Task Guest_points_are_estimated_with_a_service_account_token()
         {
-            var service = new GuestEstimateLoyaltyPointsService(new PlatformClient(new Uri(_server.Url), new HttpClientHandler()), NullLoggerFactory.Instance);
+            var service = BuildContainer().Get<IGuestEstimateLoyaltyPointsService>();
 
             var token = await service.GetServiceAccountToken();
             var points = await service.EstimateLoyaltyPointsForGuestAsync(12.5, 13.4, token);
 
             Assert.Equal(125, points); // 10 points a dollar of subtotal, whole points only
+        }
+
+        /// <summary>
+        /// The services as ApplicationBootstrapper joins them; the test registers only the device's
+        /// part the Android start would.
+        /// </summary>
+        private ISimpleIoc BuildContainer()
+        {
+            var services = new ServiceCollection();
+            var ioc = new SimpleIoc(services);
+            var config = new BootstrapperConfig();
+            config.SetServiceCollection(services);
+            config.SetSimpleIoc(ioc);
+            ioc.Register<IEnvironmentConfig>(() => new Env(_server.Url), Reuse.Singleton);
+            ioc.Register<INativeHttpClientHandlerFactory>(() => new Handlers(), Reuse.Singleton);
+            ioc.Register<ILoggerFactory>(() => NullLoggerFactory.Instance, Reuse.Singleton);
+            services.RegisterDefaultSecureStorageDependencies(
+                p => p.GetRequiredService<IValueEncryptor>(), p => p.GetRequiredService<IVersionTracking>());
+            services.RegisterDefaultValueEncryptorDependencies();
+            services.RegisterDefaultVersionTrackingDependencies();
+            services.RegisterDefaultConnectivityDependencies();
+            ioc.Register<IEncryptionService>(() => new EncryptionService(ioc.Get<IEncryptionKeyProvider>()), Reuse.Singleton);
+            new ApplicationBootstrapper().Register(config);
+            return ioc;
         }
 
         private sealed class Handlers : INativeHttpClientHandlerFactory
