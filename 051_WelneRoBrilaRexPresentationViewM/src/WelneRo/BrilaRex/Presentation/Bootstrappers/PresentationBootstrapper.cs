@@ -47,6 +47,11 @@ using WelneRo.BrilaRex.Presentation.ViewModels.Unauthorized;
 using WelneRo.BrilaRex.Presentation.ViewModels.UpdateRequired;
 using WelneRo.BrilaRex.Presentation.ViewModels.Welcome;
 using WelneRo.Framework.Core.Services;
+using WelneRo.Framework.Core.Services.Authentication.SignInApple;
+using WelneRo.Framework.Core.Services.Authentication.SignInCredentials;
+using WelneRo.Framework.Core.Services.Authentication.SignInFacebook;
+using WelneRo.Framework.Core.Services.Authentication.SignUp;
+using WelneRo.Framework.Presentation.Views.DatePicker;
 using Xamarin.Essentials.Interfaces;
 using SignUpViewModel = WelneRo.BrilaRex.Presentation.ViewModels.SignUp.SignUpViewModel;
 using Reuse = FlexiMvvm.Ioc.Reuse;
@@ -148,8 +153,8 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
                 navigationService : simpleIoc.Get<INavigationService>(),
                 userInteractionService : simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(),
                 productService : simpleIoc.Get<WelneRo.Framework.Core.Services.Menu.IProductService>(),
-                comboBundleContainer : simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.IComboBundleContainer>(),
-                addProductToComboBundle : simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.Commands.IAddProductToComboBundleCommand>()), Reuse.Transient);
+                comboProductContainer : simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.IComboBundleContainer>(),
+                addProductToComboBundleCommand : simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.Commands.IAddProductToComboBundleCommand>()), Reuse.Transient);
 
             // Combo variant that can create a new bundle as well as add products to it.
             simpleIoc.Register(() => new DefaultComboBundleProductDetailsInteractor(
@@ -157,14 +162,14 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
                 navigationService : simpleIoc.Get<INavigationService>(),
                 userInteractionService : simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(),
                 productService : simpleIoc.Get<WelneRo.Framework.Core.Services.Menu.IProductService>(),
-                createComboBundle : simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.Commands.ICreateComboBundleCommand>(),
-                addProductToComboBundle : simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.Commands.IAddProductToComboBundleCommand>()), Reuse.Transient);
+                createComboBundleCommand : simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.Commands.ICreateComboBundleCommand>(),
+                addProductToComboBundleCommand : simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.Commands.IAddProductToComboBundleCommand>()), Reuse.Transient);
 
             // Registered under the framework's IEditProductInteractor interface, so framework
             // order screens get this app-specific implementation.
             simpleIoc.Register<WelneRo.Framework.Presentation.Views.Ordering.Components.OrderProducts.IEditProductInteractor>(() => 
                 new EditProductInteractor(
-                    brilaRexMenuNavigationService : simpleIoc.Get<IBrilaRexMenuNavigationService>(),
+                    menuNavigationService : simpleIoc.Get<IBrilaRexMenuNavigationService>(),
                     userInteractionService : simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(),
                     operationFactory : simpleIoc.Get<IOperationFactory>(),
                     duplicateProductCommand : simpleIoc.Get<WelneRo.Framework.Core.Services.Order.Commands.IDuplicateProductCommand>(),
@@ -225,7 +230,7 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
             simpleIoc.Register<WelneRo.Framework.Presentation.Views.Rewards.IRewardCardInteractor>(() => new ApplicationRewardCardInteractor(
                 setRewardCommand : simpleIoc.Get<WelneRo.Framework.Core.Services.Order.Commands.ISetRewardCommand>(),
                 operationFactory : simpleIoc.Get<IOperationFactory>(),
-                rewardsNavigation : simpleIoc.Get<WelneRo.Framework.Presentation.Views.Rewards.IRewardsNavigationService>(),
+                rewardsNavigationService : simpleIoc.Get<WelneRo.Framework.Presentation.Views.Rewards.IRewardsNavigationService>(),
                 userInteractionService : simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(), 
                 navigationService : simpleIoc.Get<INavigationService>(), 
                 orderRepository : simpleIoc.Get<WelneRo.Framework.Core.Services.Order.IOrderRepository>()));
@@ -233,7 +238,7 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
             simpleIoc.Register<WelneRo.Framework.Presentation.Views.Rewards.RewardDetails.IRewardDetailsInteractor>(() => new ApplicationRewardDetailsInteractor(
                 setRewardCommand: simpleIoc.Get<WelneRo.Framework.Core.Services.Order.Commands.ISetRewardCommand>(),
                 operationFactory: simpleIoc.Get<IOperationFactory>(),
-                rewardsNavigation: simpleIoc.Get<WelneRo.Framework.Presentation.Views.Rewards.IRewardsNavigationService>(),
+                rewardsNavigationService: simpleIoc.Get<WelneRo.Framework.Presentation.Views.Rewards.IRewardsNavigationService>(),
                 userInteractionService: simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(),
                 navigationService: simpleIoc.Get<INavigationService>(), 
                 orderRepository: simpleIoc.Get<WelneRo.Framework.Core.Services.Order.IOrderRepository>()));
@@ -264,7 +269,7 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
             // wizard view models talk through one instance.
             simpleIoc.Register<RegularDefaultComboWizardInteractor>(() => new RegularDefaultComboWizardInteractor(
                 navigationService: simpleIoc.Get<INavigationService>(),
-                userInteractionService: simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(), 
+                userConfirmationService: simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(), 
                 comboWizardMediator: simpleIoc.Get<IComboWizardMediator>()));
             simpleIoc.Register<UpdateBundleDefaultComboWizardInteractor>(() => new UpdateBundleDefaultComboWizardInteractor(
                 navigationService: simpleIoc.Get<INavigationService>(),
@@ -373,7 +378,7 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
                 linkOutService : simpleIoc.Get<ILinkOutService>(),
                 fieldsValidationMediator : simpleIoc.Get<IFieldsValidationMediator>(), 
                 userInteractionService : simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(), 
-                signUpViewModelValidator : simpleIoc.Get<FluentValidation.IValidator<SignUpViewModel>>(),
+                validator : simpleIoc.Get<FluentValidation.IValidator<SignUpViewModel>>(),
                 recaptchaEnterpriseService : simpleIoc.Get<IRecaptchaEnterpriseService>(),
                 environmentConfig : simpleIoc.Get<IEnvironmentConfig>()), Reuse.Transient);
 
@@ -381,7 +386,7 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
                 navigationService : simpleIoc.Get<INavigationService>(),
                 operationFactory : simpleIoc.Get<IOperationFactory>(), 
                 linkOutService : simpleIoc.Get<ILinkOutService>(),
-                sideBarMediator : simpleIoc.Get<ISideBarMediator>(),
+                sideBarNavigationMediator : simpleIoc.Get<ISideBarMediator>(),
                 loggerFactory : simpleIoc.Get<Microsoft.Extensions.Logging.ILoggerFactory>(),
                 signInGuestService: simpleIoc.Get<WelneRo.Framework.Core.Services.Authentication.SignInGuest.ISignInGuestService>()), Reuse.Transient);
 
@@ -390,7 +395,7 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
                 new HomeHeaderItemInteractor(
                     navigationService : simpleIoc.Get<INavigationService>(),
                     changeLocationConfirmationInteractor : simpleIoc.Get<WelneRo.Framework.Presentation.Views.Locations.ChangeLocationConfirmation.IChangeLocationConfirmationInteractor>(), 
-                    changeOrderConfigurationInteractor : simpleIoc.Get<WelneRo.Framework.Presentation.Views.Ordering.ChangeOrderConfiguration.IChangeOrderConfigurationInteractor>()), Reuse.Transient);
+                    changeLocationInteractor : simpleIoc.Get<WelneRo.Framework.Presentation.Views.Ordering.ChangeOrderConfiguration.IChangeOrderConfigurationInteractor>()), Reuse.Transient);
 
             // HomeViewModel resolves the singleton toggle, mediator and service instances.
             // Resolving it also builds new transient header and reward-action interactors.
@@ -462,12 +467,12 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
 
             simpleIoc.Register(() => new OnboardingViewModel(
                 navigationService : simpleIoc.Get<INavigationService>(),
-                locationsNavigationInfo : simpleIoc.Get<WelneRo.Framework.Presentation.Views.Locations.ILocationsNavigationService>(), 
+                locationsNavigationService : simpleIoc.Get<WelneRo.Framework.Presentation.Views.Locations.ILocationsNavigationService>(), 
                 applicationContextService: simpleIoc.Get<WelneRo.Framework.Core.Services.ApplicationContext.IApplicationContextService>()), Reuse.Transient);
 
             // The sidebar menu and SideBarViewModel share the singleton ISideBarMediator.
             simpleIoc.Register(() => new SideBarMenuViewModel(
-                sideBarMediator : simpleIoc.Get<ISideBarMediator>(), 
+                sideBarNavigationMediator : simpleIoc.Get<ISideBarMediator>(), 
                 linkOutService : simpleIoc.Get<ILinkOutService>()), Reuse.Transient);
 
             // The forgot password validator comes from the cast registration above.
@@ -530,7 +535,7 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
                 operationFactory: simpleIoc.Get<IOperationFactory>(), 
                 productCustomizationMediator: simpleIoc.Get<IProductCustomizationMediator>(), 
                 modifierMapper: simpleIoc.Get<IModifierMapper>(), 
-                productFullCustomizer: simpleIoc.Get<IProductFullCustomizer>(), 
+                productCustomizer: simpleIoc.Get<IProductFullCustomizer>(), 
                 userInteractionService: simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(), 
                 schedulerProvider: simpleIoc.Get<WelneRo.Framework.Core.Services.Concurrency.ISchedulerProvider>()), Reuse.Transient);
             simpleIoc.Register(() => new ProductCustomizationSizeSelectionViewModel(navigationService: simpleIoc.Get<INavigationService>()), Reuse.Transient);
@@ -545,9 +550,9 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
             simpleIoc.Register(() => new DefaultComboWizardViewModel(
                 operationFactory: simpleIoc.Get<IOperationFactory>(), 
                 navigationService: simpleIoc.Get<INavigationService>(), 
-                comboBundleContainer: simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.IComboBundleContainer>(),
-                createComboBundle: simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.Commands.ICreateComboBundleCommand>(), 
-                addComboBundleProduct: simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.Commands.IAddProductToComboBundleCommand>(), 
+                comboProductContainer: simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.IComboBundleContainer>(),
+                createComboBundleCommand: simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.Commands.ICreateComboBundleCommand>(), 
+                addProductToComboBundleCommand: simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.Commands.IAddProductToComboBundleCommand>(), 
                 comboWizardMediator: simpleIoc.Get<IComboWizardMediator>(), 
                 schedulerProvider: simpleIoc.Get<WelneRo.Framework.Core.Services.Concurrency.ISchedulerProvider>(),
                 defaultComboWizardInteractorFactory: simpleIoc.Get<IDefaultComboWizardInteractorFactory>()), Reuse.Transient);
@@ -556,15 +561,15 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
                 navigationService : simpleIoc.Get<INavigationService>(), 
                 userInteractionService : simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(), 
                 schedulerProvider : simpleIoc.Get<WelneRo.Framework.Core.Services.Concurrency.ISchedulerProvider>(), 
-                comboBundleContainer : simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.IComboBundleContainer>(), 
-                createComboBundle : simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.Commands.ICreateComboBundleCommand>(), 
-                addComboBundleProduct : simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.Commands.IAddProductToComboBundleCommand>(), 
+                comboProductContainer : simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.IComboBundleContainer>(), 
+                createComboBundleCommand : simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.Commands.ICreateComboBundleCommand>(), 
+                addProductToComboBundleCommand : simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.Commands.IAddProductToComboBundleCommand>(), 
                 comboWizardMediator: simpleIoc.Get<IComboWizardMediator>(), 
                 extendedComboWizardInteractorFactory : simpleIoc.Get<IExtendedComboWizardInteractorFactory>()), Reuse.Transient);
             simpleIoc.Register(() => new ComboReviewViewModel(
                 navigationService: simpleIoc.Get<INavigationService>(), 
                 operationFactory: simpleIoc.Get<IOperationFactory>(),
-                comboBundleContainer: simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.IComboBundleContainer>(),
+                comboProductContainer: simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.IComboBundleContainer>(),
                 schedulerProvider: simpleIoc.Get<WelneRo.Framework.Core.Services.Concurrency.ISchedulerProvider>(),
                 retrieveComboBundleCommand: simpleIoc.Get<WelneRo.Framework.Core.Services.ComboBundle.Commands.IRetrieveComboBundleCommand>(),
                 comboReviewInteractorFactory: simpleIoc.Get<IComboReviewInteractorFactory>()), Reuse.Transient);
