@@ -52,9 +52,9 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Rewards
         protected override Task<bool> ShowRewardAppliedConfirmationAsync()
         {
             return _userInteractionService.ShowConfirmationFlyoutAsync(
-                text: Strings.RedeemInApp_DiscardReward_Confirmation,
-                confirmButtonText: Strings.ConfirmationDialog_Continue,
-                cancelButtonText: Strings.ConfirmationDialog_Cancel,
+                message: Strings.RedeemInApp_DiscardReward_Confirmation,
+                accept: Strings.ConfirmationDialog_Continue,
+                cancel: Strings.ConfirmationDialog_Cancel,
                 title: Strings.RewardConfirmationDialog_Dialog_Title);
         }
 
@@ -64,9 +64,9 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Rewards
         protected override Task<bool> ShowCouponAppliedConfirmationAsync()
         {
             return _userInteractionService.ShowConfirmationFlyoutAsync(
-                text: Strings.RedeemInApp_DiscardCoupon_Confirmation,
-                confirmButtonText: Strings.ConfirmationDialog_Continue,
-                cancelButtonText: Strings.ConfirmationDialog_Cancel,
+                message: Strings.RedeemInApp_DiscardCoupon_Confirmation,
+                accept: Strings.ConfirmationDialog_Continue,
+                cancel: Strings.ConfirmationDialog_Cancel,
                 title: Strings.RewardConfirmationDialog_Dialog_Title);
         }
     }

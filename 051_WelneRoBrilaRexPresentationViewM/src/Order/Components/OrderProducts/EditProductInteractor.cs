@@ -148,11 +148,11 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Order.Components.OrderProduct
                 var childRequest = new AddProductRequest(
                     order?.Id,
                     childProduct.ProductId,
-                    productQuantity: 1,
+                    quantity: 1,
                     specialInstructions: string.Empty,
                     sizeId: childProduct.Size?.OptionId?.ToString(),
-                    productName: null,
-                    modifiers: childMessageModifiers);
+                    name: null,
+                    customizations: childMessageModifiers);
 
                 childProductRequests.Add(childRequest);
             }
@@ -165,11 +165,11 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Order.Components.OrderProduct
             var parentRequest = new AddProductRequest(
                 order?.Id,
                 orderProduct.ProductId,
-                productQuantity: 1,
+                quantity: 1,
                 specialInstructions: string.Empty,
                 sizeId: orderProduct.Size?.OptionId?.ToString(),
-                productName: orderProduct.Name,
-                modifiers: messageModifiers,
+                name: orderProduct.Name,
+                customizations: messageModifiers,
                 childProducts: childProductRequests);
 
             return parentRequest;
@@ -228,9 +228,10 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Order.Components.OrderProduct
         {
             if (_lifecycleViewModel.TryGetTarget(out var viewModel))
             {
-                // Choose-two combos reopen in complement mode; every other combo type reopens in
-                // plain add mode, keyed by its cart product id.
-                var parameters = new ComboReviewParameters(comboBundleItemViewModel.ComboBundleType == ComboBundleType.ChooseTwo ? ComboReviewMode.AddChooseTwoComplement : ComboReviewMode.Add,
+                // The bundle in the cart is updated in place, keyed by its cart product id:
+                // choose-two combos (built by the default wizard) as default bundles, every other
+                // combo type as an extended bundle.
+                var parameters = new ComboReviewParameters(comboBundleItemViewModel.ComboBundleType == ComboBundleType.ChooseTwo ? ComboReviewMode.UpdateDefaultBundle : ComboReviewMode.UpdateExtendedBundle,
                     comboBundleItemViewModel.ComboBundleId, comboBundleItemViewModel.CartProductId, false);
 
                 _menuNavigationService.NavigateToComboReview(viewModel, parameters);
