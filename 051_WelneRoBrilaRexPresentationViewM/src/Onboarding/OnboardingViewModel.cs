@@ -11,7 +11,7 @@ using LocationsParameters = WelneRo.Framework.Presentation.Views.Locations.Locat
 
 namespace WelneRo.BrilaRex.Presentation.ViewModels.Onboarding
 {
-    public class OnboardingViewModel : LifecycleViewModelBase, IViewModelWithLoadingStatus
+    public class OnboardingViewModel : LifecycleViewModelBase, IViewModelWithLoadingStatus, ILifecycleViewModelWithResultHandler
     {
         private readonly INavigationService _navigationService;
         private readonly ILocationsNavigationService _locationsNavigationService;
@@ -52,7 +52,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Onboarding
         {
             _requestId = Guid.NewGuid().ToString();
             // Onboarding always starts the location selection in pickup mode.
-            var locationParams = new LocationsParameters(_requestId, OrderType.OrderTypeMode.OrderPickup, LocationSelectOptions.SelectLocation);
+            var locationParams = new LocationsParameters(_requestId, WelneRo.Framework.Presentation.Views.Locations.OrderType.OrderTypeMode.PickUp, LocationSelectOptions.SelectLocation);
             _locationsNavigationService.StartLocationSelectionFlow(this, locationParams);
         }
     }

@@ -42,6 +42,7 @@ using WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.SwapModifier
 using WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails;
 using WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails.NutritionFacts;
 using WelneRo.BrilaRex.Presentation.ViewModels.Rewards;
+using WelneRo.BrilaRex.Presentation.ViewModels.Rewards.RedeemInBasket;
 using WelneRo.BrilaRex.Presentation.ViewModels.SelectProductFlow;
 using WelneRo.BrilaRex.Presentation.ViewModels.SideBar;
 using WelneRo.BrilaRex.Presentation.ViewModels.SignUp;
