@@ -13,7 +13,7 @@ using WelneRo.BrilaRex.Presentation.ViewModels.ComboReview;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard.ProductSelector;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard.ProductCategorySelector;
 using WelneRo.BrilaRex.Presentation.ViewModels.Submenu;
-using WelneRo.Framework.Presentation.Views.Ordering.RecentOrders;
+using WelneRo.BrilaRex.Presentation.ViewModels.RecentOrders;
 
 namespace WelneRo.BrilaRex.Presentation
 {
