@@ -463,7 +463,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.SignUp
                         // platform string as Channel with Action "signup".
                         if (platform == "ios")
                         {
-                            if (await RecaptchaEnterpriseService.InitAsync(_environmentConfig.RecaptchaApiKey))
+                            if (await RecaptchaEnterpriseService.InitAsync(_environmentConfig.RecaptchaConfig.ApiKey))
                             {
                                 session = await RecaptchaEnterpriseService.GetReCaptchaToken();
                                 CaptchaValidationRequest request = new CaptchaValidationRequest
@@ -545,7 +545,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.SignUp
                 CanExecuteSignUp = false;
 
                 _logger.LogError(ex, "Can't sign up");
-                await _userInteractionService.ShowAlertAsync(WelneRo.Framework.Resources.Strings.ErrorDialog_Title, WelneRo.Framework.Resources.Strings.Something_Went_Wrong, WelneRo.Framework.Resources.Strings.ErrorDialog_Action_Ok);
+                await _userInteractionService.ShowAlertAsync(WelneRo.Framework.Resources.Strings.ErrorDialog_Title, WelneRo.Framework.Resources.Strings.ErrorDialog_Message_Generic, WelneRo.Framework.Resources.Strings.ErrorDialog_Action_Ok);
             }
             finally
             {
@@ -783,7 +783,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.SignUp
             // it. E-mail notifications are switched off, although they start enabled.
             IsTearmsAndConditionAcceptedValid = false;
             IsRecieveEmailNotification = false;
-            await _userInteractionService.ShowAlertAsync(WelneRo.Framework.Resources.Strings.ErrorDialog_Title, WelneRo.Framework.Resources.Strings.Something_Went_Wrong, WelneRo.Framework.Resources.Strings.ErrorDialog_Action_Ok);
+            await _userInteractionService.ShowAlertAsync(WelneRo.Framework.Resources.Strings.ErrorDialog_Title, WelneRo.Framework.Resources.Strings.ErrorDialog_Message_Generic, WelneRo.Framework.Resources.Strings.ErrorDialog_Action_Ok);
         }
     }
 }

@@ -23,6 +23,7 @@ using WelneRo.BrilaRex.Presentation.ViewModels.ComboFlow;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboReview;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard;
 using WelneRo.BrilaRex.Presentation.ViewModels.CreateAccount;
+using WelneRo.BrilaRex.Presentation.ViewModels.ForgotPassword;
 using WelneRo.BrilaRex.Presentation.ViewModels.Logout;
 using WelneRo.BrilaRex.Presentation.ViewModels.RecentOrders;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard.Default;
