@@ -209,6 +209,9 @@ namespace FlexiMvvm.Commands
         public Command<T> Get<T>(Action<T> execute, Func<T, bool> canExecute = null, [CallerMemberName] string commandName = null)
             => GetOrAdd(commandName, () => new RelayCommand<T>(commandName, execute, canExecute));
 
+        public Command<T> Get<T>(Action<T> execute, string commandName)
+            => Get(execute, null, commandName);
+
         public Command GetForAsync(Func<Task> execute, Func<bool> canExecute = null, [CallerMemberName] string commandName = null)
             => GetOrAdd(commandName, () => new AsyncRelayCommand(commandName, execute, canExecute));
 

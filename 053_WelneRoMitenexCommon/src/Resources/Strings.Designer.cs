@@ -379,9 +379,9 @@ namespace WelneRo.Mitenex.Common.Resources
         public static string Home_PlaceFirstOrderButton => ResourceManager.GetString("Home_PlaceFirstOrderButton", Culture).SelfOrEmpty();
         public static string ProductDetails_SpecialInstructions => ResourceManager.GetString("ProductDetails_SpecialInstructions", Culture).SelfOrEmpty();
         public static string DeliveryMode_PickUpWindow => ResourceManager.GetString("DeliveryMode_PickUpWindow", Culture).SelfOrEmpty();
-        public static string MoeMondayDiscount_Title => ResourceManager.GetString("MoeMondayDiscount_Title", Culture).SelfOrEmpty();
-        public static string MoeMondayDiscount_Description => ResourceManager.GetString("MoeMondayDiscount_Description", Culture).SelfOrEmpty();
-        public static string MoeMondayDiscount_Button => ResourceManager.GetString("MoeMondayDiscount_Button", Culture).SelfOrEmpty();
+        public static string EllatecMondayDiscount_Title => ResourceManager.GetString("MoeMondayDiscount_Title", Culture).SelfOrEmpty();
+        public static string EllatecMondayDiscount_Description => ResourceManager.GetString("MoeMondayDiscount_Description", Culture).SelfOrEmpty();
+        public static string EllatecMondayDiscount_Button => ResourceManager.GetString("MoeMondayDiscount_Button", Culture).SelfOrEmpty();
         public static string FeeDetails_Continue => ResourceManager.GetString("FeeDetails_Continue", Culture).SelfOrEmpty();
     }
 }

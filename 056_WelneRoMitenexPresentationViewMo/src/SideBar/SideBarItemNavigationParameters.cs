@@ -17,7 +17,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.SideBar
         {
             // Never returns null; with nothing set, each read builds a new default instance, so
             // changes made to it are not kept.
-            get => _recentsAndFavoritesParameters ?? new RecentsAndFavoritesParameters();
+            get => _recentsAndFavoritesParameters ?? new RecentsAndFavoritesParameters(RecentsAndFavoritesModeItemType.Favorites);
             set => _recentsAndFavoritesParameters = value;
         }
     }

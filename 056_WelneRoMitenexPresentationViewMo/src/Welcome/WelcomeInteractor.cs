@@ -6,6 +6,7 @@ using WelneRo.Framework.Application.Services.UserInteraction;
 using WelneRo.Framework.Core.Exceptions;
 using WelneRo.Framework.Core.Services.Order.OrderingState;
 using WelneRo.Framework.Operations;
+using WelneRo.Framework.Presentation;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Presentation.Views.Locations.ChangeLocationConfirmation;
 using WelneRo.Framework.Presentation.Views.Locations.LocationSettingsConfirmation;
@@ -87,7 +88,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Welcome
             if (host != null)
             {
                 await _operationsFactory.Create(host)
-                    .WithLoadingNotification(showImmediately: false)
+                    .WithLoadingNotification(delay: 700)
                     .WithExpressionAsync(token => _cleanUpOrderStateCommand.InvokeAsync(token))
                     .ExecuteAsync();
             }

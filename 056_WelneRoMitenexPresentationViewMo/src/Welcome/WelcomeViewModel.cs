@@ -74,7 +74,8 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Welcome
         LifecycleViewModelBase<WelcomeParameters>,
         ILocationAwareHandler,
         IFavoriteProductsViewModel,
-        IRecentOrdersViewModel
+        IRecentOrdersViewModel,
+        ILifecycleViewModelWithResultHandler
     {
         private const int WelcomeHeaderGroupCount = 1;
         private const int WelcomeFooterGroupCount = 1;
@@ -649,8 +650,8 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Welcome
                 .CollectionChangedWeakSubscribe(RecentOrders_CollectionChanged)
                 .TrackBy(LifecycleDisposable);
 
-            FavoriteProductsViewModel.OnActivate();
-            RecentOrdersViewModel.OnActivate();
+            FavoriteProductsViewModel.Activate();
+            RecentOrdersViewModel.Activate();
 
             await _initializationCompletionSource.Task;
 
@@ -739,8 +740,8 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Welcome
         public async Task SetWelcomeHeaderItemTitleAsync()
         {
             await _operationFactory.Create(this)
-                .WithLoadingNotification(LoadingDelay.SkipIfLoadFromLocalDevice)
-                .WithExpressionAsync(cancellationToken => _userShortProfileService.GetShortProfileAsync(withLoadFromNetwork: false, cancellationToken))
+                .WithLoadingNotification(delay: 700)
+                .WithExpressionAsync(cancellationToken => _userShortProfileService.GetShortProfileAsync(forceUpdate: false, cancellationToken))
                 .OnSuccess(userShortProfile =>
                 {
                     UserName = userShortProfile.FirstName;
@@ -885,7 +886,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Welcome
                 var emptySectionHeaderViewModel = new EmptySectionHeaderViewModel();
                 var grouping = new GroupingObservableCollection(
                     emptySectionHeaderViewModel,
-                    RecentOrdersViewModel.EmptyState);
+                    new IViewModel[] { RecentOrdersViewModel.EmptyState });
                 UpdateWelcomeItems(grouping);
             }
         }
@@ -916,7 +917,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Welcome
                 var emptySectionHeaderViewModel = new EmptySectionHeaderViewModel();
                 var grouping = new GroupingObservableCollection(
                     emptySectionHeaderViewModel,
-                    FavoriteProductsViewModel.EmptyState);
+                    new IViewModel[] { FavoriteProductsViewModel.EmptyState });
                 UpdateWelcomeItems(grouping);
             }
         }
@@ -953,7 +954,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Welcome
 
         private void NavigateToLearnMore()
         {
-            _rewardsNavigationService.NavigateToLoyaltyProgramDetails(this, isSignUp: false);
+            _rewardsNavigationService.NavigateToLoyaltyProgramDetails(this, fromSideBar: false);
         }
 
         /// <summary>
@@ -1005,7 +1006,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Welcome
                 OrderingState.ProductsCount < 1 &&
                 needShowConfirmationDialog)
             {
-                var parameters = new LocationSettingsConfirmationParameters(isMenuNavigationParameters: true);
+                var parameters = new LocationSettingsConfirmationParameters(hasConfirmationAction: true);
                 _welcomeInteractor.RequestChangeLocationConfirmation(parameters);
                 return true;
             }
@@ -1069,7 +1070,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Welcome
                 if (item.CategoryDisplayMode == CategoryDisplayMode.ItemsAsSizes)
                 {
                     AnalyticsExtensions.TrackSelectItem(AppAnalytics.Instance, item, _menuGroup);
-                    _mitenexMenuNavigationService.NavigateToTacos(this, new TacosParameters(item.Id, "", TacosMode.Default, isGoToCartFlow: false));
+                    _mitenexMenuNavigationService.NavigateToTacos(this, new TacosParameters(item.Id, "", TacosMode.Default));
                     return;
                 }
 

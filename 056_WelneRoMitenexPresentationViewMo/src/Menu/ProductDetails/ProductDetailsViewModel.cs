@@ -43,7 +43,7 @@ using Modifier = WelneRo.Framework.Core.Services.Menu.Modifier;
 
 namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails
 {
-    public class ProductDetailsViewModel : LifecycleViewModelBase<ProductDetailsParameters>, IProductDetailsViewModel, IComboBundleViewModel
+    public class ProductDetailsViewModel : LifecycleViewModelBase<ProductDetailsParameters>, IProductDetailsViewModel, IComboBundleViewModel, ILifecycleViewModelWithResultHandler, ILifecycleViewModelWithResult<SelectProductFlowResult>
     {
         /// <summary>
         /// Index of the first section in ProductDetailsCollection, used to scroll back to the
@@ -706,7 +706,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails
             {
                 // Only new items that allow renaming go through the meal name dialog. The add then
                 // happens in HandleResult once the dialog returns Ok.
-                if (Mode == ProductDetailsMode.Add && IsRenaimingAllowed)
+                if (Mode == ProductDetailsMode.Default && IsRenaimingAllowed)
                 {
                     _mitenexMenuNavigationService.ShowMealNameDialog(this);
                 }
@@ -881,7 +881,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails
 
         private async Task AddOrUpdateProductToBasketAsync(string productName, Action onSuccess)
         {
-            if (Mode == ProductDetailsMode.Add)
+            if (Mode == ProductDetailsMode.Default)
             {
                 if (IsExtraComboBundleActive)
                 {
@@ -1313,7 +1313,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails
                 SpecialInstructionsViewModel.Text,
                 ProductDetailsCollection.Header?.SelectedProductSize?.Id,
                 productName,
-                modifiers: mainProductOrderModifiers,
+                customizations: mainProductOrderModifiers,
                 isSuggestedSell: IsSuggestedSell);
         }
 
@@ -1338,7 +1338,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails
                 SpecialInstructionsViewModel.Text,
                 ProductDetailsCollection.Header?.SelectedProductSize?.Id,
                 productName,
-                modifiers: mainProductOrderModifiers,
+                customizations: mainProductOrderModifiers,
                 isSuggestedSell: IsSuggestedSell);
         }
 

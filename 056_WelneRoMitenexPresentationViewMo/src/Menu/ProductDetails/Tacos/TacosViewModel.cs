@@ -406,7 +406,7 @@ public class TacosViewModel : LifecycleViewModelBase<TacosParameters>, IProductD
         var header = ProductDetailsHeaderViewModel.Create(category);
         Items.AddHeader(header);
 
-        if (Mode == TacosMode.Add)
+        if (Mode == TacosMode.Default)
         {
             // A size passed in through the parameters takes precedence over the header's selected
             // size. The size id doubles as the bundle id to create.
@@ -916,7 +916,7 @@ public class TacosViewModel : LifecycleViewModelBase<TacosParameters>, IProductD
     {
         switch (Mode)
         {
-            case TacosMode.Add:
+            case TacosMode.Default:
                 {
                     var extraItems = GetAddExtraComboBundleItemRequests();
                     var request = CreateAddProductRequest(_orderId, _currentComboBundleId, 1, productName, SpecialInstructionsViewModel.Text, Items.ProductGroups, extraItems);
@@ -1034,7 +1034,7 @@ public class TacosViewModel : LifecycleViewModelBase<TacosParameters>, IProductD
             comboBundleId,
             quantity,
             specialInstructions,
-            mealName: mealName,
+            name: mealName,
             childProducts: addProductRequestItems);
     }
 
@@ -1097,7 +1097,7 @@ public class TacosViewModel : LifecycleViewModelBase<TacosParameters>, IProductD
             orderComboBundleId,
             quantity,
             SpecialInstructionsViewModel.Text,
-            mealName: mealName,
+            name: mealName,
             childProducts: updateProductRequestItems);
     }
 
@@ -1203,7 +1203,7 @@ public class TacosViewModel : LifecycleViewModelBase<TacosParameters>, IProductD
         {
             // Only new meals whose bundle allows renaming go through the name dialog. The add
             // happens later, in HandleResult, once the dialog returns NameMealResult.
-            if (Mode == TacosMode.Add && IsRenamingAllowed)
+            if (Mode == TacosMode.Default && IsRenamingAllowed)
             {
                 _mitenexMenuNavigationService.ShowMealNameDialog(this);
             }
@@ -1348,17 +1348,17 @@ public class TacosViewModel : LifecycleViewModelBase<TacosParameters>, IProductD
 
             // In combo mode, nutrition is requested for the combo bundle, with tacos and extras as
             // children and each child's size and modifiers.
-            parameters = new NutritionInformationParameters(_extraComboBundleId, childProducts: extraComboItems);
+            parameters = new NutritionInformationParameters(_extraComboBundleId, null, childProducts: extraComboItems);
         }
         else
         {
             var childProducts = Items?.ProductGroups?.Select(i =>
-                    new NutritionInformationParameters(i.Product.Id, modifiers: BuildNutritionModifiers(i)))
+                    new NutritionInformationParameters(i.Product.Id, null, modifiers: BuildNutritionModifiers(i)))
                 .ToList();
 
             // Without the combo, the category is the root and each taco is sent with its selected
             // modifiers only.
-            parameters = new NutritionInformationParameters(Category.Id, childProducts: childProducts);
+            parameters = new NutritionInformationParameters(Category.Id, null, childProducts: childProducts);
         }
 
         _mitenexMenuNavigationService.NavigateToNutritionInformation(this, parameters);
@@ -1446,12 +1446,12 @@ public class TacosViewModel : LifecycleViewModelBase<TacosParameters>, IProductD
         // The promotion alert is shown only when the bundle is first loaded, not on the reloads
         // that follow size changes.
         if (extensions.TryGetProductPromotionType(out var productPromotionType) &&
-            productPromotionType == ProductPromotionType.BeldaNex)
+            productPromotionType == ProductPromotionType.EllatecMonday)
         {
             _userInteractionService.ShowAlertFlyoutAsync(
-                    Strings.BeldaNexDiscount_Title,
-                    Strings.BeldaNexDiscount_Description,
-                    Strings.BeldaNexDiscount_Button)
+                    Strings.EllatecMondayDiscount_Title,
+                    Strings.EllatecMondayDiscount_Description,
+                    Strings.EllatecMondayDiscount_Button)
                 .FireAndForget();
         }
     }

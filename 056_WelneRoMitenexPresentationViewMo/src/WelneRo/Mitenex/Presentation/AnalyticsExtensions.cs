@@ -48,16 +48,17 @@ namespace WelneRo.Mitenex.Presentation
                     .ToDictionary(x => x.Name, x => x.SelectedItem.Name);
 
                 return new AddToCartEventModel(
-                    product.Id,
-                    product.Name,
-                    totalPrice.ToString(),
-                    "pdp",
-                    productDetailsCollection.Header.SelectedProductSize.Id,
-                    1,
-                    modifiesGroup,
-                    isExtraComboBundleActive ? extraComboBundle : default,
-                    totalPrice.ToString(),
-                    new List<ProductListItemParamsModel>
+                    itemId: product.Id,
+                    itemName: product.Name,
+                    price: totalPrice.ToString(),
+                    screenName: "pdp",
+                    size: productDetailsCollection.Header.SelectedProductSize.Id,
+                    quantity: 1,
+                    itemCategory: default, sides: default, replaced: default, removed: default, options: default, isChoose2Mode: false, currency: "USD",
+                    added: modifiesGroup.SelectMany(x => x.Value ?? new List<string>()),
+                    extra: (isExtraComboBundleActive ? extraComboBundle : default)?.Values, isComboMode: isExtraComboBundleActive,
+                    value: totalPrice.ToString(),
+                    items: new List<ProductListItemParamsModel>
                     {
                         new ProductListItemParamsModel(
                             product.Name,
@@ -129,16 +130,17 @@ namespace WelneRo.Mitenex.Presentation
                     .ToDictionary(pair => pair.Key, pair => pair.Value);
                 
                 return new AddToCartEventModel(
-                    default,
-                    default,
-                    totalPrice.ToString(),
-                    "pdp",
-                    tacosObservableCollection.Header.SelectedProductSize.Id,
-                    1,
-                    modifies,
-                    isExtraComboBundleActive ? extraComboBundle : default,
-                    totalPrice.ToString(),
-                    comboGroups);
+                    itemId: default,
+                    itemName: default,
+                    price: totalPrice.ToString(),
+                    screenName: "pdp",
+                    size: tacosObservableCollection.Header.SelectedProductSize.Id,
+                    quantity: 1,
+                    itemCategory: default, sides: default, replaced: default, removed: default, options: default, isChoose2Mode: false, currency: "USD",
+                    added: modifies.SelectMany(x => x.Value ?? new List<string>()),
+                    extra: (isExtraComboBundleActive ? extraComboBundle : default)?.Values, isComboMode: isExtraComboBundleActive,
+                    value: totalPrice.ToString(),
+                    items: comboGroups);
             });
         }
 
@@ -158,7 +160,7 @@ namespace WelneRo.Mitenex.Presentation
                         new ProductListItemParamsModel(
                             item.Title,
                             item.Id,
-                            index + 1)
+                            index + 1, default, default, default, false)
                     });
             });
         }
