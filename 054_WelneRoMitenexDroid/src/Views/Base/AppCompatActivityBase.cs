@@ -7,7 +7,7 @@ using FlexiMvvm.ViewModels;
 using FlexiMvvm.Views;
 using WelneRo.Framework.Application.Analytics;
 using WelneRo.Framework.Presentation.Services.Location;
-using WelneRo.Mitenex.Presentation.ViewModels.Base;
+using WelneRo.Framework.Presentation.Views;
 using Plugin.CurrentActivity;
 
 namespace WelneRo.Mitenex.Droid.Views.Base
@@ -16,8 +16,8 @@ namespace WelneRo.Mitenex.Droid.Views.Base
 	/// Base for activities whose view model takes no parameters. It reports the screen to analytics
 	/// on each start and tells the view model when it becomes active or inactive.
 	/// </summary>
-	public class AppCompatActivityBase<TViewModel> : FlexiAppCompatActivity<TViewModel>
-		where TViewModel : class, ILifecycleViewModelWithoutParameters, IStateOwner
+	public class AppCompatActivityBase<TViewModel> : FlexiBindableAppCompatActivity<TViewModel>
+		where TViewModel : class, ILifecycleViewModel, IStateOwner
 	{
 		/// <summary>
 		/// Set to true before OnStart runs (for example in OnCreate) to skip the analytics call for
@@ -79,8 +79,8 @@ namespace WelneRo.Mitenex.Droid.Views.Base
 	/// Same behaviour as the parameterless version, for activities whose view model receives
 	/// navigation parameters.
 	/// </summary>
-	public class AppCompatActivityBase<TViewModel, TParameters> : FlexiAppCompatActivity<TViewModel, TParameters>
-		where TViewModel : class, ILifecycleViewModelWithParameters<TParameters>, IStateOwner
+	public class AppCompatActivityBase<TViewModel, TParameters> : FlexiBindableAppCompatActivity<TViewModel, TParameters>
+		where TViewModel : class, ILifecycleViewModel<TParameters>, IStateOwner
 		where TParameters : Parameters
 	{
 		protected bool IgnoreViewAnalyticsTracking { get; set; }

@@ -8,7 +8,7 @@ using FlexiMvvm.ViewModels;
 using FlexiMvvm.Views;
 using WelneRo.Framework.Application.Analytics;
 using WelneRo.Framework.Presentation.Services.Location;
-using WelneRo.Mitenex.Presentation.ViewModels.Base;
+using WelneRo.Framework.Presentation.Views;
 using Plugin.CurrentActivity;
 
 namespace WelneRo.Mitenex.Droid.Views.Base
@@ -18,7 +18,7 @@ namespace WelneRo.Mitenex.Droid.Views.Base
 	/// handling of location permission results match AppCompatActivityBase.
 	/// </summary>
 	public class BindableAppCompatActivityBase<TViewModel> : FlexiBindableAppCompatActivity<TViewModel>
-		where TViewModel : class, ILifecycleViewModelWithoutParameters, IStateOwner
+		where TViewModel : class, ILifecycleViewModel, IStateOwner
 	{
 		protected bool IgnoreViewAnalyticsTracking { get; set; }
 
@@ -74,7 +74,7 @@ namespace WelneRo.Mitenex.Droid.Views.Base
 	/// parameterless bindable version.
 	/// </summary>
 	public class BindableAppCompatActivityBase<TViewModel, TParameters> : FlexiBindableAppCompatActivity<TViewModel, TParameters>
-		where TViewModel : class, ILifecycleViewModelWithParameters<TParameters>, IStateOwner
+		where TViewModel : class, ILifecycleViewModel<TParameters>, IStateOwner
 		where TParameters : Parameters
 	{
 		protected bool IgnoreViewAnalyticsTracking { get; set; }

@@ -4,7 +4,7 @@ using FlexiMvvm.Persistence.Core;
 using FlexiMvvm.ViewModels;
 using FlexiMvvm.Views;
 using WelneRo.Framework.Application.Analytics;
-using WelneRo.Mitenex.Presentation.ViewModels.Base;
+using WelneRo.Framework.Presentation.Views;
 
 namespace WelneRo.Mitenex.Droid.Views.Base
 {
@@ -13,7 +13,7 @@ namespace WelneRo.Mitenex.Droid.Views.Base
 	/// view is created.
 	/// </summary>
 	public class BindableFragmentBase<TViewModel> : FlexiBindableFragment<TViewModel>
-		where TViewModel : class, ILifecycleViewModelWithoutParameters, IStateOwner
+		where TViewModel : class, ILifecycleViewModel, IStateOwner
 	{
 		protected bool IgnoreViewAnalyticsTracking { get; set; }
 
@@ -69,7 +69,7 @@ namespace WelneRo.Mitenex.Droid.Views.Base
 	/// view creation as the parameterless version.
 	/// </summary>
 	public class BindableFragmentBase<TViewModel, TParameters> : FlexiBindableFragment<TViewModel, TParameters>
-		where TViewModel : class, ILifecycleViewModelWithParameters<TParameters>, IStateOwner
+		where TViewModel : class, ILifecycleViewModel<TParameters>, IStateOwner
 		where TParameters : Parameters
 	{
 		protected bool IgnoreViewAnalyticsTracking { get; set; }
@@ -117,7 +117,7 @@ namespace WelneRo.Mitenex.Droid.Views.Base
 	/// lifecycle notifications are added.
 	/// </summary>
 	public class BindableDialogFragmentBase<TViewModel> : FlexiBindableDialogFragment<TViewModel>
-		where TViewModel : class, ILifecycleViewModelWithoutParameters, IStateOwner
+		where TViewModel : class, ILifecycleViewModel, IStateOwner
 	{
 		protected bool IgnoreViewAnalyticsTracking { get; set; }
 
@@ -150,7 +150,7 @@ namespace WelneRo.Mitenex.Droid.Views.Base
 	/// Parameterised dialog fragment base with the same behaviour as the parameterless dialog base.
 	/// </summary>
 	public class BindableDialogFragmentBase<TViewModel, TParameters> : FlexiBindableDialogFragment<TViewModel, TParameters>
-		where TViewModel : class, ILifecycleViewModelWithParameters<TParameters>, IStateOwner
+		where TViewModel : class, ILifecycleViewModel<TParameters>, IStateOwner
 		where TParameters : Parameters
 	{
 		protected bool IgnoreViewAnalyticsTracking { get; set; }

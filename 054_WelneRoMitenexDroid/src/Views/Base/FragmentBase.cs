@@ -2,7 +2,7 @@ using FlexiMvvm.Persistence.Core;
 using FlexiMvvm.ViewModels;
 using FlexiMvvm.Views;
 using WelneRo.Framework.Application.Analytics;
-using WelneRo.Mitenex.Presentation.ViewModels.Base;
+using WelneRo.Framework.Presentation.Views;
 
 namespace WelneRo.Mitenex.Droid.Views.Base
 {
@@ -10,8 +10,8 @@ namespace WelneRo.Mitenex.Droid.Views.Base
 	/// Fragment base without permission handling. Permission results for these screens reach the
 	/// hosting activity.
 	/// </summary>
-	public class FragmentBase<TViewModel> : FlexiFragment<TViewModel>
-		where TViewModel : class, ILifecycleViewModelWithoutParameters, IStateOwner
+	public class FragmentBase<TViewModel> : FlexiBindableFragment<TViewModel>
+		where TViewModel : class, ILifecycleViewModel, IStateOwner
 	{
 		protected bool IgnoreViewAnalyticsTracking { get; set; }
 
@@ -46,8 +46,8 @@ namespace WelneRo.Mitenex.Droid.Views.Base
 	/// This view model must implement both the parameterised and the parameterless lifecycle
 	/// interfaces. The other parameterised bases require only the parameterised one.
 	/// </summary>
-	public class FragmentBase<TViewModel, TParameters> : FlexiFragment<TViewModel, TParameters>
-		where TViewModel : class, ILifecycleViewModelWithParameters<TParameters>, ILifecycleViewModelWithoutParameters, IStateOwner
+	public class FragmentBase<TViewModel, TParameters> : FlexiBindableFragment<TViewModel, TParameters>
+		where TViewModel : class, ILifecycleViewModel<TParameters>, ILifecycleViewModel, IStateOwner
 		where TParameters : Parameters
 	{
 		protected bool IgnoreViewAnalyticsTracking { get; set; }
