@@ -493,6 +493,8 @@ namespace Android.OS
     {
         public static Looper MainLooper { get; } = new Looper();
         public static Looper MyLooper() => MainLooper;
+        /// <summary>The thread the looper runs on: the one that made it.</summary>
+        public Java.Lang.Thread Thread { get; } = Java.Lang.Thread.CurrentThread();
     }
 
     public class Handler : Java.Lang.Object

@@ -109,6 +109,16 @@ namespace Java.Lang
     {
     }
 
+    /// <summary>A thread, known by the managed thread it stands for.</summary>
+    public class Thread : Object
+    {
+        private Thread(long id) { Id = id; }
+
+        public long Id { get; }
+
+        public static Thread CurrentThread() => new Thread(System.Environment.CurrentManagedThreadId);
+    }
+
     public interface IRunnable : IJavaObject
     {
         void Run();

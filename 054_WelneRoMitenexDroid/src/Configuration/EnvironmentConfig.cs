@@ -50,5 +50,11 @@ namespace WelneRo.Mitenex.Droid.Configuration
 		/// BritefenConfig and this property are never assigned and stay null.
 		/// </summary>
 		public FreedomPayConfig FreedomPayConfig { get; }
+
+		public RecaptchaConfig RecaptchaConfig { get; }
+
+		public GatewayMerchantConfig GatewayMerchantConfig { get; }
+
+		public string CustomerSatisfactionSurveyUrl { get; } = "https://survey.brand.example/form.html";
 	}
 }

@@ -9,6 +9,7 @@ using FlexiMvvm.Navigation;
 using FlexiMvvm.ViewModels;
 using WelneRo.Framework;
 using WelneRo.Framework.Presentation.Navigation;
+using INavigationService = WelneRo.Mitenex.Presentation.Navigation.INavigationService;
 
 namespace WelneRo.Mitenex.Droid.Views.Account
 {

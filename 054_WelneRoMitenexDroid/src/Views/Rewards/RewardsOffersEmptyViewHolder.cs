@@ -3,6 +3,8 @@ using FlexiMvvm.Bindings;
 using FlexiMvvm.Collections;
 using WelneRo.Framework.Presentation.Views.EmptyState;
 using WelneRo.Framework.Views;
+using EmptyStateView = WelneRo.Framework.Presentation.Views.EmptyState.EmptyStateView;
+using EmptyStateViewHolder = WelneRo.Framework.Presentation.Views.EmptyState.EmptyStateViewHolder;
 using WelneRo.Mitenex.Presentation.ViewModels.Rewards;
 
 namespace WelneRo.Mitenex.Droid.Views.Rewards

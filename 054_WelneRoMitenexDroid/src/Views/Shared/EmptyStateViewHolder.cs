@@ -3,6 +3,7 @@ using FlexiMvvm.ValueConverters;
 using WelneRo.Framework.Views;
 using WelneRo.Mitenex.Droid.ValueConverters;
 using WelneRo.Mitenex.Presentation.ViewModels.Shared.EmptyState;
+using EmptyStateViewModel = WelneRo.Mitenex.Presentation.ViewModels.Shared.EmptyState.EmptyStateViewModel;
 
 namespace WelneRo.Mitenex.Droid.Views.Shared
 {

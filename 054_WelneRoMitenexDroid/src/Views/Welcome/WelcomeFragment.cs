@@ -5,6 +5,8 @@ using FlexiMvvm.Views;
 using WelneRo.Framework.Presentation.Views.EmptyState;
 using WelneRo.Framework.Presentation.Views.OrderBar;
 using WelneRo.Framework.Views;
+using EmptyStateView = WelneRo.Framework.Presentation.Views.EmptyState.EmptyStateView;
+using EmptyStateViewHolder = WelneRo.Framework.Presentation.Views.EmptyState.EmptyStateViewHolder;
 using WelneRo.Framework.Utils;
 using WelneRo.Mitenex.Droid.Views.Base;
 using WelneRo.Mitenex.Droid.Views.Shared.Collections;

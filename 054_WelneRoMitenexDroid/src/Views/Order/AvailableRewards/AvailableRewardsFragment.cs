@@ -8,6 +8,8 @@ using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Presentation.Views.EmptyState;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Views;
+using EmptyStateView = WelneRo.Framework.Presentation.Views.EmptyState.EmptyStateView;
+using EmptyStateViewHolder = WelneRo.Framework.Presentation.Views.EmptyState.EmptyStateViewHolder;
 using WelneRo.Mitenex.Presentation.ViewModels.Order;
 using AndroidX.RecyclerView.Widget;
 using Android.Widget;

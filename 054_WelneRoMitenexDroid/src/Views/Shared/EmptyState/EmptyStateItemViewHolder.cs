@@ -4,6 +4,7 @@ using FlexiMvvm.Collections;
 using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Views;
 using WelneRo.Mitenex.Presentation.ViewModels.Shared.EmptyState;
+using EmptyStateItemViewModel = WelneRo.Mitenex.Presentation.ViewModels.Shared.EmptyState.EmptyStateItemViewModel;
 
 
 namespace WelneRo.Mitenex.Droid.Views.Shared.EmptyState
