@@ -162,6 +162,7 @@ namespace AndroidX.Fragment.App
         public virtual void OnHiddenChanged(bool hidden) { }
         public virtual void OnActivityResult(int requestCode, int resultCode, Intent data) { }
         public virtual void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater) { }
+        public virtual void OnPrepareOptionsMenu(IMenu menu) { }
         public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults) { }
 

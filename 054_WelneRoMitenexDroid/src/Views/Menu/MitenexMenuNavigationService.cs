@@ -6,7 +6,6 @@ using WelneRo.Framework.Presentation.Views.Menu;
 using WelneRo.Framework.Presentation.Views.Menu.ProductDetails;
 using WelneRo.Framework.Presentation.Views.SelectProductFlow;
 using WelneRo.Mitenex.Droid.Views.Menu.ProductDetails;
-using WelneRo.Mitenex.Droid.Views.Menu.ProductDetails.ComboGroup.ViewAllComboProducts;
 using WelneRo.Mitenex.Droid.Views.Menu.ProductDetails.SelectProduct;
 using WelneRo.Mitenex.Droid.Views.Menu.ProductDetails.Tacos;
 using WelneRo.Mitenex.Droid.Views.NameMeal;

@@ -8,7 +8,6 @@ using Android.Views;
 using WelneRo.Mitenex.Droid.Views.Base;
 using WelneRo.Mitenex.Presentation.ViewModels.Rewards;
 using FlexiMvvm.Views;
-using WelneRo.Framework.Presentation.Permissions;
 using WelneRo.Framework.Presentation.Views.Rewards;
 using Microsoft.Extensions.Logging;
 

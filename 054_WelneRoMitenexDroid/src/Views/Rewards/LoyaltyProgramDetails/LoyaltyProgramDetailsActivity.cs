@@ -4,7 +4,6 @@ using AndroidX.RecyclerView.Widget;
 using FlexiMvvm.Bindings;
 using FlexiMvvm.Collections;
 using FlexiMvvm.Views;
-using WelneRo.Framework.Droid.Bindings;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Views;

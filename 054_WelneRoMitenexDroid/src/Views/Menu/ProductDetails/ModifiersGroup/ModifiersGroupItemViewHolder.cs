@@ -12,8 +12,6 @@ using FlexiMvvm.Collections;
 using FlexiMvvm.ValueConverters;
 using WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails;
 using WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails.ModifiersGroup;
-using WelneRo.Framework.Theme.Droid.Extensions;
-using WelneRo.Framework.Presentation.Config;
 
 namespace WelneRo.Mitenex.Droid.Views.Menu.ProductDetails.ModifiersGroup
 {

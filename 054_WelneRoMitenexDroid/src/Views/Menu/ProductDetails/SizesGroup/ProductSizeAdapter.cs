@@ -1,7 +1,5 @@
 using AndroidX.RecyclerView.Widget;
 using WelneRo.Framework.Views;
-using WelneRo.Mitenex.Droid.Views.Menu.ListOfProducts;
-using WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails.SizesGroup;
 using FlexiMvvm.Collections;
 using Android.Views;
 

@@ -11,7 +11,6 @@ using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Utils;
 using WelneRo.Framework.Views;
-using WelneRo.Framework.Views.Droid;
 using WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails.Tacos;
 using WelneRo.Mitenex.Droid.Views.Menu.ProductDetails.ModifiersGroup;
 
