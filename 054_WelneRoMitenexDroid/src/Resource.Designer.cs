@@ -813,9 +813,6 @@ namespace WelneRo.Mitenex.Droid
 			global::WelneRo.Framework.Presentation.Resource.Styleable.ClearableEditText_android_inputType = global::WelneRo.Mitenex.Droid.Resource.Styleable.ClearableEditText_android_inputType;
 			global::WelneRo.Framework.Presentation.Resource.Styleable.ClearableEditText_android_nextFocusDown = global::WelneRo.Mitenex.Droid.Resource.Styleable.ClearableEditText_android_nextFocusDown;
 			global::WelneRo.Framework.Presentation.Resource.Styleable.IconButton = global::WelneRo.Mitenex.Droid.Resource.Styleable.IconButton;
-			global::WelneRo.Framework.Presentation.Resource.Styleable.IconButton_leftIcon = global::WelneRo.Mitenex.Droid.Resource.Styleable.IconButton_leftIcon;
-			global::WelneRo.Framework.Presentation.Resource.Styleable.IconButton_leftIconPadding = global::WelneRo.Mitenex.Droid.Resource.Styleable.IconButton_leftIconPadding;
-			global::WelneRo.Framework.Presentation.Resource.Styleable.IconButton_leftIconSize = global::WelneRo.Mitenex.Droid.Resource.Styleable.IconButton_leftIconSize;
 			global::WelneRo.Framework.Presentation.Resource.Styleable.InformationView = global::WelneRo.Mitenex.Droid.Resource.Styleable.InformationView;
 			global::WelneRo.Framework.Presentation.Resource.Styleable.InformationView_background = global::WelneRo.Mitenex.Droid.Resource.Styleable.InformationView_background;
 			global::WelneRo.Framework.Presentation.Resource.Styleable.InformationView_src = global::WelneRo.Mitenex.Droid.Resource.Styleable.InformationView_src;
@@ -3665,6 +3662,24 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F06C009
 			public static int white = 2131148809;
 			
+			
+			// aapt resource value: 0x7F06C00A
+			public static int error = 2131148810;
+			
+			// aapt resource value: 0x7F06C00B
+			public static int on_secondary = 2131148811;
+			
+			// aapt resource value: 0x7F06C00C
+			public static int primary = 2131148812;
+			
+			// aapt resource value: 0x7F06C00D
+			public static int secondary = 2131148813;
+			
+			// aapt resource value: 0x7F06C00E
+			public static int sunset = 2131148814;
+			
+			// aapt resource value: 0x7F06C00F
+			public static int surface = 2131148815;
 		}
 		
 		public partial class Dimension
@@ -3852,6 +3867,12 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F082000
 			public static int top_bar_shadow_pattern = 2131238912;
 			
+			
+			// aapt resource value: 0x7F08C008
+			public static int ic_arrow_down = 2131279880;
+			
+			// aapt resource value: 0x7F08C009
+			public static int ic_arrow_up = 2131279881;
 		}
 		
 		public partial class Id

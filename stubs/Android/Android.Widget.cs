@@ -27,6 +27,9 @@ namespace Android.Widget
         public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
         public event EventHandler<EditorActionEventArgs> EditorAction;
 
+        /// <summary>The flags the text is painted with.</summary>
+        public Android.Graphics.PaintFlags PaintFlags { get; set; }
+
         public virtual string Text
         {
             get => text;

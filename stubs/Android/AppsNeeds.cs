@@ -34,6 +34,14 @@ namespace Android.Views
 
 namespace Android.Graphics
 {
+    /// <summary>How a text view's paint draws its text (underlined, struck through, ...).</summary>
+    [System.Flags]
+    public enum PaintFlags
+    {
+        UnderlineText = 8,
+        StrikeThruText = 16
+    }
+
     public class PointF : Java.Lang.Object
     {
         public PointF() { }

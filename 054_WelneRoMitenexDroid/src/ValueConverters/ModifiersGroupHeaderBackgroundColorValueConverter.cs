@@ -13,9 +13,9 @@ namespace WelneRo.Mitenex.Droid.ValueConverters
             // resolve it.
             switch (value)
             {
-                case ModifiersGroupState.Valid:
+                case ModifiersGroupState.Active:
                     return ConversionResult<int>.SetValue(Droid.Resource.Color.sunset);
-                case ModifiersGroupState.Invalid:
+                case ModifiersGroupState.Error:
                     return ConversionResult<int>.SetValue(Droid.Resource.Color.error);
                 // Any state other than Valid or Invalid falls back to surface.
                 default:

@@ -15,7 +15,7 @@ namespace WelneRo.Mitenex.Droid.ValueConverters
             // Color here, unlike the background converter's ids.
             switch (value)
             {
-                case ModifiersGroupState.Unset:
+                case ModifiersGroupState.Inactive:
                     return ConversionResult<Color>.SetValue(ResourcesHelper.GetColor(Droid.Resource.Color.secondary));
                 default:
                     return ConversionResult<Color>.SetValue(ResourcesHelper.GetColor(Droid.Resource.Color.primary));

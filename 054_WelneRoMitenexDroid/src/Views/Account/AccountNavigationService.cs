@@ -36,11 +36,11 @@ namespace WelneRo.Mitenex.Droid.Views.Account
                 {
                    Func<ProfileFragment> funcProfileFragment = () => ProfileFragment.NewInstance();
                    
-                   (navigationView.GetActivity() as SideBarActivity).SetRootContent(funcProfileFragment, SideBarMenuItem.MyAccount);
+                   (navigationView.GetActivity() as SideBarActivity).SetRootContent(funcProfileFragment, SideBarMenuItem.ProfileAndSettings);
                 }
                 else
                 {
-                    var sideBarParameters = new SideBarParameters(SideBarMenuItem.MyAccount);
+                    var sideBarParameters = new SideBarParameters(SideBarMenuItem.ProfileAndSettings);
                     
                     // Otherwise the side bar opens on My Account, with ClearTop removing
                     // activities above an existing instance.

@@ -4,6 +4,7 @@ using FlexiMvvm.Bindings;
 using FlexiMvvm.Views;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Presentation.Views.Dialogs;
+using FlyoutDialog = WelneRo.Framework.Presentation.Views.Dialogs.FlyoutDialog;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Views;
 using WelneRo.Mitenex.Droid.Views.Shared.Containers;

@@ -6,6 +6,8 @@ using WelneRo.Framework.Views;
 using WelneRo.Mitenex.Droid.Views.Shared.EmptyState;
 using WelneRo.Mitenex.Presentation.ViewModels.Rewards;
 using WelneRo.Mitenex.Presentation.ViewModels.Shared.EmptyState;
+using EmptyStateItemViewHolder = WelneRo.Mitenex.Droid.Views.Shared.EmptyState.EmptyStateItemViewHolder;
+using EmptyStateItemViewModel = WelneRo.Mitenex.Presentation.ViewModels.Shared.EmptyState.EmptyStateItemViewModel;
 
 namespace WelneRo.Mitenex.Droid.Views.Rewards
 {

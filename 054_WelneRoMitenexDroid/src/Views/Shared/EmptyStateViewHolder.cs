@@ -2,6 +2,7 @@ using FlexiMvvm.Bindings;
 using FlexiMvvm.ValueConverters;
 using WelneRo.Framework.Views;
 using WelneRo.Mitenex.Droid.ValueConverters;
+using EmptyStateImageValueConverter = WelneRo.Mitenex.Droid.ValueConverters.EmptyStateImageValueConverter;
 using WelneRo.Mitenex.Presentation.ViewModels.Shared.EmptyState;
 using EmptyStateViewModel = WelneRo.Mitenex.Presentation.ViewModels.Shared.EmptyState.EmptyStateViewModel;
 

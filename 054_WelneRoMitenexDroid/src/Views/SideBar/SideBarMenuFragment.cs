@@ -146,7 +146,7 @@ namespace WelneRo.Mitenex.Droid.Views.SideBar
 
             // The My Rewards link reuses the generic item navigation command with its own menu
             // item value instead of the header's rewards command.
-            bindingSet.Bind(MyRewardsButton).For(v => v.ClickBinding()).To(vm => vm.NavigateToItemCommand).WithCommandParameter(SideBarMenuItem.MyRewardsAndOffers);
+            bindingSet.Bind(MyRewardsButton).For(v => v.ClickBinding()).To(vm => vm.NavigateToItemCommand).WithCommandParameter(SideBarMenuItem.Rewards);
 
             bindingSet.Bind(LearnMoreButton).For(v => v.ClickBinding()).To(vm => vm.NavigateToLearnMoreCommand);
 
@@ -172,7 +172,7 @@ namespace WelneRo.Mitenex.Droid.Views.SideBar
 
             bindingSet.Bind(MenuButton).For(v => v.ClickBinding()).To(vm => vm.NavigateToItemCommand).WithCommandParameter(SideBarMenuItem.Menu);
 
-            bindingSet.Bind(FavoritesAndRecentsButton).For(v => v.ClickBinding()).To(vm => vm.NavigateToItemCommand).WithCommandParameter(SideBarMenuItem.FavoritesAndRecents);
+            bindingSet.Bind(FavoritesAndRecentsButton).For(v => v.ClickBinding()).To(vm => vm.NavigateToItemCommand).WithCommandParameter(SideBarMenuItem.RecentsAndFavorites);
 
             bindingSet.Bind(ProfileAndSettingsButton).For(v => v.ClickBinding()).To(vm => vm.NavigateToItemCommand).WithCommandParameter(SideBarMenuItem.ProfileAndSettings);
 

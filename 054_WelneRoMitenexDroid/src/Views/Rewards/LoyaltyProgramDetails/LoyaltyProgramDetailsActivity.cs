@@ -1,6 +1,7 @@
 using Android.App;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
+using FlexiMvvm;
 using FlexiMvvm.Bindings;
 using FlexiMvvm.Collections;
 using FlexiMvvm.Views;

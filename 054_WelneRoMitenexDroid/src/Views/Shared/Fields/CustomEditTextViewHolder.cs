@@ -5,6 +5,7 @@ using Android.Views;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Views;
 using WelneRo.Framework.Views.TextInput;
+using KeyboardTypeValueConverter = WelneRo.Framework.Views.TextInput.KeyboardTypeValueConverter;
 using WelneRo.Mitenex.Ios.Bindings;
 using WelneRo.Mitenex.Presentation.ViewModels.Shared.Fields;
 using FlexiMvvm.Bindings;
