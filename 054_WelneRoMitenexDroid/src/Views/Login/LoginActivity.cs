@@ -1,3 +1,4 @@
+using static WelneRo.Framework.Presentation.Views.ActivityExtensions;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;

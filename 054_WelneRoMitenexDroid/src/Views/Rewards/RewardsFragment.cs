@@ -106,7 +106,7 @@ namespace WelneRo.Mitenex.Droid.Views.Rewards
 
             // The toolbar is set up on every start, so the fragment takes it over again when it
             // returns to the foreground.
-            Activity.AdjustToolbar(Resource.Id.rewards_toolbar, isNavigation: true);
+            Activity.AdjustToolbar(Resource.Id.rewards_toolbar, allowBackNavigation: true);
 
             TitleTextView.Text = Strings.Rewards_Title;
         }

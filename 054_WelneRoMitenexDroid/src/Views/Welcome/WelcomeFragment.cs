@@ -1,3 +1,5 @@
+using WelneRo.Framework;
+using static WelneRo.Framework.Presentation.Views.ActivityExtensions;
 using System;
 using AndroidX.RecyclerView.Widget;
 using FlexiMvvm.Bindings;
