@@ -2,7 +2,9 @@ using FlexiMvvm.Bindings;
 using FlexiMvvm.ValueConverters;
 using WelneRo.Framework.Views;
 using WelneRo.Mitenex.Droid.ValueConverters;
+using EmptyStateImageValueConverter = WelneRo.Mitenex.Droid.ValueConverters.EmptyStateImageValueConverter;
 using WelneRo.Mitenex.Presentation.ViewModels.Shared.EmptyState;
+using EmptyStateViewModel = WelneRo.Mitenex.Presentation.ViewModels.Shared.EmptyState.EmptyStateViewModel;
 
 namespace WelneRo.Mitenex.Droid.Views.Shared
 {

@@ -1,10 +1,10 @@
 using Android.App;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
+using FlexiMvvm;
 using FlexiMvvm.Bindings;
 using FlexiMvvm.Collections;
 using FlexiMvvm.Views;
-using WelneRo.Framework.Droid.Bindings;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Views;
