@@ -1044,3 +1044,12 @@ namespace FFImageLoading
         public void Initialize(FFImageLoading.Config.Configuration configuration) => Config = configuration;
     }
 }
+
+namespace FFImageLoading.Extensions
+{
+    public static class UnitsExtensions
+    {
+        /// <summary>Density-independent pixels to pixels at the display's density, rounded.</summary>
+        public static int DpToPixels(this int dp) => (int)Math.Round(dp * Android.Content.Res.Resources.System.DisplayMetrics.Density);
+    }
+}

@@ -9,7 +9,7 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.AppCompat.App;
 using AndroidX.Fragment.App;
-using WelneRo.BrilaRex.Droid.Views.Base;
+using WelneRo.Framework.Presentation.Views;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard.Default;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard.Extended;

@@ -11,7 +11,7 @@ namespace WelneRo.BrilaRex.Droid.Views.CreateAccount
 
     using WelneRo.BrilaRex.Droid.Serices.Facebook;
     using WelneRo.BrilaRex.Droid.Utils;
-    using WelneRo.BrilaRex.Droid.Views.Base;
+    using WelneRo.Framework.Presentation.Views;
     using WelneRo.BrilaRex.Droid.Views.Shared.ActivityIndicator;
     using WelneRo.BrilaRex.Droid.Views.Shared.AppBarLayout;
     using WelneRo.BrilaRex.Presentation.ViewModels.CreateAccount;

@@ -5,7 +5,7 @@ using Android.Widget;
 
 using AndroidX.Fragment.App;
 
-using Com.Google.Android.Material.BottomSheet;
+using Google.Android.Material.BottomSheet;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Views;
 using WelneRo.BrilaRex.Droid.Views.Shared.Containers;
@@ -16,7 +16,6 @@ using WelneRo.BrilaRex.Presentation.ViewModels.Shared.Fields;
 using FlexiMvvm.Bindings;
 
 using static WelneRo.Framework.Views.ViewHolderBindings;
-using static FlexiMvvm.Bindings.ViewExtensions;
 
 using FlexiMvvm.Views;
 

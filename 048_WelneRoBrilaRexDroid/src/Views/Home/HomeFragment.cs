@@ -7,7 +7,7 @@ using FlexiMvvm.Bindings;
 using FlexiMvvm.Views;
 using WelneRo.Framework.Presentation.Views.OrderBar;
 using WelneRo.Framework.Views;
-using WelneRo.BrilaRex.Droid.Views.Base;
+using WelneRo.Framework.Presentation.Views;
 using WelneRo.BrilaRex.Droid.Views.SideBar;
 using WelneRo.BrilaRex.Presentation.ViewModels.Home;
 

@@ -3,7 +3,6 @@ using Android.Views;
 using AndroidX.RecyclerView.Widget;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Views;
-using WelneRo.BrilaRex.Droid.Views.Base;
 using WelneRo.BrilaRex.Droid.Views.Shared.ActivityIndicator;
 using WelneRo.BrilaRex.Droid.Views.Shared.AppBarLayout;
 using WelneRo.BrilaRex.Presentation.ViewModels.Menu;
@@ -11,10 +10,6 @@ using FlexiMvvm.Collections;
 using FlexiMvvm.Bindings;
 using WelneRo.Framework.Presentation.Views.OrderBar;
 
-using static FlexiMvvm.Bindings.ItemsSourceExtensions;
-using static FlexiMvvm.Bindings.RecyclerViewObservableAdapterExtensions;
-using static FlexiMvvm.Bindings.TextViewExtensions;
-using static FlexiMvvm.Bindings.ViewExtensions;
 using static WelneRo.Framework.Views.ViewHolderBindings;
 using WelneRo.Framework.Presentation.Views;
 

@@ -9,7 +9,6 @@ using FlexiMvvm.Bindings;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Views;
 using WelneRo.BrilaRex.Droid.Utils;
-using WelneRo.BrilaRex.Droid.Views.Base;
 using WelneRo.BrilaRex.Droid.Views.ProductCustomization.CustomizationFull;
 using WelneRo.BrilaRex.Droid.Views.ProductCustomization.CustomizationShort;
 using WelneRo.BrilaRex.Droid.Views.ProductCustomization.CustomizationState;

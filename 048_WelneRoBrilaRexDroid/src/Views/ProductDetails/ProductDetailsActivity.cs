@@ -7,7 +7,6 @@ using FlexiMvvm.ValueConverters;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Views;
 using WelneRo.BrilaRex.Droid.Utils;
-using WelneRo.BrilaRex.Droid.Views.Base;
 using WelneRo.BrilaRex.Droid.Views.ProductDetails.Customization;
 using WelneRo.BrilaRex.Droid.Views.ProductDetails.Header;
 using WelneRo.BrilaRex.Droid.Views.ProductDetails.NutritionFacts;

@@ -7,7 +7,6 @@ using FlexiMvvm.ValueConverters;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Views;
-using WelneRo.BrilaRex.Droid.Views.Base;
 using WelneRo.BrilaRex.Droid.Views.Profile.ProfileInfo;
 using WelneRo.BrilaRex.Droid.Views.Profile.ProfileSettingsNavigation;
 using WelneRo.BrilaRex.Droid.Views.Shared.AppBarLayout;

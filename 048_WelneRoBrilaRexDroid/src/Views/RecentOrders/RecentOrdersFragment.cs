@@ -8,7 +8,6 @@ using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Presentation.Views.OrderBar;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Views;
-using WelneRo.BrilaRex.Droid.Views.Base;
 using WelneRo.BrilaRex.Droid.Views.Shared.ActivityIndicator;
 using WelneRo.BrilaRex.Droid.Views.Shared.AppBarLayout;
 using WelneRo.BrilaRex.Presentation.ViewModels.RecentOrders;

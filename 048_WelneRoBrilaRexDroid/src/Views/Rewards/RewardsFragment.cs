@@ -11,7 +11,6 @@ using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Presentation.Views.OrderBar;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Views;
-using WelneRo.BrilaRex.Droid.Views.Base;
 using WelneRo.BrilaRex.Droid.Views.Shared.AppBarLayout;
 using WelneRo.BrilaRex.Presentation.ViewModels.Rewards;
 using AndroidX.RecyclerView.Widget;

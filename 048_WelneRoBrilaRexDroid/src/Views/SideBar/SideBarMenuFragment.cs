@@ -12,7 +12,7 @@ namespace WelneRo.BrilaRex.Droid.Views.SideBar
     /// <summary>
     /// Side menu fragment that binds each menu button's click to a SideBarMenuViewModel command.
     /// </summary>
-    public class SideBarMenuFragment : Views.Base.BindableFragmentBase<SideBarMenuViewModel>
+    public class SideBarMenuFragment : WelneRo.Framework.Presentation.Views.BindableFragmentBase<SideBarMenuViewModel>
     {
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {

@@ -14,7 +14,6 @@ using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Utils;
 using WelneRo.Framework.Views;
 using WelneRo.Framework.Views.DatePicker;
-using WelneRo.BrilaRex.Droid.Views.Base;
 using WelneRo.BrilaRex.Droid.Views.Shared.ActivityIndicator;
 using WelneRo.BrilaRex.Droid.Views.Shared.AppBarLayout;
 using WelneRo.BrilaRex.Droid.Views.Shared.CustomTextField;

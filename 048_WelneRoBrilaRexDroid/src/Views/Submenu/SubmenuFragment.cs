@@ -4,12 +4,12 @@ using FlexiMvvm.Bindings;
 using FlexiMvvm.Views;
 using WelneRo.Framework.Presentation.Views.OrderBar;
 using WelneRo.Framework.Views;
-using WelneRo.BrilaRex.Droid.Views.Base;
+using WelneRo.Framework.Presentation.Views;
 using WelneRo.BrilaRex.Droid.Views.Shared.ActivityIndicator;
 using WelneRo.BrilaRex.Droid.Views.Shared.RecyclerViewControls;
 using WelneRo.BrilaRex.Droid.Views.Shared.AppBarLayout;
 using WelneRo.BrilaRex.Presentation.ViewModels.Submenu;
-using WelneRo.BrilaRex.Utils;
+using WelneRo.BrilaRex.Droid.Utils;
 using AndroidX.RecyclerView.Widget;
 
 namespace WelneRo.BrilaRex.Droid.Views.Submenu

@@ -9,7 +9,7 @@ using WelneRo.Framework.Presentation.Views;
 using WelneRo.BrilaRex.Droid.Utils;
 using WelneRo.BrilaRex.Presentation.ViewModels.OrderMethod;
 using WelneRo.BrilaRex.Presentation.ViewModels.Submenu;
-using WelneRo.BrilaRex.Utils;
+using WelneRo.BrilaRex.Droid.Utils;
 
 namespace WelneRo.BrilaRex.Droid.Views.Submenu
 {

@@ -5,7 +5,7 @@ using FlexiMvvm.Bindings;
 using FlexiMvvm.Views;
 using WelneRo.Framework.Views;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard.Default;
-using WelneRo.BrilaRex.Droid.Views.Base;
+using WelneRo.Framework.Presentation.Views;
 using WelneRo.BrilaRex.Droid.Views.Shared.ActivityIndicator;
 using WelneRo.BrilaRex.Droid.Views.Shared.AppBarLayout;
 using WelneRo.BrilaRex.Droid.Views.ComboWizard.ProductSelector;

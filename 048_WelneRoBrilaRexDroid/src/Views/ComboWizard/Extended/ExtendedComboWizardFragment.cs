@@ -5,7 +5,7 @@ using Android.Views;
 using FlexiMvvm.Bindings;
 using FlexiMvvm.Views;
 using WelneRo.Framework.Views;
-using WelneRo.BrilaRex.Droid.Views.Base;
+using WelneRo.Framework.Presentation.Views;
 using WelneRo.BrilaRex.Droid.Views.ComboWizard.ProductCategorySelector;
 using WelneRo.BrilaRex.Droid.Views.ComboWizard.ProductSelector;
 using WelneRo.BrilaRex.Droid.Views.ComboWizard.StateBar;

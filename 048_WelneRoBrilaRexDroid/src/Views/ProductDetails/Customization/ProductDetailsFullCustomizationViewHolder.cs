@@ -8,7 +8,6 @@ using WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails.Customization;
 using WelneRo.Framework.Views;
 using AndroidX.RecyclerView.Widget;
 using Android.Views;
-using WelneRo.Framework.Droid.ResourcesExtension;
 
 namespace WelneRo.BrilaRex.Droid.Views.ProductDetails.Customization
 {

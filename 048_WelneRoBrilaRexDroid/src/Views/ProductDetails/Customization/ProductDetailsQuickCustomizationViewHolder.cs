@@ -1,7 +1,6 @@
 using FlexiMvvm.Bindings;
 using FlexiMvvm.Collections;
 using FlexiMvvm.ValueConverters;
-using WelneRo.Framework.Droid.ResourcesExtension;
 using WelneRo.Framework.Views;
 using WelneRo.BrilaRex.Presentation.Shared;
 using WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.QuickCustomization;

@@ -1,7 +1,6 @@
 using Android.Views;
 using Android.Widget;
 using WelneRo.Framework.Views;
-using WelneRo.Framework.Droid.ResourcesExtension;
 using FlexiMvvm.Bindings;
 using FlexiMvvm.Collections;
 using WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails.NutritionFacts;

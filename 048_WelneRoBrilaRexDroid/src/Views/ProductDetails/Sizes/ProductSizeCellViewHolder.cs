@@ -2,7 +2,6 @@ using Android.Views;
 using Android.Widget;
 using FlexiMvvm.Bindings;
 using FlexiMvvm.Collections;
-using WelneRo.Framework.Droid.ResourcesExtension;
 using WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails.Sizes;
 
 namespace WelneRo.BrilaRex.Droid.Views.ProductDetails.Sizes

@@ -2,7 +2,6 @@ using AndroidX.RecyclerView.Widget;
 using Android.Views;
 using FlexiMvvm.Collections;
 using WelneRo.Framework.Views;
-using WelneRo.Framework.Droid.ResourcesExtension;
 
 namespace WelneRo.BrilaRex.Droid.Views.ProductDetails.Sizes
 {

@@ -4,7 +4,7 @@ using Android.Views;
 using FlexiMvvm.Bindings;
 using WelneRo.Framework.Views;
 using WelneRo.BrilaRex.Droid.Utils;
-using WelneRo.BrilaRex.Droid.Views.Base;
+using WelneRo.Framework.Presentation.Views;
 using WelneRo.BrilaRex.Droid.Views.Shared.ActivityIndicator;
 using WelneRo.BrilaRex.Droid.Views.Shared.AppBarLayout;
 using WelneRo.BrilaRex.Presentation.ViewModels.Profile.MessagingPreferences;

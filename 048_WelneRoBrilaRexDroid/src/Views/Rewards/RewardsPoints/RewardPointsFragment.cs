@@ -8,7 +8,7 @@ using AndroidX.RecyclerView.Widget;
 using FlexiMvvm.Bindings;
 
 using WelneRo.Framework.Views;
-using WelneRo.BrilaRex.Droid.Views.Base;
+using WelneRo.Framework.Presentation.Views;
 using WelneRo.BrilaRex.Presentation.ViewModels.Rewards.RewardPoints;
 
 namespace WelneRo.BrilaRex.Droid.Views.Rewards.RewardsPoints

@@ -3,7 +3,7 @@ using Android.Views;
 using FlexiMvvm.Bindings;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Views;
-using WelneRo.BrilaRex.Droid.Views.Base;
+using WelneRo.Framework.Presentation.Views;
 using WelneRo.BrilaRex.Presentation.ViewModels.Rewards.SpecialOffers;
 using AndroidX.RecyclerView.Widget;
 
