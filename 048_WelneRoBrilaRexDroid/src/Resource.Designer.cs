@@ -813,9 +813,6 @@ namespace WelneRo.BrilaRex.Droid
 			global::WelneRo.Framework.Presentation.Resource.Styleable.ClearableEditText_android_inputType = global::WelneRo.BrilaRex.Droid.Resource.Styleable.ClearableEditText_android_inputType;
 			global::WelneRo.Framework.Presentation.Resource.Styleable.ClearableEditText_android_nextFocusDown = global::WelneRo.BrilaRex.Droid.Resource.Styleable.ClearableEditText_android_nextFocusDown;
 			global::WelneRo.Framework.Presentation.Resource.Styleable.IconButton = global::WelneRo.BrilaRex.Droid.Resource.Styleable.IconButton;
-			global::WelneRo.Framework.Presentation.Resource.Styleable.IconButton_leftIcon = global::WelneRo.BrilaRex.Droid.Resource.Styleable.IconButton_leftIcon;
-			global::WelneRo.Framework.Presentation.Resource.Styleable.IconButton_leftIconPadding = global::WelneRo.BrilaRex.Droid.Resource.Styleable.IconButton_leftIconPadding;
-			global::WelneRo.Framework.Presentation.Resource.Styleable.IconButton_leftIconSize = global::WelneRo.BrilaRex.Droid.Resource.Styleable.IconButton_leftIconSize;
 			global::WelneRo.Framework.Presentation.Resource.Styleable.InformationView = global::WelneRo.BrilaRex.Droid.Resource.Styleable.InformationView;
 			global::WelneRo.Framework.Presentation.Resource.Styleable.InformationView_background = global::WelneRo.BrilaRex.Droid.Resource.Styleable.InformationView_background;
 			global::WelneRo.Framework.Presentation.Resource.Styleable.InformationView_src = global::WelneRo.BrilaRex.Droid.Resource.Styleable.InformationView_src;

@@ -28,7 +28,10 @@ namespace FlexiMvvm.Bindings
     public enum ItemReferenceType
     {
         /// <summary>Held for as long as the binding set lives (view holders have no other owner).</summary>
-        ViewHolder
+        ViewHolder,
+
+        /// <summary>Held the same way, for a target bound without a view holder of its own.</summary>
+        WithoutTarget
     }
 
     /// <summary>A reference to a binding target.</summary>

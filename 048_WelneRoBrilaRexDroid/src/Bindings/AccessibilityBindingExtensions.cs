@@ -26,9 +26,9 @@ namespace WelneRo.BrilaRex.Droid.Bindings
             // is still named "ContentDescription".
             return new TargetItemOneWayCustomBinding<View, string>(
                 itemReference: viewReference,
-                setValue:
+                setAction:
                     (view, contentDescription) => view.SetAccessibilityContentDescription(contentDescription),
-                bindingNameProvider:
+                propertyName:
                     () => nameof(View.ContentDescription));
         }
 
@@ -42,8 +42,8 @@ namespace WelneRo.BrilaRex.Droid.Bindings
         {
             return new TargetItemOneWayCustomBinding<TextView, string>(
                 itemReference: viewReference,
-                setValue: (view, hint) => view.SetAccessibilityHint(hint),
-                bindingNameProvider: () => nameof(TextView.Hint));
+                setAction: (view, hint) => view.SetAccessibilityHint(hint),
+                propertyName: () => nameof(TextView.Hint));
         }
 
         public static TargetItemBinding<View, ImportantForAccessibility> AccessibilityImportantBinding(
@@ -52,9 +52,9 @@ namespace WelneRo.BrilaRex.Droid.Bindings
             // The ImportantForAccessibility value is forwarded unchanged on every source change.
             return new TargetItemOneWayCustomBinding<View, ImportantForAccessibility>(
                 itemReference: viewReference,
-                setValue:
+                setAction:
                     (view, importantForAccessibility) => view.SetIsImportantForAccessibility(importantForAccessibility),
-                bindingNameProvider:
+                propertyName:
                     () => nameof(View.ImportantForAccessibility));
         }
     }

@@ -22,9 +22,9 @@ public static class CoordinatorActivityIndicatorLayoutBindingExtensions
         // blocking follow this flag, and nothing is read back.
         return new TargetItemOneWayCustomBinding<CoordinatorActivityIndicatorLayout, bool>(
             itemReference: coordinatorActivityIndicatorLayoutReference,
-            setValue: (coordinatorActivityIndicatorLayout, isLoading)
+            setAction: (coordinatorActivityIndicatorLayout, isLoading)
                 => coordinatorActivityIndicatorLayout.IsLoading = isLoading,
-            bindingNameProvider: ()
+            propertyName: ()
                 => nameof(CoordinatorActivityIndicatorLayout.IsLoading));
     }
 }

@@ -23,8 +23,8 @@ public static class CustomTextInputLayoutBindingExtensions
         // Assigns HelperText on every source change; nothing flows back from the layout.
         return new TargetItemOneWayCustomBinding<CustomTextInputLayout, string>(
             itemReference: customTextInputLayoutReference,
-            setValue: (customTextInputLayout, text) => customTextInputLayout.HelperText = text,
-            bindingNameProvider: () => nameof(HelperTextBinding));
+            setAction: (customTextInputLayout, text) => customTextInputLayout.HelperText = text,
+            propertyName: () => nameof(HelperTextBinding));
     }
 
     /// <summary>
@@ -41,8 +41,8 @@ public static class CustomTextInputLayoutBindingExtensions
         // "HintTextBinding".
         return new TargetItemOneWayCustomBinding<CustomTextInputLayout, string>(
             itemReference: customTextInputLayoutReference,
-            setValue: (customTextInputLayout, text) => customTextInputLayout.Hint = text,
-            bindingNameProvider: () => nameof(HintTextBinding));
+            setAction: (customTextInputLayout, text) => customTextInputLayout.Hint = text,
+            propertyName: () => nameof(HintTextBinding));
     }
 
     /// <summary>
@@ -59,7 +59,7 @@ public static class CustomTextInputLayoutBindingExtensions
         // CustomTextInputLayout itself.
         return new TargetItemOneWayCustomBinding<CustomTextInputLayout, string>(
             itemReference: customTextInputLayoutReference,
-            setValue: (customTextInputLayout, text) => customTextInputLayout.Key = text,
-            bindingNameProvider: () => nameof(KeyBinding));
+            setAction: (customTextInputLayout, text) => customTextInputLayout.Key = text,
+            propertyName: () => nameof(KeyBinding));
     }
 }

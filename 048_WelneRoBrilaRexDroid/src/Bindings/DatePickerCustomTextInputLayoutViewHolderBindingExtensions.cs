@@ -35,11 +35,11 @@ namespace WelneRo.BrilaRex.Droid.Bindings
                     (view, handler) => view.ValueChanged -= handler,
                 handleCanExecuteCommandChanged:
                     (view, canExecuteCommand) => { },
-                setValue:
+                setAction:
                     (view, value) => view.Value = value,
                 getValue:
                     view => view.Value,
-                bindingNameProvider:
+                propertyName:
                     () => nameof(DatePickerCustomTextInputLayoutViewHolder.Value) + "AndValueChanged"
             );
         }
@@ -58,9 +58,9 @@ namespace WelneRo.BrilaRex.Droid.Bindings
             // written back through this binding. The name is the property name.
             return new TargetItemOneWayCustomBinding<DatePickerCustomTextInputLayoutViewHolder, DateTime>(
                 itemReference: viewReference,
-                setValue:
+                setAction:
                 (datePickerCustomTextFieldView, value) => datePickerCustomTextFieldView.InitialValue = value,
-                bindingNameProvider:
+                propertyName:
                 () => nameof(DatePickerCustomTextInputLayoutViewHolder.InitialValue));
         }
 
@@ -78,9 +78,9 @@ namespace WelneRo.BrilaRex.Droid.Bindings
             // existing Value above the limit is adjusted is decided by the view holder, not here.
             return new TargetItemOneWayCustomBinding<DatePickerCustomTextInputLayoutViewHolder, DateTime>(
                 itemReference: viewReference,
-                setValue:
+                setAction:
                 (datePickerCustomTextFieldView, value) => datePickerCustomTextFieldView.MaxValue = value,
-                bindingNameProvider:
+                propertyName:
                 () => nameof(DatePickerCustomTextInputLayoutViewHolder.MaxValue));
         }
 
@@ -98,9 +98,9 @@ namespace WelneRo.BrilaRex.Droid.Bindings
             // back from the view.
             return new TargetItemOneWayCustomBinding<DatePickerCustomTextInputLayoutViewHolder, bool>(
                 itemReference: viewReference,
-                setValue: (datePickerCustomTextFieldView, value)
+                setAction: (datePickerCustomTextFieldView, value)
                     => datePickerCustomTextFieldView.IsSecure = value,
-                bindingNameProvider: ()
+                propertyName: ()
                     => nameof(DatePickerCustomTextInputLayoutViewHolder.IsSecure));
         }
 
@@ -111,17 +111,17 @@ namespace WelneRo.BrilaRex.Droid.Bindings
         /// </summary>
         /// <param name="viewReference">The reference to the view on which a binding is based.</param>
         /// <returns>A <see cref="DatePickerCustomTextInputLayoutViewHolder.PickerMode" /> binding definition.</returns>
-        public static TargetItemBinding<DatePickerCustomTextInputLayoutViewHolder, Framework.Views.DatePicker.DatePickerMode> PickerModeBinding(
+        public static TargetItemBinding<DatePickerCustomTextInputLayoutViewHolder, WelneRo.Framework.Views.DatePicker.DatePickerMode> PickerModeBinding(
             this IItemReference<DatePickerCustomTextInputLayoutViewHolder> viewReference)
         {
             // One-way: the DatePickerMode from the framework date picker namespace is assigned as
             // is. The binding name comes from nameof, so renaming PickerMode also renames the
             // binding.
-            return new TargetItemOneWayCustomBinding<DatePickerCustomTextInputLayoutViewHolder, Framework.Views.DatePicker.DatePickerMode>(
+            return new TargetItemOneWayCustomBinding<DatePickerCustomTextInputLayoutViewHolder, WelneRo.Framework.Views.DatePicker.DatePickerMode>(
                 itemReference: viewReference,
-                setValue: (datePickerCustomTextFieldView, value)
+                setAction: (datePickerCustomTextFieldView, value)
                     => datePickerCustomTextFieldView.PickerMode = value,
-                bindingNameProvider: ()
+                propertyName: ()
                     => nameof(DatePickerCustomTextInputLayoutViewHolder.PickerMode));
         }
     }

@@ -24,8 +24,8 @@ namespace WelneRo.BrilaRex.Droid.Bindings
             // binding name is that method's name, so renaming the method renames the binding.
             return new TargetItemOneWayCustomBinding<DefaultStepSelectorItemViewHolder, bool>(
                 itemReference: buttonReference,
-                setValue: (viewHolder, value) => viewHolder.SetSelectionState(value),
-                bindingNameProvider: () => nameof(DefaultStepSelectorItemViewHolder.SetSelectionState));
+                setAction: (viewHolder, value) => viewHolder.SetSelectionState(value),
+                propertyName: () => nameof(DefaultStepSelectorItemViewHolder.SetSelectionState));
         }
 
         /// <summary>
@@ -42,8 +42,8 @@ namespace WelneRo.BrilaRex.Droid.Bindings
             // completion, so the holder can receive the three flags in any combination.
             return new TargetItemOneWayCustomBinding<DefaultStepSelectorItemViewHolder, bool>(
                 itemReference: buttonReference,
-                setValue: (viewHolder, value) => viewHolder.SetActiveState(value),
-                bindingNameProvider: () => nameof(DefaultStepSelectorItemViewHolder.SetActiveState));
+                setAction: (viewHolder, value) => viewHolder.SetActiveState(value),
+                propertyName: () => nameof(DefaultStepSelectorItemViewHolder.SetActiveState));
         }
 
         /// <summary>
@@ -60,8 +60,8 @@ namespace WelneRo.BrilaRex.Droid.Bindings
             // states is decided inside the holder.
             return new TargetItemOneWayCustomBinding<DefaultStepSelectorItemViewHolder, bool>(
                 itemReference: buttonReference,
-                setValue: (viewHolder, value) => viewHolder.SetCompletionState(value),
-                bindingNameProvider: () => nameof(DefaultStepSelectorItemViewHolder.SetCompletionState));
+                setAction: (viewHolder, value) => viewHolder.SetCompletionState(value),
+                propertyName: () => nameof(DefaultStepSelectorItemViewHolder.SetCompletionState));
         }
     }
 }

@@ -19,8 +19,8 @@ public static class EditTextBindingExtensions
     {
         return new TargetItemOneWayCustomBinding<EditText, InputTypes>(
             itemReference: editTextReference,
-            setValue: (editText, inputType) => editText.InputType = inputType,
-            bindingNameProvider: () => nameof(KeyboardTypeBinding));
+            setAction: (editText, inputType) => editText.InputType = inputType,
+            propertyName: () => nameof(KeyboardTypeBinding));
     }
 
     /// <summary>
@@ -37,7 +37,7 @@ public static class EditTextBindingExtensions
         // untouched.
         return new TargetItemOneWayCustomBinding<EditText, string>(
             itemReference: editTextReference,
-            setValue: (editText, text) => editText.Hint = text,
-            bindingNameProvider: () => nameof(PlaceholderTextBinding));
+            setAction: (editText, text) => editText.Hint = text,
+            propertyName: () => nameof(PlaceholderTextBinding));
     }
 }

@@ -24,8 +24,8 @@ namespace WelneRo.BrilaRex.Droid.Bindings
             // the method's name, so a rename in the holder renames the binding too.
             return new TargetItemOneWayCustomBinding<ExtendedStepSelectorItemViewHolder, bool>(
                 itemReference: buttonReference,
-                setValue: (viewHolder, value) => viewHolder.SetSelectionState(value),
-                bindingNameProvider: () => nameof(ExtendedStepSelectorItemViewHolder.SetSelectionState));
+                setAction: (viewHolder, value) => viewHolder.SetSelectionState(value),
+                propertyName: () => nameof(ExtendedStepSelectorItemViewHolder.SetSelectionState));
         }
 
         /// <summary>
@@ -42,8 +42,8 @@ namespace WelneRo.BrilaRex.Droid.Bindings
             // here, so any combination can reach the holder.
             return new TargetItemOneWayCustomBinding<ExtendedStepSelectorItemViewHolder, bool>(
                 itemReference: buttonReference,
-                setValue: (viewHolder, value) => viewHolder.SetActiveState(value),
-                bindingNameProvider: () => nameof(ExtendedStepSelectorItemViewHolder.SetActiveState));
+                setAction: (viewHolder, value) => viewHolder.SetActiveState(value),
+                propertyName: () => nameof(ExtendedStepSelectorItemViewHolder.SetActiveState));
         }
 
         /// <summary>
@@ -60,8 +60,8 @@ namespace WelneRo.BrilaRex.Droid.Bindings
             // the other states is the holder's job.
             return new TargetItemOneWayCustomBinding<ExtendedStepSelectorItemViewHolder, bool>(
                 itemReference: buttonReference,
-                setValue: (viewHolder, value) => viewHolder.SetCompletionState(value),
-                bindingNameProvider: () => nameof(ExtendedStepSelectorItemViewHolder.SetCompletionState));
+                setAction: (viewHolder, value) => viewHolder.SetCompletionState(value),
+                propertyName: () => nameof(ExtendedStepSelectorItemViewHolder.SetCompletionState));
         }
     }
 }

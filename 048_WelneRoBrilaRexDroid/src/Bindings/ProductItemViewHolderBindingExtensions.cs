@@ -23,8 +23,8 @@ namespace WelneRo.BrilaRex.Droid.Bindings
             // method name, and nothing is written back to the source.
             return new TargetItemOneWayCustomBinding<ProductItemViewHolder, bool>(
                 itemReference: viewReference,
-                setValue: (viewHolder, value) => viewHolder.SetSelectionState(value),
-                bindingNameProvider: () => nameof(ProductItemViewHolder.SetSelectionState));
+                setAction: (viewHolder, value) => viewHolder.SetSelectionState(value),
+                propertyName: () => nameof(ProductItemViewHolder.SetSelectionState));
         }
     }
 }

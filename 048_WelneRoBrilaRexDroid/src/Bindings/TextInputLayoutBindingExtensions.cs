@@ -23,8 +23,8 @@ namespace WelneRo.BrilaRex.Droid.Bindings
             // displayed is left to the Material component.
             return new TargetItemOneWayCustomBinding<TextInputLayout, string>(
                 itemReference: textInputLayoutReference,
-                setValue: (textInputLayout, text) => textInputLayout.Error = text,
-                bindingNameProvider: () => nameof(TextInputLayout.Error));
+                setAction: (textInputLayout, text) => textInputLayout.Error = text,
+                propertyName: () => nameof(TextInputLayout.Error));
         }
     }
 }

@@ -26,8 +26,8 @@ namespace WelneRo.BrilaRex.Droid.Bindings
             // name.
             return new TargetItemOneWayCustomBinding<TextView, Hyperlink>(
                 itemReference: viewReference,
-                setValue: (view, hyperlink) => view.SetHyperlink(hyperlink),
-                bindingNameProvider: () => nameof(TextViewExtensions.SetHyperlink));
+                setAction: (view, hyperlink) => view.SetHyperlink(hyperlink),
+                propertyName: () => nameof(TextViewExtensions.SetHyperlink));
         }
 
         /// <summary>
@@ -39,8 +39,8 @@ namespace WelneRo.BrilaRex.Droid.Bindings
         {
             return new TargetItemOneWayCustomBinding<TextView, string>(
                 itemReference: viewReference,
-                setValue: (view, hint) => view.Hint = hint,
-                bindingNameProvider: () => nameof(TextView.Hint));
+                setAction: (view, hint) => view.Hint = hint,
+                propertyName: () => nameof(TextView.Hint));
         }
 
         /// <summary>
@@ -53,14 +53,14 @@ namespace WelneRo.BrilaRex.Droid.Bindings
             // of this method.
             return new TargetItemOneWayCustomBinding<TextView, bool>(
                 itemReference: viewReference,
-                setValue: (view, valid) =>
+                setAction: (view, valid) =>
                 {
                     // true picks CheckoutTextColor and false picks FieldRequired. Only the
                     // resource id is chosen here; ResourcesHelper resolves it to a colour.
                     int color = valid ? Resource.Color.CheckoutTextColor : Resource.Color.FieldRequired;
                     view.SetTextColor(ResourcesHelper.GetColor(color));
                 },
-                bindingNameProvider: () => "ValidColorBinding");
+                propertyName: () => "ValidColorBinding");
         }
 
         /// <summary>
@@ -73,7 +73,7 @@ namespace WelneRo.BrilaRex.Droid.Bindings
         {
             return new TargetItemOneWayCustomBinding<TextView, CustomizationTag?>(
                 itemReference: viewReference,
-                setValue: (view, tag) =>
+                setAction: (view, tag) =>
                 {
                     // Text is set before the visibility checks, so a null tag leaves the text null
                     // before the label is hidden.
@@ -103,7 +103,7 @@ namespace WelneRo.BrilaRex.Droid.Bindings
                         view.Visibility = Android.Views.ViewStates.Gone;
                     }
                 },
-                bindingNameProvider: () => nameof(CustomizationTagBinding));
+                propertyName: () => nameof(CustomizationTagBinding));
         }
     }
 }

@@ -46,7 +46,7 @@ using WelneRo.BrilaRex.Presentation.ViewModels.ComboFlow;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboReview;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard;
 using WelneRo.BrilaRex.Presentation.ViewModels.CreateAccount;
-using WelneRo.BrilaRex.Presentation.ViewModels.DatePicker;
+using WelneRo.Framework.Presentation.Views.DatePicker;
 using WelneRo.BrilaRex.Presentation.ViewModels.ForgotPassword;
 using WelneRo.BrilaRex.Presentation.ViewModels.Home;
 using WelneRo.BrilaRex.Presentation.ViewModels.Logout;

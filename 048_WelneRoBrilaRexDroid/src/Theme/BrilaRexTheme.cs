@@ -1,5 +1,3 @@
-using WelneRo.Framework.Theme.Droid;
-
 namespace WelneRo.BrilaRex.Droid.Theme
 {
     public class BrilaRexTheme

@@ -20,7 +20,7 @@ using Object = Java.Lang.Object;
 namespace WelneRo.BrilaRex.Droid.Views.Rewards
 {
     [Theme(Desired = "Rewards")]
-    public class RewardsFragment : BindableFragmentBase<RewardsViewModel, Framework.Presentation.Views.Rewards.RewardsParameters>
+    public class RewardsFragment : BindableFragmentBase<RewardsViewModel, WelneRo.Framework.Presentation.Views.Rewards.RewardsParameters>
     {
         private CustomAppBarLayout CustomAppBarLayout { get; set; }
 
@@ -44,7 +44,7 @@ namespace WelneRo.BrilaRex.Droid.Views.Rewards
         /// Parameters travel in the arguments bundle rather than the constructor, because Android
         /// recreates fragments through their empty constructor and restores only the arguments.
         /// </summary>
-        public static RewardsFragment NewInstance(Framework.Presentation.Views.Rewards.RewardsParameters parameters)
+        public static RewardsFragment NewInstance(WelneRo.Framework.Presentation.Views.Rewards.RewardsParameters parameters)
         {
             var bundle = new Bundle();
             bundle.PutParameters(parameters);

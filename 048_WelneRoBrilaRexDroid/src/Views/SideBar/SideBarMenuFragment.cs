@@ -67,37 +67,37 @@ namespace WelneRo.BrilaRex.Droid.Views.SideBar
             bindingSet.Bind(SideBarMenuHomeButton)
                       .For(v => v.ClickBinding())
                       .To(vm => vm.NavigateToItemCommand)
-                      .WithCommandParameter(SideBarMenuItem.HomeMenu);
+                      .WithCommandParameter(SideBarMenuItem.Home);
 
             bindingSet.Bind(SideBarMenuProfileAndSettingsButton)
                       .For(v => v.ClickBinding())
                       .To(vm => vm.NavigateToItemCommand)
-                      .WithCommandParameter(SideBarMenuItem.ProfileAndSettingsMenu);
+                      .WithCommandParameter(SideBarMenuItem.ProfileAndSettings);
 
             bindingSet.Bind(SideBarMenuOurMenuButton)
                       .For(v => v.ClickBinding())
                       .To(vm => vm.NavigateToItemCommand)
-                      .WithCommandParameter(SideBarMenuItem.OurMenuMenu);
+                      .WithCommandParameter(SideBarMenuItem.Menu);
 
             bindingSet.Bind(SideBarMenuRewardsButton)
                       .For(v => v.ClickBinding())
                       .To(vm => vm.NavigateToItemCommand)
-                      .WithCommandParameter(SideBarMenuItem.RewardsMenu);
+                      .WithCommandParameter(SideBarMenuItem.Rewards);
 
             bindingSet.Bind(SideBarMenuFavoritesAndRecentsButton)
                       .For(v => v.ClickBinding())
                       .To(vm => vm.NavigateToItemCommand)
-                      .WithCommandParameter(SideBarMenuItem.FavoritesAndRecentsMenu);
+                      .WithCommandParameter(SideBarMenuItem.RecentsAndFavorites);
 
             bindingSet.Bind(SideBarMenuFeedbackButton)
                       .For(v => v.ClickBinding())
                       .To(vm => vm.NavigateToItemCommand)
-                      .WithCommandParameter(SideBarMenuItem.FeedbackMenu);
+                      .WithCommandParameter(SideBarMenuItem.Feedback);
 
             bindingSet.Bind(SideBarMenuFaqButton)
                       .For(v => v.ClickBinding())
                       .To(vm => vm.NavigateToItemCommand)
-                      .WithCommandParameter(SideBarMenuItem.FaqMenu);
+                      .WithCommandParameter(SideBarMenuItem.Faq);
 
             // Catering and the four information pages each have a dedicated command and pass no
             // parameter, unlike the navigation items above.

@@ -6,7 +6,6 @@ using FlexiMvvm.ValueConverters;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Views;
 using WelneRo.BrilaRex.Droid.Bindings;
-using WelneRo.BrilaRex.Droid.Helpers;
 using WelneRo.BrilaRex.Droid.ValueConverters;
 using WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.CustomizationItem;
 using ImageButton = Android.Widget.ImageButton;

@@ -3,7 +3,6 @@ using Android.Widget;
 using FlexiMvvm.Bindings;
 using FlexiMvvm.Commands;
 using FlexiMvvm.ValueConverters;
-using WelneRo.Framework.Presentation.ValueConverters;
 using WelneRo.Framework.Views;
 using WelneRo.BrilaRex.Presentation.ViewModels;
 using WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization;

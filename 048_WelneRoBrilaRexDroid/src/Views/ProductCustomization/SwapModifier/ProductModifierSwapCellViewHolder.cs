@@ -6,8 +6,6 @@ using FlexiMvvm.Collections;
 using FlexiMvvm.Commands;
 using FlexiMvvm.ValueConverters;
 using FlexiMvvm.Views;
-using WelneRo.Framework.Common;
-using WelneRo.Framework.Presentation.ValueConverters;
 using WelneRo.Framework.Views;
 using WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.SwapModifier;
 
