@@ -14,7 +14,9 @@ using System.Threading;
 using System.Threading.Tasks;
 using Xamarin.Essentials.Interfaces;
 using WelneRo.Framework.Infrastructure.Utils;
+using Serializer = WelneRo.ZalnoRel.Application.Utils.Serializer;
 using WelneRo.Framework.Logging;
+using Serializer = WelneRo.ZalnoRel.Application.Utils.Serializer;
 
 namespace WelneRo.ZalnoRel.Application.Services.Location
 {
