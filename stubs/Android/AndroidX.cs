@@ -813,6 +813,9 @@ namespace AndroidX.RecyclerView.Widget
 
         public abstract class SpanSizeLookup : Java.Lang.Object
         {
+            /// <summary>Whether span indexes may be cached; this layout computes them afresh each time.</summary>
+            public bool SpanIndexCacheEnabled { get; set; }
+
             public abstract int GetSpanSize(int position);
         }
 

@@ -417,6 +417,23 @@ namespace FlexiMvvm.Collections
     }
 }
 
+namespace FlexiMvvm.Collections
+{
+    /// <summary>
+    /// Reads the row kind an observable adapter puts in the low two bits of its view types
+    /// (item 0, section header 1, section footer 2).
+    /// </summary>
+    public static class ViewType
+    {
+        public static bool IsItem(int viewType) => (viewType & 3) == 0;
+
+        /// <summary>A row that is not an item: a section header or footer.</summary>
+        public static bool IsHeader(int viewType) => (viewType & 3) != 0;
+
+        public static bool IsSectionHeader(int viewType) => (viewType & 3) == 1;
+    }
+}
+
 namespace FlexiMvvm.Bindings
 {
     using FlexiMvvm.Collections;
