@@ -11,7 +11,6 @@ using WelneRo.BrilaRex.Droid.Views.Profile.ProfileInfo;
 using WelneRo.BrilaRex.Droid.Views.Profile.ProfileSettingsNavigation;
 using WelneRo.BrilaRex.Droid.Views.Shared.AppBarLayout;
 using WelneRo.BrilaRex.Droid.Views.Shared.CustomTextField;
-using WelneRo.BrilaRex.Droid.Views.Shared.Pickers.Date;
 using WelneRo.BrilaRex.Presentation.ViewModels.Profile;
 
 namespace WelneRo.BrilaRex.Droid.Views.Profile
@@ -28,7 +27,7 @@ namespace WelneRo.BrilaRex.Droid.Views.Profile
         private Button _changePasswordButton;
         private Button _signOutButton;
         private Button _deleteAccountButton;
-        private DatePickerFragment _datePickerFragment;
+        private WelneRo.Framework.Views.DatePicker.FrameworkDatePickerFragment _datePickerFragment;
 
         public ProfileInfoViewHolder ProfileInfoViewHolder { get; private set; }
 

@@ -17,7 +17,6 @@ using WelneRo.Framework.Views.DatePicker;
 using WelneRo.BrilaRex.Droid.Views.Shared.ActivityIndicator;
 using WelneRo.BrilaRex.Droid.Views.Shared.AppBarLayout;
 using WelneRo.BrilaRex.Droid.Views.Shared.CustomTextField;
-using WelneRo.BrilaRex.Droid.Views.Shared.Pickers.Date;
 using WelneRo.BrilaRex.Droid.Views.Shared.TextWatchers;
 using WelneRo.BrilaRex.Presentation.ViewModels.Shared.Fields;
 using WelneRo.BrilaRex.Presentation.ViewModels.SignUp;
@@ -54,7 +53,7 @@ namespace WelneRo.BrilaRex.Droid.Views.SignUp
         CheckBox _acceptSmsCheckbox;
         Button _signUpButton;
         AndroidX.Core.Widget.NestedScrollView _containerScrollView;
-        DatePickerFragment _datePickerFragment;
+        WelneRo.Framework.Views.DatePicker.FrameworkDatePickerFragment _datePickerFragment;
         IDisposable _birthdateEdittextClickWeakSubscribtion;
         TextView _socialHeaderTextView;
         TextView _socialDescriptionTextView;
