@@ -8,7 +8,7 @@ namespace WelneRo.BrilaRex.Droid.Views.ProductCustomization.CustomizationItem
     /// <summary>
     /// Group section header; Title is copied once at bind time, not observed.
     /// </summary>
-    public class ProductCustomizationGroupCellViewHolder : RecyclerViewObservableSectionHeaderFooterViewHolder<object, ProductCustomizationGroupViewModel>
+    public class ProductCustomizationGroupCellViewHolder : RecyclerViewBindableSectionHeaderFooterViewHolder<object, ProductCustomizationGroupViewModel>
     {
         public ProductCustomizationGroupCellViewHolder(View itemView) : base(itemView)
         {

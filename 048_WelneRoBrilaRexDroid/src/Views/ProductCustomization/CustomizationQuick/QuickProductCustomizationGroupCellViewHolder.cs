@@ -9,7 +9,7 @@ namespace WelneRo.BrilaRex.Droid.Views.ProductCustomization.CustomizationQuick
     /// Section header for a quick-customization group; the title is set once per bind rather than
     /// observed.
     /// </summary>
-    public class QuickProductCustomizationGroupCellViewHolder : RecyclerViewObservableSectionHeaderFooterViewHolder<object, QuickProductCustomizationGroupViewModel>
+    public class QuickProductCustomizationGroupCellViewHolder : RecyclerViewBindableSectionHeaderFooterViewHolder<object, QuickProductCustomizationGroupViewModel>
     {
         public QuickProductCustomizationGroupCellViewHolder(View itemView) : base(itemView)
         {

@@ -11,7 +11,7 @@ namespace WelneRo.BrilaRex.Droid.Views.ProductCustomization.SwapModifier
     /// <summary>
     /// Section header for one group of swap alternatives; the group is shown by its name only.
     /// </summary>
-    public class ProductModifierSwapHeaderCellViewHolder : RecyclerViewObservableSectionHeaderFooterViewHolder<object, string>
+    public class ProductModifierSwapHeaderCellViewHolder : RecyclerViewBindableSectionHeaderFooterViewHolder<object, string>
     {
         public ProductModifierSwapHeaderCellViewHolder(View itemView) : base(itemView)
         {
