@@ -373,6 +373,10 @@ namespace FlexiMvvm.Collections
         }
 
         internal override bool IsGrouped => true;
+
+        /// <summary>How many items the section at <paramref name="section"/> holds (header and footer not counted).</summary>
+        public int GetSectionItemsCount(int section)
+            => (Items?.Cast<object>().ElementAtOrDefault(section) as IEnumerable)?.Cast<object>().Count() ?? 0;
     }
 
     /// <summary>A page per item, each made by the fragment factory.</summary>
