@@ -29,15 +29,15 @@ namespace WelneRo.BrilaRex.Droid.Bindings
             // "ValueAndValueChanged".
             return new TargetItemTwoWayCustomBinding<DatePickerCustomTextInputLayoutViewHolder, DateTime>(
                 itemReference: viewReference,
-                subscribeToValueChanged:
+                subscribeChangedAction:
                     (view, handler) => view.ValueChanged += handler,
-                unsubscribeFromValueChanged:
+                unsubscribeChangedAction:
                     (view, handler) => view.ValueChanged -= handler,
-                handleCanExecuteCommandChanged:
+                canExecuteAction:
                     (view, canExecuteCommand) => { },
                 setAction:
                     (view, value) => view.Value = value,
-                getValue:
+                getAction:
                     view => view.Value,
                 propertyName:
                     () => nameof(DatePickerCustomTextInputLayoutViewHolder.Value) + "AndValueChanged"

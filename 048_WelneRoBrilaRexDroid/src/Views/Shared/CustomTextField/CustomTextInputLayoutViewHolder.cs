@@ -35,7 +35,7 @@ namespace WelneRo.BrilaRex.Droid.Views.Shared.CustomTextField
                 .Bind(View.EditText)
                 .For(e => e.KeyboardTypeBinding())
                 .To(vm => vm.KeyboardType)
-                .WithConversion<KeyboardTypeValueConverter>();
+                .WithConversion<WelneRo.Framework.Views.TextInput.KeyboardTypeValueConverter>();
 
             // Bindings for TextInputLayout Container
             bindingSet

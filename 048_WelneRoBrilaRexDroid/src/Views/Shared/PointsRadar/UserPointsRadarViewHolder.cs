@@ -52,7 +52,7 @@ namespace WelneRo.BrilaRex.Droid.Views.Shared.PointsRadar
             // Milestones and progress are two separate one-way bindings, so either can update the
             // gauge without resending the other.
             bindingSet.Bind(PointsProgress)
-                .For<PointsProgress, IEnumerable<MilestoneModel>>(v => v.GenericOneWayBinding(
+                .For<PointsProgress, IEnumerable<MilestoneModel>>(v => v.GenericOneWayBinding<PointsProgress, IEnumerable<MilestoneModel>>(
                     (r, m) =>
                     {
                         r.SetMilestones(m);
@@ -60,7 +60,7 @@ namespace WelneRo.BrilaRex.Droid.Views.Shared.PointsRadar
                 .To(vm => vm.Milestones);
 
             bindingSet.Bind(PointsProgress)
-                .For<PointsProgress, double>(v => v.GenericOneWayBinding(
+                .For<PointsProgress, double>(v => v.GenericOneWayBinding<PointsProgress, double>(
                     (r, p) =>
                     {
                         r.SetCurrentProgress(p);
@@ -82,7 +82,7 @@ namespace WelneRo.BrilaRex.Droid.Views.Shared.PointsRadar
             // The points-needed line shows only strictly between 0 and 1: at 0.4 it is visible, at
             // 0 or 1.0 it is gone.
             bindingSet.Bind(DescriptionPointsTextView)
-                .For(v => v.GenericOneWayBinding(
+                .For(v => v.GenericOneWayBinding<Android.Widget.TextView, double>(
                     (tv, progress) =>
                     {
                         tv.Visibility = progress > 0
@@ -93,7 +93,7 @@ namespace WelneRo.BrilaRex.Droid.Views.Shared.PointsRadar
                 .To(vm => vm.CurrentProgress);
 
             bindingSet.Bind(DescriptionTextView)
-                .For(v => v.GenericOneWayBinding(
+                .For(v => v.GenericOneWayBinding<Android.Widget.TextView, double>(
                     (textView, progress) =>
                     {
                         // Checked from the top down, so a progress of exactly 1 gets the redeem
