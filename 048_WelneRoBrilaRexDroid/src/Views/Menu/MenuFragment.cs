@@ -98,7 +98,7 @@ namespace WelneRo.BrilaRex.Droid.Views.Menu
                 .To(vm => vm.MenuItems);
 
             bindingSet.Bind(MenuAdapter)
-                .For(v => v.ItemSelectedBinding())
+                .For(v => v.ItemClickedBinding())
                 .To(vm => vm.NavigateToSubmenuCommand);
 
             bindingSet.Bind(OrderBarViewHolder)

@@ -1,5 +1,6 @@
 using Android.Views;
 using AndroidX.RecyclerView.Widget;
+using WelneRo.Framework;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard.StepSelector;
 using WelneRo.Framework.Views;
 using FlexiMvvm;
@@ -46,7 +47,7 @@ namespace WelneRo.BrilaRex.Droid.Views.ComboWizard.Default
             base.Bind(bindingSet);
 
             bindingSet.Bind(StepsAdapter).For(v => v.ItemsBinding()).To(vm => vm.Steps);
-            bindingSet.Bind(StepsAdapter).For(v => v.ItemSelectedBinding()).To(vm => vm.SelectStepCommand);
+            bindingSet.Bind(StepsAdapter).For(v => v.ItemClickedBinding()).To(vm => vm.SelectStepCommand);
         }
 
         private void DisplayCurrentStep_Requested(object sender, FlexiMvvm.ViewModels.InteractionRequestedEventArgs<int> e)

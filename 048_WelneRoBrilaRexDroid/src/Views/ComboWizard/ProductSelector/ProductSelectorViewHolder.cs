@@ -5,6 +5,7 @@ using FlexiMvvm.Bindings;
 using FlexiMvvm.Collections;
 using FlexiMvvm.ViewModels;
 using FlexiMvvm.Views;
+using WelneRo.Framework;
 using WelneRo.Framework.Views;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard.ProductSelector;
 using WelneRo.BrilaRex.Droid.Views.Shared.RecyclerViewControls;
@@ -50,7 +51,7 @@ namespace WelneRo.BrilaRex.Droid.Views.ComboWizard.ProductSelector
             base.Bind(bindingSet);
 
             bindingSet.Bind(ProductsRecyclerAdapter).For(v => v.GroupedItemsBinding()).To(vm => vm.Products);
-            bindingSet.Bind(ProductsRecyclerAdapter).For(v => v.ItemSelectedBinding()).To(vm => vm.SelectProductCommand);
+            bindingSet.Bind(ProductsRecyclerAdapter).For(v => v.ItemClickedBinding()).To(vm => vm.SelectProductCommand);
         }
 
         private void DisplayCategory_Requested(object sender, FlexiMvvm.ViewModels.InteractionRequestedEventArgs<DisplayProductItemParameters> e)

@@ -78,7 +78,7 @@ namespace WelneRo.BrilaRex.Droid.Views.ProductCustomization.CustomizationFull
                       .To(vm => vm.ModifierGroups);
 
             bindingSet.Bind(AnchorsAdapter)
-                      .For(v => v.ItemSelectedBinding())
+                      .For(v => v.ItemClickedBinding())
                       .To(vm => vm.ModifierGroupSelectedCommand);
 
             bindingSet.Bind(ModifiersAdapter)

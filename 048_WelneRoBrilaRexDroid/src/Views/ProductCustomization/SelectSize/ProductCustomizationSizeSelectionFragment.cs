@@ -109,7 +109,7 @@ namespace WelneRo.BrilaRex.Droid.Views.ProductCustomization.SelectSize
             // Tapping a size cell passes that item to SelectSizeCommand.
             bindingSet
                 .Bind(ModifierSizesAdapter)
-                .For(v => v.ItemSelectedBinding())
+                .For(v => v.ItemClickedBinding())
                 .To(vm => vm.SelectSizeCommand);
         }
     }
