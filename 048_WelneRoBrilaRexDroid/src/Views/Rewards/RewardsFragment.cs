@@ -11,7 +11,6 @@ using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Presentation.Views.OrderBar;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Views;
-using WelneRo.BrilaRex.Droid.Views.Base;
 using WelneRo.BrilaRex.Droid.Views.Shared.AppBarLayout;
 using WelneRo.BrilaRex.Presentation.ViewModels.Rewards;
 using AndroidX.RecyclerView.Widget;
@@ -21,7 +20,7 @@ using Object = Java.Lang.Object;
 namespace WelneRo.BrilaRex.Droid.Views.Rewards
 {
     [Theme(Desired = "Rewards")]
-    public class RewardsFragment : BindableFragmentBase<RewardsViewModel, Framework.Presentation.Views.Rewards.RewardsParameters>
+    public class RewardsFragment : BindableFragmentBase<RewardsViewModel, WelneRo.Framework.Presentation.Views.Rewards.RewardsParameters>
     {
         private CustomAppBarLayout CustomAppBarLayout { get; set; }
 
@@ -45,7 +44,7 @@ namespace WelneRo.BrilaRex.Droid.Views.Rewards
         /// Parameters travel in the arguments bundle rather than the constructor, because Android
         /// recreates fragments through their empty constructor and restores only the arguments.
         /// </summary>
-        public static RewardsFragment NewInstance(Framework.Presentation.Views.Rewards.RewardsParameters parameters)
+        public static RewardsFragment NewInstance(WelneRo.Framework.Presentation.Views.Rewards.RewardsParameters parameters)
         {
             var bundle = new Bundle();
             bundle.PutParameters(parameters);
