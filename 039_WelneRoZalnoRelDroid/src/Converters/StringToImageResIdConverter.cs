@@ -12,7 +12,7 @@ namespace WelneRo.ZalnoRel.Droid.Converters
     /// </summary>
     public class StringToImageResIdConverter : IValueConverter
     {
-        public object Convert(object value, Type targetType, object parameter,
+        public ConversionResult<object> Convert(object value, Type targetType, object parameter,
             System.Globalization.CultureInfo culture)
         {
             // Needs an activity to be current; when there is none the resource lookup throws.
@@ -22,10 +22,10 @@ namespace WelneRo.ZalnoRel.Droid.Converters
             // GetIdentifier returns 0 when no drawable has that name, and that 0 is passed on
             // unchanged.
             int resID = activity.Resources.GetIdentifier(drawableName , "drawable", activity.PackageName);
-            return resID;
+            return ConversionResult<object>.SetValue(resID);
         }
         
-        public object ConvertBack(object value, Type targetType, object parameter,
+        public ConversionResult<object> ConvertBack(object value, Type targetType, object parameter,
             System.Globalization.CultureInfo culture)
         {
             // One-way only; converting back is not supported.

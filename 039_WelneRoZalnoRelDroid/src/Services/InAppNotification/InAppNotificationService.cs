@@ -1,7 +1,6 @@
 using WelneRo.ZalnoRel.Application.Services.InAppNotification;
 using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Droid.Views.Shared.InAppNotification;
-using WelneRo.ZalnoRel.Droid.Views.Shared.InAppNotification.TimedBackground;
 using Plugin.CurrentActivity;
 using System;
 using System.Threading.Tasks;
@@ -18,7 +17,7 @@ namespace WelneRo.ZalnoRel.Droid.Services.InAppNotification
     {
         private WeakReference<InAppNotificationView> _notificationViewReference;
 
-        public async Task PushNotificationAsync(string message, ImageDescriptor iconDescriptor = null, InAppNotificationType notificationType = InAppNotificationType.SuccessStandard, int durationInSeconds = 2)
+        public async Task PushNotificationAsync(string message, ImageDescriptor iconDescriptor = null, InAppNotificationType notificationType = InAppNotificationType.Default, int durationInSeconds = 2)
         {
             // Any failure, such as no current activity, is swallowed so a banner can never crash
             // the caller.

@@ -33,6 +33,7 @@ using WelneRo.ZalnoRel.Presentation.ViewModels.Shared.Rewards;
 using WelneRo.ZalnoRel.Infrastructure;
 using View = Android.Views.View;
 using LayoutInflater = Android.Views.LayoutInflater;
+using LoyaltyPointsControl = WelneRo.ZalnoRel.Droid.Views.Shared.LoyaltyPoints.LoyaltyPointsControl;
 
 
 

@@ -1,7 +1,6 @@
 using Android.Content;
 using Android.Content.Res;
 using Android.Graphics;
-using Android.Icu.Util;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
@@ -161,15 +160,15 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.LoyaltyPoints
     /// </summary>
     public class FloatToIntProgressConverter : IValueConverter
     {
-        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        public ConversionResult<object> Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             // Unboxing cast: the bound value must be a boxed float. A boxed double or null fails
             // here.
             var input = (float)value;
-            return (int)(input * 100);
+            return ConversionResult<object>.SetValue((int)(input * 100));
         }
 
-        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        public ConversionResult<object> ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             throw new System.NotImplementedException();
         }

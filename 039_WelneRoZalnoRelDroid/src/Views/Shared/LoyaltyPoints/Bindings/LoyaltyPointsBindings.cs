@@ -2,7 +2,6 @@ using WelneRo.ZalnoRel.Droid.Views.Shared.LoyaltyPoints;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Shared.Rewards;
 using FlexiMvvm.Bindings;
 using FlexiMvvm.Bindings.Custom;
-using static Android.Icu.Text.CaseMap;
 using WelneRo.ZalnoRel.Application.Services.Loyalty.Models;
 
 namespace WelneRo.ZalnoRel.Droid.Views.Shared.LoyaltyPoints.Bindings
