@@ -3,7 +3,6 @@ using Android.Views;
 using AndroidX.Fragment.App;
 using FlexiMvvm.Bindings;
 using FlexiMvvm.Collections;
-using FlexiMvvm.Platforms.Android.Views;
 using FlexiMvvm.Views;
 using WelneRo.ZalnoRel.Droid.Utils;
 using WelneRo.ZalnoRel.Droid.Views.Base;

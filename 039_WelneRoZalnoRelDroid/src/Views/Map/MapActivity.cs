@@ -8,7 +8,6 @@ using Android.Widget;
 using FlexiMvvm.Bindings;
 using FlexiMvvm.ViewModels;
 using FlexiMvvm.Views;
-using WelneRo.Framework.Views.Extensions;
 using WelneRo.ZalnoRel.Common.Resources;
 using WelneRo.ZalnoRel.Droid.Bindings;
 using WelneRo.ZalnoRel.Droid.Views.Base;
@@ -17,8 +16,6 @@ using WelneRo.ZalnoRel.Droid.Views.Map.MapScreen;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Map;
 using FragmentManager = AndroidX.Fragment.App.FragmentManager;
 using WelneRo.ZalnoRel.Droid.Utils;
-using FlexiMvvm.Views.Fragments;
-using WelneRo.ZalnoRel.Presentation.ViewModels.OrderFlow;
 
 namespace WelneRo.ZalnoRel.Droid.Views.Map
 {

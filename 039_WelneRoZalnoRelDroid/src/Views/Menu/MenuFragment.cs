@@ -5,7 +5,6 @@ using AndroidX.RecyclerView.Widget;
 using FlexiMvvm.Bindings;
 using FlexiMvvm.Views;
 using WelneRo.Framework.Theme;
-using WelneRo.Framework.Views.Controls;
 using WelneRo.ZalnoRel.Droid.Bindings;
 using WelneRo.ZalnoRel.Droid.ValueConverters;
 using WelneRo.ZalnoRel.Droid.Views.Base;
@@ -16,9 +15,6 @@ using WelneRo.ZalnoRel.Presentation.ViewModels.Menu;
 using Android.OS;
 using WelneRo.ZalnoRel.Common.Resources;
 using WelneRo.ZalnoRel.Droid.Utils;
-using WelneRo.Framework.Views.Extensions;
-using WelneRo.ZalnoRel.Presentation.ViewModels.OrderFlow;
-using FlexiMvvm.Views.Fragments;
 
 namespace WelneRo.ZalnoRel.Droid.Views.Menu
 {

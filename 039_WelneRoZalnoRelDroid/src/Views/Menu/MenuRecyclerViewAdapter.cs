@@ -8,8 +8,6 @@ using WelneRo.Framework.Theme;
 using WelneRo.Framework.Views;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Menu;
 using AndroidX.RecyclerView.Widget;
-using FlexiMvvm.Deprecated;
-using WelneRo.Framework.Views.Controls;
 
 namespace WelneRo.ZalnoRel.Droid.Views.Menu
 {

@@ -4,7 +4,6 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 
-using WelneRo.Framework.Ordering.Droid.Connectivity;
 using WelneRo.ZalnoRel.Common.Resources;
 using WelneRo.ZalnoRel.Droid.Views.Shared.Controls;
 

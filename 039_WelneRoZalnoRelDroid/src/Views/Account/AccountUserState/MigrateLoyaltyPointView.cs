@@ -3,7 +3,6 @@ using Android.Runtime;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
-using WelneRo.ZalnoRel.Droid.Views.Shared.Controls.Rewards;
 
 namespace WelneRo.ZalnoRel.Droid.Views.Account.AccountUserState
 {
