@@ -146,6 +146,17 @@ namespace FlexiMvvm.ViewModels
         Task InitializeAsync(TParameters parameters, bool recreated);
     }
 
+    /// <summary>A lifecycle view model opened without parameters.</summary>
+    public interface ILifecycleViewModelWithoutParameters : ILifecycleViewModel
+    {
+    }
+
+    /// <summary>A lifecycle view model opened with <typeparamref name="TParameters"/>.</summary>
+    public interface ILifecycleViewModelWithParameters<in TParameters> : ILifecycleViewModel<TParameters>
+        where TParameters : Parameters
+    {
+    }
+
     public enum ResultCode
     {
         Ok,
@@ -167,7 +178,7 @@ namespace FlexiMvvm.ViewModels
     /// A view model that lives as long as its screen: the lifecycle token is cancelled and the lifecycle
     /// disposables are disposed when the screen goes away.
     /// </summary>
-    public abstract class LifecycleViewModel : ViewModel, ILifecycleViewModel, FlexiMvvm.Persistence.Core.IStateOwner, IDisposable
+    public abstract class LifecycleViewModel : ViewModel, ILifecycleViewModel, ILifecycleViewModelWithoutParameters, FlexiMvvm.Persistence.Core.IStateOwner, IDisposable
     {
         private readonly CancellationTokenSource _lifecycleCancellationTokenSource = new CancellationTokenSource();
         private readonly List<IDisposable> _lifecycleDisposable = new List<IDisposable>();
@@ -261,7 +272,7 @@ namespace FlexiMvvm.ViewModels
         }
     }
 
-    public abstract class LifecycleViewModel<TParameters> : LifecycleViewModel, ILifecycleViewModel<TParameters>
+    public abstract class LifecycleViewModel<TParameters> : LifecycleViewModel, ILifecycleViewModel<TParameters>, ILifecycleViewModelWithParameters<TParameters>
         where TParameters : Parameters
     {
         public virtual void Initialize(TParameters parameters, bool recreated)
