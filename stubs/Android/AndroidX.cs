@@ -162,6 +162,7 @@ namespace AndroidX.Fragment.App
         public virtual void OnHiddenChanged(bool hidden) { }
         public virtual void OnActivityResult(int requestCode, int resultCode, Intent data) { }
         public virtual void OnCreateOptionsMenu(IMenu menu, MenuInflater inflater) { }
+        public virtual void OnPrepareOptionsMenu(IMenu menu) { }
         public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults) { }
 
@@ -298,6 +299,17 @@ namespace AndroidX.Fragment.App
         public bool IsDestroyed => false;
 
         public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
+
+        /// <summary>Told after each change to the back stack (an entry added or popped).</summary>
+        public interface IOnBackStackChangedListener : IJavaObject
+        {
+            void OnBackStackChanged();
+        }
+
+        readonly List<IOnBackStackChangedListener> backStackListeners = new List<IOnBackStackChangedListener>();
+        public void AddOnBackStackChangedListener(IOnBackStackChangedListener listener) => backStackListeners.Add(listener);
+        void NotifyBackStackChanged() { foreach (var listener in backStackListeners.ToArray()) listener.OnBackStackChanged(); }
+
         public Fragment FindFragmentByTag(string tag) => fragments.LastOrDefault(f => f.Tag == tag);
         public Fragment FindFragmentById(int id) => fragments.LastOrDefault(f => f.Id == id);
         public bool ExecutePendingTransactions() => false;
@@ -329,6 +341,8 @@ namespace AndroidX.Fragment.App
             if (transaction.BackStackName != null)
                 backStack.Push(operations);
             ActivityHost.Current?.CommitFragmentTransaction(this, operations);
+            if (transaction.BackStackName != null)
+                NotifyBackStackChanged();
         }
 
         public void PopBackStack() => PopBackStackImmediate();
@@ -346,6 +360,7 @@ namespace AndroidX.Fragment.App
                 else if (operation.Kind == "add" && !fragments.Contains(fragment)) fragments.Add(fragment);
             }
             ActivityHost.Current?.CommitFragmentTransaction(this, undo);
+            NotifyBackStackChanged();
             return true;
         }
     }
@@ -813,6 +828,9 @@ namespace AndroidX.RecyclerView.Widget
 
         public abstract class SpanSizeLookup : Java.Lang.Object
         {
+            /// <summary>Whether span indexes may be cached; this layout computes them afresh each time.</summary>
+            public bool SpanIndexCacheEnabled { get; set; }
+
             public abstract int GetSpanSize(int position);
         }
 

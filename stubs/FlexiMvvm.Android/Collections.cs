@@ -373,6 +373,10 @@ namespace FlexiMvvm.Collections
         }
 
         internal override bool IsGrouped => true;
+
+        /// <summary>How many items the section at <paramref name="section"/> holds (header and footer not counted).</summary>
+        public int GetSectionItemsCount(int section)
+            => (Items?.Cast<object>().ElementAtOrDefault(section) as IEnumerable)?.Cast<object>().Count() ?? 0;
     }
 
     /// <summary>A page per item, each made by the fragment factory.</summary>
@@ -414,6 +418,23 @@ namespace FlexiMvvm.Collections
         public static bool IsHeader(this int viewType) => (viewType & 3) != 0;
 
         public static bool IsSectionHeader(this int viewType) => (viewType & 3) == 1;
+    }
+}
+
+namespace FlexiMvvm.Collections
+{
+    /// <summary>
+    /// Reads the row kind an observable adapter puts in the low two bits of its view types
+    /// (item 0, section header 1, section footer 2).
+    /// </summary>
+    public static class ViewType
+    {
+        public static bool IsItem(int viewType) => (viewType & 3) == 0;
+
+        /// <summary>A row that is not an item: a section header or footer.</summary>
+        public static bool IsHeader(int viewType) => (viewType & 3) != 0;
+
+        public static bool IsSectionHeader(int viewType) => (viewType & 3) == 1;
     }
 }
 

@@ -7,12 +7,10 @@ using FlexiMvvm.ValueConverters;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Views;
-using WelneRo.BrilaRex.Droid.Views.Base;
 using WelneRo.BrilaRex.Droid.Views.Profile.ProfileInfo;
 using WelneRo.BrilaRex.Droid.Views.Profile.ProfileSettingsNavigation;
 using WelneRo.BrilaRex.Droid.Views.Shared.AppBarLayout;
 using WelneRo.BrilaRex.Droid.Views.Shared.CustomTextField;
-using WelneRo.BrilaRex.Droid.Views.Shared.Pickers.Date;
 using WelneRo.BrilaRex.Presentation.ViewModels.Profile;
 
 namespace WelneRo.BrilaRex.Droid.Views.Profile
@@ -29,7 +27,7 @@ namespace WelneRo.BrilaRex.Droid.Views.Profile
         private Button _changePasswordButton;
         private Button _signOutButton;
         private Button _deleteAccountButton;
-        private DatePickerFragment _datePickerFragment;
+        private WelneRo.Framework.Views.DatePicker.FrameworkDatePickerFragment _datePickerFragment;
 
         public ProfileInfoViewHolder ProfileInfoViewHolder { get; private set; }
 

@@ -1,3 +1,5 @@
+using WelneRo.Framework;
+using static WelneRo.Framework.Presentation.Views.ActivityExtensions;
 using System;
 using AndroidX.RecyclerView.Widget;
 using FlexiMvvm.Bindings;
@@ -5,6 +7,8 @@ using FlexiMvvm.Views;
 using WelneRo.Framework.Presentation.Views.EmptyState;
 using WelneRo.Framework.Presentation.Views.OrderBar;
 using WelneRo.Framework.Views;
+using EmptyStateView = WelneRo.Framework.Presentation.Views.EmptyState.EmptyStateView;
+using EmptyStateViewHolder = WelneRo.Framework.Presentation.Views.EmptyState.EmptyStateViewHolder;
 using WelneRo.Framework.Utils;
 using WelneRo.Mitenex.Droid.Views.Base;
 using WelneRo.Mitenex.Droid.Views.Shared.Collections;
