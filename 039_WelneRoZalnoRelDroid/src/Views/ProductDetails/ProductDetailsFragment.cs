@@ -14,7 +14,6 @@ using FlexiMvvm.ValueConverters;
 using FlexiMvvm.ViewModels;
 using FlexiMvvm.Views;
 using WelneRo.ZalnoRel.Application.Domain.NutritionFacts;
-using WelneRo.ZalnoRel.Application.Domain.Products;
 using WelneRo.ZalnoRel.Common.Resources;
 using WelneRo.ZalnoRel.Droid.Bindings;
 using WelneRo.ZalnoRel.Droid.Utils;

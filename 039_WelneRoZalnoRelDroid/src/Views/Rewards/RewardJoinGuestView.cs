@@ -6,7 +6,6 @@ using Android.Views;
 using Android.Widget;
 using FlexiMvvm.Bindings;
 using FlexiMvvm.ValueConverters;
-using WelneRo.ZalnoRel.Droid.RoboTestingHelpers;
 using LinearLayout = Android.Widget.LinearLayout;
 
 namespace WelneRo.ZalnoRel.Droid.Views.Rewards

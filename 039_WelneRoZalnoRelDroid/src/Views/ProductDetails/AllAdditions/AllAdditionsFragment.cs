@@ -12,7 +12,6 @@ using WelneRo.ZalnoRel.Presentation.ViewModels.ProductDetails.AllAdditions;
 using WelneRo.ZalnoRel.Droid.Views.Shared.Decorations;
 using FlexiMvvm.Views;
 using WelneRo.ZalnoRel.Droid.Views.Shared.Activity;
-using WelneRo.Framework.Droid.Activity.LastStates;
 using WelneRo.ZalnoRel.Common.Resources;
 
 namespace WelneRo.ZalnoRel.Droid.Views.ProductDetails.AllAdditions

@@ -1,7 +1,6 @@
 using Android.Runtime;
 using Android.Views;
 using FlexiMvvm.Collections;
-using WelneRo.Framework.Droid.Extensions;
 using WelneRo.Framework.Views;
 using WelneRo.ZalnoRel.Presentation.ViewModels.ProductDetails.Boosts;
 using AndroidX.RecyclerView.Widget;

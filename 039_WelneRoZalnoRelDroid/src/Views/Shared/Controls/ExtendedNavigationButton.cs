@@ -7,7 +7,6 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.Core.Content.Resources;
 using WelneRo.ZalnoRel.Common.Resources;
-using WelneRo.ZalnoRel.Droid.Utils.Extensions;
 
 namespace WelneRo.ZalnoRel.Droid.Views.Shared.Controls
 {

@@ -9,7 +9,6 @@ using Android.Widget;
 using FlexiMvvm.Views;
 using AndroidX.Core.Content.Resources;
 using WelneRo.ZalnoRel.Common.Resources;
-using WelneRo.ZalnoRel.Droid.Utils.Extensions;
 
 namespace WelneRo.ZalnoRel.Droid.Views.Shared.Controls
 {

@@ -10,7 +10,6 @@ using FFImageLoading.Cross;
 using FlexiMvvm.Bindings;
 using FlexiMvvm.ValueConverters;
 using FlexiMvvm.Views;
-using WelneRo.Framework.Theme.Droid.Views;
 using WelneRo.ZalnoRel.Droid.Views.Base;
 using WelneRo.ZalnoRel.Droid.Views.Shared.Decorations;
 using WelneRo.ZalnoRel.Droid.Views.Shared.Rewards;

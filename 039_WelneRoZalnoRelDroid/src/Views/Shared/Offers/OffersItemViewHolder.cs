@@ -1,4 +1,3 @@
-using WelneRo.Framework.Theme.Droid.Views;
 using JetBrains.Annotations;
 using View = Android.Views.View;
 using TextView = Android.Widget.TextView;

@@ -1,5 +1,4 @@
 using WelneRo.Framework.Theme;
-using WelneRo.ZalnoRel.Droid.Theme;
 
 namespace WelneRo.ZalnoRel.Droid.Views.Shared.Dialogs.FeeDetails
 {
