@@ -85,14 +85,6 @@ namespace WelneRo.ZalnoRel.Droid.Infrastructure.Dialogs
             Dismiss();
         }
 
-        public Task<bool> ShowAsync()
-        {
-            // Completes when a button is pressed or the dialog is cancelled.
-            Show();
-
-            return _taskCompletionSource.Task;
-        }
-
         private void OnDialogCanceled(object? sender, EventArgs e)
         {
             // TrySetResult because a button may already have completed the task before the cancel
