@@ -75,6 +75,10 @@ namespace WelneRo.Tests.Server
             public KochavaConfig KochavaConfig => null;
             public BritefenConfig BritefenConfig => null;
             public string CustomerSatisfactionSurveyUrl => null;
+
+            public RecaptchaConfig RecaptchaConfig => null;
+
+            public GatewayMerchantConfig GatewayMerchantConfig => null;
         }
 
         private sealed class DeviceHandlers : INativeHttpClientHandlerFactory
