@@ -1,4 +1,4 @@
-// Stand-in for the Serilog sink that writes to the Android log (Serilog.Sinks.Xamarin's AndroidLog),
+// Stand-in for the Serilog sink that writes to the Android log (the AndroidLog sink),
 // written from the apps' calls: each event goes to Android.Util.Log at its level, rendered by the template.
 using System.IO;
 using Serilog.Configuration;
