@@ -23,6 +23,10 @@ namespace WelneRo.Framework.Configuration
 
         EggAws,
 
-        UiTests
+        UiTests,
+
+        Staging,
+
+        Debug
     }
 }

@@ -75,7 +75,7 @@ namespace WelneRo.Mitenex.Droid.Bootstrappers
             // steps see one environment.
             serviceCollection.Add<IEnvironmentConfig, EnvironmentConfig>(
                 serviceProvider => new EnvironmentConfig(),
-                FlexiMvvm.DependencyInjection.Reuse.Singleton);
+                FlexiMvvm.Ioc.Reuse.Singleton);
         }
 
         private static void SetupAppCenter([NotNull] ISimpleIoc simpleIoc)

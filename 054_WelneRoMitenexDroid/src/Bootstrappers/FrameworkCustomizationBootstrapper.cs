@@ -1,0 +1,58 @@
+using System;
+using FlexiMvvm.Bootstrappers;
+using FlexiMvvm.DependencyInjection;
+using WelneRo.Framework;
+using WelneRo.Framework.Analytics;
+using WelneRo.Framework.Bootstrappers;
+using WelneRo.Framework.Configuration;
+using WelneRo.Framework.Network;
+using WelneRo.Framework.User;
+using WelneRo.Framework.User.Profile;
+using WelneRo.Framework.User.Session;
+using Xamarin.Essentials.Implementation;
+
+namespace WelneRo.Mitenex.Droid.Bootstrappers
+{
+    /// <summary>
+    /// Registers this brand's services on top of the shared framework and starts the ones that need
+    /// work at launch.
+    /// </summary>
+    public sealed class FrameworkCustomizationBootstrapper : BootstrapperBase
+    {
+        public override void Register(BootstrapperConfig config)
+        {
+            base.Register(config);
+
+            var serviceCollection = config.GetServiceCollection();
+
+            serviceCollection.RegisterDefaultSecureStorageDependencies(
+                serviceProvider => serviceProvider.GetRequiredService<WelneRo.Framework.Encryption.IValueEncryptor>(),
+                serviceProvider => serviceProvider.GetRequiredService<Xamarin.Essentials.Interfaces.IVersionTracking>());
+            serviceCollection.RegisterDefaultValueEncryptorDependencies();
+            serviceCollection.RegisterDefaultVersionTrackingDependencies();
+
+            serviceCollection.RegisterDefaultSessionDependencies(
+                serviceProvider => serviceProvider.GetRequiredService<ISessionInfoContainer>(),
+                serviceProvider => serviceProvider.GetRequiredService<IUserShortProfileContainer>());
+
+            serviceCollection.RegisterDefaultNetworkDependencies(
+                serviceProvider => new DeviceInfoImplementation(),
+                serviceProvider => new AppInfoImplementation(),
+                serviceProvider => serviceProvider.GetRequiredService<IEnvironmentConfig>());
+
+            serviceCollection.RegisterDefaultUserTrackingDependencies();
+
+            serviceCollection.RegisterDefaultAnalyticsDependencies(
+                serviceProvider => serviceProvider.GetRequiredService<Xamarin.Essentials.Interfaces.IPreferences>());
+        }
+
+        public override void Startup(BootstrapperConfig config)
+        {
+            base.Startup(config);
+
+            var serviceProvider = config.GetServiceProvider();
+
+            serviceProvider.StartDefaultVersionTrackingDependencies();
+        }
+    }
+}
