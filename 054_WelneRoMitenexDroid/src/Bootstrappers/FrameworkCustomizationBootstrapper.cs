@@ -5,10 +5,16 @@ using WelneRo.Framework;
 using WelneRo.Framework.Analytics;
 using WelneRo.Framework.Bootstrappers;
 using WelneRo.Framework.Configuration;
+using WelneRo.Framework.DynamicImages;
+using WelneRo.Framework.FeatureToggles;
 using WelneRo.Framework.Network;
+using WelneRo.Framework.RemoteConfig;
+using WelneRo.Framework.SslPinning;
+using WelneRo.Framework.SuggestedSell;
 using WelneRo.Framework.User;
 using WelneRo.Framework.User.Profile;
 using WelneRo.Framework.User.Session;
+using WelneRo.Mitenex.Droid.RemoteConfig;
 using Xamarin.Essentials.Implementation;
 
 namespace WelneRo.Mitenex.Droid.Bootstrappers
@@ -39,6 +45,18 @@ namespace WelneRo.Mitenex.Droid.Bootstrappers
                 serviceProvider => new DeviceInfoImplementation(),
                 serviceProvider => new AppInfoImplementation(),
                 serviceProvider => serviceProvider.GetRequiredService<IEnvironmentConfig>());
+
+            serviceCollection.RegisterDefaultRemoteConfigDependencies(
+                serviceProvider => new RemoteConfigDefaultParametersFactory());
+
+            serviceCollection.RegisterDefaultDynamicImagesDependencies(serviceProvider =>
+                serviceProvider.GetRequiredService<IRemoteConfigReadOnlyStorage>());
+            serviceCollection.RegisterDefaultFeatureTogglesDependencies(serviceProvider =>
+                serviceProvider.GetRequiredService<IRemoteConfigReadOnlyStorage>());
+            serviceCollection.RegisterDefaultSslPinningDependencies(serviceProvider =>
+                serviceProvider.GetRequiredService<IRemoteConfigReadOnlyStorage>());
+            serviceCollection.RegisterDefaultSuggestedSellDependencies(serviceProvider =>
+                serviceProvider.GetRequiredService<IRemoteConfigReadOnlyStorage>());
 
             serviceCollection.RegisterDefaultUserTrackingDependencies();
 

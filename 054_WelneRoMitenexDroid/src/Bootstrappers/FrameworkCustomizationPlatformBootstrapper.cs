@@ -5,6 +5,7 @@ using WelneRo.Framework.Bootstrappers;
 using WelneRo.Framework.CallToActions;
 using WelneRo.Framework.DeepLinks;
 using WelneRo.Framework.Ordering;
+using WelneRo.Framework.RemoteConfig;
 using WelneRo.Framework.User;
 
 namespace WelneRo.Mitenex.Droid.Bootstrappers
@@ -24,6 +25,7 @@ namespace WelneRo.Mitenex.Droid.Bootstrappers
             serviceCollection.RegisterDefaultCallToActionsPlatformDependencies();
             serviceCollection.RegisterDefaultDeepLinksPlatformDependencies();
             serviceCollection.RegisterDefaultOrderingPlatformDependencies();
+            serviceCollection.RegisterDefaultRemoteConfigPlatformDependencies();
             serviceCollection.RegisterDefaultUserTrackingPlatformDependencies(serviceProvider => serviceProvider.GetRequiredService<IUserTrackingService>());
         }
     }
