@@ -3,6 +3,15 @@ using FlexiMvvm.Bootstrappers;
 using FlexiMvvm.DependencyInjection;
 using WelneRo.Framework;
 using WelneRo.Framework.Analytics;
+using WelneRo.Framework.ApiClient.Cheetah;
+using WelneRo.Framework.ApiClient.Platform;
+using WelneRo.Framework.AppStartup;
+using WelneRo.Framework.DeepLinks;
+using WelneRo.Framework.HealthCheck;
+using WelneRo.Framework.Network.Http;
+using WelneRo.Framework.PushNotifications;
+using FlexiMvvm.Operations;
+using WelneRo.Mitenex.Platform.Client.HealthCheck;
 using WelneRo.Framework.Bootstrappers;
 using WelneRo.Framework.Configuration;
 using WelneRo.Framework.DynamicImages;
@@ -40,6 +49,31 @@ namespace WelneRo.Mitenex.Droid.Bootstrappers
             serviceCollection.RegisterDefaultSessionDependencies(
                 serviceProvider => serviceProvider.GetRequiredService<ISessionInfoContainer>(),
                 serviceProvider => serviceProvider.GetRequiredService<IUserShortProfileContainer>());
+
+            serviceCollection.RegisterDefaultAppStartupDependencies(
+                serviceProvider => serviceProvider.GetRequiredService<WelneRo.Framework.HealthCheck.IHealthCheckService>(),
+                serviceProvider => serviceProvider.GetRequiredService<IRemoteConfigService>(),
+                serviceProvider => serviceProvider.GetRequiredService<IPushNotificationsServiceStartup>());
+
+            serviceCollection.RegisterDefaultHealthCheckDependencies(serviceProvider =>
+                 new HealthCheckClient(serviceProvider.GetRequiredService<IHttpClientProvider>(),
+                 new CompositePlatformApiExceptionMapper(),
+                 new ConnectivityImplementation()));
+
+            serviceCollection.RegisterDefaultDeepLinksDependencies<IDeepLinkHandler>(
+                serviceProvider => serviceProvider.GetRequiredService<WelneRo.Framework.AppStartup.IAppStartupService>(),
+                serviceProvider => serviceProvider.GetRequiredService<IOperationFactory>());
+
+            serviceCollection.RegisterDefaultPushNotificationsDependencies(
+                serviceProvider => new WelneRo.Mitenex.Platform.Client.PushNotifications.PushNotificationsClient(
+                    serviceProvider.GetRequiredService<WelneRo.Mitenex.Platform.Client.Services.IPlatformClient>().PlatformService),
+                serviceProvider => new WelneRo.Framework.ApiClient.Cheetah.PushNotifications.PushNotificationsClient(
+                    serviceProvider.GetRequiredService<IHttpClientProvider>(),
+                    new CompositeCheetahApiExceptionMapper(),
+                    new ConnectivityImplementation()),
+                serviceProvider => serviceProvider.GetRequiredService<ISessionService>(),
+                serviceProvider => new SecureStorageImplementation(),
+                serviceProvider => serviceProvider.GetRequiredService<Xamarin.Essentials.Interfaces.IVersionTracking>());
 
             serviceCollection.RegisterDefaultNetworkDependencies(
                 serviceProvider => new DeviceInfoImplementation(),
