@@ -679,6 +679,17 @@ namespace FFImageLoading.Cross
         public int DownsampleWidth { get; set; }
         public int DownsampleHeight { get; set; }
         public bool DownsampleUseDipUnits { get; set; }
+
+        /// <summary>Transformations for the loaded image, applied in order (the stand-in loads no pixels).</summary>
+        public System.Collections.Generic.List<object> Transformations { get; } = new System.Collections.Generic.List<object>();
+    }
+}
+
+namespace FFImageLoading.Transformations
+{
+    /// <summary>Crops the loaded image to a circle; added to an image view's Transformations.</summary>
+    public class CircleTransformation
+    {
     }
 }
 

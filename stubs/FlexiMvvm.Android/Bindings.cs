@@ -237,7 +237,7 @@ namespace FlexiMvvm.Bindings
     }
 
     /// <summary>What <c>For</c> returns: pick the source property.</summary>
-    public sealed class SourceItemBindingSetItem<TSourceItem, TTargetItem, TTargetValue>
+    public sealed class SourceItemBindingSetItem<TSourceItem, TTargetItem, TTargetValue> : ISourceItemBindingBuilder<TSourceItem, TTargetValue>
         where TSourceItem : class
         where TTargetItem : class
     {
@@ -256,6 +256,15 @@ namespace FlexiMvvm.Bindings
             _bindingSet.Add(binding);
             return binding;
         }
+
+        void ISourceItemBindingBuilder<TSourceItem, TTargetValue>.To<TSourceValue>(Expression<Func<TSourceItem, TSourceValue>> sourcePath) => To(sourcePath);
+    }
+
+    /// <summary>A <c>For</c> result seen without its target item type: pick the source property.</summary>
+    public interface ISourceItemBindingBuilder<TSourceItem, TTargetValue>
+        where TSourceItem : class
+    {
+        void To<TSourceValue>(Expression<Func<TSourceItem, TSourceValue>> sourcePath);
     }
 
     /// <summary>

@@ -6,6 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Linq;
+using System.Reflection;
 using Android.Views;
 using AndroidX.Fragment.App;
 using AndroidX.RecyclerView.Widget;
@@ -15,6 +16,12 @@ using FlexiMvvm.Bindings.Custom;
 
 namespace FlexiMvvm.Collections
 {
+    /// <summary>A list view's items, set by the ItemsBinding.</summary>
+    public interface IItemsSource<TItem>
+    {
+        IEnumerable<TItem> Items { get; set; }
+    }
+
     /// <summary>A view holder of the observable adapters; the adapter hands it its item.</summary>
     public abstract class RecyclerViewObservableViewHolder : RecyclerView.ViewHolder
     {
@@ -134,7 +141,7 @@ namespace FlexiMvvm.Collections
     /// Rows made from sections of items (a header per section, the items, a footer where the adapter gives
     /// one); rebuilt whenever the collections change.
     /// </summary>
-    public abstract class RecyclerViewObservableAdapter : RecyclerView.Adapter
+    public abstract class RecyclerViewObservableAdapter : RecyclerView.Adapter, IItemsSource<object>
     {
         private const int NoFooter = int.MinValue;
         private readonly List<Row> _rows = new List<Row>();
@@ -165,7 +172,18 @@ namespace FlexiMvvm.Collections
             }
         }
 
+        IEnumerable<object> IItemsSource<object>.Items
+        {
+            get => _items?.Cast<object>();
+            set => Items = value;
+        }
+
         public override int ItemCount => _rows.Count;
+
+        /// <summary>Whether a plain list starts with one header row.</summary>
+        internal virtual bool HasPlainHeader => false;
+
+        internal virtual RecyclerViewObservableViewHolder CreatePlainHeader(ViewGroup parent) => null;
 
         internal abstract bool IsGrouped { get; }
 
@@ -203,7 +221,7 @@ namespace FlexiMvvm.Collections
             var code = viewType >> 2;
             var holder = kind switch
             {
-                RowKind.Header => OnCreateSectionHeaderViewHolder(parent, code),
+                RowKind.Header => IsGrouped ? OnCreateSectionHeaderViewHolder(parent, code) : CreatePlainHeader(parent),
                 RowKind.Footer => OnCreateSectionFooterViewHolder(parent, code),
                 _ => OnCreateItemViewHolder(parent, code)
             };
@@ -252,6 +270,11 @@ namespace FlexiMvvm.Collections
                 }
                 else
                 {
+                    if (HasPlainHeader)
+                    {
+                        _rows.Add(new Row(RowKind.Header, null, 0, null));
+                    }
+
                     AddItems(_items);
                 }
             }
@@ -362,6 +385,15 @@ namespace FlexiMvvm.Collections
         }
 
         internal override bool IsGrouped => false;
+
+        // A header row is shown when the subclass overrides OnCreateHeaderViewHolder.
+        internal override bool HasPlainHeader
+            => GetType().GetMethod(nameof(OnCreateHeaderViewHolder), BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(ViewGroup) }, null)?.DeclaringType != typeof(RecyclerViewObservablePlainAdapter);
+
+        /// <summary>The header row above the items; bound to the list's view model.</summary>
+        protected virtual RecyclerViewObservableViewHolder OnCreateHeaderViewHolder(ViewGroup parent) => null;
+
+        internal override RecyclerViewObservableViewHolder CreatePlainHeader(ViewGroup parent) => OnCreateHeaderViewHolder(parent);
     }
 
     /// <summary>Rows for a collection of groups: a header per group (bound to its key), then its items.</summary>
@@ -450,6 +482,9 @@ namespace FlexiMvvm.Bindings
         /// <summary>The items, declared over <typeparamref name="TItem"/>.</summary>
         public static TargetItemBinding<RecyclerViewObservablePlainAdapter, IEnumerable<TItem>> ItemsBinding<TItem>(this IItemReference<RecyclerViewObservablePlainAdapter> adapterReference)
             => new TargetItemOneWayCustomBinding<RecyclerViewObservablePlainAdapter, IEnumerable<TItem>>(adapterReference, (adapter, items) => adapter.Items = items, () => "Items");
+
+        public static TargetItemBinding<IItemsSource<TItem>, IEnumerable<TItem>> ItemsBinding<TItem>(this IItemReference<IItemsSource<TItem>> sourceReference)
+            => new TargetItemOneWayCustomBinding<IItemsSource<TItem>, IEnumerable<TItem>>(sourceReference, (source, items) => source.Items = items, () => "Items");
 
         public static TargetItemBinding<RecyclerViewObservableGroupedAdapter, IEnumerable> GroupedItemsBinding(this IItemReference<RecyclerViewObservableGroupedAdapter> adapterReference)
             => new TargetItemOneWayCustomBinding<RecyclerViewObservableGroupedAdapter, IEnumerable>(adapterReference, (adapter, items) => adapter.Items = items, () => "GroupedItems");

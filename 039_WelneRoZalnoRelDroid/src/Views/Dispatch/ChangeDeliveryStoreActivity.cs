@@ -75,7 +75,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Dispatch
         }
     }
 
-    public class ChangeDeliveryStoreHeaderCellViewHolder : RecyclerViewObservableSectionHeaderFooterViewHolder<object, LocationsGroup>
+    public class ChangeDeliveryStoreHeaderCellViewHolder : RecyclerViewBindableSectionHeaderFooterViewHolder<object, LocationsGroup>
     {
         public ChangeDeliveryStoreHeaderCellViewHolder(View itemView) : base(itemView)
         {

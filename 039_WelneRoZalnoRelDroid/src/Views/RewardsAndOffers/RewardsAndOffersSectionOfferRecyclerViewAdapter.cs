@@ -6,7 +6,6 @@ using WelneRo.Framework.Views;
 using AndroidX.RecyclerView.Widget;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderCheckout.Loyalty;
 using Android.Widget;
-using ImageViewAsync = FFImageLoading.Views.ImageViewAsync;
 using WelneRo.ZalnoRel.Droid.ValueConverters;
 using WelneRo.ZalnoRel.Droid.Views.Order.OrderCheckout.RewardsAndOffers.Bindings.Offers;
 using TextView = Android.Widget.TextView;

@@ -5,7 +5,6 @@ using FlexiMvvm.Bindings;
 using FlexiMvvm.Collections;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderCheckout.Loyalty;
 using Android.Widget;
-using ImageViewAsync = FFImageLoading.Views.ImageViewAsync;
 using View = Android.Views.View;
 using ViewGroup = Android.Views.ViewGroup;
 using TextView = Android.Widget.TextView;

@@ -9,7 +9,6 @@ using FlexiMvvm.Bindings;
 using Android.Content;
 using FlexiMvvm.Collections;
 using FlexiMvvm.ValueConverters;
-using FFImageLoading.Transformations;
 using WelneRo.Framework.Theme;
 using WelneRo.ZalnoRel.Common.Resources;
 using WelneRo.ZalnoRel.Droid.Bindings;

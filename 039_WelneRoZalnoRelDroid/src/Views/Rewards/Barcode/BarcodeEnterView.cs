@@ -5,7 +5,6 @@ using Android.Views;
 using Android.Widget;
 using AndroidSting = Android.Resource.String;
 using AndroidX.AppCompat.App;
-using Android.Media;
 using WelneRo.ZalnoRel.Common.Resources;
 using WelneRo.ZalnoRel.Droid.Views.Shared.TextWatchers;
 using System;

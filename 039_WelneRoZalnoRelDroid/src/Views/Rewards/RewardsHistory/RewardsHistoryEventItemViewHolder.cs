@@ -7,7 +7,6 @@ using WelneRo.ZalnoRel.Application.Services.Loyalty.Models;
 using WelneRo.ZalnoRel.Droid.Bindings;
 using WelneRo.ZalnoRel.Droid.ValueConverters;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Rewards.RewardsHistory;
-using Google.Android.Material.Card;
 
 namespace WelneRo.ZalnoRel.Droid.Views.Rewards.RewardsHistory
 {

@@ -8,6 +8,7 @@ using AndroidX.ConstraintLayout.Widget;
 using AndroidX.RecyclerView.Widget;
 using FFImageLoading.Cross;
 using FlexiMvvm.Bindings;
+using FlexiMvvm.Collections;
 using FlexiMvvm.ValueConverters;
 using FlexiMvvm.Views;
 using WelneRo.ZalnoRel.Droid.Views.Base;

@@ -2,7 +2,6 @@ using System;
 using Android.Widget;
 using AndroidX.ConstraintLayout.Widget;
 using AndroidX.RecyclerView.Widget;
-using FFImageLoading.Transformations;
 using WelneRo.ZalnoRel.Common.Resources;
 using WelneRo.ZalnoRel.Droid.Views.Base;
 using WelneRo.ZalnoRel.Droid.Views.Shared.Decorations;
