@@ -74,6 +74,11 @@ namespace FlexiMvvm.Collections
         {
         }
 
+        /// <summary>Gets the list's view model when the row is bound to one.</summary>
+        public virtual void Bind(TItemsContext itemsContext)
+        {
+        }
+
         internal override void BindItem(object item, object itemsContext)
         {
             UnbindItem();
@@ -91,6 +96,7 @@ namespace FlexiMvvm.Collections
 
             if (ItemsContext != null)
             {
+                Bind(ItemsContext);
                 _itemsContextBindingSet = new BindingSet<TItemsContext>(ItemsContext);
                 Bind(_itemsContextBindingSet);
                 _itemsContextBindingSet.Apply();

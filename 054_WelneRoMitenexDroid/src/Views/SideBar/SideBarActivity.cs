@@ -22,7 +22,6 @@ using WelneRo.Mitenex.Application.Analytics;
 using WelneRo.Mitenex.Droid.Views.Base;
 using WelneRo.Mitenex.Presentation.ViewModels.SideBar;
 using Fragment = AndroidX.Fragment.App.Fragment;
-using IntentExtensions = FlexiMvvm.Views.IntentExtensions;
 
 namespace WelneRo.Mitenex.Droid.Views.SideBar
 {
