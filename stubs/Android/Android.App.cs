@@ -105,6 +105,7 @@ namespace Android.App
 
         public virtual Intent Intent { get; set; } = new Intent();
         public Window Window => window ??= new Window(this);
+        public IWindowManager WindowManager => new WindowManagerImpl(this);
         public View CurrentFocus => Window.CurrentFocus;
         public virtual LayoutInflater LayoutInflater => LayoutInflater.From(this);
         public virtual MenuInflater MenuInflater => menuInflater ??= new MenuInflater();
@@ -448,6 +449,8 @@ namespace Android
             public const int ColorAccent = 0x01010435;
             public const int TextColorPrimary = 0x01010036;
             public const int SelectableItemBackground = 0x0101030e;
+            public const int ListDivider = 0x01010214;
+            public const int ActionBarSize = 0x010102eb;
         }
 
         public static class Color

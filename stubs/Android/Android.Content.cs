@@ -52,6 +52,7 @@ namespace Android.Content
         public Android.Graphics.Drawables.Drawable GetDrawable(int id) => Resources.GetDrawable(id, Theme);
         public Android.Graphics.Color GetColor(int id) => Resources.GetColor(id, Theme);
 
+        public Res.TypedArray ObtainStyledAttributes(int[] attrs) => Theme.ObtainStyledAttributes(attrs);
         public Res.TypedArray ObtainStyledAttributes(Android.Util.IAttributeSet set, int[] attrs) => new Res.TypedArray(set, attrs);
         public Res.TypedArray ObtainStyledAttributes(Android.Util.IAttributeSet set, int[] attrs, int defStyleAttr, int defStyleRes) => new Res.TypedArray(set, attrs);
 
@@ -534,6 +535,23 @@ namespace Android.Util
             ComplexUnitType.Mm => value * metrics.DensityDpi / 25.4f,
             _ => value,
         };
+
+        /// <summary>
+        /// Decodes a complex dimension (24-bit mantissa from bit 8, radix in bits 4-5, unit in bits 0-3)
+        /// to whole pixels; a non-zero size never rounds to 0.
+        /// </summary>
+        public static int ComplexToDimensionPixelSize(int data, Android.Content.Res.DisplayMetrics metrics)
+        {
+            var radixShift = new[] { 0, 7, 15, 23 }[(data >> 4) & 3];
+            var value = (data >> 8) / (float)(1 << radixShift);
+            var pixels = ApplyDimension((ComplexUnitType)(data & 0xf), value, metrics);
+            var size = (int)(pixels >= 0 ? pixels + 0.5f : pixels - 0.5f);
+            if (size != 0 || pixels == 0)
+            {
+                return size;
+            }
+            return pixels > 0 ? 1 : -1;
+        }
     }
 
     public static class Log

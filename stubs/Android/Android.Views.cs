@@ -29,6 +29,8 @@ namespace Android.Views
     [Flags]
     public enum SoftInput { StateUnspecified = 0, StateHidden = 2, StateAlwaysHidden = 3, StateVisible = 4, AdjustResize = 16, AdjustPan = 32, AdjustNothing = 48 }
 
+    public enum ImportantForAutofill { Auto = 0, No = 2 }
+
     [Flags]
     public enum WindowManagerFlags { Secure = 0x2000, KeepScreenOn = 0x80, Fullscreen = 0x400, TranslucentStatus = 0x04000000, DrawsSystemBarBackgrounds = unchecked((int)0x80000000) }
 
@@ -151,6 +153,7 @@ namespace Android.Views
         public virtual ViewStates Visibility { get => visibility; set => visibility = value; }
         public virtual bool Enabled { get => enabled; set => enabled = value; }
         public virtual bool Selected { get; set; }
+        public ImportantForAutofill ImportantForAutofill { get; set; }
         public virtual bool Activated { get; set; }
         public virtual bool Clickable { get; set; }
         public virtual bool LongClickable { get; set; }
@@ -479,7 +482,8 @@ namespace Android.Views
         public int IndexOfChild(View child) => children.IndexOf(child);
         public bool ClipChildren { get; private set; } = true;
         public void SetClipChildren(bool clipChildren) => ClipChildren = clipChildren;
-        public void SetClipToPadding(bool clipToPadding) { }
+        public bool ClipToPadding { get; set; } = true;
+        public void SetClipToPadding(bool clipToPadding) => ClipToPadding = clipToPadding;
 
         public virtual void AddView(View child) => AddView(child, -1, child?.LayoutParameters);
         public virtual void AddView(View child, int index) => AddView(child, index, child?.LayoutParameters);
@@ -831,6 +835,34 @@ namespace Android.Views
         public GravityFlags Gravity { get; set; }
         public int WindowAnimations { get; set; }
         public float DimAmount { get; set; }
+    }
+}
+
+namespace Android.Views
+{
+    public interface IWindowManager
+    {
+        Display DefaultDisplay { get; }
+    }
+
+    /// <summary>The activity's window manager; its display is the size of the resources' display metrics.</summary>
+    internal sealed class WindowManagerImpl : IWindowManager
+    {
+        readonly Context context;
+        public WindowManagerImpl(Context context) { this.context = context; }
+        public Display DefaultDisplay => new Display(context.Resources.DisplayMetrics);
+    }
+
+    public class Display : Java.Lang.Object
+    {
+        readonly Android.Content.Res.DisplayMetrics metrics;
+        internal Display(Android.Content.Res.DisplayMetrics metrics) { this.metrics = metrics; }
+
+        public void GetSize(Android.Graphics.Point outSize)
+        {
+            outSize.X = metrics.WidthPixels;
+            outSize.Y = metrics.HeightPixels;
+        }
     }
 }
 

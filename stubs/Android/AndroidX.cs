@@ -563,6 +563,23 @@ namespace AndroidX.RecyclerView.Widget
         public bool HasFixedSize { get; private set; }
         public void SetHasFixedSize(bool hasFixedSize) => HasFixedSize = hasFixedSize;
         public IReadOnlyList<ItemDecoration> ItemDecorations => decorations;
+
+        /// <summary>The child's bounds grown by its margins and the offsets every decoration gives it.</summary>
+        public void GetDecoratedBoundsWithMargins(View view, Android.Graphics.Rect outBounds)
+        {
+            var margins = view.LayoutParameters as ViewGroup.MarginLayoutParams;
+            outBounds.Set(
+                view.Left - (margins?.LeftMargin ?? 0),
+                view.Top - (margins?.TopMargin ?? 0),
+                view.Right + (margins?.RightMargin ?? 0),
+                view.Bottom + (margins?.BottomMargin ?? 0));
+            var insets = new Android.Graphics.Rect();
+            foreach (var decoration in decorations)
+            {
+                decoration.GetItemOffsets(insets, view, this, new State { ItemCount = GetAdapter()?.ItemCount ?? 0 });
+                outBounds.Set(outBounds.Left - insets.Left, outBounds.Top - insets.Top, outBounds.Right + insets.Right, outBounds.Bottom + insets.Bottom);
+            }
+        }
         public void AddItemDecoration(ItemDecoration decor) => decorations.Add(decor);
         public void RemoveItemDecoration(ItemDecoration decor) => decorations.Remove(decor);
         public ItemAnimator GetItemAnimator() => itemAnimator;
@@ -718,6 +735,7 @@ namespace AndroidX.RecyclerView.Widget
             public int PaddingStart => RecyclerView?.PaddingStart ?? 0;
             public int PaddingEnd => RecyclerView?.PaddingEnd ?? 0;
             public View GetChildAt(int index) => RecyclerView?.GetChildAt(index);
+            public void GetDecoratedBoundsWithMargins(View child, Android.Graphics.Rect outBounds) => RecyclerView.GetDecoratedBoundsWithMargins(child, outBounds);
             public virtual void OnLayoutChildren(Recycler recycler, State state) { }
             public virtual void SmoothScrollToPosition(RecyclerView recyclerView, State state, int position) { }
             public void StartSmoothScroll(SmoothScroller smoothScroller) => RecyclerView?.ScrollToPosition(smoothScroller.TargetPosition);
@@ -735,6 +753,8 @@ namespace AndroidX.RecyclerView.Widget
 
         public abstract class ItemDecoration : Java.Lang.Object
         {
+            protected ItemDecoration() { }
+            protected ItemDecoration(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
             public virtual void GetItemOffsets(Android.Graphics.Rect outRect, View view, RecyclerView parent, State state) => GetItemOffsets(outRect, parent.GetChildAdapterPosition(view), parent);
             public virtual void GetItemOffsets(Android.Graphics.Rect outRect, int itemPosition, RecyclerView parent) => outRect.Set(0, 0, 0, 0);
             public virtual void OnDraw(Android.Graphics.Canvas c, RecyclerView parent, State state) { }

@@ -109,6 +109,12 @@ namespace Java.Lang
     {
     }
 
+    public static class Math
+    {
+        /// <summary>The closest int, halves rounding up (floor of value + 0.5).</summary>
+        public static int Round(float value) => (int)System.Math.Floor(value + 0.5f);
+    }
+
     /// <summary>A thread as Java sees it; its id is the managed thread's.</summary>
     public class Thread : Object
     {

@@ -31,7 +31,10 @@ namespace FlexiMvvm.Bindings
         ViewHolder,
 
         /// <summary>Held the same way, for a target bound without a view holder of its own.</summary>
-        WithoutTarget
+        WithoutTarget,
+
+        /// <summary>Held the same way; named by callers that let the view own the target.</summary>
+        Weak
     }
 
     /// <summary>A reference to a binding target.</summary>

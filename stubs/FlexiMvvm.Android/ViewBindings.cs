@@ -39,6 +39,23 @@ namespace FlexiMvvm.Bindings
         public static TargetItemBinding<View, bool> EnabledBinding(this IItemReference<View> viewReference)
             => new TargetItemOneWayCustomBinding<View, bool>(viewReference, (view, value) => view.Enabled = value, () => "Enabled");
 
+        public static TargetItemBinding<View, bool> SelectedBinding(this IItemReference<View> viewReference)
+            => new TargetItemOneWayCustomBinding<View, bool>(viewReference, (view, value) => view.Selected = value, () => "Selected");
+
+        public static TargetItemBinding<View, int> SetBackgroundResourceBinding(this IItemReference<View> viewReference)
+            => new TargetItemOneWayCustomBinding<View, int>(viewReference, (view, value) => view.SetBackgroundResource(value), () => "SetBackgroundResource");
+
+        /// <summary>Drawable ids in left, top, right, bottom order; missing ones are 0 (none).</summary>
+        public static TargetItemBinding<TextView, int[]> SetCompoundDrawablesWithIntrinsicBoundsBinding(this IItemReference<TextView> viewReference)
+            => new TargetItemOneWayCustomBinding<TextView, int[]>(
+                viewReference,
+                (view, value) =>
+                {
+                    int At(int index) => value != null && index < value.Length ? value[index] : 0;
+                    view.SetCompoundDrawablesWithIntrinsicBounds(At(0), At(1), At(2), At(3));
+                },
+                () => "SetCompoundDrawablesWithIntrinsicBounds");
+
         public static TargetItemBinding<TextView, string> TextBinding(this IItemReference<TextView> viewReference)
             => new TargetItemOneWayCustomBinding<TextView, string>(viewReference, (view, value) => view.Text = value, () => "Text");
 

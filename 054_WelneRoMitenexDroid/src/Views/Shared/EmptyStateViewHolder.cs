@@ -81,7 +81,7 @@ namespace WelneRo.Mitenex.Droid.Views.Shared
                 .WithConversion<VisibleGoneValueConverter>();
 
             bindingSet.Bind(ActionButton)
-                .For(v => v.ClickBinding(isEnabled: true))
+                .For(v => v.ClickBinding(true))
                 .To(vm => vm.ActionCommand);
         }
 

@@ -90,15 +90,15 @@ namespace WelneRo.Mitenex.Droid.Views.Rewards.LoyaltyProgramDetails
             // The three IsGuest bindings split the screen: guests get the sign-up link and rewards
             // list, signed-in members get the refer button. Inverted converter here, so true hides
             // it.
-            bindingSet.Bind(ReferFriendButton).For(v => v.VisibilityBinding()).To(vm => vm.IsGuest).WithConversion<FlexiMvvm.ValueConverters.InvertedVisibleGoneValueConverter>(null, null);
+            bindingSet.Bind(ReferFriendButton).For(v => v.VisibilityBinding()).To(vm => vm.IsGuest).WithConversion<FlexiMvvm.ValueConverters.InvertedVisibleGoneValueConverter>();
             bindingSet.Bind(TermsAndConditionsButton).For(v => v.ClickBinding()).To(vm => vm.ShowTermsAndConditionsCommand);
 
             bindingSet.Bind(OrderButton).For(v => v.ClickBinding()).To(vm => vm.ExploreMenuCommand);
             bindingSet.Bind(GetStartedLinkButton).For(v => v.ClickBinding()).To(vm => vm.GetStartedCommand);
-            bindingSet.Bind(GetStartedLinkButton).For(v => v.VisibilityBinding()).To(vm => vm.IsGuest).WithConversion<FlexiMvvm.ValueConverters.VisibleGoneValueConverter>(null, null);
+            bindingSet.Bind(GetStartedLinkButton).For(v => v.VisibilityBinding()).To(vm => vm.IsGuest).WithConversion<FlexiMvvm.ValueConverters.VisibleGoneValueConverter>();
 
             // Gone rather than invisible, so the guest rewards block takes no space for members.
-            bindingSet.Bind(GuestRewardsContainer).For(v => v.VisibilityBinding()).To(vm => vm.IsGuest).WithConversion<FlexiMvvm.ValueConverters.VisibleGoneValueConverter>(null, null);
+            bindingSet.Bind(GuestRewardsContainer).For(v => v.VisibilityBinding()).To(vm => vm.IsGuest).WithConversion<FlexiMvvm.ValueConverters.VisibleGoneValueConverter>();
         }
     }
 }

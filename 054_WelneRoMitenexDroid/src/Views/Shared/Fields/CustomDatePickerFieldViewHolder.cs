@@ -102,7 +102,7 @@ namespace WelneRo.Mitenex.Droid.Views.Shared.Fields
             if (date > DateTime.MinValue)
             {
                 // Month mode shows only day and month and ignores IsSecure.
-                var format = PickerMode == DatePickerMode.Month
+                var format = PickerMode == DatePickerMode.DayMonth
                     ? DateFormat.DayMonth
                     : isSecure
                         ? DateFormat.SecureDayMonthYear

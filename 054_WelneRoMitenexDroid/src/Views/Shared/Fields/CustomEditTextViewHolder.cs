@@ -77,7 +77,7 @@ namespace WelneRo.Mitenex.Droid.Views.Shared.Fields
             // When IsSecure is true, the converter gives a transformation that masks the typed
             // characters.
             bindingSet.Bind(EditText).For(v => v.TransformationMethodBinding()).To(vm => vm.IsSecure).WithConversion<PasswordTransformationMethodValueConverter>();
-            bindingSet.Bind(EditText).For(v => v.SetMaxLengthBinding()).To(vm => vm.MaxLength);
+            bindingSet.Bind(EditText).For(v => WelneRo.Framework.Views.EditTextBindingExtensions.SetMaxLengthBinding(v)).To(vm => vm.MaxLength);
             bindingSet.Bind(EditText).For(v => v.SetAllowedCharactersBinding()).To(vm => vm.AllowedCharacters);
 
 
