@@ -36,6 +36,9 @@ namespace FlexiMvvm.Bindings
         public static TargetItemBinding<View, ViewStates> VisibilityBinding(this IItemReference<View> viewReference)
             => new TargetItemOneWayCustomBinding<View, ViewStates>(viewReference, (view, value) => view.Visibility = value, () => "Visibility");
 
+        public static TargetItemBinding<View, int> SetBackgroundResourceBinding(this IItemReference<View> viewReference)
+            => new TargetItemOneWayCustomBinding<View, int>(viewReference, (view, value) => view.SetBackgroundResource(value), () => "SetBackgroundResource");
+
         public static TargetItemBinding<View, bool> EnabledBinding(this IItemReference<View> viewReference)
             => new TargetItemOneWayCustomBinding<View, bool>(viewReference, (view, value) => view.Enabled = value, () => "Enabled");
 

@@ -1,12 +1,10 @@
 using Android.App;
 using Android.Content;
 using FlexiMvvm.Navigation;
-using FlexiMvvm.Outcomes;
 using FlexiMvvm.ViewModels;
 using FlexiMvvm.Views;
 using WelneRo.ZalnoRel.Droid.Views.Main;
 using WelneRo.ZalnoRel.Presentation.Navigation;
-using WelneRo.ZalnoRel.Presentation.ViewModels.Location;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Main;
 
 namespace WelneRo.ZalnoRel.Droid.Navigation

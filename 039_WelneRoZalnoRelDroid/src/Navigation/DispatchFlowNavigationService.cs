@@ -1,5 +1,4 @@
 using FlexiMvvm.Navigation;
-using FlexiMvvm.Outcomes;
 using FlexiMvvm.ViewModels;
 using FlexiMvvm.Views;
 using WelneRo.ZalnoRel.Droid.Views.Dispatch;

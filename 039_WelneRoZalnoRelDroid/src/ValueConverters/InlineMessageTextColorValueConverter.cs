@@ -22,8 +22,8 @@ namespace WelneRo.ZalnoRel.Droid.ValueConverters
             // View the value stays unset.
             if (parameter is View view)
             {
-                // Only Notification is red; every other message type falls back to blue.
-                var colorId = value is InlineMessageType.Notification
+                // Only Error is red; every other message type falls back to blue.
+                var colorId = value is InlineMessageType.Error
                     ? Resource.Color.pridetecRed
                     : Resource.Color.pridetecBlue;
 

@@ -19,7 +19,7 @@ namespace WelneRo.ZalnoRel.Droid.ValueConverters
 
             switch (value)
             {
-                case InlineMessageType.Informational:
+                case InlineMessageType.Info:
                     inlineMessageColorResourceId = Resource.Color.inline_message_information_background;
                     break;
                 case InlineMessageType.Warning:

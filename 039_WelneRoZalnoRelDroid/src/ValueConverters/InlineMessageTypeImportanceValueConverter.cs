@@ -17,7 +17,7 @@ namespace WelneRo.ZalnoRel.Droid.ValueConverters
 
             switch (value)
             {
-                case InlineMessageType.Informational:
+                case InlineMessageType.Info:
                     isImportant = false;
                     break;
                 case InlineMessageType.Warning:

@@ -29,7 +29,7 @@ namespace WelneRo.ZalnoRel.Droid.Services.InAppNotification
                 {
                     // The old banner is dismissed without animation so two banners never overlap
                     // while the new one animates in.
-                    view?.Dismiss(skipAnimation: true);
+                    view?.Dismiss(animate: false);
                 }
                 var contentRoot = CrossCurrentActivity.Current?.Activity.FindViewById(Android.Resource.Id.Content) as ViewGroup;
                 view = new InAppNotificationView(CrossCurrentActivity.Current?.Activity);
