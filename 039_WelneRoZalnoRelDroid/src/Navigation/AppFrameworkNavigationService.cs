@@ -31,7 +31,7 @@ namespace WelneRo.ZalnoRel.Droid.Navigation
             {
                 FlexiNavigationService.Instance.NavigateToActivity<SecondaryEntryActivity>(
                     fromView,
-                    activityForwardOptions: null);
+                    forwardNavigationDelegate: null);
             }
         }
     }

@@ -43,6 +43,12 @@ namespace WelneRo.ZalnoRel.Droid.Infrastructure.Dialogs
             this.CancelEventWeakSubscribe(Dialog_Cancel);
         }
 
+        public Task<int> ShowAsync()
+        {
+            Show();
+            return _taskCompletionSource.Task;
+        }
+
         private void SetupElementWithText(TextView textView, string text)
         {
             // Blank text makes the element Invisible rather than Gone, so it still takes its space
