@@ -183,6 +183,16 @@ namespace WelneRo.Framework.Analytics
             }
         }
 
+        public void SetEnabled(bool analyticsEnabled)
+        {
+            _analyticsEnabled = analyticsEnabled;
+        }
+
+        public void SetAssignRemoteConfigEnabled(bool assignRemoteConfigEnabled)
+        {
+            _assignRemoteConfigEnabled = assignRemoteConfigEnabled;
+        }
+
         public void SetSuggestedSellTagEnabled(bool suggestedSelTagEnabled)
         {
             _suggestedSellTagEnabled = suggestedSelTagEnabled;

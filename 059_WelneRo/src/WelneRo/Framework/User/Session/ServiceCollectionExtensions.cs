@@ -38,6 +38,22 @@ namespace WelneRo.Framework.User
                     sessionInfoContainerProvider(serviceProvider).NotNull(),
                     userShortProfileContainerProvider(serviceProvider).NotNull()),
                 Reuse.Singleton);
+            serviceCollection.Add<ISessionServiceStartup>(
+                serviceProvider => (ISessionServiceStartup)serviceProvider.GetRequiredService<ISessionService>(),
+                Reuse.Singleton);
+        }
+
+        /// <summary>
+        /// Call after the container is built, once, during app startup.
+        /// </summary>
+        public static void StartSessionDependencies(this IServiceProvider serviceProvider)
+        {
+            if (serviceProvider == null)
+            {
+                throw new ArgumentNullException(nameof(serviceProvider));
+            }
+
+            serviceProvider.GetRequiredService<ISessionServiceStartup>().Start();
         }
     }
 }

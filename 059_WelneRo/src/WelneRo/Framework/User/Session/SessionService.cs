@@ -10,7 +10,7 @@ namespace WelneRo.Framework.User.Session
     /// carries no user (an app may keep its user elsewhere), a signed-in session takes its user
     /// from the cached short profile.
     /// </summary>
-    public class SessionService : ISessionService
+    public class SessionService : ISessionService, ISessionServiceStartup
     {
         private readonly ISessionInfoContainer _sessionInfoContainer;
         private readonly IUserShortProfileContainer _userShortProfileContainer;
@@ -26,6 +26,14 @@ namespace WelneRo.Framework.User.Session
         }
 
         public IObservable<Session> SessionChanged { get; }
+
+        /// <summary>
+        /// Reads the stored session once at startup, so storage is loaded before the first screen asks.
+        /// </summary>
+        public void Start()
+        {
+            GetSessionAsync().FireAndForget();
+        }
 
         public async Task<Session> GetSessionAsync()
         {
