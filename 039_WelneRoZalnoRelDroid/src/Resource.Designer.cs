@@ -9065,6 +9065,9 @@ namespace WelneRo.ZalnoRel.Droid
 			// aapt resource value: 0x7F148012
 			public static int OrderCheckoutTheme = 2132049938;
 			
+			// aapt resource value: 0x7F14801E
+			public static int OrderConfirmationTheme = 2132049950;
+			
 			// aapt resource value: 0x7F148013
 			public static int RewardsDescriptionDialog = 2132049939;
 			
