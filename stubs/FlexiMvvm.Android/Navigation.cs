@@ -179,6 +179,27 @@ namespace FlexiMvvm.Navigation
             Start(fromView, intent, RequestCodeFor(fromView), forwardNavigationDelegate);
         }
 
+        /// <summary>The shorter names the brand apps call the activity starts by.</summary>
+        public void Navigate<TActivity>(INavigationView<ILifecycleViewModel> fromView)
+            where TActivity : Activity
+            => NavigateToActivity<TActivity>(fromView);
+
+        public void Navigate<TActivity, TParameters>(INavigationView<ILifecycleViewModel> fromView, TParameters parameters)
+            where TActivity : Activity
+            where TParameters : Parameters
+            => NavigateToActivity<TActivity, TParameters>(fromView, parameters);
+
+        public void NavigateForResult<TActivity, TResult>(INavigationView<ILifecycleViewModelWithResultHandler> fromView)
+            where TActivity : Activity
+            where TResult : Result
+            => NavigateToActivityForResult<TActivity, TResult>(fromView);
+
+        public void NavigateForResult<TActivity, TParameters, TResult>(INavigationView<ILifecycleViewModelWithResultHandler> fromView, TParameters parameters)
+            where TActivity : Activity
+            where TParameters : Parameters
+            where TResult : Result
+            => NavigateToActivityForResult<TActivity, TParameters, TResult>(fromView, parameters);
+
         public void NavigateToDialogFragment(INavigationView<ILifecycleViewModel> fromView, DialogFragment dialogFragment, string tag = null)
         {
             if (dialogFragment == null)
