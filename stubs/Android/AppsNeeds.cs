@@ -181,5 +181,7 @@ namespace Firebase.Analytics
         public string UserId { get; private set; }
         public void LogEvent(string name, Android.OS.Bundle parameters) { lock (Events) Events.Add((name, parameters)); }
         public void SetUserId(string id) => UserId = id;
+        public Dictionary<string, string> UserProperties { get; } = new Dictionary<string, string>();
+        public void SetUserProperty(string name, string value) { lock (UserProperties) UserProperties[name] = value; }
     }
 }
