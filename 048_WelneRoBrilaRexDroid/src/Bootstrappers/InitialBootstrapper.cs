@@ -70,7 +70,7 @@ namespace WelneRo.BrilaRex.Droid.Bootstrappers
 		{
 			// A singleton, so every consumer sees the same lazily built App Center and Application
 			// Insights configs.
-			serviceCollection.Add<IEnvironmentConfig, EnvironmentConfig>(serviceProvider => new EnvironmentConfig(), FlexiMvvm.DependencyInjection.Reuse.Singleton);
+			serviceCollection.Add<IEnvironmentConfig, EnvironmentConfig>(serviceProvider => new EnvironmentConfig(), FlexiMvvm.Ioc.Reuse.Singleton);
 		}
 
 		private static void SetupAppCenter(ISimpleIoc simpleIoc)
@@ -103,7 +103,7 @@ namespace WelneRo.BrilaRex.Droid.Bootstrappers
 					.WriteTo.ApplicationInsights(new TelemetryClient(new Microsoft.ApplicationInsights.Extensibility.TelemetryConfiguration(applicationInsightsConfig.InstrumentationKey)),
 						new WithContextTraceTelemetryConverter()).CreateLogger();
 			}
-			else if (iocterconfig.CurrentEnvironment == CurrentEnvironment.RunLocalTests)
+			else if (iocterconfig.CurrentEnvironment == CurrentEnvironment.UiTests)
 			{
 				Log.Logger = new LoggerConfiguration()
 					.Enrich.FromLogContext()
