@@ -45,9 +45,6 @@ namespace FlexiMvvm.Bindings
         public static TargetItemBinding<View, bool> SelectedBinding(this IItemReference<View> viewReference)
             => new TargetItemOneWayCustomBinding<View, bool>(viewReference, (view, value) => view.Selected = value, () => "Selected");
 
-        public static TargetItemBinding<View, int> SetBackgroundResourceBinding(this IItemReference<View> viewReference)
-            => new TargetItemOneWayCustomBinding<View, int>(viewReference, (view, value) => view.SetBackgroundResource(value), () => "SetBackgroundResource");
-
         /// <summary>Drawable ids in left, top, right, bottom order; missing ones are 0 (none).</summary>
         public static TargetItemBinding<TextView, int[]> SetCompoundDrawablesWithIntrinsicBoundsBinding(this IItemReference<TextView> viewReference)
             => new TargetItemOneWayCustomBinding<TextView, int[]>(
