@@ -52,7 +52,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Onboarding
         {
             _requestId = Guid.NewGuid().ToString();
             // Onboarding always starts the location selection in pickup mode.
-            var locationParams = new LocationsParameters(_requestId, WelneRo.Framework.Presentation.Views.Locations.OrderType.OrderTypeMode.PickUp, LocationSelectOptions.SelectLocation);
+            var locationParams = new LocationsParameters(_requestId, WelneRo.Framework.Presentation.Views.Locations.OrderType.OrderTypeMode.PickUp, LocationSelectOptions.Default);
             _locationsNavigationService.StartLocationSelectionFlow(this, locationParams);
         }
     }
