@@ -47,6 +47,8 @@ using WelneRo.BrilaRex.Presentation.ViewModels.Rewards.RedeemInBasket;
 using WelneRo.BrilaRex.Presentation.ViewModels.SelectProductFlow;
 using WelneRo.BrilaRex.Presentation.ViewModels.SideBar;
 using WelneRo.BrilaRex.Presentation.ViewModels.SignUp;
+using WelneRo.BrilaRex.Presentation.ViewModels.SignIn;
+using WelneRo.BrilaRex.Presentation.ViewModels.Profile.MessagingPreferences;
 using WelneRo.BrilaRex.Presentation.ViewModels.Submenu;
 using WelneRo.BrilaRex.Presentation.ViewModels.Unauthorized;
 using WelneRo.BrilaRex.Presentation.ViewModels.UpdateRequired;
