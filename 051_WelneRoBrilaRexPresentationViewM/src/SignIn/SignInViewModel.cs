@@ -65,6 +65,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.SignIn
         public TextFieldItemViewModel PasswordItemViewModel { get; } = new TextFieldItemViewModel(Strings.SignIn_Password_Placeholder_Text)
         {
             Key = nameof(PasswordItemViewModel),
+            IsSecure = true,
             KeyboardType = TextInputKeyboardType.Password
         };
 
