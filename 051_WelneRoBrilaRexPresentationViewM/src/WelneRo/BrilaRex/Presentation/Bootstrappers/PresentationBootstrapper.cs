@@ -61,6 +61,8 @@ using WelneRo.Framework.Core.Services.Authentication.SignUp;
 using WelneRo.Framework.Presentation.Views.DatePicker;
 using Xamarin.Essentials.Interfaces;
 using SignUpViewModel = WelneRo.BrilaRex.Presentation.ViewModels.SignUp.SignUpViewModel;
+using ProfileInfoViewModel = WelneRo.Framework.Presentation.Views.Account.Profile.ProfileInfoViewModel;
+using ProfileInfoViewModelValidator = WelneRo.Framework.Presentation.Views.Account.Profile.ProfileInfoViewModelValidator;
 using Reuse = FlexiMvvm.Ioc.Reuse;
 
 namespace WelneRo.BrilaRex.Presentation.Bootstrappers
@@ -299,7 +301,7 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
             // Replaces the framework's ISelectLocationInteractor with the app-specific
             // BrilaRexSelectLocationInteractor.
             simpleIoc.Register<WelneRo.Framework.Presentation.Views.Locations.ISelectLocationInteractor>(
-                () => new BrilaRexSelectLocationInteractor(
+                () => new WelneRo.Framework.Presentation.Views.Locations.FrameworkSelectLocationInteractor(
                     operationFactory: simpleIoc.Get<IOperationFactory>(), 
                     schedulerProvider: simpleIoc.Get<WelneRo.Framework.Core.Services.Concurrency.ISchedulerProvider>(), 
                     userInteractionService: simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(), 
