@@ -48,6 +48,7 @@ using WelneRo.BrilaRex.Presentation.ViewModels.SelectProductFlow;
 using WelneRo.BrilaRex.Presentation.ViewModels.SideBar;
 using WelneRo.BrilaRex.Presentation.ViewModels.SignUp;
 using WelneRo.BrilaRex.Presentation.ViewModels.SignIn;
+using WelneRo.BrilaRex.Presentation.ViewModels.PromoCode;
 using WelneRo.BrilaRex.Presentation.ViewModels.Profile.MessagingPreferences;
 using WelneRo.BrilaRex.Presentation.ViewModels.Submenu;
 using WelneRo.BrilaRex.Presentation.ViewModels.Unauthorized;
