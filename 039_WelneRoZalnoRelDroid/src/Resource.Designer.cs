@@ -17,6 +17,7 @@ namespace WelneRo.ZalnoRel.Droid
 		
 		public static void UpdateIdValues()
 		{
+			global::WelneRo.ZalnoRel.Framework.Customization.Resource.Drawable.notification_icon = global::WelneRo.ZalnoRel.Droid.Resource.Drawable.notification_icon;
 			global::WelneRo.Framework.Resource.Xml.image_share_filepaths = global::WelneRo.ZalnoRel.Droid.Resource.Xml.image_share_filepaths;
 			global::WelneRo.Framework.Resource.Xml.xamarin_essentials_fileprovider_file_paths = global::WelneRo.ZalnoRel.Droid.Resource.Xml.xamarin_essentials_fileprovider_file_paths;
 			global::WelneRo.Framework.Resource.Attribute.buttonDrawable = global::WelneRo.ZalnoRel.Droid.Resource.Attribute.buttonDrawable;
@@ -3919,6 +3920,9 @@ namespace WelneRo.ZalnoRel.Droid
 			private Drawable()
 			{
 			}
+			
+			// aapt resource value: 0x7F088048
+			public static int notification_icon = 2131263560;
 			
 			// aapt resource value: 0x7F088000
 			public static int ChoosingTipRoundIcon = 2131263488;

@@ -17,6 +17,7 @@ namespace WelneRo.BrilaRex.Droid
 		
 		public static void UpdateIdValues()
 		{
+			global::WelneRo.BrilaRex.Framework.Customization.Resource.Drawable.notification_icon = global::WelneRo.BrilaRex.Droid.Resource.Drawable.notification_icon;
 			global::WelneRo.Framework.Resource.Xml.image_share_filepaths = global::WelneRo.BrilaRex.Droid.Resource.Xml.image_share_filepaths;
 			global::WelneRo.Framework.Resource.Xml.xamarin_essentials_fileprovider_file_paths = global::WelneRo.BrilaRex.Droid.Resource.Xml.xamarin_essentials_fileprovider_file_paths;
 			global::WelneRo.Framework.Resource.Attribute.buttonDrawable = global::WelneRo.BrilaRex.Droid.Resource.Attribute.buttonDrawable;
@@ -3743,6 +3744,9 @@ namespace WelneRo.BrilaRex.Droid
 			private Drawable()
 			{
 			}
+			
+			// aapt resource value: 0x7F08A01A
+			public static int notification_icon = 2131271706;
 			
 			// aapt resource value: 0x7F08A000
 			public static int back_arrow = 2131271680;
