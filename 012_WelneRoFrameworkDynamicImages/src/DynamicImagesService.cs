@@ -49,5 +49,10 @@ namespace WelneRo.Framework.DynamicImages
         {
             return _remoteConfigReadOnlyStorage.GetDefaultStringValue(RemoteConfigDynamicImagesGroupParameters.WelcomeHeroImageUrlParameterName);
         }
+
+        public bool ShouldUnlockRewardIconBeVisible()
+        {
+            return _remoteConfigReadOnlyStorage.GetBoolValue(RemoteConfigDynamicImagesGroupParameters.ShowUnlockRewardIconParameterName);
+        }
     }
 }

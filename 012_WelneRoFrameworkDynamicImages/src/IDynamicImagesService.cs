@@ -12,5 +12,6 @@ namespace WelneRo.Framework.DynamicImages
         string GetWelcomeHeroImageUrl();
         string GetDefaultHomeHeroImageUrl();
         string GetDefaultWelcomeHeroImageUrl();
+        bool ShouldUnlockRewardIconBeVisible();
     }
 }

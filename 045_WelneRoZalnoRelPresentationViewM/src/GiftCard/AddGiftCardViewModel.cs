@@ -62,7 +62,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.GiftCard
         /// The mask and the maximum length start at plain-card defaults. Only the view model can
         /// change the maximum length.
         /// </summary>
-        private TextInputMask _cardNumberMask = TextInputMask.PlainCard;
+        private TextInputMask _cardNumberMask = TextInputMask.None;
         private string _cardNumberValidationMessage;
         private int _cardNumberMaxLength = 26;
         private string _pinCode;

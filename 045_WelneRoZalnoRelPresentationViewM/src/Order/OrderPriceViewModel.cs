@@ -1,4 +1,6 @@
+using System.Linq;
 using WelneRo.ZalnoRel.Application.Utils;
+using WelneRo.ZalnoRel.Application.Services.Order.Models;
 using FlexiMvvm.Commands;
 using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Ordering.OrderTotal.Views;
@@ -88,6 +90,19 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order
             }
 
             IsTipAllowed = isTipAllowed;
+        }
+
+        /// <summary>
+        /// Reads the amounts from an order; a reward or a promo code on the order sets the
+        /// discount heading.
+        /// </summary>
+        public OrderPriceViewModel(OrderModel order, bool isTipAllowed, bool isDiscountAlwaysAvailable, bool hasTaxesAndFeesDetails,
+            Command showServiceFeeInfoCommand = null)
+            : this(order?.Subtotal, order?.Discount, order?.SalesTax, order?.Total, order?.Tip,
+                order?.CustomerHandoffCharge, order?.ServiceFees,
+                order?.AppliedRewards?.Any() == true, !string.IsNullOrWhiteSpace(order?.PromoCode), isTipAllowed, isDiscountAlwaysAvailable, hasTaxesAndFeesDetails,
+                showServiceFeeInfoCommand)
+        {
         }
 
         public string Subtotal { get; }

@@ -44,7 +44,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Rewards
   /// Screen model for the loyalty tab. It aggregates the points header, rewards, offers and receipt
   /// QR child models and exposes one combined visibility flag for the rewards section.
   /// </summary>
-  public class RewardsViewModel : LifecycleViewModelBase<RewardsParameters>, IViewModelWithLoadingStatus
+  public class RewardsViewModel : LifecycleViewModelBase<RewardsParameters>, IViewModelWithLoadingStatus, ILifecycleViewModelWithResultHandler
   {
     private readonly IUserService _userService;
     private readonly ILoyaltyService _loyaltyService;
@@ -519,7 +519,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Rewards
     private async Task InitQrCodeAsync()
     {
       // Get the QR Code
-      var shortProfile = await _userService.GetShortProfileAsync(cancellationToken: CancellationToken.None);
+      var shortProfile = await _userService.GetShortProfileAsync(false, cancellationToken: CancellationToken.None);
 
       SubmitReceiptViewModel.Initialize(qrCode: shortProfile.UserAsQrCode);
     }

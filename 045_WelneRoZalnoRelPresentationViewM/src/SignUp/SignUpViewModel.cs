@@ -69,7 +69,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.SignUp
     private string socialSignInAccessToken;
     public ActivityIndicatorViewModel ActivityIndicatorViewModel { get; } = new ActivityIndicatorViewModel();
 
-    public DatePickerMode BirthdateDatePickerMode = DatePickerMode.Datepicker_6_Month;
+    public DatePickerMode BirthdateDatePickerMode = DatePickerMode.DayMonth;
 
     public ValidationResult FirstNameValidationResult
     {
@@ -459,7 +459,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.SignUp
     /// The hint shows day and month or day, month and year, depending on the picker mode, in upper
     /// case.
     /// </summary>
-    public string BirthdayHelperText => string.Format(Strings.UserInfo_Birthday_HelperText, $"{(BirthdateDatePickerMode == DatePickerMode.Datepicker_6_Month ? DateFormat.DayMonth : DateFormat.DayMonthYear)}".ToUpper(), 13);
+    public string BirthdayHelperText => string.Format(Strings.UserInfo_Birthday_HelperText, $"{(BirthdateDatePickerMode == DatePickerMode.DayMonth ? DateFormat.DayMonth : DateFormat.DayMonthYear)}".ToUpper(), 13);
 
     public string BirthdateValidationError
     {

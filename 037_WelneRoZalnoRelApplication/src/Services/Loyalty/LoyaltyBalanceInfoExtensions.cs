@@ -6,16 +6,13 @@ namespace WelneRo.ZalnoRel.Application.Services.Loyalty
   public static class LoyaltyBalanceInfoExtensions
   {
     /// <summary>
-    /// The reward's terms and conditions become the displayed description.
+    /// The reward's terms and conditions become the displayed description; a free option needs
+    /// no points to unlock.
     /// </summary>
     public static RewardInfo ToModel(this FreeOption option)
     {
-      return new RewardInfo()
+      return new RewardInfo(option.Id, option.Name, option.TermsAndConditions, option.ImageUrl, 0)
       {
-        Id = option.Id,
-        Name = option.Name,
-        Description = option.TermsAndConditions,
-        ImageUrl = option.ImageUrl,
         CreatedDate = option.CreatedDate,
         StartDate = option.StartDate,
         EndDate = option.EndDate,

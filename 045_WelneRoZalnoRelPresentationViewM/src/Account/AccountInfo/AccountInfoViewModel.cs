@@ -252,7 +252,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Account.AccountInfo
                     .WithLoadingNotification()
                     .WithExpressionAsync(cancellationToken =>
                         _userService.UpdateProfileAsync(updatedUserProfile, cancellationToken))
-                    .OnSuccessAsync(token =>
+                    .OnSuccessAsync((_, token) =>
                     {
                         // The lifecycle token is checked so that a screen torn down during the
                         // save does not navigate.

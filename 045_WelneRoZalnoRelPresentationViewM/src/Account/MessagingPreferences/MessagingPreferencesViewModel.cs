@@ -106,8 +106,8 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Account.MessagingPreferences
         {
             var messagePreferences = new Platform.Client.Services.ProfilesService.Models.UpdateMessagePreferences(
                 emailNotificationEnabled: isEmailNotificationsEnabled,
-                textMessageNotificationEnabled: null,
-                marketingOptIn: null);
+                sendComplianceTextMessage: null,
+                pushNotificationEnabled: null);
 
             await _operationFactory
                 .Create(this)

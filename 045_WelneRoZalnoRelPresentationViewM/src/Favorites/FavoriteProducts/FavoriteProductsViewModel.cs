@@ -36,7 +36,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Favorites.FavoriteProducts
     /// Screen model for a signed-in customer's favourite products, split into an orderable list and
     /// an unavailable list. Guests and failed loads are exposed as states instead of lists.
     /// </summary>
-    public class FavoriteProductsViewModel : LifecycleViewModelBase, IViewModelWithLoadingStatus
+    public class FavoriteProductsViewModel : LifecycleViewModelBase, IViewModelWithLoadingStatus, ILifecycleViewModelWithResultHandler
     {
         private readonly DisposableCollection _disposables = new DisposableCollection();
 
@@ -246,7 +246,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Favorites.FavoriteProducts
             cancellationToken.ThrowIfCancellationRequested();
 
             var userDietaryRestrictions = await _userService.GetUserDietaryRestrictionsAsync();
-            var favoriteProductsWithDetails = await _favoriteProductsService.GetFavoriteProductsWithDetailsAsync(locationId.Value, orderingAvailability: true, cancellationToken);
+            var favoriteProductsWithDetails = await _favoriteProductsService.GetFavoriteProductsWithDetailsAsync(locationId.Value, loadUnavailable: true, cancellationToken);
 
             cancellationToken.ThrowIfCancellationRequested();
 

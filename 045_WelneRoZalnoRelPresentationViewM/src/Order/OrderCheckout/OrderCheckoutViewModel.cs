@@ -55,7 +55,7 @@ using WelneRo.ZalnoRel.Presentation.ViewModels.Shared;
 namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderCheckout
 {
     public class OrderCheckoutViewModel
-        : LifecycleViewModel, IViewModelWithLoadingStatus, ILifecycleViewModelWithResult<OrderCheckoutResult>
+        : LifecycleViewModel, IViewModelWithLoadingStatus, ILifecycleViewModelWithResult<OrderCheckoutResult>, ILifecycleViewModelWithResultHandler
     {
         private const string PaymentProviderKey = "ExternalProviderName";
         private const string PaymentProviderTokenKey = "ExternalAccessToken";
@@ -758,7 +758,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderCheckout
         {
             var result = await _userInteractionService.ShowTwoOptionsFlyoutAsync(Strings.InvalidOrderTimeError_Title,
                 Strings.InvalidOrderTimeError_Message,
-                Strings.InvalidOrderTimeError_SelectNewTime);
+                Strings.InvalidOrderTimeError_SelectNewTime, null);
 
             // The first option sends the user back to pick a new time. Any other choice closes
             // checkout only when no order has been loaded yet, since otherwise there is an order
@@ -1083,7 +1083,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderCheckout
                 }
             }
 
-            var analyticsModel = new PurchaseEventModel(submitResult.PaymentResponse.Total, order.RestaurantId.ToString(), Constants.AppAnalytics.CreditCard, Constants.AppAnalytics.DefaultCurrency, order.SalesTax.ToString(), submitResult.PaymentResponse.OloId, productList, GiftCardsContainerViewModel.SelectedGiftCard?.PaymentType.Code,GiftBalanceAmount(submitResult), GiftCardsContainerViewModel.SelectedGiftCard?.Balance);
+            var analyticsModel = new PurchaseEventModel(submitResult.PaymentResponse.Total, order.RestaurantId.ToString(), GiftCardsContainerViewModel.SelectedGiftCard != null, CreditCardsContainerViewModel.SelectedCreditCard != null, Constants.AppAnalytics.DefaultCurrency, order.SalesTax.ToString(), submitResult.PaymentResponse.OloId, productList, GiftCardsContainerViewModel.SelectedGiftCard?.PaymentType.Code,GiftBalanceAmount(submitResult), GiftCardsContainerViewModel.SelectedGiftCard?.Balance);
             AppAnalytics.Instance.TrackEvent(() => analyticsModel);
 
             var ecommercePurchaseEvent = AnalyticsPurchaseEvent.CreateEcommercePurchaseEvent(submitResult.PaymentResponse.Total, submitResult.PaymentResponse.OloId, submitResult.PaymentResponse.SalesTax + submitResult.PaymentResponse.TotalFees, order.RestaurantId.ToString(), purchaseItems, GiftCardsContainerViewModel.SelectedGiftCard?.PaymentType.Code,GiftBalanceAmount(submitResult), GiftCardsContainerViewModel.SelectedGiftCard?.Balance);
@@ -1752,7 +1752,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderCheckout
 
         public bool IsProduction()
         {
-            return _environmentConfig.CurrentEnvironment == CurrentEnvironment.Production;
+            return _environmentConfig.CurrentEnvironment == CurrentEnvironment.Prod;
         }
 
         internal void OnRewardOrOfferSelectionError(string errorCode, string id)

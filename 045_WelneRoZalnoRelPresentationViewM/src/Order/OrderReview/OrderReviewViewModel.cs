@@ -590,7 +590,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderReview
         {
             var chosenOption = await _userInteractionService.ShowTwoOptionsFlyoutAsync(
                 Strings.InvalidOrderTimeError_Title, Strings.InvalidOrderTimeError_Message,
-                Strings.InvalidOrderTimeError_SelectNewTime);
+                Strings.InvalidOrderTimeError_SelectNewTime, null);
 
             // Index 0 is the "select new time" option. Any other value leaves the order as is.
             if (chosenOption == SelectNewTimeOptionIndex)
@@ -763,7 +763,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderReview
         {
             if (Order?.Products?.Any() == true)
             {
-                Analytics.Current.TrackDeleteProductStart(title: productItem?.Name, address: Order?.RestaurantInfo?.Address);
+                Analytics.Current.TrackDeleteProductStart(productItem?.Name, Order?.RestaurantInfo?.Id.ToString());
 
                 if (await _userInteractionService.ShowConfirmBottomSheetAsync(
                     Strings.OrderReview_Delete_Confirmation_Accept_Button,

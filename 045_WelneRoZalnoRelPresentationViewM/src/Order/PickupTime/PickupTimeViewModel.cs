@@ -25,7 +25,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.PickupTime
     /// TimeInfo, saves it on the order and remembers it as the user's wanted pickup time.
     /// </summary>
     public class PickupTimeViewModel : LifecycleViewModel<PickupTimeParameters>, IViewModelWithLoadingStatus,
-        ILifecycleViewModelWithResult<PickupTimeResult>
+        ILifecycleViewModelWithResult<PickupTimeResult>, ILifecycleViewModelWithResultHandler
     {
         private readonly INavigationService _navigationService;
         private readonly IFrameworkNavigationService _frameworkNavigationService;

@@ -45,10 +45,10 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Rewards.RewardsHistory
         }
 
         /// <summary>
-        /// Every event type except RedemptionIssued counts as adding, so any new event type is
+        /// Every event type except Redemption counts as adding, so any new event type is
         /// shown as adding by default.
         /// </summary>
-        public bool IsAddingOperation => EventType != LoyaltyEventType.RedemptionIssued;
+        public bool IsAddingOperation => EventType != LoyaltyEventType.Redemption;
 
         private LoyaltyEventType _eventType;
 

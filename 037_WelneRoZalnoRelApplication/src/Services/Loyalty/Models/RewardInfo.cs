@@ -1,7 +1,10 @@
+using System;
+
 namespace WelneRo.ZalnoRel.Application.Services.Loyalty.Models
 {
     /// <summary>
-    /// Read-only reward model; all values are set once through the constructor.
+    /// Read-only reward model; all values are set once, through the constructor or (the dates) an
+    /// object initializer.
     /// </summary>
     public class RewardInfo
     {
@@ -26,5 +29,11 @@ namespace WelneRo.ZalnoRel.Application.Services.Loyalty.Models
         /// Point total a member needs before this reward unlocks.
         /// </summary>
         public long PointsToUnlock { get; private set; }
+
+        public DateTime? CreatedDate { get; init; }
+
+        public DateTime? StartDate { get; init; }
+
+        public DateTime? EndDate { get; init; }
     }
 }

@@ -67,9 +67,10 @@ namespace WelneRo.ZalnoRel.Presentation.Extensions
                     return new ImpressionEventModel(featuredProducts
                         .Select((item, index) =>
                              new ProductListItemParamsModel(
-                           name: item.Name ?? "",
-                           id: item.Id.ToString(),
-                           position: index + 1)));
+                           itemName: item.Name ?? "",
+                           itemId: item.Id.ToString(),
+                           index: index + 1,
+                           quantity: null, price: null, currency: null, isSuggestedSell: false)));
                 });
         }
 
@@ -84,10 +85,12 @@ namespace WelneRo.ZalnoRel.Presentation.Extensions
                     // A suggested sell always reports a quantity of 1 and the 1-based position of
                     // the item in its list.
                     var productList = new ProductListItemParamsModel(
-                        name: selectedItem.Name ?? "",
-                        id: selectedItem.ProductId,
-                        position: selectedItemIndex + 1,
+                        itemName: selectedItem.Name ?? "",
+                        itemId: selectedItem.ProductId,
+                        index: selectedItemIndex + 1,
                         quantity: 1,
+                        price: null,
+                        currency: null,
                         isSuggestedSell: true);
                     // The cost uses the current culture's ToString, unlike add-to-cart, which uses
                     // the invariant culture.
@@ -127,9 +130,10 @@ namespace WelneRo.ZalnoRel.Presentation.Extensions
                     return new SelectItemEventModel(new List<ProductListItemParamsModel>()
                         {
                             new ProductListItemParamsModel(
-                                name: menuCategoryItemViewModel.Title,
-                                id: menuCategoryItemViewModel.Id.ToString(),
-                                position: index + 1)
+                                itemName: menuCategoryItemViewModel.Title,
+                                itemId: menuCategoryItemViewModel.Id.ToString(),
+                                index: index + 1,
+                                quantity: null, price: null, currency: null, isSuggestedSell: false)
                         });
                 });
         }
@@ -157,24 +161,29 @@ namespace WelneRo.ZalnoRel.Presentation.Extensions
                     return new AddToCartEventModel(
                         product.Id.ToString(),
                         product.Name,
-                        costString,
-                        product.Name,
-                        productSize,
                         Constants.AppAnalytics.SingleProductQuantity,
+                        null,
+                        product.Name,
+                        costString,
                         customizations,
+                        productSize,
+                        string.IsNullOrEmpty(boosts) ? null : new[] { boosts },
+                        null,
+                        null,
+                        null,
+                        null,
+                        false,
+                        false,
                         costString,
                         Constants.AppAnalytics.DefaultCurrency,
-                        restaurantId,
-                        transactionId,
-                        boosts,
-                        buttonText,
                         new List<ProductListItemParamsModel>()
                         {
                             new ProductListItemParamsModel(
-                                name: product.Name,
-                                id: product.Id.ToString(),
+                                itemName: product.Name,
+                                itemId: product.Id.ToString(),
+                                index: null,
                                 quantity: Constants.AppAnalytics.SingleProductQuantity,
-                                cost: cost,
+                                price: cost,
                                 currency: Constants.AppAnalytics.DefaultCurrency,
                                 isSuggestedSell: isSuggestedSell)
                         });
@@ -188,8 +197,9 @@ namespace WelneRo.ZalnoRel.Presentation.Extensions
         internal static ProductListItemParamsModel MapMenuCategoryProductItemViewModelToProductListItemParamsModel(
            MenuCategoryProductItemViewModel menuCategoryProductItem, int index)
            => new ProductListItemParamsModel(
-                   name: menuCategoryProductItem.Title ?? "",
-                   id: menuCategoryProductItem.Id.ToString(),
-                   position: index);
+                   itemName: menuCategoryProductItem.Title ?? "",
+                   itemId: menuCategoryProductItem.Id.ToString(),
+                   index: index,
+                   quantity: null, price: null, currency: null, isSuggestedSell: false);
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using WelneRo.Framework;
+using WelneRo.Framework.Logging;
 using WelneRo.Framework.Operations;
 using WelneRo.ZalnoRel.Application.Domain.Exceptions;
 using WelneRo.ZalnoRel.Application.Services.Authentication;
@@ -66,7 +67,7 @@ namespace WelneRo.ZalnoRel.Presentation.Operations
                 // Unexpected errors are reported to App Center and logged before the generic
                 // message is shown.
                 Crashes.TrackError(exception);
-                logger.LogError(exception, exception.FormatForLog(operationName: "HandleAsync"));
+                logger.LogError(exception, exception.FormatForLog("unexpected operation error", memberName: "HandleAsync"));
 
                 await userInteractionService.ShowErrorAsync(
                     Strings.UserError_Dialog_Tile,
