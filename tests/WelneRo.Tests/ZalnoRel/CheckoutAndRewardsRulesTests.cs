@@ -1,0 +1,56 @@
+using System;
+using System.Linq;
+using WelneRo.ZalnoRel.Application.Services.Loyalty.Extensions;
+using WelneRo.ZalnoRel.Application.Services.Order.Models;
+using WelneRo.ZalnoRel.Application.Utils;
+using WelneRo.ZalnoRel.Common.Resources;
+using WelneRo.ZalnoRel.Presentation.ViewModels.Order;
+using WelneRo.ZalnoRel.Presentation.ViewModels.Rewards.RewardsHistory;
+using Xunit;
+using Platform = WelneRo.ZalnoRel.Platform.Client.Services.ProfilesService.Models;
+
+namespace WelneRo.Tests.ZalnoRel
+{
+    public class CheckoutAndRewardsRulesTests
+    {
+        /// <summary>
+        /// The checkout and review price rows as read from the order: a reward outranks a promo code
+        /// for the discount heading, the discount shows negative, a zero handoff charge shows empty.
+        /// </summary>
+        [Theory]
+        [InlineData(true, "SAVE", nameof(Strings.OrderPrice_Discount_Header_Reward_Text))]
+        [InlineData(false, "SAVE", nameof(Strings.OrderPrice_Discount_Header_Promo_Code_Text))]
+        [InlineData(false, null, nameof(Strings.OrderPrice_Discount_Header_Text))]
+        public void Checkout_price_rows_come_from_the_order(bool withReward, string promoCode, string headerKey)
+        {
+            var order = new OrderModel { Subtotal = 10, Discount = 1.5, SalesTax = 0.8, Total = 9.3, PromoCode = promoCode };
+            if (withReward)
+            {
+                order.SetAppliedRewards(new[] { new RewardModel { Id = "r1", IsApplied = true } });
+            }
+
+            var price = new OrderPriceViewModel(order, isTipAllowed: false, isDiscountAlwaysAvailable: true, hasTaxesAndFeesDetails: true);
+
+            Assert.Equal(typeof(Strings).GetProperty(headerKey).GetValue(null), price.DiscountHeaderText);
+            Assert.Equal(PriceFormatter.FormatPrice(-1.5), price.Discount);
+            Assert.Equal(PriceFormatter.FormatPrice(9.3), price.Total);
+            Assert.Equal(string.Empty, price.CustomerHandoffCharge);
+        }
+
+        /// <summary>
+        /// Rewards history from the profile's loyalty events: only a redemption takes points away.
+        /// </summary>
+        [Theory]
+        [InlineData(Platform.LoyaltyEventType.Redemption, false)]
+        [InlineData(Platform.LoyaltyEventType.Checkin, true)]
+        [InlineData(Platform.LoyaltyEventType.RewardCredit, true)]
+        public void Only_a_redemption_shows_as_points_taken_away(Platform.LoyaltyEventType type, bool adding)
+        {
+            var history = new Platform.LoyaltyHistory(new[] { new Platform.LoyaltyEvent(DateTime.Today, "Order", "Purchase", type, "10") }).ToDomain();
+
+            var item = RewardsHistoryItemViewModel.Create(history.LoyaltyEvents.Single());
+
+            Assert.Equal(adding, item.IsAddingOperation);
+        }
+    }
+}
