@@ -6206,6 +6206,24 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B1203
 			public static int working_hours_time_text = 2131431939;
 			
+			
+			// aapt resource value: 0x7F0BC0C7
+			public static int select_product_recycler_view = 2131476679;
+			
+			// aapt resource value: 0x7F0BC0C8
+			public static int view_all_combo_products_toolbar = 2131476680;
+			
+			// aapt resource value: 0x7F0BC0C9
+			public static int view_all_combo_products_title_text_view = 2131476681;
+			
+			// aapt resource value: 0x7F0BC0CA
+			public static int view_all_combo_products_recycler_view = 2131476682;
+			
+			// aapt resource value: 0x7F0BC0CB
+			public static int product_details_reset_product_button = 2131476683;
+			
+			// aapt resource value: 0x7F0BC0CC
+			public static int product_details_nutrition_information_button = 2131476684;
 		}
 		
 		public partial class Layout
@@ -6778,6 +6796,18 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0EC03B
 			public static int welcome_section_selector_item = 2131673147;
 			
+			
+			// aapt resource value: 0x7F0EC03C
+			public static int cell_select_product_cancel_item = 2131673148;
+			
+			// aapt resource value: 0x7F0EC03D
+			public static int cell_select_product_item = 2131673149;
+			
+			// aapt resource value: 0x7F0EC03E
+			public static int dialog_select_product = 2131673150;
+			
+			// aapt resource value: 0x7F0EC03F
+			public static int activity_view_all_combo_products = 2131673151;
 		}
 		
 		public partial class Menu

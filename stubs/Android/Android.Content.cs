@@ -234,6 +234,14 @@ namespace Android.Content.Res
         public float GetDimension(int id) => Values.ParseDimension(Values.Lookup("dimen", id), DisplayMetrics.Density);
         public int GetDimensionPixelSize(int id) => (int)Math.Round(GetDimension(id));
         public int GetDimensionPixelOffset(int id) => (int)GetDimension(id);
+        /// <summary>Fills <paramref name="outValue"/> with a dimension resource; a unitless (float) one is also read as <see cref="Android.Util.TypedValue.Float"/>.</summary>
+        public void GetValue(int id, Android.Util.TypedValue outValue, bool resolveRefs)
+        {
+            var text = Values.Lookup("dimen", id);
+            outValue.ResourceId = id;
+            outValue.Data = (int)Values.ParseDimension(text, DisplayMetrics.Density);
+            outValue.Float = float.TryParse(text, global::System.Globalization.NumberStyles.Float, global::System.Globalization.CultureInfo.InvariantCulture, out var value) ? value : 0f;
+        }
         public int GetInteger(int id) => int.TryParse(Values.Lookup("integer", id), out var v) ? v : 0;
         public bool GetBoolean(int id) => Values.Lookup("bool", id) == "true";
 
@@ -281,7 +289,7 @@ namespace Android.Content.Res
                     foreach (var file in new[] { "strings", "colors", "dimens", "integers", "bools", "values" })
                     {
                         foreach (var xml in Android.Runtime.ResourceIdManager.ReadResourceFiles("values", file))
-                            foreach (var element in System.Xml.Linq.XDocument.Parse(xml).Root.Elements(kind))
+                            foreach (var element in System.Xml.Linq.XDocument.Parse(xml).Root.Elements().Where(e => e.Name == kind || (e.Name == "item" && (string)e.Attribute("type") == kind)))
                             {
                                 var key = (string)element.Attribute("name");
                                 if (key != null && !values.ContainsKey(key))
@@ -523,6 +531,7 @@ namespace Android.Util
     {
         public int ResourceId { get; set; }
         public int Data { get; set; }
+        public float Float { get; set; }
         /// <summary>A resolved dimension, in pixels.</summary>
         public float GetDimension(Android.Content.Res.DisplayMetrics metrics) => Data;
 

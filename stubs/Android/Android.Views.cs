@@ -707,6 +707,8 @@ namespace Android.Views
             {
                 if (attrs.GetAttributeValue("text") is string t) text.Text = ResolveText(t);
                 if (attrs.GetAttributeValue("hint") is string h) text.Hint = ResolveText(h);
+                var drawables = System.Array.ConvertAll(new[] { "drawableLeft", "drawableTop", "drawableRight", "drawableBottom" }, a => attrs.GetAttributeValue(a) is string d && d.StartsWith("@") ? ResolveReference(d) : 0);
+                if (System.Array.Exists(drawables, d => d != 0)) text.SetCompoundDrawablesWithIntrinsicBounds(drawables[0], drawables[1], drawables[2], drawables[3]);
             }
             if (view is Android.Widget.CompoundButton compound && attrs.GetAttributeValue("checked") is string isChecked)
                 compound.Checked = isChecked == "true";

@@ -119,9 +119,17 @@ namespace Android.Widget
         public Android.Text.Method.IMovementMethod MovementMethod { get; set; }
         public int CompoundDrawableLeftId { get; private set; }
         public int CompoundDrawableRightId { get; private set; }
-        public void SetCompoundDrawablesWithIntrinsicBounds(int left, int top, int right, int bottom) { CompoundDrawableLeftId = left; CompoundDrawableRightId = right; }
+        public void SetCompoundDrawablesWithIntrinsicBounds(int left, int top, int right, int bottom)
+            => SetCompoundDrawablesWithIntrinsicBounds(DrawableOf(left), DrawableOf(top), DrawableOf(right), DrawableOf(bottom));
         public void SetCompoundDrawablesWithIntrinsicBounds(Android.Graphics.Drawables.Drawable left, Android.Graphics.Drawables.Drawable top, Android.Graphics.Drawables.Drawable right, Android.Graphics.Drawables.Drawable bottom)
-        { CompoundDrawableLeftId = left?.ResourceId ?? 0; CompoundDrawableRightId = right?.ResourceId ?? 0; }
+        { CompoundDrawableLeftId = left?.ResourceId ?? 0; CompoundDrawableRightId = right?.ResourceId ?? 0; compoundDrawables = new[] { left, top, right, bottom }; }
+        static Android.Graphics.Drawables.Drawable DrawableOf(int id) => id == 0 ? null : new Android.Graphics.Drawables.Drawable { ResourceId = id };
+        Android.Graphics.Drawables.Drawable[] compoundDrawables = new Android.Graphics.Drawables.Drawable[4];
+        /// <summary>The left, top, right and bottom drawables (null where none is set).</summary>
+        public Android.Graphics.Drawables.Drawable[] GetCompoundDrawables() => (Android.Graphics.Drawables.Drawable[])compoundDrawables.Clone();
+        public float LineSpacingExtra { get; private set; }
+        public float LineSpacingMultiplier { get; private set; } = 1f;
+        public void SetLineSpacing(float add, float mult) { LineSpacingExtra = add; LineSpacingMultiplier = mult; }
         public Android.Graphics.Paint Paint { get; } = new Android.Graphics.Paint();
         public int LineCount => string.IsNullOrEmpty(text) ? 0 : text.Split('\n').Length;
         public int Length() => text.Length;
@@ -322,6 +330,8 @@ namespace Android.Widget
         public ProgressBar(Context context) : base(context) { }
         public ProgressBar(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public ProgressBar(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+        public ProgressBar(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes) { }
+        protected ProgressBar(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public int Progress { get; set; }
         public int Max { get; set; } = 100;
         public bool Indeterminate { get; set; }

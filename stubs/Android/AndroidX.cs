@@ -308,7 +308,8 @@ namespace AndroidX.Fragment.App
 
         readonly List<IOnBackStackChangedListener> backStackListeners = new List<IOnBackStackChangedListener>();
         public void AddOnBackStackChangedListener(IOnBackStackChangedListener listener) => backStackListeners.Add(listener);
-        void NotifyBackStackChanged() { foreach (var listener in backStackListeners.ToArray()) listener.OnBackStackChanged(); }
+        public event EventHandler BackStackChanged;
+        void NotifyBackStackChanged() { foreach (var listener in backStackListeners.ToArray()) listener.OnBackStackChanged(); BackStackChanged?.Invoke(this, EventArgs.Empty); }
 
         public Fragment FindFragmentByTag(string tag) => fragments.LastOrDefault(f => f.Tag == tag);
         public Fragment FindFragmentById(int id) => fragments.LastOrDefault(f => f.Id == id);
@@ -951,6 +952,11 @@ namespace AndroidX.ConstraintLayout.Widget
 
 namespace AndroidX.Core.Widget
 {
+    public static class TextViewCompat
+    {
+        public static void SetTextAppearance(TextView textView, int resId) => textView.SetTextAppearance(resId);
+    }
+
     public class NestedScrollView : FrameLayout
     {
         public NestedScrollView(Context context) : base(context) { }

@@ -167,6 +167,28 @@ namespace FlexiMvvm.Collections
         /// <summary>Raised with the item of a tapped row.</summary>
         public event EventHandler<ItemClickedEventArgs> ItemClicked;
 
+        /// <summary>Raised when a tap selects a row's item (a tap toggles it: see <see cref="ItemDeselected"/>).</summary>
+        public event EventHandler<ItemClickedEventArgs> ItemSelected;
+
+        /// <summary>Raised when a tap deselects a row's item selected by an earlier tap.</summary>
+        public event EventHandler<ItemClickedEventArgs> ItemDeselected;
+
+        private readonly HashSet<object> _selectedItems = new HashSet<object>();
+
+        private void OnItemTapped(object item)
+        {
+            ItemClicked?.Invoke(this, new ItemClickedEventArgs(item));
+            if (_selectedItems.Remove(item))
+            {
+                ItemDeselected?.Invoke(this, new ItemClickedEventArgs(item));
+            }
+            else
+            {
+                _selectedItems.Add(item);
+                ItemSelected?.Invoke(this, new ItemClickedEventArgs(item));
+            }
+        }
+
         internal IEnumerable Items
         {
             get => _items;
@@ -297,7 +319,7 @@ namespace FlexiMvvm.Collections
 
             foreach (var item in items.Cast<object>().ToList())
             {
-                _rows.Add(new Row(RowKind.Item, item, OnGetItemViewType(item), (s, e) => ItemClicked?.Invoke(this, new ItemClickedEventArgs(item))));
+                _rows.Add(new Row(RowKind.Item, item, OnGetItemViewType(item), (s, e) => OnItemTapped(item)));
             }
         }
 
@@ -411,6 +433,9 @@ namespace FlexiMvvm.Collections
         }
 
         internal override bool IsGrouped => true;
+
+        /// <summary>The bound groups, each as its items.</summary>
+        public IEnumerable<IEnumerable<object>> GroupedItems => Items?.Cast<IEnumerable>().Select(group => group.Cast<object>());
 
         /// <summary>How many items the section at <paramref name="section"/> holds (header and footer not counted).</summary>
         public int GetSectionItemsCount(int section)

@@ -40,6 +40,11 @@ namespace FlexiMvvm.Navigation
             return view != null;
         }
 
+        /// <summary>The view showing <paramref name="viewModel"/>; throws InvalidOperationException when none does.</summary>
+        public static INavigationView<TViewModel> Get<TViewModel>(TViewModel viewModel)
+            where TViewModel : class, ILifecycleViewModel
+            => TryGetView(viewModel, out var view) ? view : throw new InvalidOperationException($"No view shows {viewModel?.GetType().Name}.");
+
         public static bool TryGetActivity<TActivity>(ILifecycleViewModel viewModel, out TActivity activity)
             where TActivity : Activity
         {

@@ -358,7 +358,7 @@ namespace FlexiMvvm.Views
             where TParameters : Parameters
             => (bundle?.GetParcelable(ParametersKey) as ValueHolder)?.Value as TParameters;
 
-        internal static TParameters GetParameters<TParameters>(this Intent intent)
+        public static TParameters GetParameters<TParameters>(this Intent intent)
             where TParameters : Parameters
             => intent.Extras.GetParameters<TParameters>();
 

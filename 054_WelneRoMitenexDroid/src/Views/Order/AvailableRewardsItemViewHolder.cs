@@ -57,7 +57,7 @@ public class AvailableRewardsItemViewHolder : RecyclerViewBindableItemViewHolder
         // Bound to the holder itself so one IsApplied change restyles both title colour and button
         // text together.
         bindingSet.Bind(this)
-            .For(v => v.GenericOneWayBinding((sizeView, isApplied) =>
+            .For(v => v.GenericOneWayBinding<AvailableRewardsItemViewHolder, bool>((sizeView, isApplied) =>
             {
                 sizeView.SetAppliedStyle(isApplied);
             }))

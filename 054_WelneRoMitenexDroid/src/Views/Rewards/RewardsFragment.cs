@@ -142,7 +142,7 @@ namespace WelneRo.Mitenex.Droid.Views.Rewards
                       .To(vm => vm.NavigateBackCommand);
 
             bindingSet.Bind(RewardsAdapter)
-                      .For<IItemsSource<Object>, IEnumerable<Object>>(v => v.ItemsBinding())
+                      .For(v => v.ItemsBinding())
                       .To(vm => vm.RewardsItems);
 
             bindingSet.Bind(OrderBarViewHolder)

@@ -39,13 +39,13 @@ namespace WelneRo.Mitenex.Droid.Views.Welcome
             {
                 case FavoriteHeaderItemViewType:
                     {
-                        var view = inflater.Inflate(WelneRo.Framework.Droid.Resource.Layout.favorite_products_item_header, parent, false);
+                        var view = inflater.Inflate(Resource.Layout.favorite_products_item_header, parent, false);
 
                         return new WelneRo.Framework.Presentation.Views.Menu.FavoriteProducts.FavoriteProductHeaderViewHolder(view);
                     }
                 case RecentOrderSectionHeaderViewType:
                     {
-                        var view = inflater.Inflate(WelneRo.Framework.Droid.Resource.Layout.recent_order_item_header, parent, false);
+                        var view = inflater.Inflate(Resource.Layout.recent_order_item_header, parent, false);
 
                         return new WelneRo.Framework.Presentation.Views.Ordering.RecentOrders.RecentOrderHeaderViewHolder(view);
                     }
@@ -69,7 +69,7 @@ namespace WelneRo.Mitenex.Droid.Views.Welcome
                 // hidden placeholder below.
                 case RecentOrderSectionFooterViewType:
                     {
-                        var view = inflater.Inflate(WelneRo.Framework.Droid.Resource.Layout.recent_order_item_footer, parent, false);
+                        var view = inflater.Inflate(Resource.Layout.recent_order_item_footer, parent, false);
 
                         return new WelneRo.Framework.Presentation.Views.Ordering.RecentOrders.RecentOrderFooterViewHolder(view);
                     }
@@ -115,13 +115,13 @@ namespace WelneRo.Mitenex.Droid.Views.Welcome
                     }
                 case FavoriteProductItemViewType:
                     {
-                        var view = inflater.Inflate(WelneRo.Framework.Droid.Resource.Layout.favorite_products_item, parent, false);
+                        var view = inflater.Inflate(Resource.Layout.favorite_products_item, parent, false);
 
                         return new WelneRo.Framework.Presentation.Views.Menu.FavoriteProducts.FavoriteProductItemViewHolder(view);
                     }
                 case FavoriteComboBundleItemViewType:
                     {
-                        var view = inflater.Inflate(WelneRo.Framework.Droid.Resource.Layout.favorite_combo_bundle_item, parent, false);
+                        var view = inflater.Inflate(Resource.Layout.favorite_combo_bundle_item, parent, false);
 
                         return new WelneRo.Framework.Presentation.Views.Menu.FavoriteProducts.FavoriteComboBundleItemViewHolder(view);
                     }
@@ -135,7 +135,7 @@ namespace WelneRo.Mitenex.Droid.Views.Welcome
                     }
                 case RecentOrderProductItemViewType:
                     {
-                        var view = inflater.Inflate(WelneRo.Framework.Droid.Resource.Layout.recent_order_product_item, parent, false);
+                        var view = inflater.Inflate(Resource.Layout.recent_order_product_item, parent, false);
 
                         return new WelneRo.Framework.Presentation.Views.Ordering.RecentOrders.RecentOrderProductItemViewHolder(view);
                     }

@@ -112,23 +112,23 @@ namespace WelneRo.Mitenex.Droid.Views.Welcome
                       .To(vm => vm.IsAuthorized);
 
             bindingSet.Bind(StartOrderButton)
-                      .For<View>(v => v.ClickBinding())
+                      .For(v => v.ClickBinding())
                       .To(vm => vm.StartOrderCommand);
             
             bindingSet.Bind(LoginButton)
-                      .For<View>(v => v.ClickBinding())
+                      .For(v => v.ClickBinding())
                       .To(vm => vm.NavigateToLogInCommand);
 
             bindingSet.Bind(SignUpButton)
-                      .For<View>(v => v.ClickBinding())
+                      .For(v => v.ClickBinding())
                       .To(vm => vm.NavigateToSignUpCommand);
 
             bindingSet.Bind(ViewMenuButton)
-                      .For<View>(v => v.ClickBinding())
+                      .For(v => v.ClickBinding())
                       .To(vm => vm.StartOrderCommand);
             
             bindingSet.Bind(EarnPointsImageView)
-                      .For<View>(v => v.ClickBinding())
+                      .For(v => v.ClickBinding())
                       .To(vm => vm.NavigateToEarnPointsCommand);
         }
 

@@ -91,11 +91,11 @@ namespace WelneRo.Mitenex.Droid.Views.Menu.ProductDetails
             // decides the new state of a modifier.
             bindingSet.Bind(ProductDetailsAdapter)
                       .For(v => v.ItemSelectedBinding())
-                      .To<ModifiersGroupItemViewModel>(vm => vm.ToggleSelectedStateForModifierCommand);
+                      .To(vm => vm.ToggleSelectedStateForModifierCommand);
 
             bindingSet.Bind(ProductDetailsAdapter)
                       .For(v => v.ItemDeselectedBinding())
-                      .To<ModifiersGroupItemViewModel>(vm => vm.ToggleSelectedStateForModifierCommand);
+                      .To(vm => vm.ToggleSelectedStateForModifierCommand);
 
             bindingSet.Bind(ProductDetailsBarViewHolder)
                       .For(v => v.SetViewModelBinding())

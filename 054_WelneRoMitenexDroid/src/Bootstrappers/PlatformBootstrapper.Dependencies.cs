@@ -1,0 +1,58 @@
+using FlexiMvvm.DependencyInjection;
+using FlexiMvvm.Ioc;
+using WelneRo.Framework;
+using WelneRo.Framework.Core.Services.Concurrency;
+using WelneRo.Framework.Core.Services.Facebook;
+using WelneRo.Framework.Navigation;
+using WelneRo.Framework.Presentation.Views.Account;
+using WelneRo.Framework.Presentation.Views.Menu;
+using WelneRo.Framework.Presentation.Views.Ordering;
+using WelneRo.Framework.Presentation.Views.Rewards;
+using WelneRo.Mitenex.Droid.Navigation;
+using WelneRo.Mitenex.Droid.Serices.Facebook;
+using WelneRo.Mitenex.Droid.Services.Concurrency;
+using WelneRo.Mitenex.Droid.Views.Account;
+using WelneRo.Mitenex.Droid.Views.Menu;
+using WelneRo.Mitenex.Droid.Views.Ordering;
+using WelneRo.Mitenex.Droid.Views.Rewards;
+using WelneRo.Mitenex.Presentation.Navigation;
+using WelneRo.Mitenex.Presentation.ViewModels.Menu;
+
+namespace WelneRo.Mitenex.Droid.Bootstrappers
+{
+	public partial class PlatformBootstrapper
+	{
+		/// <summary>
+		/// Registers the Android side of the app: the navigation services that open this app's
+		/// activities and fragments, Facebook sign-in and the main-thread scheduler.
+		/// </summary>
+		private void SetupDependencies(IServiceCollection serviceCollection, ISimpleIoc simpleIoc)
+		{
+			// One navigation service answers for both the app's and the framework's interface.
+			serviceCollection.Add<INavigationService, WelneRo.Framework.Presentation.Navigation.INavigationService, AppNavigationService>(
+				provider => new AppNavigationService(provider.GetRequiredService<IActivityProvider>()),
+				Reuse.Singleton);
+			serviceCollection.Add<IFrameworkNavigationService, AppFrameworkNavigationService>(
+				provider => new AppFrameworkNavigationService(provider.GetRequiredService<IActivityProvider>()),
+				Reuse.Singleton);
+			serviceCollection.Add<IDeepLinksNavigationService, DeepLinksNavigationService>(
+				provider => new DeepLinksNavigationService(provider.GetRequiredService<INavigationService>()),
+				Reuse.Singleton);
+			serviceCollection.Add<IMitenexMenuNavigationService, IMenuNavigationService, MitenexMenuNavigationService>(
+				_ => new MitenexMenuNavigationService(),
+				Reuse.Singleton);
+			serviceCollection.Add<IAccountNavigationService, AccountNavigationService>(
+				provider => new AccountNavigationService(provider.GetRequiredService<INavigationService>(), provider.GetRequiredService<IActivityProvider>()),
+				Reuse.Singleton);
+			serviceCollection.Add<IOrderingNavigationService, OrderingNavigationService>(
+				provider => new OrderingNavigationService(provider.GetRequiredService<IMitenexMenuNavigationService>()),
+				Reuse.Singleton);
+			serviceCollection.Add<IRewardsNavigationService, RewardsNavigationService>(
+				_ => new RewardsNavigationService(),
+				Reuse.Singleton);
+
+			simpleIoc.Register<IFacebookService>(() => new FacebookService(), Reuse.Singleton);
+			simpleIoc.Register<ISchedulerProvider>(() => new SchedulerProvider(), Reuse.Transient);
+		}
+	}
+}
