@@ -3939,6 +3939,30 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0BA000
 			public static int AltScreenState = 2131468288;
 			
+			// aapt resource value: 0x7F0BA806
+			public static int available_reward_applied_image_view = 2131470342;
+			
+			// aapt resource value: 0x7F0BA805
+			public static int available_reward_description_text_view = 2131470341;
+			
+			// aapt resource value: 0x7F0BA807
+			public static int available_reward_select_button = 2131470343;
+			
+			// aapt resource value: 0x7F0BA804
+			public static int available_reward_title_text_view = 2131470340;
+			
+			// aapt resource value: 0x7F0BA803
+			public static int available_rewards_activity_indicator_view = 2131470339;
+			
+			// aapt resource value: 0x7F0BA801
+			public static int available_rewards_empty_state_text_view = 2131470337;
+			
+			// aapt resource value: 0x7F0BA800
+			public static int available_rewards_list = 2131470336;
+			
+			// aapt resource value: 0x7F0BA802
+			public static int available_rewards_my_rewards_button = 2131470338;
+			
 			// aapt resource value: 0x7F0B1000
 			public static int BackToMapImageButton = 2131431424;
 			
@@ -6541,6 +6565,12 @@ namespace WelneRo.BrilaRex.Droid
 			private Layout()
 			{
 			}
+			
+			// aapt resource value: 0x7F0EA801
+			public static int cell_available_reward = 2131666945;
+			
+			// aapt resource value: 0x7F0EA800
+			public static int fragment_available_rewards = 2131666944;
 			
 			// aapt resource value: 0x7F0EA000
 			public static int FragmentHome = 2131664896;
