@@ -3975,6 +3975,12 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B1001
 			public static int ChangeMapModeImageButton = 2131431425;
 			
+			// aapt resource value: 0x7F0BA815
+			public static int combo_review_title_item_base_cost_text_view = 2131470357;
+			
+			// aapt resource value: 0x7F0BA814
+			public static int combo_review_title_item_title_text_view = 2131470356;
+			
 			// aapt resource value: 0x7F0BA003
 			public static int DeleteItemButton = 2131468291;
 			
@@ -3990,8 +3996,44 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0BA006
 			public static int NameTextView = 2131468294;
 			
+			// aapt resource value: 0x7F0BA812
+			public static int optionCheckBox = 2131470354;
+			
+			// aapt resource value: 0x7F0BA813
+			public static int optionCostAndCaloriesTextView = 2131470355;
+			
+			// aapt resource value: 0x7F0BA808
+			public static int optionsRecyclerView = 2131470344;
+			
 			// aapt resource value: 0x7F0BA007
 			public static int PriceTextView = 2131468295;
+			
+			// aapt resource value: 0x7F0BA80B
+			public static int productDetailsCaloriesTextView = 2131470347;
+			
+			// aapt resource value: 0x7F0BA80A
+			public static int productDetailsCostTextView = 2131470346;
+			
+			// aapt resource value: 0x7F0BA811
+			public static int productDetailsCreateAccountButton = 2131470353;
+			
+			// aapt resource value: 0x7F0BA80C
+			public static int productDetailsDescriptionTextView = 2131470348;
+			
+			// aapt resource value: 0x7F0BA80D
+			public static int productDetailsFavoriteButton = 2131470349;
+			
+			// aapt resource value: 0x7F0BA809
+			public static int productDetailsNameTextView = 2131470345;
+			
+			// aapt resource value: 0x7F0BA810
+			public static int productDetailsSignInButton = 2131470352;
+			
+			// aapt resource value: 0x7F0BA80F
+			public static int productDetailsUnauthorizedDescriptionTextView = 2131470351;
+			
+			// aapt resource value: 0x7F0BA80E
+			public static int productDetailsUnauthorizedView = 2131470350;
 			
 			// aapt resource value: 0x7F0BA008
 			public static int ProductImageView = 2131468296;
@@ -6568,6 +6610,9 @@ namespace WelneRo.BrilaRex.Droid
 			
 			// aapt resource value: 0x7F0EA801
 			public static int cell_available_reward = 2131666945;
+			
+			// aapt resource value: 0x7F0EA802
+			public static int cell_product_details_option = 2131666946;
 			
 			// aapt resource value: 0x7F0EA800
 			public static int fragment_available_rewards = 2131666944;

@@ -224,6 +224,11 @@ namespace Android.Widget
 
         public virtual void Toggle() => Checked = !Checked;
 
+        /// <summary>The drawable id of the check mark, as last set.</summary>
+        public int ButtonDrawableResourceId { get; private set; }
+
+        public virtual void SetButtonDrawable(int resId) => ButtonDrawableResourceId = resId;
+
         public override bool PerformClick()
         {
             if (!Enabled)

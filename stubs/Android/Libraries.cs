@@ -60,6 +60,13 @@ namespace Google.Android.Material.AppBar
         public AppBarLayout(Context context) : base(context) { Orientation = Orientation.Vertical; }
         public AppBarLayout(Context context, IAttributeSet attrs) : base(context, attrs) { Orientation = Orientation.Vertical; }
         protected AppBarLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public new class LayoutParams : LinearLayout.LayoutParams
+        {
+            public LayoutParams(ViewGroup.LayoutParams source) : base(source) { }
+            /// <summary>How the child scrolls with the content (0: it does not).</summary>
+            public int ScrollFlags { get; set; }
+        }
     }
 }
 

@@ -1,5 +1,4 @@
 using AndroidX.Core.Content;
-using Google.Android.Material.Tabs;
 using AndroidX.ViewPager.Widget;
 using Android.App;
 using Android.Content;

@@ -67,10 +67,10 @@ namespace WelneRo.BrilaRex.Droid.Views.PromoCode
         {
             base.Bind(bindingSet);
 
-            bindingSet.Bind(_activityIndicatorViewHolder).For(v => v.ViewModelBinding())
+            bindingSet.Bind(_activityIndicatorViewHolder).For(v => v.SetViewModelBinding())
                 .To(vm => vm.ActivityIndicatorViewModel);
 
-            bindingSet.Bind(_promoCodeEditTextLayoutViewHolder).For(v => v.ViewModelBinding())
+            bindingSet.Bind(_promoCodeEditTextLayoutViewHolder).For(v => v.SetViewModelBinding())
                 .To(vm => vm.PromoCodeFieldViewModel);
 
             bindingSet.Bind(_sendButton).For(v => v.ClickBinding()).To(vm => vm.SendPromoCodeCommand);

@@ -68,7 +68,7 @@ public class RecentOrdersFragment : BindableFragmentBase<RecentOrdersViewModel, 
         }
 
         _customAppBarLayout = view.FindViewById<CustomAppBarLayout>(Resource.Id.appBarLayout);
-        AdjustToolbar(_customAppBarLayout.Toolbar);
+        Utils.AppCompatActivityExtensions.AdjustToolbar(Activity as AndroidX.AppCompat.App.AppCompatActivity, _customAppBarLayout.Toolbar);
 
         RecentOrdersRecyclerView = view.FindViewById<RecyclerView>(Resource.Id.recentOrdersRecyclerView);
 

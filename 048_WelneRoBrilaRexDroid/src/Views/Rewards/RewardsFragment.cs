@@ -72,7 +72,7 @@ namespace WelneRo.BrilaRex.Droid.Views.Rewards
             }
 
             CustomAppBarLayout = view.FindViewById<CustomAppBarLayout>(Resource.Id.customAppBarLayout);
-            AdjustToolbar(CustomAppBarLayout.Toolbar);
+            Utils.AppCompatActivityExtensions.AdjustToolbar(Activity as AndroidX.AppCompat.App.AppCompatActivity, CustomAppBarLayout.Toolbar);
 
             // Uses ChildFragmentManager because the page fragments are nested inside this
             // fragment; FragmentFactory builds each page from its item.

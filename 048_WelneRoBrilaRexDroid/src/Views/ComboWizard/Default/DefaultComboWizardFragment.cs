@@ -44,7 +44,7 @@ namespace WelneRo.BrilaRex.Droid.Views.ComboWizard.Default
             CustomAppBarLayout = result.FindViewById<CustomAppBarLayout>(Resource.Id.custom_app_bar_layout);
             // The toolbar must be adjusted here, before Bind runs, because Bind binds its title
             // text view.
-            AdjustToolbar(CustomAppBarLayout.Toolbar);
+            Utils.AppCompatActivityExtensions.AdjustToolbar(Activity as AndroidX.AppCompat.App.AppCompatActivity, CustomAppBarLayout.Toolbar);
 
             View stepSelectorView = result.FindViewById(Resource.Id.combo_wizard_default_step_selector);
             StepSelectorViewHolder = new DefaultStepSelectorViewHolder(stepSelectorView);

@@ -53,7 +53,7 @@ public class ExtendedComboWizardFragment : BindableFragmentBase<ExtendedComboWiz
         var view = inflater.Inflate(Resource.Layout.fragment_extended_combo_wizard, container, false);
 
         CustomAppBarLayout = view.FindViewById<CustomAppBarLayout>(Resource.Id.appBar);
-        AdjustToolbar(CustomAppBarLayout.Toolbar);
+        Utils.AppCompatActivityExtensions.AdjustToolbar(Activity as AndroidX.AppCompat.App.AppCompatActivity, CustomAppBarLayout.Toolbar);
 
         var stateBarView = view.FindViewById(Resource.Id.stateBar);
         StateBarViewHolder = new StateBarViewHolder(stateBarView);

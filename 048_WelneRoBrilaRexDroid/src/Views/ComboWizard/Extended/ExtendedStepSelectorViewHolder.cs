@@ -40,7 +40,7 @@ public class ExtendedStepSelectorViewHolder : ViewHolderBase<View, StepSelectorV
         // Tapping a step runs SelectStepCommand with that item.
         bindingSet
             .Bind(StepsAdapter)
-            .For(v => v.ItemSelectedBinding())
+            .For(v => v.ItemClickedBinding())
             .To(vm => vm!.SelectStepCommand);
     }
 

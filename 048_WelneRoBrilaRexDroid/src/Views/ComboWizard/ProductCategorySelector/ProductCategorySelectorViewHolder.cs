@@ -48,7 +48,7 @@ namespace WelneRo.BrilaRex.Droid.Views.ComboWizard.ProductCategorySelector
             // Tapping a category runs SelectCategoryCommand; the selection indicator updates from
             // IsSelected on the item.
             bindingSet.Bind(ProductCategoriesAdapter)
-                .For(v => v.ItemSelectedBinding())
+                .For(v => v.ItemClickedBinding())
                 .To(vm => vm.SelectCategoryCommand);
         }
     }

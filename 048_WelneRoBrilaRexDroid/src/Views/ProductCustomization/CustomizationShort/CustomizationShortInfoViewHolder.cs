@@ -46,7 +46,7 @@ namespace WelneRo.BrilaRex.Droid.Views.ProductCustomization.CustomizationShort
         {
             base.Bind(bindingSet);
 
-            bindingSet.Bind(ModifiersAdapter).For(v => v.Items)
+            bindingSet.Bind(ModifiersAdapter).For(v => v.ItemsBinding())
                 .To((CustomizationShortInfoViewModel vm) => vm.Modifiers);
         }
     }

@@ -45,20 +45,20 @@ namespace WelneRo.BrilaRex.Droid.Views.ProductCustomization.CustomizationState
             // All three texts come already formatted from the view model; nothing is calculated
             // here.
             bindingSet.Bind(PriceDifferenceTextView)
-                .For(v => v.Text)
+                .For(v => v.TextBinding())
                 .To((CustomizationStateBarViewModel vm) => vm.PriceDifferenceString);
 
             bindingSet.Bind(TotalPriceTextView)
-                .For(v => v.Text)
+                .For(v => v.TextBinding())
                 .To((CustomizationStateBarViewModel vm) => vm.TotalPriceString);
 
             bindingSet.Bind(TotalCaloriesTextView)
-                .For(v => v.Text)
+                .For(v => v.TextBinding())
                 .To((CustomizationStateBarViewModel vm) => vm.TotalCaloriesString);
 
             // Tapping runs ViewAllCommand on the bound view model.
             bindingSet.Bind(ViewAllButton)
-                .For(v => v.Click)
+                .For(v => v.ClickBinding())
                 .To((CustomizationStateBarViewModel vm) => vm.ViewAllCommand);
         }
     }

@@ -63,15 +63,15 @@ namespace WelneRo.BrilaRex.Droid.Views.ProductCustomization.SwapModifier
             base.Bind(bindingSet);
 
             bindingSet.Bind(ActivityIndicatorViewHolder)
-                .For(v => v.ViewModel)
+                .For(v => v.SetViewModelBinding())
                 .To(vm => vm.ActivityIndicatorViewModel);
 
 
             // Grouped items supply both the section headers and the item rows of the list.
-            bindingSet.Bind(SwapModifiersAdapter).For(v => v.GroupedItems)
+            bindingSet.Bind(SwapModifiersAdapter).For(v => v.GroupedItemsBinding())
                 .To((ProductCustomizationSwapViewModel vm) => vm.AvailableModifiers);
 
-            bindingSet.Bind(SwapModifiersAdapter).For(v => v.ItemSelected)
+            bindingSet.Bind(SwapModifiersAdapter).For(v => v.ItemClickedBinding())
                 .To(vm => vm.SelectModifierCommand);
         }
     }

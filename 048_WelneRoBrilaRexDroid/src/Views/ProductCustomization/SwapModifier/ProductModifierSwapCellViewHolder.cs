@@ -54,27 +54,27 @@ namespace WelneRo.BrilaRex.Droid.Views.ProductCustomization.SwapModifier
         {
             base.Bind(bindingSet);
 
-            bindingSet.Bind(IngredientImageView).For(v => v.ImagePath)
+            bindingSet.Bind(IngredientImageView).For(v => v.ImagePathBinding())
                 .To((ModifierSwapItemViewModel vm) => vm.ImageIdentifier);
 
-            bindingSet.Bind(NameTextView).For(v => v.Text)
+            bindingSet.Bind(NameTextView).For(v => v.TextBinding())
                 .To((ModifierSwapItemViewModel vm) => vm.Name);
 
-            bindingSet.Bind(CaloriesLabel).For(v => v.Text)
+            bindingSet.Bind(CaloriesLabel).For(v => v.TextBinding())
                 .To((ModifierSwapItemViewModel vm) => vm.ItemCaloriesString);
 
             // Visibility follows the same string as the text, so the converter can hide the label
             // when there is no calories value.
-            bindingSet.Bind(CaloriesLabel).For(v => v.Visibility)
+            bindingSet.Bind(CaloriesLabel).For(v => v.VisibilityBinding())
                 .To((ModifierSwapItemViewModel vm) => vm.ItemCaloriesString)
                 .WithConversion<VisibleGoneValueConverter>();
 
-            bindingSet.Bind(PriceLabel).For(v => v.Text)
+            bindingSet.Bind(PriceLabel).For(v => v.TextBinding())
                 .To((ModifierSwapItemViewModel vm) => vm.ItemCostString);
 
             // Same pattern as calories: the price label is hidden when the cost string gives
             // nothing to show.
-            bindingSet.Bind(PriceLabel).For(v => v.Visibility)
+            bindingSet.Bind(PriceLabel).For(v => v.VisibilityBinding())
                 .To((ModifierSwapItemViewModel vm) => vm.ItemCostString)
                 .WithConversion<VisibleGoneValueConverter>();
         }

@@ -21,7 +21,7 @@ namespace WelneRo.BrilaRex.Droid.Views.ProductDetails.Customization
         {
             ModifiersRecyclerView = view.FindViewById<RecyclerView>(Resource.Id.modifiersInfoRecyclerView);
             ModifiersAdapter = new ModifierInfoItemsRecyclerAdapter(ModifiersRecyclerView);
-            var layoutManager = new AutofitGridLayoutManager(view.Context, Resource.Dimen.product_customization_info_item_width);
+            var layoutManager = new AutofitGridLayoutManager(view.Context, Resource.Dimension.product_customization_info_item_width);
             // The span lookup needs the adapter, so the adapter must exist before the layout
             // manager is configured.
             layoutManager.SetSpanSizeLookup(new PlainSpanSize(ModifiersAdapter));

@@ -49,7 +49,7 @@ namespace WelneRo.BrilaRex.Droid.Views.ProductDetails.Sizes
 
             // Tapping a size cell runs SelectSizeCommand with the tapped item.
             bindingSet.Bind(ProductSizesAdapter)
-                      .For(v => v.ItemSelectedBinding())
+                      .For(v => v.ItemClickedBinding())
                       .To(vm => vm.SelectSizeCommand);
         }
     }
