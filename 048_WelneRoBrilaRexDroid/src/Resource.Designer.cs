@@ -4047,6 +4047,30 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0BA00B
 			public static int QuantityLabel = 2131468299;
 			
+			// aapt resource value: 0x7F0BA817
+			public static int reward_card_amount_points_text_view = 2131470359;
+			
+			// aapt resource value: 0x7F0BA819
+			public static int reward_card_description_text_view = 2131470361;
+			
+			// aapt resource value: 0x7F0BA81A
+			public static int reward_card_disabling_view = 2131470362;
+			
+			// aapt resource value: 0x7F0BA816
+			public static int reward_card_image_view = 2131470358;
+			
+			// aapt resource value: 0x7F0BA81B
+			public static int reward_card_lock_message_text_view = 2131470363;
+			
+			// aapt resource value: 0x7F0BA818
+			public static int reward_card_name_text_view = 2131470360;
+			
+			// aapt resource value: 0x7F0BA81D
+			public static int reward_card_redeem_in_app_button = 2131470365;
+			
+			// aapt resource value: 0x7F0BA81C
+			public static int reward_card_redeem_in_store_button = 2131470364;
+			
 			// aapt resource value: 0x7F0B1003
 			public static int SearchBar = 2131431427;
 			
@@ -7177,6 +7201,9 @@ namespace WelneRo.BrilaRex.Droid
 			
 			// aapt resource value: 0x7F0EA03C
 			public static int v_product_details_activity = 2131664956;
+			
+			// aapt resource value: 0x7F0EA803
+			public static int view_reward_card = 2131666947;
 			
 			// aapt resource value: 0x7F0EA03D
 			public static int viewFormWithButtonItemInDialog = 2131664957;

@@ -23,9 +23,9 @@ namespace FlexiMvvm.Collections
     }
 
     /// <summary>A view holder of the observable adapters; the adapter hands it its item.</summary>
-    public abstract class RecyclerViewObservableViewHolder : RecyclerView.ViewHolder
+    public class RecyclerViewObservableViewHolder : RecyclerView.ViewHolder
     {
-        protected RecyclerViewObservableViewHolder(View itemView)
+        public RecyclerViewObservableViewHolder(View itemView)
             : base(itemView)
         {
         }

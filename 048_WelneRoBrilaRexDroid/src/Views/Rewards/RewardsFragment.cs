@@ -133,7 +133,7 @@ namespace WelneRo.BrilaRex.Droid.Views.Rewards
             // The tab click command changes SelectedItemIndex, and this binding moves the pager to
             // match.
             bindingSet.Bind(ViewPager)
-                .For(v => v.SetCurrentItemAndPageSelectedBinding(true, false))
+                .For(v => v.SetCurrentItemAndPageSelectedBinding())
                 .To(vm => vm.SelectedItemIndex);
 
             bindingSet.Bind(OrderBarViewHolder)
@@ -176,7 +176,7 @@ namespace WelneRo.BrilaRex.Droid.Views.Rewards
             {
                 switch (item.ItemType)
                 {
-                    case RewardsModeItemType.Points:
+                    case RewardsModeItemType.RewardPoints:
                         return new RewardsPoints.RewardPointsFragment();
                     case RewardsModeItemType.SpecialOffers:
                         return new SpecialOffers.SpecailOffersFragment();
