@@ -63,6 +63,7 @@ namespace Google.Android.Material.AppBar
 
         public new class LayoutParams : LinearLayout.LayoutParams
         {
+            public LayoutParams(int width, int height) : base(width, height) { }
             public LayoutParams(ViewGroup.LayoutParams source) : base(source) { }
             /// <summary>How the child scrolls with the content (0: it does not).</summary>
             public int ScrollFlags { get; set; }

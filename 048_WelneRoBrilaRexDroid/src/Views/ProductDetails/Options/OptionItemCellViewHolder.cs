@@ -30,9 +30,8 @@ namespace WelneRo.BrilaRex.Droid.Views.ProductDetails.Options
                 .To(vm => vm.Name);
 
             bindingSet.Bind(OptionCheckBox)
-                .For(v => v.CheckedBinding())
-                .To(vm => vm.IsChecked)
-                .TwoWay();
+                .For(v => v.CheckedAndCheckedChangeBinding())
+                .To(vm => vm.IsChecked);
 
             bindingSet.Bind(CostAndCaloriesTextView)
                 .For(v => v.TextBinding())
