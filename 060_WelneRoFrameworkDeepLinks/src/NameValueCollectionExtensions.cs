@@ -19,6 +19,13 @@ namespace WelneRo.Framework.DeepLinks
             return value != null;
         }
 
+        public static bool TryGetNotEmptyValue(this NameValueCollection collection, string key, out string value)
+        {
+            // A key given with an empty value counts as missing.
+            return collection.TryGetValue(key, out value)
+                   && !string.IsNullOrEmpty(value);
+        }
+
         public static bool TryGetLongValue(this NameValueCollection collection, string key, out long value)
         {
             if (collection == null)

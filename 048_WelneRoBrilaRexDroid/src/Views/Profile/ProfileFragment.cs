@@ -11,7 +11,7 @@ using WelneRo.BrilaRex.Droid.Views.Profile.ProfileInfo;
 using WelneRo.BrilaRex.Droid.Views.Profile.ProfileSettingsNavigation;
 using WelneRo.BrilaRex.Droid.Views.Shared.AppBarLayout;
 using WelneRo.BrilaRex.Droid.Views.Shared.CustomTextField;
-using WelneRo.BrilaRex.Presentation.ViewModels.Profile;
+using WelneRo.Framework.Presentation.Views.Account.Profile;
 
 namespace WelneRo.BrilaRex.Droid.Views.Profile
 {

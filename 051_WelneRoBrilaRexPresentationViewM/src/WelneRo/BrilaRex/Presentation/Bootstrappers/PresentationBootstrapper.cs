@@ -44,6 +44,8 @@ using WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails;
 using WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails.NutritionFacts;
 using WelneRo.BrilaRex.Presentation.ViewModels.Rewards;
 using WelneRo.BrilaRex.Presentation.ViewModels.Rewards.RedeemInBasket;
+using WelneRo.BrilaRex.Presentation.ViewModels.Rewards.RewardPoints;
+using WelneRo.BrilaRex.Presentation.ViewModels.Rewards.SpecialOffers;
 using WelneRo.BrilaRex.Presentation.ViewModels.SelectProductFlow;
 using WelneRo.BrilaRex.Presentation.ViewModels.SideBar;
 using WelneRo.BrilaRex.Presentation.ViewModels.SignUp;
@@ -431,17 +433,20 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
 
             // The profile validator is resolved as IValidator<ProfileInfoViewModel>, registered
             // above.
-            simpleIoc.Register(() => new ProfileViewModel(
-                navigationService : simpleIoc.Get<INavigationService>(),
+            simpleIoc.Register(() => new WelneRo.Framework.Presentation.Views.Account.Profile.ProfileViewModel(
+                accountNavigationService : simpleIoc.Get<WelneRo.Framework.Presentation.Views.Account.IAccountNavigationService>(),
+                navigationService : simpleIoc.Get<WelneRo.Framework.Presentation.Navigation.INavigationService>(),
+                paymentsNavigationService : simpleIoc.Get<WelneRo.Framework.Presentation.Views.Payments.IPaymentsNavigationService>(),
                 operationFactory : simpleIoc.Get<IOperationFactory>(), 
                 loggerFactory : simpleIoc.Get<Microsoft.Extensions.Logging.ILoggerFactory>(), 
                 userService : simpleIoc.Get<WelneRo.Framework.Core.Services.User.IUserService>(), 
                 userInteractionService : simpleIoc.Get<WelneRo.Framework.Application.Services.UserInteraction.IUserInteractionService>(), 
-                platformInteractions : simpleIoc.Get<WelneRo.Framework.Infrastructure.PlatformInteractrions.IPlatformInteractions>(),
                 schedulerProvider : simpleIoc.Get<WelneRo.Framework.Core.Services.Concurrency.ISchedulerProvider>(),
-                profileInfoValidator : simpleIoc.Get<FluentValidation.IValidator<ProfileInfoViewModel>>(), 
-                linkOutService : simpleIoc.Get<ILinkOutService>(),
-                paymentsNavigationService : simpleIoc.Get<WelneRo.Framework.Presentation.Views.Payments.IPaymentsNavigationService>()), Reuse.Transient);
+                validator : simpleIoc.Get<FluentValidation.IValidator<ProfileInfoViewModel>>(), 
+                authenticationService : simpleIoc.Get<WelneRo.Framework.Core.Services.Authentication.IAuthenticationService>(),
+                linkOutService : simpleIoc.Get<WelneRo.Framework.Core.Services.LinkOutService.ILinkOutService>(),
+                resetPasswordCommand : simpleIoc.Get<WelneRo.Framework.Core.Services.User.Commands.IResetPasswordCommand>(),
+                composeDeleteAccountEmailCommand : simpleIoc.Get<WelneRo.Framework.Core.Services.User.Commands.IComposeDeleteAccountEmailCommand>()), Reuse.Transient);
 
             simpleIoc.Register(() => new MessagingPreferencesViewModel(
                 operationFactory : simpleIoc.Get<IOperationFactory>(), 
