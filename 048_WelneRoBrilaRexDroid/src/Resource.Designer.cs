@@ -6528,6 +6528,75 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B1203
 			public static int working_hours_time_text = 2131431939;
 			
+			
+			// aapt resource value: 0x7F0BA122
+			public static int welcome_content = 2131468578;
+			
+			// aapt resource value: 0x7F0BA123
+			public static int welcome_header_textview = 2131468579;
+			
+			// aapt resource value: 0x7F0BA124
+			public static int welcome_description_textview = 2131468580;
+			
+			// aapt resource value: 0x7F0BA125
+			public static int welcome_create_account_button = 2131468581;
+			
+			// aapt resource value: 0x7F0BA126
+			public static int welcome_sign_in_button = 2131468582;
+			
+			// aapt resource value: 0x7F0BA127
+			public static int welcome_skip_button = 2131468583;
+			
+			// aapt resource value: 0x7F0BA128
+			public static int welcome_activity_indicator = 2131468584;
+			
+			// aapt resource value: 0x7F0BA129
+			public static int sign_in_appbarlayout = 2131468585;
+			
+			// aapt resource value: 0x7F0BA12A
+			public static int sign_in_content = 2131468586;
+			
+			// aapt resource value: 0x7F0BA12B
+			public static int sign_in_email_edittext_layout = 2131468587;
+			
+			// aapt resource value: 0x7F0BA12C
+			public static int sign_in_email_edittext = 2131468588;
+			
+			// aapt resource value: 0x7F0BA12D
+			public static int sign_in_password_edittext_layout = 2131468589;
+			
+			// aapt resource value: 0x7F0BA12E
+			public static int sign_in_password_edittext = 2131468590;
+			
+			// aapt resource value: 0x7F0BA12F
+			public static int sign_in_button = 2131468591;
+			
+			// aapt resource value: 0x7F0BA130
+			public static int sign_in_facebook_button = 2131468592;
+			
+			// aapt resource value: 0x7F0BA131
+			public static int sign_in_sign_up_button = 2131468593;
+			
+			// aapt resource value: 0x7F0BA132
+			public static int sign_in_activity_indicator = 2131468594;
+			
+			// aapt resource value: 0x7F0BA133
+			public static int new_rewards_items_container = 2131468595;
+			
+			// aapt resource value: 0x7F0BA134
+			public static int new_rewards_next_button = 2131468596;
+			
+			// aapt resource value: 0x7F0BA135
+			public static int new_rewards_skip_button = 2131468597;
+			
+			// aapt resource value: 0x7F0BA136
+			public static int side_bar_host_content = 2131468598;
+			
+			// aapt resource value: 0x7F0BA137
+			public static int side_bar_host_menu_container = 2131468599;
+			
+			// aapt resource value: 0x7F0BA138
+			public static int side_bar_host_activity_indicator = 2131468600;
 		}
 		
 		public partial class Layout
@@ -7139,6 +7208,18 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0EA048
 			public static int view_submenu_product_item_cell = 2131664968;
 			
+			
+			// aapt resource value: 0x7F0EA049
+			public static int activity_welcome = 2131664969;
+			
+			// aapt resource value: 0x7F0EA04A
+			public static int activity_sign_in = 2131664970;
+			
+			// aapt resource value: 0x7F0EA04B
+			public static int activity_new_rewards = 2131664971;
+			
+			// aapt resource value: 0x7F0EA04C
+			public static int activity_side_bar_host = 2131664972;
 		}
 		
 		public partial class Menu

@@ -382,6 +382,22 @@ namespace Android.Widget
         public RelativeLayout(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         public RelativeLayout(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes) { }
         protected RelativeLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public new class LayoutParams : MarginLayoutParams
+        {
+            public LayoutParams(int width, int height) : base(width, height) { }
+
+            /// <summary>The rules placing the child relative to its parent.</summary>
+            public HashSet<LayoutRules> Rules { get; } = new HashSet<LayoutRules>();
+
+            public void AddRule(LayoutRules verb) => Rules.Add(verb);
+        }
+    }
+
+    /// <summary>Rules of RelativeLayout.LayoutParams, with Android's values.</summary>
+    public enum LayoutRules
+    {
+        CenterInParent = 13
     }
 
     public class ScrollView : FrameLayout

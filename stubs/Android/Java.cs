@@ -109,6 +109,17 @@ namespace Java.Lang
     {
     }
 
+    public static class CharSequenceExtensions
+    {
+        /// <summary>The char at the index of the sequence's text.</summary>
+        public static char CharAt(this ICharSequence sequence, int index) => sequence.ToString()[index];
+    }
+
+    public static class Character
+    {
+        public static bool IsDigit(char ch) => char.IsDigit(ch);
+    }
+
     public static class Math
     {
         /// <summary>The closest int, halves rounding up (floor of value + 0.5).</summary>

@@ -861,7 +861,21 @@ namespace Firebase.DynamicLinks
 
 namespace Xamarin.Google.Android.Recaptcha
 {
-    public interface IRecaptchaTasksClient : IJavaObject { }
+    public interface IRecaptchaTasksClient : IJavaObject
+    {
+        /// <summary>Runs the check for the action; the task's result is the token.</summary>
+        global::Android.Gms.Tasks.Task ExecuteTask(RecaptchaAction action, long timeout);
+    }
+
+    /// <summary>The user action a reCAPTCHA check is made for.</summary>
+    public sealed class RecaptchaAction : Java.Lang.Object
+    {
+        RecaptchaAction(string action) { Action = action; }
+
+        public string Action { get; }
+
+        public static RecaptchaAction Custom(string customAction) => new RecaptchaAction(customAction);
+    }
 }
 
 namespace Javax.Net.Ssl

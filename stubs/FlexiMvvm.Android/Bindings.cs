@@ -288,6 +288,7 @@ namespace FlexiMvvm.Bindings
         private readonly List<Action> _unsubscribeSource = new List<Action>();
         private IValueConverter _converter;
         private object _converterParameter;
+        private CultureInfo _converterCulture;
         private object _commandParameter;
         private bool _hasCommandParameter;
         private BindingMode _mode;
@@ -323,6 +324,14 @@ namespace FlexiMvvm.Bindings
         public Binding<TSourceItem, TSourceValue, TTargetItem, TTargetValue> WithConversion<TValueConverter>(object converterParameter)
             where TValueConverter : IValueConverter, new()
             => WithConversion(new TValueConverter(), converterParameter);
+
+        /// <summary>The converter gets the given culture (the current culture when null).</summary>
+        public Binding<TSourceItem, TSourceValue, TTargetItem, TTargetValue> WithConversion<TValueConverter>(object converterParameter, CultureInfo converterCulture)
+            where TValueConverter : IValueConverter, new()
+        {
+            _converterCulture = converterCulture;
+            return WithConversion(new TValueConverter(), converterParameter);
+        }
 
         public Binding<TSourceItem, TSourceValue, TTargetItem, TTargetValue> WithConversion(IValueConverter converter, object parameter = null)
         {
@@ -399,7 +408,7 @@ namespace FlexiMvvm.Bindings
 
             if (_converter != null)
             {
-                var result = _converter.Convert(value, typeof(TTargetValue), _converterParameter, CultureInfo.CurrentCulture);
+                var result = _converter.Convert(value, typeof(TTargetValue), _converterParameter, _converterCulture ?? CultureInfo.CurrentCulture);
                 if (!result.IsValueSet)
                 {
                     return;
@@ -449,7 +458,7 @@ namespace FlexiMvvm.Bindings
             object value = targetValue;
             if (_converter != null)
             {
-                var result = _converter.ConvertBack(value, typeof(TSourceValue), _converterParameter, CultureInfo.CurrentCulture);
+                var result = _converter.ConvertBack(value, typeof(TSourceValue), _converterParameter, _converterCulture ?? CultureInfo.CurrentCulture);
                 if (!result.IsValueSet)
                 {
                     return;

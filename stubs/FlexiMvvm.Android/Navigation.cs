@@ -47,6 +47,14 @@ namespace FlexiMvvm.Navigation
             return activity != null;
         }
 
+        public static bool TryGetActivity<TViewModel, TActivity>(TViewModel viewModel, out TActivity activity)
+            where TViewModel : ILifecycleViewModel
+            where TActivity : Activity
+        {
+            activity = Find(viewModel) as TActivity;
+            return activity != null;
+        }
+
         public static bool TryGetFragment<TFragment>(ILifecycleViewModel viewModel, out TFragment fragment)
             where TFragment : Fragment
         {

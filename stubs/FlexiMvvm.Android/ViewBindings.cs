@@ -96,11 +96,21 @@ namespace FlexiMvvm.Bindings
 
         /// <summary>The checked state both ways.</summary>
         public static TargetItemBinding<CompoundButton, bool> CheckedAndCheckedChangeBinding(this IItemReference<CompoundButton> viewReference)
+            => viewReference.CheckedAndCheckedChangeBinding(false);
+
+        /// <summary>The checked state both ways; with trackCanExecuteCommandChanged the view is enabled only while the bound command can execute.</summary>
+        public static TargetItemBinding<CompoundButton, bool> CheckedAndCheckedChangeBinding(this IItemReference<CompoundButton> viewReference, bool trackCanExecuteCommandChanged)
             => new TargetItemTwoWayCustomBinding<CompoundButton, bool, CompoundButton.CheckedChangeEventArgs>(
                 viewReference,
                 (view, handler) => view.CheckedChange += handler,
                 (view, handler) => view.CheckedChange -= handler,
-                (view, canExecuteCommand) => { },
+                (view, canExecuteCommand) =>
+                {
+                    if (trackCanExecuteCommandChanged)
+                    {
+                        view.Enabled = canExecuteCommand;
+                    }
+                },
                 (view, args) => view.Checked,
                 (view, value) =>
                 {

@@ -5,12 +5,9 @@ using FlexiMvvm.ViewModels;
 using FlexiMvvm.Views;
 using WelneRo.Framework.Maintenance.Views;
 using WelneRo.Framework.Navigation;
-using WelneRo.Framework.Exceptions;
 using WelneRo.Framework;
 using Android.Content;
 using Debug = System.Diagnostics.Debug;
-using WelneRo.BrilaRex.Droid.Views.Login;
-using WelneRo.Framework.User.Presentation;
 using WelneRo.BrilaRex.Droid.Views;
 
 namespace WelneRo.BrilaRex.Droid.Navigation

@@ -2,24 +2,19 @@ using System;
 using AndroidX.Fragment.App;
 using FlexiMvvm.Navigation;
 using WelneRo.Framework;
-using WelneRo.Framework.Monolithic.Droid.Views;
-using WelneRo.Framework.Ordering.Droid.Views.SelectFulfillmentMethod;
 using WelneRo.Framework.Presentation.Navigation;
 using WelneRo.Framework.Presentation.Views.Menu.ProductDetails;
 using WelneRo.Framework.Presentation.Views.Rewards;
-using WelneRo.Framework.Presentation.Views.Scan;
 using WelneRo.Framework.Presentation.Views.SelectProductFlow;
 using WelneRo.BrilaRex.Droid.Views.ComboReview;
 using WelneRo.BrilaRex.Droid.Views.ComboWizard;
 using WelneRo.BrilaRex.Droid.Views.CreateAccount;
-using WelneRo.BrilaRex.Droid.Views.DatePickers;
 using WelneRo.BrilaRex.Droid.Views.ForgotPassword;
 using WelneRo.BrilaRex.Droid.Views.Home;
 using WelneRo.BrilaRex.Droid.Views.Logout;
 using WelneRo.BrilaRex.Droid.Views.Menu;
 using WelneRo.BrilaRex.Droid.Views.NewRewards;
 using WelneRo.BrilaRex.Droid.Views.Onboarding;
-using WelneRo.BrilaRex.Droid.Views.OrderProgress.OrderDetailsHost;
 using WelneRo.BrilaRex.Droid.Views.ProductCustomization;
 using WelneRo.BrilaRex.Droid.Views.ProductCustomization.IncludedIngredients;
 using WelneRo.BrilaRex.Droid.Views.ProductCustomization.SelectSize;
@@ -34,12 +29,10 @@ using WelneRo.BrilaRex.Droid.Views.Rewards.RewardsPoints;
 using WelneRo.BrilaRex.Droid.Views.SideBar;
 using WelneRo.BrilaRex.Droid.Views.SignIn;
 using WelneRo.BrilaRex.Droid.Views.SignUp;
-using WelneRo.BrilaRex.Droid.Views.Scan;
 using WelneRo.BrilaRex.Droid.Views.Submenu;
-using WelneRo.BrilaRex.Droid.Views.Unauthorized;
+using WelneRo.Framework.Presentation.Views.Account.Unauthorized;
 using WelneRo.BrilaRex.Droid.Views.UpdateRequired;
 using WelneRo.BrilaRex.Droid.Views.Welcome;
-using WelneRo.BrilaRex.Infrastructure.Views;
 using WelneRo.BrilaRex.Presentation.Navigation;
 using WelneRo.BrilaRex.Presentation.ViewModels;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboFlow;
@@ -61,8 +54,6 @@ using WelneRo.BrilaRex.Presentation.ViewModels.RecentOrders;
 using WelneRo.BrilaRex.Presentation.ViewModels.SideBar;
 using WelneRo.BrilaRex.Presentation.ViewModels.SignUp;
 using WelneRo.BrilaRex.Presentation.ViewModels.Submenu;
-using WelneRo.BrilaRex.Presentation.Views;
-using WelneRo.BrilaRex.Presentation.Views.NewRewards;
 using FlexiMvvm.Bindings;
 using FlexiMvvm.Exceptions;
 using FlexiMvvm.ViewModels;
@@ -279,7 +270,7 @@ namespace WelneRo.BrilaRex.Droid.Navigation
                     return fragment;
                 };
 
-                activity.SetRootContent(fragmentFactory, SideBarMenuItem.Recents, addToBackstack: !setAsRoot);
+                activity.SetRootContent(fragmentFactory, SideBarMenuItem.RecentsAndFavorites, addToBackstack: !setAsRoot);
             }
         }
 
@@ -341,7 +332,7 @@ namespace WelneRo.BrilaRex.Droid.Navigation
                     return fragment;
                 };
 
-                activity.SetRootContent(fragmentFactory, SideBarMenuItem.Profile, addToBackstack: !setAsRoot);
+                activity.SetRootContent(fragmentFactory, SideBarMenuItem.ProfileAndSettings, addToBackstack: !setAsRoot);
             }
         }
 

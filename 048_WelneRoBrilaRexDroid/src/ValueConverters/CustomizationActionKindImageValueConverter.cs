@@ -20,15 +20,15 @@ namespace WelneRo.BrilaRex.Droid.ValueConverters
             object? parameter,
             CultureInfo? culture)
         {
-            if (value.HasFlag(CustomizationActionKind.Addition))
+            if (value.HasFlag(CustomizationActionKind.Add))
             {
                 return ConversionResult<int>.SetValue(Resource.Drawable.ic_action_add);
             }
-            else if (value.HasFlag(CustomizationActionKind.Subtraction))
+            else if (value.HasFlag(CustomizationActionKind.Remove))
             {
                 return ConversionResult<int>.SetValue(Resource.Drawable.ic_action_remove);
             }
-            else if (value.HasFlag(CustomizationActionKind.SideOptions))
+            else if (value.HasFlag(CustomizationActionKind.Swap))
             {
                 return ConversionResult<int>.SetValue(Resource.Drawable.ic_action_side);
             }

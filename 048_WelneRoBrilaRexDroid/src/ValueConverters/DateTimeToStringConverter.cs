@@ -21,7 +21,7 @@ namespace WelneRo.BrilaRex.Droid.ValueConverters
             CultureInfo? culture)
         {
             var format = parameter is DatePickerMode mode
-                ? mode == DatePickerMode.Day ? DateFormat.DayMonth : DateFormat.DayMonthYear
+                ? mode == DatePickerMode.DayMonth ? DateFormat.DayMonth : DateFormat.DayMonthYear
                 : DateFormat.DayMonthYear;
             string? item = value.HasValue
                 ? DateFormatter.Format(

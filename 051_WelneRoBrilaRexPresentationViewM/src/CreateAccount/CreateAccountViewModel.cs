@@ -44,6 +44,8 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.CreateAccount
 
         public Command NavigateToSignUpCommand => CommandProvider.Get(() => _navigationService.NavigateToSignUp(this));
 
+        public Command NavigateBackCommand => CommandProvider.Get(() => _navigationService.NavigateBack(this));
+
         /// <summary>
         /// A cancelled Facebook login reports false and leaves the user on this screen.
         /// </summary>

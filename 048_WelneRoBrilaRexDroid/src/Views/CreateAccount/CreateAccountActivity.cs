@@ -12,6 +12,7 @@ namespace WelneRo.BrilaRex.Droid.Views.CreateAccount
     using WelneRo.BrilaRex.Droid.Serices.Facebook;
     using WelneRo.BrilaRex.Droid.Utils;
     using WelneRo.Framework.Presentation.Views;
+    using WelneRo.Framework.Views;
     using WelneRo.BrilaRex.Droid.Views.Shared.ActivityIndicator;
     using WelneRo.BrilaRex.Droid.Views.Shared.AppBarLayout;
     using WelneRo.BrilaRex.Presentation.ViewModels.CreateAccount;

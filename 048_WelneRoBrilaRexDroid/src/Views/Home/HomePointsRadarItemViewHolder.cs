@@ -1,5 +1,6 @@
 using FlexiMvvm.Bindings;
 using FlexiMvvm.Collections;
+using WelneRo.Framework.Views;
 using WelneRo.BrilaRex.Droid.Views.Shared.PointsRadar;
 using WelneRo.BrilaRex.Presentation.ViewModels.Home;
 

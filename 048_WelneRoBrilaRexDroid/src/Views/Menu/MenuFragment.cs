@@ -3,6 +3,7 @@ using Android.Views;
 using AndroidX.RecyclerView.Widget;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Views;
+using WelneRo.BrilaRex.Droid.Utils;
 using WelneRo.BrilaRex.Droid.Views.Shared.ActivityIndicator;
 using WelneRo.BrilaRex.Droid.Views.Shared.AppBarLayout;
 using WelneRo.BrilaRex.Presentation.ViewModels.Menu;
@@ -63,7 +64,7 @@ namespace WelneRo.BrilaRex.Droid.Views.Menu
             _customAppBarLayout = view.FindViewById<CustomAppBarLayout>(Resource.Id.menu_appBarLayout);
             // The toolbar only exists after inflation, so it is adjusted here rather than at
             // binding time.
-            AdjustToolbar(_customAppBarLayout.Toolbar);
+            ((AndroidX.AppCompat.App.AppCompatActivity)Activity).AdjustToolbar(_customAppBarLayout.Toolbar);
 
             MenuRecyclerView = view.FindViewById<RecyclerView>(Resource.Id.menu_recyclerView);
             // The adapter is given the view model as its items context when the view is created.

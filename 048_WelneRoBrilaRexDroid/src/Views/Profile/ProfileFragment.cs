@@ -7,11 +7,13 @@ using FlexiMvvm.ValueConverters;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Theme;
 using WelneRo.Framework.Views;
+using WelneRo.BrilaRex.Droid.Utils;
 using WelneRo.BrilaRex.Droid.Views.Profile.ProfileInfo;
 using WelneRo.BrilaRex.Droid.Views.Profile.ProfileSettingsNavigation;
 using WelneRo.BrilaRex.Droid.Views.Shared.AppBarLayout;
 using WelneRo.BrilaRex.Droid.Views.Shared.CustomTextField;
-using WelneRo.Framework.Presentation.Views.Account.Profile;
+using WelneRo.BrilaRex.Presentation.ViewModels.Profile;
+using ProfileViewModel = WelneRo.Framework.Presentation.Views.Account.Profile.ProfileViewModel;
 
 namespace WelneRo.BrilaRex.Droid.Views.Profile
 {
@@ -58,7 +60,7 @@ namespace WelneRo.BrilaRex.Droid.Views.Profile
             _birthdateEditText = fragmentView.FindViewById<CustomTextInputEditText>(Resource.Id.birthdateEditText);
 
             _customAppBarLayout = fragmentView.FindViewById<CustomAppBarLayout>(Resource.Id.customAppBarLayout);
-            AdjustToolbar(_customAppBarLayout.Toolbar);
+            ((AndroidX.AppCompat.App.AppCompatActivity)Activity).AdjustToolbar(_customAppBarLayout.Toolbar);
 
             var profileInfoViewGroup = fragmentView.FindViewById<ViewGroup>(Resource.Id.profileInfoViewGroup);
             ProfileInfoViewHolder = new ProfileInfoViewHolder(Activity, profileInfoViewGroup);
@@ -98,11 +100,11 @@ namespace WelneRo.BrilaRex.Droid.Views.Profile
             base.Bind(bindingSet);
 
             bindingSet.Bind(ProfileInfoViewHolder)
-                      .For(v => v.ViewModel)
+                      .For(v => v.SetViewModelBinding())
                       .To(vm => vm.ProfileInfoViewModel);
 
             bindingSet.Bind(ProfileSettingsNavigationViewHolder)
-              .For(v => v.ViewModel)
+              .For(v => v.SetViewModelBinding())
               .To(vm => vm.ProfileSettingsNavigationViewModel);
 
             bindingSet.Bind(_customAppBarLayout.ToolbarTitleTextView)
@@ -122,7 +124,7 @@ namespace WelneRo.BrilaRex.Droid.Views.Profile
               .To(vm => vm.DeleteAccountCommand);
 
             bindingSet.Bind(GuestAlternativeScreenStateComponentViewHolder)
-                .For(v => v.ViewModel)
+                .For(v => v.SetViewModelBinding())
                 .To(vm => vm.GuestStateViewModel);
 
             // Both containers are bound to IsGuest with opposite converters, so exactly one of

@@ -56,7 +56,7 @@ namespace WelneRo.BrilaRex.Droid.Views.Submenu
             // Bind dereferences the fields set in this method, so they must be assigned here
             // before binding runs.
             _customAppBarLayout = rootView.FindViewById<CustomAppBarLayout>(Resource.Id.appbar);
-            AdjustToolbar(_customAppBarLayout.Toolbar);
+            ((AndroidX.AppCompat.App.AppCompatActivity)Activity).AdjustToolbar(_customAppBarLayout.Toolbar);
 
             SubmenuRecyclerView = rootView.FindViewById<RecyclerView>(Resource.Id.submenu);
 
@@ -103,7 +103,7 @@ namespace WelneRo.BrilaRex.Droid.Views.Submenu
                      .To(vm => vm.CategoryGroupingItems);
 
             bindingSet.Bind(SubmenuAdapter)
-                     .For(v => v.ItemSelectedBinding())
+                     .For(v => v.ItemClickedBinding())
                      .To(vm => vm.ProductItemSelectedCommand);
 
             bindingSet.Bind(OrderBarViewHolder)

@@ -7,7 +7,6 @@ using FlexiMvvm.Collections;
 using FlexiMvvm.ValueConverters;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.BrilaRex.Droid.Utils;
-using WelneRo.BrilaRex.Presentation.ViewModels.OrderMethod;
 using WelneRo.BrilaRex.Presentation.ViewModels.Submenu;
 using WelneRo.BrilaRex.Droid.Utils;
 

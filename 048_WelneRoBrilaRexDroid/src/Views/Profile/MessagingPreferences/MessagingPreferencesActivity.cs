@@ -8,7 +8,6 @@ using WelneRo.Framework.Presentation.Views;
 using WelneRo.BrilaRex.Droid.Views.Shared.ActivityIndicator;
 using WelneRo.BrilaRex.Droid.Views.Shared.AppBarLayout;
 using WelneRo.BrilaRex.Presentation.ViewModels.Profile.MessagingPreferences;
-using SearchView = AndroidX.AppCompat.Widget.SearchView;
 
 namespace WelneRo.BrilaRex.Droid.Views.Profile.MessagingPreferences
 {
@@ -55,17 +54,17 @@ namespace WelneRo.BrilaRex.Droid.Views.Profile.MessagingPreferences
             base.Bind(bindingSet);
 
             bindingSet.Bind(ActivityIndicatorViewHolder)
-                     .For(v => v.ViewModel)
+                     .For(v => v.SetViewModelBinding())
                      .To(vm => vm.ActivityIndicatorViewModel);
 
             bindingSet.Bind(EmailNotificationsItemViewHolder)
-                        .For(v => v.ViewModel)
+                        .For(v => v.SetViewModelBinding())
                         .To(vm => vm.EmailNotificationsViewModel);
 
             // The property name SmsNotificartionViewModel matches the view model's member as
             // written, so renaming it requires changing both sides.
             bindingSet.Bind(SmsNotificationsItemViewHolder)
-                        .For(v => v.ViewModel)
+                        .For(v => v.SetViewModelBinding())
                         .To(vm => vm.SmsNotificartionViewModel);
 
             bindingSet.Bind(CustomAppBarLayout.ToolbarTitleTextView)

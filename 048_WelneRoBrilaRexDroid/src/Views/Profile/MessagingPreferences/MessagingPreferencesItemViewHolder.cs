@@ -5,6 +5,7 @@ using FlexiMvvm.Bindings;
 using FlexiMvvm.ValueConverters;
 using WelneRo.BrilaRex.Droid.Bindings;
 using WelneRo.BrilaRex.Presentation.ViewModels.Profile.MessagingPreferences;
+using WelneRo.Framework.Presentation.Views.Account.MessagingPreferences;
 
 namespace WelneRo.BrilaRex.Droid.Views.Profile.MessagingPreferences
 {

@@ -7,6 +7,7 @@ using WelneRo.Framework.Views;
 using WelneRo.BrilaRex.Droid.Views.Shared.TextWatchers;
 using WelneRo.BrilaRex.Droid.Views.Shared.CustomTextField;
 using WelneRo.BrilaRex.Presentation.ViewModels.Profile;
+using ProfileInfoViewModel = WelneRo.Framework.Presentation.Views.Account.Profile.ProfileInfoViewModel;
 
 namespace WelneRo.BrilaRex.Droid.Views.Profile.ProfileInfo;
 

@@ -3,6 +3,7 @@ using FlexiMvvm.Bindings;
 using FlexiMvvm.ValueConverters;
 using WelneRo.Framework.Views;
 using WelneRo.BrilaRex.Presentation.ViewModels.Profile;
+using ProfileSettingsNavigationViewModel = WelneRo.Framework.Presentation.Views.Account.Profile.ProfileSettingsNavigationViewModel;
 using WelneRo.BrilaRex.Droid.Views.Shared.Controls;
 
 namespace WelneRo.BrilaRex.Droid.Views.Profile.ProfileSettingsNavigation

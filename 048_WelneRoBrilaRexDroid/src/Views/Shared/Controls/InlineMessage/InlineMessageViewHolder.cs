@@ -38,7 +38,7 @@ namespace WelneRo.BrilaRex.Droid.Views.Shared.Controls.InlineMessage
                 .To(vm => vm.Message);
 
             bindingSet.Bind(View)
-                .For(v => v.GenericOneWayBinding((view, type) =>
+                .For(v => v.GenericOneWayBinding<View, InlineMessageType>((view, type) =>
                 {
                     view.SetBackgroundResource(GetBackgroundResource(type));
                 }))
@@ -51,8 +51,8 @@ namespace WelneRo.BrilaRex.Droid.Views.Shared.Controls.InlineMessage
 
         private int GetBackgroundResource(InlineMessageType type)
         {
-            // Only Warning gets the error colour; every other type uses the information colour.
-            if (type == InlineMessageType.Warning)
+            // Only Error gets the error colour; every other type uses the information colour.
+            if (type == InlineMessageType.Error)
             {
                 return Resource.Color.sh_inline_error;
             }
