@@ -6597,6 +6597,27 @@ namespace WelneRo.BrilaRex.Droid
 			
 			// aapt resource value: 0x7F0BA138
 			public static int side_bar_host_activity_indicator = 2131468600;
+			
+			// aapt resource value: 0x7F0BA139
+			public static int sign_up_firstname_edittext = 2131468601;
+			
+			// aapt resource value: 0x7F0BA13A
+			public static int sign_up_lastname_edittext = 2131468602;
+			
+			// aapt resource value: 0x7F0BA13B
+			public static int sign_up_phonenumber_edittext = 2131468603;
+			
+			// aapt resource value: 0x7F0BA13C
+			public static int sign_up_email_edittext = 2131468604;
+			
+			// aapt resource value: 0x7F0BA13D
+			public static int sign_up_password_edittext = 2131468605;
+			
+			// aapt resource value: 0x7F0BA13E
+			public static int sign_up_confirm_password_edittext = 2131468606;
+			
+			// aapt resource value: 0x7F0BA13F
+			public static int sign_up_referral_code_edittext = 2131468607;
 		}
 		
 		public partial class Layout
@@ -7220,6 +7241,9 @@ namespace WelneRo.BrilaRex.Droid
 			
 			// aapt resource value: 0x7F0EA04C
 			public static int activity_side_bar_host = 2131664972;
+			
+			// aapt resource value: 0x7F0EA04D
+			public static int view_order_bar = 2131664973;
 		}
 		
 		public partial class Menu
