@@ -8090,6 +8090,57 @@ namespace WelneRo.ZalnoRel.Droid
 			// aapt resource value: 0x7F0B82C1
 			public static int zip_code_text_input_layout = 2131460801;
 			
+			// aapt resource value: 0x7F0B8400
+			public static int button_onboarding_page_skip = 2131461120;
+			
+			// aapt resource value: 0x7F0B8401
+			public static int button_onboarding_page_next = 2131461121;
+			
+			// aapt resource value: 0x7F0B8402
+			public static int onboarding_page_container = 2131461122;
+			
+			// aapt resource value: 0x7F0B8403
+			public static int text_view_onboarding_intro_header = 2131461123;
+			
+			// aapt resource value: 0x7F0B8404
+			public static int button_onboarding_intro_continue = 2131461124;
+			
+			// aapt resource value: 0x7F0B8405
+			public static int button_onboarding_intro_maybe_later = 2131461125;
+			
+			// aapt resource value: 0x7F0B8406
+			public static int text_view_onboarding_outro_prompt = 2131461126;
+			
+			// aapt resource value: 0x7F0B8407
+			public static int button_onboarding_outro_done = 2131461127;
+			
+			// aapt resource value: 0x7F0B8408
+			public static int home_welcome_text_view = 2131461128;
+			
+			// aapt resource value: 0x7F0B8409
+			public static int home_action_button = 2131461129;
+			
+			// aapt resource value: 0x7F0B840A
+			public static int home_account_button = 2131461130;
+			
+			// aapt resource value: 0x7F0B840B
+			public static int menu_search_edit_text = 2131461131;
+			
+			// aapt resource value: 0x7F0B840C
+			public static int menu_search_state_text_view = 2131461132;
+			
+			// aapt resource value: 0x7F0B840D
+			public static int menu_search_placeholder_text_view = 2131461133;
+			
+			// aapt resource value: 0x7F0B840E
+			public static int menu_search_back_button = 2131461134;
+			
+			// aapt resource value: 0x7F0B840F
+			public static int product_customization_name_text_view = 2131461135;
+			
+			// aapt resource value: 0x7F0B8410
+			public static int product_customization_calories_text_view = 2131461136;
+			
 		}
 		
 		public partial class Layout
@@ -8904,6 +8955,30 @@ namespace WelneRo.ZalnoRel.Droid
 			
 			// aapt resource value: 0x7F0E808C
 			public static int welcome_activity = 2131656844;
+			
+			// aapt resource value: 0x7F0E8100
+			public static int fragment_onboarding_page = 2131656960;
+			
+			// aapt resource value: 0x7F0E8101
+			public static int activity_onboarding = 2131656961;
+			
+			// aapt resource value: 0x7F0E8102
+			public static int activity_onboarding_intro = 2131656962;
+			
+			// aapt resource value: 0x7F0E8103
+			public static int activity_onboarding_outro = 2131656963;
+			
+			// aapt resource value: 0x7F0E8104
+			public static int fragment_home = 2131656964;
+			
+			// aapt resource value: 0x7F0E8105
+			public static int fragment_menu_search = 2131656965;
+			
+			// aapt resource value: 0x7F0E8106
+			public static int activity_product_customization = 2131656966;
+			
+			// aapt resource value: 0x7F0E8107
+			public static int activity_store_details = 2131656967;
 			
 		}
 		

@@ -28,7 +28,7 @@ namespace WelneRo.ZalnoRel.Droid.Navigation
 
         private void StartActivityWithoutBackstack<TActivity>(Parameters parameters = null) where TActivity : Activity
         {
-            var intent = new Intent(Application.Context, typeof(TActivity));
+            var intent = new Intent(Android.App.Application.Context, typeof(TActivity));
             // ClearTask with NewTask discards the existing task before the activity starts.
             // NewTask is also required because the start comes from the application context, not
             // an activity.
@@ -39,7 +39,7 @@ namespace WelneRo.ZalnoRel.Droid.Navigation
                 intent.PutParameters(parameters);
             }
 
-            Application.Context.StartActivity(intent);
+            Android.App.Application.Context.StartActivity(intent);
         }
 
         #endregion
