@@ -9003,6 +9003,9 @@ namespace WelneRo.ZalnoRel.Droid
 			// aapt resource value: 0x7F0D8002
 			public static int people_list_menu = 2131591170;
 			
+			// aapt resource value: 0x7F108100
+			public static int bottom_tab_bar = 2131787008;
+			
 		}
 		
 		public partial class Mipmap

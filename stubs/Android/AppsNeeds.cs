@@ -153,11 +153,61 @@ namespace Google.Android.Material.Navigation
 
 namespace Google.Android.Material.BottomNavigation
 {
+    /// <summary>The tab bar: its menu (app:menu) becomes one item view per entry in a menu view, its first
+    /// child; a tap on an item raises NavigationItemSelected and, when handled, selects the item.</summary>
     public class BottomNavigationView : global::Android.Widget.FrameLayout
     {
-        public BottomNavigationView(Context context) : base(context) { }
-        public BottomNavigationView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public BottomNavigationView(Context context) : this(context, null) { }
+        public BottomNavigationView(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+            var menuView = new BottomNavigationMenuView(context);
+            AddView(menuView);
+            var menuReference = attrs?.GetAttributeValue("menu");
+            if (menuReference != null && menuReference.StartsWith("@menu/"))
+                new global::Android.Views.MenuInflater().Inflate(global::Android.Runtime.ResourceIdManager.GetId("Menu", menuReference.Substring("@menu/".Length)), Menu);
+            for (var i = 0; i < Menu.Size(); i++)
+            {
+                var item = Menu.GetItem(i);
+                var itemView = new BottomNavigationItemView(context) { Id = item.ItemId };
+                itemView.Click += (sender, e) => OnItemTapped(item);
+                menuView.AddView(itemView);
+            }
+            if (Menu.Size() > 0)
+                SelectedItemId = Menu.GetItem(0).ItemId;
+        }
+
         public global::Android.Content.Res.ColorStateList ItemIconTintList { get; set; }
+
+        public global::Android.Views.IMenu Menu { get; } = new global::Android.Views.Menu();
+
+        public int SelectedItemId { get; set; }
+
+        public event EventHandler<NavigationItemSelectedEventArgs> NavigationItemSelected;
+
+        void OnItemTapped(global::Android.Views.IMenuItem item)
+        {
+            var args = new NavigationItemSelectedEventArgs(item);
+            NavigationItemSelected?.Invoke(this, args);
+            if (args.Handled)
+                SelectedItemId = item.ItemId;
+        }
+
+        public class NavigationItemSelectedEventArgs : EventArgs
+        {
+            public NavigationItemSelectedEventArgs(global::Android.Views.IMenuItem item) { Item = item; }
+            public global::Android.Views.IMenuItem Item { get; }
+            public bool Handled { get; set; } = true;
+        }
+    }
+
+    public class BottomNavigationMenuView : global::Android.Widget.FrameLayout
+    {
+        public BottomNavigationMenuView(Context context) : base(context) { }
+    }
+
+    public class BottomNavigationItemView : global::Android.Widget.FrameLayout
+    {
+        public BottomNavigationItemView(Context context) : base(context) { }
     }
 }
 

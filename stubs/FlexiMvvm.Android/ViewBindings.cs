@@ -59,6 +59,9 @@ namespace FlexiMvvm.Bindings
         public static TargetItemBinding<TextView, string> TextBinding(this IItemReference<TextView> viewReference)
             => new TargetItemOneWayCustomBinding<TextView, string>(viewReference, (view, value) => view.Text = value, () => "Text");
 
+        public static TargetItemBinding<TextView, Java.Lang.ICharSequence> TextFormattedBinding(this IItemReference<TextView> viewReference)
+            => new TargetItemOneWayCustomBinding<TextView, Java.Lang.ICharSequence>(viewReference, (view, value) => view.TextFormatted = value, () => "TextFormatted");
+
         public static TargetItemBinding<TextView, string> HintBinding(this IItemReference<TextView> viewReference)
             => new TargetItemOneWayCustomBinding<TextView, string>(viewReference, (view, value) => view.Hint = value, () => "Hint");
 
@@ -187,5 +190,26 @@ namespace FlexiMvvm.Bindings
 
             private void OnFocusChange(object sender, View.FocusChangeEventArgs e) => RaiseValueChanged(e.HasFocus);
         }
+    }
+
+    public static class BottomNavigationViewBindings
+    {
+        public static TargetItemBinding<Google.Android.Material.BottomNavigation.BottomNavigationView, int> SelectedItemIdBinding(
+            this IItemReference<Google.Android.Material.BottomNavigation.BottomNavigationView> viewReference)
+            => new TargetItemOneWayCustomBinding<Google.Android.Material.BottomNavigation.BottomNavigationView, int>(
+                viewReference,
+                (view, value) => view.SelectedItemId = value,
+                () => "SelectedItemId");
+
+        /// <summary>Runs the source command with the tapped item's id.</summary>
+        public static TargetItemBinding<Google.Android.Material.BottomNavigation.BottomNavigationView, int> NavigationItemSelectedBinding(
+            this IItemReference<Google.Android.Material.BottomNavigation.BottomNavigationView> viewReference)
+            => new TargetItemOneWayToSourceCustomBinding<Google.Android.Material.BottomNavigation.BottomNavigationView, int, Google.Android.Material.BottomNavigation.BottomNavigationView.NavigationItemSelectedEventArgs>(
+                viewReference,
+                (view, handler) => view.NavigationItemSelected += handler,
+                (view, handler) => view.NavigationItemSelected -= handler,
+                (view, canExecuteCommand) => { },
+                (view, args) => args.Item.ItemId,
+                () => "NavigationItemSelected");
     }
 }

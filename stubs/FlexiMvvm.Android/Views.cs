@@ -91,13 +91,15 @@ namespace FlexiMvvm.Views
             BindingSet = null;
         }
 
+        public void SetBindingSet(BindingSet<TViewModel> bindingSet) => BindingSet = bindingSet;
+
         public void HandleResult(int requestCode, Android.App.Result resultCode, Intent data)
         {
             NavigationService.DeliverActivityResult(_view, ViewModel, requestCode, resultCode, data);
         }
     }
 
-    public class FlexiBindableAppCompatActivity<TViewModel> : AppCompatActivity, INavigationView<TViewModel>, IOptionsMenuSource
+    public class FlexiBindableAppCompatActivity<TViewModel> : AppCompatActivity, INavigationView<TViewModel>, IOptionsMenuSource, Core.IBindingSetOwner
         where TViewModel : class, ILifecycleViewModel
     {
         private readonly BindableViewCore<TViewModel> _core;
@@ -112,6 +114,8 @@ namespace FlexiMvvm.Views
         public TViewModel ViewModel => _core.ViewModel;
 
         protected BindingSet<TViewModel> BindingSet => _core.BindingSet;
+
+        void Core.IBindingSetOwner.SetBindingSet(object bindingSet) => _core.SetBindingSet((BindingSet<TViewModel>)bindingSet);
 
         public virtual void Bind(BindingSet<TViewModel> bindingSet)
         {
@@ -381,5 +385,24 @@ namespace FlexiMvvm.Views
 
             public object Value { get; }
         }
+    }
+}
+
+namespace FlexiMvvm.Views
+{
+    public static class FragmentTransactionExtensions
+    {
+        /// <summary>Adds the transaction to the back stack (under <paramref name="name"/>) only when <paramref name="condition"/> holds.</summary>
+        public static FragmentTransaction AddToBackStackIf(this FragmentTransaction transaction, bool condition, string name = null)
+            => condition ? transaction.AddToBackStack(name) : transaction;
+    }
+}
+
+namespace FlexiMvvm.Views.Core
+{
+    /// <summary>A view that holds the binding set of its view model.</summary>
+    public interface IBindingSetOwner
+    {
+        void SetBindingSet(object bindingSet);
     }
 }

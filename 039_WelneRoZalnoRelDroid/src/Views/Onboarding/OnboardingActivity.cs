@@ -3,6 +3,7 @@ using Android.App;
 using Android.Content.PM;
 using Android.OS;
 using FlexiMvvm.Bindings;
+using FlexiMvvm.ViewModels;
 using WelneRo.ZalnoRel.Droid.Views.Base;
 using WelneRo.ZalnoRel.Droid.Views.Onboarding.Pages;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Onboarding;
