@@ -191,25 +191,4 @@ namespace FlexiMvvm.Bindings
             private void OnFocusChange(object sender, View.FocusChangeEventArgs e) => RaiseValueChanged(e.HasFocus);
         }
     }
-
-    public static class BottomNavigationViewBindings
-    {
-        public static TargetItemBinding<Google.Android.Material.BottomNavigation.BottomNavigationView, int> SelectedItemIdBinding(
-            this IItemReference<Google.Android.Material.BottomNavigation.BottomNavigationView> viewReference)
-            => new TargetItemOneWayCustomBinding<Google.Android.Material.BottomNavigation.BottomNavigationView, int>(
-                viewReference,
-                (view, value) => view.SelectedItemId = value,
-                () => "SelectedItemId");
-
-        /// <summary>Runs the source command with the tapped item's id.</summary>
-        public static TargetItemBinding<Google.Android.Material.BottomNavigation.BottomNavigationView, int> NavigationItemSelectedBinding(
-            this IItemReference<Google.Android.Material.BottomNavigation.BottomNavigationView> viewReference)
-            => new TargetItemOneWayToSourceCustomBinding<Google.Android.Material.BottomNavigation.BottomNavigationView, int, Google.Android.Material.BottomNavigation.BottomNavigationView.NavigationItemSelectedEventArgs>(
-                viewReference,
-                (view, handler) => view.NavigationItemSelected += handler,
-                (view, handler) => view.NavigationItemSelected -= handler,
-                (view, canExecuteCommand) => { },
-                (view, args) => args.Item.ItemId,
-                () => "NavigationItemSelected");
-    }
 }
