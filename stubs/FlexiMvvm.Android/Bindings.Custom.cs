@@ -68,14 +68,14 @@ namespace FlexiMvvm.Bindings.Custom
         public void HandleCanExecuteCommandChanged(TTargetItem item, bool canExecute) => _handleCanExecuteCommandChanged(item, canExecute);
     }
 
-    /// <summary>Both ways: source values go to <c>setAction</c>; the subscribed event hands <c>getAction</c>'s value back.</summary>
-    /// <summary>Target to source only, for a typed change event whose arguments carry the value.</summary>
+    /// <summary>Target to source, for a typed change event: <c>getValue</c> reads the value from the event's arguments.</summary>
     public class TargetItemOneWayToSourceCustomBinding<TTargetItem, TTargetValue, TEventArgs> : TargetItemBinding<TTargetItem, TTargetValue>, ITargetItemCommandListener<TTargetItem>
         where TTargetItem : class
     {
         private readonly Action<TTargetItem, EventHandler<TEventArgs>> _subscribe;
         private readonly Action<TTargetItem, EventHandler<TEventArgs>> _unsubscribe;
         private readonly Action<TTargetItem, bool> _handleCanExecuteCommandChanged;
+        private readonly Func<TTargetItem, TEventArgs, TTargetValue> _getValue;
         private readonly EventHandler<TEventArgs> _handler;
 
         public TargetItemOneWayToSourceCustomBinding(
@@ -90,16 +90,12 @@ namespace FlexiMvvm.Bindings.Custom
             _subscribe = subscribe ?? throw new ArgumentNullException(nameof(subscribe));
             _unsubscribe = unsubscribe ?? throw new ArgumentNullException(nameof(unsubscribe));
             _handleCanExecuteCommandChanged = handleCanExecuteCommandChanged ?? throw new ArgumentNullException(nameof(handleCanExecuteCommandChanged));
-            if (getValue == null)
-            {
-                throw new ArgumentNullException(nameof(getValue));
-            }
-
+            _getValue = getValue ?? throw new ArgumentNullException(nameof(getValue));
             _handler = (sender, args) =>
             {
                 if (TryGetItem(out var item))
                 {
-                    RaiseValueChanged(getValue(item, args));
+                    RaiseValueChanged(_getValue(item, args));
                 }
             };
         }
@@ -113,6 +109,7 @@ namespace FlexiMvvm.Bindings.Custom
         public void HandleCanExecuteCommandChanged(TTargetItem item, bool canExecute) => _handleCanExecuteCommandChanged(item, canExecute);
     }
 
+    /// <summary>Both ways: source values go to <c>setAction</c>; the subscribed event hands <c>getAction</c>'s value back.</summary>
     public class TargetItemTwoWayCustomBinding<TTargetItem, TTargetValue, TEventArgs> : TargetItemBinding<TTargetItem, TTargetValue>, ITargetItemCommandListener<TTargetItem>
         where TTargetItem : class
     {
