@@ -59,6 +59,9 @@ namespace FlexiMvvm.Bindings
         public static TargetItemBinding<TextView, string> TextBinding(this IItemReference<TextView> viewReference)
             => new TargetItemOneWayCustomBinding<TextView, string>(viewReference, (view, value) => view.Text = value, () => "Text");
 
+        public static TargetItemBinding<TextView, Java.Lang.ICharSequence> TextFormattedBinding(this IItemReference<TextView> viewReference)
+            => new TargetItemOneWayCustomBinding<TextView, Java.Lang.ICharSequence>(viewReference, (view, value) => view.TextFormatted = value, () => "TextFormatted");
+
         public static TargetItemBinding<TextView, string> HintBinding(this IItemReference<TextView> viewReference)
             => new TargetItemOneWayCustomBinding<TextView, string>(viewReference, (view, value) => view.Hint = value, () => "Hint");
 
