@@ -6237,22 +6237,22 @@ namespace WelneRo.ZalnoRel.Droid
 			public static int loyaltypoints_header_subtitle_text_view = 2131460486;
 			
 			// aapt resource value: 0x7F0B8187
-			public static int mOrderNav_btn_menu = 2131460487;
+			public const int mOrderNav_btn_menu = 2131460487;
 			
 			// aapt resource value: 0x7F0B8188
-			public static int mOrderNav_btn_order = 2131460488;
+			public const int mOrderNav_btn_order = 2131460488;
 			
 			// aapt resource value: 0x7F0B8189
-			public static int mOrderNav_btn_pridetecPerks = 2131460489;
+			public const int mOrderNav_btn_pridetecPerks = 2131460489;
 			
 			// aapt resource value: 0x7F0B818A
-			public static int mOrderNav_btn_qrCode = 2131460490;
+			public const int mOrderNav_btn_qrCode = 2131460490;
 			
 			// aapt resource value: 0x7F0B818B
-			public static int mOrderNav_btn_rewards = 2131460491;
+			public const int mOrderNav_btn_rewards = 2131460491;
 			
 			// aapt resource value: 0x7F0B818C
-			public static int mOrderNav_btn_stub = 2131460492;
+			public const int mOrderNav_btn_stub = 2131460492;
 			
 			// aapt resource value: 0x7F0B2025
 			public static int maintenance_activity_indicator_view = 2131435557;

@@ -115,6 +115,7 @@ namespace Android.App
         public Intent ResultData { get; private set; }
         public Activity Parent => null;
         public string Title { get; set; }
+        public void SetTitle(int titleId) => Title = GetString(titleId);
         public int ThemeResId { get; private set; }
         public override Android.Content.Res.Resources.Theme Theme => themeInstance ??= Resources.NewTheme();
         Android.Content.Res.Resources.Theme themeInstance;
@@ -441,6 +442,7 @@ namespace Android
             public const int Message = 0x0102000b;
             public const int Button1 = 0x01020019;
             public const int Button2 = 0x0102001a;
+            public const int Autofill = 0x01020044;
         }
 
         public static class Attribute

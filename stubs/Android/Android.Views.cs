@@ -212,6 +212,7 @@ namespace Android.Views
         public Android.Graphics.Color BackgroundColor { get; private set; }
         public Android.Content.Res.ColorStateList BackgroundTintList { get; set; }
         public Android.Content.Res.ColorStateList ForegroundTintList { get; set; }
+        public Android.Graphics.Drawables.Drawable Foreground { get; set; }
         public bool ClipToOutline { get; set; }
         public ViewOutlineProvider OutlineProvider { get; set; } = ViewOutlineProvider.Background;
         public bool ScreenReaderFocusable { get; set; }
@@ -310,6 +311,7 @@ namespace Android.Views
         public void SetMinimumWidth(int minWidth) => MinimumWidth = minWidth;
 
         public void Invalidate() { }
+        public void PostInvalidate() => Invalidate();
         public void RequestLayout() { }
         public void Measure(int widthMeasureSpec, int heightMeasureSpec) => OnMeasure(widthMeasureSpec, heightMeasureSpec);
         protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)

@@ -30,6 +30,14 @@ namespace Android.Widget
         /// <summary>The flags the text is painted with.</summary>
         public Android.Graphics.PaintFlags PaintFlags { get; set; }
 
+        public float LineSpacingExtra { get; private set; }
+        public float LineSpacingMultiplier { get; private set; } = 1f;
+        public bool IncludeFontPadding { get; private set; } = true;
+        public int FirstBaselineToTopHeight { get; set; }
+
+        public void SetLineSpacing(float add, float mult) { LineSpacingExtra = add; LineSpacingMultiplier = mult; }
+        public void SetIncludeFontPadding(bool includepad) => IncludeFontPadding = includepad;
+
         public virtual string Text
         {
             get => text;
@@ -289,6 +297,8 @@ namespace Android.Widget
         public virtual void SetImageBitmap(Android.Graphics.Bitmap bm) { ImageBitmap = bm; ImageResourceId = 0; Drawable = bm == null ? null : new Android.Graphics.Drawables.BitmapDrawable(bm); }
         public virtual void SetImageDrawable(Android.Graphics.Drawables.Drawable drawable) { Drawable = drawable; ImageResourceId = drawable?.ResourceId ?? 0; ImageBitmap = (drawable as Android.Graphics.Drawables.BitmapDrawable)?.Bitmap; }
         public void SetScaleType(ScaleType scaleType) => this.scaleType = scaleType;
+        /// <summary>How the image is placed in the view (used with <see cref="ScaleType.Matrix"/>).</summary>
+        public Android.Graphics.Matrix ImageMatrix { get; set; } = new Android.Graphics.Matrix();
 
         public sealed class ScaleType : Java.Lang.Object
         {

@@ -38,6 +38,7 @@ namespace Android.Graphics
     [System.Flags]
     public enum PaintFlags
     {
+        AntiAlias = 1,
         UnderlineText = 8,
         StrikeThruText = 16
     }

@@ -672,16 +672,53 @@ namespace FFImageLoading.Cross
         public MvxCachedImageView(Context context, IAttributeSet attrs) : base(context, attrs) { }
         protected MvxCachedImageView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public string ImagePath { get; set; }
+        private string _imagePath;
+
+        /// <summary>Setting a path "loads" it: the stand-in reports success for any non-empty path.</summary>
+        public string ImagePath
+        {
+            get => _imagePath;
+            set
+            {
+                _imagePath = value;
+                if (!string.IsNullOrEmpty(value))
+                {
+                    OnSuccess?.Invoke(this, new FFImageLoading.Args.SuccessEventArgs());
+                }
+            }
+        }
+
         public string LoadingPlaceholderImagePath { get; set; }
         public string ErrorPlaceholderImagePath { get; set; }
         public bool FadeAnimationEnabled { get; set; } = true;
+        public int FadeAnimationDuration { get; set; }
+        public bool FadeAnimationForCachedImages { get; set; }
+
+        public event EventHandler<FFImageLoading.Args.SuccessEventArgs> OnSuccess;
         public int DownsampleWidth { get; set; }
         public int DownsampleHeight { get; set; }
         public bool DownsampleUseDipUnits { get; set; }
 
         /// <summary>Transformations for the loaded image, applied in order (the stand-in loads no pixels).</summary>
         public System.Collections.Generic.List<object> Transformations { get; } = new System.Collections.Generic.List<object>();
+    }
+}
+
+namespace Xamarin.Essentials
+{
+    /// <summary>Xamarin.Essentials' Android colour conversion.</summary>
+    public static class PlatformColorExtensions
+    {
+        public static global::Android.Graphics.Color ToPlatformColor(this System.Drawing.Color color)
+            => new global::Android.Graphics.Color(color.A, color.R, color.G, color.B);
+    }
+}
+
+namespace FFImageLoading.Args
+{
+    /// <summary>Raised by an image view once its image has loaded.</summary>
+    public class SuccessEventArgs : EventArgs
+    {
     }
 }
 

@@ -68,6 +68,47 @@ namespace FlexiMvvm.Bindings.Custom
         public void HandleCanExecuteCommandChanged(TTargetItem item, bool canExecute) => _handleCanExecuteCommandChanged(item, canExecute);
     }
 
+    /// <summary>Target to source, for a typed change event: <c>getValue</c> reads the value from the event's arguments.</summary>
+    public class TargetItemOneWayToSourceCustomBinding<TTargetItem, TTargetValue, TEventArgs> : TargetItemBinding<TTargetItem, TTargetValue>, ITargetItemCommandListener<TTargetItem>
+        where TTargetItem : class
+    {
+        private readonly Action<TTargetItem, EventHandler<TEventArgs>> _subscribe;
+        private readonly Action<TTargetItem, EventHandler<TEventArgs>> _unsubscribe;
+        private readonly Action<TTargetItem, bool> _handleCanExecuteCommandChanged;
+        private readonly Func<TTargetItem, TEventArgs, TTargetValue> _getValue;
+        private readonly EventHandler<TEventArgs> _handler;
+
+        public TargetItemOneWayToSourceCustomBinding(
+            IItemReference<TTargetItem> itemReference,
+            Action<TTargetItem, EventHandler<TEventArgs>> subscribe,
+            Action<TTargetItem, EventHandler<TEventArgs>> unsubscribe,
+            Action<TTargetItem, bool> handleCanExecuteCommandChanged,
+            Func<TTargetItem, TEventArgs, TTargetValue> getValue,
+            Func<string> propertyName)
+            : base(itemReference, propertyName)
+        {
+            _subscribe = subscribe ?? throw new ArgumentNullException(nameof(subscribe));
+            _unsubscribe = unsubscribe ?? throw new ArgumentNullException(nameof(unsubscribe));
+            _handleCanExecuteCommandChanged = handleCanExecuteCommandChanged ?? throw new ArgumentNullException(nameof(handleCanExecuteCommandChanged));
+            _getValue = getValue ?? throw new ArgumentNullException(nameof(getValue));
+            _handler = (sender, args) =>
+            {
+                if (TryGetItem(out var item))
+                {
+                    RaiseValueChanged(_getValue(item, args));
+                }
+            };
+        }
+
+        protected override BindingMode BindingMode => BindingMode.OneWayToSource;
+
+        protected override void SubscribeToEvents(TTargetItem item) => _subscribe(item, _handler);
+
+        protected override void UnsubscribeFromEvents(TTargetItem item) => _unsubscribe(item, _handler);
+
+        public void HandleCanExecuteCommandChanged(TTargetItem item, bool canExecute) => _handleCanExecuteCommandChanged(item, canExecute);
+    }
+
     /// <summary>Both ways: source values go to <c>setAction</c>; the subscribed event hands <c>getAction</c>'s value back.</summary>
     public class TargetItemTwoWayCustomBinding<TTargetItem, TTargetValue, TEventArgs> : TargetItemBinding<TTargetItem, TTargetValue>, ITargetItemCommandListener<TTargetItem>
         where TTargetItem : class

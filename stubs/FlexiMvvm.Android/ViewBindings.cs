@@ -68,6 +68,16 @@ namespace FlexiMvvm.Bindings
         public static TargetItemBinding<TextView, ITransformationMethod> TransformationMethodBinding(this IItemReference<TextView> viewReference)
             => new TargetItemOneWayCustomBinding<TextView, ITransformationMethod>(viewReference, (view, value) => view.TransformationMethod = value, () => "TransformationMethod");
 
+        /// <summary>Typed text goes to the source after each change (view to view model only).</summary>
+        public static TargetItemBinding<TextView, string> AfterTextChangedBinding(this IItemReference<TextView> viewReference)
+            => new TargetItemOneWayToSourceCustomBinding<TextView, string, AfterTextChangedEventArgs>(
+                viewReference,
+                (view, handler) => view.AfterTextChanged += handler,
+                (view, handler) => view.AfterTextChanged -= handler,
+                (view, canExecuteCommand) => { },
+                (view, args) => view.Text,
+                () => "AfterTextChanged");
+
         /// <summary>The text both ways: source values are shown, typed text goes back to the source; with <paramref name="trackCanExecuteCommandChanged"/> the view is enabled while the source command can execute.</summary>
         public static TargetItemBinding<TextView, string> TextAndTextChangedBinding(this IItemReference<TextView> viewReference, bool trackCanExecuteCommandChanged = false)
             => new TargetItemTwoWayCustomBinding<TextView, string, TextChangedEventArgs>(
@@ -187,5 +197,17 @@ namespace FlexiMvvm.Bindings
 
             private void OnFocusChange(object sender, View.FocusChangeEventArgs e) => RaiseValueChanged(e.HasFocus);
         }
+    }
+
+    /// <summary>A view's default binding: a button's taps run the source command, a text view shows the source text.</summary>
+    public static class DefaultBindings
+    {
+        public static SourceItemBindingSetItem<TSourceItem, View, object> BindDefault<TSourceItem>(this BindingSet<TSourceItem> bindingSet, Button button)
+            where TSourceItem : class
+            => bindingSet.Bind(button).For(v => v.ClickBinding(false));
+
+        public static SourceItemBindingSetItem<TSourceItem, TextView, string> BindDefault<TSourceItem>(this BindingSet<TSourceItem> bindingSet, TextView textView)
+            where TSourceItem : class
+            => bindingSet.Bind(textView).For(v => v.TextBinding());
     }
 }

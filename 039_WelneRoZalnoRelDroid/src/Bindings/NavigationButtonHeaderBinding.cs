@@ -16,7 +16,7 @@ namespace WelneRo.ZalnoRel.Droid.Bindings
             return new TargetItemOneWayCustomBinding<NavigationButton, string?>(
                 itemReference,
                 (button, text) => button.Header = text,
-                () => nameof(NavigationButton.TextBinding));
+                () => nameof(NavigationButton.Header));
         }
     }
 }

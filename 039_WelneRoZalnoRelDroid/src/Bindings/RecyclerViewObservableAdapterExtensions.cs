@@ -29,7 +29,7 @@ namespace WelneRo.ZalnoRel.Droid.Bindings
             // the command's state.
             return new TargetItemOneWayToSourceCustomBinding<RecyclerViewObservableAdapter,
                 object?,
-                SelectionChangedEventArgs>
+                ItemClickedEventArgs>
             (recyclerViewAdapterReference,
                 (recyclerViewAdapter, eventHandler) => recyclerViewAdapter.NotNull(nameof(ItemClickedCustomBinding)).ItemClicked += eventHandler,
                 (recyclerViewAdapter, eventHandler) => recyclerViewAdapter.NotNull(nameof(ItemClickedCustomBinding)).ItemClicked -= eventHandler,

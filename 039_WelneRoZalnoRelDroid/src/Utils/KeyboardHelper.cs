@@ -47,7 +47,7 @@ namespace WelneRo.ZalnoRel.Droid.Utils
         /// Returns true only when the keyboard was hidden, so the caller can tell whether the touch
         /// was used.
         /// </summary>
-        public static bool HideKeyboardIfTouchOutsideEditText(Android.App.Activity activity, MotionEvent ev)
+        public static bool HideKeyboardIfTouchOutsideEditText(this Android.App.Activity activity, MotionEvent ev)
         {
             var retVal = false;
             if (ev.Action == MotionEventActions.Up ||

@@ -16,7 +16,7 @@ namespace WelneRo.ZalnoRel.Droid.ValueConverters
             // Any kind other than Scheduled selects the ASAP radio button.
             var option = Resource.Id.iScheduleTimePicker_rb_asap;
 
-            if (value == TimeInfo.Kind.Scheduled)
+            if (value == TimeInfo.Kind.Later)
             {
                 option = Resource.Id.iScheduleTimePicker_rb_scheduled;
             }
@@ -35,7 +35,7 @@ namespace WelneRo.ZalnoRel.Droid.ValueConverters
 
             if (value == Resource.Id.iScheduleTimePicker_rb_scheduled)
             {
-                input = TimeInfo.Kind.Scheduled;
+                input = TimeInfo.Kind.Later;
             }
 
             return ConversionResult<TimeInfo.Kind>.SetValue(input);

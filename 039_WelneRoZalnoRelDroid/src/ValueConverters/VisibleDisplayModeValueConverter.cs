@@ -14,14 +14,14 @@ namespace WelneRo.ZalnoRel.Droid.ValueConverters
             object parameter,
             CultureInfo culture)
         {
-            // ViewOnly gives Invisible, so the layout space is kept. Other modes leave the
+            // Info gives Invisible, so the layout space is kept. Other modes leave the
             // visibility unchanged.
             switch (value)
             {
-                case StoreDetailsDisplayMode.ViewOnly:
+                case StoreDetailsDisplayMode.Info:
                     return ConversionResult<ViewStates>.SetValue(ViewStates.Invisible);
                 
-                case StoreDetailsDisplayMode.Full:
+                case StoreDetailsDisplayMode.Selection:
                     return ConversionResult<ViewStates>.SetValue(ViewStates.Visible);
 
                 default:

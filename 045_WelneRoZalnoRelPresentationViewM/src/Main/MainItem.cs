@@ -10,6 +10,9 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Main
         Rewards,
         Order,
         Favorites,
-        Bag
+        Bag,
+        QrCode,
+        PridetecPerks,
+        Menu
     }
 }

@@ -67,7 +67,7 @@ namespace WelneRo.ZalnoRel.Droid.Infrastructure.Dialogs
         private void Option1_Click(object sender, System.EventArgs e)
         {
             _taskCompletionSource.SetResult(
-                CheckoutReplacementDialogInteractionResultType.Option1);
+                CheckoutReplacementDialogInteractionResultType.FirstOption);
             
             Dismiss();
         }
@@ -75,7 +75,7 @@ namespace WelneRo.ZalnoRel.Droid.Infrastructure.Dialogs
         private void Option2_Click(object sender, System.EventArgs e)
         {
             _taskCompletionSource.SetResult(
-                CheckoutReplacementDialogInteractionResultType.Option2);
+                CheckoutReplacementDialogInteractionResultType.SecondOption);
             
             Dismiss();
         }
@@ -83,7 +83,7 @@ namespace WelneRo.ZalnoRel.Droid.Infrastructure.Dialogs
         private void Close_Click(object sender, System.EventArgs e)
         {
             _taskCompletionSource.TrySetResult(
-                CheckoutReplacementDialogInteractionResultType.Closed);
+                CheckoutReplacementDialogInteractionResultType.Close);
             
             Dismiss();
         }
@@ -92,7 +92,7 @@ namespace WelneRo.ZalnoRel.Droid.Infrastructure.Dialogs
         {
             // No Dismiss here because a cancel event means the dialog is already going away.
             _taskCompletionSource.TrySetResult(
-                CheckoutReplacementDialogInteractionResultType.Closed);
+                CheckoutReplacementDialogInteractionResultType.Close);
         }
     }
 }

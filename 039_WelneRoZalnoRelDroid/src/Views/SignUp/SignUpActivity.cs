@@ -93,7 +93,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.SignUp
             }
 
             SetContentView(Resource.Layout.SignUpActivity);
-            AdjustToolbar(Resource.Id.signUpToolbar);
+            this.AdjustToolbar(Resource.Id.signUpToolbar);
 
             // Obtain controls references
             _signUpHeaderTextView = FindViewById<TextView>(Resource.Id.signUpHeaderTextView);
@@ -315,13 +315,13 @@ namespace WelneRo.ZalnoRel.Droid.Views.SignUp
 
             // The header text and the social explanation are set once, at bind time, from
             // SignUpMode; they are not bound. If SignUpMode changes after Bind, these two views do
-            // not update. Default mode shows the plain header and hides the explanation. Any other
+            // not update. Manual mode shows the plain header and hides the explanation. Any other
             // mode shows the text for completing a social-account sign-up.
-            _signUpHeaderTextView.Text = ViewModel.SignUpMode == SignUpMode.Default
+            _signUpHeaderTextView.Text = ViewModel.SignUpMode == SignUpMode.Manual
                 ? Strings.SignUp_Header
                 : Strings.SignUp_CompleteSocial_Text;
 
-            _signUpSocialExplanationHeaderTextView.Visibility = ViewModel.SignUpMode == SignUpMode.Default
+            _signUpSocialExplanationHeaderTextView.Visibility = ViewModel.SignUpMode == SignUpMode.Manual
                 ? ViewStates.Gone
                 : ViewStates.Visible;
         }

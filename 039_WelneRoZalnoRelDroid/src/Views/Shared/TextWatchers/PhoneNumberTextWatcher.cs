@@ -1,6 +1,6 @@
 using System;
 using Android.Text;
-using WelneRo.ZalnoRel.Application.Utils;
+using WelneRo.Framework.Globalization.Formatters;
 
 namespace WelneRo.ZalnoRel.Droid.Views.Shared.TextWatchers
 {
@@ -18,7 +18,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.TextWatchers
             }
 
             // Input the formatter rejects stays exactly as typed.
-            if (!PhoneNumberFormatter.TryFormatPhoneNumber(s.ToString()!, out var formattedText))
+            if (!PhoneNumberFormatter.TryFormat(s.ToString()!, out var formattedText))
             {
                 return;
             }
