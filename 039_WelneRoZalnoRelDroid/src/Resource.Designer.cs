@@ -3907,6 +3907,15 @@ namespace WelneRo.ZalnoRel.Droid
 			// aapt resource value: 0x7F078021
 			public static int spanItemWidth = 2131197985;
 			
+			// aapt resource value: 0x7F078022
+			public static int reward_container_layout_bottom_margin = 2131197986;
+			
+			// aapt resource value: 0x7F078023
+			public static int reward_item_info_text_available_size = 2131197987;
+			
+			// aapt resource value: 0x7F078024
+			public static int reward_item_info_text_not_available_size = 2131197988;
+			
 		}
 		
 		public partial class Drawable
@@ -8090,6 +8099,18 @@ namespace WelneRo.ZalnoRel.Droid
 			// aapt resource value: 0x7F0B82C1
 			public static int zip_code_text_input_layout = 2131460801;
 			
+			// aapt resource value: 0x7F0B82C2
+			public static int payment_options_edit_button = 2131460802;
+			
+			// aapt resource value: 0x7F0B82C3
+			public static int payment_options_credit_cards_recycler_view = 2131460803;
+			
+			// aapt resource value: 0x7F0B82C4
+			public static int payment_options_gift_cards_recycler_view = 2131460804;
+			
+			// aapt resource value: 0x7F0B82C5
+			public static int payment_options_empty_state_text_view = 2131460805;
+			
 		}
 		
 		public partial class Layout
@@ -8905,6 +8926,9 @@ namespace WelneRo.ZalnoRel.Droid
 			// aapt resource value: 0x7F0E808C
 			public static int welcome_activity = 2131656844;
 			
+			// aapt resource value: 0x7F0E808D
+			public static int activity_payment_options = 2131656845;
+			
 		}
 		
 		public partial class Menu
@@ -8994,6 +9018,18 @@ namespace WelneRo.ZalnoRel.Droid
 			
 			// aapt resource value: 0x7F131004
 			public static int tips_add_custom_title = 2131955716;
+			
+			// aapt resource value: 0x7F138007
+			public static int payment_options_title = 2131984391;
+			
+			// aapt resource value: 0x7F138008
+			public static int payment_options_edit = 2131984392;
+			
+			// aapt resource value: 0x7F138009
+			public static int payment_options_done = 2131984393;
+			
+			// aapt resource value: 0x7F13800A
+			public static int payment_options_empty_state = 2131984394;
 			
 		}
 		

@@ -240,6 +240,7 @@ namespace Android.Content.Res
         public int GetIdentifier(string name, string defType, string defPackage) => Android.Runtime.ResourceIdManager.GetId(defType == "id" ? "Id" : char.ToUpperInvariant(defType[0]) + defType.Substring(1), name);
 
         public Android.Graphics.Drawables.Drawable GetDrawable(int id, Theme theme) => new Android.Graphics.Drawables.Drawable { ResourceId = id };
+        public Android.Graphics.Drawables.Drawable GetDrawable(int id) => GetDrawable(id, null);
 
         public sealed class Theme : Java.Lang.Object
         {
@@ -410,6 +411,9 @@ namespace Android.Content.Res
     public class ColorStateList : Java.Lang.Object
     {
         ColorStateList(Android.Graphics.Color color) { DefaultColor = color.ToArgb(); }
+
+        /// <summary>One colour per state set; the colour of the first set is the default.</summary>
+        public ColorStateList(int[][] states, int[] colors) { DefaultColor = colors.Length > 0 ? colors[0] : 0; }
         public int DefaultColor { get; }
         public static ColorStateList ValueOf(Android.Graphics.Color color) => new ColorStateList(color);
     }

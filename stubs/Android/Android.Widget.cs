@@ -336,6 +336,7 @@ namespace Android.Widget
         public int Max { get; set; } = 100;
         public bool Indeterminate { get; set; }
         public Android.Content.Res.ColorStateList IndeterminateTintList { get; set; }
+        public Android.Content.Res.ColorStateList ProgressTintList { get; set; }
     }
 
     public class Space : View

@@ -582,6 +582,8 @@ namespace AndroidX.RecyclerView.Widget
         }
         public void AddItemDecoration(ItemDecoration decor) => decorations.Add(decor);
         public void RemoveItemDecoration(ItemDecoration decor) => decorations.Remove(decor);
+        public int ItemDecorationCount => decorations.Count;
+        public void RemoveItemDecorationAt(int index) => decorations.RemoveAt(index);
         public ItemAnimator GetItemAnimator() => itemAnimator;
         ItemAnimator itemAnimator;
         public void SetItemAnimator(ItemAnimator animator) => itemAnimator = animator;
@@ -723,6 +725,7 @@ namespace AndroidX.RecyclerView.Widget
         public abstract class LayoutManager : Java.Lang.Object
         {
             protected LayoutManager() { }
+            protected LayoutManager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
             internal RecyclerView RecyclerView { get; set; }
             public int ChildCount => RecyclerView?.ChildCount ?? 0;
             public int ItemCount => RecyclerView?.GetAdapter()?.ItemCount ?? 0;
@@ -785,6 +788,7 @@ namespace AndroidX.RecyclerView.Widget
         public const int Horizontal = 0;
         public LinearLayoutManager(Context context) : this(context, Vertical, false) { }
         public LinearLayoutManager(Context context, int orientation, bool reverseLayout) { Orientation = orientation; ReverseLayout = reverseLayout; }
+        protected LinearLayoutManager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { Orientation = Vertical; }
         public int Orientation { get; set; }
         public bool ReverseLayout { get; set; }
         public override bool CanScrollVertically() => Orientation == Vertical;
@@ -840,6 +844,9 @@ namespace AndroidX.RecyclerView.Widget
 
         public GridLayoutManager(Context context, int spanCount) : base(context) { SpanCount = spanCount; }
         public GridLayoutManager(Context context, int spanCount, int orientation, bool reverseLayout) : base(context, orientation, reverseLayout) { SpanCount = spanCount; }
+        /// <summary>From layout attributes: the stand-in reads none, so one vertical column.</summary>
+        public GridLayoutManager(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context) { SpanCount = 1; }
+        protected GridLayoutManager(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { SpanCount = 1; }
 
         public int SpanCount { get; set; }
         public void SetSpanCount(int spanCount) => SpanCount = spanCount;
@@ -890,6 +897,7 @@ namespace AndroidX.ConstraintLayout.Widget
             public int BottomToBottom { get; set; } = -1;
             public int StartToStart { get; set; } = -1;
             public int EndToEnd { get; set; } = -1;
+            public int MatchConstraintMaxHeight { get; set; }
         }
     }
 

@@ -101,6 +101,9 @@ namespace FlexiMvvm.Bindings
                 },
                 () => "TextAndTextChanged");
 
+        public static TargetItemBinding<ProgressBar, int> ProgressBinding(this IItemReference<ProgressBar> viewReference)
+            => new TargetItemOneWayCustomBinding<ProgressBar, int>(viewReference, (view, value) => view.Progress = value, () => "Progress");
+
         public static TargetItemBinding<CompoundButton, bool> CheckedBinding(this IItemReference<CompoundButton> viewReference)
             => new TargetItemOneWayCustomBinding<CompoundButton, bool>(viewReference, (view, value) => view.Checked = value, () => "Checked");
 

@@ -24,14 +24,14 @@ namespace WelneRo.ZalnoRel.Droid.ValueConverters
                 int colorId;
                 switch (value)
                 {
-                    // Earned, expired and bonus events share one color.
-                    case LoyaltyEventType.Earned:
-                    case LoyaltyEventType.Expired:
-                    case LoyaltyEventType.Bonus:
+                    // Check-in, reward and reward-credit events share one color.
+                    case LoyaltyEventType.Checkin:
+                    case LoyaltyEventType.Reward:
+                    case LoyaltyEventType.RewardCredit:
                         colorId = Resource.Color.pridetecOrange;
                         break;
                     
-                    case LoyaltyEventType.Redeemed:
+                    case LoyaltyEventType.Redemption:
                         colorId = Resource.Color.engagementBlue;
                         break;
 

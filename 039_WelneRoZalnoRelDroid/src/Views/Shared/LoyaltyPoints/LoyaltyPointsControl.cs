@@ -7,6 +7,7 @@ using Android.Widget;
 using AndroidX.ConstraintLayout.Widget;
 using FlexiMvvm.Bindings;
 using FlexiMvvm.ValueConverters;
+using WelneRo.ZalnoRel.Droid.Bindings;
 using WelneRo.ZalnoRel.Droid.Views.Base;
 using WelneRo.ZalnoRel.Droid.Views.Shared.Activity;
 using WelneRo.ZalnoRel.Droid.Views.Shared.Controls;
@@ -133,11 +134,11 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.LoyaltyPoints
         /// </summary>
         internal void UpdateMemberViewType(LoyaltyPointsMembershipType type)
         {
-            var memberImageResource = type == LoyaltyPointsMembershipType.Rewards
+            var memberImageResource = type == LoyaltyPointsMembershipType.JamFam
             ? Context.GetDrawable(Resource.Drawable.rewards_progress_in_rewards_drawable)
             : Context.GetDrawable(Resource.Drawable.rewards_progress_avaliable_in_drawable);
 
-            var memberColor = type == LoyaltyPointsMembershipType.Rewards ? Context.GetColor(Resource.Color.pridetec_green_start) : Context.GetColor(Resource.Color.pridetec_egg_yellow);
+            var memberColor = type == LoyaltyPointsMembershipType.JamFam ? Context.GetColor(Resource.Color.pridetec_green_start) : Context.GetColor(Resource.Color.pridetec_egg_yellow);
 
             _rewardsMemberImageView.SetImageDrawable(memberImageResource);
             // -1 is a type value outside the named members that hides the member image entirely.

@@ -138,7 +138,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.Offers
         internal void ChangeRewardCollectionViewStyle(RewardCollectionViewStyle style)
         {
             int recyclerViewHeight;
-            if (style == RewardCollectionViewStyle.Card)
+            if (style == RewardCollectionViewStyle.Horizontal)
             {
                 var linearLayoutManager = new LinearLayoutManager(Context);
                 linearLayoutManager.Orientation = RecyclerView.Horizontal;
@@ -186,7 +186,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.Offers
 
             // Bottom margin is only added when there is no expand button under the list or when in
             // card mode; with a null ViewModel neither test is true, so no margin is set.
-            if (ViewModel?.IsExpandVisible == false || ViewModel?.CollectionViewStyle == RewardCollectionViewStyle.Card)
+            if (ViewModel?.IsExpandVisible == false || ViewModel?.CollectionViewStyle == RewardCollectionViewStyle.Horizontal)
             {
                 var bottomMargin = Context.Resources.GetDimensionPixelSize(Resource.Dimension.list_bottom_margin);
 

@@ -142,7 +142,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.Rewards
             // Decorations are added on every style change, so old ones must go first or spacing
             // would stack.
             RemoveItemDecorationsIfNeeded();
-            if (style == RewardCollectionViewStyle.HorizontalList)
+            if (style == RewardCollectionViewStyle.Horizontal)
             {
                 RecyclerView.SetLayoutManager(new LinearLayoutManager(Context)
                 {
