@@ -3907,6 +3907,15 @@ namespace WelneRo.ZalnoRel.Droid
 			// aapt resource value: 0x7F078021
 			public static int spanItemWidth = 2131197985;
 			
+			// aapt resource value: 0x7F078022
+			public static int reward_container_layout_bottom_margin = 2131197986;
+			
+			// aapt resource value: 0x7F078023
+			public static int reward_item_info_text_available_size = 2131197987;
+			
+			// aapt resource value: 0x7F078024
+			public static int reward_item_info_text_not_available_size = 2131197988;
+			
 		}
 		
 		public partial class Drawable
@@ -6236,23 +6245,17 @@ namespace WelneRo.ZalnoRel.Droid
 			// aapt resource value: 0x7F0B8186
 			public static int loyaltypoints_header_subtitle_text_view = 2131460486;
 			
-			// aapt resource value: 0x7F0B8187
-			public static int mOrderNav_btn_menu = 2131460487;
+			public const int mOrderNav_btn_menu = 2131460487;
 			
-			// aapt resource value: 0x7F0B8188
-			public static int mOrderNav_btn_order = 2131460488;
+			public const int mOrderNav_btn_order = 2131460488;
 			
-			// aapt resource value: 0x7F0B8189
-			public static int mOrderNav_btn_pridetecPerks = 2131460489;
+			public const int mOrderNav_btn_pridetecPerks = 2131460489;
 			
-			// aapt resource value: 0x7F0B818A
-			public static int mOrderNav_btn_qrCode = 2131460490;
+			public const int mOrderNav_btn_qrCode = 2131460490;
 			
-			// aapt resource value: 0x7F0B818B
-			public static int mOrderNav_btn_rewards = 2131460491;
+			public const int mOrderNav_btn_rewards = 2131460491;
 			
-			// aapt resource value: 0x7F0B818C
-			public static int mOrderNav_btn_stub = 2131460492;
+			public const int mOrderNav_btn_stub = 2131460492;
 			
 			// aapt resource value: 0x7F0B2025
 			public static int maintenance_activity_indicator_view = 2131435557;
@@ -8140,6 +8143,17 @@ namespace WelneRo.ZalnoRel.Droid
 			
 			// aapt resource value: 0x7F0B8410
 			public static int product_customization_calories_text_view = 2131461136;
+			// aapt resource value: 0x7F0B82C2
+			public static int payment_options_edit_button = 2131460802;
+			
+			// aapt resource value: 0x7F0B82C3
+			public static int payment_options_credit_cards_recycler_view = 2131460803;
+			
+			// aapt resource value: 0x7F0B82C4
+			public static int payment_options_gift_cards_recycler_view = 2131460804;
+			
+			// aapt resource value: 0x7F0B82C5
+			public static int payment_options_empty_state_text_view = 2131460805;
 			
 		}
 		
@@ -8979,6 +8993,8 @@ namespace WelneRo.ZalnoRel.Droid
 			
 			// aapt resource value: 0x7F0E8107
 			public static int activity_store_details = 2131656967;
+			// aapt resource value: 0x7F0E808D
+			public static int activity_payment_options = 2131656845;
 			
 		}
 		
@@ -9072,6 +9088,18 @@ namespace WelneRo.ZalnoRel.Droid
 			
 			// aapt resource value: 0x7F131004
 			public static int tips_add_custom_title = 2131955716;
+			
+			// aapt resource value: 0x7F138007
+			public static int payment_options_title = 2131984391;
+			
+			// aapt resource value: 0x7F138008
+			public static int payment_options_edit = 2131984392;
+			
+			// aapt resource value: 0x7F138009
+			public static int payment_options_done = 2131984393;
+			
+			// aapt resource value: 0x7F13800A
+			public static int payment_options_empty_state = 2131984394;
 			
 		}
 		
@@ -9183,8 +9211,8 @@ namespace WelneRo.ZalnoRel.Droid
 			// aapt resource value: 0x7F14801D
 			public static int TransparentBottomSheetDialog = 2132049949;
 			
-			// aapt resource value: 0x7F14801E
-			public static int styleBoldBlack14 = 2132049950;
+			// aapt resource value: 0x7f14801fF14801E
+			public static int styleBoldBlack14 = 2132049951;
 			
 		}
 		

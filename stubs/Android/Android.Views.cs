@@ -212,6 +212,7 @@ namespace Android.Views
         public Android.Graphics.Color BackgroundColor { get; private set; }
         public Android.Content.Res.ColorStateList BackgroundTintList { get; set; }
         public Android.Content.Res.ColorStateList ForegroundTintList { get; set; }
+        public Android.Graphics.Drawables.Drawable Foreground { get; set; }
         public bool ClipToOutline { get; set; }
         public ViewOutlineProvider OutlineProvider { get; set; } = ViewOutlineProvider.Background;
         public bool ScreenReaderFocusable { get; set; }
@@ -306,10 +307,12 @@ namespace Android.Views
         public void SetPadding(int left, int top, int right, int bottom) { PaddingLeft = left; PaddingTop = top; PaddingRight = right; PaddingBottom = bottom; }
         public virtual void SetBackgroundColor(Android.Graphics.Color color) { BackgroundColor = color; BackgroundResourceId = 0; }
         public virtual void SetBackgroundResource(int resid) { BackgroundResourceId = resid; Background = new Android.Graphics.Drawables.Drawable { ResourceId = resid }; }
+        public void SetBackgroundDrawable(Android.Graphics.Drawables.Drawable background) { Background = background; BackgroundResourceId = background?.ResourceId ?? 0; }
         public void SetMinimumHeight(int minHeight) => MinimumHeight = minHeight;
         public void SetMinimumWidth(int minWidth) => MinimumWidth = minWidth;
 
         public void Invalidate() { }
+        public void PostInvalidate() => Invalidate();
         public void RequestLayout() { }
         public void Measure(int widthMeasureSpec, int heightMeasureSpec) => OnMeasure(widthMeasureSpec, heightMeasureSpec);
         protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
