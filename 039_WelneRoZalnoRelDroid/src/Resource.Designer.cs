@@ -4236,6 +4236,18 @@ namespace WelneRo.ZalnoRel.Droid
 			// aapt resource value: 0x7F082000
 			public static int top_bar_shadow_pattern = 2131238912;
 			
+			// aapt resource value: 0x7F088049
+			public static int AbcAsBackIcon = 2131263561;
+			
+			// aapt resource value: 0x7F08804A
+			public static int AppErrorBackground = 2131263562;
+			
+			// aapt resource value: 0x7F08804B
+			public static int AppIcErrorCircle = 2131263563;
+			
+			// aapt resource value: 0x7F08804C
+			public static int AppErrorMessageBackground = 2131263564;
+			
 		}
 		
 		public partial class Id
@@ -8090,6 +8102,99 @@ namespace WelneRo.ZalnoRel.Droid
 			// aapt resource value: 0x7F0B82C1
 			public static int zip_code_text_input_layout = 2131460801;
 			
+			// aapt resource value: 0x7F0B82C2
+			public static int cellMenuCategoryPreviewTitleTextview = 2131460802;
+			
+			// aapt resource value: 0x7F0B82C3
+			public static int cellMenuCategoryPreviewViewAllButton = 2131460803;
+			
+			// aapt resource value: 0x7F0B82C4
+			public static int cellMenuCategoryPreviewRecyclerView = 2131460804;
+			
+			// aapt resource value: 0x7F0B82C5
+			public static int productInfo = 2131460805;
+			
+			// aapt resource value: 0x7F0B82C6
+			public static int MenuCategoryRecyclerView = 2131460806;
+			
+			// aapt resource value: 0x7F0B82C7
+			public static int loadingView = 2131460807;
+			
+			// aapt resource value: 0x7F0B82C8
+			public static int mainScrollView = 2131460808;
+			
+			// aapt resource value: 0x7F0B82C9
+			public static int orderTypeNavigationButton = 2131460809;
+			
+			// aapt resource value: 0x7F0B82CA
+			public static int deliveryToNavigationButton = 2131460810;
+			
+			// aapt resource value: 0x7F0B82CB
+			public static int locationNavigationButton = 2131460811;
+			
+			// aapt resource value: 0x7F0B82CC
+			public static int timeNavigationButton = 2131460812;
+			
+			// aapt resource value: 0x7F0B82CD
+			public static int orderCheckoutPersonalInformationNavigationButton = 2131460813;
+			
+			// aapt resource value: 0x7F0B82CE
+			public static int orderProductsRecyclerView = 2131460814;
+			
+			// aapt resource value: 0x7F0B82CF
+			public static int orderPriceView = 2131460815;
+			
+			// aapt resource value: 0x7F0B82D0
+			public static int addPromoCodeNavigationButton = 2131460816;
+			
+			// aapt resource value: 0x7F0B82D1
+			public static int personalInformationInlineMessageView = 2131460817;
+			
+			// aapt resource value: 0x7F0B82D2
+			public static int personalInformationInlineMessageTextView = 2131460818;
+			
+			// aapt resource value: 0x7F0B82D3
+			public static int personalInformationInlineMessageImageView = 2131460819;
+			
+			// aapt resource value: 0x7F0B82D4
+			public static int personalInformationHeaderRelativeLayout = 2131460820;
+			
+			// aapt resource value: 0x7F0B82D5
+			public static int timeInlineMessageView = 2131460821;
+			
+			// aapt resource value: 0x7F0B82D6
+			public static int timeInlineMessageTextView = 2131460822;
+			
+			// aapt resource value: 0x7F0B82D7
+			public static int timeInlineMessageImageView = 2131460823;
+			
+			// aapt resource value: 0x7F0B82D8
+			public static int timeRelativeLayout = 2131460824;
+			
+			// aapt resource value: 0x7F0B82D9
+			public static int paymentsInlineMessageView = 2131460825;
+			
+			// aapt resource value: 0x7F0B82DA
+			public static int paymentsInlineMessageTextView = 2131460826;
+			
+			// aapt resource value: 0x7F0B82DB
+			public static int paymentsInlineMessageImageView = 2131460827;
+			
+			// aapt resource value: 0x7F0B82DC
+			public static int paymentMethodsView = 2131460828;
+			
+			// aapt resource value: 0x7F0B82DD
+			public static int rewardsAndOffersView = 2131460829;
+			
+			// aapt resource value: 0x7F0B82DE
+			public static int placeOrderButton = 2131460830;
+			
+			// aapt resource value: 0x7F0B82DF
+			public static int specialInstructionsView = 2131460831;
+			
+			// aapt resource value: 0x7F0B82E0
+			public static int guestPromoView = 2131460832;
+			
 		}
 		
 		public partial class Layout
@@ -8904,6 +9009,12 @@ namespace WelneRo.ZalnoRel.Droid
 			
 			// aapt resource value: 0x7F0E808C
 			public static int welcome_activity = 2131656844;
+			
+			// aapt resource value: 0x7F0E808D
+			public static int menu_category_fragment = 2131656845;
+			
+			// aapt resource value: 0x7F0E808E
+			public static int OrderCheckoutActivity = 2131656846;
 			
 		}
 		

@@ -115,6 +115,7 @@ namespace Android.App
         public Intent ResultData { get; private set; }
         public Activity Parent => null;
         public string Title { get; set; }
+        public void SetTitle(int titleId) => Title = GetString(titleId);
         public int ThemeResId { get; private set; }
         public override Android.Content.Res.Resources.Theme Theme => themeInstance ??= Resources.NewTheme();
         Android.Content.Res.Resources.Theme themeInstance;

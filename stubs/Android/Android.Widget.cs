@@ -70,6 +70,7 @@ namespace Android.Widget
         public void SetText(string value, BufferType type) => Text = value;
         public void SetText(int resId) => Text = Resources.GetString(resId);
         public void SetText(Java.Lang.ICharSequence value, BufferType type) => Text = value?.ToString();
+        public void SetText(char[] text, int start, int len) => Text = new string(text, start, len);
         public void Append(string value) => Text = text + value;
 
         public void AddTextChangedListener(ITextWatcher watcher) => watchers.Add(watcher);
@@ -108,6 +109,7 @@ namespace Android.Widget
         public Android.Graphics.Typeface Typeface { get; set; }
         public void SetTypeface(Android.Graphics.Typeface tf, Android.Graphics.TypefaceStyle style) => Typeface = tf;
         public InputTypes InputType { get; set; } = InputTypes.ClassText;
+        public void SetRawInputType(InputTypes type) => InputType = type;
         public Android.Views.InputMethods.ImeAction ImeOptions { get; set; }
         public GravityFlags Gravity { get; set; }
         public int MaxLines { get; set; } = int.MaxValue;

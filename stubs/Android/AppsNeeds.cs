@@ -108,6 +108,16 @@ namespace Android.Text.Style
 namespace Android.Text.Method
 {
     public interface IKeyListener : IJavaObject { }
+
+    /// <summary>A key listener that lets only the given characters be typed.</summary>
+    public class DigitsKeyListener : Java.Lang.Object, IKeyListener
+    {
+        private DigitsKeyListener(string accepted) { Accepted = accepted; }
+
+        public string Accepted { get; }
+
+        public static DigitsKeyListener GetInstance(string accepted) => new DigitsKeyListener(accepted);
+    }
 }
 
 namespace AndroidX.CardView.Widget

@@ -676,6 +676,7 @@ namespace FFImageLoading.Cross
         public string LoadingPlaceholderImagePath { get; set; }
         public string ErrorPlaceholderImagePath { get; set; }
         public bool FadeAnimationEnabled { get; set; } = true;
+        public bool FadeAnimationForCachedImages { get; set; } = true;
         public int DownsampleWidth { get; set; }
         public int DownsampleHeight { get; set; }
         public bool DownsampleUseDipUnits { get; set; }

@@ -21,7 +21,9 @@ namespace FlexiMvvm.Bindings
         /// <summary>Both ways.</summary>
         TwoWay,
         /// <summary>Target to source (a source command runs).</summary>
-        OneWayToSource
+        OneWayToSource,
+        /// <summary>Source to target once, when the binding is applied.</summary>
+        OneTime
     }
 
     /// <summary>How a bound target is held.</summary>
@@ -34,7 +36,10 @@ namespace FlexiMvvm.Bindings
         WithoutTarget,
 
         /// <summary>Held the same way; named by callers that let the view own the target.</summary>
-        Weak
+        Weak,
+
+        /// <summary>Held the same way; named by callers that hold the target instance themselves.</summary>
+        INSTANCE
     }
 
     /// <summary>A reference to a binding target.</summary>
@@ -344,6 +349,12 @@ namespace FlexiMvvm.Bindings
             return this;
         }
 
+        public Binding<TSourceItem, TSourceValue, TTargetItem, TTargetValue> OneTime()
+        {
+            _mode = BindingMode.OneTime;
+            return this;
+        }
+
         void IBinding.Apply()
         {
             if (_applied)
@@ -373,7 +384,7 @@ namespace FlexiMvvm.Bindings
         private void RefreshFromSource()
         {
             UnsubscribeSource();
-            foreach (var (owner, memberName) in _observedMembers)
+            foreach (var (owner, memberName) in _mode == BindingMode.OneTime ? new List<(Func<TSourceItem, object>, string)>() : _observedMembers)
             {
                 if (TryEvaluate(owner, out var ownerValue) && ownerValue is INotifyPropertyChanged notifier)
                 {
@@ -441,7 +452,7 @@ namespace FlexiMvvm.Bindings
 
         private void OnTargetValueChanged(TTargetValue targetValue)
         {
-            if (_mode == BindingMode.OneWay)
+            if (_mode == BindingMode.OneWay || _mode == BindingMode.OneTime)
             {
                 return;
             }

@@ -167,7 +167,7 @@ namespace FlexiMvvm.Collections
         /// <summary>Raised with the item of a tapped row.</summary>
         public event EventHandler<ItemClickedEventArgs> ItemClicked;
 
-        internal IEnumerable Items
+        public IEnumerable Items
         {
             get => _items;
             set
@@ -239,7 +239,8 @@ namespace FlexiMvvm.Collections
             var row = _rows[position];
             if (holder is RecyclerViewObservableViewHolder observableHolder)
             {
-                observableHolder.BindItem(row.Value, ItemsContext);
+                // A plain list's header row is bound to the list's view model.
+                observableHolder.BindItem(row.Kind == RowKind.Header && !IsGrouped ? ItemsContext : row.Value, ItemsContext);
             }
 
             if (row.Kind == RowKind.Item)
@@ -431,7 +432,7 @@ namespace FlexiMvvm.Collections
 
         internal FragmentManager FragmentManager { get; }
 
-        internal IEnumerable Items
+        public IEnumerable Items
         {
             set
             {

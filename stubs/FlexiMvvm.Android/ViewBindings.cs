@@ -188,4 +188,16 @@ namespace FlexiMvvm.Bindings
             private void OnFocusChange(object sender, View.FocusChangeEventArgs e) => RaiseValueChanged(e.HasFocus);
         }
     }
+
+    /// <summary>Each view's default binding: the text of a text view, the taps of a button.</summary>
+    public static class BindingSetDefaultExtensions
+    {
+        public static SourceItemBindingSetItem<TSourceItem, TextView, string> BindDefault<TSourceItem>(this BindingSet<TSourceItem> bindingSet, TextView textView)
+            where TSourceItem : class
+            => bindingSet.Bind(textView).For(v => v.TextBinding());
+
+        public static SourceItemBindingSetItem<TSourceItem, View, object> BindDefault<TSourceItem>(this BindingSet<TSourceItem> bindingSet, Button button, bool trackCanExecuteCommandChanged = false)
+            where TSourceItem : class
+            => bindingSet.Bind(button).For(v => v.ClickBinding(trackCanExecuteCommandChanged));
+    }
 }

@@ -3,7 +3,7 @@ using FlexiMvvm.Bindings;
 using WelneRo.ZalnoRel.Droid.Views.Shared.Controls;
 using WelneRo.ZalnoRel.Common.Resources;
 
-using LocalGuard = WelneRo.ZalnoRel.Common.Utils.Guard;
+using LocalGuard = WelneRo.Framework.Infrastructure.Utils.Guard;
 
 namespace WelneRo.ZalnoRel.Droid.Views.Order
 {

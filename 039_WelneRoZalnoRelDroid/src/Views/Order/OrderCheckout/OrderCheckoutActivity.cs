@@ -10,6 +10,7 @@ using AndroidX.Core.Content;
 using AndroidX.Core.Widget;
 using AndroidX.RecyclerView.Widget;
 using WelneRo.Framework.Ordering;
+using WelneRo.Framework;
 using WelneRo.Framework.Theme;
 using WelneRo.ZalnoRel.Common.Resources;
 using WelneRo.ZalnoRel.Droid.ValueConverters;
@@ -37,6 +38,7 @@ using FlexiMvvm.Views;
 using Debug = System.Diagnostics.Debug;
 using Uri = Android.Net.Uri;
 using WelneRo.ZalnoRel.Droid.Bindings;
+using static WelneRo.ZalnoRel.Droid.Resource;
 
 namespace WelneRo.ZalnoRel.Droid.Views.Order.OrderCheckout
 {
@@ -207,7 +209,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Order.OrderCheckout
 
             _orderPriceView = FindViewById<OrderPriceView>(Id.orderPriceView);
 
-            _addTipView = _orderPriceView.FindViewById<AddTipView>(Id.addTipSectionView);
+            _addTipView = _orderPriceView.FindViewById<AddTipView>(Id.containerAddTip);
             // With this set, the price view also shows the tip line when the tip is zero.
             _orderPriceView.IsZeroTipsVisible = true;
             _addPromoCodeNavigationButton = FindViewById<PromoCodeButton>(Id.addPromoCodeNavigationButton);
@@ -564,13 +566,13 @@ namespace WelneRo.ZalnoRel.Droid.Views.Order.OrderCheckout
         /// </summary>
         private void OnAcceptHandler(object? sender, EventArgs e)
         {
-            _requestUserActionDialogParameters.OptionsCommand.Execute(RequestUserActionInteraction.Option.First);
+            _requestUserActionDialogParameters.OptionsCommand.Execute(RequestUserActionInteraction.Option.FirstOption);
             _requestUserActionDialog.Dismiss();
         }
 
         private void OnDeclineHandler(object? sender, EventArgs e)
         {
-            _requestUserActionDialogParameters.OptionsCommand.Execute(RequestUserActionInteraction.Option.Second);
+            _requestUserActionDialogParameters.OptionsCommand.Execute(RequestUserActionInteraction.Option.SecondOption);
             _requestUserActionDialog.Dismiss();
         }
 
@@ -605,7 +607,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Order.OrderCheckout
             // place.
             switch (inlineMessage.MessageType)
             {
-                case InlineMessageType.Information:
+                case InlineMessageType.Info:
                     _personalInfoInlineMessageView.SetBackgroundResource(Drawable.AppErrorMessageBackground);
                     _personalInfoInlineMessageView.Visibility = ViewStates.Visible;
                     _personalInfoInlineMessageImageView.Visibility = ViewStates.Gone;
@@ -645,7 +647,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Order.OrderCheckout
 
             switch (inlineMessage.MessageType)
             {
-                case InlineMessageType.Information:
+                case InlineMessageType.Info:
                     _paymentsInlineMessageView.SetBackgroundResource(Drawable.AppErrorMessageBackground);
                     _paymentsInlineMessageView.Visibility = ViewStates.Visible;
                     _paymentsInlineMessageImageView.Visibility = ViewStates.Gone;

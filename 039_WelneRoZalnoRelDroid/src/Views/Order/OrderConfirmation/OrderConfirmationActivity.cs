@@ -194,7 +194,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Order.OrderConfirmation
       // Points are hidden when the loyalty program is unavailable, but PointsEarned is still
       // pushed to the view.
       bindingSet.Bind(_pointsCountView).For(v => v.VisibilityBinding()).To(vm => vm.IsLoyaltyProgramAvailable).WithConversion<VisibleGoneValueConverter>();
-      bindingSet.Bind(_pointsCountView).For(v => v.Bind(
+      bindingSet.Bind(_pointsCountView).For(v => v.Bind<PointsCountView, int>(
                               (view, value) => view.PointsEarned = value)).To(vm => vm.PointsEarned);
       // IsPickup drives three views. Pickup details show for a pickup order, while the delivery
       // details and tracking info show only for a delivery order.

@@ -7,6 +7,7 @@ using FlexiMvvm;
 using FlexiMvvm.Bindings;
 using FlexiMvvm.ValueConverters;
 using FlexiMvvm.ViewModels;
+using WelneRo.Framework;
 using WelneRo.Framework.Theme;
 using WelneRo.ZalnoRel.Droid.Bindings;
 using WelneRo.ZalnoRel.Droid.ValueConverters;
@@ -132,7 +133,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Order.OrderReview
 
             // Subscribe weakly so the view model does not keep this fragment alive. The handler
             // reads views found above, so the subscription must stay after they are assigned.
-            GenericInteractionWeakEventSubscriptionExtensions.RequestedWeakSubscribe(ViewModel.HighlightOrderTimeInteraction, HighlightOrderTimeInteraction_Requested);
+            InteractionExtensions.RequestedWeakSubscribe(ViewModel.HighlightOrderTimeInteraction, HighlightOrderTimeInteraction_Requested);
 
             return view;
         }
