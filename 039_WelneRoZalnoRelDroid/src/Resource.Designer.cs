@@ -8195,6 +8195,9 @@ namespace WelneRo.ZalnoRel.Droid
 			// aapt resource value: 0x7F0B82E0
 			public static int guestPromoView = 2131460832;
 			
+			// aapt resource value: 0x7F0B82E1
+			public static int addTipSectionView = 2131460833;
+			
 		}
 		
 		public partial class Layout

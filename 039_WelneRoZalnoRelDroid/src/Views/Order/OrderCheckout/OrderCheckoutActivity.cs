@@ -209,7 +209,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Order.OrderCheckout
 
             _orderPriceView = FindViewById<OrderPriceView>(Id.orderPriceView);
 
-            _addTipView = _orderPriceView.FindViewById<AddTipView>(Id.containerAddTip);
+            _addTipView = _orderPriceView.FindViewById<AddTipView>(Id.addTipSectionView);
             // With this set, the price view also shows the tip line when the tip is zero.
             _orderPriceView.IsZeroTipsVisible = true;
             _addPromoCodeNavigationButton = FindViewById<PromoCodeButton>(Id.addPromoCodeNavigationButton);
