@@ -215,15 +215,15 @@ namespace FlexiMvvm.Bindings
         }
     }
 
-    /// <summary>A view's default binding: a button's taps run the source command, a text view shows the source text.</summary>
-    public static class DefaultBindings
+    /// <summary>Each view's default binding: the text of a text view, the taps of a button.</summary>
+    public static class BindingSetDefaultExtensions
     {
-        public static SourceItemBindingSetItem<TSourceItem, View, object> BindDefault<TSourceItem>(this BindingSet<TSourceItem> bindingSet, Button button)
-            where TSourceItem : class
-            => bindingSet.Bind(button).For(v => v.ClickBinding(false));
-
         public static SourceItemBindingSetItem<TSourceItem, TextView, string> BindDefault<TSourceItem>(this BindingSet<TSourceItem> bindingSet, TextView textView)
             where TSourceItem : class
             => bindingSet.Bind(textView).For(v => v.TextBinding());
+
+        public static SourceItemBindingSetItem<TSourceItem, View, object> BindDefault<TSourceItem>(this BindingSet<TSourceItem> bindingSet, Button button, bool trackCanExecuteCommandChanged = false)
+            where TSourceItem : class
+            => bindingSet.Bind(button).For(v => v.ClickBinding(trackCanExecuteCommandChanged));
     }
 }
