@@ -115,6 +115,8 @@ namespace Android.App
         public Intent ResultData { get; private set; }
         public Activity Parent => null;
         public string Title { get; set; }
+        public void SetTitle(int titleId) => Title = Resources.GetString(titleId);
+        public void SetTitle(string title) => Title = title;
         public int ThemeResId { get; private set; }
         public override Android.Content.Res.Resources.Theme Theme => themeInstance ??= Resources.NewTheme();
         Android.Content.Res.Resources.Theme themeInstance;

@@ -240,6 +240,7 @@ namespace Android.Content.Res
         public int GetIdentifier(string name, string defType, string defPackage) => Android.Runtime.ResourceIdManager.GetId(defType == "id" ? "Id" : char.ToUpperInvariant(defType[0]) + defType.Substring(1), name);
 
         public Android.Graphics.Drawables.Drawable GetDrawable(int id, Theme theme) => new Android.Graphics.Drawables.Drawable { ResourceId = id };
+        public Android.Graphics.Drawables.Drawable GetDrawable(int id) => GetDrawable(id, null);
 
         public sealed class Theme : Java.Lang.Object
         {

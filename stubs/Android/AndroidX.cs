@@ -890,6 +890,7 @@ namespace AndroidX.ConstraintLayout.Widget
             public int BottomToBottom { get; set; } = -1;
             public int StartToStart { get; set; } = -1;
             public int EndToEnd { get; set; } = -1;
+            public int MatchConstraintMaxHeight { get; set; }
         }
     }
 
@@ -1106,6 +1107,7 @@ namespace AndroidX.ViewPager.Widget
         public ViewPager(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
         public PagerAdapter Adapter { get; set; }
+        public int OffscreenPageLimit { get; set; } = 1;
 
         public int CurrentItem
         {

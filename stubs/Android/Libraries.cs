@@ -146,6 +146,10 @@ namespace Android.Gms.Maps.Model
         public LatLng Southwest { get; }
         public LatLng Northeast { get; }
         public LatLng Center => new LatLng((Southwest.Latitude + Northeast.Latitude) / 2, (Southwest.Longitude + Northeast.Longitude) / 2);
+        /// <summary>The smallest bounds holding these and <paramref name="point"/> (longitudes taken without wrapping).</summary>
+        public LatLngBounds Including(LatLng point) => new LatLngBounds(
+            new LatLng(Math.Min(Southwest.Latitude, point.Latitude), Math.Min(Southwest.Longitude, point.Longitude)),
+            new LatLng(Math.Max(Northeast.Latitude, point.Latitude), Math.Max(Northeast.Longitude, point.Longitude)));
         public bool Contains(LatLng point) => point.Latitude >= Southwest.Latitude && point.Latitude <= Northeast.Latitude
             && (Southwest.Longitude <= Northeast.Longitude ? point.Longitude >= Southwest.Longitude && point.Longitude <= Northeast.Longitude : point.Longitude >= Southwest.Longitude || point.Longitude <= Northeast.Longitude);
     }

@@ -34,7 +34,10 @@ namespace FlexiMvvm.Bindings
         WithoutTarget,
 
         /// <summary>Held the same way; named by callers that let the view own the target.</summary>
-        Weak
+        Weak,
+
+        /// <summary>Held the same way; named by callers that hold the target themselves.</summary>
+        INSTANCE
     }
 
     /// <summary>A reference to a binding target.</summary>

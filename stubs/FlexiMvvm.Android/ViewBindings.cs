@@ -91,6 +91,17 @@ namespace FlexiMvvm.Bindings
                 },
                 () => "TextAndTextChanged");
 
+        /// <summary>The text goes to the source after each change; source values are not shown.</summary>
+        public static TargetItemBinding<TextView, string> AfterTextChangedBinding(this IItemReference<TextView> viewReference)
+            => new TargetItemTwoWayCustomBinding<TextView, string, AfterTextChangedEventArgs>(
+                viewReference,
+                (view, handler) => view.AfterTextChanged += handler,
+                (view, handler) => view.AfterTextChanged -= handler,
+                (view, canExecuteCommand) => { },
+                (view, args) => view.Text,
+                (view, value) => { },
+                () => "AfterTextChanged");
+
         public static TargetItemBinding<CompoundButton, bool> CheckedBinding(this IItemReference<CompoundButton> viewReference)
             => new TargetItemOneWayCustomBinding<CompoundButton, bool>(viewReference, (view, value) => view.Checked = value, () => "Checked");
 
@@ -130,6 +141,9 @@ namespace FlexiMvvm.Bindings
 
         public static TargetItemBinding<ImageView, int> SetImageResourceBinding(this IItemReference<ImageView> viewReference)
             => new TargetItemOneWayCustomBinding<ImageView, int>(viewReference, (view, value) => view.SetImageResource(value), () => "SetImageResource");
+
+        public static TargetItemBinding<ViewPager, int> CurrentItemBinding(this IItemReference<ViewPager> viewReference)
+            => new TargetItemOneWayCustomBinding<ViewPager, int>(viewReference, (view, value) => view.CurrentItem = value, () => "CurrentItem");
 
         /// <summary>The current page both ways.</summary>
         public static TargetItemBinding<ViewPager, int> SetCurrentItemAndPageSelectedBinding(this IItemReference<ViewPager> viewReference)

@@ -229,6 +229,8 @@ namespace WelneRo.ZalnoRel.Common.Resources  {
 
         public static string Migration_Loyalty_Points_Maybe_Later_Button_Text => ResourceManager.GetString("Migration_Loyalty_Points_Maybe_Later_Button_Text", Culture).SelfOrEmpty();
 
+        public static string BackToLoyalty_Verify_Title => ResourceManager.GetString("BackToLoyalty_Verify_Title", Culture).SelfOrEmpty();
+
         public static string Migration_Loyalty_Points_Verify_Layout_Header_Text => ResourceManager.GetString("Migration_Loyalty_Points_Verify_Layout_Header_Text", Culture).SelfOrEmpty();
 
         public static string Migration_Loyalty_Points_Verify_Description_Text => ResourceManager.GetString("Migration_Loyalty_Points_Verify_Description_Text", Culture).SelfOrEmpty();

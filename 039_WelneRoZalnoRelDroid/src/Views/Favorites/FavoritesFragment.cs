@@ -83,11 +83,11 @@ namespace WelneRo.ZalnoRel.Droid.Views.Favorites
 
             switch (viewModel.ItemType)
             {
-                case FavoriteItemsSource.Favorites:
+                case FavoriteItemsSource.FavoriteProducts:
                     return new FavoriteProductsFragment();
-                case FavoriteItemsSource.Recent:
+                case FavoriteItemsSource.RecentOrders:
                     return new RecentOrdersFragment();
-                case FavoriteItemsSource.Featured:
+                case FavoriteItemsSource.FeaturedProducts:
                     return new FeaturedProducts.FeaturedProductsFragment();
                 // Unknown sources fall back to the favorites page so the pager always gets a page
                 // for a valid item.

@@ -106,63 +106,63 @@ namespace WelneRo.ZalnoRel.Droid.Views.RewardsAndOffers
             base.Bind(bindingSet);
             #region _rewards
             bindingSet.Bind(RewardsItemsSource)
-                .ItemsBinding()
+                .For(v => v.ItemsBinding())
                 .To(vm => vm.Rewards);
             bindingSet.Bind(_rewardsAndOffersLoadingView)
-                .VisibilityBinding()
+                .For(v => v.VisibilityBinding())
                 .To(vm => vm.ActivityIndicatorViewModel.IsLoading)
                 .WithConversion(new FlexiMvvm.ValueConverters.VisibleGoneValueConverter());
             // Hides the entire panel, including the loading indicator, when the view model reports
             // the section as unavailable.
             bindingSet.Bind(this)
-                .VisibilityBinding()
+                .For(v => v.VisibilityBinding())
                 .To(vm => vm.IsAvailable)
                 .WithConversion(new FlexiMvvm.ValueConverters.VisibleGoneValueConverter());
             // Custom one-way bindings: each change of the expanded flag calls back into
             // ChangeOffersExpanded or ChangeRewardsExpanded.
             bindingSet.Bind(this)
-                .ExpandedOffersBinding()
+                .For(v => v.ExpandedOffersBinding())
                 .To(vm => vm.IsOffersExpanded);
             bindingSet.Bind(this)
-                .ExpandedRewardsBinding()
+                .For(v => v.ExpandedRewardsBinding())
                 .To(vm => vm.IsRewardsExpanded);
             bindingSet.Bind(_offersExpandButton)
-                .ClickBinding()
+                .For(v => v.ClickBinding())
                 .To(vm => vm.ToggleOffersCommand);
             bindingSet.Bind(_offersExpandButton)
-                .VisibilityBinding()
+                .For(v => v.VisibilityBinding())
                 .To(vm => vm.IsOffersExpandable)
                 .WithConversion(new FlexiMvvm.ValueConverters.VisibleGoneValueConverter());
             bindingSet.Bind(_offersOverlay)
-                .VisibilityBinding()
+                .For(v => v.VisibilityBinding())
                 .To(vm => vm.IsOffersOverlayVisible)
                 .WithConversion(new FlexiMvvm.ValueConverters.VisibleGoneValueConverter());
             bindingSet.Bind(_rewardsExpandButton)
-                .ClickBinding()
+                .For(v => v.ClickBinding())
                 .To(vm => vm.ToggleRewardsCommand);
             bindingSet.Bind(_rewardsExpandButton)
-                .VisibilityBinding()
+                .For(v => v.VisibilityBinding())
                 .To(vm => vm.IsRewardsExpandable)
                 .WithConversion(new FlexiMvvm.ValueConverters.VisibleGoneValueConverter());
             bindingSet.Bind(_rewardsOverlay)
-                .VisibilityBinding()
+                .For(v => v.VisibilityBinding())
                 .To(vm => vm.IsRewardsOverlayVisible)
                 .WithConversion(new FlexiMvvm.ValueConverters.VisibleGoneValueConverter());
             #endregion
 
             #region _checkout
             bindingSet.Bind(OffersItemsSource)
-                .ItemsBinding()
+                .For(v => v.ItemsBinding())
                 .To(vm => vm.Offers);
 
             // Rewards and offers sections hide independently, so one can show while the other is
             // gone.
             bindingSet.Bind(_rewardsAndOffersRewardsView)
-                .VisibilityBinding()
+                .For(v => v.VisibilityBinding())
                 .To(vm => vm.IsRewardsAvailable)
                 .WithConversion(new FlexiMvvm.ValueConverters.VisibleGoneValueConverter());
             bindingSet.Bind(_rewardsAndOffersOffersView)
-                .VisibilityBinding()
+                .For(v => v.VisibilityBinding())
                 .To(vm => vm.IsOffersAvailable)
                 .WithConversion(new FlexiMvvm.ValueConverters.VisibleGoneValueConverter());
             #endregion

@@ -90,27 +90,27 @@ namespace WelneRo.ZalnoRel.Droid.Views.Favorites.FavoriteProducts
 
             // The overlay follows the shared activity indicator, so it shows for any load in the
             // view model, not just favourites.
-            bindingSet.Bind(_loadingView).IsLoadingBinding().To(vm => vm.ActivityIndicatorViewModel.IsLoading);
+            bindingSet.Bind(_loadingView).For(v => v.IsLoadingBinding()).To(vm => vm.ActivityIndicatorViewModel.IsLoading);
 
-            bindingSet.Bind(_emptyStateContainer.EmptyStateButton).ClickBinding().To(vm => vm.NavigateToMenuCommand);
+            bindingSet.Bind(_emptyStateContainer.EmptyStateButton).For(v => v.ClickBinding()).To(vm => vm.NavigateToMenuCommand);
 
             //State Visibility
-            bindingSet.Bind(_favoriteAvailableProductsSectionContainer).VisibilityBinding().To(vm => vm.AnyAvailableProducts).WithConversion<VisibleGoneValueConverter>();
-            bindingSet.Bind(_favoriteUnavailableProductsSectionLinearLayout).VisibilityBinding().To(vm => vm.AnyUnavailableProducts).WithConversion<VisibleGoneValueConverter>();
+            bindingSet.Bind(_favoriteAvailableProductsSectionContainer).For(v => v.VisibilityBinding()).To(vm => vm.AnyAvailableProducts).WithConversion<VisibleGoneValueConverter>();
+            bindingSet.Bind(_favoriteUnavailableProductsSectionLinearLayout).For(v => v.VisibilityBinding()).To(vm => vm.AnyUnavailableProducts).WithConversion<VisibleGoneValueConverter>();
 
             //Sections Binding
-            bindingSet.Bind(_favoriteAvailableProductsAdapter).ItemsBinding().To(vm => vm.AvailableFavoriteProducts);
-            bindingSet.Bind(_favoriteUnavailableProductsAdapter).ItemsBinding().To(vm => vm.UnavailableFavoriteProducts);
+            bindingSet.Bind(_favoriteAvailableProductsAdapter).For(v => v.ItemsBinding()).To(vm => vm.AvailableFavoriteProducts);
+            bindingSet.Bind(_favoriteUnavailableProductsAdapter).For(v => v.ItemsBinding()).To(vm => vm.UnavailableFavoriteProducts);
 
             // Empty, guest and error visibility are separate flags; if more than one is true, more
             // than one view shows.
-            bindingSet.Bind(_emptyStateContainer).VisibilityBinding().To(vm => vm.IsEmptyState).WithConversion<VisibleGoneValueConverter>();
-            bindingSet.Bind(_guestInfoContainer).VisibilityBinding().To(vm => vm.IsGuest).WithConversion<VisibleGoneValueConverter>();
-            bindingSet.Bind(_guestInfoContainer.EmptyStateButton).ClickBinding().To(vm => vm.NavigateToWelcomeCommand);
+            bindingSet.Bind(_emptyStateContainer).For(v => v.VisibilityBinding()).To(vm => vm.IsEmptyState).WithConversion<VisibleGoneValueConverter>();
+            bindingSet.Bind(_guestInfoContainer).For(v => v.VisibilityBinding()).To(vm => vm.IsGuest).WithConversion<VisibleGoneValueConverter>();
+            bindingSet.Bind(_guestInfoContainer.EmptyStateButton).For(v => v.ClickBinding()).To(vm => vm.NavigateToWelcomeCommand);
 
-            bindingSet.Bind(_errorStateContainer).VisibilityBinding().To(vm => vm.IsErrorState).WithConversion<VisibleGoneValueConverter>();
+            bindingSet.Bind(_errorStateContainer).For(v => v.VisibilityBinding()).To(vm => vm.IsErrorState).WithConversion<VisibleGoneValueConverter>();
             // The error view's retry reruns the same refresh that OnResume runs.
-            bindingSet.Bind(_errorStateContainer.EmptyStateButton).ClickBinding().To(vm => vm.RefreshFavoritesCommand);
+            bindingSet.Bind(_errorStateContainer.EmptyStateButton).For(v => v.ClickBinding()).To(vm => vm.RefreshFavoritesCommand);
         }
 
         public override void OnResume()

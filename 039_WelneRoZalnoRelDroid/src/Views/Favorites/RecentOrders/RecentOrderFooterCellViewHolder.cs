@@ -60,14 +60,14 @@ namespace WelneRo.ZalnoRel.Droid.Views.Favorites.RecentOrders
 			base.Bind(group);
 			
 			this._orderStateInformationView.InformationTextView.Text = group.OrderStateText;
-			// Valid orders get the valid style and Expired the error style; any other state,
+			// Completed orders get the valid style and Canceled the error style; any other state,
 			// including states added later, falls back to the warning style.
 			switch (group.OrderState)
 			{
-				case OrderState.Valid:
+				case OrderState.Completed:
 					this._orderStateInformationView.SetValidStlye();
 					break;
-				case OrderState.Expired:
+				case OrderState.Canceled:
 					this._orderStateInformationView.SetErrorStlye();
 					break;
 				default:

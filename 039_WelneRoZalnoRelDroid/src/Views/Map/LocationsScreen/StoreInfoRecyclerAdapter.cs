@@ -68,7 +68,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Map.LocationsScreen
                 case LocationListEmptyStateItemViewTypeCode:
 
                     itemView = layoutInflater.Inflate(
-                        WelneRo.Framework.Views.Resource.Layout.empty_state_item,
+                        WelneRo.Framework.Presentation.Resource.Layout.empty_state_item,
                         parent,
                         false,
                         _themeResourceId);

@@ -10,7 +10,7 @@ using WelneRo.Framework.Views;
 using WelneRo.ZalnoRel.Common.Resources;
 using WelneRo.ZalnoRel.Droid.Views.Shared.Controls;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Rewards.Coupons;
-using EmptyStateView = WelneRo.Framework.Views.EmptyStateView;
+using EmptyStateView = WelneRo.ZalnoRel.Droid.Views.Shared.Controls.EmptyStateView;
 
 namespace WelneRo.ZalnoRel.Droid.Views.Rewards.Coupons
 {

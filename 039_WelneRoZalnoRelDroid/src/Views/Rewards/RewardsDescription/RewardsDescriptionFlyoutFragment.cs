@@ -48,7 +48,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Rewards.RewardsDescription
         {
             // If no theme is found, _themeResourceId stays 0 and the dialog is created with that
             // value.
-            if (ThemeManager.TryGetTheme(parent: this, out var theme))
+            if (ThemeManager.TryGetTheme(fragment: this, out var theme))
             {
                 _themeResourceId = theme;
             }
@@ -105,7 +105,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Rewards.RewardsDescription
             {
                 // Looks up the Material bottom-sheet container by its library id; if it is absent,
                 // dragging is left unchanged.
-                var sheet = flyoutDialog.FindViewById<FrameLayout>(WelneRo.Framework.Views.Resource.Id.design_bottom_sheet);
+                var sheet = flyoutDialog.FindViewById<FrameLayout>(Resource.Id.design_bottom_sheet);
 
                 if (sheet != null)
                 {
