@@ -115,8 +115,7 @@ namespace Android.App
         public Intent ResultData { get; private set; }
         public Activity Parent => null;
         public string Title { get; set; }
-        public void SetTitle(int titleId) => Title = Resources.GetString(titleId);
-        public void SetTitle(string title) => Title = title;
+        public void SetTitle(int titleId) => Title = GetString(titleId);
         public int ThemeResId { get; private set; }
         public override Android.Content.Res.Resources.Theme Theme => themeInstance ??= Resources.NewTheme();
         Android.Content.Res.Resources.Theme themeInstance;
@@ -124,6 +123,7 @@ namespace Android.App
         public IMenu OptionsMenu { get; private set; }
 
         public override void SetTheme(int resid) { ThemeResId = resid; Theme.ApplyStyle(resid, true); }
+        public void SetTitle(string title) => Title = title;
 
         public virtual void SetContentView(int layoutResID)
         {

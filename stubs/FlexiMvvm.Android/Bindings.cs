@@ -36,7 +36,7 @@ namespace FlexiMvvm.Bindings
         /// <summary>Held the same way; named by callers that let the view own the target.</summary>
         Weak,
 
-        /// <summary>Held the same way; named by callers that hold the target themselves.</summary>
+        /// <summary>Held the same way; named by callers that hold the target instance themselves.</summary>
         INSTANCE
     }
 

@@ -91,17 +91,6 @@ namespace FlexiMvvm.Bindings
                 },
                 () => "TextAndTextChanged");
 
-        /// <summary>The text goes to the source after each change; source values are not shown.</summary>
-        public static TargetItemBinding<TextView, string> AfterTextChangedBinding(this IItemReference<TextView> viewReference)
-            => new TargetItemTwoWayCustomBinding<TextView, string, AfterTextChangedEventArgs>(
-                viewReference,
-                (view, handler) => view.AfterTextChanged += handler,
-                (view, handler) => view.AfterTextChanged -= handler,
-                (view, canExecuteCommand) => { },
-                (view, args) => view.Text,
-                (view, value) => { },
-                () => "AfterTextChanged");
-
         public static TargetItemBinding<CompoundButton, bool> CheckedBinding(this IItemReference<CompoundButton> viewReference)
             => new TargetItemOneWayCustomBinding<CompoundButton, bool>(viewReference, (view, value) => view.Checked = value, () => "Checked");
 
