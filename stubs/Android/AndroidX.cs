@@ -1120,6 +1120,7 @@ namespace AndroidX.ViewPager.Widget
         public ViewPager(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
         public PagerAdapter Adapter { get; set; }
+        public int OffscreenPageLimit { get; set; } = 1;
 
         public int CurrentItem
         {

@@ -157,6 +157,9 @@ namespace FlexiMvvm.Bindings
         public static TargetItemBinding<ImageView, int> SetImageResourceBinding(this IItemReference<ImageView> viewReference)
             => new TargetItemOneWayCustomBinding<ImageView, int>(viewReference, (view, value) => view.SetImageResource(value), () => "SetImageResource");
 
+        public static TargetItemBinding<ViewPager, int> CurrentItemBinding(this IItemReference<ViewPager> viewReference)
+            => new TargetItemOneWayCustomBinding<ViewPager, int>(viewReference, (view, value) => view.CurrentItem = value, () => "CurrentItem");
+
         /// <summary>The current page both ways.</summary>
         public static TargetItemBinding<ViewPager, int> SetCurrentItemAndPageSelectedBinding(this IItemReference<ViewPager> viewReference)
             => new TargetItemTwoWayCustomBinding<ViewPager, int, ViewPager.PageSelectedEventArgs>(
