@@ -137,9 +137,6 @@ namespace Android.Widget
         Android.Graphics.Drawables.Drawable[] compoundDrawables = new Android.Graphics.Drawables.Drawable[4];
         /// <summary>The left, top, right and bottom drawables (null where none is set).</summary>
         public Android.Graphics.Drawables.Drawable[] GetCompoundDrawables() => (Android.Graphics.Drawables.Drawable[])compoundDrawables.Clone();
-        public float LineSpacingExtra { get; private set; }
-        public float LineSpacingMultiplier { get; private set; } = 1f;
-        public void SetLineSpacing(float add, float mult) { LineSpacingExtra = add; LineSpacingMultiplier = mult; }
         public Android.Graphics.Paint Paint { get; } = new Android.Graphics.Paint();
         public int LineCount => string.IsNullOrEmpty(text) ? 0 : text.Split('\n').Length;
         public int Length() => text.Length;

@@ -716,16 +716,6 @@ namespace FFImageLoading.Cross
     }
 }
 
-namespace Xamarin.Essentials
-{
-    /// <summary>Xamarin.Essentials' Android colour conversion.</summary>
-    public static class PlatformColorExtensions
-    {
-        public static global::Android.Graphics.Color ToPlatformColor(this System.Drawing.Color color)
-            => new global::Android.Graphics.Color(color.A, color.R, color.G, color.B);
-    }
-}
-
 namespace FFImageLoading.Args
 {
     /// <summary>Raised by an image view once its image has loaded.</summary>

@@ -1,5 +1,5 @@
 // Stand-in for FlexiMvvm's Android part (FlexiMvvm.Views): fragment manager and fragment transaction
-// helpers the side-bar activity calls. Written from the project's calls.
+// helper the side-bar activity calls. Written from the project's calls.
 using System;
 using AndroidX.Fragment.App;
 using FlexiMvvm.Weak.Subscriptions;
@@ -8,10 +8,6 @@ namespace FlexiMvvm.Views
 {
     public static class FragmentManagerExtensions
     {
-        /// <summary>Adds the transaction to the back stack (under <paramref name="name"/>) only when <paramref name="condition"/> holds.</summary>
-        public static FragmentTransaction AddToBackStackIf(this FragmentTransaction transaction, bool condition, string name = null)
-            => condition ? transaction.AddToBackStack(name) : transaction;
-
         public static IDisposable BackStackChangedWeakSubscribe(this FragmentManager fragmentManager, EventHandler handler)
         {
             if (handler == null)
