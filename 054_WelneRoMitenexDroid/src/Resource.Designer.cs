@@ -3873,6 +3873,9 @@ namespace WelneRo.Mitenex.Droid
 			
 			// aapt resource value: 0x7F08C009
 			public static int ic_arrow_up = 2131279881;
+			
+			// aapt resource value: 0x7F08C00A
+			public static int notification_icon = 2131279882;
 		}
 		
 		public partial class Id

@@ -275,10 +275,11 @@ namespace AndroidX.Fragment.App
         public FragmentTransaction SetReorderingAllowed(bool reorderingAllowed) => this;
         public string BackStackName { get; private set; }
 
-        public int Commit() { manager.Execute(this, operations); return 0; }
+        /// <summary>Runs on the main loop after the current work, as on a device (CommitNow runs at once).</summary>
+        public int Commit() { manager.Enqueue(this, operations); return 0; }
         public int CommitAllowingStateLoss() => Commit();
-        public void CommitNow() => Commit();
-        public void CommitNowAllowingStateLoss() => Commit();
+        public void CommitNow() => manager.Execute(this, operations);
+        public void CommitNowAllowingStateLoss() => CommitNow();
     }
 
     /// <summary>Keeps the added fragments (found by tag or container id) and hands each transaction to the host.</summary>
@@ -313,7 +314,30 @@ namespace AndroidX.Fragment.App
 
         public Fragment FindFragmentByTag(string tag) => fragments.LastOrDefault(f => f.Tag == tag);
         public Fragment FindFragmentById(int id) => fragments.LastOrDefault(f => f.Id == id);
-        public bool ExecutePendingTransactions() => false;
+        readonly List<Action> pendingTransactions = new List<Action>();
+
+        internal void Enqueue(FragmentTransaction transaction, List<FragmentOperation> operations)
+        {
+            if (ActivityHost.Current == null)
+            {
+                Execute(transaction, operations);
+                return;
+            }
+            pendingTransactions.Add(() => Execute(transaction, operations));
+            ActivityHost.Post(() => ExecutePendingTransactions());
+        }
+
+        public bool ExecutePendingTransactions()
+        {
+            var any = pendingTransactions.Count > 0;
+            while (pendingTransactions.Count > 0)
+            {
+                var transaction = pendingTransactions[0];
+                pendingTransactions.RemoveAt(0);
+                transaction();
+            }
+            return any;
+        }
 
         internal void Execute(FragmentTransaction transaction, List<FragmentOperation> operations)
         {

@@ -1,14 +1,20 @@
 using FlexiMvvm.DependencyInjection;
 using FlexiMvvm.Ioc;
 using WelneRo.Framework;
+using WelneRo.Framework.CallToActions;
 using WelneRo.Framework.Core.Services.Concurrency;
 using WelneRo.Framework.Core.Services.Facebook;
 using WelneRo.Framework.Navigation;
+using WelneRo.Framework.Network;
 using WelneRo.Framework.Presentation.Views.Account;
 using WelneRo.Framework.Presentation.Views.Menu;
 using WelneRo.Framework.Presentation.Views.Ordering;
 using WelneRo.Framework.Presentation.Views.Rewards;
+using WelneRo.Framework.PushNotifications;
+using WelneRo.Framework.RemoteConfig;
+using WelneRo.Framework.SslPinning;
 using WelneRo.Mitenex.Droid.Navigation;
+using WelneRo.Mitenex.Droid.PushNotifications;
 using WelneRo.Mitenex.Droid.Serices.Facebook;
 using WelneRo.Mitenex.Droid.Services.Concurrency;
 using WelneRo.Mitenex.Droid.Views.Account;
@@ -17,6 +23,7 @@ using WelneRo.Mitenex.Droid.Views.Ordering;
 using WelneRo.Mitenex.Droid.Views.Rewards;
 using WelneRo.Mitenex.Presentation.Navigation;
 using WelneRo.Mitenex.Presentation.ViewModels.Menu;
+using Xamarin.Essentials.Implementation;
 
 namespace WelneRo.Mitenex.Droid.Bootstrappers
 {
@@ -24,7 +31,8 @@ namespace WelneRo.Mitenex.Droid.Bootstrappers
 	{
 		/// <summary>
 		/// Registers the Android side of the app: the navigation services that open this app's
-		/// activities and fragments, Facebook sign-in and the main-thread scheduler.
+		/// activities and fragments, the device's HTTP handlers, notifications, call-to-actions, Facebook sign-in and the main-thread
+		/// scheduler.
 		/// </summary>
 		private void SetupDependencies(IServiceCollection serviceCollection, ISimpleIoc simpleIoc)
 		{
@@ -50,6 +58,17 @@ namespace WelneRo.Mitenex.Droid.Bootstrappers
 			serviceCollection.Add<IRewardsNavigationService, RewardsNavigationService>(
 				_ => new RewardsNavigationService(),
 				Reuse.Singleton);
+
+			// The device's HTTP handlers, checked against the pinned certificates.
+			serviceCollection.RegisterDefaultNetworkPlatformDependencies(provider => provider.GetRequiredService<ISslPinningService>());
+
+			// Notifications are posted on the app's channel; the permission requester asks for them.
+			serviceCollection.RegisterDefaultPushNotificationsPlatformDependencies(
+				_ => new NotificationFactory(),
+				_ => new SecureStorageImplementation());
+
+			// The call-to-action buttons the screens show are read from the remote config.
+			serviceCollection.RegisterDefaultCallToActionsDependencies(provider => provider.GetRequiredService<IRemoteConfigReadOnlyStorage>());
 
 			simpleIoc.Register<IFacebookService>(() => new FacebookService(), Reuse.Singleton);
 			simpleIoc.Register<ISchedulerProvider>(() => new SchedulerProvider(), Reuse.Transient);
