@@ -115,6 +115,7 @@ namespace Android.App
         public Intent ResultData { get; private set; }
         public Activity Parent => null;
         public string Title { get; set; }
+        public void SetTitle(int titleId) => Title = GetString(titleId);
         public int ThemeResId { get; private set; }
         public override Android.Content.Res.Resources.Theme Theme => themeInstance ??= Resources.NewTheme();
         Android.Content.Res.Resources.Theme themeInstance;
@@ -122,6 +123,7 @@ namespace Android.App
         public IMenu OptionsMenu { get; private set; }
 
         public override void SetTheme(int resid) { ThemeResId = resid; Theme.ApplyStyle(resid, true); }
+        public void SetTitle(string title) => Title = title;
 
         public virtual void SetContentView(int layoutResID)
         {
@@ -441,6 +443,7 @@ namespace Android
             public const int Message = 0x0102000b;
             public const int Button1 = 0x01020019;
             public const int Button2 = 0x0102001a;
+            public const int Autofill = 0x01020044;
         }
 
         public static class Attribute

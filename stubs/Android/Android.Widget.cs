@@ -30,6 +30,14 @@ namespace Android.Widget
         /// <summary>The flags the text is painted with.</summary>
         public Android.Graphics.PaintFlags PaintFlags { get; set; }
 
+        public float LineSpacingExtra { get; private set; }
+        public float LineSpacingMultiplier { get; private set; } = 1f;
+        public bool IncludeFontPadding { get; private set; } = true;
+        public int FirstBaselineToTopHeight { get; set; }
+
+        public void SetLineSpacing(float add, float mult) { LineSpacingExtra = add; LineSpacingMultiplier = mult; }
+        public void SetIncludeFontPadding(bool includepad) => IncludeFontPadding = includepad;
+
         public virtual string Text
         {
             get => text;
@@ -70,6 +78,7 @@ namespace Android.Widget
         public void SetText(string value, BufferType type) => Text = value;
         public void SetText(int resId) => Text = Resources.GetString(resId);
         public void SetText(Java.Lang.ICharSequence value, BufferType type) => Text = value?.ToString();
+        public void SetText(char[] text, int start, int len) => Text = new string(text, start, len);
         public void Append(string value) => Text = text + value;
 
         public void AddTextChangedListener(ITextWatcher watcher) => watchers.Add(watcher);
@@ -108,6 +117,7 @@ namespace Android.Widget
         public Android.Graphics.Typeface Typeface { get; set; }
         public void SetTypeface(Android.Graphics.Typeface tf, Android.Graphics.TypefaceStyle style) => Typeface = tf;
         public InputTypes InputType { get; set; } = InputTypes.ClassText;
+        public void SetRawInputType(InputTypes type) => InputType = type;
         public Android.Views.InputMethods.ImeAction ImeOptions { get; set; }
         public GravityFlags Gravity { get; set; }
         public int MaxLines { get; set; } = int.MaxValue;
@@ -127,9 +137,6 @@ namespace Android.Widget
         Android.Graphics.Drawables.Drawable[] compoundDrawables = new Android.Graphics.Drawables.Drawable[4];
         /// <summary>The left, top, right and bottom drawables (null where none is set).</summary>
         public Android.Graphics.Drawables.Drawable[] GetCompoundDrawables() => (Android.Graphics.Drawables.Drawable[])compoundDrawables.Clone();
-        public float LineSpacingExtra { get; private set; }
-        public float LineSpacingMultiplier { get; private set; } = 1f;
-        public void SetLineSpacing(float add, float mult) { LineSpacingExtra = add; LineSpacingMultiplier = mult; }
         public Android.Graphics.Paint Paint { get; } = new Android.Graphics.Paint();
         public int LineCount => string.IsNullOrEmpty(text) ? 0 : text.Split('\n').Length;
         public int Length() => text.Length;
@@ -232,6 +239,11 @@ namespace Android.Widget
 
         public virtual void Toggle() => Checked = !Checked;
 
+        /// <summary>The drawable id of the check mark, as last set.</summary>
+        public int ButtonDrawableResourceId { get; private set; }
+
+        public virtual void SetButtonDrawable(int resId) => ButtonDrawableResourceId = resId;
+
         public override bool PerformClick()
         {
             if (!Enabled)
@@ -297,6 +309,8 @@ namespace Android.Widget
         public virtual void SetImageBitmap(Android.Graphics.Bitmap bm) { ImageBitmap = bm; ImageResourceId = 0; Drawable = bm == null ? null : new Android.Graphics.Drawables.BitmapDrawable(bm); }
         public virtual void SetImageDrawable(Android.Graphics.Drawables.Drawable drawable) { Drawable = drawable; ImageResourceId = drawable?.ResourceId ?? 0; ImageBitmap = (drawable as Android.Graphics.Drawables.BitmapDrawable)?.Bitmap; }
         public void SetScaleType(ScaleType scaleType) => this.scaleType = scaleType;
+        /// <summary>How the image is placed in the view (used with <see cref="ScaleType.Matrix"/>).</summary>
+        public Android.Graphics.Matrix ImageMatrix { get; set; } = new Android.Graphics.Matrix();
 
         public sealed class ScaleType : Java.Lang.Object
         {
@@ -336,6 +350,7 @@ namespace Android.Widget
         public int Max { get; set; } = 100;
         public bool Indeterminate { get; set; }
         public Android.Content.Res.ColorStateList IndeterminateTintList { get; set; }
+        public Android.Content.Res.ColorStateList ProgressTintList { get; set; }
     }
 
     public class Space : View
@@ -392,6 +407,22 @@ namespace Android.Widget
         public RelativeLayout(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
         public RelativeLayout(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes) { }
         protected RelativeLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public new class LayoutParams : MarginLayoutParams
+        {
+            public LayoutParams(int width, int height) : base(width, height) { }
+
+            /// <summary>The rules placing the child relative to its parent.</summary>
+            public HashSet<LayoutRules> Rules { get; } = new HashSet<LayoutRules>();
+
+            public void AddRule(LayoutRules verb) => Rules.Add(verb);
+        }
+    }
+
+    /// <summary>Rules of RelativeLayout.LayoutParams, with Android's values.</summary>
+    public enum LayoutRules
+    {
+        CenterInParent = 13
     }
 
     public class ScrollView : FrameLayout

@@ -23,9 +23,9 @@ namespace FlexiMvvm.Collections
     }
 
     /// <summary>A view holder of the observable adapters; the adapter hands it its item.</summary>
-    public abstract class RecyclerViewObservableViewHolder : RecyclerView.ViewHolder
+    public class RecyclerViewObservableViewHolder : RecyclerView.ViewHolder
     {
-        protected RecyclerViewObservableViewHolder(View itemView)
+        public RecyclerViewObservableViewHolder(View itemView)
             : base(itemView)
         {
         }
@@ -189,7 +189,7 @@ namespace FlexiMvvm.Collections
             }
         }
 
-        internal IEnumerable Items
+        public IEnumerable Items
         {
             get => _items;
             set
@@ -261,7 +261,8 @@ namespace FlexiMvvm.Collections
             var row = _rows[position];
             if (holder is RecyclerViewObservableViewHolder observableHolder)
             {
-                observableHolder.BindItem(row.Value, ItemsContext);
+                // A plain list's header row is bound to the list's view model.
+                observableHolder.BindItem(row.Kind == RowKind.Header && !IsGrouped ? ItemsContext : row.Value, ItemsContext);
             }
 
             if (row.Kind == RowKind.Item)
@@ -456,7 +457,7 @@ namespace FlexiMvvm.Collections
 
         internal FragmentManager FragmentManager { get; }
 
-        internal IEnumerable Items
+        public IEnumerable Items
         {
             set
             {
