@@ -6227,6 +6227,21 @@ namespace WelneRo.Mitenex.Droid
 			
 			// aapt resource value: 0x7F0BC0CC
 			public static int product_details_nutrition_information_button = 2131476684;
+			
+			// aapt resource value: 0x7F09017F
+			public static int custom_field_edit_text = 2131296639;
+			
+			// aapt resource value: 0x7F09018B
+			public static int custom_field_error_image_view = 2131296651;
+			
+			// aapt resource value: 0x7F09018C
+			public static int custom_field_error_message_text_view = 2131296652;
+			
+			// aapt resource value: 0x7F0901EA
+			public static int custom_field_helper_text_view = 2131296746;
+			
+			// aapt resource value: 0x7F090584
+			public static int custom_field_underline_view = 2131297668;
 		}
 		
 		public partial class Layout
@@ -6811,6 +6826,9 @@ namespace WelneRo.Mitenex.Droid
 			
 			// aapt resource value: 0x7F0EC03F
 			public static int activity_view_all_combo_products = 2131673151;
+			
+			// aapt resource value: 0x7F0EC040
+			public static int view_custom_edit_text = 2131673152;
 		}
 		
 		public partial class Menu
