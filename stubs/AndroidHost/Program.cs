@@ -111,13 +111,17 @@ namespace WelneRo.AndroidHost
                     error = $"{parts[1]} has no item {parts[2]}";
                     return false;
                 default:
-                    error = $"unknown command: {line} (tap ID, type ID TEXT, item ID N, back, screen, quit)";
+                    error = $"unknown command: {line} (tap ID, type ID TEXT, item ID N, back, screen, quit; ID may be PARENT/CHILD)";
                     return false;
             }
         }
 
         static View Find(View view, string idName)
         {
+            // PARENT/CHILD: the CHILD inside the view PARENT (for ids that a repeated layout holds more than once).
+            var slash = idName.IndexOf('/');
+            if (slash > 0)
+                return Find(Find(view, idName.Substring(0, slash)), idName.Substring(slash + 1));
             if (view == null || view.Visibility == ViewStates.Gone)
                 return null;
             if (view.Id != 0 && ResourceIdManager.GetName("Id", view.Id) == idName)
