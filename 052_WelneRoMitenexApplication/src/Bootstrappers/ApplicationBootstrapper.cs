@@ -153,6 +153,10 @@ namespace WelneRo.Mitenex.Application.Bootstrappers
             // The locations invokers get IFrameworkClient through the provider callback.
             // IFrameworkClient is itself registered further down in this method.
             simpleIoc.ConfigureLocationsUsingDefaultInvokers(x => x.GetRequiredService<IFrameworkClient>());
+            simpleIoc.Register<WelneRo.Framework.Core.Services.Locations.IFavoriteLocationService>(() =>
+                new WelneRo.Mitenex.Application.Services.Locations.FavoriteLocationService(
+                    simpleIoc.Get<IPlatformClient>(),
+                    simpleIoc.Get<WelneRo.Framework.Core.Services.Locations.ILocationService>()), Reuse.Singleton);
 
             simpleIoc.Register<IHealthService>(() => 
                                                new HealthService(simpleIoc.Get<IPlatformClient>()), Reuse.Singleton);
