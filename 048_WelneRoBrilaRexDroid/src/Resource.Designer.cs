@@ -3939,6 +3939,12 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0BA000
 			public static int AltScreenState = 2131468288;
 			
+			// aapt resource value: 0x7F090141
+			public static int anchor_item_indicator_view = 2131296577;
+			
+			// aapt resource value: 0x7F090142
+			public static int anchor_item_title_text_view = 2131296578;
+			
 			// aapt resource value: 0x7F0BA806
 			public static int available_reward_applied_image_view = 2131470342;
 			
@@ -3981,8 +3987,14 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0BA814
 			public static int combo_review_title_item_title_text_view = 2131470356;
 			
+			// aapt resource value: 0x7F090105
+			public static int customization_group_name_text_view = 2131296517;
+			
 			// aapt resource value: 0x7F0BA003
 			public static int DeleteItemButton = 2131468291;
+			
+			// aapt resource value: 0x7F09046B
+			public static int included_ingredients_recycler_view = 2131297387;
 			
 			// aapt resource value: 0x7F0B1002
 			public static int LoadingLayout = 2131431426;
@@ -4046,6 +4058,30 @@ namespace WelneRo.BrilaRex.Droid
 			
 			// aapt resource value: 0x7F0BA00B
 			public static int QuantityLabel = 2131468299;
+			
+			// aapt resource value: 0x7F09011B
+			public static int quick_customization_group_name_text_view = 2131296539;
+			
+			// aapt resource value: 0x7F09011C
+			public static int quick_customization_included_item_customize_button = 2131296540;
+			
+			// aapt resource value: 0x7F09011D
+			public static int quick_customization_included_item_info_text_view = 2131296541;
+			
+			// aapt resource value: 0x7F090120
+			public static int quick_customization_included_item_mask_view = 2131296544;
+			
+			// aapt resource value: 0x7F09011E
+			public static int quick_customization_included_item_name_text_view = 2131296542;
+			
+			// aapt resource value: 0x7F09011A
+			public static int quick_customization_item_check_box = 2131296538;
+			
+			// aapt resource value: 0x7F09011F
+			public static int quick_customization_item_info_text_view = 2131296543;
+			
+			// aapt resource value: 0x7F090121
+			public static int quick_customization_item_name_text_view = 2131296545;
 			
 			// aapt resource value: 0x7F0BA817
 			public static int reward_card_amount_points_text_view = 2131470359;
@@ -6635,8 +6671,14 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0EA801
 			public static int cell_available_reward = 2131666945;
 			
+			// aapt resource value: 0x7F0C006D
+			public static int cell_included_ingredient = 2131492973;
+			
 			// aapt resource value: 0x7F0EA802
 			public static int cell_product_details_option = 2131666946;
+			
+			// aapt resource value: 0x7F0C00B6
+			public static int dialog_included_ingredients = 2131493046;
 			
 			// aapt resource value: 0x7F0EA800
 			public static int fragment_available_rewards = 2131666944;
