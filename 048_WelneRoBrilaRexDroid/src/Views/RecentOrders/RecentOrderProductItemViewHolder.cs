@@ -4,6 +4,7 @@ using FlexiMvvm.Collections;
 using FlexiMvvm.ValueConverters;
 using WelneRo.BrilaRex.Presentation.ViewModels.RecentOrders;
 using TextView = Android.Widget.TextView;
+using RecentOrderProductItemViewModel = WelneRo.Framework.Presentation.Views.Ordering.RecentOrders.RecentOrderProductItemViewModel;
 
 namespace WelneRo.BrilaRex.Droid.Views.RecentOrders
 {

@@ -5,6 +5,7 @@ using AndroidX.RecyclerView.Widget;
 using FlexiMvvm.Collections;
 using WelneRo.Framework.Views;
 using WelneRo.BrilaRex.Presentation.ViewModels.RecentOrders;
+using RecentOrderProductItemViewModel = WelneRo.Framework.Presentation.Views.Ordering.RecentOrders.RecentOrderProductItemViewModel;
 
 namespace WelneRo.BrilaRex.Droid.Views.RecentOrders;
 
