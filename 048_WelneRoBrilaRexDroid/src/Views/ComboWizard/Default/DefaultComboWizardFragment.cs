@@ -55,7 +55,7 @@ namespace WelneRo.BrilaRex.Droid.Views.ComboWizard.Default
             ActivityIndicatorView activityIndicatorView = result.FindViewById<ActivityIndicatorView>(Resource.Id.combo_wizard_default_activity_indicator);
             // The indicator is given the activity content view as its second argument, so it is
             // tied to the whole screen rather than only to this fragment's layout.
-            ActivityIndicatorViewHolder = new CoordinatorActivityIndicatorViewHolder(activityIndicatorView, result.FindViewById(Android.Resource.Id.Content));
+            ActivityIndicatorViewHolder = new CoordinatorActivityIndicatorViewHolder(activityIndicatorView, Activity.FindViewById(Android.Resource.Id.Content));
 
             return result;
         }

@@ -70,7 +70,7 @@ public class ExtendedComboWizardFragment : BindableFragmentBase<ExtendedComboWiz
         var activityIndicatorView = view.FindViewById<ActivityIndicatorView>(Resource.Id.activityIndicator);
         // The indicator affects the window's content root rather than a view in this layout, so
         // its effect spans the whole screen.
-        var activityIndicatorAffectedLayout = view.FindViewById(Android.Resource.Id.Content);
+        var activityIndicatorAffectedLayout = Activity.FindViewById(Android.Resource.Id.Content);
         ActivityIndicatorViewHolder = new CoordinatorActivityIndicatorViewHolder(
             activityIndicatorView,
             activityIndicatorAffectedLayout);
