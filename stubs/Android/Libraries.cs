@@ -154,6 +154,10 @@ namespace Android.Gms.Maps.Model
         public LatLng Southwest { get; }
         public LatLng Northeast { get; }
         public LatLng Center => new LatLng((Southwest.Latitude + Northeast.Latitude) / 2, (Southwest.Longitude + Northeast.Longitude) / 2);
+        /// <summary>The smallest bounds holding these and <paramref name="point"/> (longitudes taken without wrapping).</summary>
+        public LatLngBounds Including(LatLng point) => new LatLngBounds(
+            new LatLng(Math.Min(Southwest.Latitude, point.Latitude), Math.Min(Southwest.Longitude, point.Longitude)),
+            new LatLng(Math.Max(Northeast.Latitude, point.Latitude), Math.Max(Northeast.Longitude, point.Longitude)));
         public bool Contains(LatLng point) => point.Latitude >= Southwest.Latitude && point.Latitude <= Northeast.Latitude
             && (Southwest.Longitude <= Northeast.Longitude ? point.Longitude >= Southwest.Longitude && point.Longitude <= Northeast.Longitude : point.Longitude >= Southwest.Longitude || point.Longitude <= Northeast.Longitude);
     }
@@ -680,16 +684,43 @@ namespace FFImageLoading.Cross
         public MvxCachedImageView(Context context, IAttributeSet attrs) : base(context, attrs) { }
         protected MvxCachedImageView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public string ImagePath { get; set; }
+        private string _imagePath;
+
+        /// <summary>Setting a path "loads" it: the stand-in reports success for any non-empty path.</summary>
+        public string ImagePath
+        {
+            get => _imagePath;
+            set
+            {
+                _imagePath = value;
+                if (!string.IsNullOrEmpty(value))
+                {
+                    OnSuccess?.Invoke(this, new FFImageLoading.Args.SuccessEventArgs());
+                }
+            }
+        }
+
         public string LoadingPlaceholderImagePath { get; set; }
         public string ErrorPlaceholderImagePath { get; set; }
         public bool FadeAnimationEnabled { get; set; } = true;
+        public int FadeAnimationDuration { get; set; }
+        public bool FadeAnimationForCachedImages { get; set; }
+
+        public event EventHandler<FFImageLoading.Args.SuccessEventArgs> OnSuccess;
         public int DownsampleWidth { get; set; }
         public int DownsampleHeight { get; set; }
         public bool DownsampleUseDipUnits { get; set; }
 
         /// <summary>Transformations for the loaded image, applied in order (the stand-in loads no pixels).</summary>
         public System.Collections.Generic.List<object> Transformations { get; } = new System.Collections.Generic.List<object>();
+    }
+}
+
+namespace FFImageLoading.Args
+{
+    /// <summary>Raised by an image view once its image has loaded.</summary>
+    public class SuccessEventArgs : EventArgs
+    {
     }
 }
 
