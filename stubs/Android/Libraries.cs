@@ -708,11 +708,20 @@ namespace Plugin.CurrentActivity
     {
         public static ICurrentActivity Current { get; } = new CurrentActivityImplementation();
 
+        static bool followsActivities;
+
+        /// <summary>Once initialized with the application, each activity that is created or resumed becomes the current one.</summary>
+        internal static void ActivityCreatedOrResumed(global::Android.App.Activity activity)
+        {
+            if (followsActivities)
+                Current.Activity = activity;
+        }
+
         sealed class CurrentActivityImplementation : ICurrentActivity
         {
             public global::Android.App.Activity Activity { get; set; }
             public Context AppContext => global::Android.App.Application.Context ?? Activity;
-            public void Init(global::Android.App.Application application) => global::Android.App.Application.Context = application;
+            public void Init(global::Android.App.Application application) { global::Android.App.Application.Context = application; followsActivities = true; }
             public void Init(global::Android.App.Activity activity, Bundle bundle) => Activity = activity;
         }
     }

@@ -246,10 +246,17 @@ namespace WelneRo.AndroidHost
         IEnumerable<Fragment> FragmentsIn(int containerId) =>
             fragments.Where(f => f.ContainerId == containerId && containerId != 0).Select(f => f.Fragment);
 
-        void Add(FragmentManager manager, Fragment fragment, int containerId)
+        void Add(FragmentManager manager, Fragment fragment, int containerId, bool posted = false)
         {
             if (fragments.Any(f => f.Fragment == fragment))
                 return;
+            // Android runs a commit later on the main thread: a transaction made while the activity is
+            // still creating itself (before its content view holds the container) finds the container then.
+            if (!posted && containerId != 0 && FindContainer(manager, containerId) == null)
+            {
+                Post(() => Add(manager, fragment, containerId, true), 0);
+                return;
+            }
             var context = manager.Host?.Context ?? TopActivity;
             fragments.Add((fragment, containerId));
             fragment.PerformAttach(context);

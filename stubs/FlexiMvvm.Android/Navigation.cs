@@ -13,6 +13,12 @@ using FlexiMvvm.Views;
 
 namespace FlexiMvvm.Navigation
 {
+    /// <summary>The activity in front, as the device reports it.</summary>
+    public static class ViewProvider
+    {
+        public static Activity GetCurrentActivity() => Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity;
+    }
+
     /// <summary>Which view shows which view model (kept weakly on both sides).</summary>
     public static class NavigationViewProvider
     {
@@ -217,6 +223,10 @@ namespace FlexiMvvm.Navigation
 
             dialogFragment.Show(fromView.GetActivity().SupportFragmentManager, tag ?? dialogFragment.GetType().Name);
         }
+
+        public void NavigateToDialogFragment<TDialogFragment>(INavigationView<ILifecycleViewModel> fromView, TDialogFragment dialogFragment, string tag = null)
+            where TDialogFragment : DialogFragment
+            => NavigateToDialogFragment(fromView, (DialogFragment)dialogFragment, tag);
 
         public void NavigateToDialogFragmentForResult<TDialogFragment, TResult>(INavigationView<ILifecycleViewModelWithResultHandler> fromView, TDialogFragment dialogFragment, string tag = null)
             where TDialogFragment : DialogFragment

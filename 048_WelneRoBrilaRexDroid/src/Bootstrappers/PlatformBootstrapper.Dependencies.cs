@@ -2,15 +2,19 @@ using FlexiMvvm.DependencyInjection;
 using FlexiMvvm.Ioc;
 using WelneRo.Framework;
 using WelneRo.Framework.Core.Services.AppStore;
+using WelneRo.Framework.Core.Services.Concurrency;
 using WelneRo.Framework.Core.Services.Facebook;
 using WelneRo.Framework.Navigation;
 using WelneRo.Framework.Presentation.Views.Menu;
 using WelneRo.Framework.Presentation.Views.Ordering;
+using WelneRo.Framework.Presentation.Views.Rewards;
 using WelneRo.BrilaRex.Droid.Navigation;
 using WelneRo.BrilaRex.Droid.Serices.Facebook;
 using WelneRo.BrilaRex.Droid.Services.AppStore;
+using WelneRo.BrilaRex.Droid.Services.Concurrency;
 using WelneRo.BrilaRex.Droid.Views.Menu;
 using WelneRo.BrilaRex.Droid.Views.Order;
+using WelneRo.BrilaRex.Droid.Views.Rewards;
 using WelneRo.BrilaRex.Presentation.Navigation;
 using WelneRo.BrilaRex.Presentation.ViewModels.Menu;
 
@@ -35,9 +39,11 @@ namespace WelneRo.BrilaRex.Droid.Bootstrappers
 			simpleIoc.Register<IBrilaRexMenuNavigationService>(() => simpleIoc.Get<BrilaRexMenuNavigationService>(), Reuse.Singleton);
 			simpleIoc.Register<IMenuNavigationService>(() => simpleIoc.Get<BrilaRexMenuNavigationService>(), Reuse.Singleton);
 			simpleIoc.Register<IOrderingNavigationService>(() => new OrderingNavigationService(), Reuse.Singleton);
+			simpleIoc.Register<IRewardsNavigationService>(() => new RewardsNavigationService(), Reuse.Singleton);
 
 			simpleIoc.Register<IFacebookService>(() => new FacebookService(), Reuse.Singleton);
 			simpleIoc.Register<IAppStoreService>(() => new AppStoreService(), Reuse.Transient);
+			simpleIoc.Register<ISchedulerProvider>(() => new SchedulerProvider(), Reuse.Transient);
 		}
 	}
 }

@@ -27,7 +27,7 @@ using WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.SwapModifier
 namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization
 {
     [Generatable]
-    public class ProductCustomizationViewModel : LifecycleViewModelBase<ProductCustomizationParameters>, IViewModelWithLoadingStatus,
+    public class ProductCustomizationViewModel : LifecycleViewModelBase<ProductCustomizationParameters>, IViewModelWithLoadingStatus, ILifecycleViewModelWithResultHandler,
         ILifecycleViewModelWithResult<ProductCustomizationResult>
     {
         private readonly INavigationService _navigationService;

@@ -47,8 +47,16 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
     /// view models; ordering, going back and combo steps are left to the interactor.
     /// </summary>
     public class ProductDetailsViewModel : LifecycleViewModelBase<WelneRo.Framework.Presentation.Views.Menu.ProductDetails.ProductDetailsParameters>, IViewModelWithLoadingStatus,
-        ILifecycleViewModelWithResultHandler
+        ILifecycleViewModelWithResultHandler, ILifecycleViewModelWithResult<WelneRo.Framework.Presentation.Views.SelectProductFlow.SelectProductFlowResult>
     {
+        /// <summary>
+        /// Closes the screen, handing the result to the screen that opened it.
+        /// </summary>
+        public void SetResult(ResultCode resultCode, WelneRo.Framework.Presentation.Views.SelectProductFlow.SelectProductFlowResult result)
+        {
+            _navigationService.NavigateBack(this, resultCode, result);
+        }
+
         private readonly INavigationService _navigationService;
         private readonly IOperationFactory _operationFactory;
         private readonly IUserService _userService;

@@ -146,8 +146,6 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.RecentOrders
 
         public bool IsRecentOrdersAvailable => !IsGuest && !IsHistoryEmpty;
 
-        public Command<RecentOrderItemViewModel> ReorderCommand => CommandProvider.GetForAsync<RecentOrderItemViewModel>(ReorderAsync);
-
         public override async Task InitializeAsync(RecentOrdersParameters parameters, bool recreated)
         {
             await base.InitializeAsync(parameters, recreated);
@@ -182,7 +180,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.RecentOrders
         private void ShowOrders(List<RecentOrder> orders)
         {
             var groups = orders.Select(order => new ObservableCollection<RecentOrderItemViewModel, RecentOrderProductItemViewModel>(
-                new RecentOrderItemViewModel(order),
+                new RecentOrderItemViewModel(order, CommandProvider.GetForAsync(() => ReorderAsync(order), $"ReorderCommand{order.Id}")),
                 order.Products.Select(product => RecentOrderProductItemViewModel.Create(product, true))
                     .Concat(order.UnavailableProducts.Select(product => RecentOrderProductItemViewModel.Create(product, false)))));
 
@@ -194,9 +192,9 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.RecentOrders
         /// Products that could not be added are reported; the order review opens either way once a
         /// basket was made.
         /// </summary>
-        private async Task ReorderAsync(RecentOrderItemViewModel item)
+        private async Task ReorderAsync(RecentOrder order)
         {
-            var request = new CreateCartFromOrderRequest(item.Order.Id, item.Order.RestaurantInfo.LocationId);
+            var request = new CreateCartFromOrderRequest(order.Id, order.RestaurantInfo.LocationId);
 
             await _operationFactory.Create(this)
                 .WithLoadingNotification()

@@ -71,6 +71,8 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Rewards.RewardPoints
         /// </summary>
         public ObservableCollection<LoyaltyProgramDetailsPointsItemViewModel> RewardPointsItems { get; } = new ObservableCollection<LoyaltyProgramDetailsPointsItemViewModel>();
 
+        public Command NavigateBackCommand => CommandProvider.Get(() => _navigationService.NavigateBack(this));
+
         public Command ShowTermsAndConditionsCommand => CommandProvider.GetForAsync(() => _linkOutService.ShowRewardsTermsAndConditionsAsync());
 
         public override async Task InitializeAsync(bool recreated)
