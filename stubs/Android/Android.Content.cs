@@ -234,12 +234,21 @@ namespace Android.Content.Res
         public float GetDimension(int id) => Values.ParseDimension(Values.Lookup("dimen", id), DisplayMetrics.Density);
         public int GetDimensionPixelSize(int id) => (int)Math.Round(GetDimension(id));
         public int GetDimensionPixelOffset(int id) => (int)GetDimension(id);
+        /// <summary>Fills <paramref name="outValue"/> with a dimension resource; a unitless (float) one is also read as <see cref="Android.Util.TypedValue.Float"/>.</summary>
+        public void GetValue(int id, Android.Util.TypedValue outValue, bool resolveRefs)
+        {
+            var text = Values.Lookup("dimen", id);
+            outValue.ResourceId = id;
+            outValue.Data = (int)Values.ParseDimension(text, DisplayMetrics.Density);
+            outValue.Float = float.TryParse(text, global::System.Globalization.NumberStyles.Float, global::System.Globalization.CultureInfo.InvariantCulture, out var value) ? value : 0f;
+        }
         public int GetInteger(int id) => int.TryParse(Values.Lookup("integer", id), out var v) ? v : 0;
         public bool GetBoolean(int id) => Values.Lookup("bool", id) == "true";
 
         public int GetIdentifier(string name, string defType, string defPackage) => Android.Runtime.ResourceIdManager.GetId(defType == "id" ? "Id" : char.ToUpperInvariant(defType[0]) + defType.Substring(1), name);
 
         public Android.Graphics.Drawables.Drawable GetDrawable(int id, Theme theme) => new Android.Graphics.Drawables.Drawable { ResourceId = id };
+        public Android.Graphics.Drawables.Drawable GetDrawable(int id) => GetDrawable(id, null);
 
         public sealed class Theme : Java.Lang.Object
         {
@@ -281,7 +290,7 @@ namespace Android.Content.Res
                     foreach (var file in new[] { "strings", "colors", "dimens", "integers", "bools", "values" })
                     {
                         foreach (var xml in Android.Runtime.ResourceIdManager.ReadResourceFiles("values", file))
-                            foreach (var element in System.Xml.Linq.XDocument.Parse(xml).Root.Elements(kind))
+                            foreach (var element in System.Xml.Linq.XDocument.Parse(xml).Root.Elements().Where(e => e.Name == kind || (e.Name == "item" && (string)e.Attribute("type") == kind)))
                             {
                                 var key = (string)element.Attribute("name");
                                 if (key != null && !values.ContainsKey(key))
@@ -410,6 +419,9 @@ namespace Android.Content.Res
     public class ColorStateList : Java.Lang.Object
     {
         ColorStateList(Android.Graphics.Color color) { DefaultColor = color.ToArgb(); }
+
+        /// <summary>One colour per state set; the colour of the first set is the default.</summary>
+        public ColorStateList(int[][] states, int[] colors) { DefaultColor = colors.Length > 0 ? colors[0] : 0; }
         public int DefaultColor { get; }
         public static ColorStateList ValueOf(Android.Graphics.Color color) => new ColorStateList(color);
     }
@@ -523,6 +535,7 @@ namespace Android.Util
     {
         public int ResourceId { get; set; }
         public int Data { get; set; }
+        public float Float { get; set; }
         /// <summary>A resolved dimension, in pixels.</summary>
         public float GetDimension(Android.Content.Res.DisplayMetrics metrics) => Data;
 
