@@ -6708,6 +6708,18 @@ namespace WelneRo.BrilaRex.Droid
 			
 			// aapt resource value: 0x7F0BA13F
 			public static int sign_up_referral_code_edittext = 2131468607;
+			
+			// aapt resource value: 0x7F0BA81E
+			public static int combo_review_appbarlayout = 2131470366;
+			
+			// aapt resource value: 0x7F0BA81F
+			public static int combo_review_recyclerview = 2131470367;
+			
+			// aapt resource value: 0x7F0BA820
+			public static int combo_review_apply_button = 2131470368;
+			
+			// aapt resource value: 0x7F0BA821
+			public static int combo_review_activity_indicator = 2131470369;
 		}
 		
 		public partial class Layout
@@ -7346,6 +7358,9 @@ namespace WelneRo.BrilaRex.Droid
 			
 			// aapt resource value: 0x7F0EA04D
 			public static int view_order_bar = 2131664973;
+			
+			// aapt resource value: 0x7F0EA804
+			public static int activity_combo_review = 2131666948;
 		}
 		
 		public partial class Menu
