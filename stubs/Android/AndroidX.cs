@@ -131,6 +131,10 @@ namespace AndroidX.Fragment.App
         public bool IsRemoving { get; internal set; }
         public bool HasOptionsMenu { get; set; }
         public bool RetainInstance { get; set; }
+        /// <summary>The fragment that gets this one's result, under <see cref="TargetRequestCode"/>.</summary>
+        public Fragment TargetFragment { get; private set; }
+        public int TargetRequestCode { get; private set; }
+        public void SetTargetFragment(Fragment fragment, int requestCode) { TargetFragment = fragment; TargetRequestCode = requestCode; }
         public Android.Content.Res.Resources Resources => RequireContext().Resources;
         public LayoutInflater LayoutInflater => OnGetLayoutInflater(null);
 

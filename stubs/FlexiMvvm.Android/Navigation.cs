@@ -118,8 +118,44 @@ namespace FlexiMvvm.Navigation
         public static DialogFragmentBackwardNavigationStrategy Backward { get; } = new DialogFragmentBackwardNavigationStrategy();
     }
 
+    /// <summary>Request codes of one view: a result delivered under a code from here goes to that view.</summary>
+    public sealed class RequestCode
+    {
+        private readonly object _view;
+
+        internal RequestCode(object view)
+        {
+            _view = view;
+        }
+
+        public int GetFor<TResultMapper>()
+            => NavigationService.RequestCodeFor(_view);
+    }
+
+    /// <summary>Reads a result of the given type back from the intent it travels in.</summary>
+    public class DefaultResultMapper<TResult>
+        where TResult : Result
+    {
+    }
+
     public static class NavigationViewExtensions
     {
+        /// <summary>Runs the action that fits the view: <paramref name="activityAction"/> for an activity, <paramref name="fragmentAction"/> for a fragment.</summary>
+        public static void As(this INavigationView<ILifecycleViewModel> view, Action<FragmentActivity> activityAction, Action<Fragment> fragmentAction)
+        {
+            switch (view)
+            {
+                case FragmentActivity activity:
+                    activityAction(activity);
+                    break;
+                case Fragment fragment:
+                    fragmentAction(fragment);
+                    break;
+                default:
+                    throw new ArgumentException($"{view?.GetType().Name} is neither an activity nor a fragment.", nameof(view));
+            }
+        }
+
         /// <summary>The activity of a view: the activity itself, or the one a fragment is in.</summary>
         public static FragmentActivity GetActivity(this INavigationView<ILifecycleViewModel> view)
             => view switch
@@ -308,7 +344,7 @@ namespace FlexiMvvm.Navigation
             }
         }
 
-        private static int RequestCodeFor(object view)
+        internal static int RequestCodeFor(object view)
         {
             lock (ActivityResultTargets)
             {

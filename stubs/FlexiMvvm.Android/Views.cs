@@ -21,6 +21,9 @@ namespace FlexiMvvm.Views
         where TViewModel : class, ILifecycleViewModel
     {
         TViewModel ViewModel { get; }
+
+        /// <summary>Hands out request codes whose results come back to this view.</summary>
+        Navigation.RequestCode RequestCode => new Navigation.RequestCode(this);
     }
 
     /// <summary>A view whose options menu selections can be bound to commands.</summary>

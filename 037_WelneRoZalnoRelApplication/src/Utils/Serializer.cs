@@ -9,6 +9,6 @@ namespace WelneRo.ZalnoRel.Application.Utils
     {
         public static string Serialize(this object value) => JsonConvert.SerializeObject(value);
 
-        public static T Deserialize<T>(this string value) => JsonConvert.DeserializeObject<T>(value);
+        public static T Deserialize<T>(this string value) => value == null ? default : JsonConvert.DeserializeObject<T>(value);
     }
 }

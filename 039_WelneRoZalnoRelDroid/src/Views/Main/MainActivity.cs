@@ -236,7 +236,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Main
         /// A default page is a root: the whole back stack is cleared first and the page is not
         /// added to it. Any other page is pushed so that back returns to the previous one.
         /// </summary>
-        public void SetContent(FlexiFragment fragment, bool isDefault)
+        public void SetContent(FlexiFragment fragment, bool isDefault = true)
         {
             SetOpacityActionBar(false);
 
