@@ -71,6 +71,16 @@ namespace FlexiMvvm.Bindings
         public static TargetItemBinding<TextView, ITransformationMethod> TransformationMethodBinding(this IItemReference<TextView> viewReference)
             => new TargetItemOneWayCustomBinding<TextView, ITransformationMethod>(viewReference, (view, value) => view.TransformationMethod = value, () => "TransformationMethod");
 
+        /// <summary>Typed text goes to the source after each change (view to view model only).</summary>
+        public static TargetItemBinding<TextView, string> AfterTextChangedBinding(this IItemReference<TextView> viewReference)
+            => new TargetItemOneWayToSourceCustomBinding<TextView, string, AfterTextChangedEventArgs>(
+                viewReference,
+                (view, handler) => view.AfterTextChanged += handler,
+                (view, handler) => view.AfterTextChanged -= handler,
+                (view, canExecuteCommand) => { },
+                (view, args) => view.Text,
+                () => "AfterTextChanged");
+
         /// <summary>The text both ways: source values are shown, typed text goes back to the source; with <paramref name="trackCanExecuteCommandChanged"/> the view is enabled while the source command can execute.</summary>
         public static TargetItemBinding<TextView, string> TextAndTextChangedBinding(this IItemReference<TextView> viewReference, bool trackCanExecuteCommandChanged = false)
             => new TargetItemTwoWayCustomBinding<TextView, string, TextChangedEventArgs>(
@@ -94,16 +104,29 @@ namespace FlexiMvvm.Bindings
                 },
                 () => "TextAndTextChanged");
 
+        public static TargetItemBinding<ProgressBar, int> ProgressBinding(this IItemReference<ProgressBar> viewReference)
+            => new TargetItemOneWayCustomBinding<ProgressBar, int>(viewReference, (view, value) => view.Progress = value, () => "Progress");
+
         public static TargetItemBinding<CompoundButton, bool> CheckedBinding(this IItemReference<CompoundButton> viewReference)
             => new TargetItemOneWayCustomBinding<CompoundButton, bool>(viewReference, (view, value) => view.Checked = value, () => "Checked");
 
         /// <summary>The checked state both ways.</summary>
         public static TargetItemBinding<CompoundButton, bool> CheckedAndCheckedChangeBinding(this IItemReference<CompoundButton> viewReference)
+            => viewReference.CheckedAndCheckedChangeBinding(false);
+
+        /// <summary>The checked state both ways; with trackCanExecuteCommandChanged the view is enabled only while the bound command can execute.</summary>
+        public static TargetItemBinding<CompoundButton, bool> CheckedAndCheckedChangeBinding(this IItemReference<CompoundButton> viewReference, bool trackCanExecuteCommandChanged)
             => new TargetItemTwoWayCustomBinding<CompoundButton, bool, CompoundButton.CheckedChangeEventArgs>(
                 viewReference,
                 (view, handler) => view.CheckedChange += handler,
                 (view, handler) => view.CheckedChange -= handler,
-                (view, canExecuteCommand) => { },
+                (view, canExecuteCommand) =>
+                {
+                    if (trackCanExecuteCommandChanged)
+                    {
+                        view.Enabled = canExecuteCommand;
+                    }
+                },
                 (view, args) => view.Checked,
                 (view, value) =>
                 {
@@ -133,6 +156,9 @@ namespace FlexiMvvm.Bindings
 
         public static TargetItemBinding<ImageView, int> SetImageResourceBinding(this IItemReference<ImageView> viewReference)
             => new TargetItemOneWayCustomBinding<ImageView, int>(viewReference, (view, value) => view.SetImageResource(value), () => "SetImageResource");
+
+        public static TargetItemBinding<ViewPager, int> CurrentItemBinding(this IItemReference<ViewPager> viewReference)
+            => new TargetItemOneWayCustomBinding<ViewPager, int>(viewReference, (view, value) => view.CurrentItem = value, () => "CurrentItem");
 
         /// <summary>The current page both ways.</summary>
         public static TargetItemBinding<ViewPager, int> SetCurrentItemAndPageSelectedBinding(this IItemReference<ViewPager> viewReference)
@@ -190,5 +216,17 @@ namespace FlexiMvvm.Bindings
 
             private void OnFocusChange(object sender, View.FocusChangeEventArgs e) => RaiseValueChanged(e.HasFocus);
         }
+    }
+
+    /// <summary>Each view's default binding: the text of a text view, the taps of a button.</summary>
+    public static class BindingSetDefaultExtensions
+    {
+        public static SourceItemBindingSetItem<TSourceItem, TextView, string> BindDefault<TSourceItem>(this BindingSet<TSourceItem> bindingSet, TextView textView)
+            where TSourceItem : class
+            => bindingSet.Bind(textView).For(v => v.TextBinding());
+
+        public static SourceItemBindingSetItem<TSourceItem, View, object> BindDefault<TSourceItem>(this BindingSet<TSourceItem> bindingSet, Button button, bool trackCanExecuteCommandChanged = false)
+            where TSourceItem : class
+            => bindingSet.Bind(button).For(v => v.ClickBinding(trackCanExecuteCommandChanged));
     }
 }
