@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Threading.Tasks;
+using WelneRo.Stubs.PlatformServer;
 using WelneRo.Tests.Apps;
 using Xunit;
 
@@ -14,7 +15,9 @@ namespace WelneRo.Tests.ZalnoRel
         [Fact]
         public async Task Fresh_start_lands_on_welcome()
         {
-            var output = await AppHost.RunAsync("ZalnoRel", null);
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAsync("ZalnoRel", server.Url);
 
             Assert.Equal("WelcomeActivity", AppHost.Screens(output).LastOrDefault());
             Assert.Contains("continue_as_guest_button", output);
