@@ -1,6 +1,6 @@
 using System;
 using Android.Text;
-using WelneRo.Framework.Globalization.Formatters;
+using WelneRo.ZalnoRel.Common.Utils;
 
 namespace WelneRo.ZalnoRel.Droid.Views.Shared.TextWatchers
 {
@@ -18,7 +18,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.TextWatchers
             }
 
             // Input the formatter rejects stays exactly as typed.
-            if (!PhoneNumberFormatter.TryFormat(s.ToString()!, out var formattedText))
+            if (!PhoneNumberFormatter.TryFormatPhoneNumber(s.ToString()!, out var formattedText))
             {
                 return;
             }
