@@ -4245,6 +4245,18 @@ namespace WelneRo.ZalnoRel.Droid
 			// aapt resource value: 0x7F082000
 			public static int top_bar_shadow_pattern = 2131238912;
 			
+			// aapt resource value: 0x7F088049
+			public static int AbcAsBackIcon = 2131263561;
+			
+			// aapt resource value: 0x7F08804A
+			public static int AppErrorBackground = 2131263562;
+			
+			// aapt resource value: 0x7F08804B
+			public static int AppIcErrorCircle = 2131263563;
+			
+			// aapt resource value: 0x7F08804C
+			public static int AppErrorMessageBackground = 2131263564;
+			
 		}
 		
 		public partial class Id
@@ -6245,22 +6257,16 @@ namespace WelneRo.ZalnoRel.Droid
 			// aapt resource value: 0x7F0B8186
 			public static int loyaltypoints_header_subtitle_text_view = 2131460486;
 			
-			// aapt resource value: 0x7F0B8187
 			public const int mOrderNav_btn_menu = 2131460487;
 			
-			// aapt resource value: 0x7F0B8188
 			public const int mOrderNav_btn_order = 2131460488;
 			
-			// aapt resource value: 0x7F0B8189
 			public const int mOrderNav_btn_pridetecPerks = 2131460489;
 			
-			// aapt resource value: 0x7F0B818A
 			public const int mOrderNav_btn_qrCode = 2131460490;
 			
-			// aapt resource value: 0x7F0B818B
 			public const int mOrderNav_btn_rewards = 2131460491;
 			
-			// aapt resource value: 0x7F0B818C
 			public const int mOrderNav_btn_stub = 2131460492;
 			
 			// aapt resource value: 0x7F0B2025
@@ -8099,6 +8105,56 @@ namespace WelneRo.ZalnoRel.Droid
 			// aapt resource value: 0x7F0B82C1
 			public static int zip_code_text_input_layout = 2131460801;
 			
+			// aapt resource value: 0x7F0B8400
+			public static int button_onboarding_page_skip = 2131461120;
+			
+			// aapt resource value: 0x7F0B8401
+			public static int button_onboarding_page_next = 2131461121;
+			
+			// aapt resource value: 0x7F0B8402
+			public static int onboarding_page_container = 2131461122;
+			
+			// aapt resource value: 0x7F0B8403
+			public static int text_view_onboarding_intro_header = 2131461123;
+			
+			// aapt resource value: 0x7F0B8404
+			public static int button_onboarding_intro_continue = 2131461124;
+			
+			// aapt resource value: 0x7F0B8405
+			public static int button_onboarding_intro_maybe_later = 2131461125;
+			
+			// aapt resource value: 0x7F0B8406
+			public static int text_view_onboarding_outro_prompt = 2131461126;
+			
+			// aapt resource value: 0x7F0B8407
+			public static int button_onboarding_outro_done = 2131461127;
+			
+			// aapt resource value: 0x7F0B8408
+			public static int home_welcome_text_view = 2131461128;
+			
+			// aapt resource value: 0x7F0B8409
+			public static int home_action_button = 2131461129;
+			
+			// aapt resource value: 0x7F0B840A
+			public static int home_account_button = 2131461130;
+			
+			// aapt resource value: 0x7F0B840B
+			public static int menu_search_edit_text = 2131461131;
+			
+			// aapt resource value: 0x7F0B840C
+			public static int menu_search_state_text_view = 2131461132;
+			
+			// aapt resource value: 0x7F0B840D
+			public static int menu_search_placeholder_text_view = 2131461133;
+			
+			// aapt resource value: 0x7F0B840E
+			public static int menu_search_back_button = 2131461134;
+			
+			// aapt resource value: 0x7F0B840F
+			public static int product_customization_name_text_view = 2131461135;
+			
+			// aapt resource value: 0x7F0B8410
+			public static int product_customization_calories_text_view = 2131461136;
 			// aapt resource value: 0x7F0B82C2
 			public static int payment_options_edit_button = 2131460802;
 			
@@ -8110,6 +8166,101 @@ namespace WelneRo.ZalnoRel.Droid
 			
 			// aapt resource value: 0x7F0B82C5
 			public static int payment_options_empty_state_text_view = 2131460805;
+			// aapt resource value: 0x7f0b8411F0B82C2
+			public static int cellMenuCategoryPreviewTitleTextview = 2131461137;
+			
+			// aapt resource value: 0x7f0b8412F0B82C3
+			public static int cellMenuCategoryPreviewViewAllButton = 2131461138;
+			
+			// aapt resource value: 0x7f0b8413F0B82C4
+			public static int cellMenuCategoryPreviewRecyclerView = 2131461139;
+			
+			// aapt resource value: 0x7f0b8414F0B82C5
+			public static int productInfo = 2131461140;
+			
+			// aapt resource value: 0x7F0B82C6
+			public static int MenuCategoryRecyclerView = 2131460806;
+			
+			// aapt resource value: 0x7F0B82C7
+			public static int loadingView = 2131460807;
+			
+			// aapt resource value: 0x7F0B82C8
+			public static int mainScrollView = 2131460808;
+			
+			// aapt resource value: 0x7F0B82C9
+			public static int orderTypeNavigationButton = 2131460809;
+			
+			// aapt resource value: 0x7F0B82CA
+			public static int deliveryToNavigationButton = 2131460810;
+			
+			// aapt resource value: 0x7F0B82CB
+			public static int locationNavigationButton = 2131460811;
+			
+			// aapt resource value: 0x7F0B82CC
+			public static int timeNavigationButton = 2131460812;
+			
+			// aapt resource value: 0x7F0B82CD
+			public static int orderCheckoutPersonalInformationNavigationButton = 2131460813;
+			
+			// aapt resource value: 0x7F0B82CE
+			public static int orderProductsRecyclerView = 2131460814;
+			
+			// aapt resource value: 0x7F0B82CF
+			public static int orderPriceView = 2131460815;
+			
+			// aapt resource value: 0x7F0B82D0
+			public static int addPromoCodeNavigationButton = 2131460816;
+			
+			// aapt resource value: 0x7F0B82D1
+			public static int personalInformationInlineMessageView = 2131460817;
+			
+			// aapt resource value: 0x7F0B82D2
+			public static int personalInformationInlineMessageTextView = 2131460818;
+			
+			// aapt resource value: 0x7F0B82D3
+			public static int personalInformationInlineMessageImageView = 2131460819;
+			
+			// aapt resource value: 0x7F0B82D4
+			public static int personalInformationHeaderRelativeLayout = 2131460820;
+			
+			// aapt resource value: 0x7F0B82D5
+			public static int timeInlineMessageView = 2131460821;
+			
+			// aapt resource value: 0x7F0B82D6
+			public static int timeInlineMessageTextView = 2131460822;
+			
+			// aapt resource value: 0x7F0B82D7
+			public static int timeInlineMessageImageView = 2131460823;
+			
+			// aapt resource value: 0x7F0B82D8
+			public static int timeRelativeLayout = 2131460824;
+			
+			// aapt resource value: 0x7F0B82D9
+			public static int paymentsInlineMessageView = 2131460825;
+			
+			// aapt resource value: 0x7F0B82DA
+			public static int paymentsInlineMessageTextView = 2131460826;
+			
+			// aapt resource value: 0x7F0B82DB
+			public static int paymentsInlineMessageImageView = 2131460827;
+			
+			// aapt resource value: 0x7F0B82DC
+			public static int paymentMethodsView = 2131460828;
+			
+			// aapt resource value: 0x7F0B82DD
+			public static int rewardsAndOffersView = 2131460829;
+			
+			// aapt resource value: 0x7F0B82DE
+			public static int placeOrderButton = 2131460830;
+			
+			// aapt resource value: 0x7F0B82DF
+			public static int specialInstructionsView = 2131460831;
+			
+			// aapt resource value: 0x7F0B82E0
+			public static int guestPromoView = 2131460832;
+			
+			// aapt resource value: 0x7F0B82E1
+			public static int addTipSectionView = 2131460833;
 			
 		}
 		
@@ -8926,8 +9077,36 @@ namespace WelneRo.ZalnoRel.Droid
 			// aapt resource value: 0x7F0E808C
 			public static int welcome_activity = 2131656844;
 			
+			// aapt resource value: 0x7F0E8100
+			public static int fragment_onboarding_page = 2131656960;
+			
+			// aapt resource value: 0x7F0E8101
+			public static int activity_onboarding = 2131656961;
+			
+			// aapt resource value: 0x7F0E8102
+			public static int activity_onboarding_intro = 2131656962;
+			
+			// aapt resource value: 0x7F0E8103
+			public static int activity_onboarding_outro = 2131656963;
+			
+			// aapt resource value: 0x7F0E8104
+			public static int fragment_home = 2131656964;
+			
+			// aapt resource value: 0x7F0E8105
+			public static int fragment_menu_search = 2131656965;
+			
+			// aapt resource value: 0x7F0E8106
+			public static int activity_product_customization = 2131656966;
+			
+			// aapt resource value: 0x7F0E8107
+			public static int activity_store_details = 2131656967;
 			// aapt resource value: 0x7F0E808D
 			public static int activity_payment_options = 2131656845;
+			// aapt resource value: 0x7f0e8108F0E808D
+			public static int menu_category_fragment = 2131656968;
+			
+			// aapt resource value: 0x7F0E808E
+			public static int OrderCheckoutActivity = 2131656846;
 			
 		}
 		
@@ -8951,6 +9130,9 @@ namespace WelneRo.ZalnoRel.Droid
 			
 			// aapt resource value: 0x7F0D8002
 			public static int people_list_menu = 2131591170;
+			
+			// aapt resource value: 0x7F108100
+			public static int bottom_tab_bar = 2131787008;
 			
 		}
 		
@@ -9141,8 +9323,8 @@ namespace WelneRo.ZalnoRel.Droid
 			// aapt resource value: 0x7F14801D
 			public static int TransparentBottomSheetDialog = 2132049949;
 			
-			// aapt resource value: 0x7F14801E
-			public static int styleBoldBlack14 = 2132049950;
+			// aapt resource value: 0x7f14801fF14801E
+			public static int styleBoldBlack14 = 2132049951;
 			
 		}
 		

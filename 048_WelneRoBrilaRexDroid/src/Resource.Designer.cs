@@ -3939,6 +3939,30 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0BA000
 			public static int AltScreenState = 2131468288;
 			
+			// aapt resource value: 0x7F0BA806
+			public static int available_reward_applied_image_view = 2131470342;
+			
+			// aapt resource value: 0x7F0BA805
+			public static int available_reward_description_text_view = 2131470341;
+			
+			// aapt resource value: 0x7F0BA807
+			public static int available_reward_select_button = 2131470343;
+			
+			// aapt resource value: 0x7F0BA804
+			public static int available_reward_title_text_view = 2131470340;
+			
+			// aapt resource value: 0x7F0BA803
+			public static int available_rewards_activity_indicator_view = 2131470339;
+			
+			// aapt resource value: 0x7F0BA801
+			public static int available_rewards_empty_state_text_view = 2131470337;
+			
+			// aapt resource value: 0x7F0BA800
+			public static int available_rewards_list = 2131470336;
+			
+			// aapt resource value: 0x7F0BA802
+			public static int available_rewards_my_rewards_button = 2131470338;
+			
 			// aapt resource value: 0x7F0B1000
 			public static int BackToMapImageButton = 2131431424;
 			
@@ -3950,6 +3974,12 @@ namespace WelneRo.BrilaRex.Droid
 			
 			// aapt resource value: 0x7F0B1001
 			public static int ChangeMapModeImageButton = 2131431425;
+			
+			// aapt resource value: 0x7F0BA815
+			public static int combo_review_title_item_base_cost_text_view = 2131470357;
+			
+			// aapt resource value: 0x7F0BA814
+			public static int combo_review_title_item_title_text_view = 2131470356;
 			
 			// aapt resource value: 0x7F0BA003
 			public static int DeleteItemButton = 2131468291;
@@ -3966,8 +3996,44 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0BA006
 			public static int NameTextView = 2131468294;
 			
+			// aapt resource value: 0x7F0BA812
+			public static int optionCheckBox = 2131470354;
+			
+			// aapt resource value: 0x7F0BA813
+			public static int optionCostAndCaloriesTextView = 2131470355;
+			
+			// aapt resource value: 0x7F0BA808
+			public static int optionsRecyclerView = 2131470344;
+			
 			// aapt resource value: 0x7F0BA007
 			public static int PriceTextView = 2131468295;
+			
+			// aapt resource value: 0x7F0BA80B
+			public static int productDetailsCaloriesTextView = 2131470347;
+			
+			// aapt resource value: 0x7F0BA80A
+			public static int productDetailsCostTextView = 2131470346;
+			
+			// aapt resource value: 0x7F0BA811
+			public static int productDetailsCreateAccountButton = 2131470353;
+			
+			// aapt resource value: 0x7F0BA80C
+			public static int productDetailsDescriptionTextView = 2131470348;
+			
+			// aapt resource value: 0x7F0BA80D
+			public static int productDetailsFavoriteButton = 2131470349;
+			
+			// aapt resource value: 0x7F0BA809
+			public static int productDetailsNameTextView = 2131470345;
+			
+			// aapt resource value: 0x7F0BA810
+			public static int productDetailsSignInButton = 2131470352;
+			
+			// aapt resource value: 0x7F0BA80F
+			public static int productDetailsUnauthorizedDescriptionTextView = 2131470351;
+			
+			// aapt resource value: 0x7F0BA80E
+			public static int productDetailsUnauthorizedView = 2131470350;
 			
 			// aapt resource value: 0x7F0BA008
 			public static int ProductImageView = 2131468296;
@@ -3980,6 +4046,30 @@ namespace WelneRo.BrilaRex.Droid
 			
 			// aapt resource value: 0x7F0BA00B
 			public static int QuantityLabel = 2131468299;
+			
+			// aapt resource value: 0x7F0BA817
+			public static int reward_card_amount_points_text_view = 2131470359;
+			
+			// aapt resource value: 0x7F0BA819
+			public static int reward_card_description_text_view = 2131470361;
+			
+			// aapt resource value: 0x7F0BA81A
+			public static int reward_card_disabling_view = 2131470362;
+			
+			// aapt resource value: 0x7F0BA816
+			public static int reward_card_image_view = 2131470358;
+			
+			// aapt resource value: 0x7F0BA81B
+			public static int reward_card_lock_message_text_view = 2131470363;
+			
+			// aapt resource value: 0x7F0BA818
+			public static int reward_card_name_text_view = 2131470360;
+			
+			// aapt resource value: 0x7F0BA81D
+			public static int reward_card_redeem_in_app_button = 2131470365;
+			
+			// aapt resource value: 0x7F0BA81C
+			public static int reward_card_redeem_in_store_button = 2131470364;
 			
 			// aapt resource value: 0x7F0B1003
 			public static int SearchBar = 2131431427;
@@ -6528,6 +6618,96 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B1203
 			public static int working_hours_time_text = 2131431939;
 			
+			
+			// aapt resource value: 0x7F0BA122
+			public static int welcome_content = 2131468578;
+			
+			// aapt resource value: 0x7F0BA123
+			public static int welcome_header_textview = 2131468579;
+			
+			// aapt resource value: 0x7F0BA124
+			public static int welcome_description_textview = 2131468580;
+			
+			// aapt resource value: 0x7F0BA125
+			public static int welcome_create_account_button = 2131468581;
+			
+			// aapt resource value: 0x7F0BA126
+			public static int welcome_sign_in_button = 2131468582;
+			
+			// aapt resource value: 0x7F0BA127
+			public static int welcome_skip_button = 2131468583;
+			
+			// aapt resource value: 0x7F0BA128
+			public static int welcome_activity_indicator = 2131468584;
+			
+			// aapt resource value: 0x7F0BA129
+			public static int sign_in_appbarlayout = 2131468585;
+			
+			// aapt resource value: 0x7F0BA12A
+			public static int sign_in_content = 2131468586;
+			
+			// aapt resource value: 0x7F0BA12B
+			public static int sign_in_email_edittext_layout = 2131468587;
+			
+			// aapt resource value: 0x7F0BA12C
+			public static int sign_in_email_edittext = 2131468588;
+			
+			// aapt resource value: 0x7F0BA12D
+			public static int sign_in_password_edittext_layout = 2131468589;
+			
+			// aapt resource value: 0x7F0BA12E
+			public static int sign_in_password_edittext = 2131468590;
+			
+			// aapt resource value: 0x7F0BA12F
+			public static int sign_in_button = 2131468591;
+			
+			// aapt resource value: 0x7F0BA130
+			public static int sign_in_facebook_button = 2131468592;
+			
+			// aapt resource value: 0x7F0BA131
+			public static int sign_in_sign_up_button = 2131468593;
+			
+			// aapt resource value: 0x7F0BA132
+			public static int sign_in_activity_indicator = 2131468594;
+			
+			// aapt resource value: 0x7F0BA133
+			public static int new_rewards_items_container = 2131468595;
+			
+			// aapt resource value: 0x7F0BA134
+			public static int new_rewards_next_button = 2131468596;
+			
+			// aapt resource value: 0x7F0BA135
+			public static int new_rewards_skip_button = 2131468597;
+			
+			// aapt resource value: 0x7F0BA136
+			public static int side_bar_host_content = 2131468598;
+			
+			// aapt resource value: 0x7F0BA137
+			public static int side_bar_host_menu_container = 2131468599;
+			
+			// aapt resource value: 0x7F0BA138
+			public static int side_bar_host_activity_indicator = 2131468600;
+			
+			// aapt resource value: 0x7F0BA139
+			public static int sign_up_firstname_edittext = 2131468601;
+			
+			// aapt resource value: 0x7F0BA13A
+			public static int sign_up_lastname_edittext = 2131468602;
+			
+			// aapt resource value: 0x7F0BA13B
+			public static int sign_up_phonenumber_edittext = 2131468603;
+			
+			// aapt resource value: 0x7F0BA13C
+			public static int sign_up_email_edittext = 2131468604;
+			
+			// aapt resource value: 0x7F0BA13D
+			public static int sign_up_password_edittext = 2131468605;
+			
+			// aapt resource value: 0x7F0BA13E
+			public static int sign_up_confirm_password_edittext = 2131468606;
+			
+			// aapt resource value: 0x7F0BA13F
+			public static int sign_up_referral_code_edittext = 2131468607;
 		}
 		
 		public partial class Layout
@@ -6541,6 +6721,15 @@ namespace WelneRo.BrilaRex.Droid
 			private Layout()
 			{
 			}
+			
+			// aapt resource value: 0x7F0EA801
+			public static int cell_available_reward = 2131666945;
+			
+			// aapt resource value: 0x7F0EA802
+			public static int cell_product_details_option = 2131666946;
+			
+			// aapt resource value: 0x7F0EA800
+			public static int fragment_available_rewards = 2131666944;
 			
 			// aapt resource value: 0x7F0EA000
 			public static int FragmentHome = 2131664896;
@@ -7103,6 +7292,9 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0EA03C
 			public static int v_product_details_activity = 2131664956;
 			
+			// aapt resource value: 0x7F0EA803
+			public static int view_reward_card = 2131666947;
+			
 			// aapt resource value: 0x7F0EA03D
 			public static int viewFormWithButtonItemInDialog = 2131664957;
 			
@@ -7139,6 +7331,21 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0EA048
 			public static int view_submenu_product_item_cell = 2131664968;
 			
+			
+			// aapt resource value: 0x7F0EA049
+			public static int activity_welcome = 2131664969;
+			
+			// aapt resource value: 0x7F0EA04A
+			public static int activity_sign_in = 2131664970;
+			
+			// aapt resource value: 0x7F0EA04B
+			public static int activity_new_rewards = 2131664971;
+			
+			// aapt resource value: 0x7F0EA04C
+			public static int activity_side_bar_host = 2131664972;
+			
+			// aapt resource value: 0x7F0EA04D
+			public static int view_order_bar = 2131664973;
 		}
 		
 		public partial class Menu

@@ -123,6 +123,7 @@ namespace Android.App
         public IMenu OptionsMenu { get; private set; }
 
         public override void SetTheme(int resid) { ThemeResId = resid; Theme.ApplyStyle(resid, true); }
+        public void SetTitle(string title) => Title = title;
 
         public virtual void SetContentView(int layoutResID)
         {

@@ -21,7 +21,9 @@ namespace FlexiMvvm.Bindings
         /// <summary>Both ways.</summary>
         TwoWay,
         /// <summary>Target to source (a source command runs).</summary>
-        OneWayToSource
+        OneWayToSource,
+        /// <summary>Source to target once, when the binding is applied.</summary>
+        OneTime
     }
 
     /// <summary>How a bound target is held.</summary>
@@ -34,7 +36,10 @@ namespace FlexiMvvm.Bindings
         WithoutTarget,
 
         /// <summary>Held the same way; named by callers that let the view own the target.</summary>
-        Weak
+        Weak,
+
+        /// <summary>Held the same way; named by callers that hold the target instance themselves.</summary>
+        INSTANCE
     }
 
     /// <summary>A reference to a binding target.</summary>
@@ -288,6 +293,7 @@ namespace FlexiMvvm.Bindings
         private readonly List<Action> _unsubscribeSource = new List<Action>();
         private IValueConverter _converter;
         private object _converterParameter;
+        private CultureInfo _converterCulture;
         private object _commandParameter;
         private bool _hasCommandParameter;
         private BindingMode _mode;
@@ -324,6 +330,14 @@ namespace FlexiMvvm.Bindings
             where TValueConverter : IValueConverter, new()
             => WithConversion(new TValueConverter(), converterParameter);
 
+        /// <summary>The converter gets the given culture (the current culture when null).</summary>
+        public Binding<TSourceItem, TSourceValue, TTargetItem, TTargetValue> WithConversion<TValueConverter>(object converterParameter, CultureInfo converterCulture)
+            where TValueConverter : IValueConverter, new()
+        {
+            _converterCulture = converterCulture;
+            return WithConversion(new TValueConverter(), converterParameter);
+        }
+
         public Binding<TSourceItem, TSourceValue, TTargetItem, TTargetValue> WithConversion(IValueConverter converter, object parameter = null)
         {
             _converter = converter ?? throw new ArgumentNullException(nameof(converter));
@@ -341,6 +355,12 @@ namespace FlexiMvvm.Bindings
         public Binding<TSourceItem, TSourceValue, TTargetItem, TTargetValue> TwoWay()
         {
             _mode = BindingMode.TwoWay;
+            return this;
+        }
+
+        public Binding<TSourceItem, TSourceValue, TTargetItem, TTargetValue> OneTime()
+        {
+            _mode = BindingMode.OneTime;
             return this;
         }
 
@@ -373,7 +393,7 @@ namespace FlexiMvvm.Bindings
         private void RefreshFromSource()
         {
             UnsubscribeSource();
-            foreach (var (owner, memberName) in _observedMembers)
+            foreach (var (owner, memberName) in _mode == BindingMode.OneTime ? new List<(Func<TSourceItem, object>, string)>() : _observedMembers)
             {
                 if (TryEvaluate(owner, out var ownerValue) && ownerValue is INotifyPropertyChanged notifier)
                 {
@@ -399,7 +419,7 @@ namespace FlexiMvvm.Bindings
 
             if (_converter != null)
             {
-                var result = _converter.Convert(value, typeof(TTargetValue), _converterParameter, CultureInfo.CurrentCulture);
+                var result = _converter.Convert(value, typeof(TTargetValue), _converterParameter, _converterCulture ?? CultureInfo.CurrentCulture);
                 if (!result.IsValueSet)
                 {
                     return;
@@ -441,7 +461,7 @@ namespace FlexiMvvm.Bindings
 
         private void OnTargetValueChanged(TTargetValue targetValue)
         {
-            if (_mode == BindingMode.OneWay)
+            if (_mode == BindingMode.OneWay || _mode == BindingMode.OneTime)
             {
                 return;
             }
@@ -449,7 +469,7 @@ namespace FlexiMvvm.Bindings
             object value = targetValue;
             if (_converter != null)
             {
-                var result = _converter.ConvertBack(value, typeof(TSourceValue), _converterParameter, CultureInfo.CurrentCulture);
+                var result = _converter.ConvertBack(value, typeof(TSourceValue), _converterParameter, _converterCulture ?? CultureInfo.CurrentCulture);
                 if (!result.IsValueSet)
                 {
                     return;

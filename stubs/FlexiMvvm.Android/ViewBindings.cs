@@ -59,6 +59,9 @@ namespace FlexiMvvm.Bindings
         public static TargetItemBinding<TextView, string> TextBinding(this IItemReference<TextView> viewReference)
             => new TargetItemOneWayCustomBinding<TextView, string>(viewReference, (view, value) => view.Text = value, () => "Text");
 
+        public static TargetItemBinding<TextView, Java.Lang.ICharSequence> TextFormattedBinding(this IItemReference<TextView> viewReference)
+            => new TargetItemOneWayCustomBinding<TextView, Java.Lang.ICharSequence>(viewReference, (view, value) => view.TextFormatted = value, () => "TextFormatted");
+
         public static TargetItemBinding<TextView, string> HintBinding(this IItemReference<TextView> viewReference)
             => new TargetItemOneWayCustomBinding<TextView, string>(viewReference, (view, value) => view.Hint = value, () => "Hint");
 
@@ -109,11 +112,21 @@ namespace FlexiMvvm.Bindings
 
         /// <summary>The checked state both ways.</summary>
         public static TargetItemBinding<CompoundButton, bool> CheckedAndCheckedChangeBinding(this IItemReference<CompoundButton> viewReference)
+            => viewReference.CheckedAndCheckedChangeBinding(false);
+
+        /// <summary>The checked state both ways; with trackCanExecuteCommandChanged the view is enabled only while the bound command can execute.</summary>
+        public static TargetItemBinding<CompoundButton, bool> CheckedAndCheckedChangeBinding(this IItemReference<CompoundButton> viewReference, bool trackCanExecuteCommandChanged)
             => new TargetItemTwoWayCustomBinding<CompoundButton, bool, CompoundButton.CheckedChangeEventArgs>(
                 viewReference,
                 (view, handler) => view.CheckedChange += handler,
                 (view, handler) => view.CheckedChange -= handler,
-                (view, canExecuteCommand) => { },
+                (view, canExecuteCommand) =>
+                {
+                    if (trackCanExecuteCommandChanged)
+                    {
+                        view.Enabled = canExecuteCommand;
+                    }
+                },
                 (view, args) => view.Checked,
                 (view, value) =>
                 {
@@ -143,6 +156,9 @@ namespace FlexiMvvm.Bindings
 
         public static TargetItemBinding<ImageView, int> SetImageResourceBinding(this IItemReference<ImageView> viewReference)
             => new TargetItemOneWayCustomBinding<ImageView, int>(viewReference, (view, value) => view.SetImageResource(value), () => "SetImageResource");
+
+        public static TargetItemBinding<ViewPager, int> CurrentItemBinding(this IItemReference<ViewPager> viewReference)
+            => new TargetItemOneWayCustomBinding<ViewPager, int>(viewReference, (view, value) => view.CurrentItem = value, () => "CurrentItem");
 
         /// <summary>The current page both ways.</summary>
         public static TargetItemBinding<ViewPager, int> SetCurrentItemAndPageSelectedBinding(this IItemReference<ViewPager> viewReference)
@@ -202,15 +218,15 @@ namespace FlexiMvvm.Bindings
         }
     }
 
-    /// <summary>A view's default binding: a button's taps run the source command, a text view shows the source text.</summary>
-    public static class DefaultBindings
+    /// <summary>Each view's default binding: the text of a text view, the taps of a button.</summary>
+    public static class BindingSetDefaultExtensions
     {
-        public static SourceItemBindingSetItem<TSourceItem, View, object> BindDefault<TSourceItem>(this BindingSet<TSourceItem> bindingSet, Button button)
-            where TSourceItem : class
-            => bindingSet.Bind(button).For(v => v.ClickBinding(false));
-
         public static SourceItemBindingSetItem<TSourceItem, TextView, string> BindDefault<TSourceItem>(this BindingSet<TSourceItem> bindingSet, TextView textView)
             where TSourceItem : class
             => bindingSet.Bind(textView).For(v => v.TextBinding());
+
+        public static SourceItemBindingSetItem<TSourceItem, View, object> BindDefault<TSourceItem>(this BindingSet<TSourceItem> bindingSet, Button button, bool trackCanExecuteCommandChanged = false)
+            where TSourceItem : class
+            => bindingSet.Bind(button).For(v => v.ClickBinding(trackCanExecuteCommandChanged));
     }
 }
