@@ -60,6 +60,14 @@ namespace Google.Android.Material.AppBar
         public AppBarLayout(Context context) : base(context) { Orientation = Orientation.Vertical; }
         public AppBarLayout(Context context, IAttributeSet attrs) : base(context, attrs) { Orientation = Orientation.Vertical; }
         protected AppBarLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public new class LayoutParams : LinearLayout.LayoutParams
+        {
+            public LayoutParams(int width, int height) : base(width, height) { }
+            public LayoutParams(ViewGroup.LayoutParams source) : base(source) { }
+            /// <summary>How the child scrolls with the content (0: it does not).</summary>
+            public int ScrollFlags { get; set; }
+        }
     }
 }
 
@@ -146,6 +154,10 @@ namespace Android.Gms.Maps.Model
         public LatLng Southwest { get; }
         public LatLng Northeast { get; }
         public LatLng Center => new LatLng((Southwest.Latitude + Northeast.Latitude) / 2, (Southwest.Longitude + Northeast.Longitude) / 2);
+        /// <summary>The smallest bounds holding these and <paramref name="point"/> (longitudes taken without wrapping).</summary>
+        public LatLngBounds Including(LatLng point) => new LatLngBounds(
+            new LatLng(Math.Min(Southwest.Latitude, point.Latitude), Math.Min(Southwest.Longitude, point.Longitude)),
+            new LatLng(Math.Max(Northeast.Latitude, point.Latitude), Math.Max(Northeast.Longitude, point.Longitude)));
         public bool Contains(LatLng point) => point.Latitude >= Southwest.Latitude && point.Latitude <= Northeast.Latitude
             && (Southwest.Longitude <= Northeast.Longitude ? point.Longitude >= Southwest.Longitude && point.Longitude <= Northeast.Longitude : point.Longitude >= Southwest.Longitude || point.Longitude <= Northeast.Longitude);
     }
@@ -672,17 +684,43 @@ namespace FFImageLoading.Cross
         public MvxCachedImageView(Context context, IAttributeSet attrs) : base(context, attrs) { }
         protected MvxCachedImageView(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
-        public string ImagePath { get; set; }
+        private string _imagePath;
+
+        /// <summary>Setting a path "loads" it: the stand-in reports success for any non-empty path.</summary>
+        public string ImagePath
+        {
+            get => _imagePath;
+            set
+            {
+                _imagePath = value;
+                if (!string.IsNullOrEmpty(value))
+                {
+                    OnSuccess?.Invoke(this, new FFImageLoading.Args.SuccessEventArgs());
+                }
+            }
+        }
+
         public string LoadingPlaceholderImagePath { get; set; }
         public string ErrorPlaceholderImagePath { get; set; }
         public bool FadeAnimationEnabled { get; set; } = true;
-        public bool FadeAnimationForCachedImages { get; set; } = true;
+        public int FadeAnimationDuration { get; set; }
+        public bool FadeAnimationForCachedImages { get; set; }
+
+        public event EventHandler<FFImageLoading.Args.SuccessEventArgs> OnSuccess;
         public int DownsampleWidth { get; set; }
         public int DownsampleHeight { get; set; }
         public bool DownsampleUseDipUnits { get; set; }
 
         /// <summary>Transformations for the loaded image, applied in order (the stand-in loads no pixels).</summary>
         public System.Collections.Generic.List<object> Transformations { get; } = new System.Collections.Generic.List<object>();
+    }
+}
+
+namespace FFImageLoading.Args
+{
+    /// <summary>Raised by an image view once its image has loaded.</summary>
+    public class SuccessEventArgs : EventArgs
+    {
     }
 }
 
@@ -862,7 +900,21 @@ namespace Firebase.DynamicLinks
 
 namespace Xamarin.Google.Android.Recaptcha
 {
-    public interface IRecaptchaTasksClient : IJavaObject { }
+    public interface IRecaptchaTasksClient : IJavaObject
+    {
+        /// <summary>Runs the check for the action; the task's result is the token.</summary>
+        global::Android.Gms.Tasks.Task ExecuteTask(RecaptchaAction action, long timeout);
+    }
+
+    /// <summary>The user action a reCAPTCHA check is made for.</summary>
+    public sealed class RecaptchaAction : Java.Lang.Object
+    {
+        RecaptchaAction(string action) { Action = action; }
+
+        public string Action { get; }
+
+        public static RecaptchaAction Custom(string customAction) => new RecaptchaAction(customAction);
+    }
 }
 
 namespace Javax.Net.Ssl
