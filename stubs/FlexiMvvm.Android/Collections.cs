@@ -203,7 +203,15 @@ namespace FlexiMvvm.Collections
 
         protected virtual RecyclerViewObservableViewHolder OnCreateSectionFooterViewHolder(ViewGroup parent, int viewType) => null;
 
-        protected virtual int OnGetSectionFooterViewType(object group) => NoFooter;
+        /// <summary>
+        /// No footer, unless the adapter makes footer view holders without choosing footer types: then each
+        /// section gets one footer of the default type.
+        /// </summary>
+        protected virtual int OnGetSectionFooterViewType(object group)
+        {
+            bool Overridden(string method) => GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).DeclaringType != typeof(RecyclerViewObservableAdapter);
+            return Overridden(nameof(OnCreateSectionFooterViewHolder)) && !Overridden(nameof(OnGetSectionFooterViewType)) ? 0 : NoFooter;
+        }
 
         /// <summary>The sections changed: all rows are made again.</summary>
         protected virtual void ReloadSections(NotifyCollectionChangedEventArgs args)
