@@ -443,6 +443,7 @@ namespace Android
             public const int Message = 0x0102000b;
             public const int Button1 = 0x01020019;
             public const int Button2 = 0x0102001a;
+            public const int Autofill = 0x01020044;
         }
 
         public static class Attribute
