@@ -33,6 +33,7 @@ using WelneRo.BrilaRex.Droid.Views.Submenu;
 using WelneRo.Framework.Presentation.Views.Account.Unauthorized;
 using WelneRo.BrilaRex.Droid.Views.UpdateRequired;
 using WelneRo.BrilaRex.Droid.Views.Welcome;
+using WelneRo.BrilaRex.Infrastructure.Views;
 using WelneRo.BrilaRex.Presentation.Navigation;
 using WelneRo.BrilaRex.Presentation.ViewModels;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboFlow;
