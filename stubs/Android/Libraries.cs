@@ -962,7 +962,12 @@ namespace Xamarin.Android.Net
 
         protected virtual Javax.Net.Ssl.IHostnameVerifier GetSSLHostnameVerifier(Javax.Net.Ssl.HttpsURLConnection connection) => null;
 
-        protected override System.Threading.Tasks.Task<System.Net.Http.HttpResponseMessage> SendAsync(System.Net.Http.HttpRequestMessage request, System.Threading.CancellationToken cancellationToken)
+        private static int _requestsInFlight;
+
+        /// <summary>Requests sent and not yet answered (the host waits for them before it calls the app idle).</summary>
+        public static int RequestsInFlight => System.Threading.Volatile.Read(ref _requestsInFlight);
+
+        protected override async System.Threading.Tasks.Task<System.Net.Http.HttpResponseMessage> SendAsync(System.Net.Http.HttpRequestMessage request, System.Threading.CancellationToken cancellationToken)
         {
             var backend = Environment.GetEnvironmentVariable(BackendUrlVariable);
             var uri = request.RequestUri;
@@ -972,7 +977,15 @@ namespace Xamarin.Android.Net
                 request.RequestUri = new UriBuilder(uri) { Scheme = target.Scheme, Host = target.Host, Port = target.Port }.Uri;
             }
 
-            return base.SendAsync(request, cancellationToken);
+            System.Threading.Interlocked.Increment(ref _requestsInFlight);
+            try
+            {
+                return await base.SendAsync(request, cancellationToken).ConfigureAwait(false);
+            }
+            finally
+            {
+                System.Threading.Interlocked.Decrement(ref _requestsInFlight);
+            }
         }
     }
 }

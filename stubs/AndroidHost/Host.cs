@@ -69,6 +69,11 @@ namespace WelneRo.AndroidHost
                         next = queue[index].Action;
                         queue.RemoveAt(index);
                     }
+                    else if (Xamarin.Android.Net.AndroidClientHandler.RequestsInFlight > 0)
+                    {
+                        quietSince = now;
+                        Monitor.Wait(queue, 20);
+                    }
                     else if (now - quietSince >= quietMillis && !queue.Any(item => item.Due <= now + quietMillis))
                     {
                         if (!AnswerPermissionRequests())
