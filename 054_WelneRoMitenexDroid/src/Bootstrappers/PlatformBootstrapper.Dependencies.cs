@@ -1,11 +1,15 @@
 using FlexiMvvm.DependencyInjection;
 using FlexiMvvm.Ioc;
+using FlexiMvvm.Operations;
 using WelneRo.Framework;
 using WelneRo.Framework.CallToActions;
+using WelneRo.Framework.Configuration;
 using WelneRo.Framework.Core.Services.Concurrency;
 using WelneRo.Framework.Core.Services.Facebook;
+using WelneRo.Framework.HealthCheck;
 using WelneRo.Framework.Navigation;
 using WelneRo.Framework.Network;
+using WelneRo.Framework.Network.Http;
 using WelneRo.Framework.Presentation.Views.Account;
 using WelneRo.Framework.Presentation.Views.Menu;
 using WelneRo.Framework.Presentation.Views.Ordering;
@@ -13,6 +17,7 @@ using WelneRo.Framework.Presentation.Views.Rewards;
 using WelneRo.Framework.PushNotifications;
 using WelneRo.Framework.RemoteConfig;
 using WelneRo.Framework.SslPinning;
+using WelneRo.Framework.Views;
 using WelneRo.Mitenex.Droid.Navigation;
 using WelneRo.Mitenex.Droid.PushNotifications;
 using WelneRo.Mitenex.Droid.Serices.Facebook;
@@ -31,7 +36,8 @@ namespace WelneRo.Mitenex.Droid.Bootstrappers
 	{
 		/// <summary>
 		/// Registers the Android side of the app: the navigation services that open this app's
-		/// activities and fragments, the device's HTTP handlers, notifications, call-to-actions, Facebook sign-in and the main-thread
+		/// activities and fragments, the device's HTTP handlers, notifications, call-to-actions, the framework's view services,
+		/// Facebook sign-in and the main-thread
 		/// scheduler.
 		/// </summary>
 		private void SetupDependencies(IServiceCollection serviceCollection, ISimpleIoc simpleIoc)
@@ -69,6 +75,18 @@ namespace WelneRo.Mitenex.Droid.Bootstrappers
 
 			// The call-to-action buttons the screens show are read from the remote config.
 			serviceCollection.RegisterDefaultCallToActionsDependencies(provider => provider.GetRequiredService<IRemoteConfigReadOnlyStorage>());
+
+			// The framework's Android views: empty states, the date picker, image loading and the
+			// maintenance screen.
+			serviceCollection.RegisterDefaultEmptyStateDependencies();
+			serviceCollection.RegisterDefaultDateTimePickerDependencies(provider => provider.GetRequiredService<IFrameworkNavigationService>());
+			serviceCollection.RegisterDefaultFFImageLoadingDependencies(
+				provider => provider.GetRequiredService<IHttpClientProvider>(),
+				provider => provider.GetRequiredService<IEnvironmentConfig>());
+			serviceCollection.RegisterDefaultMaintenanceDependencies(
+				provider => provider.GetRequiredService<IHealthCheckService>(),
+				provider => provider.GetRequiredService<IFrameworkNavigationService>(),
+				provider => provider.GetRequiredService<IOperationFactory>());
 
 			simpleIoc.Register<IFacebookService>(() => new FacebookService(), Reuse.Singleton);
 			simpleIoc.Register<ISchedulerProvider>(() => new SchedulerProvider(), Reuse.Transient);
