@@ -159,12 +159,12 @@ namespace WelneRo.Stubs.PlatformServer
         {
             var items = store.Categories(brand).Select(c => (JsonNode)new JsonObject
             {
-                ["id"] = c["id"].ToString(), ["type"] = "category", ["name"] = (string)c["name"], ["description"] = (string)c["description"],
+                ["id"] = c["id"].ToString(), ["type"] = "Category", ["name"] = (string)c["name"], ["description"] = (string)c["description"],
                 ["category"] = new JsonObject { ["name"] = (string)c["name"], ["images"] = Images((string)c["name"]), ["extensions"] = new JsonObject() },
                 ["extensions"] = new JsonObject(),
                 ["items"] = Array(c["products"].AsArray().Select(p => (JsonNode)new JsonObject
                 {
-                    ["id"] = p["id"].ToString(), ["type"] = "product", ["name"] = (string)p["name"], ["description"] = (string)p["description"],
+                    ["id"] = p["id"].ToString(), ["type"] = "Product", ["name"] = (string)p["name"], ["description"] = (string)p["description"],
                     ["extensions"] = new JsonObject(), ["items"] = new JsonArray(),
                     ["product"] = new JsonObject
                     {
