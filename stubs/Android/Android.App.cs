@@ -204,9 +204,9 @@ namespace Android.App
         /// <summary>True for the oldest activity that is created and not yet destroyed (the first of the task).</summary>
         public bool IsTaskRoot { get { lock (living) return living.Count > 0 && living[0] == this; } }
 
-        public void PerformCreate(Bundle savedInstanceState) { lock (living) living.Add(this); OnCreate(savedInstanceState); }
+        public void PerformCreate(Bundle savedInstanceState) { lock (living) living.Add(this); Plugin.CurrentActivity.CrossCurrentActivity.ActivityShown(this); OnCreate(savedInstanceState); }
         public void PerformStart() { OnStart(); Window.DecorView.DispatchAttachedToWindow(); }
-        public void PerformResume() { OnResume(); OnPostResume(); }
+        public void PerformResume() { Plugin.CurrentActivity.CrossCurrentActivity.ActivityShown(this); OnResume(); OnPostResume(); }
         public void PerformPause() => OnPause();
         public void PerformStop() => OnStop();
         public void PerformDestroy() { Window.DecorView.DispatchDetachedFromWindow(); IsDestroyed = true; lock (living) living.Remove(this); OnDestroy(); }

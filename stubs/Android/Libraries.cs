@@ -747,11 +747,20 @@ namespace Plugin.CurrentActivity
     {
         public static ICurrentActivity Current { get; } = new CurrentActivityImplementation();
 
+        /// <summary>Told by each activity as it is created and resumed; tracked once Init(application) ran.</summary>
+        internal static void ActivityShown(global::Android.App.Activity activity)
+        {
+            var current = (CurrentActivityImplementation)Current;
+            if (current.Tracking)
+                current.Activity = activity;
+        }
+
         sealed class CurrentActivityImplementation : ICurrentActivity
         {
+            internal bool Tracking;
             public global::Android.App.Activity Activity { get; set; }
             public Context AppContext => global::Android.App.Application.Context ?? Activity;
-            public void Init(global::Android.App.Application application) => global::Android.App.Application.Context = application;
+            public void Init(global::Android.App.Application application) { global::Android.App.Application.Context = application; Tracking = true; }
             public void Init(global::Android.App.Activity activity, Bundle bundle) => Activity = activity;
         }
     }
