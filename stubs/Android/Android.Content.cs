@@ -25,7 +25,7 @@ namespace Android.Content
         public virtual Res.Resources.Theme Theme => Resources.NewTheme();
         public virtual Context ApplicationContext => Android.App.Application.Context;
         public virtual void SetTheme(int resid) { }
-        public virtual string PackageName => Android.App.Application.Context?.PackageName ?? "app";
+        public virtual string PackageName => Android.App.Application.Context is { } application && application != this ? application.PackageName : "app";
         public virtual PM.PackageManager PackageManager { get; } = new PM.PackageManager();
         public virtual ContentResolver ContentResolver { get; } = new ContentResolver();
 
