@@ -13,12 +13,6 @@ using FlexiMvvm.Views;
 
 namespace FlexiMvvm.Navigation
 {
-    /// <summary>The activity in front, as the device reports it.</summary>
-    public static class ViewProvider
-    {
-        public static Activity GetCurrentActivity() => Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity;
-    }
-
     /// <summary>Which view shows which view model (kept weakly on both sides).</summary>
     public static class NavigationViewProvider
     {
