@@ -3981,6 +3981,18 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F0B1001
 			public static int ChangeMapModeImageButton = 2131431425;
 			
+			// aapt resource value: 0x7F0BA821
+			public static int combo_review_activity_indicator = 2131470369;
+			
+			// aapt resource value: 0x7F0BA81E
+			public static int combo_review_app_bar_layout = 2131470366;
+			
+			// aapt resource value: 0x7F0BA820
+			public static int combo_review_apply_button = 2131470368;
+			
+			// aapt resource value: 0x7F0BA81F
+			public static int combo_review_content_recycler_view = 2131470367;
+			
 			// aapt resource value: 0x7F0BA815
 			public static int combo_review_title_item_base_cost_text_view = 2131470357;
 			
@@ -6757,6 +6769,9 @@ namespace WelneRo.BrilaRex.Droid
 			private Layout()
 			{
 			}
+			
+			// aapt resource value: 0x7F0EA804
+			public static int activity_combo_review = 2131666948;
 			
 			// aapt resource value: 0x7F0EA801
 			public static int cell_available_reward = 2131666945;
