@@ -22,9 +22,8 @@ namespace WelneRo.ZalnoRel.Droid.ValueConverters
             object parameter,
             CultureInfo culture)
         {
-            // A null value is passed straight to the SpannableString constructor before any
-            // comparison.
-            var openStateText = new SpannableString(value);
+            // No open state yet (null) shows as empty text.
+            var openStateText = new SpannableString(value ?? string.Empty);
             // The comparison is ordinal and case-sensitive, so a label that differs only in case
             // or spacing gets no colour.
             if (value == Strings.StoreShortInfo_Open_Text)
