@@ -3,6 +3,7 @@ using Android.Views;
 using Android.Widget;
 using FlexiMvvm.Bindings;
 using FlexiMvvm.Views;
+using WelneRo.ZalnoRel.Common.Resources;
 using WelneRo.ZalnoRel.Droid.Bindings;
 using WelneRo.ZalnoRel.Droid.Views.Base;
 using WelneRo.ZalnoRel.Droid.Views.Shared.Activity;
@@ -39,6 +40,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Home
             _welcomeTextView = view.FindViewById<TextView>(Resource.Id.home_welcome_text_view);
             _actionButton = view.FindViewById<Button>(Resource.Id.home_action_button);
             _accountButton = view.FindViewById<Button>(Resource.Id.home_account_button);
+            _accountButton.Text = Strings.Home_Button_Account;
             _loadingView = new LoadingLayoutView(view.FindViewById<FrameLayout>(Resource.Id.loading_view));
 
             return view;
