@@ -259,6 +259,10 @@ namespace FlexiMvvm.Navigation
             dialogFragment.Show(fromView.GetActivity().SupportFragmentManager, tag ?? dialogFragment.GetType().Name);
         }
 
+        public void NavigateToDialogFragment<TDialogFragment>(INavigationView<ILifecycleViewModel> fromView, TDialogFragment dialogFragment, string tag = null)
+            where TDialogFragment : DialogFragment
+            => NavigateToDialogFragment(fromView, (DialogFragment)dialogFragment, tag);
+
         public void NavigateToDialogFragmentForResult<TDialogFragment, TResult>(INavigationView<ILifecycleViewModelWithResultHandler> fromView, TDialogFragment dialogFragment, string tag = null)
             where TDialogFragment : DialogFragment
             where TResult : Result
