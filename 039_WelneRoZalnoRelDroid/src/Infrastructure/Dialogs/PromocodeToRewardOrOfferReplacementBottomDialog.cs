@@ -49,6 +49,16 @@ namespace WelneRo.ZalnoRel.Droid.Infrastructure.Dialogs
             this.CancelEventWeakSubscribe(Dialog_Cancel);
         }
 
+        /// <summary>
+        /// Shows the dialog; the task completes with the option picked, or Close when closed or cancelled.
+        /// </summary>
+        public Task<CheckoutReplacementDialogInteractionResultType> ShowAsync()
+        {
+            Show();
+
+            return _taskCompletionSource.Task;
+        }
+
         private void SetupElementWithText(TextView textView, string text)
         {
             if (!string.IsNullOrWhiteSpace(text))
