@@ -57,6 +57,19 @@ namespace WelneRo.ZalnoRel.Application.Utils
         }
     }
 
+    public static class BarcodeNumberFormatter
+    {
+        /// <summary>
+        /// The receipt's barcode number as the check-in sends it, without surrounding spaces; blank
+        /// input gives false and the field keeps it as typed.
+        /// </summary>
+        public static bool TryFormatBarcodeNumber(string barcodeNumberInput, out string formattedBarcodeNumber)
+        {
+            formattedBarcodeNumber = barcodeNumberInput?.Trim();
+            return !string.IsNullOrWhiteSpace(formattedBarcodeNumber);
+        }
+    }
+
     public static class DateTimeOffsetUtils
     {
         /// <summary>
