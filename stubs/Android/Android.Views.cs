@@ -479,6 +479,9 @@ namespace Android.Views
         public ViewGroup(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes) { }
         protected ViewGroup(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
+        /// <summary>The layout parameters an inflated child gets in this group, from those its XML gave.</summary>
+        internal virtual LayoutParams ChildLayoutParams(LayoutParams inflated) => inflated;
+
         internal IReadOnlyList<View> Children => children;
         public int ChildCount => children.Count;
         public View GetChildAt(int index) => index >= 0 && index < children.Count ? children[index] : null;
@@ -664,6 +667,7 @@ namespace Android.Views
                 InflateChildren(childElement, child as ViewGroup);
                 if (parent == null)
                     throw new InvalidOperationException($"<{element.Name.LocalName}> is not a ViewGroup but has children.");
+                child.LayoutParameters = parent.ChildLayoutParams(child.LayoutParameters);
                 parent.AddView(child);
             }
             (parent as View)?.FinishInflate();

@@ -885,6 +885,7 @@ namespace AndroidX.ConstraintLayout.Widget
         protected ConstraintLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public View GetViewById(int id) => FindViewById(id);
+        internal override ViewGroup.LayoutParams ChildLayoutParams(ViewGroup.LayoutParams inflated) => new LayoutParams(inflated);
         public int MinHeight { get; set; }
         public int MinWidth { get; set; }
 

@@ -160,9 +160,10 @@ namespace FlexiMvvm.Bindings
         private readonly List<IBinding> _bindings = new List<IBinding>();
         private bool _applied;
 
+        /// <summary>A null source item is allowed: its bindings give their targets default values.</summary>
         public BindingSet(TSourceItem sourceItem)
         {
-            SourceItem = sourceItem ?? throw new ArgumentNullException(nameof(sourceItem));
+            SourceItem = sourceItem;
         }
 
         internal TSourceItem SourceItem { get; }
