@@ -49,6 +49,15 @@ namespace WelneRo.ZalnoRel.Droid.Infrastructure.Dialogs
             this.CancelEventWeakSubscribe(Dialog_Cancel);
         }
 
+        /// <summary>
+        /// Shows the sheet; the task completes with the option picked, or Closed.
+        /// </summary>
+        public Task<CheckoutReplacementDialogInteractionResultType> ShowAsync()
+        {
+            Show();
+            return _taskCompletionSource.Task;
+        }
+
         private void SetupElementWithText(TextView textView, string text)
         {
             if (!string.IsNullOrWhiteSpace(text))
