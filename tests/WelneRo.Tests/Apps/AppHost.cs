@@ -13,7 +13,11 @@ namespace WelneRo.Tests.Apps
     /// </summary>
     public static class AppHost
     {
-        public static async Task<string> RunAsync(string app, string backendUrl, params string[] commands)
+        public static Task<string> RunAsync(string app, string backendUrl, params string[] commands) =>
+            RunAtAsync(app, backendUrl, null, commands);
+
+        /// <summary>As <see cref="RunAsync"/>, on a device at <c>deviceLocation</c> ("lat,lng", as WELNERO_DEVICE_LOCATION takes it).</summary>
+        public static async Task<string> RunAtAsync(string app, string backendUrl, string deviceLocation, params string[] commands)
         {
             var root = AppContext.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "WelneRo.sln")))
@@ -29,6 +33,7 @@ namespace WelneRo.Tests.Apps
             start.ArgumentList.Add(app);
             start.Environment["WELNERO_DATA_DIR"] = Path.Combine(Path.GetTempPath(), "welnero-host-" + Guid.NewGuid().ToString("N"));
             start.Environment["WELNERO_BACKEND_URL"] = backendUrl ?? "";
+            start.Environment["WELNERO_DEVICE_LOCATION"] = deviceLocation ?? "";
             using var process = Process.Start(start)!;
             var output = process.StandardOutput.ReadToEndAsync();
             var errors = process.StandardError.ReadToEndAsync();
