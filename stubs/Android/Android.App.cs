@@ -312,7 +312,16 @@ namespace Android.App
 
         public Android.Widget.DatePicker DatePicker { get; }
 
-        protected override void OnCreate(Bundle savedInstanceState) => SetContentView(DatePicker);
+        /// <summary>The picker and its positive button (android.R.id.button1); a tap on the button reports the date.</summary>
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            var content = new Android.Widget.LinearLayout(Context) { Orientation = Android.Widget.Orientation.Vertical };
+            content.AddView(DatePicker);
+            var ok = new Android.Widget.Button(Context) { Id = Android.Resource.Id.Button1, Text = "OK" };
+            ok.Click += (s, e) => PerformPositiveClick();
+            content.AddView(ok);
+            SetContentView(content);
+        }
 
         /// <summary>Hook point: the user pressed the positive button.</summary>
         public void PerformPositiveClick()

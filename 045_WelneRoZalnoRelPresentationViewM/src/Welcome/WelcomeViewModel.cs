@@ -139,6 +139,8 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Welcome
             // This runs on every initialize, including recreation, so the first option always
             // resolves to sign-in here.
             IsFirstLogin = false;
+            FirstAuthorizationOptionTitle = IsFirstLogin ? Strings.Welcome_SignUp_Button : Strings.Welcome_SignIn_Button;
+            SecondAuthorizationOptionTitle = IsFirstLogin ? Strings.Welcome_SignIn_Button : Strings.Welcome_SignUp_Button;
         }
 
         #endregion
