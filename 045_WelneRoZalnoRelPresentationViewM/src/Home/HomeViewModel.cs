@@ -360,6 +360,17 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Home
             }
         }
 
+        public override async Task InitializeAsync(HomeParameters parameters, bool recreated)
+        {
+            await base.InitializeAsync(parameters, recreated);
+            await InitializeUserInfoAsync();
+            TryInitializeFavoriteLocations();
+            TryInitializeFavoriteProducts();
+            await RefreshDataAsync();
+            _initializationCompletionSource.TrySetResult(true);
+            HandleNavigation(parameters);
+        }
+
         /// <summary>
         /// This is async void, so exceptions thrown after the first await are not observed by the
         /// caller. Activation runs in two phases: show the hero image from the current config, then
