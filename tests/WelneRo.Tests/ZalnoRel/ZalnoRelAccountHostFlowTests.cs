@@ -45,6 +45,7 @@ namespace WelneRo.Tests.ZalnoRel
                 "tap loginButton");
 
             Assert.Equal(new[] { "WelcomeActivity", "LoginActivity", "MainActivity" }, AppHost.Screens(signIn).Distinct().ToArray());
+            Assert.Contains("\"Home welcome username template text: Ann.\"", signIn);
             Assert.DoesNotContain("# error", signIn);
         }
     }
