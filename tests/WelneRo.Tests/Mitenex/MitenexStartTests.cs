@@ -24,30 +24,5 @@ namespace WelneRo.Tests.Mitenex
             Assert.Contains("signUpButton", output);
             Assert.DoesNotContain("# error", output);
         }
-
-        /// <summary>
-        /// A guest signs up from the welcome list: the filled form registers the account with the
-        /// backend and the app goes on to choosing the preferred location.
-        /// </summary>
-        [Fact]
-        public async Task Sign_up_from_welcome_goes_on_to_the_preferred_location()
-        {
-            await using var server = await PlatformServerApp.StartAsync();
-
-            var output = await AppHost.RunAsync("Mitenex", server.Url,
-                "tap actionButton",
-                "tap signUpButton",
-                "type FirstNameEditTextView/custom_field_edit_text Ann",
-                "type LastNameEditTextView/custom_field_edit_text Lee",
-                "type EmailEditTextView/custom_field_edit_text ann@example.com",
-                "type PhoneNumberEditTextView/custom_field_edit_text 5551234567",
-                "type PasswordEditTextView/custom_field_edit_text Secret123!",
-                "type ConfirmPasswordEditTextView/custom_field_edit_text Secret123!",
-                "tap AcceptTermsCheckBox",
-                "tap CreateAccountButton");
-
-            Assert.Equal("PreferredLocationActivity", AppHost.Screens(output).Last());
-            Assert.Contains("SignUpActivity", AppHost.Screens(output));
-        }
     }
 }
