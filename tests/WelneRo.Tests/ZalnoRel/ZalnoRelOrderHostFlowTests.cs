@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Threading.Tasks;
 using WelneRo.Stubs.PlatformServer;
@@ -9,20 +10,25 @@ namespace WelneRo.Tests.ZalnoRel
     public class ZalnoRelOrderHostFlowTests
     {
         /// <summary>
-        /// A guest chooses pick-up on the main screen and the app's navigation opens the location map
-        /// with its search bar and store list.
+        /// A guest near the seeded "Main Street" store chooses pick-up; the location list (after the
+        /// map's locate button asks for the location permission) lists the nearby stores, the guest
+        /// opens the nearest one's details, selects it and is taken back to the main screen.
         /// </summary>
         [Fact]
-        public async Task Guest_pickup_opens_the_location_picker()
+        public async Task Guest_picks_up_at_a_nearby_store()
         {
             await using var server = await PlatformServerApp.StartAsync();
+            Environment.SetEnvironmentVariable("WELNERO_DEVICE_LOCATION", "39.7817,-89.6501");
 
             var output = await AppHost.RunAsync("ZalnoRel", server.Url,
-                "tap continue_as_guest_button", "tap pickUpButton", "screen");
+                "tap continue_as_guest_button", "tap pickUpButton",
+                "tap ChangeMapModeImageButton", "tap imgbLocation", "tap imgbChangeMode",
+                "item StoreListRecyclerView 1", "tap btnOrderAtTargetStore");
 
-            var screens = AppHost.Screens(output);
-            Assert.Equal(new[] { "WelcomeActivity", "MainActivity", "MapActivity" }, screens.Distinct().ToArray());
-            Assert.Contains("StoreListRecyclerView", output);
+            Environment.SetEnvironmentVariable("WELNERO_DEVICE_LOCATION", null);
+            Assert.Equal(new[] { "WelcomeActivity", "MainActivity", "MapActivity", "StoreDetailsActivity", "MapActivity", "MainActivity" },
+                AppHost.Screens(output).Where((s, i) => i == 0 || AppHost.Screens(output)[i - 1] != s).ToArray());
+            Assert.Contains("\"Main Street\"", output);
             Assert.DoesNotContain("# error", output);
         }
     }

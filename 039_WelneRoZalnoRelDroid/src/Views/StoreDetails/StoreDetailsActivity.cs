@@ -1,6 +1,8 @@
 using Android.App;
 using Android.Content.PM;
 using Android.OS;
+using Android.Widget;
+using FlexiMvvm.Bindings;
 using WelneRo.ZalnoRel.Droid.Views.Base;
 using WelneRo.ZalnoRel.Presentation.ViewModels.StoreDetails;
 
@@ -17,6 +19,17 @@ namespace WelneRo.ZalnoRel.Droid.Views.StoreDetails
             base.OnCreate(savedInstanceState);
 
             SetContentView(Resource.Layout.activity_store_details);
+
+            SelectStoreButton = FindViewById<Button>(Resource.Id.btnOrderAtTargetStore);
+        }
+
+        Button SelectStoreButton { get; set; }
+
+        public override void Bind(BindingSet<StoreDetailsViewModel> bindingSet)
+        {
+            base.Bind(bindingSet);
+
+            bindingSet.Bind(SelectStoreButton).For(v => v.ClickBinding()).To(vm => vm.SelectStoreCommand);
         }
     }
 }
