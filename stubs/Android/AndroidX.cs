@@ -104,6 +104,21 @@ namespace AndroidX.Fragment.App
         public FragmentActivity() { }
         protected FragmentActivity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
         public FragmentManager SupportFragmentManager => fragmentManager ??= new FragmentManager(this, null);
+
+        // The activity's fragments follow it: resumed again when it comes back to the top, paused with it.
+        protected override void OnResume()
+        {
+            base.OnResume();
+            foreach (var fragment in SupportFragmentManager.Fragments.Where(f => f.View != null && !f.IsResumed))
+                fragment.PerformResume();
+        }
+
+        protected override void OnPause()
+        {
+            foreach (var fragment in SupportFragmentManager.Fragments.Where(f => f.IsResumed))
+                fragment.PerformPause();
+            base.OnPause();
+        }
     }
 
     public class Fragment : Java.Lang.Object, AndroidX.Lifecycle.ILifecycleOwner

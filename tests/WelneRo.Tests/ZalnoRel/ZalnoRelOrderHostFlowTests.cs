@@ -12,7 +12,7 @@ namespace WelneRo.Tests.ZalnoRel
         /// <summary>
         /// A guest near the seeded "Main Street" store chooses pick-up; the location list (after the
         /// map's locate button asks for the location permission) lists the nearby stores, the guest
-        /// opens the nearest one's details, selects it and is taken back to the main screen.
+        /// opens the nearest one's details, selects it and is taken back to the main screen, whose menu now lists the store's categories.
         /// </summary>
         [Fact]
         public async Task Guest_picks_up_at_a_nearby_store()
@@ -23,12 +23,13 @@ namespace WelneRo.Tests.ZalnoRel
             var output = await AppHost.RunAsync("ZalnoRel", server.Url,
                 "tap continue_as_guest_button", "tap pickUpButton",
                 "tap ChangeMapModeImageButton", "tap imgbLocation", "tap imgbChangeMode",
-                "item StoreListRecyclerView 1", "tap btnOrderAtTargetStore");
+                "item StoreListRecyclerView 1", "tap btnOrderAtTargetStore", "screen");
 
             Environment.SetEnvironmentVariable("WELNERO_DEVICE_LOCATION", null);
             Assert.Equal(new[] { "WelcomeActivity", "MainActivity", "MapActivity", "StoreDetailsActivity", "MapActivity", "MainActivity" },
                 AppHost.Screens(output).Where((s, i) => i == 0 || AppHost.Screens(output)[i - 1] != s).ToArray());
             Assert.Contains("\"Main Street\"", output);
+            Assert.Contains("CategoryTitleTextView TextView \"Bowls\"", output);
             Assert.DoesNotContain("# error", output);
         }
     }
