@@ -924,6 +924,23 @@ namespace Xamarin.Google.Android.Recaptcha
 
         public static RecaptchaAction Custom(string customAction) => new RecaptchaAction(customAction);
     }
+
+    /// <summary>Makes the client for the app's site key.</summary>
+    public static class Recaptcha
+    {
+        public static IRecaptchaTasksClient GetTasksClient(global::Android.Content.Context context, string siteKey) => new RecaptchaTasksClient(siteKey);
+    }
+
+    /// <summary>Passes every check: the task's result is a fresh token naming the site key and the action.</summary>
+    sealed class RecaptchaTasksClient : Java.Lang.Object, IRecaptchaTasksClient
+    {
+        readonly string siteKey;
+
+        public RecaptchaTasksClient(string siteKey) { this.siteKey = siteKey; }
+
+        public global::Android.Gms.Tasks.Task ExecuteTask(RecaptchaAction action, long timeout) =>
+            new global::Android.Gms.Tasks.Task(new Java.Lang.String(siteKey + "." + action.Action + "." + Guid.NewGuid().ToString("N")));
+    }
 }
 
 namespace Javax.Net.Ssl

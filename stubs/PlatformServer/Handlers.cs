@@ -514,6 +514,7 @@ namespace WelneRo.Stubs.PlatformServer
                 };
             },
             ["CardSchemes"] = c => new JsonObject { ["billingschemes"] = new JsonArray(CardScheme(new List<JsonObject>())) },
+            ["ValidateCaptcha"] = c => new JsonObject { ["success"] = !string.IsNullOrEmpty(c.Field("token")) && !string.IsNullOrEmpty(c.Field("action")) },
             ["DigitalWallet"] = c => new JsonObject { ["paymentType"] = c.Field("paymentType"), ["storeName"] = c.Field("storeName"), ["sessionKey"] = Guid.NewGuid().ToString("N") },
             ["SubmitOrder"] = c =>
             {

@@ -281,6 +281,7 @@ namespace WelneRo.Stubs.PlatformServer
             GET    users/{authtoken}/giftcards/{billingAccountId}/balance         GiftCardBalance
             POST   freedompay/card                                                CardSchemes
             POST   freedompay/digitalwallet                                       DigitalWallet
+            POST   recaptcha/validate                                             ValidateCaptcha
 ";
 
         /// <summary>Every route: (brand, method, path, handler); the ordering API has no brand.</summary>

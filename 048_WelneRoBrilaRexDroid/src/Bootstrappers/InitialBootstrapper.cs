@@ -52,6 +52,7 @@ namespace WelneRo.BrilaRex.Droid.Bootstrappers
 			ExecuteBootstrappers(config);
 			SetupAnalytics(simpleIoc);
 			SetupClientHandlers(simpleIoc);
+			simpleIoc.Get<WelneRo.Framework.Presentation.Services.IRecaptchaEnterpriseService>().InitAsync(WelneRo.BrilaRex.Application.AppConstants.Constants.ReCaptchaKeys.AndroidReCaptchaKey);
 		}
 
 		private static BootstrapperConfig CreateBootstrapperConfig()

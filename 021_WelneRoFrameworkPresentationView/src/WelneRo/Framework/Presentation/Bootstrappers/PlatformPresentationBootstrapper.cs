@@ -16,6 +16,7 @@ using WelneRo.Framework.Presentation.Services.Apple;
 using WelneRo.Framework.Presentation.Services.Barcode;
 using WelneRo.Framework.Presentation.Services.FreedomPay;
 using WelneRo.Framework.Presentation.Services.Location;
+using WelneRo.Framework.Presentation.Services.ReCaptcha;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Presentation.Views.Locations;
 using WelneRo.Framework.Presentation.Views.Payments;
@@ -77,6 +78,7 @@ namespace WelneRo.Framework.Presentation.Bootstrappers
             // Reads the configuration when the factory runs. IEnvironmentConfig must therefore be
             // registered by one of the bootstrappers above.
             simpleIoc.ConfigureRecaptcha(ioc => new RecaptchaServiceConfiguration(simpleIoc.Get<IEnvironmentConfig>().RecaptchaConfig.Url, simpleIoc.Get<IEnvironmentConfig>().RecaptchaConfig.ApiKey));
+            simpleIoc.Register<IRecaptchaEnterpriseService>(() => new RecaptchaEnterpriseService(simpleIoc.Get<RecaptchaServiceConfiguration>(), simpleIoc.Get<WelneRo.Framework.Network.Http.INativeHttpClientHandlerFactory>().CreateForOlo()), Reuse.Singleton);
 
             // The merchant key and environment are captured once, on the singleton's first
             // resolve. Later configuration changes are not seen.
