@@ -32,6 +32,7 @@ namespace WelneRo.BrilaRex.Droid.Bootstrappers
 			simpleIoc.Register(() => new AppNavigationService(simpleIoc.Get<IActivityProvider>()), Reuse.Singleton);
 			simpleIoc.Register<INavigationService>(() => simpleIoc.Get<AppNavigationService>(), Reuse.Singleton);
 			simpleIoc.Register<WelneRo.Framework.Presentation.Navigation.INavigationService>(() => simpleIoc.Get<AppNavigationService>(), Reuse.Singleton);
+			simpleIoc.Register<WelneRo.Framework.Presentation.Views.Account.IAccountNavigationService>(() => simpleIoc.Get<AppNavigationService>(), Reuse.Singleton);
 			simpleIoc.Register<IFrameworkNavigationService>(() => new AppFrameworkNavigationService(simpleIoc.Get<IActivityProvider>()), Reuse.Singleton);
 			simpleIoc.Register<IDeepLinksNavigationService>(() => new DeepLinksNavigationService(simpleIoc.Get<INavigationService>()), Reuse.Singleton);
 

@@ -71,7 +71,7 @@ namespace WelneRo.BrilaRex.Droid.Navigation
     /// nothing at all when that view cannot be found, so a call from a view model whose screen is
     /// gone is silently dropped.
     /// </summary>
-    public class AppNavigationService : AppNavigationServiceBase, WelneRo.BrilaRex.Presentation.Navigation.INavigationService, WelneRo.Framework.Presentation.Navigation.INavigationService
+    public class AppNavigationService : AppNavigationServiceBase, WelneRo.BrilaRex.Presentation.Navigation.INavigationService, WelneRo.Framework.Presentation.Navigation.INavigationService, WelneRo.Framework.Presentation.Views.Account.IAccountNavigationService
     {
         public AppNavigationService(IActivityProvider activityProvider) : base(activityProvider)
         {
@@ -176,6 +176,19 @@ namespace WelneRo.BrilaRex.Droid.Navigation
             {
                 NavigateToActivity<CreateAccountActivity, CreateAccountParameters>(view, parameters);
             }
+        }
+
+        /// <summary>
+        /// Account screens of the shared code: the account is the side bar opened on profile and settings.
+        /// </summary>
+        public void NavigateToAccount(ILifecycleViewModel fromViewModel)
+        {
+            NavigateToMain(fromViewModel, new SideBarParameters { Item = SideBarMenuItem.ProfileAndSettings });
+        }
+
+        public void NavigateToCreateAccount(ILifecycleViewModel fromViewModel)
+        {
+            NavigateToCreateAccount(fromViewModel, new CreateAccountParameters());
         }
 
         public void NavigateToSignIn(ILifecycleViewModel fromViewModel)
