@@ -1,0 +1,34 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using WelneRo.Stubs.PlatformServer;
+using WelneRo.Tests.Apps;
+using Xunit;
+
+namespace WelneRo.Tests.BrilaRex
+{
+    public sealed class BrilaRexOrderHostFlowTests : IAsyncLifetime
+    {
+        private PlatformServer _server;
+
+        public async Task InitializeAsync() => _server = await PlatformServerApp.StartAsync();
+
+        public async Task DisposeAsync() => await _server.DisposeAsync();
+
+        /// <summary>
+        /// A guest at the Main Street location starts an order from home: the order type screen lists the
+        /// ways to order.
+        /// </summary>
+        [Fact]
+        public async Task Guest_starts_an_order_from_home()
+        {
+            Environment.SetEnvironmentVariable("WELNERO_DEVICE_LOCATION", "39.7817,-89.6501");
+            var output = await AppHost.RunAsync("BrilaRex", _server.Url,
+                "tap new_rewards_skip_button", "tap welcome_skip_button", "tap startOrderBtn");
+
+            Assert.Equal(new[] { "NewRewardsActivity", "WelcomeActivity", "SideBarHostActivity", "OrderTypeActivity" }, AppHost.Screens(output).Distinct());
+            Assert.Contains("order_type_item_title_text_view TextView \"Pick up\"", output);
+            Assert.DoesNotContain("# error", output);
+        }
+    }
+}
