@@ -147,6 +147,9 @@ namespace WelneRo.BrilaRex.Application.Bootstrappers
                 Reuse.Singleton);
 
             simpleIoc.ConfigureLocationsUsingDefaultInvokers(ioc => ioc.GetRequiredService<IFrameworkClient>());
+            simpleIoc.Register<WelneRo.Framework.Core.Services.Locations.IFavoriteLocationService>(() =>
+                new WelneRo.BrilaRex.Application.Services.Locations.FavoriteLocationService(
+                    simpleIoc.Get<WelneRo.Framework.Core.Services.Locations.IDefaultLocationService>()), Reuse.Singleton);
             
             simpleIoc.Register<IHealthService>(() =>
                 new HealthService(
