@@ -154,7 +154,7 @@ namespace WelneRo.Stubs.PlatformServer
             ["categories"] = new JsonArray(), ["items"] = Array(category["products"].AsArray().Select(p => (JsonNode)Product(p.AsObject()))),
         };
 
-        /// <summary>A menu as a tree of menu items: categories holding products, then the combos as bundles.</summary>
+        /// <summary>A menu as a tree of menu items: categories holding products, then the combos as products whose extensions name their bundle type (the key the apps read).</summary>
         public static JsonObject MenuTree(Store store, string brand)
         {
             var items = store.Categories(brand).Select(c => (JsonNode)new JsonObject
@@ -174,8 +174,14 @@ namespace WelneRo.Stubs.PlatformServer
                 })),
             }).Concat(store.Combos(brand).Select(b => (JsonNode)new JsonObject
             {
-                ["id"] = (string)b["id"], ["type"] = "bundle", ["name"] = (string)b["name"], ["description"] = (string)b["name"],
-                ["extensions"] = new JsonObject { ["bundleTypeId"] = (string)b["id"] }, ["items"] = new JsonArray(),
+                ["id"] = (string)b["id"], ["type"] = "Product", ["name"] = (string)b["name"], ["description"] = (string)b["name"],
+                ["extensions"] = new JsonObject { ["bundletypeid"] = (string)b["id"] }, ["items"] = new JsonArray(),
+                ["product"] = new JsonObject
+                {
+                    ["name"] = (string)b["name"], ["description"] = (string)b["name"], ["calories"] = 0.0,
+                    ["cost"] = b["productIds"].AsArray().Sum(i => (double)store.Product(brand, (long)i)["cost"]) - (double)b["discount"],
+                    ["images"] = Images((string)b["name"]), ["extensions"] = new JsonObject { ["bundletypeid"] = (string)b["id"], ["bundlename"] = (string)b["name"] },
+                },
             }));
             var array = Array(items);
             return new JsonObject { ["items"] = array, ["menuItems"] = array.DeepClone(), ["tag"] = brand + "-menu" };
