@@ -275,7 +275,8 @@ namespace Android.Content.Res
 
         internal static string Lookup(string kind, int id)
         {
-            var group = char.ToUpperInvariant(kind[0]) + kind.Substring(1);
+            // The Resource class names its dimensions "Dimension" (values XML says "dimen").
+            var group = kind == "dimen" ? "Dimension" : char.ToUpperInvariant(kind[0]) + kind.Substring(1);
             var name = Android.Runtime.ResourceIdManager.GetName(group, id);
             return name == null ? null : LookupByName(kind, name);
         }
