@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using System.Threading.Tasks;
 using WelneRo.Stubs.PlatformServer;
@@ -12,25 +11,24 @@ namespace WelneRo.Tests.ZalnoRel
         /// <summary>
         /// A guest near the seeded "Main Street" store chooses pick-up; the location list (after the
         /// map's locate button asks for the location permission) lists the nearby stores, the guest
-        /// opens the nearest one's details, selects it and is taken back to the main screen, whose menu now lists the store's categories;
-        /// a category's first product opens in the product details and goes into the basket.
+        /// opens the nearest one's details, selects it and is taken back to the main screen, whose menu now lists the
+        /// store's categories; a category's first product opens in the product details and goes into the basket.
         /// </summary>
         [Fact]
         public async Task Guest_picks_a_store_and_adds_a_product_to_the_basket()
         {
             await using var server = await PlatformServerApp.StartAsync();
-            Environment.SetEnvironmentVariable("WELNERO_DEVICE_LOCATION", "39.7817,-89.6501");
 
-            var output = await AppHost.RunAsync("ZalnoRel", server.Url,
+            var output = await AppHost.RunAtAsync("ZalnoRel", server.Url, "39.7817,-89.6501",
                 "tap continue_as_guest_button", "tap pickUpButton",
                 "tap ChangeMapModeImageButton", "tap imgbLocation", "tap imgbChangeMode",
                 "item StoreListRecyclerView 1", "tap btnOrderAtTargetStore", "screen",
                 "item MenuRecyclerView 0", "screen", "item MenuCategoryRecyclerView 1", "screen",
                 "tap ProductDetailsFragment_ApplyProductButton", "screen");
 
-            Environment.SetEnvironmentVariable("WELNERO_DEVICE_LOCATION", null);
+            var screens = AppHost.Screens(output);
             Assert.Equal(new[] { "WelcomeActivity", "MainActivity", "MapActivity", "StoreDetailsActivity", "MapActivity", "MainActivity" },
-                AppHost.Screens(output).Where((s, i) => i == 0 || AppHost.Screens(output)[i - 1] != s).ToArray());
+                screens.Where((s, i) => i == 0 || screens[i - 1] != s).ToArray());
             Assert.Contains("\"Main Street\"", output);
             Assert.Contains("CategoryTitleTextView TextView \"Bowls\"", output);
             Assert.Contains("ProductDetailsFragment_ProductTitle TextView \"Harvest Bowl\"", output);
