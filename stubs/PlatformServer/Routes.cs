@@ -108,7 +108,7 @@ namespace WelneRo.Stubs.PlatformServer
             POST   zalnorel/users/api/v1/users/Refresh                                                                  Refresh
             POST   zalnorel/users/api/v1/users/Logout                                                                   Logout
             POST   zalnorel/users/api/v1/users/ForgotPassword                                                           Ok
-            GET    zalnorel/recommendation/api/v1/recommendation/GetRecommendation/{cartId}                             Recommendations
+            POST   zalnorel/recommendation/api/v1/recommendation/GetRecommendation/{cartId}                             Recommendations
 ";
 
         /// <summary>BrilaRex: the mobile API.</summary>

@@ -19,7 +19,7 @@ namespace WelneRo.ZalnoRel.Droid.ValueConverters
                 case MainItem.Rewards:
                     return ConversionResult<int>.SetValue(Resource.Id.mOrderNav_btn_rewards);
                 
-                case MainItem.Order:
+                case MainItem.Bag:
                     return ConversionResult<int>.SetValue(Resource.Id.mOrderNav_btn_order);
                 
                 case MainItem.QrCode:
@@ -28,7 +28,7 @@ namespace WelneRo.ZalnoRel.Droid.ValueConverters
                 case MainItem.PridetecPerks:
                     return ConversionResult<int>.SetValue(Resource.Id.mOrderNav_btn_pridetecPerks);
                 
-                case MainItem.Menu:
+                case MainItem.Order:
                     return ConversionResult<int>.SetValue(Resource.Id.mOrderNav_btn_menu);
                 
                 default:
@@ -48,7 +48,7 @@ namespace WelneRo.ZalnoRel.Droid.ValueConverters
                     return ConversionResult<MainItem>.SetValue(MainItem.Rewards);
 
                 case Resource.Id.mOrderNav_btn_order:
-                    return ConversionResult<MainItem>.SetValue(MainItem.Order);
+                    return ConversionResult<MainItem>.SetValue(MainItem.Bag);
 
                 case Resource.Id.mOrderNav_btn_qrCode:
                     return ConversionResult<MainItem>.SetValue(MainItem.QrCode);
@@ -57,7 +57,7 @@ namespace WelneRo.ZalnoRel.Droid.ValueConverters
                     return ConversionResult<MainItem>.SetValue(MainItem.PridetecPerks);
 
                 case Resource.Id.mOrderNav_btn_menu:
-                    return ConversionResult<MainItem>.SetValue(MainItem.Menu);
+                    return ConversionResult<MainItem>.SetValue(MainItem.Order);
 
                 // An unknown id maps back to -1, which is not a defined MainItem value, so no tab
                 // is selected.

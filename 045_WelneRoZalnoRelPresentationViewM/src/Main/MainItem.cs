@@ -12,7 +12,6 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Main
         Favorites,
         Bag,
         QrCode,
-        PridetecPerks,
-        Menu
+        PridetecPerks
     }
 }

@@ -12,7 +12,8 @@ namespace WelneRo.Tests.ZalnoRel
         /// A guest near the seeded "Main Street" store chooses pick-up; the location list (after the
         /// map's locate button asks for the location permission) lists the nearby stores, the guest
         /// opens the nearest one's details, selects it and is taken back to the main screen, whose menu now lists the
-        /// store's categories; a category's first product opens in the product details and goes into the basket.
+        /// store's categories; a category's first product opens in the product details and goes into the basket,
+        /// which the basket tab shows (after the suggested items are declined).
         /// </summary>
         [Fact]
         public async Task Guest_picks_a_store_and_adds_a_product_to_the_basket()
@@ -24,15 +25,17 @@ namespace WelneRo.Tests.ZalnoRel
                 "tap ChangeMapModeImageButton", "tap imgbLocation", "tap imgbChangeMode",
                 "item StoreListRecyclerView 1", "tap btnOrderAtTargetStore", "screen",
                 "item MenuRecyclerView 0", "screen", "item MenuCategoryRecyclerView 1", "screen",
-                "tap ProductDetailsFragment_ApplyProductButton", "screen");
+                "tap ProductDetailsFragment_ApplyProductButton", "screen",
+                "tap mOrderNav_btn_order", "screen", "tap button_stack_secondary_button", "screen");
 
             var screens = AppHost.Screens(output);
-            Assert.Equal(new[] { "WelcomeActivity", "MainActivity", "MapActivity", "StoreDetailsActivity", "MapActivity", "MainActivity" },
+            Assert.Equal(new[] { "WelcomeActivity", "MainActivity", "MapActivity", "StoreDetailsActivity", "MapActivity", "MainActivity", "UpsellPickerFlyoutFragment", "MainActivity" },
                 screens.Where((s, i) => i == 0 || screens[i - 1] != s).ToArray());
             Assert.Contains("\"Main Street\"", output);
             Assert.Contains("CategoryTitleTextView TextView \"Bowls\"", output);
             Assert.Contains("ProductDetailsFragment_ProductTitle TextView \"Harvest Bowl\"", output);
             Assert.Contains("counter_text TextView \"1\"", output);
+            Assert.Contains("order_review_product_item_name TextView \"Harvest Bowl\"", output);
             Assert.DoesNotContain("# error", output);
         }
     }
