@@ -17,17 +17,18 @@ namespace WelneRo.Tests.BrilaRex
 
         /// <summary>
         /// A guest at the Main Street location starts an order from home: the order type screen lists the
-        /// ways to order.
+        /// ways to order, and picking up opens the locations screen with its list and search bar.
         /// </summary>
         [Fact]
         public async Task Guest_starts_an_order_from_home()
         {
             Environment.SetEnvironmentVariable("WELNERO_DEVICE_LOCATION", "39.7817,-89.6501");
             var output = await AppHost.RunAsync("BrilaRex", _server.Url,
-                "tap new_rewards_skip_button", "tap welcome_skip_button", "tap startOrderBtn");
+                "tap new_rewards_skip_button", "tap welcome_skip_button", "tap startOrderBtn", "item order_type_recycler_view 0");
 
-            Assert.Equal(new[] { "NewRewardsActivity", "WelcomeActivity", "SideBarHostActivity", "OrderTypeActivity" }, AppHost.Screens(output).Distinct());
+            Assert.Equal(new[] { "NewRewardsActivity", "WelcomeActivity", "SideBarHostActivity", "OrderTypeActivity", "LocationsActivity" }, AppHost.Screens(output).Distinct());
             Assert.Contains("order_type_item_title_text_view TextView \"Pick up\"", output);
+            Assert.Contains("location_list_search_bar_view SearchBarView", output);
             Assert.DoesNotContain("# error", output);
         }
     }
