@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using System.Threading.Tasks;
 using WelneRo.Stubs.PlatformServer;
 using WelneRo.Tests.Apps;
@@ -8,22 +10,46 @@ namespace WelneRo.Tests.Mitenex
     public class MitenexOrderHostFlowTests
     {
         /// <summary>
-        /// A guest asks for the menu from the welcome list: the core menu from the backend (its
-        /// categories and its combo) fills the list under the header.
+        /// A guest on a device standing at the first seeded location views the menu, opens the
+        /// location picker from the order bar, allows geolocation, picks the nearest location (set as
+        /// favourite), chooses pick-up, and is back on the welcome list with that location in the
+        /// order bar and the backend's menu (categories and combo) under the header.
         /// </summary>
         [Fact]
-        public async Task Guest_views_the_menu_from_welcome()
+        public async Task Guest_picks_a_nearby_location_and_sees_its_menu()
         {
             await using var server = await PlatformServerApp.StartAsync();
+            // The host child process inherits this process's environment (tests run one at a time).
+            Environment.SetEnvironmentVariable("WELNERO_DEVICE_LOCATION", "39.7817,-89.6501");
+            string output;
+            try
+            {
+                output = await AppHost.RunAsync("Mitenex", server.Url,
+                    "tap actionButton",
+                    "screen",
+                    "tap viewMenuButton",
+                    "screen",
+                    "tap order_bar_view",
+                    "screen",
+                    "tap empty_state_action_button",
+                    "screen",
+                    "item location_list_locations_recycler_view 1",
+                    "screen",
+                    "tap favorite_location_confirmation_set_as_favorite_button",
+                    "screen",
+                    "item pickup_options_recycler_view 0",
+                    "screen");
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WELNERO_DEVICE_LOCATION", null);
+            }
 
-            var output = await AppHost.RunAsync("Mitenex", server.Url,
-                "tap actionButton",
-                "screen",
-                "tap viewMenuButton",
-                "screen");
-
-            Assert.Equal("SideBarActivity", AppHost.Screens(output)[^1]);
-            Assert.Contains("tv_welcomeTitle TextView \"Coffee\"", output);
+            var screens = AppHost.Screens(output);
+            Assert.Contains("LocationsActivity", screens);
+            Assert.Contains("PickupOptionsActivity", screens);
+            Assert.Equal("SideBarActivity", screens.Last());
+            Assert.Contains("order_bar_location_address_text_view TextView \"1 Main Street\"", output);
             Assert.Contains("tv_welcomeTitle TextView \"Coffee and pastry\"", output);
             Assert.DoesNotContain("# error", output);
         }
