@@ -137,6 +137,8 @@ namespace WelneRo.Stubs.PlatformServer
                 {
                     ["name"] = (string)g["name"], ["productSizeIds"] = sizeIds.DeepClone(), ["availability"] = Available(), ["extensions"] = new JsonObject(),
                     ["constraints"] = new JsonObject { ["minSelects"] = (int)g["min"], ["maxSelects"] = (int)g["max"] },
+                    // The kind of limit the group's numbers make, by the names the framework's SelectionConstraints reads.
+                    ["selectionConstraints"] = (int)g["min"] == (int)g["max"] ? "strictQuantity" : (int)g["min"] > 0 ? "lowerAndUpperLimit" : "upperLimitOnly",
                     ["modifiers"] = Array(g["modifiers"].AsArray().Select(m => (JsonNode)new JsonObject
                     {
                         ["id"] = m["id"].ToString(), ["name"] = (string)m["name"], ["cost"] = (double)m["cost"], ["calories"] = (double)m["calories"],
