@@ -145,6 +145,7 @@ namespace WelneRo.BrilaRex.Application.Bootstrappers
             // IPlatformInteractions comes from AddPlatformInteractions above.
             simpleIoc.Register<ILinkOutService>(() => new LinkOutService(simpleIoc.Get<IPlatformInteractions>()),
                 Reuse.Singleton);
+            simpleIoc.Register<WelneRo.Framework.Core.Services.LinkOutService.ILinkOutService>(() => (LinkOutService)simpleIoc.Get<ILinkOutService>(), Reuse.Singleton);
 
             simpleIoc.ConfigureLocationsUsingDefaultInvokers(ioc => ioc.GetRequiredService<IFrameworkClient>());
             

@@ -104,6 +104,14 @@ namespace WelneRo.BrilaRex.Common.ExternalLinks
             }
         }
 
+        public static global::System.String RewardsUrl
+        {
+            get
+            {
+                return ResourceManager.GetString("RewardsUrl", Culture).SelfOrEmpty();
+            }
+        }
+
         public static global::System.String PrivacyPolicyUrl
         {
             get

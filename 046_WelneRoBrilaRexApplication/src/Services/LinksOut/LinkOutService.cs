@@ -9,7 +9,7 @@ namespace WelneRo.BrilaRex.Application.Services.LinksOut
     /// Opens the app's external pages (their addresses come from <see cref="ExternalLinks"/>) in the
     /// device's browser; a missing or invalid address opens nothing.
     /// </summary>
-    public class LinkOutService : ILinkOutService
+    public class LinkOutService : ILinkOutService, WelneRo.Framework.Core.Services.LinkOutService.ILinkOutService
     {
         private readonly IPlatformInteractions _platformInteractions;
 
@@ -21,6 +21,8 @@ namespace WelneRo.BrilaRex.Application.Services.LinksOut
         public Task ShowTermsAndConditionsAsync() => OpenAsync(ExternalLinks.TermsAndConditionsUrl);
 
         public Task ShowRewardsTermsAndConditionsAsync() => OpenAsync(ExternalLinks.RewardsTermsAndConditionsUrl);
+
+        public Task ShowRewardsAsync() => OpenAsync(ExternalLinks.RewardsUrl);
 
         public Task ShowPrivacyPolicyAsync() => OpenAsync(ExternalLinks.PrivacyPolicyUrl);
 
