@@ -1,3 +1,5 @@
+using WelneRo.Framework.Core.Services.Email;
+using WelneRo.Framework.Core.Services.User.Commands;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
@@ -146,6 +148,8 @@ namespace WelneRo.BrilaRex.Application.Bootstrappers
             simpleIoc.Register<ILinkOutService>(() => new LinkOutService(simpleIoc.Get<IPlatformInteractions>()),
                 Reuse.Singleton);
             simpleIoc.Register<WelneRo.Framework.Core.Services.LinkOutService.ILinkOutService>(() => (LinkOutService)simpleIoc.Get<ILinkOutService>(), Reuse.Singleton);
+            simpleIoc.RegisterEmailService();
+            simpleIoc.RegisterEmailCommands(x => x.Get<IEmailService>());
 
             simpleIoc.ConfigureLocationsUsingDefaultInvokers(ioc => ioc.GetRequiredService<IFrameworkClient>());
             
