@@ -1,3 +1,5 @@
+using WelneRo.Framework.Core.Services.Email;
+using WelneRo.Framework.Core.Services.User.Commands;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
@@ -145,6 +147,9 @@ namespace WelneRo.BrilaRex.Application.Bootstrappers
             // IPlatformInteractions comes from AddPlatformInteractions above.
             simpleIoc.Register<ILinkOutService>(() => new LinkOutService(simpleIoc.Get<IPlatformInteractions>()),
                 Reuse.Singleton);
+            simpleIoc.Register<WelneRo.Framework.Core.Services.LinkOutService.ILinkOutService>(() => (LinkOutService)simpleIoc.Get<ILinkOutService>(), Reuse.Singleton);
+            simpleIoc.RegisterEmailService();
+            simpleIoc.RegisterEmailCommands(x => x.Get<IEmailService>());
 
             simpleIoc.ConfigureLocationsUsingDefaultInvokers(ioc => ioc.GetRequiredService<IFrameworkClient>());
             simpleIoc.Register<WelneRo.Framework.Core.Services.Locations.IFavoriteLocationService>(() =>
