@@ -169,6 +169,18 @@ namespace WelneRo.Mitenex.Droid.Bootstrappers
 
                 WelneRo.Framework.Application.Analytics.Analytics.Current.RegisterTracker(new KochavaAnalyticsTracker());
             }
+
+            // The framework's screens track through AppAnalytics, which throws until it is initialized.
+            WelneRo.Framework.Analytics.AppAnalytics.Instance.SetEnabled(environmentConfig.EnableAnalytics);
+            if (WelneRo.Framework.Analytics.AppAnalytics.Instance.AnalyticsEnabled)
+            {
+                WelneRo.Framework.Analytics.AppAnalytics.Instance.Initialize(simpleIoc.Get<WelneRo.Framework.User.IUserTrackingService>(),
+                    simpleIoc.Get<WelneRo.Framework.Analytics.IProductCategoryNameProvider>(),
+                    simpleIoc.Get<WelneRo.Framework.Analytics.Session.IAnalyticsSessionProvider>(),
+                    simpleIoc.Get<WelneRo.Framework.Analytics.ISuggestedSellTestGroupProvider>(),
+                    simpleIoc.Get<WelneRo.Framework.FeatureToggles.IFeatureTogglesService>(),
+                    WelneRo.Framework.Brand.Mitenex);
+            }
         }
 
         private static void SetupTagmanager(Android.App.Application application)
