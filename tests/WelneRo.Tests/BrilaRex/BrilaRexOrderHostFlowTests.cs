@@ -22,8 +22,7 @@ namespace WelneRo.Tests.BrilaRex
         [Fact]
         public async Task Guest_starts_an_order_from_home()
         {
-            Environment.SetEnvironmentVariable("WELNERO_DEVICE_LOCATION", "39.7817,-89.6501");
-            var output = await AppHost.RunAsync("BrilaRex", _server.Url,
+            var output = await AppHost.RunAtAsync("BrilaRex", _server.Url, "39.7817,-89.6501",
                 "tap new_rewards_skip_button", "tap welcome_skip_button", "tap startOrderBtn", "item order_type_recycler_view 0");
 
             Assert.Equal(new[] { "NewRewardsActivity", "WelcomeActivity", "SideBarHostActivity", "OrderTypeActivity", "LocationsActivity" }, AppHost.Screens(output).Distinct());

@@ -19,31 +19,21 @@ namespace WelneRo.Tests.Mitenex
         public async Task Guest_picks_a_nearby_location_and_sees_its_menu()
         {
             await using var server = await PlatformServerApp.StartAsync();
-            // The host child process inherits this process's environment (tests run one at a time).
-            Environment.SetEnvironmentVariable("WELNERO_DEVICE_LOCATION", "39.7817,-89.6501");
-            string output;
-            try
-            {
-                output = await AppHost.RunAsync("Mitenex", server.Url,
-                    "tap actionButton",
-                    "screen",
-                    "tap viewMenuButton",
-                    "screen",
-                    "tap order_bar_view",
-                    "screen",
-                    "tap empty_state_action_button",
-                    "screen",
-                    "item location_list_locations_recycler_view 1",
-                    "screen",
-                    "tap favorite_location_confirmation_set_as_favorite_button",
-                    "screen",
-                    "item pickup_options_recycler_view 0",
-                    "screen");
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("WELNERO_DEVICE_LOCATION", null);
-            }
+            var output = await AppHost.RunAtAsync("Mitenex", server.Url, "39.7817,-89.6501",
+                "tap actionButton",
+                "screen",
+                "tap viewMenuButton",
+                "screen",
+                "tap order_bar_view",
+                "screen",
+                "tap empty_state_action_button",
+                "screen",
+                "item location_list_locations_recycler_view 1",
+                "screen",
+                "tap favorite_location_confirmation_set_as_favorite_button",
+                "screen",
+                "item pickup_options_recycler_view 0",
+                "screen");
 
             var screens = AppHost.Screens(output);
             Assert.Contains("LocationsActivity", screens);
