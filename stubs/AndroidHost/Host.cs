@@ -131,6 +131,7 @@ namespace WelneRo.AndroidHost
             catch (Exception e)
             {
                 Messages.Add("error: " + e.GetType().Name + ": " + e.Message);
+                Console.Error.WriteLine(e);
             }
         }
 
