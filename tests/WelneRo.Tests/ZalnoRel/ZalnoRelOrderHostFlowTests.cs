@@ -13,7 +13,9 @@ namespace WelneRo.Tests.ZalnoRel
         /// map's locate button asks for the location permission) lists the nearby stores, the guest
         /// opens the nearest one's details, selects it and is taken back to the main screen, whose menu now lists the
         /// store's categories; a category's first product opens in the product details and goes into the basket,
-        /// which the basket tab shows (after the suggested items are declined).
+        /// which the basket tab shows (after the suggested items are declined); the guest chooses the pick-up time
+        /// (as soon as possible) and continues to the checkout, which lists the product and the place-order button
+        /// (after the notice that the loyalty points could not be estimated).
         /// </summary>
         [Fact]
         public async Task Guest_picks_a_store_and_adds_a_product_to_the_basket()
@@ -26,16 +28,22 @@ namespace WelneRo.Tests.ZalnoRel
                 "item StoreListRecyclerView 1", "tap btnOrderAtTargetStore", "screen",
                 "item MenuRecyclerView 0", "screen", "item MenuCategoryRecyclerView 1", "screen",
                 "tap ProductDetailsFragment_ApplyProductButton", "screen",
-                "tap mOrderNav_btn_order", "screen", "tap button_stack_secondary_button", "screen");
+                "tap mOrderNav_btn_order", "screen", "tap button_stack_secondary_button", "screen",
+                "tap order_review_time_navigation_button", "screen", "tap activity_pickup_btn_continue", "screen",
+                "tap order_review_continue_button", "screen", "tap Button1", "screen");
 
             var screens = AppHost.Screens(output);
-            Assert.Equal(new[] { "WelcomeActivity", "MainActivity", "MapActivity", "StoreDetailsActivity", "MapActivity", "MainActivity", "UpsellPickerFlyoutFragment", "MainActivity" },
+            Assert.Equal(new[] { "WelcomeActivity", "MainActivity", "MapActivity", "StoreDetailsActivity", "MapActivity", "MainActivity", "UpsellPickerFlyoutFragment", "MainActivity",
+                    "PickupTimeActivity", "MainActivity", "AlertDialog", "OrderCheckoutActivity" },
                 screens.Where((s, i) => i == 0 || screens[i - 1] != s).ToArray());
             Assert.Contains("\"Main Street\"", output);
             Assert.Contains("CategoryTitleTextView TextView \"Bowls\"", output);
             Assert.Contains("ProductDetailsFragment_ProductTitle TextView \"Harvest Bowl\"", output);
             Assert.Contains("counter_text TextView \"1\"", output);
             Assert.Contains("order_review_product_item_name TextView \"Harvest Bowl\"", output);
+            Assert.Contains("textTextView TextView \"Order review order time asap.\"", output);
+            Assert.Contains("view_order_checkout_product_name_text_view TextView \"Harvest Bowl\"", output);
+            Assert.Contains("placeOrderButton Button", output);
             Assert.DoesNotContain("# error", output);
         }
     }

@@ -100,7 +100,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderCheckout
         private string _promoCode;
         private ISessionInfo _sessionInfo;
         private bool _isSubmittingOrder;
-        private PersonalInfo _personalInfo;
+        private PersonalInfo _personalInfo = new PersonalInfo();
         private CancellationTokenSource _navigateBackCancellationTokenSource = new CancellationTokenSource();
 
         public Interaction AddPromoCodeInteraction { get; } = new Interaction();
