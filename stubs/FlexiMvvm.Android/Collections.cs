@@ -333,7 +333,19 @@ namespace FlexiMvvm.Collections
         }
 
         private static object KeyOf(object group)
-            => group?.GetType().GetProperty("Key")?.GetValue(group) ?? group;
+        {
+            // The most derived Key: a group may hide its base's Key with a typed one ('new').
+            for (var type = group?.GetType(); type != null; type = type.BaseType)
+            {
+                var key = type.GetProperty("Key", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly);
+                if (key != null)
+                {
+                    return key.GetValue(group) ?? group;
+                }
+            }
+
+            return group;
+        }
 
         private void Resubscribe()
         {
