@@ -33,14 +33,25 @@ namespace WelneRo.Tests.Mitenex
                 "tap favorite_location_confirmation_set_as_favorite_button",
                 "screen",
                 "item pickup_options_recycler_view 0",
+                "screen",
+                "item welcome_recyclerview 3",
+                "screen",
+                "tap location_confirmation_action_button",
+                "screen",
+                "item submenu_recycler_view 1",
                 "screen");
 
             var screens = AppHost.Screens(output);
             Assert.Contains("LocationsActivity", screens);
             Assert.Contains("PickupOptionsActivity", screens);
-            Assert.Equal("SideBarActivity", screens.Last());
             Assert.Contains("order_bar_location_address_text_view TextView \"1 Main Street\"", output);
             Assert.Contains("tv_welcomeTitle TextView \"Coffee and pastry\"", output);
+            // The Coffee category (confirming the location) lists its products; the first opens.
+            Assert.Contains("LocationSettingsConfirmationDialogFragment", screens);
+            Assert.Contains("cell_submenu_product_name_text_view TextView \"Latte\"", output);
+            Assert.Equal("ProductDetailsActivity", screens.Last());
+            Assert.Contains("descriptionTextView TextView \"Espresso and steamed milk\"", output);
+            Assert.Contains("menu__product_details__bar__apply FrameworkButton \"Add to cart\"", output);
             Assert.DoesNotContain("# error", output);
         }
     }
