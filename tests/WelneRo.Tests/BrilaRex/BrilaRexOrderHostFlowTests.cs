@@ -18,7 +18,7 @@ namespace WelneRo.Tests.BrilaRex
         /// <summary>
         /// A guest at the Main Street location starts an order from home: the order type screen lists the
         /// ways to order, picking up opens the locations screen with its search bar, and granting geolocation
-        /// access lists the nearby locations; picking Main Street (not as favourite) opens its pickup options.
+        /// access lists the nearby locations; picking Main Street (not as favourite) opens its pickup options, and the first option opens the menu.
         /// </summary>
         [Fact]
         public async Task Guest_starts_an_order_from_home()
@@ -26,13 +26,16 @@ namespace WelneRo.Tests.BrilaRex
             var output = await AppHost.RunAtAsync("BrilaRex", _server.Url, "39.7817,-89.6501",
                 "tap new_rewards_skip_button", "tap welcome_skip_button", "tap startOrderBtn", "item order_type_recycler_view 0",
                 "screen", "tap empty_state_action_button", "screen",
-                "item location_list_locations_recycler_view 1", "tap favorite_location_confirmation_cancel_button");
+                "item location_list_locations_recycler_view 1", "tap favorite_location_confirmation_cancel_button",
+                "screen", "item pickup_options_recycler_view 0");
 
             Assert.Equal(new[] { "NewRewardsActivity", "WelcomeActivity", "SideBarHostActivity", "OrderTypeActivity", "LocationsActivity",
                 "FavoriteLocationConfirmationDialogFragment", "PickupOptionsActivity" }, AppHost.Screens(output).Distinct());
             Assert.Contains("order_type_item_title_text_view TextView \"Pick up\"", output);
             Assert.Contains("location_list_search_bar_view SearchBarView", output);
             Assert.Contains("location_info_name_text_view TextView \"Main Street\"", output);
+            Assert.Equal("SideBarHostActivity", AppHost.Screens(output).Last());
+            Assert.Contains("menu_recyclerView RecyclerView", output);
             Assert.DoesNotContain("# error", output);
         }
     }
