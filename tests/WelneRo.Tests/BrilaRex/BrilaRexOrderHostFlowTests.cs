@@ -18,7 +18,7 @@ namespace WelneRo.Tests.BrilaRex
         /// <summary>
         /// A guest at the Main Street location starts an order from home: the order type screen lists the
         /// ways to order, picking up opens the locations screen with its search bar, and granting geolocation
-        /// access lists the nearby locations; picking Main Street (not as favourite) opens its pickup options, and the first option opens the menu.
+        /// access lists the nearby locations; picking Main Street (not as favourite) opens its pickup options, the first option opens the menu, and its first category opens a submenu.
         /// </summary>
         [Fact]
         public async Task Guest_starts_an_order_from_home()
@@ -27,7 +27,7 @@ namespace WelneRo.Tests.BrilaRex
                 "tap new_rewards_skip_button", "tap welcome_skip_button", "tap startOrderBtn", "item order_type_recycler_view 0",
                 "screen", "tap empty_state_action_button", "screen",
                 "item location_list_locations_recycler_view 1", "tap favorite_location_confirmation_cancel_button",
-                "screen", "item pickup_options_recycler_view 0");
+                "screen", "item pickup_options_recycler_view 0", "screen", "item menu_recyclerView 1");
 
             Assert.Equal(new[] { "NewRewardsActivity", "WelcomeActivity", "SideBarHostActivity", "OrderTypeActivity", "LocationsActivity",
                 "FavoriteLocationConfirmationDialogFragment", "PickupOptionsActivity" }, AppHost.Screens(output).Distinct());
@@ -35,7 +35,8 @@ namespace WelneRo.Tests.BrilaRex
             Assert.Contains("location_list_search_bar_view SearchBarView", output);
             Assert.Contains("location_info_name_text_view TextView \"Main Street\"", output);
             Assert.Equal("SideBarHostActivity", AppHost.Screens(output).Last());
-            Assert.Contains("menu_recyclerView RecyclerView", output);
+            Assert.Contains("title TextView \"Burgers\"", output);
+            Assert.Contains("submenu_recycler_view RecyclerView", output);
             Assert.DoesNotContain("# error", output);
         }
     }
