@@ -42,7 +42,8 @@ namespace WelneRo.Tests.ZalnoRel
                 "tap first_authorization_option_button",
                 "type emailEditText ann@example.com",
                 "type passwordEditText Secret123!",
-                "tap loginButton");
+                "tap loginButton",
+                "screen");
 
             Assert.Equal(new[] { "WelcomeActivity", "LoginActivity", "MainActivity" }, AppHost.Screens(signIn).Distinct().ToArray());
             Assert.Contains("\"Home welcome username template text: Ann.\"", signIn);
