@@ -17,6 +17,8 @@ using WelneRo.Framework.Configuration;
 using WelneRo.Framework.DynamicImages;
 using WelneRo.Framework.FeatureToggles;
 using WelneRo.Framework.Network;
+using WelneRo.Framework.Ordering;
+using WelneRo.Framework.Ordering.Upsells.Views;
 using WelneRo.Framework.RemoteConfig;
 using WelneRo.Framework.SslPinning;
 using WelneRo.Framework.SuggestedSell;
@@ -93,6 +95,9 @@ namespace WelneRo.Mitenex.Droid.Bootstrappers
                 serviceProvider.GetRequiredService<IRemoteConfigReadOnlyStorage>());
 
             serviceCollection.RegisterDefaultUserTrackingDependencies();
+
+            serviceCollection.RegisterDefaultOrderingDependencies(
+                serviceProvider => serviceProvider.GetRequiredService<IUpsellPickerInteractor>());
 
             serviceCollection.RegisterDefaultAnalyticsDependencies(
                 serviceProvider => serviceProvider.GetRequiredService<Xamarin.Essentials.Interfaces.IPreferences>());
