@@ -456,6 +456,11 @@ namespace WelneRo.Mitenex.Application.Bootstrappers
                     Reuse.Singleton
             );
 
+            // The Olo authentication handler below signs payment calls with the Olo section's key.
+            simpleIoc.Register<IPaymentServiceAuthenticationConfiguration>(
+                () => new Services.Payment.PaymentServiceAuthenticationConfiguration(simpleIoc.Get<IEnvironmentConfig>().OloConfig.ApiKey),
+                Reuse.Singleton);
+
             // The payment client gets its base URL from the environment config's Olo section. Its
             // handler comes from the same shared chain builder as the platform client.
             simpleIoc.ConfigureOloPayment(ioc => 
