@@ -26,6 +26,8 @@ namespace WelneRo.Framework.Configuration
 
         OloConfig OloConfig { get; }
 
+        FreedomPayConfig FreedomPayConfig { get; }
+
         RecaptchaConfig RecaptchaConfig { get; }
 
         GatewayMerchantConfig GatewayMerchantConfig { get; }

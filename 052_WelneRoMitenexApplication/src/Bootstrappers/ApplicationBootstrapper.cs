@@ -481,6 +481,12 @@ namespace WelneRo.Mitenex.Application.Bootstrappers
                                 return chainBuilder.GetHandler("OloClientHandlerKey");
                             }
             );
+
+            // Digital wallet payments at checkout go through the FreedomPay client, signed with its
+            // section's key.
+            Framework.Core.Services.FreedomPay.FreedomPayPaymentContainerExtensions.ConfigureFreedomPayPayment(simpleIoc,
+                ioc => new Framework.Core.Services.FreedomPay.PaymentServiceConfiguration(simpleIoc.Get<IEnvironmentConfig>().FreedomPayConfig.Url),
+                ioc => new Services.Payment.PaymentServiceAuthenticationConfiguration(simpleIoc.Get<IEnvironmentConfig>().FreedomPayConfig.ApiKey));
         }
     }
 }

@@ -47,9 +47,9 @@ namespace WelneRo.Mitenex.Droid.Configuration
 		/// </summary>
 		public GoogleMapsConfig GoogleMapsConfig => throw new NotSupportedException();
 		/// <summary>
-		/// BritefenConfig and this property are never assigned and stay null.
+		/// BritefenConfig is never assigned and stays null.
 		/// </summary>
-		public FreedomPayConfig FreedomPayConfig { get; }
+		public FreedomPayConfig FreedomPayConfig { get; } = new FreedomPayConfig("https://payments.brand.example", "YOUR_PAYMENTS_API_KEY", new SslPinningConfig(false, new SslCertificateChain("", "", ""), new SslCertificateChain("", "", "")));
 
 		public RecaptchaConfig RecaptchaConfig { get; }
 

@@ -47,6 +47,7 @@ namespace WelneRo.Tests.BrilaRex
             public ApplicationInsightsConfig ApplicationInsightsConfig => null;
             public KochavaConfig KochavaConfig => null;
             public BritefenConfig BritefenConfig => null;
+            public FreedomPayConfig FreedomPayConfig => null;
             public PlatformConfig PlatformConfig { get; }
             public OloConfig OloConfig => null;
             public string CustomerSatisfactionSurveyUrl => null;

@@ -74,6 +74,7 @@ namespace WelneRo.Tests.Server
             public ApplicationInsightsConfig ApplicationInsightsConfig => null;
             public KochavaConfig KochavaConfig => null;
             public BritefenConfig BritefenConfig => null;
+            public FreedomPayConfig FreedomPayConfig => null;
             public string CustomerSatisfactionSurveyUrl => null;
 
             public RecaptchaConfig RecaptchaConfig => null;

@@ -132,6 +132,7 @@ namespace WelneRo.Tests.ZalnoRel
             public KochavaConfig KochavaConfig => null;
 
             public BritefenConfig BritefenConfig => null;
+            public FreedomPayConfig FreedomPayConfig => null;
 
             public OloConfig OloConfig => null;
 

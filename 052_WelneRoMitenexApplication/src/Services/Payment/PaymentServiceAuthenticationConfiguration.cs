@@ -2,7 +2,7 @@ using WelneRo.Framework.Core.Services.OloPayment;
 
 namespace WelneRo.Mitenex.Application.Services.Payment
 {
-    public class PaymentServiceAuthenticationConfiguration : IPaymentServiceAuthenticationConfiguration
+    public class PaymentServiceAuthenticationConfiguration : IPaymentServiceAuthenticationConfiguration, Framework.Core.Services.FreedomPay.IPaymentServiceAuthenticationConfiguration
     {
         /// <summary>
         /// Holds the key as given; it is not checked.
