@@ -51,9 +51,9 @@ namespace WelneRo.Mitenex.Droid.Configuration
 		/// </summary>
 		public FreedomPayConfig FreedomPayConfig { get; } = new FreedomPayConfig("https://payments.brand.example", "YOUR_PAYMENTS_API_KEY", new SslPinningConfig(false, new SslCertificateChain("", "", ""), new SslCertificateChain("", "", "")));
 
-		public RecaptchaConfig RecaptchaConfig { get; }
+		public RecaptchaConfig RecaptchaConfig { get; } = new RecaptchaConfig("https://recaptcha.brand.example", "YOUR_RECAPTCHA_API_KEY");
 
-		public GatewayMerchantConfig GatewayMerchantConfig { get; }
+		public GatewayMerchantConfig GatewayMerchantConfig { get; } = new GatewayMerchantConfig("YOUR_GATEWAY_MERCHANT_KEY");
 
 		public string CustomerSatisfactionSurveyUrl { get; } = "https://survey.brand.example/form.html";
 	}
