@@ -360,12 +360,15 @@ namespace AndroidX.Fragment.App
 
         internal void Execute(FragmentTransaction transaction, List<FragmentOperation> operations)
         {
+            // What the back stack keeps: a replace also records the fragments it removed, so popping it puts them back.
+            var recorded = new List<FragmentOperation>();
             foreach (var operation in operations)
             {
                 var fragment = (Fragment)operation.Fragment;
                 switch (operation.Kind)
                 {
                     case "replace":
+                        recorded.AddRange(fragments.Where(f => f.Id == operation.ContainerViewId && operation.ContainerViewId != 0 && f != fragment).Select(f => new FragmentOperation("remove", f.Id, f, f.Tag)));
                         fragments.RemoveAll(f => f.Id == operation.ContainerViewId && operation.ContainerViewId != 0);
                         goto case "add";
                     case "add":
@@ -381,9 +384,10 @@ namespace AndroidX.Fragment.App
                         fragments.Remove(fragment);
                         break;
                 }
+                recorded.Add(operation);
             }
             if (transaction.BackStackName != null)
-                backStack.Push(operations);
+                backStack.Push(recorded);
             ActivityHost.Current?.CommitFragmentTransaction(this, operations);
             if (transaction.BackStackName != null)
                 NotifyBackStackChanged();

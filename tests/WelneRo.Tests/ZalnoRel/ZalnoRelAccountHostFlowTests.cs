@@ -9,8 +9,9 @@ namespace WelneRo.Tests.ZalnoRel
     public class ZalnoRelAccountHostFlowTests
     {
         /// <summary>
-        /// Through the host: welcome -> sign-up type -> sign-up form (birthday from the date picker) -> onboarding -> main;
-        /// then, on a fresh device, welcome -> sign in with the account just made -> main.
+        /// Through the host: welcome -> sign-up type -> sign-up form (birthday from the date picker) -> onboarding -> main
+        /// -> account -> sign out -> welcome; then, on a fresh device, welcome -> sign in with the account just made -> main
+        /// -> account (name and email) -> account info (the profile's data) -> back to main -> rewards tab (the rewards listed).
         /// </summary>
         [Fact]
         public async Task Sign_up_then_sign_in_with_the_new_account()
@@ -30,11 +31,13 @@ namespace WelneRo.Tests.ZalnoRel
                 "type signUpConfirmPasswordEditText Secret123!",
                 "tap signUpAcceptTermsCheckbox",
                 "tap signUpButton/loading_aware_button_button",
-                "tap button_onboarding_intro_maybe_later");
+                "tap button_onboarding_intro_maybe_later",
+                "tap home_account_button",
+                "tap logout_navigation_button");
 
             Assert.Equal(
-                new[] { "WelcomeActivity", "AuthorizationTypeActivity", "SignUpActivity", "FrameworkDatePickerFragment", "OnboardingIntroActivity", "MainActivity" },
-                AppHost.Screens(signUp).Distinct().ToArray());
+                new[] { "WelcomeActivity", "AuthorizationTypeActivity", "SignUpActivity", "FrameworkDatePickerFragment", "SignUpActivity", "OnboardingIntroActivity", "MainActivity", "AccountActivity", "WelcomeActivity" },
+                Steps(signUp));
             Assert.Contains("\"Welcome sign in button.\"", signUp);
             Assert.DoesNotContain("# error", signUp);
 
@@ -43,11 +46,27 @@ namespace WelneRo.Tests.ZalnoRel
                 "type emailEditText ann@example.com",
                 "type passwordEditText Secret123!",
                 "tap loginButton",
+                "screen",
+                "tap home_account_button",
+                "tap account_info_navigation_button",
+                "back",
+                "back",
+                "tap mOrderNav_btn_rewards",
                 "screen");
 
-            Assert.Equal(new[] { "WelcomeActivity", "LoginActivity", "MainActivity" }, AppHost.Screens(signIn).Distinct().ToArray());
+            Assert.Equal(new[] { "WelcomeActivity", "LoginActivity", "MainActivity", "AccountActivity", "AccountInfoActivity", "AccountActivity", "MainActivity" }, Steps(signIn));
             Assert.Contains("\"Home welcome username template text: Ann.\"", signIn);
+            Assert.Contains("textTextView TextView \"Ann Lee\nann@example.com\"", signIn);
+            Assert.Contains("phone_text_input_edit_text TextInputEditText \"217-555-0199\"", signIn);
+            Assert.Contains("reward_item_title TextView \"Free drink\"", signIn);
             Assert.DoesNotContain("# error", signIn);
+        }
+
+        /// <summary>The screens reached, each once per stay (a screen printed again after a command counts once).</summary>
+        static string[] Steps(string output)
+        {
+            var screens = AppHost.Screens(output);
+            return screens.Where((screen, i) => i == 0 || screens[i - 1] != screen).ToArray();
         }
     }
 }
