@@ -47,7 +47,9 @@ namespace WelneRo.Stubs.PlatformServer
         public static JsonObject Auth(Store store, User user, string token) => new JsonObject
         {
             ["token"] = token, ["tokenExpirationDate"] = DateTime.UtcNow.AddDays(30), ["refreshToken"] = token,
-            ["isGuest"] = user.IsGuest, ["user"] = Profile(store, user), ["information"] = new JsonObject(),
+            ["isGuest"] = user.IsGuest, ["user"] = Profile(store, user),
+            // The ordering API's sign-on takes the platform token as the provider token (see OrderingUser).
+            ["information"] = new JsonObject { ["ExternalProviderName"] = "platform", ["ExternalAccessToken"] = token },
         };
 
         // Locations
