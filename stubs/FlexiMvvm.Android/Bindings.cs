@@ -412,7 +412,8 @@ namespace FlexiMvvm.Bindings
 
             TryEvaluate(s => _getSourceValue(s), out var value);
 
-            if (_mode == BindingMode.OneWayToSource)
+            // A command source (bound in any mode) is not a value for the target: the target's changes run it.
+            if (_mode == BindingMode.OneWayToSource || (value is ICommand && !(value is TTargetValue)))
             {
                 SetCommand(value as ICommand);
                 return;
@@ -479,7 +480,7 @@ namespace FlexiMvvm.Bindings
                 value = result.Value;
             }
 
-            if (_mode == BindingMode.OneWayToSource)
+            if (_mode == BindingMode.OneWayToSource || _command != null)
             {
                 TryEvaluate(s => _getSourceValue(s), out var current);
                 if (current is ICommand command)
