@@ -10,8 +10,9 @@ namespace WelneRo.Tests.ZalnoRel
     {
         /// <summary>
         /// Through the host: welcome -> sign-up type -> sign-up form (birthday from the date picker) -> onboarding -> main
-        /// -> account -> sign out -> welcome; then, on a fresh device, welcome -> sign in with the account just made -> main
-        /// -> account (name and email) -> account info (the profile's data) -> back to main -> rewards tab (the rewards listed).
+        /// -> account -> messaging preferences, payment options (back each time) -> sign out -> welcome; then, on a fresh device,
+        /// welcome -> sign in with the account just made -> main -> account (name and email) -> account info (the profile's data)
+        /// -> back -> recent orders (main's favorites) -> rewards tab (the rewards listed).
         /// </summary>
         [Fact]
         public async Task Sign_up_then_sign_in_with_the_new_account()
@@ -33,10 +34,15 @@ namespace WelneRo.Tests.ZalnoRel
                 "tap signUpButton/loading_aware_button_button",
                 "tap button_onboarding_intro_maybe_later",
                 "tap home_account_button",
+                "tap account_messaging_preferences_navigation_button",
+                "back",
+                "tap account_payment_options_navigation_button",
+                "back",
                 "tap logout_navigation_button");
 
             Assert.Equal(
-                new[] { "WelcomeActivity", "AuthorizationTypeActivity", "SignUpActivity", "FrameworkDatePickerFragment", "SignUpActivity", "OnboardingIntroActivity", "MainActivity", "AccountActivity", "WelcomeActivity" },
+                new[] { "WelcomeActivity", "AuthorizationTypeActivity", "SignUpActivity", "FrameworkDatePickerFragment", "SignUpActivity", "OnboardingIntroActivity", "MainActivity", "AccountActivity",
+                    "MessagingPreferencesActivity", "AccountActivity", "PaymentOptionsActivity", "AccountActivity", "WelcomeActivity" },
                 Steps(signUp));
             Assert.Contains("\"Welcome sign in button.\"", signUp);
             Assert.DoesNotContain("# error", signUp);
@@ -50,7 +56,7 @@ namespace WelneRo.Tests.ZalnoRel
                 "tap home_account_button",
                 "tap account_info_navigation_button",
                 "back",
-                "back",
+                "tap account_recent_orders_navigation_button",
                 "tap mOrderNav_btn_rewards",
                 "screen");
 
@@ -58,6 +64,7 @@ namespace WelneRo.Tests.ZalnoRel
             Assert.Contains("\"Home welcome username template text: Ann.\"", signIn);
             Assert.Contains("textTextView TextView \"Ann Lee\nann@example.com\"", signIn);
             Assert.Contains("phone_text_input_edit_text TextInputEditText \"217-555-0199\"", signIn);
+            Assert.Contains("TitleTextView TextView \"Favorites recent orders item.\"", signIn);
             Assert.Contains("reward_item_title TextView \"Free drink\"", signIn);
             Assert.DoesNotContain("# error", signIn);
         }
