@@ -59,8 +59,10 @@ namespace WelneRo.ZalnoRel.Droid.Configuration
             key: "YOUR_BRITEFEN_APP_KEY",
             signature: "YOUR_BRITEFEN_APP_SIGNATURE");
 
+        // A backend set for the device (WELNERO_BACKEND_URL) replaces the production address: the guest
+        // loyalty client's plain handler does not pass through the device's redirect to it.
         public PlatformConfig PlatformConfig { get; } = new PlatformConfig(
-            url: "https://api.storefront.example/",
+            url: System.Environment.GetEnvironmentVariable("WELNERO_BACKEND_URL") is { Length: > 0 } backendUrl ? backendUrl : "https://api.storefront.example/",
             apiKey: "YOUR_PLATFORM_SUBSCRIPTION_KEY",
             defaultSslPinningConfig: new SslPinningConfig(
                 isSslPinningEnabled: false,
