@@ -370,7 +370,11 @@ namespace WelneRo.Stubs.PlatformServer
             ["discount"] = order.Totals.Discount, ["totalfees"] = order.Totals.Fees, ["timemode"] = order.Cart.TimeWanted == null ? "asap" : "advance",
             ["mode"] = "orderahead", ["deliverymode"] = order.Mode.ToLowerInvariant(), ["timeplaced"] = order.TimePlaced, ["readytime"] = order.ReadyTime,
             ["vendorname"] = (string)store.Location(order.LocationId)["name"], ["iseditable"] = false,
-            ["products"] = new JsonArray(), ["taxes"] = new JsonArray(), ["discounts"] = new JsonArray(), ["fees"] = new JsonArray(),
+            ["products"] = Array(order.Cart.Lines.Select(l => (JsonNode)new JsonObject
+            {
+                ["name"] = (string)store.Product(order.Cart.Brand, l.ProductId)["name"], ["quantity"] = l.Quantity, ["totalcost"] = store.LinePrice(order.Cart, l, out _),
+            })),
+            ["taxes"] = new JsonArray(), ["discounts"] = new JsonArray(), ["fees"] = new JsonArray(),
         };
 
         // Loyalty
