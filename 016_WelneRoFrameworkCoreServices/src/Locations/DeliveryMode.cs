@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Runtime.Serialization;
 using WelneRo.Framework.Domain.Base;
 using Newtonsoft.Json;
 
@@ -13,6 +14,11 @@ namespace WelneRo.Framework.Core.Services.Locations
     {
         [JsonConstructor]
         private DeliveryMode(string id) : base(id)
+        {
+        }
+
+        protected DeliveryMode(SerializationInfo serializationInfo, StreamingContext streamingContext)
+            : base(serializationInfo, streamingContext)
         {
         }
 
