@@ -97,6 +97,13 @@ namespace WelneRo.Framework.Core.Services.OloPayment
                     ioc.Get<IUserShortProfileService>()),
                 Reuse.Transient);
 
+            ioc.Register<IRetrieveGiftCardBalanceByUserCommand>(
+                () => new RetrieveGiftCardBalanceByUserCommand(
+                    ioc.Get<IPaymentService>(),
+                    ioc.Get<IPaymentProviderService>(),
+                    ioc.Get<ISessionService>()),
+                Reuse.Transient);
+
             ioc.Register<ISubmitOrderCommand>(
                 () => new SubmitOrderCommand(
                     ioc.Get<IPaymentService>(),

@@ -484,6 +484,10 @@ namespace WelneRo.BrilaRex.Application.Bootstrappers
                 },
                 Reuse.Singleton);
 
+            simpleIoc.Register<IPaymentServiceAuthenticationConfiguration>(
+                () => new Services.Payment.PaymentServiceAuthenticationConfiguration(simpleIoc.Get<IEnvironmentConfig>().OloConfig.ApiKey),
+                Reuse.Singleton);
+
             simpleIoc.ConfigureOloPayment(
                 (ioc) => new WelneRo.Framework.Core.Services.OloPayment.PaymentServiceConfiguration(simpleIoc.Get<IEnvironmentConfig>().OloConfig.Url),
                 (ioc) =>
