@@ -1085,6 +1085,9 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f0b110b
 			public static int order_bar_location_address_text_view = 2131431691;
 			
+			// aapt resource value: 0x7f0b2046
+			public static int order_checkout_place_order_button = 2131435590;
+			
 			// aapt resource value: 0x7f0b110c
 			public static int order_checkout_products_collapse_imagebutton = 2131431692;
 			
@@ -1093,6 +1096,12 @@ namespace WelneRo.Framework.Presentation {
 			
 			// aapt resource value: 0x7f0b110e
 			public static int order_checkout_special_instructions_title_text_view = 2131431694;
+			
+			// aapt resource value: 0x7f0b2047
+			public static int order_checkout_summary_container = 2131435591;
+			
+			// aapt resource value: 0x7f0b2048
+			public static int order_checkout_title_textview = 2131435592;
 			
 			// aapt resource value: 0x7f0b110f
 			public static int order_checkout_total_view = 2131431695;
@@ -2020,6 +2029,9 @@ namespace WelneRo.Framework.Presentation {
 			
 			// aapt resource value: 0x7f0e1002
 			public static int activity_messaging_preferences = 2131628034;
+			
+			// aapt resource value: 0x7f0e2015
+			public static int activity_order_checkout = 2131632149;
 			
 			// aapt resource value: 0x7f0e1003
 			public static int activity_order_review = 2131628035;
