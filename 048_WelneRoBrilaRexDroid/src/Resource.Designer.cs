@@ -6756,6 +6756,21 @@ namespace WelneRo.BrilaRex.Droid
 			
 			// aapt resource value: 0x7F0BA821
 			public static int combo_review_activity_indicator = 2131470369;
+			
+			// aapt resource value: 0x7F0BA840
+			public static int first_name_edittext = 2131470400;
+			
+			// aapt resource value: 0x7F0BA841
+			public static int last_name_edittext = 2131470401;
+			
+			// aapt resource value: 0x7F0BA842
+			public static int phone_number_edittext = 2131470402;
+			
+			// aapt resource value: 0x7F0BA843
+			public static int email_edittext = 2131470403;
+			
+			// aapt resource value: 0x7F0BA844
+			public static int birthdate_edittext = 2131470404;
 		}
 		
 		public partial class Layout

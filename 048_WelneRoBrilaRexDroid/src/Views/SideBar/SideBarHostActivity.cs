@@ -7,6 +7,7 @@ using AndroidX.Fragment.App;
 using FlexiMvvm.Bindings;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Views;
+using WelneRo.Framework.Views.DatePicker;
 using WelneRo.BrilaRex.Droid.Views.Shared.ActivityIndicator;
 using WelneRo.BrilaRex.Presentation.ViewModels.SideBar;
 
@@ -18,11 +19,14 @@ namespace WelneRo.BrilaRex.Droid.Views.SideBar
     /// button and closed when an entry is chosen.
     /// </summary>
     [Activity(Theme = "@style/AppTheme.NoActionBar")]
-    public class SideBarHostActivity : BindableAppCompatActivityBase<SideBarViewModel, SideBarParameters>, ISideBarHost
+    public class SideBarHostActivity : BindableAppCompatActivityBase<SideBarViewModel, SideBarParameters>, ISideBarHost,
+        IFrameworkDatePickerHost, IFrameworkDatePickerListener
     {
         private View MenuContainer { get; set; }
 
         private CoordinatorActivityIndicatorViewHolder ActivityIndicatorViewHolder { get; set; }
+
+        public event EventHandler<FrameworkPickerDateSetEventArgs> PickerDateSet;
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -104,6 +108,14 @@ namespace WelneRo.BrilaRex.Droid.Views.SideBar
 
             transaction.Commit();
             CloseDrawer();
+        }
+
+        /// <summary>
+        /// Passes a date chosen in a content fragment's date picker on to the fields listening.
+        /// </summary>
+        public void OnPickerDateSet(string datePickerTag, DateTime date)
+        {
+            PickerDateSet?.Invoke(this, new FrameworkPickerDateSetEventArgs(datePickerTag, date));
         }
 
         private void CloseDrawer()

@@ -16,7 +16,7 @@ namespace WelneRo.BrilaRex.Application.Services.User.Mappers
                 AcceptTermsAndConditions = userProfile.AcceptTermsAndConditions,
                 CanMigrate = userProfile.CanMigrate,
                 CanResetPassword = userProfile.CanResetPassword,
-                DateOfBirth = userProfile.DateOfBirth.ToFramework(),
+                DateOfBirth = userProfile.DateOfBirth?.ToFramework(),
                 Email = userProfile.Email,
                 EmailVerified = userProfile.EmailVerified,
                 FirstName = userProfile.FirstName,

@@ -3,6 +3,7 @@ using Android.Text;
 using Android.Views;
 using Android.Widget;
 using FlexiMvvm.Bindings;
+using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Views;
 using WelneRo.BrilaRex.Droid.Views.Shared.TextWatchers;
 using WelneRo.BrilaRex.Droid.Views.Shared.CustomTextField;
@@ -21,11 +22,11 @@ public class ProfileInfoViewHolder : ViewHolderBase<View, ProfileInfoViewModel>
     private readonly Button _saveButton;
     private readonly Button _editButton;
 
-    private readonly CustomTextInputLayoutViewHolder? _firstNameEdittextLayoutViewHolder;
-    private readonly CustomTextInputLayoutViewHolder? _lastNameEdittextLayoutViewHolder;
-    private readonly CustomTextInputLayoutViewHolder? _phoneNumberEdittextLayoutViewHolder;
-    private readonly CustomTextInputLayoutViewHolder? _emailEdittextLayoutViewHolder;
-    private readonly DatePickerCustomTextInputLayoutViewHolder? _birthdateEdittextLayoutViewHolder;
+    private readonly FrameworkTextInputLayoutViewHolder? _firstNameEdittextLayoutViewHolder;
+    private readonly FrameworkTextInputLayoutViewHolder? _lastNameEdittextLayoutViewHolder;
+    private readonly FrameworkTextInputLayoutViewHolder? _phoneNumberEdittextLayoutViewHolder;
+    private readonly FrameworkTextInputLayoutViewHolder? _emailEdittextLayoutViewHolder;
+    private readonly FrameworkDatePickerTextInputLayoutViewHolder? _birthdateEdittextLayoutViewHolder;
 
     /// <summary>
     /// Every view is looked up once here, so the layout must contain all these ids before Bind
@@ -33,23 +34,19 @@ public class ProfileInfoViewHolder : ViewHolderBase<View, ProfileInfoViewModel>
     /// </summary>
     public ProfileInfoViewHolder(Context context, View view) : base(view)
     {
-        var firstNameLayout = view.FindViewById<CustomTextInputLayout>(WelneRo.BrilaRex.Droid.Resource.Id.first_name_container);
-        var lastNameLayout = view.FindViewById<CustomTextInputLayout>(WelneRo.BrilaRex.Droid.Resource.Id.last_name_container);
-        var phoneNumberLayout = view.FindViewById<CustomTextInputLayout>(WelneRo.BrilaRex.Droid.Resource.Id.phone_number_container);
-        var emailLayout = view.FindViewById<CustomTextInputLayout>(WelneRo.BrilaRex.Droid.Resource.Id.email_container);
-        var birthdateLayout = view.FindViewById<CustomTextInputLayout>(WelneRo.BrilaRex.Droid.Resource.Id.birthdate_container);
+        var firstNameLayout = view.FindViewById<FrameworkTextInputLayout>(WelneRo.BrilaRex.Droid.Resource.Id.first_name_container);
+        var lastNameLayout = view.FindViewById<FrameworkTextInputLayout>(WelneRo.BrilaRex.Droid.Resource.Id.last_name_container);
+        var phoneNumberLayout = view.FindViewById<FrameworkTextInputLayout>(WelneRo.BrilaRex.Droid.Resource.Id.phone_number_container);
+        var emailLayout = view.FindViewById<FrameworkTextInputLayout>(WelneRo.BrilaRex.Droid.Resource.Id.email_container);
+        var birthdateLayout = view.FindViewById<FrameworkTextInputLayout>(WelneRo.BrilaRex.Droid.Resource.Id.birthdate_container);
 
-        _firstNameEdittextLayoutViewHolder = new CustomTextInputLayoutViewHolder(firstNameLayout);
-        _lastNameEdittextLayoutViewHolder = new CustomTextInputLayoutViewHolder(lastNameLayout);
-        _phoneNumberEdittextLayoutViewHolder = new CustomTextInputLayoutViewHolder(phoneNumberLayout);
-        // The phone watcher is attached once to the inner EditText, so formatting applies whether
-        // the text comes from typing or from the bound view model. If the layout or its EditText
-        // is absent, the null-conditional calls skip it silently.
-        _phoneNumberEdittextLayoutViewHolder.View?.EditText?.AddTextChangedListener(new PhoneNumberTextWatcher());
-        _emailEdittextLayoutViewHolder = new CustomTextInputLayoutViewHolder(emailLayout);
+        _firstNameEdittextLayoutViewHolder = new FrameworkTextInputLayoutViewHolder(firstNameLayout);
+        _lastNameEdittextLayoutViewHolder = new FrameworkTextInputLayoutViewHolder(lastNameLayout);
+        _phoneNumberEdittextLayoutViewHolder = new FrameworkTextInputLayoutViewHolder(phoneNumberLayout);
+        _emailEdittextLayoutViewHolder = new FrameworkTextInputLayoutViewHolder(emailLayout);
         // Unlike the other fields, the birthdate holder needs the context, so it is built with it
         // rather than from the layout alone.
-        _birthdateEdittextLayoutViewHolder = new DatePickerCustomTextInputLayoutViewHolder(context, birthdateLayout);
+        _birthdateEdittextLayoutViewHolder = new FrameworkDatePickerTextInputLayoutViewHolder(context, birthdateLayout);
 
         _cancelButton = view.FindViewById<Button>(WelneRo.BrilaRex.Droid.Resource.Id.profile_info_cancel_button);
         _saveButton = view.FindViewById<Button>(WelneRo.BrilaRex.Droid.Resource.Id.profile_info_save_button);
