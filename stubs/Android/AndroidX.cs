@@ -1152,7 +1152,13 @@ namespace AndroidX.ViewPager.Widget
     public abstract class PagerAdapter : Java.Lang.Object
     {
         public abstract int Count { get; }
-        public void NotifyDataSetChanged() { }
+        public void NotifyDataSetChanged() => DataSetChanged?.Invoke(this, EventArgs.Empty);
+        internal event EventHandler DataSetChanged;
+
+        /// <summary>Puts the page at <paramref name="position"/> into <paramref name="container"/>; returns its key.</summary>
+        public virtual Java.Lang.Object InstantiateItem(ViewGroup container, int position) => null;
+
+        public virtual void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object) { }
     }
 
     public class ViewPager : ViewGroup
@@ -1163,8 +1169,46 @@ namespace AndroidX.ViewPager.Widget
         public ViewPager(Context context) : base(context) { }
         public ViewPager(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
-        public PagerAdapter Adapter { get; set; }
+        PagerAdapter adapter;
+        (int Position, Java.Lang.Object Key)? page;
+
+        /// <summary>The page on screen is the adapter's item at CurrentItem, made when the adapter or its data change.</summary>
+        public PagerAdapter Adapter
+        {
+            get => adapter;
+            set
+            {
+                if (adapter != null)
+                    adapter.DataSetChanged -= Adapter_DataSetChanged;
+                DestroyPage();
+                adapter = value;
+                if (adapter != null)
+                    adapter.DataSetChanged += Adapter_DataSetChanged;
+                Populate();
+            }
+        }
+
         public int OffscreenPageLimit { get; set; } = 1;
+
+        void Adapter_DataSetChanged(object sender, EventArgs e)
+        {
+            DestroyPage();
+            Populate();
+        }
+
+        void DestroyPage()
+        {
+            if (page is { } shown)
+                adapter?.DestroyItem(this, shown.Position, shown.Key);
+            page = null;
+        }
+
+        void Populate()
+        {
+            if (adapter == null || page != null || currentItem >= adapter.Count)
+                return;
+            page = (currentItem, adapter.InstantiateItem(this, currentItem));
+        }
 
         public int CurrentItem
         {
@@ -1174,6 +1218,8 @@ namespace AndroidX.ViewPager.Widget
                 if (currentItem == value)
                     return;
                 currentItem = value;
+                DestroyPage();
+                Populate();
                 foreach (var listener in listeners.ToArray())
                     listener.OnPageSelected(value);
                 PageSelected?.Invoke(this, new PageSelectedEventArgs(value));

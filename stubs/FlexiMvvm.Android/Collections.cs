@@ -490,6 +490,21 @@ namespace FlexiMvvm.Collections
 
         /// <summary>The page fragment of the item at <paramref name="position"/>.</summary>
         public Fragment GetItem(int position) => _fragmentFactory(_items[position]);
+
+        /// <summary>The page's fragment, added to the pager through the fragment manager.</summary>
+        public override Java.Lang.Object InstantiateItem(ViewGroup container, int position)
+        {
+            var fragment = GetItem(position);
+            if (fragment != null)
+                FragmentManager.BeginTransaction().Add(container.Id, fragment).CommitNow();
+            return fragment;
+        }
+
+        public override void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object)
+        {
+            if (@object is Fragment fragment)
+                FragmentManager.BeginTransaction().Remove(fragment).CommitNow();
+        }
     }
 
     /// <summary>
