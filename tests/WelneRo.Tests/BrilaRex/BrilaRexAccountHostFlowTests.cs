@@ -31,6 +31,7 @@ namespace WelneRo.Tests.BrilaRex
             Assert.Equal(new[] { "NewRewardsActivity", "WelcomeActivity", "CreateAccountActivity", "SignUpActivity", "OnboardingActivity" },
                 AppHost.Screens(signUp).Distinct());
             Assert.DoesNotContain("# error", signUp);
+            Assert.Equal("Ann", _server.Store.FindUser("brilarex", "ann@example.com").FirstName);
 
             var signIn = await AppHost.RunAsync("BrilaRex", _server.Url,
                 "tap new_rewards_skip_button", "tap welcome_sign_in_button",
@@ -39,6 +40,58 @@ namespace WelneRo.Tests.BrilaRex
             Assert.Equal(new[] { "NewRewardsActivity", "WelcomeActivity", "SignInActivity", "SideBarHostActivity" }, AppHost.Screens(signIn).Distinct());
             Assert.Contains("hamburgerButton", signIn);
             Assert.DoesNotContain("# error", signIn);
+        }
+
+        private static readonly string[] SignIn =
+        {
+            "tap new_rewards_skip_button", "tap welcome_sign_in_button",
+            "type sign_in_email_edittext ann@example.com", "type sign_in_password_edittext Secret123!", "tap sign_in_button", "tap hamburgerButton",
+        };
+
+        private User SignedUpUser()
+        {
+            var user = _server.Store.SignUp("brilarex", "ann@example.com", "Secret123!");
+            (user.FirstName, user.LastName, user.Phone) = ("Ann", "Lee", "2175550199");
+            return user;
+        }
+
+        /// <summary>
+        /// The side bar's profile entry shows the signed-in user's details; signing out there, once confirmed,
+        /// ends the session on the server.
+        /// </summary>
+        [Fact]
+        public async Task Signed_in_user_sees_the_profile_and_signs_out()
+        {
+            var user = SignedUpUser();
+
+            var output = await AppHost.RunAsync("BrilaRex", _server.Url, SignIn.Concat(new[]
+            {
+                "tap side_bar_menu_user_profile_and_settings_button", "tap signOutButton", "tap confirmation_flyout_continue_button",
+            }).ToArray());
+
+            Assert.Equal(new[] { "SideBarHostActivity", "ConfirmationFlyoutFragment", "SideBarHostActivity" }, AppHost.Screens(output)[^3..]);
+            Assert.Contains("first_name_edittext EditText \"Ann\"", output);
+            Assert.Contains("phone_number_edittext EditText \"(217) 555-0199\"", output);
+            Assert.Contains("email_edittext EditText \"ann@example.com\"", output);
+            Assert.DoesNotContain(user, _server.Store.Tokens.Values);
+            Assert.DoesNotContain("# error", output);
+        }
+
+        /// <summary>The side bar's rewards entry shows the points page with the rewards to unlock, and its second tab the special offers.</summary>
+        [Fact]
+        public async Task Signed_in_user_sees_rewards_and_special_offers()
+        {
+            SignedUpUser();
+
+            var output = await AppHost.RunAsync("BrilaRex", _server.Url, SignIn.Concat(new[]
+            {
+                "tap side_bar_menu_rewards_button", "item tabsRewardRecyclerView 1",
+            }).ToArray());
+
+            Assert.Contains("custom_appbar_toolbar_title TextView \"Rewards title text\"", output);
+            Assert.Contains("reward_card_name_text_view TextView \"Free drink\"", output);
+            Assert.Contains("specialOffersList RecyclerView", output);
+            Assert.DoesNotContain("# error", output);
         }
     }
 }
