@@ -77,7 +77,10 @@ namespace WelneRo.Tests.BrilaRex
             Assert.DoesNotContain("# error", output);
         }
 
-        /// <summary>The side bar's rewards entry shows the points page with the rewards to unlock, and its second tab the special offers.</summary>
+        /// <summary>
+        /// The side bar's rewards entry shows the points page with the rewards to unlock, whose earn-points action opens
+        /// its screen; back on rewards, the second tab shows the special offers.
+        /// </summary>
         [Fact]
         public async Task Signed_in_user_sees_rewards_and_special_offers()
         {
@@ -85,9 +88,10 @@ namespace WelneRo.Tests.BrilaRex
 
             var output = await AppHost.RunAsync("BrilaRex", _server.Url, SignIn.Concat(new[]
             {
-                "tap side_bar_menu_rewards_button", "item tabsRewardRecyclerView 1",
+                "tap side_bar_menu_rewards_button", "tap earn_points_action_button", "back", "item tabsRewardRecyclerView 1",
             }).ToArray());
 
+            Assert.Equal(new[] { "SideBarHostActivity", "EarnPointsActivity", "SideBarHostActivity", "SideBarHostActivity" }, AppHost.Screens(output)[^4..]);
             Assert.Contains("custom_appbar_toolbar_title TextView \"Rewards title text\"", output);
             Assert.Contains("reward_card_name_text_view TextView \"Free drink\"", output);
             Assert.Contains("specialOffersList RecyclerView", output);
