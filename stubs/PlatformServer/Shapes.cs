@@ -47,7 +47,9 @@ namespace WelneRo.Stubs.PlatformServer
         public static JsonObject Auth(Store store, User user, string token) => new JsonObject
         {
             ["token"] = token, ["tokenExpirationDate"] = DateTime.UtcNow.AddDays(30), ["refreshToken"] = token,
-            ["isGuest"] = user.IsGuest, ["user"] = Profile(store, user), ["information"] = new JsonObject(),
+            ["isGuest"] = user.IsGuest, ["user"] = Profile(store, user),
+            // The ordering API's sign-on takes the platform token as the provider token (see OrderingUser).
+            ["information"] = new JsonObject { ["ExternalProviderName"] = "platform", ["ExternalAccessToken"] = token },
         };
 
         // Locations
@@ -370,7 +372,11 @@ namespace WelneRo.Stubs.PlatformServer
             ["discount"] = order.Totals.Discount, ["totalfees"] = order.Totals.Fees, ["timemode"] = order.Cart.TimeWanted == null ? "asap" : "advance",
             ["mode"] = "orderahead", ["deliverymode"] = order.Mode.ToLowerInvariant(), ["timeplaced"] = order.TimePlaced, ["readytime"] = order.ReadyTime,
             ["vendorname"] = (string)store.Location(order.LocationId)["name"], ["iseditable"] = false,
-            ["products"] = new JsonArray(), ["taxes"] = new JsonArray(), ["discounts"] = new JsonArray(), ["fees"] = new JsonArray(),
+            ["products"] = Array(order.Cart.Lines.Select(l => (JsonNode)new JsonObject
+            {
+                ["name"] = (string)store.Product(order.Cart.Brand, l.ProductId)["name"], ["quantity"] = l.Quantity, ["totalcost"] = store.LinePrice(order.Cart, l, out _),
+            })),
+            ["taxes"] = new JsonArray(), ["discounts"] = new JsonArray(), ["fees"] = new JsonArray(),
         };
 
         // Loyalty
