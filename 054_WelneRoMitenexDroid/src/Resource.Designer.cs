@@ -6242,6 +6242,18 @@ namespace WelneRo.Mitenex.Droid
 			
 			// aapt resource value: 0x7F090584
 			public static int custom_field_underline_view = 2131297668;
+			
+			// aapt resource value: 0x7F0BC0CD
+			public static int sideBarMenuFragment = 2131476685;
+			
+			// aapt resource value: 0x7F090291
+			public static int loyaltyProgressBarView = 2131296913;
+			
+			// aapt resource value: 0x7F090292
+			public static int loyaltyHalfThresholdTextView = 2131296914;
+			
+			// aapt resource value: 0x7F090293
+			public static int loyaltyThresholdTextView = 2131296915;
 		}
 		
 		public partial class Layout
@@ -6829,6 +6841,9 @@ namespace WelneRo.Mitenex.Droid
 			
 			// aapt resource value: 0x7F0EC040
 			public static int view_custom_edit_text = 2131673152;
+			
+			// aapt resource value: 0x7F0EC041
+			public static int view_loyalty_bar = 2131673153;
 		}
 		
 		public partial class Menu

@@ -196,7 +196,22 @@ namespace Android.App
         public virtual bool DispatchTouchEvent(MotionEvent ev) => Window.DecorView.DispatchTouchEvent(ev);
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults) { }
         public virtual void OnWindowFocusChanged(bool hasFocus) { }
-        public void InvalidateOptionsMenu() { if (OptionsMenu != null) PerformCreateOptionsMenu(); }
+        bool optionsMenuInvalidated;
+        /// <summary>Builds the options menu again on the main loop (once for any number of calls), as a device does.</summary>
+        public void InvalidateOptionsMenu()
+        {
+            if (OptionsMenu == null || optionsMenuInvalidated)
+                return;
+            optionsMenuInvalidated = true;
+            ActivityHost.Post(() => { optionsMenuInvalidated = false; if (!IsDestroyed) PerformCreateOptionsMenu(); });
+        }
+
+        /// <summary>Where the activity's fragments take part in its options menu (FragmentActivity).</summary>
+        internal virtual void DispatchCreateOptionsMenu(IMenu menu) { }
+        internal virtual void DispatchPrepareOptionsMenu(IMenu menu) { }
+        internal virtual bool DispatchOptionsItemSelected(IMenuItem item) => false;
+        /// <summary>Where the options menu shows (AppCompatActivity: on the toolbar set as its action bar).</summary>
+        internal virtual void ShowOptionsMenu(IMenu menu) { }
 
         // Hook points for the host program.
         static readonly List<Activity> living = new List<Activity>();
@@ -214,8 +229,8 @@ namespace Android.App
         public void PerformSaveInstanceState(Bundle outState) => OnSaveInstanceState(outState);
         public void PerformActivityResult(int requestCode, Result resultCode, Intent data) => OnActivityResult(requestCode, resultCode, data);
         public void PerformRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults) => OnRequestPermissionsResult(requestCode, permissions, grantResults);
-        public IMenu PerformCreateOptionsMenu() { var menu = new Menu(); OnCreateOptionsMenu(menu); OnPrepareOptionsMenu(menu); return OptionsMenu = menu; }
-        public bool PerformOptionsItemSelected(IMenuItem item) => OnOptionsItemSelected(item);
+        public IMenu PerformCreateOptionsMenu() { var menu = new Menu(); OnCreateOptionsMenu(menu); DispatchCreateOptionsMenu(menu); OnPrepareOptionsMenu(menu); DispatchPrepareOptionsMenu(menu); OptionsMenu = menu; ShowOptionsMenu(menu); return menu; }
+        public bool PerformOptionsItemSelected(IMenuItem item) => OnOptionsItemSelected(item) || DispatchOptionsItemSelected(item);
     }
 
     public class Dialog : Java.Lang.Object, IDialogInterface

@@ -480,7 +480,7 @@ namespace Android.Views
         protected ViewGroup(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         /// <summary>The layout parameters an inflated child gets in this group, from those its XML gave.</summary>
-        internal virtual LayoutParams ChildLayoutParams(LayoutParams inflated) => inflated;
+        internal virtual LayoutParams ChildLayoutParams(LayoutParams inflated, IAttributeSet attrs) => inflated;
 
         internal IReadOnlyList<View> Children => children;
         public int ChildCount => children.Count;
@@ -667,7 +667,7 @@ namespace Android.Views
                 InflateChildren(childElement, child as ViewGroup);
                 if (parent == null)
                     throw new InvalidOperationException($"<{element.Name.LocalName}> is not a ViewGroup but has children.");
-                child.LayoutParameters = parent.ChildLayoutParams(child.LayoutParameters);
+                child.LayoutParameters = parent.ChildLayoutParams(child.LayoutParameters, new XmlAttributeSet(childElement));
                 parent.AddView(child);
             }
             (parent as View)?.FinishInflate();
@@ -697,8 +697,16 @@ namespace Android.Views
             ApplyAttributes(view, attrs);
             if (!(view is ViewGroup))
                 view.FinishInflate();
+            // A <fragment android:name="..."> tag: the activity's fragment manager adds that fragment in the tag's place.
+            if (element.Name.LocalName == "fragment" && (attrs.GetAttributeValue("name") ?? attrs.GetAttributeValue("class")) is string fragmentName && Context is AndroidX.Fragment.App.FragmentActivity activity)
+                activity.SupportFragmentManager.BeginTransaction().Add(view.Id, (AndroidX.Fragment.App.Fragment)Activator.CreateInstance(ResolveFragmentType(fragmentName))).Commit();
             return view;
         }
+
+        static Type ResolveFragmentType(string name) =>
+            AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).SelectMany(SafeTypes)
+                .FirstOrDefault(t => typeof(AndroidX.Fragment.App.Fragment).IsAssignableFrom(t) && string.Equals(t.FullName, name, StringComparison.OrdinalIgnoreCase))
+            ?? throw new InvalidOperationException($"Binary XML: error inflating class fragment {name}");
 
         static void ApplyAttributes(View view, XmlAttributeSet attrs)
         {

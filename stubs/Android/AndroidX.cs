@@ -119,6 +119,12 @@ namespace AndroidX.Fragment.App
                 fragment.PerformPause();
             base.OnPause();
         }
+
+        // The added fragments that have an options menu add their items to the activity's and hear of their selection.
+        IEnumerable<Fragment> MenuFragments => SupportFragmentManager.Fragments.Where(f => f.IsAdded && f.HasOptionsMenu);
+        internal override void DispatchCreateOptionsMenu(IMenu menu) { foreach (var fragment in MenuFragments) fragment.OnCreateOptionsMenu(menu, MenuInflater); }
+        internal override void DispatchPrepareOptionsMenu(IMenu menu) { foreach (var fragment in MenuFragments) fragment.OnPrepareOptionsMenu(menu); }
+        internal override bool DispatchOptionsItemSelected(IMenuItem item) => MenuFragments.Any(f => f.OnOptionsItemSelected(item));
     }
 
     public class Fragment : Java.Lang.Object, AndroidX.Lifecycle.ILifecycleOwner
@@ -144,7 +150,9 @@ namespace AndroidX.Fragment.App
         public bool IsResumed { get; private set; }
         public bool IsDetached => !IsAdded;
         public bool IsRemoving { get; internal set; }
-        public bool HasOptionsMenu { get; set; }
+        bool hasOptionsMenu;
+        /// <summary>Set while added, the activity builds its options menu again.</summary>
+        public bool HasOptionsMenu { get => hasOptionsMenu; set { if (hasOptionsMenu == value) return; hasOptionsMenu = value; if (IsAdded) Activity?.InvalidateOptionsMenu(); } }
         public bool RetainInstance { get; set; }
         /// <summary>The fragment that gets this one's result, under <see cref="TargetRequestCode"/>.</summary>
         public Fragment TargetFragment { get; private set; }
@@ -186,7 +194,7 @@ namespace AndroidX.Fragment.App
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults) { }
 
         // Hook points for the host program.
-        public void PerformAttach(Context context) { Context = context; IsAdded = true; OnAttach(context); }
+        public void PerformAttach(Context context) { Context = context; IsAdded = true; OnAttach(context); if (HasOptionsMenu) Activity?.InvalidateOptionsMenu(); }
         public void PerformCreate(Bundle savedInstanceState) { OnCreate(savedInstanceState); Lifecycle.HandleLifecycleEvent(AndroidX.Lifecycle.Lifecycle.Event.OnCreate); }
 
         public View PerformCreateView(ViewGroup container, Bundle savedInstanceState)
@@ -205,7 +213,7 @@ namespace AndroidX.Fragment.App
         public void PerformStop() { OnStop(); Lifecycle.HandleLifecycleEvent(AndroidX.Lifecycle.Lifecycle.Event.OnStop); }
         public void PerformDestroyView() { OnDestroyView(); View = null; }
         public void PerformDestroy() { OnDestroy(); Lifecycle.HandleLifecycleEvent(AndroidX.Lifecycle.Lifecycle.Event.OnDestroy); }
-        public void PerformDetach() { OnDetach(); IsAdded = false; }
+        public void PerformDetach() { OnDetach(); IsAdded = false; if (HasOptionsMenu) Activity?.InvalidateOptionsMenu(); }
     }
 
     public class DialogFragment : Fragment, IDialogInterface
@@ -436,13 +444,19 @@ namespace AndroidX.AppCompat.App
         protected AppCompatActivity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public ActionBar SupportActionBar { get; private set; }
+        AndroidX.AppCompat.Widget.Toolbar supportToolbar;
 
         public void SetSupportActionBar(AndroidX.AppCompat.Widget.Toolbar toolbar)
         {
             SupportActionBar = toolbar == null ? null : new ActionBar();
+            supportToolbar = toolbar;
+            if (OptionsMenu != null)
+                ShowOptionsMenu(OptionsMenu);
             if (toolbar != null)
                 toolbar.NavigationClick += (s, e) => { if (!OnSupportNavigateUp()) OnBackPressed(); };
         }
+
+        internal override void ShowOptionsMenu(IMenu menu) => supportToolbar?.ShowActionItems(menu, item => PerformOptionsItemSelected(item));
 
         public virtual bool OnSupportNavigateUp()
         {
@@ -574,6 +588,26 @@ namespace AndroidX.AppCompat.Widget
         public string NavigationContentDescription { get; set; }
         public void SetNavigationIcon(int resId) => NavigationIconId = resId;
         public IMenu Menu { get; } = new Android.Views.Menu();
+        readonly List<View> actionItemViews = new List<View>();
+
+        /// <summary>Shows the visible items of an activity's options menu, one view each with the item's id; a tap selects the item.</summary>
+        internal void ShowActionItems(IMenu menu, Action<IMenuItem> select)
+        {
+            foreach (var view in actionItemViews)
+                RemoveView(view);
+            actionItemViews.Clear();
+            for (var i = 0; i < menu.Size(); i++)
+            {
+                var item = menu.GetItem(i);
+                if (!item.IsVisible)
+                    continue;
+                var view = new Android.Widget.TextView(Context) { Id = item.ItemId, Text = (item as Android.Views.MenuItem)?.Title };
+                view.Click += (s, e) => select(item);
+                actionItemViews.Add(view);
+                AddView(view);
+            }
+        }
+
         /// <summary>A tap on the navigation (up) button.</summary>
         public void PerformNavigationClick() => NavigationClick?.Invoke(this, new NavigationClickEventArgs());
 
@@ -928,7 +962,7 @@ namespace AndroidX.ConstraintLayout.Widget
         protected ConstraintLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public View GetViewById(int id) => FindViewById(id);
-        internal override ViewGroup.LayoutParams ChildLayoutParams(ViewGroup.LayoutParams inflated) => new LayoutParams(inflated);
+        internal override ViewGroup.LayoutParams ChildLayoutParams(ViewGroup.LayoutParams inflated, IAttributeSet attrs) => new LayoutParams(inflated);
         public int MinHeight { get; set; }
         public int MinWidth { get; set; }
 

@@ -132,15 +132,34 @@ namespace AndroidX.CardView.Widget
 
 namespace AndroidX.DrawerLayout.Widget
 {
-    /// <summary>Keeps which edge's drawer is open.</summary>
+    /// <summary>Keeps which edge's drawer is open. A child with a layout_gravity is the drawer of that edge:
+    /// off the screen (gone) while closed; the other children are the content.</summary>
     public class DrawerLayout : Android.Views.ViewGroup
     {
         readonly HashSet<int> open = new HashSet<int>();
         public DrawerLayout(Context context) : base(context) { }
         public DrawerLayout(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public void OpenDrawer(int gravity) => open.Add(gravity);
-        public void CloseDrawer(int gravity) => open.Remove(gravity);
+        public void OpenDrawer(int gravity) { open.Add(gravity); ShowOpenDrawers(); }
+        public void CloseDrawer(int gravity) { open.Remove(gravity); ShowOpenDrawers(); }
         public bool IsDrawerOpen(int gravity) => open.Contains(gravity);
+
+        internal override Android.Views.ViewGroup.LayoutParams ChildLayoutParams(Android.Views.ViewGroup.LayoutParams inflated, IAttributeSet attrs) =>
+            new LayoutParams(inflated) { Gravity = attrs.GetAttributeValue("layout_gravity") switch { "start" => AndroidX.Core.View.GravityCompat.Start, "end" => AndroidX.Core.View.GravityCompat.End, "left" => 3, "right" => 5, _ => 0 } };
+
+        public override void OnViewAdded(Android.Views.View child) => ShowOpenDrawers();
+
+        void ShowOpenDrawers()
+        {
+            for (var i = 0; i < ChildCount; i++)
+                if (GetChildAt(i).LayoutParameters is LayoutParams { Gravity: not 0 } drawer)
+                    GetChildAt(i).Visibility = open.Contains(drawer.Gravity) ? Android.Views.ViewStates.Visible : Android.Views.ViewStates.Gone;
+        }
+
+        public new class LayoutParams : MarginLayoutParams
+        {
+            public LayoutParams(Android.Views.ViewGroup.LayoutParams source) : base(source) { }
+            public int Gravity { get; set; }
+        }
     }
 }
 
