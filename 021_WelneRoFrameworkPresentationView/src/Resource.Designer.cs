@@ -1996,6 +1996,9 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f0b1235
 			public static int delivery_details_activity_indicator_view = 2131431989;
 			
+			// aapt resource value: 0x7f0b1c24
+			public static int profile_edit_text = 2131434532;
+			
 			
 			
 			

@@ -83,7 +83,7 @@ namespace WelneRo.Stubs.PlatformServer
             ["SignUp"] = c =>
             {
                 var user = c.Store.SignUp(c.Brand, c.Field("email"), c.Field("password"));
-                ApplyProfile(user, c.Body);
+                ApplyProfile(user, c.Body?["userInformation"] ?? c.Body); // Mitenex sends the names in userInformation
                 user.EmailNotifications = c.Body?["emailNotificationEnabled"]?.GetValue<bool>() ?? false;
                 user.PushNotifications = c.Body?["pushNotificationEnabled"]?.GetValue<bool?>() ?? false;
                 user.TextNotifications = c.Body?["sendComplianceTextMessage"]?.GetValue<bool>() ?? false;
