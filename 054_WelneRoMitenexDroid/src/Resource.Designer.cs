@@ -6254,6 +6254,21 @@ namespace WelneRo.Mitenex.Droid
 			
 			// aapt resource value: 0x7F090293
 			public static int loyaltyThresholdTextView = 2131296915;
+			
+			// aapt resource value: 0x7F090458
+			public static int vw_rewards_offers_addreward_button = 2131297368;
+			
+			// aapt resource value: 0x7F090459
+			public static int vw_rewards_offers_history_button = 2131297369;
+			
+			// aapt resource value: 0x7F09045A
+			public static int vw_rewards_offers_title_text_view = 2131297370;
+			
+			// aapt resource value: 0x7F09045B
+			public static int vw_rewards_offer_card_view = 2131297371;
+			
+			// aapt resource value: 0x7F09045D
+			public static int vw_rewards_referfriend_button = 2131297373;
 		}
 		
 		public partial class Layout
