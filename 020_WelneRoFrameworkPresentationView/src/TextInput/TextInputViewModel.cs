@@ -133,7 +133,7 @@ namespace WelneRo.Framework.Presentation.Views
         }
 
         /// <summary>
-        /// Zero means no character counter.
+        /// int.MaxValue (the default) means no limit and no character counter.
         /// </summary>
         public int CounterMaxLength
         {
