@@ -1085,6 +1085,21 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f0b110b
 			public static int order_bar_location_address_text_view = 2131431691;
 			
+			// aapt resource value: 0x7f0b1c24
+			public static int order_checkout_contact_info_view = 2131434532;
+			
+			// aapt resource value: 0x7f0b1c25
+			public static int order_checkout_content_scrollview = 2131434533;
+			
+			// aapt resource value: 0x7f0b1c26
+			public static int order_checkout_indicator_view = 2131434534;
+			
+			// aapt resource value: 0x7f0b1c27
+			public static int order_checkout_payment_methods_view = 2131434535;
+			
+			// aapt resource value: 0x7f0b1c28
+			public static int order_checkout_place_order_button = 2131434536;
+			
 			// aapt resource value: 0x7f0b110c
 			public static int order_checkout_products_collapse_imagebutton = 2131431692;
 			
@@ -1096,6 +1111,15 @@ namespace WelneRo.Framework.Presentation {
 			
 			// aapt resource value: 0x7f0b110f
 			public static int order_checkout_total_view = 2131431695;
+			
+			// aapt resource value: 0x7f0b1c29
+			public static int order_checkout_summary_view = 2131434537;
+			
+			// aapt resource value: 0x7f0b1c2a
+			public static int order_checkout_title_textview = 2131434538;
+			
+			// aapt resource value: 0x7f0b1c2b
+			public static int order_checkout_toolbar = 2131434539;
 			
 			// aapt resource value: 0x7f0b1110
 			public static int order_confirmation_close_button = 2131431696;
@@ -2020,6 +2044,9 @@ namespace WelneRo.Framework.Presentation {
 			
 			// aapt resource value: 0x7f0e1002
 			public static int activity_messaging_preferences = 2131628034;
+			
+			// aapt resource value: 0x7f0e1c02
+			public static int activity_order_checkout = 2131631106;
 			
 			// aapt resource value: 0x7f0e1003
 			public static int activity_order_review = 2131628035;
