@@ -1880,6 +1880,9 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f0b11fb
 			public static int table_side_number_toolbar = 2131431931;
 			
+			// aapt resource value: 0x7f0b1c2c
+			public static int text_input_edit_text = 2131434540;
+			
 			// aapt resource value: 0x7f0b11fc
 			public static int thumbnail_image_view = 2131431932;
 			

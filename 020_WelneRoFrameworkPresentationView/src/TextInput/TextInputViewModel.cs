@@ -16,7 +16,7 @@ namespace WelneRo.Framework.Presentation.Views
         private string _errorMessage;
         private bool _isReadOnly;
         private bool _isSecure;
-        private int _counterMaxLength;
+        private int _counterMaxLength = int.MaxValue;
         private TextInputKeyboardType _keyboardType;
         private char[] _allowedCharacters;
         private Command<string> _focusChangeCommand;
@@ -133,7 +133,7 @@ namespace WelneRo.Framework.Presentation.Views
         }
 
         /// <summary>
-        /// Zero means no character counter.
+        /// int.MaxValue (the default) means no limit and no character counter.
         /// </summary>
         public int CounterMaxLength
         {

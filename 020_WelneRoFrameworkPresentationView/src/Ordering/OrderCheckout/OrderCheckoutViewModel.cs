@@ -243,6 +243,8 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderCheckout
                 _featureTogglesService.IsGiftCardsPaymentEnabled(),
                 null);
             CheckoutOrderSummaryViewModel = new CheckoutOrderSummaryViewModel(_toggleFeatureConfig, _orderTipsInteractor, _frameworkOrderingNavigationService);
+            // The view may have bound before the components above existed.
+            RaisePropertyChanged(string.Empty);
 
             await _operationFactory
                   .Create(this)
