@@ -1151,8 +1151,11 @@ namespace AndroidX.ViewPager.Widget
 {
     public abstract class PagerAdapter : Java.Lang.Object
     {
+        internal ViewPager Pager;
         public abstract int Count { get; }
-        public void NotifyDataSetChanged() { }
+        /// <summary>Puts the page at <paramref name="position"/> into <paramref name="container"/>.</summary>
+        public virtual Java.Lang.Object InstantiateItem(ViewGroup container, int position) => null;
+        public void NotifyDataSetChanged() => Pager?.ShowCurrentPage();
     }
 
     public class ViewPager : ViewGroup
@@ -1163,8 +1166,28 @@ namespace AndroidX.ViewPager.Widget
         public ViewPager(Context context) : base(context) { }
         public ViewPager(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
-        public PagerAdapter Adapter { get; set; }
+        PagerAdapter adapter;
+
+        /// <summary>Shows the current page only (the pages beside it are not kept).</summary>
+        public PagerAdapter Adapter
+        {
+            get => adapter;
+            set
+            {
+                adapter = value;
+                if (adapter != null)
+                    adapter.Pager = this;
+                ShowCurrentPage();
+            }
+        }
+
         public int OffscreenPageLimit { get; set; } = 1;
+
+        internal void ShowCurrentPage()
+        {
+            if (adapter != null && currentItem < adapter.Count)
+                adapter.InstantiateItem(this, currentItem);
+        }
 
         public int CurrentItem
         {
@@ -1174,6 +1197,7 @@ namespace AndroidX.ViewPager.Widget
                 if (currentItem == value)
                     return;
                 currentItem = value;
+                ShowCurrentPage();
                 foreach (var listener in listeners.ToArray())
                     listener.OnPageSelected(value);
                 PageSelected?.Invoke(this, new PageSelectedEventArgs(value));

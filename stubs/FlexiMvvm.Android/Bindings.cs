@@ -412,7 +412,8 @@ namespace FlexiMvvm.Bindings
 
             TryEvaluate(s => _getSourceValue(s), out var value);
 
-            if (_mode == BindingMode.OneWayToSource)
+            // A value binding whose source is a command (a pager's page bound to a select command) runs the command from the view.
+            if (_mode == BindingMode.OneWayToSource || (value is ICommand && !typeof(ICommand).IsAssignableFrom(typeof(TTargetValue))))
             {
                 SetCommand(value as ICommand);
                 return;
@@ -479,7 +480,7 @@ namespace FlexiMvvm.Bindings
                 value = result.Value;
             }
 
-            if (_mode == BindingMode.OneWayToSource)
+            if (_mode == BindingMode.OneWayToSource || _mode == BindingMode.TwoWay)
             {
                 TryEvaluate(s => _getSourceValue(s), out var current);
                 if (current is ICommand command)

@@ -468,6 +468,7 @@ namespace FlexiMvvm.Collections
     {
         private readonly Func<object, Fragment> _fragmentFactory;
         private IList<object> _items = new List<object>();
+        private INotifyCollectionChanged _observed;
 
         public FragmentPagerObservableAdapter(FragmentManager fragmentManager, Func<object, Fragment> fragmentFactory)
         {
@@ -481,15 +482,37 @@ namespace FlexiMvvm.Collections
         {
             set
             {
+                if (_observed != null)
+                {
+                    _observed.CollectionChanged -= OnItemsChanged;
+                }
+
+                _observed = value as INotifyCollectionChanged;
+                if (_observed != null)
+                {
+                    _observed.CollectionChanged += OnItemsChanged;
+                }
+
                 _items = value?.Cast<object>().ToList() ?? new List<object>();
                 NotifyDataSetChanged();
             }
         }
 
+        /// <summary>An observable collection's changes come through as a new set of pages.</summary>
+        private void OnItemsChanged(object sender, NotifyCollectionChangedEventArgs e) => Items = (IEnumerable)sender;
+
         public override int Count => _items.Count;
 
         /// <summary>The page fragment of the item at <paramref name="position"/>.</summary>
         public Fragment GetItem(int position) => _fragmentFactory(_items[position]);
+
+        /// <summary>The page's fragment goes into the pager through the fragment manager.</summary>
+        public override Java.Lang.Object InstantiateItem(ViewGroup container, int position)
+        {
+            var fragment = GetItem(position);
+            FragmentManager.BeginTransaction().Replace(container.Id, fragment).Commit();
+            return fragment;
+        }
     }
 
     /// <summary>

@@ -47,7 +47,9 @@ namespace WelneRo.Stubs.PlatformServer
         public static JsonObject Auth(Store store, User user, string token) => new JsonObject
         {
             ["token"] = token, ["tokenExpirationDate"] = DateTime.UtcNow.AddDays(30), ["refreshToken"] = token,
-            ["isGuest"] = user.IsGuest, ["user"] = Profile(store, user), ["information"] = new JsonObject(),
+            ["isGuest"] = user.IsGuest, ["user"] = Profile(store, user),
+            // A member's session names the ordering API's login: the provider and the token it checks (users/getorcreate).
+            ["information"] = user.IsGuest ? new JsonObject() : new JsonObject { ["ExternalProviderName"] = user.Brand, ["ExternalAccessToken"] = token },
         };
 
         // Locations
