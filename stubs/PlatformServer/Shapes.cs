@@ -227,6 +227,9 @@ namespace WelneRo.Stubs.PlatformServer
 
         // Carts and orders
 
+        /// <summary>The handoff kind ZalnoRel's platform reports for a delivery mode: Dispatch for delivery, PickUp for every way of picking up.</summary>
+        private static string HandoffKind(string mode) => mode == "Delivery" || mode == "Dispatch" ? "Dispatch" : "PickUp";
+
         public static JsonObject Cart(Store store, Cart cart)
         {
             var totals = store.Price(cart);
@@ -244,7 +247,7 @@ namespace WelneRo.Stubs.PlatformServer
             }
             var mode = new JsonObject
             {
-                ["handoffMode"] = cart.Mode, ["deliveryMode"] = cart.Mode,
+                ["handoffMode"] = HandoffKind(cart.Mode), ["deliveryMode"] = cart.Mode,
                 ["curbsideInfo"] = cart.Car == null ? null : new JsonObject { ["vehicle"] = cart.Car.DeepClone(), ["car"] = cart.Car.DeepClone() },
                 ["dispatchInfo"] = cart.DeliveryAddress == null ? null : new JsonObject { ["deliveryAddress"] = cart.DeliveryAddress.DeepClone() },
             };
@@ -350,7 +353,7 @@ namespace WelneRo.Stubs.PlatformServer
                 ["timeMode"] = cart.TimeWanted == null ? "Asap" : "Advance", ["billingAccountId"] = null, ["billingAccountIds"] = new JsonArray(),
                 ["deliveryAddress"] = cart.DeliveryAddress?.DeepClone(), ["discount"] = order.Totals.Discount,
                 ["discounts"] = Array(order.Totals.Discounts.Select(d => (JsonNode)new JsonObject { ["amount"] = d.Amount, ["description"] = d.Description })),
-                ["timePlaced"] = Rfc3339(order.TimePlaced), ["readyTime"] = Rfc3339(order.ReadyTime), ["deliveryMode"] = order.Mode,
+                ["timePlaced"] = Rfc3339(order.TimePlaced), ["readyTime"] = Rfc3339(order.ReadyTime), ["deliveryMode"] = order.Brand == "zalnorel" ? HandoffKind(order.Mode) : order.Mode,
                 ["customerHandoffCharge"] = order.Mode == "Delivery" || order.Mode == "Dispatch" ? store.Num("deliveryFee") : 0.0,
                 ["products"] = Array(cart.Lines.Select(l => (JsonNode)new JsonObject
                 {

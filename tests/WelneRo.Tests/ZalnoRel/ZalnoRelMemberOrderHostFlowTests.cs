@@ -10,10 +10,11 @@ namespace WelneRo.Tests.ZalnoRel
     {
         /// <summary>
         /// A member signs in, chooses pick-up at the nearest store, adds a product, places the order with a card;
-        /// the confirmation's done button takes a member to the recent orders, which list the order.
+        /// the confirmation's done button takes a member to the recent orders, which list the order; ordering it again
+        /// fills the basket with its product.
         /// </summary>
         [Fact]
-        public async Task Signed_in_user_places_an_order_and_finds_it_in_recent_orders()
+        public async Task Signed_in_user_places_an_order_finds_it_in_recent_orders_and_reorders_it()
         {
             await using var server = await PlatformServerApp.StartAsync();
             server.Billing.AcceptCards = true;
@@ -33,7 +34,7 @@ namespace WelneRo.Tests.ZalnoRel
                 "tap ufm_btn_add_credit_card", "type full_name_edit_text Ann Lee", "type card_number_edit_text 4111111111111111",
                 "type expiration_date_edit_text 1230", "type security_code_secure_edit_text/SecureToggleEdit_TextEdit 123",
                 "type zip_code_edit_text 62701", "tap card_accept_button", "screen", "tap placeOrderButton", "screen", "tap close_button", "screen",
-                "tap order_confirmation_order_done_button", "screen");
+                "tap order_confirmation_order_done_button", "screen", "tap recentOrdersRecyclerView/addToBasketLinearLayout", "screen");
 
             var screens = AppHost.Screens(output);
             Assert.Equal(new[] { "WelcomeActivity", "LoginActivity", "MainActivity", "MapActivity", "StoreDetailsActivity", "MapActivity", "MainActivity",
@@ -44,6 +45,9 @@ namespace WelneRo.Tests.ZalnoRel
             Assert.Contains("recentOrdersRecyclerView RecyclerView", recentOrders);
             Assert.Contains("nameTextView TextView \"Harvest Bowl\"", recentOrders);
             Assert.Contains("orderTotalPriceTextView TextView \"Recent orders total cost format text: $12.18.\"", recentOrders);
+            var reordered = output.Substring(output.LastIndexOf("== "));
+            Assert.Contains("notification_message_text_view TextView \"Recent orders add to basket notification.\"", reordered);
+            Assert.Contains("counter_text TextView \"1\"", reordered);
             Assert.DoesNotContain("# error", output);
         }
     }
