@@ -468,6 +468,7 @@ namespace FlexiMvvm.Collections
     {
         private readonly Func<object, Fragment> _fragmentFactory;
         private IList<object> _items = new List<object>();
+        private INotifyCollectionChanged _observed;
 
         public FragmentPagerObservableAdapter(FragmentManager fragmentManager, Func<object, Fragment> fragmentFactory)
         {
@@ -481,10 +482,24 @@ namespace FlexiMvvm.Collections
         {
             set
             {
+                if (_observed != null)
+                {
+                    _observed.CollectionChanged -= OnItemsChanged;
+                }
+
+                _observed = value as INotifyCollectionChanged;
+                if (_observed != null)
+                {
+                    _observed.CollectionChanged += OnItemsChanged;
+                }
+
                 _items = value?.Cast<object>().ToList() ?? new List<object>();
                 NotifyDataSetChanged();
             }
         }
+
+        /// <summary>An observable collection's changes come through as a new set of pages.</summary>
+        private void OnItemsChanged(object sender, NotifyCollectionChangedEventArgs e) => Items = (IEnumerable)sender;
 
         public override int Count => _items.Count;
 
