@@ -218,6 +218,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Account.AccountInfo
                     {
                         IsBirthdateReadonly = true;
                         BirthdateText = CustomDateToStringFormatter.ToFormattedDate(_originalUserInfo.DateOfBirth);
+                        Birthdate = _originalUserInfo.DateOfBirth.ToDateTime();
                     }
                     else
                     {
