@@ -1155,20 +1155,51 @@ namespace AndroidX.ViewPager.Widget
 {
     public abstract class PagerAdapter : Java.Lang.Object
     {
+        internal event Action DataSetChanged;
         public abstract int Count { get; }
-        public void NotifyDataSetChanged() { }
+        public void NotifyDataSetChanged() => DataSetChanged?.Invoke();
+
+        /// <summary>Makes the page at <paramref name="position"/> inside <paramref name="container"/> (the pager).</summary>
+        public abstract Java.Lang.Object InstantiateItem(ViewGroup container, int position);
     }
 
+    /// <summary>Makes a page per adapter position (each page's view lands in the pager) and shows only the current one.</summary>
     public class ViewPager : ViewGroup
     {
         readonly List<IOnPageChangeListener> listeners = new List<IOnPageChangeListener>();
         int currentItem;
+        PagerAdapter adapter;
+        int pagesMade;
 
         public ViewPager(Context context) : base(context) { }
         public ViewPager(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
-        public PagerAdapter Adapter { get; set; }
+        public PagerAdapter Adapter
+        {
+            get => adapter;
+            set
+            {
+                adapter = value;
+                adapter.DataSetChanged += MakePages;
+                MakePages();
+            }
+        }
+
         public int OffscreenPageLimit { get; set; } = 1;
+
+        void MakePages()
+        {
+            while (pagesMade < adapter.Count)
+                adapter.InstantiateItem(this, pagesMade++);
+        }
+
+        void ShowCurrentPage()
+        {
+            for (var i = 0; i < ChildCount; i++)
+                GetChildAt(i).Visibility = i == currentItem ? ViewStates.Visible : ViewStates.Gone;
+        }
+
+        public override void OnViewAdded(View child) => ShowCurrentPage();
 
         public int CurrentItem
         {
@@ -1178,6 +1209,7 @@ namespace AndroidX.ViewPager.Widget
                 if (currentItem == value)
                     return;
                 currentItem = value;
+                ShowCurrentPage();
                 foreach (var listener in listeners.ToArray())
                     listener.OnPageSelected(value);
                 PageSelected?.Invoke(this, new PageSelectedEventArgs(value));

@@ -467,7 +467,7 @@ namespace FlexiMvvm.Collections
     public class FragmentPagerObservableAdapter : PagerAdapter
     {
         private readonly Func<object, Fragment> _fragmentFactory;
-        private IList<object> _items = new List<object>();
+        private IEnumerable _items;
 
         public FragmentPagerObservableAdapter(FragmentManager fragmentManager, Func<object, Fragment> fragmentFactory)
         {
@@ -477,19 +477,34 @@ namespace FlexiMvvm.Collections
 
         internal FragmentManager FragmentManager { get; }
 
+        /// <summary>The items, followed as they change when they are an observable collection.</summary>
         public IEnumerable Items
         {
             set
             {
-                _items = value?.Cast<object>().ToList() ?? new List<object>();
+                if (_items is INotifyCollectionChanged oldItems)
+                    oldItems.CollectionChanged -= OnItemsChanged;
+                _items = value;
+                if (_items is INotifyCollectionChanged items)
+                    items.CollectionChanged += OnItemsChanged;
                 NotifyDataSetChanged();
             }
         }
 
-        public override int Count => _items.Count;
+        private void OnItemsChanged(object sender, NotifyCollectionChangedEventArgs e) => NotifyDataSetChanged();
+
+        public override int Count => _items?.Cast<object>().Count() ?? 0;
 
         /// <summary>The page fragment of the item at <paramref name="position"/>.</summary>
-        public Fragment GetItem(int position) => _fragmentFactory(_items[position]);
+        public Fragment GetItem(int position) => _fragmentFactory(_items.Cast<object>().ElementAt(position));
+
+        /// <summary>Adds the page fragment of the item at <paramref name="position"/> into the pager through the fragment manager.</summary>
+        public override Java.Lang.Object InstantiateItem(ViewGroup container, int position)
+        {
+            var fragment = GetItem(position);
+            FragmentManager.BeginTransaction().Add(container.Id, fragment).Commit();
+            return fragment;
+        }
     }
 
     /// <summary>
