@@ -478,6 +478,7 @@ namespace FlexiMvvm.Collections
 
         internal FragmentManager FragmentManager { get; }
 
+        /// <summary>The items, followed as they change when they are an observable collection.</summary>
         public IEnumerable Items
         {
             set
