@@ -68,6 +68,9 @@ namespace WelneRo.Tests.Mitenex
             Assert.Contains("order_product_customization_description_title_textview TextView \"Latte\"", output);
             Assert.Contains("order_total_receipt_subtotal_amount_textview TextView \"$4.00\"", output);
             Assert.Equal("OrderCheckoutActivity", screens.Last());
+            // Checkout lists the order total and asks the guest for contact info before placing it.
+            Assert.Contains("order_checkout_total_view LinearLayout", output);
+            Assert.Contains("contact_info_navigationbutton NavigationButton", output);
             Assert.Contains("order_checkout_place_order_button Button", output);
             Assert.DoesNotContain("# error", output);
         }
