@@ -19,7 +19,7 @@ namespace WelneRo.Framework.Core.Services.FreedomPay
         /// <summary>
         /// The key must be present, but its value may still be null.
         /// </summary>
-        [JsonProperty("tipportion", Required = Required.Always)]
+        [JsonProperty("tipportion", Required = Required.AllowNull)]
         public double? TipPortion { get; set; }
 
         /// <summary>

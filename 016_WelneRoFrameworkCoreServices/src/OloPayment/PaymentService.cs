@@ -66,6 +66,12 @@ namespace WelneRo.Framework.Core.Services.OloPayment
             string paymentToken,
             CancellationToken cancellationToken = default)
         {
+            // A payment split over billing accounts (the Create...WithMulitplePayments forms) has its own route.
+            if (paymentInfo.BillingAccounts != null)
+            {
+                return SubmitOrderWithMultiplePaymentsAsync(paymentInfo, cancellationToken);
+            }
+
             return InvokeAsync(async () =>
             {
                 var request = SubmitOrderRequest.CreateFromPaymentInfo(paymentInfo);
