@@ -119,6 +119,12 @@ namespace AndroidX.Fragment.App
                 fragment.PerformPause();
             base.OnPause();
         }
+
+        // The added fragments that have an options menu add their items to the activity's and hear of their selection.
+        IEnumerable<Fragment> MenuFragments => SupportFragmentManager.Fragments.Where(f => f.IsAdded && f.HasOptionsMenu);
+        internal override void DispatchCreateOptionsMenu(IMenu menu) { foreach (var fragment in MenuFragments) fragment.OnCreateOptionsMenu(menu, MenuInflater); }
+        internal override void DispatchPrepareOptionsMenu(IMenu menu) { foreach (var fragment in MenuFragments) fragment.OnPrepareOptionsMenu(menu); }
+        internal override bool DispatchOptionsItemSelected(IMenuItem item) => MenuFragments.Any(f => f.OnOptionsItemSelected(item));
     }
 
     public class Fragment : Java.Lang.Object, AndroidX.Lifecycle.ILifecycleOwner
@@ -144,7 +150,9 @@ namespace AndroidX.Fragment.App
         public bool IsResumed { get; private set; }
         public bool IsDetached => !IsAdded;
         public bool IsRemoving { get; internal set; }
-        public bool HasOptionsMenu { get; set; }
+        bool hasOptionsMenu;
+        /// <summary>Set while added, the activity builds its options menu again.</summary>
+        public bool HasOptionsMenu { get => hasOptionsMenu; set { if (hasOptionsMenu == value) return; hasOptionsMenu = value; if (IsAdded) Activity?.InvalidateOptionsMenu(); } }
         public bool RetainInstance { get; set; }
         /// <summary>The fragment that gets this one's result, under <see cref="TargetRequestCode"/>.</summary>
         public Fragment TargetFragment { get; private set; }
@@ -186,7 +194,7 @@ namespace AndroidX.Fragment.App
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults) { }
 
         // Hook points for the host program.
-        public void PerformAttach(Context context) { Context = context; IsAdded = true; OnAttach(context); }
+        public void PerformAttach(Context context) { Context = context; IsAdded = true; OnAttach(context); if (HasOptionsMenu) Activity?.InvalidateOptionsMenu(); }
         public void PerformCreate(Bundle savedInstanceState) { OnCreate(savedInstanceState); Lifecycle.HandleLifecycleEvent(AndroidX.Lifecycle.Lifecycle.Event.OnCreate); }
 
         public View PerformCreateView(ViewGroup container, Bundle savedInstanceState)
@@ -205,7 +213,7 @@ namespace AndroidX.Fragment.App
         public void PerformStop() { OnStop(); Lifecycle.HandleLifecycleEvent(AndroidX.Lifecycle.Lifecycle.Event.OnStop); }
         public void PerformDestroyView() { OnDestroyView(); View = null; }
         public void PerformDestroy() { OnDestroy(); Lifecycle.HandleLifecycleEvent(AndroidX.Lifecycle.Lifecycle.Event.OnDestroy); }
-        public void PerformDetach() { OnDetach(); IsAdded = false; }
+        public void PerformDetach() { OnDetach(); IsAdded = false; if (HasOptionsMenu) Activity?.InvalidateOptionsMenu(); }
     }
 
     public class DialogFragment : Fragment, IDialogInterface
@@ -360,12 +368,15 @@ namespace AndroidX.Fragment.App
 
         internal void Execute(FragmentTransaction transaction, List<FragmentOperation> operations)
         {
+            // What the back stack keeps: a replace also records the fragments it removed, so popping it puts them back.
+            var recorded = new List<FragmentOperation>();
             foreach (var operation in operations)
             {
                 var fragment = (Fragment)operation.Fragment;
                 switch (operation.Kind)
                 {
                     case "replace":
+                        recorded.AddRange(fragments.Where(f => f.Id == operation.ContainerViewId && operation.ContainerViewId != 0 && f != fragment).Select(f => new FragmentOperation("remove", f.Id, f, f.Tag)));
                         fragments.RemoveAll(f => f.Id == operation.ContainerViewId && operation.ContainerViewId != 0);
                         goto case "add";
                     case "add":
@@ -381,9 +392,10 @@ namespace AndroidX.Fragment.App
                         fragments.Remove(fragment);
                         break;
                 }
+                recorded.Add(operation);
             }
             if (transaction.BackStackName != null)
-                backStack.Push(operations);
+                backStack.Push(recorded);
             ActivityHost.Current?.CommitFragmentTransaction(this, operations);
             if (transaction.BackStackName != null)
                 NotifyBackStackChanged();
@@ -436,13 +448,19 @@ namespace AndroidX.AppCompat.App
         protected AppCompatActivity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public ActionBar SupportActionBar { get; private set; }
+        AndroidX.AppCompat.Widget.Toolbar supportToolbar;
 
         public void SetSupportActionBar(AndroidX.AppCompat.Widget.Toolbar toolbar)
         {
             SupportActionBar = toolbar == null ? null : new ActionBar();
+            supportToolbar = toolbar;
+            if (OptionsMenu != null)
+                ShowOptionsMenu(OptionsMenu);
             if (toolbar != null)
                 toolbar.NavigationClick += (s, e) => { if (!OnSupportNavigateUp()) OnBackPressed(); };
         }
+
+        internal override void ShowOptionsMenu(IMenu menu) => supportToolbar?.ShowActionItems(menu, item => PerformOptionsItemSelected(item));
 
         public virtual bool OnSupportNavigateUp()
         {
@@ -574,6 +592,26 @@ namespace AndroidX.AppCompat.Widget
         public string NavigationContentDescription { get; set; }
         public void SetNavigationIcon(int resId) => NavigationIconId = resId;
         public IMenu Menu { get; } = new Android.Views.Menu();
+        readonly List<View> actionItemViews = new List<View>();
+
+        /// <summary>Shows the visible items of an activity's options menu, one view each with the item's id; a tap selects the item.</summary>
+        internal void ShowActionItems(IMenu menu, Action<IMenuItem> select)
+        {
+            foreach (var view in actionItemViews)
+                RemoveView(view);
+            actionItemViews.Clear();
+            for (var i = 0; i < menu.Size(); i++)
+            {
+                var item = menu.GetItem(i);
+                if (!item.IsVisible)
+                    continue;
+                var view = new Android.Widget.TextView(Context) { Id = item.ItemId, Text = (item as Android.Views.MenuItem)?.Title };
+                view.Click += (s, e) => select(item);
+                actionItemViews.Add(view);
+                AddView(view);
+            }
+        }
+
         /// <summary>A tap on the navigation (up) button.</summary>
         public void PerformNavigationClick() => NavigationClick?.Invoke(this, new NavigationClickEventArgs());
 
@@ -928,7 +966,7 @@ namespace AndroidX.ConstraintLayout.Widget
         protected ConstraintLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public View GetViewById(int id) => FindViewById(id);
-        internal override ViewGroup.LayoutParams ChildLayoutParams(ViewGroup.LayoutParams inflated) => new LayoutParams(inflated);
+        internal override ViewGroup.LayoutParams ChildLayoutParams(ViewGroup.LayoutParams inflated, IAttributeSet attrs) => new LayoutParams(inflated);
         public int MinHeight { get; set; }
         public int MinWidth { get; set; }
 
@@ -1152,7 +1190,13 @@ namespace AndroidX.ViewPager.Widget
     public abstract class PagerAdapter : Java.Lang.Object
     {
         public abstract int Count { get; }
-        public void NotifyDataSetChanged() { }
+        public void NotifyDataSetChanged() => DataSetChanged?.Invoke(this, EventArgs.Empty);
+        internal event EventHandler DataSetChanged;
+
+        /// <summary>Puts the page at <paramref name="position"/> into <paramref name="container"/>; returns its key.</summary>
+        public virtual Java.Lang.Object InstantiateItem(ViewGroup container, int position) => null;
+
+        public virtual void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object) { }
     }
 
     public class ViewPager : ViewGroup
@@ -1163,8 +1207,46 @@ namespace AndroidX.ViewPager.Widget
         public ViewPager(Context context) : base(context) { }
         public ViewPager(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
-        public PagerAdapter Adapter { get; set; }
+        PagerAdapter adapter;
+        (int Position, Java.Lang.Object Key)? page;
+
+        /// <summary>The page on screen is the adapter's item at CurrentItem, made when the adapter or its data change.</summary>
+        public PagerAdapter Adapter
+        {
+            get => adapter;
+            set
+            {
+                if (adapter != null)
+                    adapter.DataSetChanged -= Adapter_DataSetChanged;
+                DestroyPage();
+                adapter = value;
+                if (adapter != null)
+                    adapter.DataSetChanged += Adapter_DataSetChanged;
+                Populate();
+            }
+        }
+
         public int OffscreenPageLimit { get; set; } = 1;
+
+        void Adapter_DataSetChanged(object sender, EventArgs e)
+        {
+            DestroyPage();
+            Populate();
+        }
+
+        void DestroyPage()
+        {
+            if (page is { } shown)
+                adapter?.DestroyItem(this, shown.Position, shown.Key);
+            page = null;
+        }
+
+        void Populate()
+        {
+            if (adapter == null || page != null || currentItem >= adapter.Count)
+                return;
+            page = (currentItem, adapter.InstantiateItem(this, currentItem));
+        }
 
         public int CurrentItem
         {
@@ -1174,6 +1256,8 @@ namespace AndroidX.ViewPager.Widget
                 if (currentItem == value)
                     return;
                 currentItem = value;
+                DestroyPage();
+                Populate();
                 foreach (var listener in listeners.ToArray())
                     listener.OnPageSelected(value);
                 PageSelected?.Invoke(this, new PageSelectedEventArgs(value));

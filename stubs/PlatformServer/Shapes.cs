@@ -47,7 +47,9 @@ namespace WelneRo.Stubs.PlatformServer
         public static JsonObject Auth(Store store, User user, string token) => new JsonObject
         {
             ["token"] = token, ["tokenExpirationDate"] = DateTime.UtcNow.AddDays(30), ["refreshToken"] = token,
-            ["isGuest"] = user.IsGuest, ["user"] = Profile(store, user), ["information"] = new JsonObject(),
+            ["isGuest"] = user.IsGuest, ["user"] = Profile(store, user),
+            // The ordering API's sign-on takes the platform token as the provider token (see OrderingUser).
+            ["information"] = new JsonObject { ["ExternalProviderName"] = "platform", ["ExternalAccessToken"] = token },
         };
 
         // Locations
@@ -225,6 +227,9 @@ namespace WelneRo.Stubs.PlatformServer
 
         // Carts and orders
 
+        /// <summary>The handoff kind ZalnoRel's platform reports for a delivery mode: Dispatch for delivery, PickUp for every way of picking up.</summary>
+        private static string HandoffKind(string mode) => mode == "Delivery" || mode == "Dispatch" ? "Dispatch" : "PickUp";
+
         public static JsonObject Cart(Store store, Cart cart)
         {
             var totals = store.Price(cart);
@@ -242,7 +247,7 @@ namespace WelneRo.Stubs.PlatformServer
             }
             var mode = new JsonObject
             {
-                ["handoffMode"] = cart.Mode, ["deliveryMode"] = cart.Mode,
+                ["handoffMode"] = HandoffKind(cart.Mode), ["deliveryMode"] = cart.Mode,
                 ["curbsideInfo"] = cart.Car == null ? null : new JsonObject { ["vehicle"] = cart.Car.DeepClone(), ["car"] = cart.Car.DeepClone() },
                 ["dispatchInfo"] = cart.DeliveryAddress == null ? null : new JsonObject { ["deliveryAddress"] = cart.DeliveryAddress.DeepClone() },
             };
@@ -348,7 +353,7 @@ namespace WelneRo.Stubs.PlatformServer
                 ["timeMode"] = cart.TimeWanted == null ? "Asap" : "Advance", ["billingAccountId"] = null, ["billingAccountIds"] = new JsonArray(),
                 ["deliveryAddress"] = cart.DeliveryAddress?.DeepClone(), ["discount"] = order.Totals.Discount,
                 ["discounts"] = Array(order.Totals.Discounts.Select(d => (JsonNode)new JsonObject { ["amount"] = d.Amount, ["description"] = d.Description })),
-                ["timePlaced"] = Rfc3339(order.TimePlaced), ["readyTime"] = Rfc3339(order.ReadyTime), ["deliveryMode"] = order.Mode,
+                ["timePlaced"] = Rfc3339(order.TimePlaced), ["readyTime"] = Rfc3339(order.ReadyTime), ["deliveryMode"] = order.Brand == "zalnorel" ? HandoffKind(order.Mode) : order.Mode,
                 ["customerHandoffCharge"] = order.Mode == "Delivery" || order.Mode == "Dispatch" ? store.Num("deliveryFee") : 0.0,
                 ["products"] = Array(cart.Lines.Select(l => (JsonNode)new JsonObject
                 {
