@@ -1085,8 +1085,8 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f0b110b
 			public static int order_bar_location_address_text_view = 2131431691;
 			
-			// aapt resource value: 0x7f0b1c24
-			public static int order_checkout_contact_info_view = 2131434532;
+			// aapt resource value: 0x7f0b1c2d
+			public static int order_checkout_contact_info_view = 2131434541;
 			
 			// aapt resource value: 0x7f0b1c25
 			public static int order_checkout_content_scrollview = 2131434533;
