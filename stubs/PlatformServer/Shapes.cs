@@ -48,8 +48,8 @@ namespace WelneRo.Stubs.PlatformServer
         {
             ["token"] = token, ["tokenExpirationDate"] = DateTime.UtcNow.AddDays(30), ["refreshToken"] = token,
             ["isGuest"] = user.IsGuest, ["user"] = Profile(store, user),
-            // A member's session names the ordering API's login: the provider and the token it checks (users/getorcreate).
-            ["information"] = user.IsGuest ? new JsonObject() : new JsonObject { ["ExternalProviderName"] = user.Brand, ["ExternalAccessToken"] = token },
+            // The ordering API's sign-on takes the platform token as the provider token (see OrderingUser).
+            ["information"] = new JsonObject { ["ExternalProviderName"] = "platform", ["ExternalAccessToken"] = token },
         };
 
         // Locations
