@@ -6242,6 +6242,33 @@ namespace WelneRo.Mitenex.Droid
 			
 			// aapt resource value: 0x7F090584
 			public static int custom_field_underline_view = 2131297668;
+			
+			// aapt resource value: 0x7F0BC0CD
+			public static int sideBarMenuFragment = 2131476685;
+			
+			// aapt resource value: 0x7F090291
+			public static int loyaltyProgressBarView = 2131296913;
+			
+			// aapt resource value: 0x7F090292
+			public static int loyaltyHalfThresholdTextView = 2131296914;
+			
+			// aapt resource value: 0x7F090293
+			public static int loyaltyThresholdTextView = 2131296915;
+			
+			// aapt resource value: 0x7F090458
+			public static int vw_rewards_offers_addreward_button = 2131297368;
+			
+			// aapt resource value: 0x7F090459
+			public static int vw_rewards_offers_history_button = 2131297369;
+			
+			// aapt resource value: 0x7F09045A
+			public static int vw_rewards_offers_title_text_view = 2131297370;
+			
+			// aapt resource value: 0x7F09045B
+			public static int vw_rewards_offer_card_view = 2131297371;
+			
+			// aapt resource value: 0x7F09045D
+			public static int vw_rewards_referfriend_button = 2131297373;
 		}
 		
 		public partial class Layout
@@ -6829,6 +6856,9 @@ namespace WelneRo.Mitenex.Droid
 			
 			// aapt resource value: 0x7F0EC040
 			public static int view_custom_edit_text = 2131673152;
+			
+			// aapt resource value: 0x7F0EC041
+			public static int view_loyalty_bar = 2131673153;
 		}
 		
 		public partial class Menu

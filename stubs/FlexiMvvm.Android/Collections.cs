@@ -478,6 +478,7 @@ namespace FlexiMvvm.Collections
 
         internal FragmentManager FragmentManager { get; }
 
+        /// <summary>The items, followed as they change when they are an observable collection.</summary>
         public IEnumerable Items
         {
             set
@@ -506,12 +507,19 @@ namespace FlexiMvvm.Collections
         /// <summary>The page fragment of the item at <paramref name="position"/>.</summary>
         public Fragment GetItem(int position) => _fragmentFactory(_items[position]);
 
-        /// <summary>The page's fragment goes into the pager through the fragment manager.</summary>
+        /// <summary>The page's fragment, added to the pager through the fragment manager.</summary>
         public override Java.Lang.Object InstantiateItem(ViewGroup container, int position)
         {
             var fragment = GetItem(position);
-            FragmentManager.BeginTransaction().Replace(container.Id, fragment).Commit();
+            if (fragment != null)
+                FragmentManager.BeginTransaction().Add(container.Id, fragment).CommitNow();
             return fragment;
+        }
+
+        public override void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object)
+        {
+            if (@object is Fragment fragment)
+                FragmentManager.BeginTransaction().Remove(fragment).CommitNow();
         }
     }
 
