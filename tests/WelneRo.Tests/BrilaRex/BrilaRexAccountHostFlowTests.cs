@@ -56,8 +56,8 @@ namespace WelneRo.Tests.BrilaRex
         }
 
         /// <summary>
-        /// The side bar's profile entry shows the signed-in user's details; signing out there, once confirmed,
-        /// ends the session on the server.
+        /// The side bar's profile entry shows the signed-in user's details, saves an edited last name, and signing out
+        /// there, once confirmed, ends the session on the server.
         /// </summary>
         [Fact]
         public async Task Signed_in_user_sees_the_profile_and_signs_out()
@@ -66,13 +66,15 @@ namespace WelneRo.Tests.BrilaRex
 
             var output = await AppHost.RunAsync("BrilaRex", _server.Url, SignIn.Concat(new[]
             {
-                "tap side_bar_menu_user_profile_and_settings_button", "tap signOutButton", "tap confirmation_flyout_continue_button",
+                "tap side_bar_menu_user_profile_and_settings_button", "tap profile_info_edit_button", "type last_name_edittext Smith",
+                "tap profile_info_save_button", "tap signOutButton", "tap confirmation_flyout_continue_button",
             }).ToArray());
 
             Assert.Equal(new[] { "SideBarHostActivity", "ConfirmationFlyoutFragment", "SideBarHostActivity" }, AppHost.Screens(output)[^3..]);
             Assert.Contains("first_name_edittext EditText \"Ann\"", output);
             Assert.Contains("phone_number_edittext EditText \"(217) 555-0199\"", output);
             Assert.Contains("email_edittext EditText \"ann@example.com\"", output);
+            Assert.Equal("Smith", user.LastName);
             Assert.DoesNotContain(user, _server.Store.Tokens.Values);
             Assert.DoesNotContain("# error", output);
         }
