@@ -52,6 +52,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Rewards
         private readonly ILogger _logger;
 
         private RewardsHeaderViewModel _header;
+        private LoyaltyBalance _balanceBeforeHeader;
         private bool _isGuest;
 
         public RewardsViewModel(
@@ -123,6 +124,8 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Rewards
             var profile = await _userShortProfileService.GetShortProfileAsync();
             _header = RewardsHeaderViewModel.Create(profile?.FirstName);
             ShowItems(Array.Empty<SpecialOffer>());
+            if (_balanceBeforeHeader != null)
+                UpdateLoyaltyBalance(_balanceBeforeHeader);
 
             if (parameters?.RewardDetailsParameters != null)
             {
@@ -160,6 +163,13 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Rewards
         {
             if (loyaltyBalance?.AccountBalance == null)
             {
+                return;
+            }
+
+            // The balance can arrive before InitializeAsync has made the header; it is applied then.
+            if (_header == null)
+            {
+                _balanceBeforeHeader = loyaltyBalance;
                 return;
             }
 

@@ -1,4 +1,6 @@
 using System.Linq;
+using System.Net.Http;
+using System.Text;
 using System.Threading.Tasks;
 using WelneRo.Stubs.PlatformServer;
 using WelneRo.Tests.Apps;
@@ -47,6 +49,73 @@ namespace WelneRo.Tests.Mitenex
             Assert.DoesNotContain("loginButton", welcome);
             Assert.Contains("startOrderButton", welcome);
             Assert.DoesNotContain("# error", signIn);
+        }
+
+        /// <summary>
+        /// A signed-in user opens the side bar from the welcome toolbar's menu item, goes to profile and
+        /// settings (their registered data in the fields), signs out and confirms: the welcome list
+        /// offers sign-in again.
+        /// </summary>
+        [Fact]
+        public async Task Signed_in_user_sees_their_profile_and_signs_out()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await SignedInAsync(server.Url,
+                "tap hamburgerMenu",
+                "tap profileAndSettingsButton",
+                "screen",
+                "tap profile_sign_out_button",
+                "tap confirmation_flyout_continue_button");
+
+            var screens = output.Split("== ");
+            var profile = screens.Last(screen => screen.Contains("profile_sign_out_button"));
+            foreach (var data in new[] { "\"Ann\"", "\"Lee\"", "\"ann@example.com\"", "\"(555) 123-4567\"" })
+                Assert.Contains(data, profile);
+            Assert.Contains("ConfirmationFlyoutFragment", AppHost.Screens(output));
+            Assert.Contains("loginButton", screens.Last());
+            Assert.DoesNotContain("# error", output);
+        }
+
+        /// <summary>
+        /// A signed-in user opens the side bar and goes to their rewards: the header greets them with
+        /// their points toward the program's threshold.
+        /// </summary>
+        [Fact]
+        public async Task Signed_in_user_opens_rewards_from_the_side_bar()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await SignedInAsync(server.Url,
+                "tap hamburgerMenu",
+                "tap myRewardsButton",
+                "screen");
+
+            var screens = output.Split("== ");
+            Assert.Contains("myRewardsButton", screens[^3]);
+            Assert.Contains("welcomeTextView TextView \"WELCOME, ANN\"", screens.Last());
+            Assert.Contains("pointsCountTextView TextView \"0 of 100 points", screens.Last());
+            Assert.DoesNotContain("# error", output);
+        }
+
+        /// <summary>Registers Ann with the backend, then signs her in from the welcome list and runs the commands.</summary>
+        private static async Task<string> SignedInAsync(string backendUrl, params string[] commands)
+        {
+            using var http = new HttpClient();
+            var signUp = await http.PostAsync(backendUrl + "mitenex/mobile/api/v1/users/SignUp", new StringContent(
+                "{\"email\":\"ann@example.com\",\"password\":\"Secret123!\",\"userInformation\":{\"firstName\":\"Ann\",\"lastName\":\"Lee\",\"phone\":\"5551234567\"}}",
+                Encoding.UTF8, "application/json"));
+            signUp.EnsureSuccessStatusCode();
+
+            return await AppHost.RunAsync("Mitenex", backendUrl, new[]
+            {
+                "tap actionButton",
+                "tap loginButton",
+                "type EmailEditTextLayout/custom_field_edit_text ann@example.com",
+                "type PasswordEditTextLayout/custom_field_edit_text Secret123!",
+                "tap LoginButton",
+                "screen",
+            }.Concat(commands).ToArray());
         }
     }
 }
