@@ -480,7 +480,9 @@ namespace Android.Views
         protected ViewGroup(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         /// <summary>The layout parameters an inflated child gets in this group, from those its XML gave.</summary>
-        internal virtual LayoutParams ChildLayoutParams(LayoutParams inflated, IAttributeSet attrs) => inflated;
+        internal virtual LayoutParams ChildLayoutParams(LayoutParams inflated) => inflated;
+        /// <summary>As above, with the child's XML attributes (layout_* ones are the parent's to read).</summary>
+        internal virtual LayoutParams ChildLayoutParams(LayoutParams inflated, IAttributeSet attrs) => ChildLayoutParams(inflated);
 
         internal IReadOnlyList<View> Children => children;
         public int ChildCount => children.Count;

@@ -966,7 +966,7 @@ namespace AndroidX.ConstraintLayout.Widget
         protected ConstraintLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public View GetViewById(int id) => FindViewById(id);
-        internal override ViewGroup.LayoutParams ChildLayoutParams(ViewGroup.LayoutParams inflated, IAttributeSet attrs) => new LayoutParams(inflated);
+        internal override ViewGroup.LayoutParams ChildLayoutParams(ViewGroup.LayoutParams inflated) => new LayoutParams(inflated);
         public int MinHeight { get; set; }
         public int MinWidth { get; set; }
 
