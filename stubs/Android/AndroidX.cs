@@ -1161,6 +1161,9 @@ namespace AndroidX.ViewPager.Widget
 
         /// <summary>Makes the page at <paramref name="position"/> inside <paramref name="container"/> (the pager).</summary>
         public abstract Java.Lang.Object InstantiateItem(ViewGroup container, int position);
+
+        /// <summary>Whether <paramref name="view"/> is the view of the page <paramref name="object"/> that <see cref="InstantiateItem"/> returned.</summary>
+        public abstract bool IsViewFromObject(View view, Java.Lang.Object @object);
     }
 
     /// <summary>Makes a page per adapter position (each page's view lands in the pager) and shows only the current one.</summary>
@@ -1169,7 +1172,7 @@ namespace AndroidX.ViewPager.Widget
         readonly List<IOnPageChangeListener> listeners = new List<IOnPageChangeListener>();
         int currentItem;
         PagerAdapter adapter;
-        int pagesMade;
+        readonly List<Java.Lang.Object> pages = new List<Java.Lang.Object>();
 
         public ViewPager(Context context) : base(context) { }
         public ViewPager(Context context, IAttributeSet attrs) : base(context, attrs) { }
@@ -1189,14 +1192,15 @@ namespace AndroidX.ViewPager.Widget
 
         void MakePages()
         {
-            while (pagesMade < adapter.Count)
-                adapter.InstantiateItem(this, pagesMade++);
+            while (pages.Count < adapter.Count)
+                pages.Add(adapter.InstantiateItem(this, pages.Count));
         }
 
         void ShowCurrentPage()
         {
+            var page = pages.ElementAtOrDefault(currentItem);
             for (var i = 0; i < ChildCount; i++)
-                GetChildAt(i).Visibility = i == currentItem ? ViewStates.Visible : ViewStates.Gone;
+                GetChildAt(i).Visibility = page != null && adapter.IsViewFromObject(GetChildAt(i), page) ? ViewStates.Visible : ViewStates.Gone;
         }
 
         public override void OnViewAdded(View child) => ShowCurrentPage();

@@ -505,6 +505,8 @@ namespace FlexiMvvm.Collections
             FragmentManager.BeginTransaction().Add(container.Id, fragment).Commit();
             return fragment;
         }
+
+        public override bool IsViewFromObject(View view, Java.Lang.Object @object) => ((Fragment)@object).View == view;
     }
 
     /// <summary>
