@@ -11,8 +11,9 @@ namespace WelneRo.Tests.ZalnoRel
         /// <summary>
         /// Through the host: welcome -> sign-up type -> sign-up form (birthday from the date picker) -> onboarding -> main
         /// -> account -> messaging preferences, payment options (back each time) -> sign out -> welcome; then, on a fresh device,
-        /// welcome -> sign in with the account just made -> main -> account (name and email) -> account info (the profile's data)
-        /// -> back -> recent orders (main's favorites) -> rewards tab (the rewards listed).
+        /// welcome -> sign in with the account just made -> main -> account (name and email) -> account info (the profile's data;
+        /// the first name edited and saved to the backend) -> account (the new name) -> account info again (the saved name) -> back
+        /// -> recent orders (main's favorites: the order the account placed meanwhile listed under the tabs) -> rewards tab (the rewards listed).
         /// </summary>
         [Fact]
         public async Task Sign_up_then_sign_in_with_the_new_account()
@@ -47,6 +48,11 @@ namespace WelneRo.Tests.ZalnoRel
             Assert.Contains("\"Welcome sign in button.\"", signUp);
             Assert.DoesNotContain("# error", signUp);
 
+            var user = server.Store.Users.Single(u => u.Email == "ann@example.com");
+            var cart = server.Store.NewCart(user.Brand, 101, user);
+            server.Store.SetLine(cart, new Line { ProductId = 1001, Quantity = 1 });
+            server.Store.Submit(cart, user, payByCard: false);
+
             var signIn = await AppHost.RunAsync("ZalnoRel", server.Url,
                 "tap first_authorization_option_button",
                 "type emailEditText ann@example.com",
@@ -55,16 +61,24 @@ namespace WelneRo.Tests.ZalnoRel
                 "screen",
                 "tap home_account_button",
                 "tap account_info_navigation_button",
+                "type first_name_text_input_edit_text Anna",
+                "tap save_changes_button",
+                "tap account_info_navigation_button",
                 "back",
                 "tap account_recent_orders_navigation_button",
                 "tap mOrderNav_btn_rewards",
                 "screen");
 
-            Assert.Equal(new[] { "WelcomeActivity", "LoginActivity", "MainActivity", "AccountActivity", "AccountInfoActivity", "AccountActivity", "MainActivity" }, Steps(signIn));
+            Assert.Equal(new[] { "WelcomeActivity", "LoginActivity", "MainActivity", "AccountActivity", "AccountInfoActivity", "AccountActivity", "AccountInfoActivity",
+                "AccountActivity", "MainActivity" }, Steps(signIn));
             Assert.Contains("\"Home welcome username template text: Ann.\"", signIn);
             Assert.Contains("textTextView TextView \"Ann Lee\nann@example.com\"", signIn);
             Assert.Contains("phone_text_input_edit_text TextInputEditText \"217-555-0199\"", signIn);
+            Assert.Equal("Anna", user.FirstName);
+            Assert.Contains("textTextView TextView \"Anna Lee\nann@example.com\"", signIn);
+            Assert.Contains("first_name_text_input_edit_text TextInputEditText \"Anna\"", signIn[signIn.LastIndexOf("== AccountInfoActivity")..]);
             Assert.Contains("TitleTextView TextView \"Favorites recent orders item.\"", signIn);
+            Assert.Contains("nameTextView TextView \"Harvest Bowl\"", signIn);
             Assert.Contains("reward_item_title TextView \"Free drink\"", signIn);
             Assert.DoesNotContain("# error", signIn);
         }
