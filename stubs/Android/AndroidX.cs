@@ -119,6 +119,12 @@ namespace AndroidX.Fragment.App
                 fragment.PerformPause();
             base.OnPause();
         }
+
+        // The added fragments that have an options menu add their items to the activity's and hear of their selection.
+        IEnumerable<Fragment> MenuFragments => SupportFragmentManager.Fragments.Where(f => f.IsAdded && f.HasOptionsMenu);
+        internal override void DispatchCreateOptionsMenu(IMenu menu) { foreach (var fragment in MenuFragments) fragment.OnCreateOptionsMenu(menu, MenuInflater); }
+        internal override void DispatchPrepareOptionsMenu(IMenu menu) { foreach (var fragment in MenuFragments) fragment.OnPrepareOptionsMenu(menu); }
+        internal override bool DispatchOptionsItemSelected(IMenuItem item) => MenuFragments.Any(f => f.OnOptionsItemSelected(item));
     }
 
     public class Fragment : Java.Lang.Object, AndroidX.Lifecycle.ILifecycleOwner
@@ -144,7 +150,9 @@ namespace AndroidX.Fragment.App
         public bool IsResumed { get; private set; }
         public bool IsDetached => !IsAdded;
         public bool IsRemoving { get; internal set; }
-        public bool HasOptionsMenu { get; set; }
+        bool hasOptionsMenu;
+        /// <summary>Set while added, the activity builds its options menu again.</summary>
+        public bool HasOptionsMenu { get => hasOptionsMenu; set { if (hasOptionsMenu == value) return; hasOptionsMenu = value; if (IsAdded) Activity?.InvalidateOptionsMenu(); } }
         public bool RetainInstance { get; set; }
         /// <summary>The fragment that gets this one's result, under <see cref="TargetRequestCode"/>.</summary>
         public Fragment TargetFragment { get; private set; }
@@ -186,7 +194,7 @@ namespace AndroidX.Fragment.App
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults) { }
 
         // Hook points for the host program.
-        public void PerformAttach(Context context) { Context = context; IsAdded = true; OnAttach(context); }
+        public void PerformAttach(Context context) { Context = context; IsAdded = true; OnAttach(context); if (HasOptionsMenu) Activity?.InvalidateOptionsMenu(); }
         public void PerformCreate(Bundle savedInstanceState) { OnCreate(savedInstanceState); Lifecycle.HandleLifecycleEvent(AndroidX.Lifecycle.Lifecycle.Event.OnCreate); }
 
         public View PerformCreateView(ViewGroup container, Bundle savedInstanceState)
@@ -205,7 +213,7 @@ namespace AndroidX.Fragment.App
         public void PerformStop() { OnStop(); Lifecycle.HandleLifecycleEvent(AndroidX.Lifecycle.Lifecycle.Event.OnStop); }
         public void PerformDestroyView() { OnDestroyView(); View = null; }
         public void PerformDestroy() { OnDestroy(); Lifecycle.HandleLifecycleEvent(AndroidX.Lifecycle.Lifecycle.Event.OnDestroy); }
-        public void PerformDetach() { OnDetach(); IsAdded = false; }
+        public void PerformDetach() { OnDetach(); IsAdded = false; if (HasOptionsMenu) Activity?.InvalidateOptionsMenu(); }
     }
 
     public class DialogFragment : Fragment, IDialogInterface
@@ -440,13 +448,19 @@ namespace AndroidX.AppCompat.App
         protected AppCompatActivity(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public ActionBar SupportActionBar { get; private set; }
+        AndroidX.AppCompat.Widget.Toolbar supportToolbar;
 
         public void SetSupportActionBar(AndroidX.AppCompat.Widget.Toolbar toolbar)
         {
             SupportActionBar = toolbar == null ? null : new ActionBar();
+            supportToolbar = toolbar;
+            if (OptionsMenu != null)
+                ShowOptionsMenu(OptionsMenu);
             if (toolbar != null)
                 toolbar.NavigationClick += (s, e) => { if (!OnSupportNavigateUp()) OnBackPressed(); };
         }
+
+        internal override void ShowOptionsMenu(IMenu menu) => supportToolbar?.ShowActionItems(menu, item => PerformOptionsItemSelected(item));
 
         public virtual bool OnSupportNavigateUp()
         {
@@ -578,6 +592,26 @@ namespace AndroidX.AppCompat.Widget
         public string NavigationContentDescription { get; set; }
         public void SetNavigationIcon(int resId) => NavigationIconId = resId;
         public IMenu Menu { get; } = new Android.Views.Menu();
+        readonly List<View> actionItemViews = new List<View>();
+
+        /// <summary>Shows the visible items of an activity's options menu, one view each with the item's id; a tap selects the item.</summary>
+        internal void ShowActionItems(IMenu menu, Action<IMenuItem> select)
+        {
+            foreach (var view in actionItemViews)
+                RemoveView(view);
+            actionItemViews.Clear();
+            for (var i = 0; i < menu.Size(); i++)
+            {
+                var item = menu.GetItem(i);
+                if (!item.IsVisible)
+                    continue;
+                var view = new Android.Widget.TextView(Context) { Id = item.ItemId, Text = (item as Android.Views.MenuItem)?.Title };
+                view.Click += (s, e) => select(item);
+                actionItemViews.Add(view);
+                AddView(view);
+            }
+        }
+
         /// <summary>A tap on the navigation (up) button.</summary>
         public void PerformNavigationClick() => NavigationClick?.Invoke(this, new NavigationClickEventArgs());
 
@@ -932,7 +966,7 @@ namespace AndroidX.ConstraintLayout.Widget
         protected ConstraintLayout(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public View GetViewById(int id) => FindViewById(id);
-        internal override ViewGroup.LayoutParams ChildLayoutParams(ViewGroup.LayoutParams inflated) => new LayoutParams(inflated);
+        internal override ViewGroup.LayoutParams ChildLayoutParams(ViewGroup.LayoutParams inflated, IAttributeSet attrs) => new LayoutParams(inflated);
         public int MinHeight { get; set; }
         public int MinWidth { get; set; }
 
@@ -1155,55 +1189,64 @@ namespace AndroidX.ViewPager.Widget
 {
     public abstract class PagerAdapter : Java.Lang.Object
     {
-        internal event Action DataSetChanged;
         public abstract int Count { get; }
-        public void NotifyDataSetChanged() => DataSetChanged?.Invoke();
+        public void NotifyDataSetChanged() => DataSetChanged?.Invoke(this, EventArgs.Empty);
+        internal event EventHandler DataSetChanged;
 
-        /// <summary>Makes the page at <paramref name="position"/> inside <paramref name="container"/> (the pager).</summary>
-        public abstract Java.Lang.Object InstantiateItem(ViewGroup container, int position);
+        /// <summary>Puts the page at <paramref name="position"/> into <paramref name="container"/>; returns its key.</summary>
+        public virtual Java.Lang.Object InstantiateItem(ViewGroup container, int position) => null;
 
-        /// <summary>Whether <paramref name="view"/> is the view of the page <paramref name="object"/> that <see cref="InstantiateItem"/> returned.</summary>
-        public abstract bool IsViewFromObject(View view, Java.Lang.Object @object);
+        public virtual void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object) { }
     }
 
-    /// <summary>Makes a page per adapter position (each page's view lands in the pager) and shows only the current one.</summary>
     public class ViewPager : ViewGroup
     {
         readonly List<IOnPageChangeListener> listeners = new List<IOnPageChangeListener>();
         int currentItem;
-        PagerAdapter adapter;
-        readonly List<Java.Lang.Object> pages = new List<Java.Lang.Object>();
 
         public ViewPager(Context context) : base(context) { }
         public ViewPager(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
+        PagerAdapter adapter;
+        (int Position, Java.Lang.Object Key)? page;
+
+        /// <summary>The page on screen is the adapter's item at CurrentItem, made when the adapter or its data change.</summary>
         public PagerAdapter Adapter
         {
             get => adapter;
             set
             {
+                if (adapter != null)
+                    adapter.DataSetChanged -= Adapter_DataSetChanged;
+                DestroyPage();
                 adapter = value;
-                adapter.DataSetChanged += MakePages;
-                MakePages();
+                if (adapter != null)
+                    adapter.DataSetChanged += Adapter_DataSetChanged;
+                Populate();
             }
         }
 
         public int OffscreenPageLimit { get; set; } = 1;
 
-        void MakePages()
+        void Adapter_DataSetChanged(object sender, EventArgs e)
         {
-            while (pages.Count < adapter.Count)
-                pages.Add(adapter.InstantiateItem(this, pages.Count));
+            DestroyPage();
+            Populate();
         }
 
-        void ShowCurrentPage()
+        void DestroyPage()
         {
-            var page = pages.ElementAtOrDefault(currentItem);
-            for (var i = 0; i < ChildCount; i++)
-                GetChildAt(i).Visibility = page != null && adapter.IsViewFromObject(GetChildAt(i), page) ? ViewStates.Visible : ViewStates.Gone;
+            if (page is { } shown)
+                adapter?.DestroyItem(this, shown.Position, shown.Key);
+            page = null;
         }
 
-        public override void OnViewAdded(View child) => ShowCurrentPage();
+        void Populate()
+        {
+            if (adapter == null || page != null || currentItem >= adapter.Count)
+                return;
+            page = (currentItem, adapter.InstantiateItem(this, currentItem));
+        }
 
         public int CurrentItem
         {
@@ -1213,7 +1256,8 @@ namespace AndroidX.ViewPager.Widget
                 if (currentItem == value)
                     return;
                 currentItem = value;
-                ShowCurrentPage();
+                DestroyPage();
+                Populate();
                 foreach (var listener in listeners.ToArray())
                     listener.OnPageSelected(value);
                 PageSelected?.Invoke(this, new PageSelectedEventArgs(value));

@@ -467,7 +467,8 @@ namespace FlexiMvvm.Collections
     public class FragmentPagerObservableAdapter : PagerAdapter
     {
         private readonly Func<object, Fragment> _fragmentFactory;
-        private IEnumerable _items;
+        private IList<object> _items = new List<object>();
+        private INotifyCollectionChanged _observed;
 
         public FragmentPagerObservableAdapter(FragmentManager fragmentManager, Func<object, Fragment> fragmentFactory)
         {
@@ -482,31 +483,44 @@ namespace FlexiMvvm.Collections
         {
             set
             {
-                if (_items is INotifyCollectionChanged oldItems)
-                    oldItems.CollectionChanged -= OnItemsChanged;
-                _items = value;
-                if (_items is INotifyCollectionChanged items)
-                    items.CollectionChanged += OnItemsChanged;
+                if (_observed != null)
+                {
+                    _observed.CollectionChanged -= OnItemsChanged;
+                }
+
+                _observed = value as INotifyCollectionChanged;
+                if (_observed != null)
+                {
+                    _observed.CollectionChanged += OnItemsChanged;
+                }
+
+                _items = value?.Cast<object>().ToList() ?? new List<object>();
                 NotifyDataSetChanged();
             }
         }
 
-        private void OnItemsChanged(object sender, NotifyCollectionChangedEventArgs e) => NotifyDataSetChanged();
+        /// <summary>An observable collection's changes come through as a new set of pages.</summary>
+        private void OnItemsChanged(object sender, NotifyCollectionChangedEventArgs e) => Items = (IEnumerable)sender;
 
-        public override int Count => _items?.Cast<object>().Count() ?? 0;
+        public override int Count => _items.Count;
 
         /// <summary>The page fragment of the item at <paramref name="position"/>.</summary>
-        public Fragment GetItem(int position) => _fragmentFactory(_items.Cast<object>().ElementAt(position));
+        public Fragment GetItem(int position) => _fragmentFactory(_items[position]);
 
-        /// <summary>Adds the page fragment of the item at <paramref name="position"/> into the pager through the fragment manager.</summary>
+        /// <summary>The page's fragment, added to the pager through the fragment manager.</summary>
         public override Java.Lang.Object InstantiateItem(ViewGroup container, int position)
         {
             var fragment = GetItem(position);
-            FragmentManager.BeginTransaction().Add(container.Id, fragment).Commit();
+            if (fragment != null)
+                FragmentManager.BeginTransaction().Add(container.Id, fragment).CommitNow();
             return fragment;
         }
 
-        public override bool IsViewFromObject(View view, Java.Lang.Object @object) => ((Fragment)@object).View == view;
+        public override void DestroyItem(ViewGroup container, int position, Java.Lang.Object @object)
+        {
+            if (@object is Fragment fragment)
+                FragmentManager.BeginTransaction().Remove(fragment).CommitNow();
+        }
     }
 
     /// <summary>
