@@ -66,6 +66,7 @@ namespace WelneRo.Tests.ZalnoRel
                 "tap account_info_navigation_button",
                 "back",
                 "tap account_recent_orders_navigation_button",
+                "screen",
                 "tap mOrderNav_btn_rewards",
                 "screen");
 
