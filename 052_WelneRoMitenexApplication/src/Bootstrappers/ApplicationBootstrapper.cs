@@ -456,6 +456,11 @@ namespace WelneRo.Mitenex.Application.Bootstrappers
                     Reuse.Singleton
             );
 
+            // The Olo authentication handler below signs payment calls with the Olo section's key.
+            simpleIoc.Register<IPaymentServiceAuthenticationConfiguration>(
+                () => new Services.Payment.PaymentServiceAuthenticationConfiguration(simpleIoc.Get<IEnvironmentConfig>().OloConfig.ApiKey),
+                Reuse.Singleton);
+
             // The payment client gets its base URL from the environment config's Olo section. Its
             // handler comes from the same shared chain builder as the platform client.
             simpleIoc.ConfigureOloPayment(ioc => 
@@ -476,6 +481,12 @@ namespace WelneRo.Mitenex.Application.Bootstrappers
                                 return chainBuilder.GetHandler("OloClientHandlerKey");
                             }
             );
+
+            // Digital wallet payments at checkout go through the FreedomPay client, signed with its
+            // section's key.
+            Framework.Core.Services.FreedomPay.FreedomPayPaymentContainerExtensions.ConfigureFreedomPayPayment(simpleIoc,
+                ioc => new Framework.Core.Services.FreedomPay.PaymentServiceConfiguration(simpleIoc.Get<IEnvironmentConfig>().FreedomPayConfig.Url),
+                ioc => new Services.Payment.PaymentServiceAuthenticationConfiguration(simpleIoc.Get<IEnvironmentConfig>().FreedomPayConfig.ApiKey));
         }
     }
 }
