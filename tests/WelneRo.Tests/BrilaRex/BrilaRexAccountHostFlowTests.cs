@@ -35,7 +35,7 @@ namespace WelneRo.Tests.BrilaRex
 
             var signIn = await AppHost.RunAsync("BrilaRex", _server.Url,
                 "tap new_rewards_skip_button", "tap welcome_sign_in_button",
-                "type sign_in_email_edittext ann@example.com", "type sign_in_password_edittext Secret123!", "tap sign_in_button");
+                "type sign_in_email_edittext ann@example.com", "type sign_in_password_edittext Secret123!", "tap sign_in_button", "screen");
 
             Assert.Equal(new[] { "NewRewardsActivity", "WelcomeActivity", "SignInActivity", "SideBarHostActivity" }, AppHost.Screens(signIn).Distinct());
             Assert.Contains("hamburgerButton", signIn);
