@@ -373,6 +373,7 @@ namespace WelneRo.Stubs.PlatformServer
             ["id"] = order.Id, ["oloid"] = order.Id, ["vendorid"] = order.LocationId, ["status"] = "In Progress",
             ["subtotal"] = order.Totals.Subtotal, ["salestax"] = order.Totals.Tax, ["total"] = order.Totals.Total, ["tip"] = order.Totals.Tip,
             ["discount"] = order.Totals.Discount, ["totalfees"] = order.Totals.Fees, ["timemode"] = order.Cart.TimeWanted == null ? "asap" : "advance",
+            ["customerhandoffcharge"] = order.Mode == "Delivery" || order.Mode == "Dispatch" ? store.Num("deliveryFee") : 0.0,
             ["mode"] = "orderahead", ["deliverymode"] = order.Mode.ToLowerInvariant(), ["timeplaced"] = order.TimePlaced, ["readytime"] = order.ReadyTime,
             ["vendorname"] = (string)store.Location(order.LocationId)["name"], ["iseditable"] = false,
             ["products"] = Array(order.Cart.Lines.Select(l => (JsonNode)new JsonObject

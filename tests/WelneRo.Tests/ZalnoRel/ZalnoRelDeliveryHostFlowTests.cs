@@ -13,7 +13,8 @@ namespace WelneRo.Tests.ZalnoRel
         /// suggestion and proceeds; the store delivering there is chosen and the menu lists its categories; two of a
         /// product go into the basket (one alone is under the delivery minimum), which shows the delivery details; the
         /// guest chooses the time and continues to the checkout, which delivers to the address from the store; the guest gives a
-        /// name and contact, adds a card (which the card service accepts) and places the order, whose confirmation delivers to the address.
+        /// name and contact, adds a card (which the card service accepts) and places the order, whose confirmation delivers to the address
+        /// and shows the delivery fee.
         /// </summary>
         [Fact]
         public async Task Guest_orders_for_delivery_to_an_address_and_places_the_order()
@@ -57,6 +58,7 @@ namespace WelneRo.Tests.ZalnoRel
             Assert.Contains("order_confirmation_order_number_textview TextView \"Order confirmation order number text: 1", confirmation);
             Assert.Contains("delivery_to_text TextView \"1 Main Street\"", confirmation);
             Assert.Contains("orderConfirmationReceiptName TextView \"Harvest Bowl\"", confirmation);
+            Assert.Contains("order_confirmation_delivery_text TextView \"$3.99\"", confirmation);
             Assert.Contains("order_confirmation_total_text TextView \"$27.86\"", confirmation);
             Assert.DoesNotContain("# error", output);
         }
