@@ -56,26 +56,35 @@ namespace WelneRo.Tests.BrilaRex
         }
 
         /// <summary>
-        /// The side bar's profile entry shows the signed-in user's details, saves an edited last name, and signing out
-        /// there, once confirmed, ends the session on the server.
+        /// The side bar's profile entry shows the signed-in user's details, saves an edited last name, opens payment
+        /// details listing the user's saved card, and signing out there, once confirmed, ends the session on the server.
         /// </summary>
         [Fact]
         public async Task Signed_in_user_sees_the_profile_and_signs_out()
         {
             var user = SignedUpUser();
+            user.Cards.Add(new System.Text.Json.Nodes.JsonObject
+            {
+                ["accountid"] = 501, ["accounttype"] = "creditcard", ["cardtype"] = "Visa", ["cardsuffix"] = "4242", ["description"] = "Card",
+                ["expiration"] = "12/30", ["isdefault"] = true, ["removable"] = true, ["balance"] = null,
+            });
 
             var output = await AppHost.RunAsync("BrilaRex", _server.Url, SignIn.Concat(new[]
             {
                 "tap side_bar_menu_user_profile_and_settings_button", "tap profile_info_edit_button", "type last_name_edittext Smith",
-                "tap profile_info_save_button", "tap signOutButton", "tap confirmation_flyout_continue_button",
+                "tap profile_info_save_button", "tap includeSettingsNavigation_snbProfilePayments", "screen", "back",
+                "tap signOutButton", "tap confirmation_flyout_continue_button",
             }).ToArray());
 
-            Assert.Equal(new[] { "SideBarHostActivity", "ConfirmationFlyoutFragment", "SideBarHostActivity" }, AppHost.Screens(output)[^3..]);
+            Assert.Equal(new[] { "PaymentDetailsActivity", "SideBarHostActivity", "ConfirmationFlyoutFragment", "SideBarHostActivity" },
+                AppHost.Screens(output)[^4..]);
             Assert.Contains("first_name_edittext EditText \"Ann\"", output);
             Assert.Contains("phone_number_edittext EditText \"(217) 555-0199\"", output);
             Assert.Contains("email_edittext EditText \"ann@example.com\"", output);
             Assert.Equal("Smith", user.LastName);
-            Assert.DoesNotContain(user, _server.Store.Tokens.Values);
+            Assert.Contains("cell_payment_method_number_textview TextView \"•••• 4242\"", output);
+            // Sign-out ends the platform session; only the ordering API's token (payment details signed in there) is left.
+            Assert.Single(_server.Store.Tokens.Values, user);
             Assert.DoesNotContain("# error", output);
         }
 
