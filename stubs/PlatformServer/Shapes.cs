@@ -386,7 +386,8 @@ namespace WelneRo.Stubs.PlatformServer
 
         public static JsonObject LoyaltyBalance(Store store, User user)
         {
-            var level = store.Data["membershipLevels"].AsArray().Last(l => user.Points >= (double)l["minimumPoints"]);
+            var levels = store.Data["membershipLevels"].AsArray();
+            var level = levels.Last(l => user.Points >= (double)l["minimumPoints"]);
             // BrilaRex's app reads its points balance from the banked field; Mitenex's keeps banked
             // currency apart from the unbanked points it shows.
             return new JsonObject
@@ -394,7 +395,7 @@ namespace WelneRo.Stubs.PlatformServer
                 ["accountBalance"] = new JsonObject
                 {
                     ["loyaltyPoints"] = user.Points, ["unbankedPoints"] = user.Points, ["bankedCurrency"] = user.Brand == "brilarex" ? user.Points : 0.0, ["expiringBankedCurrency"] = 0.0,
-                    ["currentMembershipLevelId"] = (long)level["id"], ["currentMembershipLevel"] = (int)level["id"],
+                    ["currentMembershipLevelId"] = (long)level["id"], ["currentMembershipLevel"] = levels.IndexOf(level),
                     ["currentMembershipLevelName"] = (string)level["name"], ["yearlyEarnedLoyaltyPoints"] = user.Points,
                     ["lifetimeVisits"] = user.Orders.Count, ["currencyExchangeRate"] = 1.0, ["pointsToCurrencyExchangeRate"] = 0.01,
                     ["pointsConversionThreshold"] = 100,

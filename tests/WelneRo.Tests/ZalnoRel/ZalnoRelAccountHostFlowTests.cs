@@ -13,7 +13,8 @@ namespace WelneRo.Tests.ZalnoRel
         /// -> account -> messaging preferences, payment options (back each time) -> sign out -> welcome; then, on a fresh device,
         /// welcome -> sign in with the account just made -> main -> account (name and email) -> account info (the profile's data;
         /// the first name edited and saved to the backend) -> account (the new name) -> account info again (the saved name) -> back
-        /// -> recent orders (main's favorites: the order the account placed meanwhile listed under the tabs) -> rewards tab (the rewards listed).
+        /// -> recent orders (main's favorites: the order the account placed meanwhile listed under the tabs, no spinner once loaded)
+        /// -> rewards tab (the rewards listed, the points the order earned and the member's progress toward gold).
         /// </summary>
         [Fact]
         public async Task Sign_up_then_sign_in_with_the_new_account()
@@ -67,8 +68,10 @@ namespace WelneRo.Tests.ZalnoRel
                 "back",
                 "tap account_recent_orders_navigation_button",
                 "screen",
+                "screen",
                 "tap mOrderNav_btn_rewards",
                 "screen");
+            var recentOrders = signIn.Split("\n--\n", System.StringSplitOptions.RemoveEmptyEntries)[^3];
 
             Assert.Equal(new[] { "WelcomeActivity", "LoginActivity", "MainActivity", "AccountActivity", "AccountInfoActivity", "AccountActivity", "AccountInfoActivity",
                 "AccountActivity", "MainActivity" }, Steps(signIn));
@@ -79,8 +82,11 @@ namespace WelneRo.Tests.ZalnoRel
             Assert.Contains("textTextView TextView \"Anna Lee\nann@example.com\"", signIn);
             Assert.Contains("first_name_text_input_edit_text TextInputEditText \"Anna\"", signIn[signIn.LastIndexOf("== AccountInfoActivity")..]);
             Assert.Contains("TitleTextView TextView \"Favorites recent orders item.\"", signIn);
-            Assert.Contains("nameTextView TextView \"Harvest Bowl\"", signIn);
+            Assert.Contains("nameTextView TextView \"Harvest Bowl\"", recentOrders);
+            Assert.DoesNotContain("indicator_progress_bar", recentOrders);
             Assert.Contains("reward_item_title TextView \"Free drink\"", signIn);
+            Assert.Contains("loyalty_points_text TextView \"95\"", signIn);
+            Assert.Contains("rewards_progress_bar_text TextView \"Reward member points text: 95, 1000.\"", signIn);
             Assert.DoesNotContain("# error", signIn);
         }
 
