@@ -40,7 +40,7 @@ namespace WelneRo.Tests.BrilaRex
                 "type add_credit_card_security_code_text_input_layout/text_input_edit_text 123",
                 "type add_credit_card_expiration_date_text_input_layout/text_input_edit_text 1230",
                 "type add_credit_card_zip_code_text_input_layout/text_input_edit_text 62701", "tap add_credit_card_add_card_button",
-                "screen", "tap order_checkout_place_order_button", "screen", "tap close_button", "screen", "tap hamburgerButton", "screen");
+                "screen", "tap order_checkout_place_order_button", "screen", "tap close_button", "screen", "tap order_confirmation_recent_orders_button", "screen");
             File.WriteAllText("/tmp/a_member.txt", output);
 
             Assert.Contains("OrderConfirmationActivity", AppHost.Screens(output));
