@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using WelneRo.Stubs.PlatformServer;
@@ -17,7 +16,7 @@ namespace WelneRo.Tests.BrilaRex
 
         /// <summary>
         /// A signed-in user orders the first burger for pickup at Main Street, adds a card and places the order;
-        /// the side bar's recent orders then list it, and reordering it puts it back in the basket.
+        /// the confirmation opens the recent orders, which list it, and reordering it puts it back in the basket (order review).
         /// </summary>
         [Fact]
         public async Task Signed_in_user_places_an_order_and_finds_it_in_recent_orders()
@@ -40,10 +39,20 @@ namespace WelneRo.Tests.BrilaRex
                 "type add_credit_card_security_code_text_input_layout/text_input_edit_text 123",
                 "type add_credit_card_expiration_date_text_input_layout/text_input_edit_text 1230",
                 "type add_credit_card_zip_code_text_input_layout/text_input_edit_text 62701", "tap add_credit_card_add_card_button",
-                "screen", "tap order_checkout_place_order_button", "screen", "tap close_button", "screen", "tap order_confirmation_recent_orders_button", "screen");
-            File.WriteAllText("/tmp/a_member.txt", output);
+                "screen", "tap order_checkout_place_order_button", "screen", "tap close_button", "screen",
+                "tap order_confirmation_recent_orders_button", "screen", "tap reorderButton", "screen", "tap button_stack_secondary_button", "screen");
 
-            Assert.Contains("OrderConfirmationActivity", AppHost.Screens(output));
+            Assert.Equal(new[] { "NewRewardsActivity", "WelcomeActivity", "SignInActivity", "SideBarHostActivity", "OrderTypeActivity",
+                "LocationsActivity", "FavoriteLocationConfirmationDialogFragment", "PickupOptionsActivity", "ProductDetailsActivity",
+                "UpsellPickerFlyoutFragment", "OrderReviewActivity", "OrderCheckoutActivity", "AddCreditCardDialogFragment",
+                "CustomerSatisfactionSurveyActivity", "OrderConfirmationActivity" }, AppHost.Screens(output).Distinct());
+            Assert.Equal(new[] { "OrderConfirmationActivity", "SideBarHostActivity", "UpsellPickerFlyoutFragment", "OrderReviewActivity" },
+                AppHost.Screens(output).SkipWhile(s => s != "OrderConfirmationActivity").Distinct());
+            var recent = output.Substring(output.LastIndexOf("== SideBarHostActivity"));
+            Assert.Contains("textViewName TextView \"Classic Burger\"", recent);
+            Assert.Contains("textViewTotalCost TextView \"$10.34\"", recent);
+            Assert.Contains("order_product_customization_description_title_textview TextView \"Classic Burger\"",
+                output.Substring(output.LastIndexOf("== OrderReviewActivity")));
             Assert.DoesNotContain("# error", output);
         }
     }
