@@ -50,6 +50,9 @@ namespace FlexiMvvm.Views
     {
         private readonly object _view;
         private readonly Action<BindingSet<TViewModel>> _bind;
+        private Task _initialization;
+        private bool _resumed;
+        private bool _active;
 
         public BindableViewCore(object view, Action<BindingSet<TViewModel>> bind)
         {
@@ -70,10 +73,49 @@ namespace FlexiMvvm.Views
 
             ViewModel = LifecycleViewModelProvider.Get<TViewModel>();
             NavigationViewProvider.Register(ViewModel, _view);
-            var initialization = initialize(ViewModel);
+            var initialization = _initialization = initialize(ViewModel);
             initialization?.ContinueWith(
                 t => Android.Util.Log.Error("FlexiMvvm", t.Exception?.ToString()),
                 TaskContinuationOptions.OnlyOnFaulted);
+        }
+
+        /// <summary>The screen is resumed: the view model is activated once its initialization has finished.</summary>
+        public void Activate()
+        {
+            _resumed = true;
+            if (_initialization?.IsCompleted == false)
+                ActivateAfterInitialization();
+            else
+                ActivateNow();
+        }
+
+        private async void ActivateAfterInitialization()
+        {
+            await Task.WhenAny(_initialization);
+            ActivateNow();
+        }
+
+        private void ActivateNow()
+        {
+            if (!_resumed || _active || ViewModel == null)
+            {
+                return;
+            }
+
+            _active = true;
+            ViewModel.Activate();
+        }
+
+        public void Deactivate()
+        {
+            _resumed = false;
+            if (!_active)
+            {
+                return;
+            }
+
+            _active = false;
+            ViewModel?.Deactivate();
         }
 
         public void Bind()
@@ -145,12 +187,12 @@ namespace FlexiMvvm.Views
         protected override void OnResume()
         {
             base.OnResume();
-            _core.ViewModel?.Activate();
+            _core.Activate();
         }
 
         protected override void OnPause()
         {
-            _core.ViewModel?.Deactivate();
+            _core.Deactivate();
             base.OnPause();
         }
 
@@ -232,12 +274,12 @@ namespace FlexiMvvm.Views
         public override void OnResume()
         {
             base.OnResume();
-            _core.ViewModel?.Activate();
+            _core.Activate();
         }
 
         public override void OnPause()
         {
-            _core.ViewModel?.Deactivate();
+            _core.Deactivate();
             base.OnPause();
         }
 
@@ -312,12 +354,12 @@ namespace FlexiMvvm.Views
         public override void OnResume()
         {
             base.OnResume();
-            _core.ViewModel?.Activate();
+            _core.Activate();
         }
 
         public override void OnPause()
         {
-            _core.ViewModel?.Deactivate();
+            _core.Deactivate();
             base.OnPause();
         }
 

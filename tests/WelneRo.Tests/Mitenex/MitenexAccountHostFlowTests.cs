@@ -78,8 +78,8 @@ namespace WelneRo.Tests.Mitenex
         }
 
         /// <summary>
-        /// A signed-in user opens the side bar and goes to their rewards: the header greets them with
-        /// their points toward the program's threshold.
+        /// A signed-in user opens the side bar (its header greets them by name) and goes to their rewards:
+        /// the rewards header greets them with their points toward the program's threshold.
         /// </summary>
         [Fact]
         public async Task Signed_in_user_opens_rewards_from_the_side_bar()
@@ -93,6 +93,7 @@ namespace WelneRo.Tests.Mitenex
 
             var screens = output.Split("== ");
             Assert.Contains("myRewardsButton", screens[^3]);
+            Assert.Contains("sideBarMenuWelcomeMessageText TextView \"Welcome, Ann\"", screens[^3]);
             Assert.Contains("welcomeTextView TextView \"WELCOME, ANN\"", screens.Last());
             Assert.Contains("pointsCountTextView TextView \"0 of 100 points", screens.Last());
             Assert.DoesNotContain("# error", output);
