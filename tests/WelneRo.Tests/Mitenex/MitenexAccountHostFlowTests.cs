@@ -99,8 +99,62 @@ namespace WelneRo.Tests.Mitenex
             Assert.DoesNotContain("# error", output);
         }
 
-        /// <summary>Registers Ann with the backend, then signs her in from the welcome list and runs the commands.</summary>
-        private static async Task<string> SignedInAsync(string backendUrl, params string[] commands)
+        /// <summary>
+        /// A signed-in user on a device at the first seeded location picks it from the order bar for
+        /// pick-up, opens the Coffee category from the welcome list, adds a Latte, and goes from the
+        /// basket through the order review to checkout, which offers her card payment without asking
+        /// for contact info.
+        /// </summary>
+        [Fact]
+        public async Task Signed_in_user_orders_up_to_checkout()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await SignedInAtAsync(server.Url, "39.7817,-89.6501",
+                "tap viewMenuButton",
+                "screen",
+                "tap order_bar_view",
+                "screen",
+                "tap empty_state_action_button",
+                "screen",
+                "item location_list_locations_recycler_view 1",
+                "screen",
+                "tap favorite_location_confirmation_set_as_favorite_button",
+                "screen",
+                "item pickup_options_recycler_view 0",
+                "screen",
+                "item welcome_recyclerview 4",
+                "screen",
+                "tap location_confirmation_action_button",
+                "screen",
+                "item submenu_recycler_view 1",
+                "screen",
+                "tap menu__product_details__bar__apply",
+                "screen",
+                "tap basket_basket_button",
+                "screen",
+                "tap button_stack_secondary_button",
+                "screen",
+                "tap order_review_to_checkout_button",
+                "screen");
+
+            var screens = AppHost.Screens(output);
+            foreach (var screen in new[] { "LocationsActivity", "PickupOptionsActivity", "ProductDetailsActivity", "OrderReviewActivity" })
+                Assert.Contains(screen, screens);
+            Assert.Contains("order_bar_location_address_text_view TextView \"1 Main Street\"", output);
+            Assert.Equal("OrderCheckoutActivity", screens.Last());
+            var checkout = output.Substring(output.LastIndexOf("== "));
+            Assert.Contains("order_total_receipt_subtotal_amount_textview TextView \"$4.00\"", checkout);
+            Assert.Contains("payment_methods_action_new_card_navigation_button", checkout);
+            Assert.DoesNotContain("contact_info_navigationbutton", checkout);
+            Assert.DoesNotContain("# error", output);
+        }
+
+        private static Task<string> SignedInAsync(string backendUrl, params string[] commands) =>
+            SignedInAtAsync(backendUrl, null, commands);
+
+        /// <summary>Registers Ann with the backend, then signs her in from the welcome list (on a device at the location, if given) and runs the commands.</summary>
+        private static async Task<string> SignedInAtAsync(string backendUrl, string deviceLocation, params string[] commands)
         {
             using var http = new HttpClient();
             var signUp = await http.PostAsync(backendUrl + "mitenex/mobile/api/v1/users/SignUp", new StringContent(
@@ -108,7 +162,7 @@ namespace WelneRo.Tests.Mitenex
                 Encoding.UTF8, "application/json"));
             signUp.EnsureSuccessStatusCode();
 
-            return await AppHost.RunAsync("Mitenex", backendUrl, new[]
+            return await AppHost.RunAtAsync("Mitenex", backendUrl, deviceLocation, new[]
             {
                 "tap actionButton",
                 "tap loginButton",
