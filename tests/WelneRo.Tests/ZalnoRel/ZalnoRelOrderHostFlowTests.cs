@@ -25,7 +25,7 @@ namespace WelneRo.Tests.ZalnoRel
             server.Billing.AcceptCards = true;
 
             var output = await AppHost.RunAtAsync("ZalnoRel", server.Url, "39.7817,-89.6501",
-                "tap continue_as_guest_button", "tap pickUpButton",
+                "tap continue_as_guest_button", "screen", "tap pickUpButton",
                 "tap ChangeMapModeImageButton", "tap imgbLocation", "tap imgbChangeMode",
                 "item StoreListRecyclerView 1", "tap btnOrderAtTargetStore", "screen",
                 "item MenuRecyclerView 0", "screen", "item MenuCategoryRecyclerView 1", "screen",
