@@ -321,7 +321,7 @@ namespace Android.App
         public DatePickerDialog(Context context, IOnDateSetListener listener, int year, int month, int dayOfMonth) : base(context)
         {
             this.listener = listener;
-            DatePicker = new Android.Widget.DatePicker(context);
+            DatePicker = new Android.Widget.DatePicker(context) { Id = Android.Resource.Id.DatePicker };
             DatePicker.Init(year, month, dayOfMonth, null);
         }
 
@@ -468,6 +468,8 @@ namespace Android
             public const int Button1 = 0x01020019;
             public const int Button2 = 0x0102001a;
             public const int Autofill = 0x01020044;
+            /// <summary>The picker in the system's date picker dialog (so that the host can name it).</summary>
+            public const int DatePicker = 0x01020400;
         }
 
         public static class Attribute

@@ -197,8 +197,15 @@ namespace Android.Content.PM
         /// <summary>The device has a camera and location.</summary>
         public bool HasSystemFeature(string name) => name == FeatureCamera || name == FeatureLocation;
 
-        /// <summary>The intent that starts a package's launcher activity (the host resolves it by package name).</summary>
-        public Intent GetLaunchIntentForPackage(string packageName) => new Intent(Intent.ActionMain) { Package = packageName, Categories = { Intent.CategoryLauncher } };
+        /// <summary>The intent that starts a package's launcher activity: the running app's, found by its [Activity(MainLauncher = true)].</summary>
+        public Intent GetLaunchIntentForPackage(string packageName) => new Intent(Intent.ActionMain)
+        {
+            Package = packageName,
+            Categories = { Intent.CategoryLauncher },
+            Component = packageName == Android.App.Application.Context?.PackageName
+                ? Android.App.Application.Context.GetType().Assembly.GetTypes().FirstOrDefault(t => (Attribute.GetCustomAttribute(t, typeof(Android.App.ActivityAttribute)) as Android.App.ActivityAttribute)?.MainLauncher == true)
+                : null,
+        };
 
         public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags)
             => new PackageInfo { PackageName = packageName, VersionName = "1.0", LongVersionCode = 1 };
@@ -392,7 +399,7 @@ namespace Android.Content.Res
         public int GetIndex(int at) => Enumerable.Range(0, attrs.Length).Where(HasValue).ElementAt(at);
         public string GetString(int index) => Resolve(Raw(index), "string");
         public bool GetBoolean(int index, bool defValue) => bool.TryParse(Raw(index), out var v) ? v : defValue;
-        public int GetInt(int index, int defValue) => int.TryParse(Raw(index), out var v) ? v : defValue;
+        public int GetInt(int index, int defValue) => int.TryParse(Raw(index), out var v) ? v : (int?)Android.Views.InputMethods.ImeOptionsAttribute.Parse(Raw(index)) ?? defValue;
         public int GetInteger(int index, int defValue) => GetInt(index, defValue);
         public float GetFloat(int index, float defValue) => float.TryParse(Raw(index), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var v) ? v : defValue;
         public float GetDimension(int index, float defValue) => Raw(index) is string r ? Values.ParseDimension(Resolve(r, "dimen"), Resources.System.DisplayMetrics.Density) : defValue;

@@ -724,6 +724,7 @@ namespace Android.Views
             {
                 if (attrs.GetAttributeValue("text") is string t) text.Text = ResolveText(t);
                 if (attrs.GetAttributeValue("hint") is string h) text.Hint = ResolveText(h);
+                if (Android.Views.InputMethods.ImeOptionsAttribute.Parse(attrs.GetAttributeValue("imeOptions")) is { } ime) text.ImeOptions = ime;
                 var drawables = System.Array.ConvertAll(new[] { "drawableLeft", "drawableTop", "drawableRight", "drawableBottom" }, a => attrs.GetAttributeValue(a) is string d && d.StartsWith("@") ? ResolveReference(d) : 0);
                 if (System.Array.Exists(drawables, d => d != 0)) text.SetCompoundDrawablesWithIntrinsicBounds(drawables[0], drawables[1], drawables[2], drawables[3]);
             }
@@ -888,6 +889,13 @@ namespace Android.Views
 namespace Android.Views.InputMethods
 {
     public enum ImeAction { Unspecified = 0, None = 1, Go = 2, Search = 3, Send = 4, Next = 5, Done = 6 }
+
+    /// <summary>An android:imeOptions value as a layout writes it ("actionSearch", "actionDone|flagNoExtractUi", ...); null for other text.</summary>
+    internal static class ImeOptionsAttribute
+    {
+        internal static ImeAction? Parse(string value) =>
+            value != null && value.StartsWith("action") && Enum.TryParse<ImeAction>(value.Split('|')[0].Substring(6), true, out var action) ? action : null;
+    }
 
     [Flags]
     public enum HideSoftInputFlags { None = 0, ImplicitOnly = 1, NotAlways = 2 }

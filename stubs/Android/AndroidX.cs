@@ -437,9 +437,12 @@ namespace AndroidX.AppCompat.App
         public void SetHomeAsUpIndicator(Android.Graphics.Drawables.Drawable indicator) => HomeAsUpIndicatorId = indicator?.ResourceId ?? 0;
         public void SetHomeActionContentDescription(int resId) => HomeActionContentDescription = Android.App.Application.Context?.GetString(resId);
         public void SetHomeActionContentDescription(string description) => HomeActionContentDescription = description;
-        public void Show() => IsShowing = true;
-        public void Hide() => IsShowing = false;
+        /// <summary>Showing and hiding show and hide the toolbar the action bar stands for.</summary>
+        public void Show() { IsShowing = true; if (toolbar != null) toolbar.Visibility = Android.Views.ViewStates.Visible; }
+        public void Hide() { IsShowing = false; if (toolbar != null) toolbar.Visibility = Android.Views.ViewStates.Gone; }
         public bool IsShowing { get; private set; } = true;
+        readonly AndroidX.AppCompat.Widget.Toolbar toolbar;
+        internal ActionBar(AndroidX.AppCompat.Widget.Toolbar toolbar) { this.toolbar = toolbar; }
     }
 
     public class AppCompatActivity : AndroidX.Fragment.App.FragmentActivity
@@ -452,7 +455,7 @@ namespace AndroidX.AppCompat.App
 
         public void SetSupportActionBar(AndroidX.AppCompat.Widget.Toolbar toolbar)
         {
-            SupportActionBar = toolbar == null ? null : new ActionBar();
+            SupportActionBar = toolbar == null ? null : new ActionBar(toolbar);
             supportToolbar = toolbar;
             if (OptionsMenu != null)
                 ShowOptionsMenu(OptionsMenu);

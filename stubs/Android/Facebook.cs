@@ -1,7 +1,9 @@
 // Stand-in for Facebook sign-in (Xamarin.Facebook, Xamarin.Facebook.Login): the members the project
-// calls. There is no Facebook here: a log-in request is recorded and no sign-in screen opens, so no
-// result comes back and there is no current access token unless one is set.
+// calls. There is no Facebook here: a log-in request is recorded and answered as a person closing the
+// sign-in screen would (a canceled result to the activity, which its callback manager turns into the
+// callbacks' OnCancel); there is no current access token unless one is set.
 using System.Collections.Generic;
+using System.Linq;
 using Android.App;
 using Android.Content;
 using Android.Runtime;
@@ -46,10 +48,15 @@ namespace Xamarin.Facebook
         {
             public List<(int RequestCode, int ResultCode, Intent Data)> Results { get; } = new List<(int, int, Intent)>();
 
+            /// <summary>A canceled log-in result (request code 0xface) goes to the callbacks registered with this manager.</summary>
             public bool OnActivityResult(int requestCode, int resultCode, Intent data)
             {
                 Results.Add((requestCode, resultCode, data));
-                return false;
+                if (requestCode != Login.LoginManager.RequestCode || resultCode != (int)Result.Canceled)
+                    return false;
+                foreach (var (_, callback) in Login.LoginManager.Instance.Callbacks.Where(c => c.CallbackManager == this).ToArray())
+                    callback.OnCancel();
+                return true;
             }
         }
     }
@@ -73,7 +80,15 @@ namespace Xamarin.Facebook.Login
 
         public void RegisterCallback(ICallbackManager callbackManager, IFacebookCallback callback) => Callbacks.Add((callbackManager, callback));
 
-        public void LogInWithReadPermissions(Activity activity, IEnumerable<string> permissions) => LogInRequests.Add((activity, permissions));
+        /// <summary>The request code the sign-in screen's result comes back under.</summary>
+        internal const int RequestCode = 0xface;
+
+        /// <summary>Recorded; the sign-in screen is closed at once, so the activity gets a canceled result.</summary>
+        public void LogInWithReadPermissions(Activity activity, IEnumerable<string> permissions)
+        {
+            LogInRequests.Add((activity, permissions));
+            ActivityHost.Post(() => activity.PerformActivityResult(RequestCode, Result.Canceled, null));
+        }
 
         public void LogOut() => AccessToken.CurrentAccessToken = null;
     }

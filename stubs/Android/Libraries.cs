@@ -849,7 +849,10 @@ namespace Firebase.RemoteConfig
         int Source { get; }
     }
 
-    /// <summary>Holds the defaults the app sets; fetching reaches no server, so the defaults are what it reads.</summary>
+    /// <summary>
+    /// Holds the defaults the app sets and the values fetched: a fetch reads the JSON object (key: value) in the file
+    /// named by WELNERO_REMOTE_CONFIG (nothing when unset), and activating makes the fetched values the ones read, over the defaults.
+    /// </summary>
     public class FirebaseRemoteConfig : Java.Lang.Object
     {
         public const int ValueSourceStatic = 0;
@@ -859,11 +862,36 @@ namespace Firebase.RemoteConfig
         public static FirebaseRemoteConfig Instance { get; } = new FirebaseRemoteConfig();
 
         readonly Dictionary<string, string> defaults = new Dictionary<string, string>();
+        Dictionary<string, string> fetched;
+        Dictionary<string, string> active = new Dictionary<string, string>();
 
         public void SetDefaults(IDictionary<string, Java.Lang.Object> values) { foreach (var pair in values) defaults[pair.Key] = pair.Value?.ToString(); }
-        public Task FetchAsync(long cacheExpirationSeconds) => Task.CompletedTask;
-        public bool ActivateFetched() => false;
-        public IFirebaseRemoteConfigValue GetValue(string key) => new Value(defaults.TryGetValue(key, out var v) ? v : null);
+
+        public Task FetchAsync(long cacheExpirationSeconds)
+        {
+            var file = System.Environment.GetEnvironmentVariable("WELNERO_REMOTE_CONFIG");
+            if (string.IsNullOrEmpty(file))
+                return Task.CompletedTask;
+            using var json = System.Text.Json.JsonDocument.Parse(System.IO.File.ReadAllText(file));
+            fetched = json.RootElement.EnumerateObject().ToDictionary(p => p.Name,
+                p => p.Value.ValueKind == System.Text.Json.JsonValueKind.String ? p.Value.GetString() : p.Value.GetRawText());
+            return Task.CompletedTask;
+        }
+
+        /// <summary>True when fetched values not yet active became the active ones.</summary>
+        public bool ActivateFetched()
+        {
+            if (fetched == null)
+                return false;
+            var changed = fetched.Count != active.Count || fetched.Any(p => !active.TryGetValue(p.Key, out var v) || v != p.Value);
+            active = fetched;
+            fetched = null;
+            return changed;
+        }
+
+        public IFirebaseRemoteConfigValue GetValue(string key) =>
+            active.TryGetValue(key, out var remote) ? new Value(remote, ValueSourceRemote)
+            : defaults.TryGetValue(key, out var v) ? new Value(v, ValueSourceDefault) : new Value(null, ValueSourceStatic);
         public string GetString(string key) => GetValue(key).AsString();
         public long GetLong(string key) => GetValue(key).AsLong();
         public bool GetBoolean(string key) => GetValue(key).AsBoolean();
@@ -871,12 +899,12 @@ namespace Firebase.RemoteConfig
         sealed class Value : Java.Lang.Object, IFirebaseRemoteConfigValue
         {
             readonly string text;
-            public Value(string text) { this.text = text; }
+            public Value(string text, int source) { this.text = text; Source = source; }
             public string AsString() => text ?? string.Empty;
             public long AsLong() => long.TryParse(text, out var v) ? v : 0;
             public bool AsBoolean() => text == "true" || text == "1";
             public double AsDouble() => double.TryParse(text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var v) ? v : 0;
-            public int Source => text == null ? ValueSourceStatic : ValueSourceDefault;
+            public int Source { get; }
         }
     }
 }

@@ -69,7 +69,7 @@ namespace WelneRo.AndroidHost
                         next = queue[index].Action;
                         queue.RemoveAt(index);
                     }
-                    else if (Xamarin.Android.Net.AndroidClientHandler.RequestsInFlight > 0)
+                    else if (Xamarin.Android.Net.AndroidClientHandler.RequestsInFlight > 0 || BackgroundWorkRunning())
                     {
                         quietSince = now;
                         Monitor.Wait(queue, 20);
@@ -91,6 +91,17 @@ namespace WelneRo.AndroidHost
                     quietSince = Environment.TickCount64;
                 }
             }
+        }
+
+        /// <summary>
+        /// Work the app handed to the thread pool (Task.Run, continuations off the main thread) is queued or running, or an
+        /// operation's loading notification waits out its delay: either may still post to the main thread, so the app is not idle.
+        /// </summary>
+        static bool BackgroundWorkRunning()
+        {
+            ThreadPool.GetAvailableThreads(out var availableWorkers, out _);
+            ThreadPool.GetMaxThreads(out var maxWorkers, out _);
+            return ThreadPool.PendingWorkItemCount > 0 || availableWorkers < maxWorkers || FlexiMvvm.Operations.OperationNotification.DelaysRunning > 0;
         }
 
         /// <summary>Granted unless WELNERO_PERMISSIONS=denied.</summary>
@@ -120,6 +131,75 @@ namespace WelneRo.AndroidHost
                 return;
             Android.Gms.Location.LocationServices.GetFusedLocationProviderClient(Application.Context)
                 .PushLocation(new Android.Locations.Location("gps") { Latitude = latitude, Longitude = longitude });
+        }
+
+        Type AppType(Func<Type, bool> match) =>
+            AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).SelectMany(a => { try { return a.GetTypes(); } catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null); } })
+                .FirstOrDefault(t => !t.IsAbstract && match(t));
+
+        /// <summary>Opens a link as the device does: a VIEW intent with it, to the activity whose intent filter takes VIEW.</summary>
+        public void OpenLink(string url)
+        {
+            var target = Application.Context.GetType().Assembly.GetTypes().FirstOrDefault(t => t.GetCustomAttributes(typeof(IntentFilterAttribute), false)
+                .Cast<IntentFilterAttribute>().Any(f => f.Actions.Contains(Intent.ActionView)));
+            StartActivity(null, new Intent(Intent.ActionView, Android.Net.Uri.Parse(url)) { Component = target }.AddFlags(ActivityFlags.NewTask), null);
+        }
+
+        Firebase.Messaging.FirebaseMessagingService messagingService;
+
+        /// <summary>The app's messaging service (its [Service] that extends FirebaseMessagingService), created when first needed.</summary>
+        Firebase.Messaging.FirebaseMessagingService MessagingService()
+        {
+            if (messagingService == null && AppType(t => t.IsSubclassOf(typeof(Firebase.Messaging.FirebaseMessagingService)) && t.IsDefined(typeof(ServiceAttribute), false)) is { } type)
+            {
+                messagingService = (Firebase.Messaging.FirebaseMessagingService)Activator.CreateInstance(type, true);
+                messagingService.OnCreate();
+            }
+            return messagingService;
+        }
+
+        /// <summary>As Firebase does on an app's first start on a device: a new registration token, kept in the device folder, handed to OnNewToken.</summary>
+        public void DeliverToken()
+        {
+            var folder = Environment.GetEnvironmentVariable("WELNERO_DATA_DIR");
+            var file = System.IO.Path.Combine(string.IsNullOrEmpty(folder) ? System.IO.Path.Combine(System.IO.Path.GetTempPath(), "welnero") : folder, "fcm-token");
+            if (System.IO.File.Exists(file))
+                return;
+            var token = Guid.NewGuid().ToString("N");
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(file));
+            System.IO.File.WriteAllText(file, token);
+            MessagingService()?.OnNewToken(token);
+        }
+
+        /// <summary>A data message, as Firebase hands it to the app's messaging service.</summary>
+        public void DeliverMessage(IDictionary<string, string> data) => MessagingService()?.OnMessageReceived(new Firebase.Messaging.RemoteMessage(data));
+
+        readonly Dictionary<int, Notification> shownNotifications = new Dictionary<int, Notification>();
+
+        /// <summary>Adds a message line for each notification posted (or posted again) since the last call.</summary>
+        public void NoteNotifications()
+        {
+            foreach (var (id, notification) in AndroidX.Core.App.NotificationManagerCompat.From(null).Posted)
+                if (!shownNotifications.TryGetValue(id, out var shown) || shown != notification)
+                {
+                    shownNotifications[id] = notification;
+                    notification.Fields.TryGetValue("title", out var title);
+                    notification.Fields.TryGetValue("text", out var text);
+                    Messages.Add($"notification {id}: {title} — {text}");
+                }
+        }
+
+        /// <summary>Taps a posted notification: sends its content intent, and takes it away when it cancels itself.</summary>
+        public bool TapNotification(int id)
+        {
+            var manager = AndroidX.Core.App.NotificationManagerCompat.From(null);
+            if (!manager.Posted.TryGetValue(id, out var notification))
+                return false;
+            if (notification.Fields.TryGetValue("autoCancel", out var autoCancel) && autoCancel is true)
+                manager.Cancel(id);
+            if (notification.Fields.TryGetValue("contentIntent", out var intent))
+                Post(() => ((PendingIntent)intent).Send(), 0);
+            return true;
         }
 
         void Run(Action action)
@@ -181,7 +261,11 @@ namespace WelneRo.AndroidHost
             activity.PerformStart();
             activity.PerformResume();
             activity.PerformCreateOptionsMenu();
-            previous?.PerformStop();
+            // An activity that keeps no history ([Activity(NoHistory = true)] or the intent's flag) is finished once another comes over it.
+            if (previous != null && (previous.Intent.Flags.HasFlag(ActivityFlags.NoHistory) || previous.GetType().GetCustomAttributes(typeof(ActivityAttribute), false).Cast<ActivityAttribute>().Any(a => a.NoHistory)))
+                Close(previous);
+            else
+                previous?.PerformStop();
             return activity;
         }
 
@@ -199,6 +283,9 @@ namespace WelneRo.AndroidHost
             if (wasTop)
                 activity.PerformPause();
             activity.PerformStop();
+            // Its fragments go with it.
+            foreach (var (fragment, _) in fragments.Where(f => f.Fragment.Activity == activity).ToArray())
+                Remove(fragment);
             activity.PerformDestroy();
             if (results.Remove(activity, out var caller) && activities.Contains(caller.Caller))
                 caller.Caller.PerformActivityResult(caller.RequestCode, activity.ResultCode, activity.ResultData);
@@ -228,7 +315,7 @@ namespace WelneRo.AndroidHost
                 switch (operation.Kind)
                 {
                     case "replace":
-                        foreach (var shown in FragmentsIn(operation.ContainerViewId).Where(f => f != fragment).ToArray())
+                        foreach (var shown in FragmentsIn(manager, operation.ContainerViewId).Where(f => f != fragment).ToArray())
                             Remove(shown);
                         goto case "add";
                     case "add":
@@ -249,12 +336,14 @@ namespace WelneRo.AndroidHost
 
         readonly List<(Fragment Fragment, int ContainerId)> fragments = new List<(Fragment, int)>();
 
-        IEnumerable<Fragment> FragmentsIn(int containerId) =>
-            fragments.Where(f => f.ContainerId == containerId && containerId != 0).Select(f => f.Fragment);
+        /// <summary>The fragments a manager shows in a container (another manager's, in a container with the same id, are not replaced).</summary>
+        IEnumerable<Fragment> FragmentsIn(FragmentManager manager, int containerId) =>
+            fragments.Where(f => f.ContainerId == containerId && containerId != 0 && f.Fragment.ParentFragmentManager == manager).Select(f => f.Fragment);
 
         void Add(FragmentManager manager, Fragment fragment, int containerId, bool posted = false)
         {
-            if (fragments.Any(f => f.Fragment == fragment))
+            // A transaction that runs after its activity has finished has nowhere to go.
+            if (fragments.Any(f => f.Fragment == fragment) || (manager.Context as Activity)?.IsDestroyed == true)
                 return;
             // Android runs a commit later on the main thread: a transaction made while the activity is
             // still creating itself (before its content view holds the container) finds the container then.
@@ -263,7 +352,7 @@ namespace WelneRo.AndroidHost
                 Post(() => Add(manager, fragment, containerId, true), 0);
                 return;
             }
-            var context = manager.Host?.Context ?? TopActivity;
+            var context = manager.Host?.Context ?? manager.Context;
             fragments.Add((fragment, containerId));
             fragment.PerformAttach(context);
             fragment.PerformCreate(null);
@@ -283,7 +372,7 @@ namespace WelneRo.AndroidHost
 
         ViewGroup FindContainer(FragmentManager manager, int containerId)
         {
-            var root = manager.Host?.View ?? (manager.Host?.Context as Activity ?? TopActivity)?.Window.DecorView;
+            var root = manager.Host?.View ?? ((manager.Host?.Context ?? manager.Context) as Activity)?.Window.DecorView;
             return root?.FindViewById(containerId) as ViewGroup
                 ?? activities.AsEnumerable().Reverse().Select(a => a.FindViewById(containerId) as ViewGroup).FirstOrDefault(v => v != null);
         }

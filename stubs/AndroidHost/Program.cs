@@ -1,7 +1,8 @@
 // Stand-in for the Android device starting an app (see AndroidHost.csproj):
 // `dotnet run --project stubs/AndroidHost -- ZalnoRel` (or BrilaRex, Mitenex) creates the app's
-// application class, calls OnCreate, starts its launcher activity, then reads commands, one a line,
-// and prints the top screen after each: tap ID, type ID TEXT, item ID N, back, screen, quit.
+// application class, calls OnCreate, starts its launcher activity (with `--link URL`: the activity that
+// takes VIEW intents, with that link), then reads commands, one a line, and prints the top screen after
+// each: tap ID, type ID TEXT (a date picker takes YYYY-MM-DD), enter ID, item ID N, back, link URL, push KEY=VALUE..., notification N, screen, quit.
 using System;
 using System.IO;
 using System.Linq;
@@ -18,9 +19,9 @@ namespace WelneRo.AndroidHost
     {
         public static int Main(string[] args)
         {
-            if (args.Length != 1 || !new[] { "ZalnoRel", "BrilaRex", "Mitenex" }.Contains(args[0]))
+            if (!(args.Length == 1 || args.Length == 3 && args[1] == "--link") || !new[] { "ZalnoRel", "BrilaRex", "Mitenex" }.Contains(args[0]))
             {
-                Console.Error.WriteLine("usage: AndroidHost ZalnoRel|BrilaRex|Mitenex");
+                Console.Error.WriteLine("usage: AndroidHost ZalnoRel|BrilaRex|Mitenex [--link URL]");
                 return 2;
             }
             var host = new Host();
@@ -43,7 +44,11 @@ namespace WelneRo.AndroidHost
                 Application.Context = application;
                 application.OnCreate();
                 host.PushDeviceLocation();
-                host.Launch(launcher);
+                host.DeliverToken();
+                if (args.Length == 3)
+                    host.OpenLink(args[2]);
+                else
+                    host.Launch(launcher);
             }, 0);
             host.RunUntilIdle();
             var printer = new ScreenPrinter(host, Console.Out);
@@ -79,7 +84,29 @@ namespace WelneRo.AndroidHost
                 case "back":
                     host.Post(host.Back, 0);
                     return true;
+                case "link" when parts.Length == 2:
+                    host.Post(() => host.OpenLink(parts[1]), 0);
+                    return true;
+                case "push" when parts.Length > 1:
+                    // KEY=VALUE pairs; a word without '=' goes on with the value before it (values may hold spaces).
+                    var data = new System.Collections.Generic.Dictionary<string, string>();
+                    string key = null;
+                    foreach (var word in line.Substring(5).Split(' ', StringSplitOptions.RemoveEmptyEntries))
+                        if (word.IndexOf('=') is var equals && equals > 0)
+                            data[key = word.Substring(0, equals)] = word.Substring(equals + 1);
+                        else if (key != null)
+                            data[key] += " " + word;
+                    host.Post(() => host.DeliverMessage(data), 0);
+                    return true;
+                case "notification" when parts.Length == 2:
+                    if (!int.TryParse(parts[1], out var id) || !host.TapNotification(id))
+                    {
+                        error = $"no notification {parts[1]}";
+                        return false;
+                    }
+                    return true;
                 case "tap" when parts.Length == 2:
+                case "enter" when parts.Length == 2:
                 case "type" when parts.Length == 3:
                 case "item" when parts.Length == 3:
                     var view = Find(host.TopView, parts[1]);
@@ -91,6 +118,27 @@ namespace WelneRo.AndroidHost
                     if (parts[0] == "tap")
                     {
                         host.Post(() => view.PerformClick(), 0);
+                        return true;
+                    }
+                    if (parts[0] == "enter")
+                    {
+                        // The keyboard's action key on the field: the action it is set up for (its IME options).
+                        if (view is not TextView field)
+                        {
+                            error = $"{parts[1]} is no text field";
+                            return false;
+                        }
+                        host.Post(() => field.OnEditorAction(field.ImeOptions), 0);
+                        return true;
+                    }
+                    if (parts[0] == "type" && view is DatePicker picker)
+                    {
+                        if (!DateTime.TryParseExact(parts[2], "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out var date))
+                        {
+                            error = $"{parts[2]} is no date (YYYY-MM-DD)";
+                            return false;
+                        }
+                        host.Post(() => picker.UpdateDate(date.Year, date.Month - 1, date.Day), 0);
                         return true;
                     }
                     if (parts[0] == "type")
@@ -111,7 +159,7 @@ namespace WelneRo.AndroidHost
                     error = $"{parts[1]} has no item {parts[2]}";
                     return false;
                 default:
-                    error = $"unknown command: {line} (tap ID, type ID TEXT, item ID N, back, screen, quit; ID may be PARENT/CHILD)";
+                    error = $"unknown command: {line} (tap ID, type ID TEXT, enter ID, item ID N, back, link URL, push KEY=VALUE..., notification N, screen, quit; ID may be PARENT/CHILD)";
                     return false;
             }
         }
@@ -122,15 +170,26 @@ namespace WelneRo.AndroidHost
             var slash = idName.IndexOf('/');
             if (slash > 0)
                 return Find(Find(view, idName.Substring(0, slash)), idName.Substring(slash + 1));
-            if (view == null || view.Visibility == ViewStates.Gone)
-                return null;
+            // ID#N: the Nth view with that id, in the order the screen prints them (for views that share an id and no parent id).
+            var hash = idName.LastIndexOf('#');
+            var nth = hash > 0 && int.TryParse(idName.Substring(hash + 1), out var n) && n > 0 ? n : 1;
+            var found = new System.Collections.Generic.List<View>();
+            Collect(view, hash > 0 ? idName.Substring(0, hash) : idName, found, nth);
+            return found.Count == nth ? found[^1] : null;
+        }
+
+        static void Collect(View view, string idName, System.Collections.Generic.List<View> found, int count)
+        {
+            if (view == null || view.Visibility == ViewStates.Gone || found.Count == count)
+                return;
             if (view.Id != 0 && ResourceIdManager.GetName("Id", view.Id) == idName)
-                return view;
+            {
+                found.Add(view);
+                return;
+            }
             if (view is ViewGroup group)
                 for (var i = 0; i < group.ChildCount; i++)
-                    if (Find(group.GetChildAt(i), idName) is { } found)
-                        return found;
-            return null;
+                    Collect(group.GetChildAt(i), idName, found, count);
         }
     }
 
@@ -144,6 +203,7 @@ namespace WelneRo.AndroidHost
 
         public void Print()
         {
+            host.NoteNotifications();
             foreach (var message in host.Messages)
                 output.WriteLine("# " + message);
             host.Messages.Clear();
@@ -158,11 +218,17 @@ namespace WelneRo.AndroidHost
             if (view == null || view.Visibility == ViewStates.Gone)
                 return;
             var name = view.Id != 0 ? ResourceIdManager.GetName("Id", view.Id) : null;
-            if (name != null)
+            // A text input layout's error shows under its field, so it is printed also when the layout has no id.
+            var error = (view as Google.Android.Material.TextField.TextInputLayout)?.Error;
+            if (name != null || !string.IsNullOrEmpty(error))
             {
-                var line = $"{indent}{name} {view.GetType().Name}";
+                var line = $"{indent}{name ?? "(no id)"} {view.GetType().Name}";
+                if (!string.IsNullOrEmpty(error))
+                    line += $" error \"{error}\"";
                 if (view is TextView text && !string.IsNullOrEmpty(text.Text))
                     line += $" \"{text.Text}\"";
+                if (view is DatePicker picker)
+                    line += $" \"{picker.DateTime:yyyy-MM-dd}\"";
                 if (view.Visibility == ViewStates.Invisible)
                     line += " invisible";
                 if (!view.Enabled)

@@ -106,6 +106,24 @@ namespace FlexiMvvm.Operations
 
         public bool IsCancelable { get; }
 
+        private static int _delaysRunning;
+
+        /// <summary>Show delays and minimum durations still running (a host waits for them before it calls the app idle).</summary>
+        public static int DelaysRunning => Volatile.Read(ref _delaysRunning);
+
+        private static async Task DelayAsync(int milliseconds)
+        {
+            Interlocked.Increment(ref _delaysRunning);
+            try
+            {
+                await Task.Delay(milliseconds).ConfigureAwait(false);
+            }
+            finally
+            {
+                Interlocked.Decrement(ref _delaysRunning);
+            }
+        }
+
         protected abstract void Show(OperationContext context);
 
         protected abstract void Hide(OperationContext context, OperationStatus status);
@@ -119,7 +137,7 @@ namespace FlexiMvvm.Operations
         {
             if (Delay > 0)
             {
-                await Task.WhenAny(operationTask, Task.Delay(Delay)).ConfigureAwait(true);
+                await Task.WhenAny(operationTask, DelayAsync(Delay)).ConfigureAwait(true);
                 if (operationTask.IsCompleted)
                 {
                     return _ => Task.CompletedTask;
@@ -135,7 +153,7 @@ namespace FlexiMvvm.Operations
                 var remaining = MinDuration - (int)shown.ElapsedMilliseconds;
                 if (remaining > 0)
                 {
-                    await Task.Delay(remaining).ConfigureAwait(true);
+                    await DelayAsync(remaining).ConfigureAwait(true);
                 }
 
                 context.Shared.ChangeNotificationCount(GetType(), -1);

@@ -37,7 +37,7 @@ namespace WelneRo.Tests.ZalnoRel
                 "tap order_confirmation_order_done_button", "screen", "tap recentOrdersRecyclerView/addToBasketLinearLayout", "screen");
 
             var screens = AppHost.Screens(output);
-            Assert.Equal(new[] { "WelcomeActivity", "LoginActivity", "MainActivity", "MapActivity", "StoreDetailsActivity", "MapActivity", "MainActivity",
+            Assert.Equal(new[] { "WelcomeActivity", "LoginActivity", "MainActivity", "MapActivity", "StoreDetailsActivity", "MainActivity",
                     "UpsellPickerFlyoutFragment", "MainActivity", "PickupTimeActivity", "MainActivity", "OrderCheckoutActivity",
                     "AddCreditCardDialogFragment", "OrderCheckoutActivity", "CustomerSatisfactionSurveyActivity", "OrderConfirmationActivity", "MainActivity" },
                 screens.Where((s, i) => i == 0 || screens[i - 1] != s).ToArray());

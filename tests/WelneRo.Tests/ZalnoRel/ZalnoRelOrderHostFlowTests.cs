@@ -42,7 +42,7 @@ namespace WelneRo.Tests.ZalnoRel
                 "type zip_code_edit_text 62701", "tap card_accept_button", "screen", "tap placeOrderButton", "screen", "tap close_button", "screen");
 
             var screens = AppHost.Screens(output);
-            Assert.Equal(new[] { "WelcomeActivity", "MainActivity", "MapActivity", "StoreDetailsActivity", "MapActivity", "MainActivity", "UpsellPickerFlyoutFragment", "MainActivity",
+            Assert.Equal(new[] { "WelcomeActivity", "MainActivity", "MapActivity", "StoreDetailsActivity", "MainActivity", "UpsellPickerFlyoutFragment", "MainActivity",
                     "PickupTimeActivity", "MainActivity", "OrderCheckoutActivity", "OrderGuestPersonalInfoActivity", "OrderCheckoutActivity",
                     "AddCreditCardDialogFragment", "OrderCheckoutActivity", "CustomerSatisfactionSurveyActivity", "OrderConfirmationActivity" },
                 screens.Where((s, i) => i == 0 || screens[i - 1] != s).ToArray());

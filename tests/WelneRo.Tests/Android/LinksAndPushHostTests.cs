@@ -1,0 +1,43 @@
+using System.Threading.Tasks;
+using WelneRo.Stubs.PlatformServer;
+using WelneRo.Tests.Apps;
+using Xunit;
+
+namespace WelneRo.Tests.Android
+{
+    public class LinksAndPushHostTests
+    {
+        /// <summary>
+        /// A rewards link opened while ZalnoRel shows its menu goes through the entry activity's VIEW intent and
+        /// the app's deep-link handler to the main screen's rewards page.
+        /// </summary>
+        [Fact]
+        public async Task A_link_opens_the_screen_it_names()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAsync("ZalnoRel", server.Url, "tap continue_as_guest_button", "link https://zalnorel.example/rewards");
+
+            var last = output.Substring(output.LastIndexOf("== "));
+            Assert.StartsWith("== MainActivity", last);
+            Assert.Contains("rewardsContainerView", last);
+            Assert.DoesNotContain("# error", output);
+        }
+
+        /// <summary>
+        /// A pushed message is posted as a notification by the app's messaging service; tapped after the app was
+        /// closed, it opens the app at its start.
+        /// </summary>
+        [Fact]
+        public async Task A_pushed_message_shows_a_notification_whose_tap_opens_the_closed_app()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAsync("ZalnoRel", server.Url, "push n=7 title=Free fries payload=Today only", "back", "notification 0");
+
+            Assert.Contains("# notification 0: Free fries — Today only", output);
+            Assert.Equal(new[] { "WelcomeActivity", "WelcomeActivity", "(no screen)", "WelcomeActivity" }, AppHost.Screens(output));
+            Assert.DoesNotContain("# error", output);
+        }
+    }
+}
