@@ -1,7 +1,7 @@
 // Stand-in for Facebook sign-in (Xamarin.Facebook, Xamarin.Facebook.Login): the members the project
-// calls. There is no Facebook here: a log-in request is recorded and answered as a person closing the
-// sign-in screen would (a canceled result to the activity, which its callback manager turns into the
-// callbacks' OnCancel); there is no current access token unless one is set.
+// calls. There is no Facebook here: a log-in request is recorded and its sign-in screen counts as open until
+// the host closes it as a person would (a canceled result to the activity, which its callback manager turns
+// into the callbacks' OnCancel); there is no current access token unless one is set.
 using System.Collections.Generic;
 using System.Linq;
 using Android.App;
@@ -81,13 +81,15 @@ namespace Xamarin.Facebook.Login
         public void RegisterCallback(ICallbackManager callbackManager, IFacebookCallback callback) => Callbacks.Add((callbackManager, callback));
 
         /// <summary>The request code the sign-in screen's result comes back under.</summary>
-        internal const int RequestCode = 0xface;
+        public const int RequestCode = 0xface;
 
-        /// <summary>Recorded; the sign-in screen is closed at once, so the activity gets a canceled result.</summary>
+        /// <summary>The activities whose sign-in screen is open: the host closes each (a canceled result under <see cref="RequestCode"/>).</summary>
+        public Queue<Activity> OpenSignInScreens { get; } = new Queue<Activity>();
+
         public void LogInWithReadPermissions(Activity activity, IEnumerable<string> permissions)
         {
             LogInRequests.Add((activity, permissions));
-            ActivityHost.Post(() => activity.PerformActivityResult(RequestCode, Result.Canceled, null));
+            OpenSignInScreens.Enqueue(activity);
         }
 
         public void LogOut() => AccessToken.CurrentAccessToken = null;

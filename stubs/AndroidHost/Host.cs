@@ -76,7 +76,7 @@ namespace WelneRo.AndroidHost
                     }
                     else if (now - quietSince >= quietMillis && !queue.Any(item => item.Due <= now + quietMillis))
                     {
-                        if (!AnswerPermissionRequests())
+                        if (!AnswerPermissionRequests() && !CloseFacebookSignIn())
                             return;
                         quietSince = now;
                     }
@@ -117,6 +117,17 @@ namespace WelneRo.AndroidHost
                 AndroidX.Core.Content.ContextCompat.GrantedPermissions.UnionWith(permissions);
             var answer = GrantPermissions ? Android.Content.PM.Permission.Granted : Android.Content.PM.Permission.Denied;
             Post(() => activity.PerformRequestPermissionsResult(requestCode, permissions, permissions.Select(_ => answer).ToArray()), 0);
+            return true;
+        }
+
+        /// <summary>A person closes a Facebook sign-in screen the app opened: its activity gets the canceled result.</summary>
+        bool CloseFacebookSignIn()
+        {
+            var screens = Xamarin.Facebook.Login.LoginManager.Instance.OpenSignInScreens;
+            if (screens.Count == 0)
+                return false;
+            var activity = screens.Dequeue();
+            Post(() => activity.PerformActivityResult(Xamarin.Facebook.Login.LoginManager.RequestCode, Android.App.Result.Canceled, null), 0);
             return true;
         }
 

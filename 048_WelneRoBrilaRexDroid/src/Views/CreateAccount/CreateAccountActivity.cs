@@ -106,5 +106,12 @@ namespace WelneRo.BrilaRex.Droid.Views.CreateAccount
 
             return true;
         }
+
+        /// <summary>Hands the Facebook sign-in screen's result on to the Facebook service, whose callbacks end the sign-in.</summary>
+        protected override void OnActivityResult(int requestCode, Android.App.Result resultCode, Android.Content.Intent data)
+        {
+            base.OnActivityResult(requestCode, resultCode, data);
+            FacebookService.OnActivityResult(requestCode, resultCode, data);
+        }
     }
 }
