@@ -8262,6 +8262,18 @@ namespace WelneRo.ZalnoRel.Droid
 			// aapt resource value: 0x7F0B82E1
 			public static int addTipSectionView = 2131460833;
 			
+			// aapt resource value: 0x7F0B8415
+			public static int store_details_store_view = 2131461141;
+			
+			// aapt resource value: 0x7F0B8416
+			public static int store_details_working_hours_recycler_view = 2131461142;
+			
+			// aapt resource value: 0x7F0B8417
+			public static int store_details_phone_button = 2131461143;
+			
+			// aapt resource value: 0x7F0B8418
+			public static int store_details_directions_button = 2131461144;
+			
 		}
 		
 		public partial class Layout

@@ -1,0 +1,56 @@
+using System.Linq;
+using System.Text.Json.Nodes;
+using System.Threading.Tasks;
+using WelneRo.Stubs.PlatformServer;
+using WelneRo.Tests.Apps;
+using Xunit;
+
+namespace WelneRo.Tests.ZalnoRel
+{
+    public class ZalnoRelStoreScreensHostFlowTests
+    {
+        /// <summary>
+        /// A guest opens the nearest store's details from the location list: the card, the week's hours and the phone
+        /// show; calling dials the store, and selecting it takes the guest back to the menu.
+        /// </summary>
+        [Fact]
+        public async Task Guest_sees_the_store_details_calls_the_store_and_selects_it()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAtAsync("ZalnoRel", server.Url, "39.7817,-89.6501",
+                "tap continue_as_guest_button", "tap pickUpButton", "tap ChangeMapModeImageButton", "tap imgbLocation", "tap imgbChangeMode",
+                "item StoreListRecyclerView 1", "tap store_details_phone_button", "screen", "tap btnOrderAtTargetStore", "screen");
+
+            var details = output.Substring(output.IndexOf("== StoreDetailsActivity"));
+            Assert.Contains("store_details_name_text_view TextView \"Main Street\"", details);
+            Assert.Contains("working_hours_days_text TextView \"Monday\"", details);
+            Assert.Contains("store_details_phone_button Button \"+12175550101\"", details);
+            Assert.Contains("# external: android.intent.action.VIEW tel:+12175550101", output);
+            Assert.Equal("MainActivity", AppHost.Screens(output).Last());
+            Assert.DoesNotContain("# error", output);
+        }
+
+        /// <summary>
+        /// A guest ordering for delivery opens the stores delivering to the address from the location bar and picks the
+        /// second one, which the location bar then delivers from.
+        /// </summary>
+        [Fact]
+        public async Task Guest_changes_the_delivery_store()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+            server.Store.Location(102)["orderTypes"].AsArray().Add("Delivery");
+
+            var output = await AppHost.RunAsync("ZalnoRel", server.Url,
+                "tap continue_as_guest_button", "tap deliveryButton", "type search_bar_query_edit_text/clearable_edit_text_edit_text Main",
+                "screen", "screen", "screen", "item SearchResultItemsView_RecyclerView 0", "tap proceedButton", "screen",
+                "tap NoHeader_LocationBarControl_ShowLocationDetailView", "tap NoHeader_LocationBarControl_DirectionFromText", "screen",
+                "item change_delivery_store_screen_stores_list_recycler_view 2", "screen");
+
+            var stores = output.Substring(output.IndexOf("== ChangeDeliveryStoreActivity"));
+            Assert.Contains("store_details_name_text_view TextView \"Lake View\"", stores);
+            Assert.Contains("NoHeader_LocationBarControl_DirectionFromText TextView \"Lake View, 200 Lake Road \"", output.Substring(output.LastIndexOf("== ")));
+            Assert.DoesNotContain("# error", output);
+        }
+    }
+}
