@@ -559,7 +559,7 @@ namespace WelneRo.ZalnoRel.Presentation.Bootstrappers
                     simpleIoc.Get<IMenuService>(),
                     simpleIoc.Get<IBritefenService>(),
                     simpleIoc.Get<IOrderOptionsService>()),
-                FlexiMvvm.Ioc.Reuse.Singleton);
+                FlexiMvvm.Ioc.Reuse.Transient);
 
             simpleIoc.Register<MenuSearchViewModel>(
                 () => new MenuSearchViewModel(
@@ -595,7 +595,7 @@ namespace WelneRo.ZalnoRel.Presentation.Bootstrappers
                     simpleIoc.Get<IUserService>(),
                     simpleIoc.Get<ISchedulerProvider>(),
                     simpleIoc.Get<IBritefenService>()),
-                FlexiMvvm.Ioc.Reuse.Singleton);
+                FlexiMvvm.Ioc.Reuse.Transient);
 
             // ProductCustomization, IngredientSubstitution and IngredientReplacement all take
             // IProductCustomizationMediator. Edits made on the sub-screens reach the customization
