@@ -33,5 +33,26 @@ namespace WelneRo.Tests.ZalnoRel
             Assert.DoesNotContain("Harvest Bowl", drinks);
             Assert.DoesNotContain("# error", output);
         }
+
+        /// <summary>
+        /// The basket offers the suggested items; choosing the second one (which has sizes) opens it in the product
+        /// details, and adding it puts it in the basket beside the first product.
+        /// </summary>
+        [Fact]
+        public async Task Chosen_suggested_item_goes_into_the_basket()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAtAsync("ZalnoRel", server.Url, "39.7817,-89.6501", [.. ChooseNearestStore,
+                "item MenuRecyclerView 0", "screen", "item MenuCategoryRecyclerView 1", "screen", "tap ProductDetailsFragment_ApplyProductButton",
+                "screen", "tap mOrderNav_btn_order", "screen", "item upsell_picker_items_recycler_view 1", "screen", "screen",
+                "tap ProductDetailsFragment_ApplyProductButton", "screen", "tap mOrderNav_btn_order", "screen"]);
+
+            Assert.Contains("ProductDetailsFragment_ProductTitle TextView \"Lemonade\"", output);
+            var basket = output.Substring(output.LastIndexOf("== "));
+            Assert.Contains("order_review_product_item_name TextView \"Harvest Bowl\"", basket);
+            Assert.Contains("order_review_product_item_name TextView \"Lemonade\"", basket);
+            Assert.DoesNotContain("# error", output);
+        }
     }
 }

@@ -73,8 +73,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.Upsells
         {
             var index = GetIndex(item);
 
-            // GetIndex reads _upsells, so GetUpsellsAsync must have run before any selection is
-            // made.
+            // GetIndex reads _upsells, or the picker's list when GetUpsellsAsync has not run here.
             AppAnalytics.Instance.TrackSuggestedSellEvent(item, index);
 
             // Customizable items need the product screen, so they are returned as the picker
@@ -119,9 +118,11 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.Upsells
         private int GetIndex(UpsellItem item)
         {
             // Lookup is by ProductId, so the first item with that id gives the index; with no
-            // match the result is -1.
-            var products = _upsells.FirstOrDefault(x => x.ProductId == item.ProductId);
-            return _upsells.ToList().IndexOf(products);
+            // match the result is -1. Until this interactor loads a list itself, the list is the
+            // one the picker shows: the order review loaded it and handed it over in the picker's
+            // parameters.
+            var productIds = _upsells?.Select(x => x.ProductId) ?? (GetViewModel() as UpsellPickerViewModel)?.Items.Select(x => x.ProductId);
+            return productIds.ToList().IndexOf(item.ProductId);
         }
     }
 }
