@@ -34,6 +34,10 @@ namespace WelneRo.Framework.Domain.Base
 
         public override int GetHashCode() => Id == null ? 0 : EqualityComparer<T>.Default.GetHashCode(Id);
 
+        public static bool operator ==(Enumeration<T> left, Enumeration<T> right) => Equals(left, right);
+
+        public static bool operator !=(Enumeration<T> left, Enumeration<T> right) => !Equals(left, right);
+
         public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
         {
             info.AddValue(nameof(Id), Id, typeof(T));

@@ -73,6 +73,10 @@ namespace WelneRo.Framework.Domain.Base
 
         public override int GetHashCode() => Id.GetHashCode();
 
+        public static bool operator ==(Enumeration left, Enumeration right) => Equals(left, right);
+
+        public static bool operator !=(Enumeration left, Enumeration right) => !Equals(left, right);
+
         public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
         {
             info.AddValue(nameof(Id), Id);
