@@ -6771,6 +6771,12 @@ namespace WelneRo.BrilaRex.Droid
 			
 			// aapt resource value: 0x7F0BA844
 			public static int birthdate_edittext = 2131470404;
+			
+			// aapt resource value: 0x7F0BA845
+			public static int sign_in_forgot_password_button = 2131470405;
+			
+			// aapt resource value: 0x7F0BA846
+			public static int forgotPasswordEmailInputEditText = 2131470406;
 		}
 		
 		public partial class Layout

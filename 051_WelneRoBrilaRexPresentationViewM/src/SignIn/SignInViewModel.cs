@@ -22,9 +22,10 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.SignIn
 {
     /// <summary>
     /// Sign-in with e-mail and password, or with Facebook; a signed-in user goes on to the main
-    /// screen. Users without an account go on to the sign-up form.
+    /// screen. Users without an account go on to the sign-up form; a forgotten password opens the
+    /// reset dialog.
     /// </summary>
-    public class SignInViewModel : LifecycleViewModelBase, IViewModelWithLoadingStatus
+    public class SignInViewModel : LifecycleViewModelBase, IViewModelWithLoadingStatus, ILifecycleViewModelWithResultHandler
     {
         private readonly INavigationService _navigationService;
         private readonly IOperationFactory _operationFactory;
@@ -74,6 +75,12 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.SignIn
         public Command ContinueWithFacebookCommand => CommandProvider.GetForAsync(ContinueWithFacebookAsync);
 
         public Command NavigateToSignUpCommand => CommandProvider.Get(() => _navigationService.NavigateToSignUp(this));
+
+        public Command NavigateToForgotPasswordCommand => CommandProvider.Get(() => _navigationService.NavigateToForgotPassword(this));
+
+        public void HandleResult(ResultCode resultCode, Result result)
+        {
+        }
 
         /// <summary>
         /// Each field shows its own first error; nothing is sent while any field is wrong.

@@ -14,7 +14,7 @@ using WelneRo.BrilaRex.Presentation.ViewModels.SignIn;
 namespace WelneRo.BrilaRex.Droid.Views.SignIn
 {
     /// <summary>
-    /// Sign-in with email and password, or with Facebook; links to sign-up.
+    /// Sign-in with email and password, or with Facebook; links to forgot-password and sign-up.
     /// </summary>
     [Activity(Theme = "@style/AppTheme.NoActionBar")]
     public class SignInActivity : BindableAppCompatActivityBase<SignInViewModel>
@@ -26,6 +26,8 @@ namespace WelneRo.BrilaRex.Droid.Views.SignIn
         private CustomTextInputLayoutViewHolder PasswordViewHolder { get; set; }
 
         private Button SignInButton { get; set; }
+
+        private Button ForgotPasswordButton { get; set; }
 
         private Button FacebookButton { get; set; }
 
@@ -45,6 +47,7 @@ namespace WelneRo.BrilaRex.Droid.Views.SignIn
             EmailViewHolder = new CustomTextInputLayoutViewHolder(FindViewById<CustomTextInputLayout>(Resource.Id.sign_in_email_edittext_layout));
             PasswordViewHolder = new CustomTextInputLayoutViewHolder(FindViewById<CustomTextInputLayout>(Resource.Id.sign_in_password_edittext_layout));
             SignInButton = FindViewById<Button>(Resource.Id.sign_in_button);
+            ForgotPasswordButton = FindViewById<Button>(Resource.Id.sign_in_forgot_password_button);
             FacebookButton = FindViewById<Button>(Resource.Id.sign_in_facebook_button);
             SignUpButton = FindViewById<Button>(Resource.Id.sign_in_sign_up_button);
 
@@ -68,6 +71,7 @@ namespace WelneRo.BrilaRex.Droid.Views.SignIn
             bindingSet.Bind(EmailViewHolder).For(v => v.SetViewModelBinding()).To(vm => vm.EmailItemViewModel);
             bindingSet.Bind(PasswordViewHolder).For(v => v.SetViewModelBinding()).To(vm => vm.PasswordItemViewModel);
             bindingSet.Bind(SignInButton).For(v => v.ClickBinding()).To(vm => vm.SignInCommand);
+            bindingSet.Bind(ForgotPasswordButton).For(v => v.ClickBinding()).To(vm => vm.NavigateToForgotPasswordCommand);
             bindingSet.Bind(FacebookButton).For(v => v.ClickBinding()).To(vm => vm.ContinueWithFacebookCommand);
             bindingSet.Bind(SignUpButton).For(v => v.ClickBinding()).To(vm => vm.NavigateToSignUpCommand);
             bindingSet.Bind(ActivityIndicatorViewHolder).For(v => v.SetViewModelBinding()).To(vm => vm.ActivityIndicatorViewModel);
