@@ -10,8 +10,8 @@ using WelneRo.BrilaRex.Presentation.Navigation;
 namespace WelneRo.BrilaRex.Presentation.ViewModels.Logout
 {
     /// <summary>
-    /// Confirms sign-out: signing out logs the user out and opens the welcome screen; staying in
-    /// closes the dialog.
+    /// Confirms sign-out: signing out ends the session on the platform too and opens the welcome
+    /// screen; staying in closes the dialog.
     /// </summary>
     public class LogoutViewModel : LifecycleViewModelBase, IViewModelWithLoadingStatus
     {
@@ -58,7 +58,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Logout
             await _operationFactory
                 .Create(this)
                 .WithLoadingNotification()
-                .WithExpressionAsync(_ => _authenticationService.LogoutAsync())
+                .WithExpressionAsync(_ => _authenticationService.LogoutAsync(true))
                 .OnSuccess(() => _navigationService.NavigateToWelcome(this))
                 .OnFinish(() => IsLogoutInProgress = false)
                 .ExecuteAsync();

@@ -57,7 +57,8 @@ namespace WelneRo.Tests.BrilaRex
 
         /// <summary>
         /// The side bar's profile entry shows the signed-in user's details, saves an edited last name, opens payment
-        /// details listing the user's saved card, and signing out there, once confirmed, ends the session on the server.
+        /// details listing the user's saved card, and signing out there, once confirmed in the logout dialog, ends the
+        /// session on the server and leaves for the welcome screen.
         /// </summary>
         [Fact]
         public async Task Signed_in_user_sees_the_profile_and_signs_out()
@@ -73,10 +74,10 @@ namespace WelneRo.Tests.BrilaRex
             {
                 "tap side_bar_menu_user_profile_and_settings_button", "tap profile_info_edit_button", "type last_name_edittext Smith",
                 "tap profile_info_save_button", "tap includeSettingsNavigation_snbProfilePayments", "screen", "back",
-                "tap signOutButton", "tap confirmation_flyout_continue_button",
+                "tap signOutButton", "tap logout",
             }).ToArray());
 
-            Assert.Equal(new[] { "PaymentDetailsActivity", "SideBarHostActivity", "ConfirmationFlyoutFragment", "SideBarHostActivity" },
+            Assert.Equal(new[] { "PaymentDetailsActivity", "SideBarHostActivity", "LogoutDialogFragment", "WelcomeActivity" },
                 AppHost.Screens(output)[^4..]);
             Assert.Contains("first_name_edittext EditText \"Ann\"", output);
             Assert.Contains("phone_number_edittext EditText \"(217) 555-0199\"", output);

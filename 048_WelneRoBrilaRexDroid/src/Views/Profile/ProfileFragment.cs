@@ -13,7 +13,6 @@ using WelneRo.BrilaRex.Droid.Views.Profile.ProfileSettingsNavigation;
 using WelneRo.BrilaRex.Droid.Views.Shared.AppBarLayout;
 using WelneRo.BrilaRex.Droid.Views.Shared.CustomTextField;
 using WelneRo.BrilaRex.Presentation.ViewModels.Profile;
-using ProfileViewModel = WelneRo.Framework.Presentation.Views.Account.Profile.ProfileViewModel;
 
 namespace WelneRo.BrilaRex.Droid.Views.Profile
 {

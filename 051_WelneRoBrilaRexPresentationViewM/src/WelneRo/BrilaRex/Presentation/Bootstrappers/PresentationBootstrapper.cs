@@ -433,9 +433,9 @@ namespace WelneRo.BrilaRex.Presentation.Bootstrappers
 
             // The profile validator is resolved as IValidator<ProfileInfoViewModel>, registered
             // above.
-            simpleIoc.Register(() => new WelneRo.Framework.Presentation.Views.Account.Profile.ProfileViewModel(
+            simpleIoc.Register(() => new WelneRo.BrilaRex.Presentation.ViewModels.Profile.ProfileViewModel(
                 accountNavigationService : simpleIoc.Get<WelneRo.Framework.Presentation.Views.Account.IAccountNavigationService>(),
-                navigationService : simpleIoc.Get<WelneRo.Framework.Presentation.Navigation.INavigationService>(),
+                navigationService : simpleIoc.Get<INavigationService>(),
                 paymentsNavigationService : simpleIoc.Get<WelneRo.Framework.Presentation.Views.Payments.IPaymentsNavigationService>(),
                 operationFactory : simpleIoc.Get<IOperationFactory>(), 
                 loggerFactory : simpleIoc.Get<Microsoft.Extensions.Logging.ILoggerFactory>(), 
