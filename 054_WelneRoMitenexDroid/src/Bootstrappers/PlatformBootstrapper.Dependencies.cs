@@ -4,9 +4,11 @@ using FlexiMvvm.Operations;
 using WelneRo.Framework;
 using WelneRo.Framework.CallToActions;
 using WelneRo.Framework.Configuration;
+using WelneRo.Framework.Core.AppConfig;
 using WelneRo.Framework.Core.Services.Concurrency;
 using WelneRo.Framework.Core.Services.Facebook;
 using WelneRo.Framework.HealthCheck;
+using WelneRo.Framework.Infrastructure.Browser;
 using WelneRo.Framework.Navigation;
 using WelneRo.Framework.Network;
 using WelneRo.Framework.Network.Http;
@@ -14,6 +16,7 @@ using WelneRo.Framework.Presentation.Views.Account;
 using WelneRo.Framework.Presentation.Views.Menu;
 using WelneRo.Framework.Presentation.Views.Ordering;
 using WelneRo.Framework.Presentation.Views.Rewards;
+using WelneRo.Framework.Presentation.Services.AppStore;
 using WelneRo.Framework.PushNotifications;
 using WelneRo.Framework.RemoteConfig;
 using WelneRo.Framework.SslPinning;
@@ -90,6 +93,7 @@ namespace WelneRo.Mitenex.Droid.Bootstrappers
 
 			simpleIoc.Register<IFacebookService>(() => new FacebookService(), Reuse.Singleton);
 			simpleIoc.Register<ISchedulerProvider>(() => new SchedulerProvider(), Reuse.Transient);
+			simpleIoc.RegisterAppStoreService(ioc => ioc.Get<IBrowser>(), ioc => ioc.Get<IAppConfig>());
 		}
 	}
 }
