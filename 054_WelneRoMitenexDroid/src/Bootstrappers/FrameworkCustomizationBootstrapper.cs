@@ -110,6 +110,7 @@ namespace WelneRo.Mitenex.Droid.Bootstrappers
             var serviceProvider = config.GetServiceProvider();
 
             serviceProvider.StartDefaultVersionTrackingDependencies();
+            serviceProvider.StartDefaultPushNotificationsDependencies();
         }
     }
 }

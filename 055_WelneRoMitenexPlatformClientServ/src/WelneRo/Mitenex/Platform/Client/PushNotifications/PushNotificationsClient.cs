@@ -33,9 +33,18 @@ namespace WelneRo.Mitenex.Platform.Client.PushNotifications
 
             // Cancellation is passed through to the HTTP call, and ConfigureAwait(false) avoids
             // resuming on the caller's UI context.
-            await _mitenexMobileApi.UpdatePushNotificationTokensAsync(
-                    PushNotificationTokensMapper.ToPlatform<PushNotificationTokens>(tokens), cancellationToken)
-                .ConfigureAwait(false);
+            // A 401 is mapped as the other platform calls' is, so an expired session opens the
+            // unauthorized screen.
+            try
+            {
+                await _mitenexMobileApi.UpdatePushNotificationTokensAsync(
+                        PushNotificationTokensMapper.ToPlatform<PushNotificationTokens>(tokens), cancellationToken)
+                    .ConfigureAwait(false);
+            }
+            catch (Microsoft.Rest.HttpOperationException exception) when (exception.Response?.StatusCode == System.Net.HttpStatusCode.Unauthorized)
+            {
+                throw new WelneRo.Framework.Core.Services.Authentication.UnauthorizedResponseException(exception);
+            }
         }
 
 
