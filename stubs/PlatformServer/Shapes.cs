@@ -256,7 +256,7 @@ namespace WelneRo.Stubs.PlatformServer
                 ["id"] = cart.Id, ["restaurantId"] = cart.LocationId, ["restaurantOnline"] = open, ["locationOnline"] = open,
                 ["earliestReadyTime"] = pickup == default ? null : pickup.ToString("yyyyMMdd HH:mm", CultureInfo.InvariantCulture),
                 ["leadTimeEstimateMinutes"] = (int)store.Num("leadTimeMinutes"),
-                ["timeMode"] = cart.TimeWanted == null ? "Asap" : "Advance", ["pickUpTime"] = cart.TimeWanted, ["timeWanted"] = cart.TimeWanted,
+                ["timeMode"] = cart.TimeWanted == null ? "Asap" : "Advance", ["pickUpTime"] = cart.TimeWanted == null ? null : Rfc3339(cart.TimeWanted), ["timeWanted"] = cart.TimeWanted,
                 ["handoffInfo"] = mode, ["deliveryInfo"] = mode.DeepClone(),
                 ["minDispatchOrderValue"] = 10.0, ["customerHandoffCharge"] = cart.Mode == "Delivery" || cart.Mode == "Dispatch" ? store.Num("deliveryFee") : 0.0,
                 ["taxes"] = new JsonArray(new JsonObject { ["label"] = "Sales tax", ["tax"] = totals.Tax }), ["salesTax"] = totals.Tax,

@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using WelneRo.Stubs.PlatformServer;
 using WelneRo.Tests.Apps;
@@ -52,6 +53,28 @@ namespace WelneRo.Tests.ZalnoRel
             var basket = output.Substring(output.LastIndexOf("== "));
             Assert.Contains("order_review_product_item_name TextView \"Harvest Bowl\"", basket);
             Assert.Contains("order_review_product_item_name TextView \"Lemonade\"", basket);
+            Assert.DoesNotContain("# error", output);
+        }
+
+        /// <summary>
+        /// In the basket the guest chooses a later pick-up: the time screen offers the first time it takes orders, the
+        /// date and time picker keeps it, and the basket then shows that time.
+        /// </summary>
+        [Fact]
+        public async Task Later_pickup_time_is_chosen_and_shown_in_the_basket()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAtAsync("ZalnoRel", server.Url, "39.7817,-89.6501", [.. ChooseNearestStore,
+                "item MenuRecyclerView 0", "screen", "item MenuCategoryRecyclerView 1", "screen", "tap ProductDetailsFragment_ApplyProductButton",
+                "screen", "tap mOrderNav_btn_order", "screen", "tap button_stack_secondary_button", "tap order_review_time_navigation_button",
+                "screen", "tap iScheduleTimePicker_rb_scheduled", "screen", "tap activity_pickup_time_selection_change_time", "screen",
+                "tap date_time_picker_done_button", "screen", "tap activity_pickup_btn_continue", "screen"]);
+
+            Assert.Contains("iScheduleTimePicker_rb_scheduled RadioButton \"Pickup time later.\" checked", output);
+            var chosen = Regex.Match(output, "activity_pickup_time_selection_time TextView \"([^\"]+)\"").Groups[1].Value;
+            Assert.NotEmpty(chosen);
+            Assert.Contains($"textTextView TextView \"{chosen}\"", output.Substring(output.LastIndexOf("== ")));
             Assert.DoesNotContain("# error", output);
         }
     }

@@ -63,11 +63,15 @@ namespace WelneRo.ZalnoRel.Droid.Views.Order.PickupTime
             _loadingView = new LoadingLayoutView(loadingFrame);
 
             _timeModeRadioGroup = FindViewById<RadioGroup>(Resource.Id.activity_pickup_time_radio_group_mode);
+            FindViewById<RadioButton>(Resource.Id.iScheduleTimePicker_rb_asap).Text = Strings.PickupTime_ASAP;
+            FindViewById<RadioButton>(Resource.Id.iScheduleTimePicker_rb_scheduled).Text = Strings.PickupTime_Later;
             _continueButton = FindViewById<Button>(Resource.Id.activity_pickup_btn_continue);
+            _continueButton.Text = Strings.PickupTime_Continue;
             // Disabled until the EnabledBinding on IsNoSave applies, so the button can't be tapped
             // before the view model is bound.
             _continueButton.Enabled = false;
             _changeTimeButton = FindViewById<Button>(Resource.Id.activity_pickup_time_selection_change_time);
+            _changeTimeButton.Text = Strings.PickupTime_ChangeTime;
             _selectedTimeContainerView = FindViewById(Resource.Id.activity_pickup_time_selection_container);
             _selectedTimeHeaderTextView = FindViewById<TextView>(Resource.Id.activity_pickup_time_selection_header);
             _selectedTimeTextView = FindViewById<TextView>(Resource.Id.activity_pickup_time_selection_time);
