@@ -396,7 +396,7 @@ namespace WelneRo.Stubs.PlatformServer
                 var times = c.Store.PickupTimes(c.Store.Location(cart.LocationId));
                 if (!DateTime.TryParseExact(text, new[] { "yyyyMMdd HH:mm", "o", "s" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out var wanted)
                     && !DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out wanted)
-                    || !times.Any(t => Math.Abs((t - wanted).TotalMinutes) < 1))
+                    || wanted < Store.LocalNow(c.Store.Location(cart.LocationId)).AddMinutes(c.Store.Num("leadTimeMinutes")) || wanted > times.LastOrDefault())
                 {
                     throw new ApiError(400, "400.6", "The pickup time " + text + " is not available.");
                 }

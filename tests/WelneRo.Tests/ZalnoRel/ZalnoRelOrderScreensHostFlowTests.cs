@@ -6,13 +6,19 @@ using Xunit;
 
 namespace WelneRo.Tests.ZalnoRel
 {
-    public class ZalnoRelMenuHostFlowTests
+    public class ZalnoRelOrderScreensHostFlowTests
     {
         private static readonly string[] ChooseNearestStore =
         {
             "tap continue_as_guest_button", "tap pickUpButton", "tap ChangeMapModeImageButton", "tap imgbLocation", "tap imgbChangeMode",
             "item StoreListRecyclerView 1", "tap btnOrderAtTargetStore", "screen",
         };
+
+        private static readonly string[] FirstProductInTheBasket =
+        [
+            .. ChooseNearestStore, "item MenuRecyclerView 0", "screen", "item MenuCategoryRecyclerView 1", "screen",
+            "tap ProductDetailsFragment_ApplyProductButton", "screen", "tap mOrderNav_btn_order", "screen",
+        ];
 
         /// <summary>
         /// Each category and each product opened shows its own items: the second product of a category after the first,
@@ -44,9 +50,8 @@ namespace WelneRo.Tests.ZalnoRel
         {
             await using var server = await PlatformServerApp.StartAsync();
 
-            var output = await AppHost.RunAtAsync("ZalnoRel", server.Url, "39.7817,-89.6501", [.. ChooseNearestStore,
-                "item MenuRecyclerView 0", "screen", "item MenuCategoryRecyclerView 1", "screen", "tap ProductDetailsFragment_ApplyProductButton",
-                "screen", "tap mOrderNav_btn_order", "screen", "item upsell_picker_items_recycler_view 1", "screen", "screen",
+            var output = await AppHost.RunAtAsync("ZalnoRel", server.Url, "39.7817,-89.6501", [.. FirstProductInTheBasket,
+                "item upsell_picker_items_recycler_view 1", "screen", "screen",
                 "tap ProductDetailsFragment_ApplyProductButton", "screen", "tap mOrderNav_btn_order", "screen"]);
 
             Assert.Contains("ProductDetailsFragment_ProductTitle TextView \"Lemonade\"", output);
@@ -65,9 +70,8 @@ namespace WelneRo.Tests.ZalnoRel
         {
             await using var server = await PlatformServerApp.StartAsync();
 
-            var output = await AppHost.RunAtAsync("ZalnoRel", server.Url, "39.7817,-89.6501", [.. ChooseNearestStore,
-                "item MenuRecyclerView 0", "screen", "item MenuCategoryRecyclerView 1", "screen", "tap ProductDetailsFragment_ApplyProductButton",
-                "screen", "tap mOrderNav_btn_order", "screen", "tap button_stack_secondary_button", "tap order_review_time_navigation_button",
+            var output = await AppHost.RunAtAsync("ZalnoRel", server.Url, "39.7817,-89.6501", [.. FirstProductInTheBasket,
+                "tap button_stack_secondary_button", "tap order_review_time_navigation_button",
                 "screen", "tap iScheduleTimePicker_rb_scheduled", "screen", "tap activity_pickup_time_selection_change_time", "screen",
                 "tap date_time_picker_done_button", "screen", "tap activity_pickup_btn_continue", "screen"]);
 
@@ -75,6 +79,25 @@ namespace WelneRo.Tests.ZalnoRel
             var chosen = Regex.Match(output, "activity_pickup_time_selection_time TextView \"([^\"]+)\"").Groups[1].Value;
             Assert.NotEmpty(chosen);
             Assert.Contains($"textTextView TextView \"{chosen}\"", output.Substring(output.LastIndexOf("== ")));
+            Assert.DoesNotContain("# error", output);
+        }
+
+        /// <summary>
+        /// At the checkout the guest opens the gift card form and submits a card number and PIN; the card service's
+        /// answer (no balance, as the billing stand-in gives) shows in the form.
+        /// </summary>
+        [Fact]
+        public async Task Gift_card_form_checks_the_card_entered()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAtAsync("ZalnoRel", server.Url, "39.7817,-89.6501", [.. FirstProductInTheBasket,
+                "tap button_stack_secondary_button", "tap order_review_time_navigation_button", "screen", "tap activity_pickup_btn_continue",
+                "screen", "tap order_review_continue_button", "screen", "tap ufm_btn_add_gift_card", "screen",
+                "type cardNumber_et 6006491234567890123", "type pinCode_et/SecureToggleEdit_TextEdit 1234", "tap accept_b", "screen"]);
+
+            Assert.Contains("== AddGiftCardDialogFragment", output);
+            Assert.Contains("errorMessage_tv TextView \"Add gift card error message zero balance.\"", output.Substring(output.LastIndexOf("== ")));
             Assert.DoesNotContain("# error", output);
         }
     }
