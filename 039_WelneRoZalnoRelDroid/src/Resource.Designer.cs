@@ -9225,6 +9225,15 @@ namespace WelneRo.ZalnoRel.Droid
 			// aapt resource value: 0x7F13800A
 			public static int payment_options_empty_state = 2131984394;
 			
+			// aapt resource value: 0x7F13800B
+			public static int unauthorized_go_to_welcome = 2131984395;
+			
+			// aapt resource value: 0x7F13800C
+			public static int continue_with_facebook = 2131984396;
+			
+			// aapt resource value: 0x7F13800D
+			public static int order_here = 2131984397;
+			
 		}
 		
 		public partial class Style

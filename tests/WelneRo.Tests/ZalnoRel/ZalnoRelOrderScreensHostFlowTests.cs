@@ -100,5 +100,29 @@ namespace WelneRo.Tests.ZalnoRel
             Assert.Contains("errorMessage_tv TextView \"Add gift card error message zero balance.\"", output.Substring(output.LastIndexOf("== ")));
             Assert.DoesNotContain("# error", output);
         }
+
+        /// <summary>
+        /// Views the screens show or hide with their containers: once a store is chosen the menu no longer offers the
+        /// pick-up/delivery choice and the location bar shows its short form; a basket with a product shows it without the
+        /// empty-basket text or the delivery minimum warning.
+        /// </summary>
+        [Fact]
+        public async Task Menu_and_basket_show_only_what_their_state_calls_for()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAtAsync("ZalnoRel", server.Url, "39.7817,-89.6501", [.. FirstProductInTheBasket,
+                "tap button_stack_secondary_button", "screen"]);
+
+            var menu = output.Substring(output.IndexOf("CategoryTitleTextView TextView \"Bowls\""));
+            menu = menu.Substring(0, menu.IndexOf("--"));
+            Assert.DoesNotContain("SelectionMenuView", menu);
+            Assert.DoesNotContain("NoHeader_LocationBarControl_DirectionFromText", menu);
+            var basket = output.Substring(output.LastIndexOf("== "));
+            Assert.Contains("order_review_product_item_name TextView \"Harvest Bowl\"", basket);
+            Assert.DoesNotContain("order_review_empty_state_view", basket);
+            Assert.DoesNotContain("order_review_min_order_value_text", basket);
+            Assert.DoesNotContain("# error", output);
+        }
     }
 }
