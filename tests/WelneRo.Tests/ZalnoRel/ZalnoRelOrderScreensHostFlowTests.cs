@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using WelneRo.Stubs.PlatformServer;
@@ -123,6 +124,19 @@ namespace WelneRo.Tests.ZalnoRel
             Assert.DoesNotContain("order_review_empty_state_view", basket);
             Assert.DoesNotContain("order_review_min_order_value_text", basket);
             Assert.DoesNotContain("# error", output);
+        }
+
+        /// <summary>The tab bar offers the tabs the main screen opens: menu, rewards and the basket.</summary>
+        [Fact]
+        public async Task Tab_bar_offers_the_tabs_the_main_screen_opens()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAsync("ZalnoRel", server.Url, "tap continue_as_guest_button", "screen");
+
+            var main = output.Substring(output.LastIndexOf("== MainActivity"));
+            Assert.Equal(new[] { "mOrderNav_btn_menu", "mOrderNav_btn_rewards", "mOrderNav_btn_order" },
+                Regex.Matches(main, @"(mOrderNav_btn_\w+) BottomNavigationItemView").Select(m => m.Groups[1].Value).ToArray());
         }
     }
 }
