@@ -284,7 +284,13 @@ namespace WelneRo.Stubs.PlatformServer
             },
             ["MenuCategory"] = c => Shapes.Category(c.Store.Categories(c.Brand).FirstOrDefault(cat => cat["id"].ToString() == c.Arg("categoryId"))
                                                     ?? throw ApiError.NotFound("Category " + c.Arg("categoryId"))),
-            ["Product"] = c => { c.Store.Location(LocationId(c)); return Shapes.Product(c.Store.Product(c.Brand, c.Long("productId"))); },
+            ["Product"] = c =>
+            {
+                c.Store.Location(LocationId(c));
+                // A combo's id (a menu item like any product) answers with the combo's product details.
+                var combo = c.Store.Combo(c.Brand, c.Arg("productId"));
+                return combo != null ? Shapes.ComboProduct(c.Store, c.Brand, combo) : Shapes.Product(c.Store.Product(c.Brand, c.Long("productId")));
+            },
             ["Products"] = c =>
             {
                 var ids = (c.Http.Request.Query["productIds"].ToString() ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries).Select(long.Parse).ToList();
@@ -295,7 +301,7 @@ namespace WelneRo.Stubs.PlatformServer
                     ["productsNotFound"] = List(ids.Where(id => known.All(p => (long)p["id"] != id)).Select(id => (JsonNode)id)),
                 };
             },
-            ["FeaturedProducts"] = c => List(c.Store.Categories(c.Brand).Select(cat => cat["products"][0].AsObject()).Select(p => (JsonNode)new JsonObject
+            ["FeaturedProducts"] = c => List(c.Store.Categories(c.Brand).Select(cat => c.Store.Products(c.Brand).FirstOrDefault(p => cat["products"].AsArray().Contains(p))).Where(p => p != null).Select(p => (JsonNode)new JsonObject
             {
                 ["id"] = (long)p["id"], ["name"] = (string)p["name"], ["dietaryTags"] = new JsonArray(), ["dietaryHighlights"] = new JsonArray(),
                 ["images"] = Shapes.Product(p)["images"].DeepClone(),
@@ -370,7 +376,7 @@ namespace WelneRo.Stubs.PlatformServer
                 return new JsonObject
                 {
                     ["cartId"] = cart.Id, ["taxes"] = new JsonArray(new JsonObject { ["label"] = "Sales tax", ["tax"] = totals.Tax }), ["tax"] = totals.Tax,
-                    ["customerHandoffCharge"] = 0.0, ["subtotal"] = totals.Subtotal, ["total"] = totals.Total,
+                    ["customerHandoffCharge"] = totals.Handoff, ["subtotal"] = totals.Subtotal, ["total"] = totals.Total,
                     ["readyTime"] = c.Store.PickupTimes(c.Store.Location(cart.LocationId)).FirstOrDefault(),
                 };
             },
@@ -653,8 +659,7 @@ namespace WelneRo.Stubs.PlatformServer
                 .OrderBy(l => l.Distance ?? 0);
         }
 
-        private static JsonObject Combo(Call c, string id) =>
-            c.Store.Combos(c.Brand).FirstOrDefault(b => (string)b["id"] == id) ?? throw ApiError.NotFound("Combo " + id);
+        private static JsonObject Combo(Call c, string id) => c.Store.Combo(c.Brand, id) ?? throw ApiError.NotFound("Combo " + id);
 
         /// <summary>Reads a product line in any brand's form: size or sizeId, additions/customizations or modifiers.</summary>
         private static Line ReadLine(JsonNode body, long cartProductId)

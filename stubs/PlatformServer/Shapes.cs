@@ -30,7 +30,7 @@ namespace WelneRo.Stubs.PlatformServer
         {
             ["id"] = user.Id, ["email"] = user.Email, ["firstName"] = user.FirstName, ["lastName"] = user.LastName, ["phone"] = user.Phone,
             ["birthDate"] = CustomDate(user.BirthDate), ["dateOfBirth"] = CustomDate(user.BirthDate),
-            ["acceptTermsAndConditions"] = true, ["canMigrate"] = false, ["emailVerified"] = true, ["canResetPassword"] = !user.IsGuest,
+            ["acceptTermsAndConditions"] = true, ["canMigrate"] = user.CanMigrate, ["emailVerified"] = true, ["canResetPassword"] = !user.IsGuest,
             ["userAsQrCode"] = "user:" + user.Id, ["appleUserId"] = "",
             ["dietaryRestrictions"] = Array(user.Dietary.Select(d => (JsonNode)d)),
             ["messagePreferences"] = Preferences(user), ["notificationPreferences"] = Preferences(user),
@@ -87,7 +87,7 @@ namespace WelneRo.Stubs.PlatformServer
                 result["locationAmenities"] = new JsonObject
                 {
                     ["advanceOnly"] = false, ["advanceOrderDays"] = 7, ["supportsCoupons"] = true, ["supportsLoyalty"] = true,
-                    ["supportedCardTypes"] = new JsonArray("Visa", "Mastercard", "Amex"), ["supportsSpecialInstructions"] = true,
+                    ["supportedCardTypes"] = new JsonArray("Visa", "Mastercard", "Amex"), ["supportsSpecialInstructions"] = (bool)location["supportsSpecialInstructions"],
                     ["specialInstructionsMaxLength"] = 120, ["supportsGuestOrdering"] = true, ["supportsQuestOrdering"] = true,
                     ["requiresPhoneNumber"] = false, ["supportsOnlineOrdering"] = true, ["supportsSplitPayments"] = false, ["isAvailable"] = open,
                     ["supportsGroupOrders"] = false, ["supportsBasketTransfers"] = true, ["supportsDriveThru"] = false,
@@ -105,7 +105,27 @@ namespace WelneRo.Stubs.PlatformServer
 
         // Menu
 
-        public static JsonObject Product(JsonObject product)
+        private static JsonObject Extensions(JsonNode extensions) => extensions?.DeepClone().AsObject() ?? new JsonObject();
+
+        private static bool Included(JsonNode group) => (bool?)group["included"] == true;
+
+        /// <summary>A modifier with its child options, each size-bound and available; the brands read nested groups under two names.</summary>
+        private static JsonObject Modifier(JsonObject m, JsonArray sizeIds) => new JsonObject
+        {
+            ["id"] = m["id"].ToString(), ["name"] = (string)m["name"], ["cost"] = (double)m["cost"], ["calories"] = (double)m["calories"],
+            ["default"] = (bool?)m["default"] == true, ["image"] = "", ["dietaryTags"] = new JsonArray(),
+            ["images"] = Images((string)m["name"]), ["productSizeIds"] = sizeIds.DeepClone(), ["availability"] = Available(),
+            ["extensions"] = Extensions(m["extensions"]), ["constraints"] = new JsonObject { ["minChoices"] = 0, ["maxChoices"] = 1 },
+            ["modifiers"] = Array((m["modifiers"]?.AsArray() ?? new JsonArray()).Select(c => (JsonNode)Modifier(c.AsObject(), sizeIds))),
+            ["modifiersGroups"] = new JsonArray(), ["modifierGroups"] = new JsonArray(),
+        };
+
+        /// <summary>
+        /// Product details: sizes, option groups (ZalnoRel's additions, the others' modifier groups), and what the
+        /// product comes with (an included group: ZalnoRel's ingredients with their replacements, BrilaRex's default
+        /// modifiers); options marked default are the selected ones.
+        /// </summary>
+        public static JsonObject Product(JsonObject product, JsonObject extensions = null)
         {
             var id = (long)product["id"];
             var sizes = product["sizes"].AsArray().Select(s => (JsonNode)new JsonObject
@@ -116,107 +136,135 @@ namespace WelneRo.Stubs.PlatformServer
                 ["nutritionalFacts"] = new JsonArray(), ["additionalNutritionalFacts"] = new JsonArray(),
             });
             var sizeIds = Array(product["sizes"].AsArray().Select(s => (JsonNode)s["id"].ToString()));
+            var groups = product["modifierGroups"].AsArray().Where(g => !Included(g)).ToList();
+            var included = product["modifierGroups"].AsArray().Where(Included).SelectMany(g => g["modifiers"].AsArray()).Select(m => Modifier(m.AsObject(), sizeIds)).ToList();
             return new JsonObject
             {
                 ["id"] = id, ["name"] = (string)product["name"], ["description"] = (string)product["description"],
                 ["calories"] = (double)product["calories"], ["cost"] = (double)product["cost"], ["images"] = Images((string)product["name"]),
-                ["dietaryTags"] = new JsonArray(), ["dietaryHighlights"] = new JsonArray(), ["ingredientsList"] = new JsonArray(),
-                ["ingredients"] = new JsonArray(), ["nutritionalFacts"] = new JsonArray(), ["additionalNutritionalFacts"] = new JsonArray(),
+                ["dietaryTags"] = new JsonArray(), ["dietaryHighlights"] = new JsonArray(), ["ingredientsList"] = Array(included.Select(m => (JsonNode)(string)m["name"])),
+                ["ingredients"] = Array(included.Select(m =>
+                {
+                    var ingredient = m.DeepClone().AsObject();
+                    ingredient["replacements"] = m["modifiers"].DeepClone();
+                    return (JsonNode)ingredient;
+                })),
+                ["defaultModifiers"] = Array(included.Select(m => (JsonNode)m)),
+                ["nutritionalFacts"] = new JsonArray(), ["additionalNutritionalFacts"] = new JsonArray(),
                 ["availability"] = Available(), ["supportsSpecialInstructions"] = true, ["labels"] = new JsonArray(),
-                ["selectedModifiersIds"] = new JsonArray(), ["extensions"] = new JsonObject(), ["tip"] = "",
+                ["selectedModifiersIds"] = Array(Store.Modifiers(product).Where(m => (bool?)m["default"] == true).Select(m => (JsonNode)m["id"].ToString())),
+                ["extensions"] = extensions ?? Extensions(product["extensions"]), ["tip"] = "",
                 ["sizes"] = Array(sizes),
-                ["additions"] = Array(product["modifierGroups"].AsArray().Select(g => (JsonNode)new JsonObject
+                ["additions"] = Array(groups.Select(g => (JsonNode)new JsonObject
                 {
                     ["id"] = (long)g["id"], ["name"] = (string)g["name"], ["availability"] = Available(), ["categories"] = new JsonArray(),
                     ["choiceSettings"] = new JsonObject { ["supportsChoiceQuantities"] = false, ["minSelects"] = (long)g["min"], ["maxSelects"] = (long)g["max"] },
-                    ["items"] = Array(g["modifiers"].AsArray().Select(m => (JsonNode)new JsonObject
-                    {
-                        ["id"] = m["id"].ToString(), ["name"] = (string)m["name"], ["cost"] = (double)m["cost"], ["calories"] = (double)m["calories"],
-                        ["default"] = false, ["image"] = "", ["dietaryTags"] = new JsonArray(), ["availability"] = Available(),
-                    })),
+                    ["items"] = Array(g["modifiers"].AsArray().Select(m => (JsonNode)Modifier(m.AsObject(), sizeIds))),
                 })),
-                ["modifiersGroups"] = Array(product["modifierGroups"].AsArray().Select(g => (JsonNode)new JsonObject
+                ["modifiersGroups"] = Array(groups.Select(g => (JsonNode)new JsonObject
                 {
-                    ["name"] = (string)g["name"], ["productSizeIds"] = sizeIds.DeepClone(), ["availability"] = Available(), ["extensions"] = new JsonObject(),
+                    ["name"] = (string)g["name"], ["productSizeIds"] = sizeIds.DeepClone(), ["availability"] = Available(), ["extensions"] = Extensions(g["extensions"]),
                     ["constraints"] = new JsonObject { ["minSelects"] = (int)g["min"], ["maxSelects"] = (int)g["max"] },
                     // The kind of limit the group's numbers make, by the names the framework's SelectionConstraints reads.
                     ["selectionConstraints"] = (int)g["min"] == (int)g["max"] ? "strictQuantity" : (int)g["min"] > 0 ? "lowerAndUpperLimit" : "upperLimitOnly",
-                    ["modifiers"] = Array(g["modifiers"].AsArray().Select(m => (JsonNode)new JsonObject
-                    {
-                        ["id"] = m["id"].ToString(), ["name"] = (string)m["name"], ["cost"] = (double)m["cost"], ["calories"] = (double)m["calories"],
-                        ["images"] = Images((string)m["name"]), ["productSizeIds"] = sizeIds.DeepClone(), ["availability"] = Available(),
-                        ["extensions"] = new JsonObject(), ["constraints"] = new JsonObject { ["minChoices"] = 0, ["maxChoices"] = 1 },
-                        ["modifiers"] = new JsonArray(), ["modifiersGroups"] = new JsonArray(),
-                    })),
+                    ["modifiers"] = Array(g["modifiers"].AsArray().Select(m => (JsonNode)Modifier(m.AsObject(), sizeIds))),
+                    ["modifierGroups"] = new JsonArray(),
                 })),
             };
         }
 
+        /// <summary>A combo's extensions as the apps read them: its own (display mode, renaming) with its bundle type id, name and main product.</summary>
+        public static JsonObject ComboExtensions(JsonObject combo)
+        {
+            var extensions = Extensions(combo["extensions"]);
+            extensions["bundletypeid"] = (string)combo["id"];
+            extensions["bundlename"] = (string)combo["name"];
+            extensions["bundlemainproductid"] = Store.ComboItems(combo)[0][0].ToString(CultureInfo.InvariantCulture);
+            return extensions;
+        }
+
+        /// <summary>A combo's product details: its main product's, under the combo's extensions.</summary>
+        public static JsonObject ComboProduct(Store store, string brand, JsonObject combo) =>
+            Product(store.Product(brand, Store.ComboItems(combo)[0][0]), ComboExtensions(combo));
+
         public static JsonObject Category(JsonObject category) => new JsonObject
         {
             ["id"] = category["id"].ToString(), ["name"] = (string)category["name"], ["description"] = (string)category["description"],
-            ["categories"] = new JsonArray(), ["items"] = Array(category["products"].AsArray().Select(p => (JsonNode)Product(p.AsObject()))),
+            ["categories"] = new JsonArray(), ["items"] = Array(category["products"].AsArray().Where(p => p["combo"] == null).Select(p => (JsonNode)Product(p.AsObject()))),
         };
 
-        /// <summary>A menu as a tree of menu items: categories holding products, then the combos as products whose extensions name their bundle type (the key the apps read).</summary>
+        private static JsonNode ProductMenuItem(string id, string name, string description, double calories, double cost, JsonObject extensions) => new JsonObject
+        {
+            ["id"] = id, ["type"] = "Product", ["name"] = name, ["description"] = description,
+            ["extensions"] = extensions.DeepClone(), ["items"] = new JsonArray(),
+            ["product"] = new JsonObject
+            {
+                ["name"] = name, ["description"] = description, ["calories"] = calories, ["cost"] = cost, ["images"] = Images(name), ["extensions"] = extensions,
+            },
+        };
+
+        private static JsonNode ComboMenuItem(Store store, string brand, JsonObject b) => ProductMenuItem((string)b["id"], (string)b["name"], (string)b["name"], 0.0,
+            Store.ComboItems(b).Sum(ids => (double)store.Product(brand, ids[0])["cost"]) - (double)b["discount"], ComboExtensions(b));
+
+        /// <summary>
+        /// A menu as a tree of menu items: categories holding their products and combos (products whose extensions name their
+        /// bundle type and display mode, the keys the apps read), then the combos no category places.
+        /// </summary>
         public static JsonObject MenuTree(Store store, string brand)
         {
+            var placed = store.Categories(brand).SelectMany(c => c["products"].AsArray()).Select(p => (string)p["combo"]).Where(id => id != null).ToList();
             var items = store.Categories(brand).Select(c => (JsonNode)new JsonObject
             {
                 ["id"] = c["id"].ToString(), ["type"] = "Category", ["name"] = (string)c["name"], ["description"] = (string)c["description"],
-                ["category"] = new JsonObject { ["name"] = (string)c["name"], ["images"] = Images((string)c["name"]), ["extensions"] = new JsonObject() },
-                ["extensions"] = new JsonObject(),
-                ["items"] = Array(c["products"].AsArray().Select(p => (JsonNode)new JsonObject
-                {
-                    ["id"] = p["id"].ToString(), ["type"] = "Product", ["name"] = (string)p["name"], ["description"] = (string)p["description"],
-                    ["extensions"] = new JsonObject(), ["items"] = new JsonArray(),
-                    ["product"] = new JsonObject
-                    {
-                        ["name"] = (string)p["name"], ["description"] = (string)p["description"], ["calories"] = (double)p["calories"],
-                        ["cost"] = (double)p["cost"], ["images"] = Images((string)p["name"]), ["extensions"] = new JsonObject(),
-                    },
-                })),
-            }).Concat(store.Combos(brand).Select(b => (JsonNode)new JsonObject
-            {
-                ["id"] = (string)b["id"], ["type"] = "Product", ["name"] = (string)b["name"], ["description"] = (string)b["name"],
-                ["extensions"] = new JsonObject { ["bundletypeid"] = (string)b["id"] }, ["items"] = new JsonArray(),
-                ["product"] = new JsonObject
-                {
-                    ["name"] = (string)b["name"], ["description"] = (string)b["name"], ["calories"] = 0.0,
-                    ["cost"] = b["productIds"].AsArray().Sum(i => (double)store.Product(brand, (long)i)["cost"]) - (double)b["discount"],
-                    ["images"] = Images((string)b["name"]), ["extensions"] = new JsonObject { ["bundletypeid"] = (string)b["id"], ["bundlename"] = (string)b["name"] },
-                },
-            }));
+                ["category"] = new JsonObject { ["name"] = (string)c["name"], ["images"] = Images((string)c["name"]), ["extensions"] = Extensions(c["extensions"]) },
+                ["extensions"] = Extensions(c["extensions"]),
+                ["items"] = Array(c["products"].AsArray().Select(p => p["combo"] != null
+                    ? ComboMenuItem(store, brand, store.Combo(brand, (string)p["combo"]))
+                    : ProductMenuItem(p["id"].ToString(), (string)p["name"], (string)p["description"], (double)p["calories"], (double)p["cost"], Extensions(p["extensions"])))),
+            }).Concat(store.Combos(brand).Where(b => !placed.Contains((string)b["id"])).Select(b => ComboMenuItem(store, brand, b)));
             var array = Array(items);
             return new JsonObject { ["items"] = array, ["menuItems"] = array.DeepClone(), ["tag"] = brand + "-menu" };
         }
 
+        /// <summary>
+        /// A combo as a bundle: per item, the products it may hold (an item marked category offers them as one category
+        /// entry; one marked extra is an add-on the apps show in their combo group), the chosen or first one selected.
+        /// </summary>
         public static JsonObject Bundle(Store store, string brand, JsonObject combo, IReadOnlyList<long> chosen)
         {
-            var products = combo["productIds"].AsArray().Select(i => store.Product(brand, (long)i)).ToList();
-            var items = products.Select((p, index) =>
+            var items = combo["items"].AsArray().Select((item, index) =>
             {
-                var category = store.Categories(brand).First(c => c["products"].AsArray().Any(x => (long)x["id"] == (long)p["id"]));
-                var options = category["products"].AsArray().Select(o => BundleMenuItem(o.AsObject())).ToList();
-                var selected = index < chosen.Count ? store.Product(brand, chosen[index]) : p;
+                var products = item["productIds"].AsArray().Select(id => store.Product(brand, (long)id)).ToList();
+                var options = products.Select(p => BundleMenuItem(p)).ToList();
+                var selected = index < chosen.Count && products.Any(p => (long)p["id"] == chosen[index]) ? store.Product(brand, chosen[index]) : products[0];
                 return (JsonNode)new JsonObject
                 {
-                    ["name"] = (string)category["name"], ["availableItems"] = Array(options), ["selectedItem"] = BundleMenuItem(selected),
+                    ["name"] = (string)item["name"],
+                    ["extensions"] = (bool?)item["extra"] == true ? new JsonObject { ["isbundle"] = "true" } : new JsonObject(),
+                    ["availableItems"] = (bool?)item["category"] == true
+                        ? new JsonArray(new JsonObject
+                        {
+                            ["id"] = combo["id"] + "-" + index, ["type"] = "category", ["name"] = (string)item["name"], ["images"] = Images((string)item["name"]),
+                            ["extensions"] = new JsonObject(), ["selectedModifiers"] = new JsonArray(), ["items"] = Array(options),
+                        })
+                        : Array(options),
+                    ["selectedItem"] = BundleMenuItem(selected),
                 };
-            });
-            var cost = products.Sum(p => (double)p["cost"]);
+            }).ToList();
+            var cost = Store.ComboItems(combo).Sum(ids => (double)store.Product(brand, ids[0])["cost"]);
             return new JsonObject
             {
-                ["bundleTypeId"] = (string)combo["id"], ["name"] = (string)combo["name"], ["cost"] = cost,
-                ["totalCost"] = Math.Round(cost - (double)combo["discount"], 2), ["items"] = Array(items),
+                ["bundleTypeId"] = (string)combo["id"], ["name"] = (string)combo["name"], ["cost"] = cost, ["supportsSpecialInstructions"] = true,
+                ["totalCost"] = Math.Round(cost - (double)combo["discount"], 2), ["extensions"] = ComboExtensions(combo), ["items"] = Array(items),
             };
         }
 
         private static JsonNode BundleMenuItem(JsonObject p) => new JsonObject
         {
             ["id"] = p["id"].ToString(), ["type"] = "product", ["name"] = (string)p["name"], ["calories"] = (double)p["calories"],
-            ["cost"] = (double)p["cost"], ["images"] = Images((string)p["name"]), ["extensions"] = new JsonObject(),
-            ["selectedModifiers"] = new JsonArray(), ["items"] = new JsonArray(),
+            ["cost"] = (double)p["cost"], ["images"] = Images((string)p["name"]), ["extensions"] = Extensions(p["extensions"]),
+            ["selectedSizeId"] = p["sizes"].AsArray().FirstOrDefault(s => (bool?)s["default"] == true)?["id"]?.ToString(),
+            ["selectedModifiers"] = new JsonArray(), ["items"] = new JsonArray(), ["product"] = Product(p),
         };
 
         public static JsonObject UpSellItem(JsonObject p) => new JsonObject
@@ -258,7 +306,7 @@ namespace WelneRo.Stubs.PlatformServer
                 ["leadTimeEstimateMinutes"] = (int)store.Num("leadTimeMinutes"),
                 ["timeMode"] = cart.TimeWanted == null ? "Asap" : "Advance", ["pickUpTime"] = cart.TimeWanted, ["timeWanted"] = cart.TimeWanted,
                 ["handoffInfo"] = mode, ["deliveryInfo"] = mode.DeepClone(),
-                ["minDispatchOrderValue"] = 10.0, ["customerHandoffCharge"] = cart.Mode == "Delivery" || cart.Mode == "Dispatch" ? store.Num("deliveryFee") : 0.0,
+                ["minDispatchOrderValue"] = 10.0, ["customerHandoffCharge"] = totals.Handoff,
                 ["taxes"] = new JsonArray(new JsonObject { ["label"] = "Sales tax", ["tax"] = totals.Tax }), ["salesTax"] = totals.Tax,
                 ["discounts"] = Array(totals.Discounts.Select(d => (JsonNode)new JsonObject { ["amount"] = d.Amount, ["description"] = d.Description })),
                 ["discount"] = totals.Discount,
@@ -272,7 +320,7 @@ namespace WelneRo.Stubs.PlatformServer
                 ["totalFees"] = totals.Fees, ["subtotal"] = totals.Subtotal, ["total"] = totals.Total, ["allowsTip"] = true, ["tip"] = totals.Tip,
                 ["isUpsellEnabled"] = true, ["wasUpsold"] = false,
                 ["upsellInfo"] = new JsonObject { ["isUpsellEnabled"] = true, ["wasUpsold"] = false, ["upsellGroups"] = UpsellGroups(store, cart) },
-                ["contactNumber"] = (string)location["phone"], ["isSpecialInstructionsConfigured"] = cart.SpecialInstructions != null,
+                ["contactNumber"] = (string)location["phone"], ["isSpecialInstructionsConfigured"] = (bool)location["supportsSpecialInstructions"],
                 ["specialInstructions"] = cart.SpecialInstructions,
                 ["cartValidationState"] = new JsonObject { ["isValid"] = messages.Count == 0, ["validationMessages"] = messages },
                 ["products"] = Array(cart.Lines.Select(l => (JsonNode)CartProduct(store, cart, l))),
@@ -354,7 +402,7 @@ namespace WelneRo.Stubs.PlatformServer
                 ["deliveryAddress"] = cart.DeliveryAddress?.DeepClone(), ["discount"] = order.Totals.Discount,
                 ["discounts"] = Array(order.Totals.Discounts.Select(d => (JsonNode)new JsonObject { ["amount"] = d.Amount, ["description"] = d.Description })),
                 ["timePlaced"] = Rfc3339(order.TimePlaced), ["readyTime"] = Rfc3339(order.ReadyTime), ["deliveryMode"] = order.Brand == "zalnorel" ? HandoffKind(order.Mode) : order.Mode,
-                ["customerHandoffCharge"] = order.Mode == "Delivery" || order.Mode == "Dispatch" ? store.Num("deliveryFee") : 0.0,
+                ["customerHandoffCharge"] = order.Totals.Handoff,
                 ["products"] = Array(cart.Lines.Select(l => (JsonNode)new JsonObject
                 {
                     ["name"] = (string)store.Product(cart.Brand, l.ProductId)["name"], ["quantity"] = l.Quantity, ["totalCost"] = store.LinePrice(cart, l, out _),
@@ -373,7 +421,7 @@ namespace WelneRo.Stubs.PlatformServer
             ["id"] = order.Id, ["oloid"] = order.Id, ["vendorid"] = order.LocationId, ["status"] = "In Progress",
             ["subtotal"] = order.Totals.Subtotal, ["salestax"] = order.Totals.Tax, ["total"] = order.Totals.Total, ["tip"] = order.Totals.Tip,
             ["discount"] = order.Totals.Discount, ["totalfees"] = order.Totals.Fees, ["timemode"] = order.Cart.TimeWanted == null ? "asap" : "advance",
-            ["customerhandoffcharge"] = order.Mode == "Delivery" || order.Mode == "Dispatch" ? store.Num("deliveryFee") : 0.0,
+            ["customerhandoffcharge"] = order.Totals.Handoff,
             ["mode"] = "orderahead", ["deliverymode"] = order.Mode.ToLowerInvariant(), ["timeplaced"] = order.TimePlaced, ["readytime"] = order.ReadyTime,
             ["vendorname"] = (string)store.Location(order.LocationId)["name"], ["iseditable"] = false,
             ["products"] = Array(order.Cart.Lines.Select(l => (JsonNode)new JsonObject

@@ -41,7 +41,7 @@ namespace WelneRo.Stubs.PlatformServer
         public long Id;
         public string Brand, Email, Password, FirstName, LastName, Phone;
         public DateTime? BirthDate;
-        public bool IsGuest, EmailNotifications, PushNotifications, TextNotifications;
+        public bool IsGuest, EmailNotifications, PushNotifications, TextNotifications, CanMigrate;
         public double Points;
         public long? DefaultLocationId;
         public readonly List<string> Dietary = new List<string>();
@@ -78,7 +78,7 @@ namespace WelneRo.Stubs.PlatformServer
 
     public sealed class Totals
     {
-        public double Subtotal, Discount, Tax, Fees, Tip, Total;
+        public double Subtotal, Discount, Tax, Fees, Handoff, Tip, Total;
         public List<(double Amount, string Description)> Discounts = new List<(double, string)>();
         public List<(double Amount, string Description)> FeeLines = new List<(double, string)>();
     }
@@ -106,6 +106,40 @@ namespace WelneRo.Stubs.PlatformServer
         public Store(string dataFile)
         {
             Data = JsonNode.Parse(File.ReadAllText(dataFile)).AsObject();
+            foreach (var member in Data["members"]?.AsArray() ?? new JsonArray())
+            {
+                Seed(member.AsObject());
+            }
+        }
+
+        /// <summary>A member from data.json: the account, its points and its past orders (priced as carts are, paid before this run).</summary>
+        private void Seed(JsonObject member)
+        {
+            var user = new User
+            {
+                Id = NextId(), Brand = (string)member["brand"], Email = (string)member["email"], Password = (string)member["password"],
+                FirstName = (string)member["firstName"], LastName = (string)member["lastName"], Phone = (string)member["phone"],
+                Points = (double)member["points"], CanMigrate = (bool?)member["canMigrate"] == true, EmailNotifications = true,
+            };
+            Users.Add(user);
+            foreach (var past in member["orders"].AsArray())
+            {
+                var cart = new Cart { Id = Guid.NewGuid().ToString("N"), Brand = user.Brand, LocationId = (long)past["locationId"], UserId = user.Id };
+                foreach (var line in past["lines"].AsArray())
+                {
+                    SetLine(cart, new Line { ProductId = (long)line["productId"], SizeId = (long?)line["sizeId"], Quantity = (int)line["quantity"] });
+                }
+                var placed = DateTime.UtcNow.AddDays(-(int)past["daysAgo"]);
+                var order = new Order
+                {
+                    Id = NextId().ToString(CultureInfo.InvariantCulture), Brand = user.Brand, UserId = user.Id, LocationId = cart.LocationId, Mode = cart.Mode,
+                    Cart = cart, Totals = Price(cart), Status = "Completed", TimePlaced = placed.ToString("yyyyMMdd HH:mm", CultureInfo.InvariantCulture),
+                    ReadyTime = placed.AddMinutes(Num("leadTimeMinutes")).ToString("yyyyMMdd HH:mm", CultureInfo.InvariantCulture),
+                };
+                order.PointsEarned = Math.Floor((order.Totals.Subtotal - order.Totals.Discount) * Num("pointsPerDollar"));
+                user.Orders.Add(order);
+                Orders[order.Id] = order;
+            }
         }
 
         public long NextId() => ++_nextId;
@@ -119,14 +153,25 @@ namespace WelneRo.Stubs.PlatformServer
             Locations.FirstOrDefault(l => (long)l["id"] == id) ?? throw ApiError.NotFound("Location " + id);
 
         public IEnumerable<JsonObject> Categories(string brand) => Data["menus"][brand]["categories"].AsArray().Select(c => c.AsObject());
-        public IEnumerable<JsonObject> Products(string brand) => Categories(brand).SelectMany(c => c["products"].AsArray().Select(p => p.AsObject()));
+        /// <summary>The products of a brand's categories; a category's entry { "combo": id } places a combo there instead.</summary>
+        public IEnumerable<JsonObject> Products(string brand) => Categories(brand).SelectMany(c => c["products"].AsArray().Select(p => p.AsObject())).Where(p => p["combo"] == null);
         public IEnumerable<JsonObject> Combos(string brand) => Data["menus"][brand]["combos"].AsArray().Select(c => c.AsObject());
+        public JsonObject Combo(string brand, string id) => Combos(brand).FirstOrDefault(b => (string)b["id"] == id);
+
+        /// <summary>A combo's choices: per item, the products it may hold, the first one the default.</summary>
+        public static List<List<long>> ComboItems(JsonObject combo) =>
+            combo["items"].AsArray().Select(i => i["productIds"].AsArray().Select(id => (long)id).ToList()).ToList();
 
         public JsonObject Product(string brand, long id) =>
             Products(brand).FirstOrDefault(p => (long)p["id"] == id) ?? throw new ApiError(404, "404.1", "Product " + id + " was not found.");
 
-        public static IEnumerable<JsonObject> Modifiers(JsonObject product) =>
-            product["modifierGroups"].AsArray().SelectMany(g => g["modifiers"].AsArray().Select(m => m.AsObject()));
+        /// <summary>Every option of a product: its groups' modifiers and, under each, its child options.</summary>
+        public static IEnumerable<JsonObject> Modifiers(JsonObject product) => product["modifierGroups"].AsArray().SelectMany(g => GroupModifiers(g.AsObject()));
+
+        public static IEnumerable<JsonObject> GroupModifiers(JsonObject group) => WithChildren(group["modifiers"].AsArray());
+
+        private static IEnumerable<JsonObject> WithChildren(JsonArray modifiers) =>
+            modifiers.Select(m => m.AsObject()).SelectMany(m => new[] { m }.Concat(m["modifiers"] is JsonArray children ? WithChildren(children) : Enumerable.Empty<JsonObject>()));
 
         public IEnumerable<JsonObject> RewardsData => Data["rewards"].AsArray().Select(r => r.AsObject());
 
@@ -270,9 +315,10 @@ namespace WelneRo.Stubs.PlatformServer
             {
                 throw new ApiError(400, "400.3", "Size " + line.SizeId + " is not offered for " + product["name"] + ".");
             }
-            foreach (var group in product["modifierGroups"].AsArray())
+            // An included group holds what the product comes with: no count to keep.
+            foreach (var group in product["modifierGroups"].AsArray().Where(g => (bool?)g["included"] != true))
             {
-                var ids = group["modifiers"].AsArray().Select(m => (long)m["id"]).ToList();
+                var ids = GroupModifiers(group.AsObject()).Select(m => (long)m["id"]).ToList();
                 var chosen = line.Modifiers.Where(m => ids.Contains(m.Id)).Sum(m => m.Quantity);
                 if (chosen < (int)group["min"] || chosen > (int)group["max"])
                 {
@@ -305,10 +351,26 @@ namespace WelneRo.Stubs.PlatformServer
         public Totals Price(Cart cart)
         {
             var totals = new Totals { Subtotal = Math.Round(cart.Lines.Sum(l => LinePrice(cart, l, out _)), 2) };
+            // Each combo takes, once per set, one product of each of its items from what no combo took yet.
+            var left = cart.Lines.GroupBy(l => l.ProductId).ToDictionary(g => g.Key, g => g.Sum(l => l.Quantity));
             foreach (var combo in Combos(cart.Brand))
             {
-                var ids = combo["productIds"].AsArray().Select(i => (long)i).ToList();
-                var count = ids.Min(id => cart.Lines.Where(l => l.ProductId == id).Sum(l => l.Quantity));
+                var count = 0;
+                while (true)
+                {
+                    var taken = new Dictionary<long, int>(left);
+                    foreach (var ids in ComboItems(combo))
+                    {
+                        var id = ids.FirstOrDefault(i => taken.GetValueOrDefault(i) > 0);
+                        taken[id] = taken.GetValueOrDefault(id) - 1;
+                    }
+                    if (taken.Values.Any(n => n < 0))
+                    {
+                        break;
+                    }
+                    left = taken;
+                    count++;
+                }
                 if (count > 0)
                 {
                     totals.Discounts.Add((Math.Round((double)combo["discount"] * count, 2), (string)combo["name"]));
@@ -330,14 +392,12 @@ namespace WelneRo.Stubs.PlatformServer
             if (cart.Lines.Count > 0)
             {
                 totals.FeeLines.Add((Num("serviceFee"), "Service fee"));
-                if (cart.Mode == "Delivery" || cart.Mode == "Dispatch")
-                {
-                    totals.FeeLines.Add((Num("deliveryFee"), "Delivery fee"));
-                }
             }
+            // The delivery fee is the handoff charge, counted apart from the fees.
+            totals.Handoff = cart.Mode == "Delivery" || cart.Mode == "Dispatch" ? Num("deliveryFee") : 0.0;
             totals.Fees = Math.Round(totals.FeeLines.Sum(f => f.Amount), 2);
             totals.Tip = cart.Tip;
-            totals.Total = Math.Round(totals.Subtotal - totals.Discount + totals.Tax + totals.Fees + totals.Tip, 2);
+            totals.Total = Math.Round(totals.Subtotal - totals.Discount + totals.Tax + totals.Fees + totals.Handoff + totals.Tip, 2);
             return totals;
         }
 
