@@ -84,9 +84,11 @@ namespace WelneRo.Stubs.PlatformServer
             {
                 var user = c.Store.SignUp(c.Brand, c.Field("email"), c.Field("password"));
                 ApplyProfile(user, c.Body?["userInformation"] ?? c.Body);
-                user.EmailNotifications = c.Body?["emailNotificationEnabled"]?.GetValue<bool>() ?? false;
-                user.PushNotifications = c.Body?["pushNotificationEnabled"]?.GetValue<bool?>() ?? false;
-                user.TextNotifications = c.Body?["sendComplianceTextMessage"]?.GetValue<bool>() ?? false;
+                // BrilaRex sends the flags inside notificationPreferences, the others at the top level.
+                var preferences = c.Body?["notificationPreferences"] ?? c.Body;
+                user.EmailNotifications = preferences?["emailNotificationEnabled"]?.GetValue<bool>() ?? false;
+                user.PushNotifications = preferences?["pushNotificationEnabled"]?.GetValue<bool?>() ?? false;
+                user.TextNotifications = (preferences?["textMessageNotificationEnabled"] ?? c.Body?["sendComplianceTextMessage"])?.GetValue<bool>() ?? false;
                 return Shapes.Auth(c.Store, user, c.Store.IssueToken(user));
             },
             ["SignIn"] = c =>
@@ -528,12 +530,13 @@ namespace WelneRo.Stubs.PlatformServer
                 var user = PaymentUser(c, cart);
                 var method = c.Field("billingmethod") ?? "creditcard";
                 var order = c.Store.Submit(cart, user, method != "cash" && method != "prepaid");
-                if (method == "creditcard" && string.Equals(c.Field("saveonfile"), "true", StringComparison.OrdinalIgnoreCase))
+                if ((method == "creditcard" || method == "storedvalue") && string.Equals(c.Field("saveonfile"), "true", StringComparison.OrdinalIgnoreCase))
                 {
                     var number = c.Field("cardnumber") ?? "";
                     user.Cards.Add(new JsonObject
                     {
-                        ["accountid"] = c.Store.NextId(), ["accounttype"] = "creditcard", ["cardtype"] = c.Field("cardtype") ?? "Visa",
+                        ["accountid"] = c.Store.NextId(), ["accounttype"] = method == "storedvalue" ? "giftcard" : "creditcard", ["cardtype"] = c.Field("cardtype") ?? "Visa",
+                        ["cardnumber"] = method == "storedvalue" ? number : null,
                         ["cardsuffix"] = number.Length >= 4 ? number.Substring(number.Length - 4) : number, ["description"] = "Card",
                         ["expiration"] = c.Field("expirymonth") + "/" + c.Field("expiryyear"), ["isdefault"] = user.Cards.Count == 0, ["removable"] = true, ["balance"] = null,
                     });
@@ -573,7 +576,18 @@ namespace WelneRo.Stubs.PlatformServer
                         }),
                 };
             },
-            ["GiftCardBalance"] = c => new JsonObject { ["balance"] = 0.0, ["success"] = true, ["message"] = "" },
+            ["GiftCardBalance"] = c =>
+            {
+                // By card number and PIN (a basket's gift card scheme), or by a gift card the user keeps on file.
+                var number = c.Arg("billingAccountId") is string account
+                    ? (string)PaymentUser(c, null).Cards.FirstOrDefault(a => a["accountid"]?.ToString() == account)?["cardnumber"]
+                    : c.Field("cardnumber");
+                var card = c.Store.Data["giftCards"].AsArray().FirstOrDefault(g => (string)g["number"] == number?.Replace(" ", "")
+                    && (c.Arg("billingAccountId") != null || (string)g["pin"] == c.Field("pin")));
+                return card == null
+                    ? new JsonObject { ["balance"] = 0.0, ["success"] = false, ["message"] = "The gift card number or PIN is not correct." }
+                    : new JsonObject { ["balance"] = (double)card["balance"], ["success"] = true, ["message"] = "Balance: $" + ((double)card["balance"]).ToString("0.00", CultureInfo.InvariantCulture) };
+            },
         };
 
         // Helpers
@@ -770,7 +784,7 @@ namespace WelneRo.Stubs.PlatformServer
             });
             return new JsonObject
             {
-                ["redemptionId"] = id, ["redemptionStatus"] = "issued", ["redemptionTrackingCode"] = "R" + id, ["redemptionMessage"] = "Show this code at the counter.",
+                ["redemptionId"] = id, ["redemptionStatus"] = "redeemable", ["redemptionTrackingCode"] = "R" + id, ["redemptionMessage"] = "Show this code at the counter.",
                 ["redemptionCreatedAt"] = now, ["redemptionUpdatedAt"] = now, ["redemptionExpiringAt"] = now.AddHours(2),
                 ["redeemableId"] = (long)reward["id"], ["redeemableName"] = (string)reward["name"], ["redeemableDescription"] = (string)reward["termsAndConditions"],
                 ["redeemableImageUrl"] = "", ["redeemedValue"] = (double)reward["value"],

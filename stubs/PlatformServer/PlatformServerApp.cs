@@ -39,10 +39,10 @@ namespace WelneRo.Stubs.PlatformServer
             Build(args).App.Run();
         }
 
-        /// <summary>Starts a server on the given URL (port 0 takes a free port) in this process.</summary>
-        public static async Task<PlatformServer> StartAsync(string url = "http://127.0.0.1:0")
+        /// <summary>Starts a server on the given URL (port 0 takes a free port) in this process, with settings as "--NAME", "VALUE" pairs.</summary>
+        public static async Task<PlatformServer> StartAsync(string url = "http://127.0.0.1:0", params string[] settings)
         {
-            var server = Build(new[] { "--urls", url }, quiet: true);
+            var server = Build(new[] { "--urls", url }.Concat(settings).ToArray(), quiet: true);
             await server.App.StartAsync().ConfigureAwait(false);
             return server;
         }
@@ -56,12 +56,45 @@ namespace WelneRo.Stubs.PlatformServer
             }
             var app = builder.Build();
             var store = new Store(Path.Combine(AppContext.BaseDirectory, "data.json"));
+            // Settings (environment or "--NAME value"): WELNERO_MAINTENANCE=true answers every brand route with 503;
+            // WELNERO_MIN_APP_VERSION answers 426 to an older X-FOCUS-APP-V on every brand route but the health check.
+            var maintenance = string.Equals(app.Configuration["WELNERO_MAINTENANCE"], "true", StringComparison.OrdinalIgnoreCase);
+            var minimum = app.Configuration["WELNERO_MIN_APP_VERSION"];
             foreach (var (brand, method, path, handler) in Routes.All)
             {
                 var run = Handlers.All[handler];
-                app.MapMethods("/" + path, new[] { method }, context => Serve(context, store, brand, run));
+                app.MapMethods("/" + path, new[] { method }, context =>
+                {
+                    if (brand != null && maintenance)
+                    {
+                        return Refuse(context, 503, "The service is down for maintenance.");
+                    }
+                    if (brand != null && handler != "Health" && minimum != null && Older(context.Request.Headers["X-FOCUS-APP-V"], minimum))
+                    {
+                        return Refuse(context, 426, "This version of the app is no longer supported. Please update.");
+                    }
+                    return Serve(context, store, brand, run);
+                });
             }
             return new PlatformServer(app, store);
+        }
+
+        private static Task Refuse(HttpContext context, int status, string message)
+        {
+            context.Response.StatusCode = status;
+            context.Response.ContentType = "application/json; charset=utf-8";
+            return context.Response.WriteAsync(new JsonObject
+            {
+                ["code"] = status.ToString(System.Globalization.CultureInfo.InvariantCulture), ["message"] = message, ["errors"] = new JsonObject(), ["data"] = new JsonObject(),
+            }.ToJsonString());
+        }
+
+        /// <summary>Whether a sent app version ("13", "1.2.3") is below the minimum; a request without one is let through.</summary>
+        private static bool Older(string sent, string minimum)
+        {
+            static Version Parse(string v) => Version.TryParse(v.Contains('.') ? v : v + ".0", out var version) ? version : null;
+            var version = string.IsNullOrEmpty(sent) ? null : Parse(sent);
+            return version != null && Parse(minimum) is Version least && version < least;
         }
 
         private static async Task Serve(HttpContext context, Store store, string brand, Func<Call, JsonNode> run)

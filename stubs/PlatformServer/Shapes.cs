@@ -76,7 +76,7 @@ namespace WelneRo.Stubs.PlatformServer
             var open = Store.IsOpen(location, Store.LocalNow(location));
             var result = new JsonObject
             {
-                ["locationInfo"] = LocationInfo(location), ["status"] = open ? "open" : "closed",
+                ["locationInfo"] = LocationInfo(location), ["status"] = open ? "Open" : "Closed",
                 ["distance"] = distance == null ? null : Math.Round(distance.Value, 2), ["supportOnlineOrdering"] = location["hours"].AsArray().Count > 0,
             };
             if (full)
@@ -446,7 +446,7 @@ namespace WelneRo.Stubs.PlatformServer
                     ["loyaltyPoints"] = user.Points, ["unbankedPoints"] = user.Points, ["bankedCurrency"] = user.Brand == "brilarex" ? user.Points : 0.0, ["expiringBankedCurrency"] = 0.0,
                     ["currentMembershipLevelId"] = (long)level["id"], ["currentMembershipLevel"] = levels.IndexOf(level),
                     ["currentMembershipLevelName"] = (string)level["name"], ["yearlyEarnedLoyaltyPoints"] = user.Points,
-                    ["lifetimeVisits"] = user.Orders.Count, ["currencyExchangeRate"] = 1.0, ["pointsToCurrencyExchangeRate"] = 0.01,
+                    ["lifetimeVisits"] = user.Orders.Count, ["currencyExchangeRate"] = 1.0, ["pointsToCurrencyExchangeRate"] = store.Num("pointsPerDollar"),
                     ["pointsConversionThreshold"] = 100,
                 },
                 ["rewards"] = Array(store.RewardsData.Where(r => (double)r["points"] <= user.Points).Select(r => (JsonNode)Reward(r))),

@@ -263,7 +263,8 @@ namespace WelneRo.Stubs.PlatformServer
             var user = FindUser(brand, email);
             if (user == null || user.Password != password)
             {
-                throw new ApiError(400, "400", "Unauthorized");
+                // ZalnoRel's sign-in maps a 400 "Unauthorized" to invalid credentials; the others map a validation error (422).
+                throw brand == "zalnorel" ? new ApiError(400, "400", "Unauthorized") : new ApiError(422, "422", "The email or password is not correct.");
             }
             return user;
         }
