@@ -183,9 +183,17 @@ namespace WelneRo.Stubs.PlatformServer
             return extensions;
         }
 
-        /// <summary>A combo's product details: its main product's, under the combo's extensions.</summary>
-        public static JsonObject ComboProduct(Store store, string brand, JsonObject combo) =>
-            Product(store.Product(brand, Store.ComboItems(combo)[0][0]), ComboExtensions(combo));
+        /// <summary>A combo's product details: its main product's, with the combo's extensions added to the product's.</summary>
+        public static JsonObject ComboProduct(Store store, string brand, JsonObject combo)
+        {
+            var product = store.Product(brand, Store.ComboItems(combo)[0][0]);
+            var extensions = Extensions(product["extensions"]);
+            foreach (var pair in ComboExtensions(combo))
+            {
+                extensions[pair.Key] = pair.Value?.DeepClone();
+            }
+            return Product(product, extensions);
+        }
 
         public static JsonObject Category(JsonObject category) => new JsonObject
         {
@@ -235,7 +243,7 @@ namespace WelneRo.Stubs.PlatformServer
             var items = combo["items"].AsArray().Select((item, index) =>
             {
                 var products = item["productIds"].AsArray().Select(id => store.Product(brand, (long)id)).ToList();
-                var options = products.Select(p => BundleMenuItem(p)).ToList();
+                var options = products.Select(p => BundleMenuItem(p, brand)).ToList();
                 var selected = index < chosen.Count && products.Any(p => (long)p["id"] == chosen[index]) ? store.Product(brand, chosen[index]) : products[0];
                 return (JsonNode)new JsonObject
                 {
@@ -248,7 +256,7 @@ namespace WelneRo.Stubs.PlatformServer
                             ["extensions"] = new JsonObject(), ["selectedModifiers"] = new JsonArray(), ["items"] = Array(options),
                         })
                         : Array(options),
-                    ["selectedItem"] = BundleMenuItem(selected),
+                    ["selectedItem"] = BundleMenuItem(selected, brand),
                 };
             }).ToList();
             var cost = Store.ComboItems(combo).Sum(ids => (double)store.Product(brand, ids[0])["cost"]);
@@ -259,12 +267,13 @@ namespace WelneRo.Stubs.PlatformServer
             };
         }
 
-        private static JsonNode BundleMenuItem(JsonObject p) => new JsonObject
+        /// <summary>A bundle's product entry; BrilaRex's model holds its product details as an interface no JSON reader fills, so it gets none.</summary>
+        private static JsonNode BundleMenuItem(JsonObject p, string brand) => new JsonObject
         {
             ["id"] = p["id"].ToString(), ["type"] = "product", ["name"] = (string)p["name"], ["calories"] = (double)p["calories"],
             ["cost"] = (double)p["cost"], ["images"] = Images((string)p["name"]), ["extensions"] = Extensions(p["extensions"]),
             ["selectedSizeId"] = p["sizes"].AsArray().FirstOrDefault(s => (bool?)s["default"] == true)?["id"]?.ToString(),
-            ["selectedModifiers"] = new JsonArray(), ["items"] = new JsonArray(), ["product"] = Product(p),
+            ["selectedModifiers"] = new JsonArray(), ["items"] = new JsonArray(), ["product"] = brand == "brilarex" ? null : Product(p),
         };
 
         public static JsonObject UpSellItem(JsonObject p) => new JsonObject
