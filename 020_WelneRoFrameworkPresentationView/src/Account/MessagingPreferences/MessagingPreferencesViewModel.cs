@@ -81,6 +81,32 @@ namespace WelneRo.Framework.Presentation.Views.Account.MessagingPreferences
 		public Command NavigateBackCommand => CommandProvider.Get(NavigateBack);
 
 		/// <summary>
+		/// Creates the e-mail item (its switch saves the change) and, when the brand turns SMS
+		/// notifications on, the SMS item; then loads the current user's preferences into them.
+		/// </summary>
+		public override async Task InitializeAsync(bool recreated)
+		{
+			await base.InitializeAsync(recreated);
+
+			EmailNotificationsViewModel = MessagingPreferencesItemViewModel.Create(
+				Strings.Profile_MessagingPreferences_Email_Notifications,
+				Strings.Profile_MessagingPreferences_Email_Notifications_Description,
+				true,
+				ChangeEmailNotificationAsync);
+
+			if (_toggleFeatureConfig.EnableSmsNotifications)
+			{
+				SmsNotificartionViewModel = SmsNotificationPreferencesItemViewModel.Create(Strings.Profile_MessagingPreferences_Sms_Notifications);
+			}
+
+			await _operationFactory.Create(this)
+				.WithLoadingNotification()
+				.WithExpressionAsync(token => _getNotificationPreferencesCommand.InvokeAsync(token))
+				.OnSuccess(ApplyNotificationPreferences)
+				.ExecuteAsync(CancellationToken.None);
+		}
+
+		/// <summary>
 		/// The update sends both flags together; the text-message flag is taken from the current
 		/// SMS item, or false while that item does not exist.
 		/// </summary>
