@@ -576,6 +576,18 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderReview
             // Holds the latest checkout order for the validation, analytics and
             // special-instruction code in this class.
             _checkoutOrder = checkoutOrder;
+
+            // The special instructions button comes with the first loaded order and shows its text.
+            SpecialInstructionInfoViewModel ??= new SpecialInstructionInfoViewModel(
+                Strings.OrderReview_SpecialInstructionsButton,
+                NavigateToSpecialInstructionsAsync);
+            SpecialInstructionInfoViewModel.SetSpecialInstructionText(checkoutOrder?.Order?.SpecialInstructions);
+        }
+
+        private Task NavigateToSpecialInstructionsAsync()
+        {
+            _navigationService.NavigateToSpecialInstructions(this, new SpecialInstructionsParameters(SpecialInstructions));
+            return Task.CompletedTask;
         }
 
         private void AddItems()
@@ -742,8 +754,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderReview
 
         public async void HandleResult(ResultCode resultCode, Result result)
         {
-            // SpecialInstructionInfoViewModel is never assigned in this class, so this call and
-            // the success callback in SetSpecialInstructionAsync depend on it being set elsewhere.
+            // Re-enables the special instructions button after the dialog it opened returns.
             SpecialInstructionInfoViewModel?.HandleResult(resultCode, result);
 
             // The promo code view model gets the first chance at every result; when it reports the
