@@ -1091,6 +1091,9 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f0b1c25
 			public static int order_checkout_content_scrollview = 2131434533;
 			
+			// aapt resource value: 0x7f0b1c2e
+			public static int order_checkout_details = 2131434542;
+			
 			// aapt resource value: 0x7f0b1c26
 			public static int order_checkout_indicator_view = 2131434534;
 			

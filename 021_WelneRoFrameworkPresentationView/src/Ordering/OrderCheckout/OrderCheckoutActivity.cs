@@ -11,6 +11,7 @@ using FlexiMvvm.ValueConverters;
 using FlexiMvvm.ViewModels;
 using FlexiMvvm.Views;
 using WelneRo.Framework.Presentation.Views.Ordering.Components.OrderContactInfo;
+using WelneRo.Framework.Presentation.Views.Ordering.Components.OrderDetails;
 using WelneRo.Framework.Presentation.Views.Ordering.OrderCheckout.OrderSummary;
 using WelneRo.Framework.Presentation.Views.Ordering.OrderCheckout.PaymentMethods;
 using WelneRo.Framework.Resources;
@@ -36,6 +37,8 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderCheckout
         private TextView TitleTextView { get; set; }
 
         private NestedScrollView ContentScrollView { get; set; }
+
+        private OrderDetailsViewHolder OrderDetailsViewHolder { get; set; }
 
         private CheckoutOrderSummaryViewHolder CheckoutOrderSummaryViewHolder { get; set; }
 
@@ -63,6 +66,8 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderCheckout
 
             TitleTextView = FindViewById<TextView>(Resource.Id.order_checkout_title_textview);
             ContentScrollView = FindViewById<NestedScrollView>(Resource.Id.order_checkout_content_scrollview);
+
+            OrderDetailsViewHolder = new OrderDetailsViewHolder(FindViewById(Resource.Id.order_checkout_details));
 
             CheckoutOrderSummaryViewHolder = new CheckoutOrderSummaryViewHolder(FindViewById(Resource.Id.order_checkout_summary_view));
 
@@ -108,6 +113,8 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderCheckout
             bindingSet.Bind(ActivityIndicatorViewHolder).For(v => v.SetViewModelBinding()).To(vm => vm.ActivityIndicatorViewModel);
 
             bindingSet.Bind(TitleTextView).For(v => v.TextBinding()).To(vm => vm.Title);
+
+            bindingSet.Bind(OrderDetailsViewHolder).For(v => v.SetViewModelBinding()).To(vm => vm.OrderDetailsViewModel);
 
             bindingSet.Bind(CheckoutOrderSummaryViewHolder).For(v => v.SetViewModelBinding()).To(vm => vm.CheckoutOrderSummaryViewModel);
 

@@ -1,0 +1,64 @@
+using System.Linq;
+using System.Threading.Tasks;
+using WelneRo.Stubs.PlatformServer;
+using WelneRo.Tests.Apps;
+using Xunit;
+
+namespace WelneRo.Tests.BrilaRex
+{
+    public class BrilaRexBasketHostFlowTests
+    {
+        /// <summary>A guest at Main Street picks it up at the station and puts a burger in the basket, which opens the order review.</summary>
+        private static readonly string[] ToOrderReview =
+        {
+            "tap new_rewards_skip_button", "tap welcome_skip_button", "tap startOrderBtn", "item order_type_recycler_view 0",
+            "screen", "tap empty_state_action_button", "screen",
+            "item location_list_locations_recycler_view 1", "tap favorite_location_confirmation_cancel_button",
+            "screen", "item pickup_options_recycler_view 0", "screen", "item menu_recyclerView 1", "screen",
+            "item submenu 1", "screen", "tap orderButton", "tap basket_basket_button", "tap button_stack_secondary_button", "screen",
+        };
+
+        /// <summary>
+        /// The guest opens special instructions from the order review, types them in the prompt and confirms:
+        /// the basket's cart carries them and the review shows them.
+        /// </summary>
+        [Fact]
+        public async Task Guest_adds_special_instructions_in_the_basket()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAtAsync("BrilaRex", server.Url, "39.7817,-89.6501", ToOrderReview.Concat(new[]
+            {
+                "tap order_review_special_instructions_navigationbutton", "screen",
+                "type prompt_customtextinputlayout/text_input_edit_text No onions please", "tap prompt_confirm_button", "screen",
+            }).ToArray());
+
+            Assert.Contains("SpecialInstructionsDialogFragment", AppHost.Screens(output));
+            Assert.Equal("OrderReviewActivity", AppHost.Screens(output).Last());
+            Assert.Contains("navigation_button_description_textview TextView \"No onions please\"", output.Split("== ").Last());
+            Assert.Contains(server.Store.Carts.Values, cart => cart.SpecialInstructions == "No onions please");
+            Assert.DoesNotContain("# error", output);
+        }
+
+        /// <summary>
+        /// At checkout the order details can be changed: the pickup time shows with its change button,
+        /// which opens the pickup time screen.
+        /// </summary>
+        [Fact]
+        public async Task Guest_changes_the_pickup_time_at_checkout()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAtAsync("BrilaRex", server.Url, "39.7817,-89.6501", ToOrderReview.Concat(new[]
+            {
+                "tap order_review_to_checkout_button", "screen", "tap order_details_time_item/order_details_item_action_button", "screen",
+            }).ToArray());
+
+            var checkout = output.Split("== ").Last(screen => screen.StartsWith("OrderCheckoutActivity"));
+            Assert.Contains("order_details_item_description_textview TextView \"Order details time mode asap 15\"\n" +
+                "          order_details_item_action_button Button \"Order details change\"", checkout);
+            Assert.Equal("PickupTimeActivity", AppHost.Screens(output).Last());
+            Assert.DoesNotContain("# error", output);
+        }
+    }
+}
