@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using System.Threading;
 using System.Threading.Tasks;
@@ -10,7 +11,7 @@ namespace WelneRo.BrilaRex.Application.Services.Locations
     /// <summary>
     /// The platform keeps one favorite location per user, its default location: the favorites are that
     /// location alone, adding a favorite makes it the default, and the default can be replaced but not
-    /// removed. Every change is published with the new list.
+    /// removed. Every change is published with the new list, after the current one.
     /// </summary>
     public class FavoriteLocationService : IFavoriteLocationService
     {
@@ -22,7 +23,11 @@ namespace WelneRo.BrilaRex.Application.Services.Locations
             _defaultLocationService = defaultLocationService ?? throw new ArgumentNullException(nameof(defaultLocationService));
         }
 
-        public IObservable<IReadOnlyCollection<Location>> FavoriteLocationsChanged => _favoriteLocationsChanged;
+        /// <summary>
+        /// Each subscriber first gets the current favorites (when they can be read), then every change.
+        /// </summary>
+        public IObservable<IReadOnlyCollection<Location>> FavoriteLocationsChanged =>
+            Observable.FromAsync(GetFavoriteLocationsAsync).OnErrorResumeNext(_favoriteLocationsChanged);
 
         public async Task<IReadOnlyCollection<Location>> GetFavoriteLocationsAsync(CancellationToken cancellationToken = default)
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using System.Threading;
 using System.Threading.Tasks;
@@ -12,7 +13,7 @@ namespace WelneRo.Mitenex.Application.Services.Locations
 {
     /// <summary>
     /// The signed-in user's favorite locations, kept by the platform; each is read in full through
-    /// the location service. Every change is published with the new list.
+    /// the location service. Every change is published with the new list, after the current one.
     /// </summary>
     public class FavoriteLocationService : IFavoriteLocationService
     {
@@ -26,7 +27,11 @@ namespace WelneRo.Mitenex.Application.Services.Locations
             _locationService = locationService ?? throw new ArgumentNullException(nameof(locationService));
         }
 
-        public IObservable<IReadOnlyCollection<Location>> FavoriteLocationsChanged => _favoriteLocationsChanged;
+        /// <summary>
+        /// Each subscriber first gets the current favorites (when they can be read), then every change.
+        /// </summary>
+        public IObservable<IReadOnlyCollection<Location>> FavoriteLocationsChanged =>
+            Observable.FromAsync(GetFavoriteLocationsAsync).OnErrorResumeNext(_favoriteLocationsChanged);
 
         public async Task<IReadOnlyCollection<Location>> GetFavoriteLocationsAsync(CancellationToken cancellationToken = default)
         {
