@@ -80,6 +80,7 @@ namespace WelneRo.BrilaRex.Common.Resources
         /// </summary>
         public static string App_Name => ResourceManager.GetString(nameof(App_Name), Culture).SelfOrEmpty();
         public static string Accessibility_Back_Text => ResourceManager.GetString(nameof(Accessibility_Back_Text), Culture).SelfOrEmpty();
+        public static string Accessibility_SideBarMenu_Text => ResourceManager.GetString(nameof(Accessibility_SideBarMenu_Text), Culture).SelfOrEmpty();
         public static string Accessibility_Clear_Text => ResourceManager.GetString(nameof(Accessibility_Clear_Text), Culture).SelfOrEmpty();
         public static string Accessibility_Search_Text => ResourceManager.GetString(nameof(Accessibility_Search_Text), Culture).SelfOrEmpty();
         public static string Accessibility_Loading_View_Start_Text => ResourceManager.GetString(nameof(Accessibility_Loading_View_Start_Text), Culture).SelfOrEmpty();

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Threading.Tasks;
 using WelneRo.Stubs.PlatformServer;
 using WelneRo.Tests.Apps;
@@ -41,6 +42,39 @@ namespace WelneRo.Tests.BrilaRex
                 "tap forgotPasswordSubmit", "type forgotPasswordEmailInputEditText ann@example.com", "tap forgotPasswordSubmit");
 
             Assert.Equal(new[] { "ForgotPasswordDialogFragment", "SignInActivity" }, AppHost.Screens(output)[^2..]);
+            Assert.DoesNotContain("no view with id", output);
+            Assert.DoesNotContain("# error", output);
+        }
+    
+        /// <summary>A user whose default location is Main Street picks it to order and goes on without "Set as favourite?".</summary>
+        [Fact]
+        public async Task Favourite_location_is_not_offered_as_favourite_again()
+        {
+            _server.Store.SignUp("brilarex", "ann@example.com", "Secret123!").DefaultLocationId = 101;
+
+            var output = await AppHost.RunAtAsync("BrilaRex", _server.Url, "39.7817,-89.6501",
+                "tap new_rewards_skip_button", "tap welcome_sign_in_button", "type sign_in_email_edittext ann@example.com",
+                "type sign_in_password_edittext Secret123!", "tap sign_in_button", "tap startOrderBtn", "item order_type_recycler_view 0",
+                "screen", "item location_list_locations_recycler_view 1", "screen");
+
+            Assert.Contains("location_list_section_header_title_text_view TextView \"Favorite location\"", output);
+            Assert.Equal(new[] { "LocationsActivity", "PickupOptionsActivity" }, AppHost.Screens(output).Distinct().TakeLast(2));
+            Assert.DoesNotContain("# error", output);
+        }
+    
+        /// <summary>Menu, opened as the side bar's root, reopens the side bar from its toolbar's hamburger item.</summary>
+        [Fact]
+        public async Task Menu_reopens_the_side_bar()
+        {
+            _server.Store.SignUp("brilarex", "ann@example.com", "Secret123!");
+
+            var output = await AppHost.RunAsync("BrilaRex", _server.Url,
+                "tap new_rewards_skip_button", "tap welcome_sign_in_button", "type sign_in_email_edittext ann@example.com",
+                "type sign_in_password_edittext Secret123!", "tap sign_in_button", "tap hamburgerButton",
+                "tap side_bar_menu_our_menu_button", "tap hamburgerButton", "tap side_bar_menu_rewards_button");
+
+            Assert.Contains("custom_appbar_toolbar_title TextView \"Menu title text\"", output);
+            Assert.Contains("custom_appbar_toolbar_title TextView \"Rewards title text\"", output);
             Assert.DoesNotContain("no view with id", output);
             Assert.DoesNotContain("# error", output);
         }

@@ -8,6 +8,7 @@ using FlexiMvvm.Bindings;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Views;
 using WelneRo.Framework.Views.DatePicker;
+using WelneRo.BrilaRex.Common.Resources;
 using WelneRo.BrilaRex.Droid.Views.Shared.ActivityIndicator;
 using WelneRo.BrilaRex.Presentation.ViewModels.SideBar;
 
@@ -16,7 +17,7 @@ namespace WelneRo.BrilaRex.Droid.Views.SideBar
     /// <summary>
     /// Main screen after sign-in: one content area for the side bar entries (home, menu, rewards,
     /// recents, profile) and the side bar menu over it, opened from the content's hamburger
-    /// button and closed when an entry is chosen.
+    /// button or toolbar item and closed when an entry is chosen.
     /// </summary>
     [Activity(Theme = "@style/AppTheme.NoActionBar")]
     public class SideBarHostActivity : BindableAppCompatActivityBase<SideBarViewModel, SideBarParameters>, ISideBarHost,
@@ -74,6 +75,27 @@ namespace WelneRo.BrilaRex.Droid.Views.SideBar
         public void OpenDrawer()
         {
             MenuContainer.Visibility = ViewStates.Visible;
+        }
+
+        /// <summary>
+        /// Each content screen sets its toolbar as the action bar; the hamburger item shown there
+        /// opens the side bar menu.
+        /// </summary>
+        public override bool OnCreateOptionsMenu(IMenu menu)
+        {
+            menu.Add(0, Resource.Id.hamburgerButton, 0, Strings.Accessibility_SideBarMenu_Text);
+            return true;
+        }
+
+        public override bool OnOptionsItemSelected(IMenuItem item)
+        {
+            if (item.ItemId == Resource.Id.hamburgerButton)
+            {
+                OpenDrawer();
+                return true;
+            }
+
+            return base.OnOptionsItemSelected(item);
         }
 
         /// <summary>
