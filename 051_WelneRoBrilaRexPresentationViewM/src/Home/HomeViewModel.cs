@@ -28,6 +28,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Home
     public class HomeViewModel : LifecycleViewModelBase<HomeParameters>, IViewModelWithLoadingStatus, ILifecycleViewModelWithResultHandler
     {
         private readonly INavigationService _navigationService;
+        private readonly IOrderingNavigationService _orderingNavigationService;
         private readonly IOperationFactory _operationFactory;
         private readonly ILoggerFactory _loggerFactory;
         private readonly IOrderingStateService _orderingStateService;
@@ -62,6 +63,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Home
             IApplicationContextService applicationContextService)
         {
             _navigationService = navigationService;
+            _orderingNavigationService = orderingNavigationService;
             _operationFactory = operationFactory;
             _loggerFactory = loggerFactory;
             _orderingStateService = orderingStateService;
@@ -83,7 +85,8 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Home
 
         /// <summary>
         /// A guest gets the guest state; a signed-in user gets the points radar and reward actions.
-        /// A start-order link opens the order type choice (or its confirmation) at once.
+        /// A start-order link opens the order type choice (or its confirmation) at once, an order link
+        /// the order review.
         /// </summary>
         public override async Task InitializeAsync(HomeParameters parameters, bool recreated)
         {
@@ -111,6 +114,12 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Home
             if (parameters?.StartAnOrder == true)
             {
                 _headerItem.SelectOrderTypeOrConfirm(await _orderingStateService.GetValueAsync());
+            }
+
+            var orderReviewParameters = parameters?.OrderReviewParameters;
+            if (orderReviewParameters != null)
+            {
+                _orderingNavigationService.NavigateToOrderReview(this, orderReviewParameters);
             }
         }
 
