@@ -746,7 +746,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Welcome
                 {
                     UserName = userShortProfile.FirstName;
                     // The header title is set to the first name loaded without a network call.
-                    _welcomeHeaderItem.SetTitle(IsAuthorized, UserName);
+                    _welcomeHeaderItem.SetTitle(!IsAuthorized, UserName);
                 })
                 .ExecuteAsync();
         }
