@@ -4112,6 +4112,9 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B101A
 			public static int add_credit_card_zip_code_text_input_layout = 2131431450;
 			
+			// aapt resource value: 0x7F0BC0CE
+			public static int add_special_instructions_edit_text = 2131476686;
+			
 			// aapt resource value: 0x7F0BC02E
 			public static int add_special_instructions_text_input_layout = 2131476526;
 			
