@@ -316,9 +316,12 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Welcome
 
         public Command GetStartedCommand => CommandProvider.Get(GetStarted);
 
-        public Command<WelcomeMenuItemViewModel> NavigateToProductDetailsCommand => CommandProvider.Get<WelcomeMenuItemViewModel>(item =>
+        // The list's taps come from every row (header, footer, favourites, recent orders); only a
+        // menu item opens its submenu.
+        public Command<object> NavigateToProductDetailsCommand => CommandProvider.Get<object>(item =>
         {
-            NavigateToSubmenu(item, trackAnalytics: true);
+            if (item is WelcomeMenuItemViewModel menuItem)
+                NavigateToSubmenu(menuItem, trackAnalytics: true);
         });
 
         public Command NavigateToEarnPointsCommand => CommandProvider.Get(NavigateToEarnPoints);

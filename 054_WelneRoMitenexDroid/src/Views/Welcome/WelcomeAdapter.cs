@@ -131,7 +131,7 @@ namespace WelneRo.Mitenex.Droid.Views.Welcome
                     {
                         var stateComponent = new WelneRo.Framework.Presentation.Views.ScrollableAlternativeScreenStateComponent(parent.Context);
 
-                        return new EmptyStateItemViewHolder(stateComponent);
+                        return new WelneRo.Mitenex.Droid.Views.Shared.Controls.EmptyStateItemViewHolder(stateComponent);
                     }
                 case RecentOrderProductItemViewType:
                     {
