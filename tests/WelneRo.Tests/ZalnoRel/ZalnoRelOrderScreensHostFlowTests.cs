@@ -84,21 +84,24 @@ namespace WelneRo.Tests.ZalnoRel
         }
 
         /// <summary>
-        /// At the checkout the guest opens the gift card form and submits a card number and PIN; the card service's
-        /// answer (no balance, as the billing stand-in gives) shows in the form.
+        /// At the checkout the guest opens the gift card form: a wrong PIN is refused with the card service's message,
+        /// the right one adds the seeded card, which the checkout then lists.
         /// </summary>
         [Fact]
-        public async Task Gift_card_form_checks_the_card_entered()
+        public async Task Gift_card_form_adds_the_card_entered()
         {
             await using var server = await PlatformServerApp.StartAsync();
 
             var output = await AppHost.RunAtAsync("ZalnoRel", server.Url, "39.7817,-89.6501", [.. FirstProductInTheBasket,
                 "tap button_stack_secondary_button", "tap order_review_time_navigation_button", "screen", "tap activity_pickup_btn_continue",
                 "screen", "tap order_review_continue_button", "screen", "tap ufm_btn_add_gift_card", "screen",
-                "type cardNumber_et 6006491234567890123", "type pinCode_et/SecureToggleEdit_TextEdit 1234", "tap accept_b", "screen"]);
+                "type cardNumber_et 6006491234567890", "type pinCode_et/SecureToggleEdit_TextEdit 9999", "tap accept_b", "screen",
+                "type pinCode_et/SecureToggleEdit_TextEdit 1234", "tap accept_b", "screen", "screen"]);
 
-            Assert.Contains("== AddGiftCardDialogFragment", output);
-            Assert.Contains("errorMessage_tv TextView \"Add gift card error message zero balance.\"", output.Substring(output.LastIndexOf("== ")));
+            Assert.Contains("errorMessage_tv TextView \"Add gift card error message incorrect details.\"", output);
+            var checkout = output.Substring(output.LastIndexOf("== "));
+            Assert.StartsWith("== OrderCheckoutActivity", checkout);
+            Assert.Contains("ufm_tv_card_number TextView \"•••• 7890\"", checkout);
             Assert.DoesNotContain("# error", output);
         }
 
@@ -137,6 +140,7 @@ namespace WelneRo.Tests.ZalnoRel
             var main = output.Substring(output.LastIndexOf("== MainActivity"));
             Assert.Equal(new[] { "mOrderNav_btn_menu", "mOrderNav_btn_rewards", "mOrderNav_btn_order" },
                 Regex.Matches(main, @"(mOrderNav_btn_\w+) BottomNavigationItemView").Select(m => m.Groups[1].Value).ToArray());
+            Assert.DoesNotContain("# error", output);
         }
     }
 }

@@ -321,9 +321,8 @@ namespace WelneRo.ZalnoRel.Droid.Views.Main
             // Casts the first child of the tab bar to its menu view, which holds one item view per
             // tab in menu order.
             var menuView = (BottomNavigationMenuView)_bottomNavigationView.GetChildAt(0);
-            // Takes the fifth item of the menu, so the tab bar must have at least five items; with
-            // fewer, GetChildAt returns null and the badge cannot be attached.
-            var iconView = (BottomNavigationItemView)menuView.GetChildAt(4);
+            // Takes the order tab's item (the basket), wherever it stands in the tab bar.
+            var iconView = menuView.FindViewById<BottomNavigationItemView>(Resource.Id.mOrderNav_btn_order);
             // Inflated with the menu as parent but not attached, so the badge's layout params come
             // from the menu view; it is then added to the item view.
             _notificationBadge = LayoutInflater.Inflate(Resource.Layout.reward_tab_badge, menuView, false);
