@@ -8274,6 +8274,9 @@ namespace WelneRo.ZalnoRel.Droid
 			// aapt resource value: 0x7F0B8418
 			public static int store_details_directions_button = 2131461144;
 			
+			// aapt resource value: 0x7F0B8419
+			public static int rewardInfoFieldReceiptView = 2131461145;
+			
 		}
 		
 		public partial class Layout

@@ -119,6 +119,10 @@ namespace WelneRo.ZalnoRel.Droid.Views.Rewards
             _myoffersControl = view.FindViewById<MyOffersControl>(Resource.Id.rewardMyOffersControl);
             _unlockGiftControl = view.FindViewById<UnlockGiftControl>(Resource.Id.rewardUnlockGiftControl);
             _rewardsFooterView = view.FindViewById<RewardsFooterView>(Resource.Id.rewardFooterView);
+            _infoFieldReceiptView = view.FindViewById<InfoFieldWithNavigateView>(Resource.Id.rewardInfoFieldReceiptView);
+            _infoFieldReceiptView.SetTitleText(Common.Resources.Strings.Rewards_Info_Field_Receipt_Title_Text);
+            _infoFieldReceiptView.SetDescriptionText(Common.Resources.Strings.Rewards_Info_Field_Receipt_Description_Text);
+            _infoFieldReceiptView.SetTextLinkText(Common.Resources.Strings.Rewards_Info_Field_Receipt_Text_Link_Text);
             return view;
         }
 
@@ -201,6 +205,11 @@ namespace WelneRo.ZalnoRel.Droid.Views.Rewards
              bindingSet.Bind(_rewardsFooterView.RewardsAndOffersHistortyButton)
                       .For(v => v.ClickBinding())
                       .To(vm => vm.NavigateToRewardsHistoryCommand);
+
+            // The receipt info field's link opens the points description.
+            bindingSet.Bind(_infoFieldReceiptView.TextLinkTextView)
+                      .For(v => v.ClickBinding())
+                      .To(vm => vm.PointsInfoCommand);
         }
 
 
