@@ -21,8 +21,13 @@ namespace WelneRo.Framework.Presentation.Views
             CultureInfo culture)
         {
             // Finds the drawable by name in the current activity's package at run time. An unknown
-            // name yields 0 rather than throwing. A current activity must be registered with the
-            // plugin first.
+            // name yields 0 rather than throwing, and so does None (no name: no image). A current
+            // activity must be registered with the plugin first.
+            if (value.ResourceName is null)
+            {
+                return ConversionResult<int>.SetValue(0);
+            }
+
             var activity = Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity;
             return ConversionResult<int>.SetValue(activity.Resources
                 .GetIdentifier(value.ResourceName, "drawable", activity.PackageName));

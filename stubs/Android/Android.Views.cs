@@ -699,9 +699,13 @@ namespace Android.Views
             ApplyAttributes(view, attrs);
             if (!(view is ViewGroup))
                 view.FinishInflate();
-            // A <fragment android:name="..."> tag: the activity's fragment manager adds that fragment in the tag's place.
+            // A <fragment android:name="..."> tag: the activity's fragment manager adds that fragment in the tag's place (known by id at once).
             if (element.Name.LocalName == "fragment" && (attrs.GetAttributeValue("name") ?? attrs.GetAttributeValue("class")) is string fragmentName && Context is AndroidX.Fragment.App.FragmentActivity activity)
-                activity.SupportFragmentManager.BeginTransaction().Add(view.Id, (AndroidX.Fragment.App.Fragment)Activator.CreateInstance(ResolveFragmentType(fragmentName))).Commit();
+            {
+                var fragment = (AndroidX.Fragment.App.Fragment)Activator.CreateInstance(ResolveFragmentType(fragmentName));
+                activity.SupportFragmentManager.AddFromLayout(fragment, view.Id);
+                activity.SupportFragmentManager.BeginTransaction().Add(view.Id, fragment).Commit();
+            }
             return view;
         }
 

@@ -343,6 +343,15 @@ namespace AndroidX.Fragment.App
         public Fragment FindFragmentById(int id) => fragments.LastOrDefault(f => f.Id == id);
         readonly List<Action> pendingTransactions = new List<Action>();
 
+        /// <summary>A fragment of a layout's &lt;fragment&gt; tag: found by its id as soon as the layout is inflated, as on a device; its view comes with the transaction that adds it.</summary>
+        internal void AddFromLayout(Fragment fragment, int id)
+        {
+            fragment.Id = id;
+            fragment.ParentFragmentManager = this;
+            if (!fragments.Contains(fragment))
+                fragments.Add(fragment);
+        }
+
         internal void Enqueue(FragmentTransaction transaction, List<FragmentOperation> operations)
         {
             if (ActivityHost.Current == null)
