@@ -100,7 +100,7 @@ namespace WelneRo.Tests.Server
             await using var server = await PlatformServerApp.StartAsync();
             var menu = (await Send(server, "GET", Mitenex + "menu/GetLocationMenu/101")).Body["items"].AsArray();
             var tacos = menu.Single(c => (string)c["extensions"]["categorydisplaymode"] == "itemsassizes");
-            var combo = menu.SelectMany(c => c["items"].AsArray()).First(i => i["product"]["extensions"]["bundledisplaymode"] != null);
+            var combo = menu.SelectMany(c => c["items"].AsArray()).First(i => i["product"]["extensions"]["bundletypeid"] != null);
             var details = (await Send(server, "GET", Mitenex + "menu/GetProductDetails/101/" + combo["id"])).Body;
             var americano = (await Send(server, "GET", Mitenex + "menu/GetProductDetails/101/3002")).Body;
 
