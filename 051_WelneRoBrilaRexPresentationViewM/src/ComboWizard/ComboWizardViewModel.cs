@@ -20,6 +20,8 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard
     {
         private readonly INavigationService _navigationService;
         private readonly IComboWizardMediator _comboWizardMediator;
+        private ComboWizardParameters _parameters;
+        private bool _isModeSetUp;
 
         public ComboWizardViewModel(INavigationService navigationService, IComboWizardMediator comboWizardMediator)
         {
@@ -44,6 +46,24 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard
                 .RequestedWeakSubscribe(CompleteFlow_Requested)
                 .TrackBy(LifecycleDisposable);
 
+            _parameters = parameters;
+        }
+
+        /// <summary>
+        /// The screen subscribes to the mode interactions once it is created, so the wizard is set
+        /// up on the first activation, for the mode the host was opened with.
+        /// </summary>
+        protected override void OnActivate()
+        {
+            base.OnActivate();
+
+            if (_isModeSetUp)
+            {
+                return;
+            }
+
+            _isModeSetUp = true;
+            var parameters = _parameters;
             switch (parameters.Mode)
             {
                 case ComboWizardMode.Extended:

@@ -233,6 +233,8 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
 
             _interactor = _productDetailsInteractorFactory.GetInteractor(parameters.Mode);
             _interactor.Init(this, ProductChanged, LifecycleDisposable);
+            // The combo interactor loads the product with the bundle id of the page's snapshot.
+            _currentProductSubject.OnNext(new CurrentProductInfo { ComboBundleId = parameters.ComboBundleId });
 
             var orderingState = await _orderingStateService.GetValueAsync();
             var product = await _interactor.GetProductAsync(orderingState?.LocationId ?? 0, parameters.ProductId, LifecycleCancellationToken);

@@ -1,0 +1,70 @@
+using System.Linq;
+using System.Threading.Tasks;
+using WelneRo.Stubs.PlatformServer;
+using WelneRo.Tests.Apps;
+using Xunit;
+
+namespace WelneRo.Tests.BrilaRex
+{
+    public sealed class BrilaRexProductScreensHostFlowTests : IAsyncLifetime
+    {
+        private PlatformServer _server;
+
+        public async Task InitializeAsync() => _server = await PlatformServerApp.StartAsync();
+
+        public async Task DisposeAsync() => await _server.DisposeAsync();
+
+        /// <summary>The seeded member picks pickup at Main Street and opens the burgers.</summary>
+        private static readonly string[] ToBurgers =
+        {
+            "tap new_rewards_skip_button", "tap welcome_sign_in_button", "type sign_in_email_edittext member@brilarex.test",
+            "type sign_in_password_edittext Member123!", "tap sign_in_button", "tap startOrderBtn", "item order_type_recycler_view 0",
+            "screen", "tap empty_state_action_button", "screen", "item location_list_locations_recycler_view 1",
+            "tap favorite_location_confirmation_cancel_button", "screen", "item pickup_options_recycler_view 0", "screen",
+            "item menu_recyclerView 1", "screen",
+        };
+
+        private static string Last(string output, string screen) => output.Substring(output.LastIndexOf("== " + screen));
+
+        /// <summary>
+        /// The Classic Burger in its double size; customizing it, the bun is swapped for a lettuce wrap and the
+        /// included ingredients list the bun and the lettuce.
+        /// </summary>
+        [Fact]
+        public async Task Burger_size_swap_and_included_ingredients()
+        {
+            var output = await AppHost.RunAtAsync("BrilaRex", _server.Url, "39.7817,-89.6501", ToBurgers.Concat(new[]
+            {
+                "item submenu 1", "screen", "item productSizesRecyclerView 1", "screen", "tap btn_product_details_customize", "screen",
+                "tap ing_customize_btn", "item productInfoRecyclerView 3", "screen", "tap view_btn",
+            }).ToArray());
+
+            Assert.Contains("orderButton Button \"Add to basket $10.50\"", Last(output, "ProductDetailsActivity"));
+            Assert.Contains("name_text_view TextView \"Lettuce wrap\"", Last(output, "ProductCustomizationActivity"));
+            var included = Last(output, "IncludedIngredientsFragment");
+            Assert.Contains("NameTextView TextView \"Brioche bun\"", included);
+            Assert.Contains("NameTextView TextView \"Lettuce\"", included);
+            Assert.DoesNotContain("# error", output);
+        }
+
+        /// <summary>
+        /// The Classic meal makes a pick-two combo: the wizard offers the sides, onion rings in their large size
+        /// replace the fries, and the review totals the meal less its discount.
+        /// </summary>
+        [Fact]
+        public async Task Classic_meal_combo_reaches_its_review()
+        {
+            var output = await AppHost.RunAtAsync("BrilaRex", _server.Url, "39.7817,-89.6501", ToBurgers.Concat(new[]
+            {
+                "item submenu 3", "screen", "tap btn_product_details_choose_two", "screen", "item products 2", "screen",
+                "item productSizesRecyclerView 1", "tap orderButton", "screen",
+            }).ToArray());
+
+            Assert.Contains("name_text_view TextView \"Fries\"", Last(output, "ComboWizardActivity"));
+            var review = Last(output, "ComboReviewActivity");
+            Assert.Contains("combo_review_product_item_title_text_view TextView \"Onion Rings\"", review);
+            Assert.Contains("combo_review_apply_button Button \"Apply bundle action $11.00\"", review);
+            Assert.DoesNotContain("# error", output);
+        }
+    }
+}
