@@ -8262,6 +8262,21 @@ namespace WelneRo.ZalnoRel.Droid
 			// aapt resource value: 0x7F0B82E1
 			public static int addTipSectionView = 2131460833;
 			
+			// aapt resource value: 0x7F0B8415
+			public static int store_details_store_view = 2131461141;
+			
+			// aapt resource value: 0x7F0B8416
+			public static int store_details_working_hours_recycler_view = 2131461142;
+			
+			// aapt resource value: 0x7F0B8417
+			public static int store_details_phone_button = 2131461143;
+			
+			// aapt resource value: 0x7F0B8418
+			public static int store_details_directions_button = 2131461144;
+			
+			// aapt resource value: 0x7F0B8419
+			public static int rewardInfoFieldReceiptView = 2131461145;
+			
 		}
 		
 		public partial class Layout
@@ -9212,6 +9227,15 @@ namespace WelneRo.ZalnoRel.Droid
 			
 			// aapt resource value: 0x7F13800A
 			public static int payment_options_empty_state = 2131984394;
+			
+			// aapt resource value: 0x7F13800B
+			public static int unauthorized_go_to_welcome = 2131984395;
+			
+			// aapt resource value: 0x7F13800C
+			public static int continue_with_facebook = 2131984396;
+			
+			// aapt resource value: 0x7F13800D
+			public static int order_here = 2131984397;
 			
 		}
 		
