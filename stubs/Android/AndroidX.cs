@@ -343,6 +343,15 @@ namespace AndroidX.Fragment.App
         public Fragment FindFragmentById(int id) => fragments.LastOrDefault(f => f.Id == id);
         readonly List<Action> pendingTransactions = new List<Action>();
 
+        /// <summary>A fragment of a layout's &lt;fragment&gt; tag: found by its id as soon as the layout is inflated, as on a device; its view comes with the transaction that adds it.</summary>
+        internal void AddFromLayout(Fragment fragment, int id)
+        {
+            fragment.Id = id;
+            fragment.ParentFragmentManager = this;
+            if (!fragments.Contains(fragment))
+                fragments.Add(fragment);
+        }
+
         internal void Enqueue(FragmentTransaction transaction, List<FragmentOperation> operations)
         {
             if (ActivityHost.Current == null)
@@ -437,9 +446,12 @@ namespace AndroidX.AppCompat.App
         public void SetHomeAsUpIndicator(Android.Graphics.Drawables.Drawable indicator) => HomeAsUpIndicatorId = indicator?.ResourceId ?? 0;
         public void SetHomeActionContentDescription(int resId) => HomeActionContentDescription = Android.App.Application.Context?.GetString(resId);
         public void SetHomeActionContentDescription(string description) => HomeActionContentDescription = description;
-        public void Show() => IsShowing = true;
-        public void Hide() => IsShowing = false;
+        /// <summary>Showing and hiding show and hide the toolbar the action bar stands for.</summary>
+        public void Show() { IsShowing = true; if (toolbar != null) toolbar.Visibility = Android.Views.ViewStates.Visible; }
+        public void Hide() { IsShowing = false; if (toolbar != null) toolbar.Visibility = Android.Views.ViewStates.Gone; }
         public bool IsShowing { get; private set; } = true;
+        readonly AndroidX.AppCompat.Widget.Toolbar toolbar;
+        internal ActionBar(AndroidX.AppCompat.Widget.Toolbar toolbar) { this.toolbar = toolbar; }
     }
 
     public class AppCompatActivity : AndroidX.Fragment.App.FragmentActivity
@@ -452,7 +464,7 @@ namespace AndroidX.AppCompat.App
 
         public void SetSupportActionBar(AndroidX.AppCompat.Widget.Toolbar toolbar)
         {
-            SupportActionBar = toolbar == null ? null : new ActionBar();
+            SupportActionBar = toolbar == null ? null : new ActionBar(toolbar);
             supportToolbar = toolbar;
             if (OptionsMenu != null)
                 ShowOptionsMenu(OptionsMenu);
