@@ -8277,6 +8277,9 @@ namespace WelneRo.ZalnoRel.Droid
 			// aapt resource value: 0x7F0B8419
 			public static int rewardInfoFieldReceiptView = 2131461145;
 			
+			// aapt resource value: 0x7F0B841A
+			public static int menu_search_products_recycler_view = 2131461146;
+			
 		}
 		
 		public partial class Layout

@@ -157,10 +157,11 @@ namespace FlexiMvvm.ViewModels
     {
     }
 
+    /// <summary>The values of Android's activity results, which callers hand on as result codes ((int)resultCode).</summary>
     public enum ResultCode
     {
-        Ok,
-        Canceled
+        Ok = -1,
+        Canceled = 0
     }
 
     public interface ILifecycleViewModelWithResult<in TResult> : ILifecycleViewModel

@@ -142,5 +142,27 @@ namespace WelneRo.Tests.ZalnoRel
                 Regex.Matches(main, @"(mOrderNav_btn_\w+) BottomNavigationItemView").Select(m => m.Groups[1].Value).ToArray());
             Assert.DoesNotContain("# error", output);
         }
+
+        /// <summary>
+        /// The guest searches the menu ("bowl" finds both bowls), opens the second, picks both extras in the all-additions
+        /// screen and confirms with its Done action; the product goes into the basket with both extras and their price.
+        /// </summary>
+        [Fact]
+        public async Task Menu_search_product_takes_the_additions_picked_in_all_additions()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAtAsync("ZalnoRel", server.Url, "39.7817,-89.6501", [.. ChooseNearestStore,
+                "tap searchMenuButton", "type menu_search_edit_text bowl", "screen", "item menu_search_products_recycler_view 1", "screen",
+                "tap viewAllButton", "item additionsRecyclerView 0", "item additionsRecyclerView 1", "tap optionsDone", "screen",
+                "tap ProductDetailsFragment_ApplyProductButton", "tap mOrderNav_btn_order", "tap button_stack_secondary_button", "screen"]);
+
+            Assert.Contains("productName TextView \"Harvest Bowl\"", output);
+            var basket = output.Substring(output.LastIndexOf("== "));
+            Assert.Contains("order_review_product_item_name TextView \"Chicken Pesto Bowl\"", basket);
+            Assert.Contains("Order review added ingredient text: Extra chicken.\nOrder review added ingredient text: Feta.", basket);
+            Assert.Contains("order_review_product_item_price TextView \"$14.00\"", basket);
+            Assert.DoesNotContain("# error", output);
+        }
     }
 }
