@@ -20,7 +20,7 @@ namespace WelneRo.Tests.Android
 
             var last = output.Substring(output.LastIndexOf("== "));
             Assert.StartsWith("== MainActivity", last);
-            Assert.Contains("rewardsContainerView", last);
+            Assert.Contains("rewardFooterView", last);
             Assert.DoesNotContain("# error", output);
         }
 
