@@ -66,5 +66,20 @@ namespace WelneRo.Tests.BrilaRex
             Assert.Contains("combo_review_apply_button Button \"Apply bundle action $11.00\"", review);
             Assert.DoesNotContain("# error", output);
         }
+    
+        /// <summary>With a veggie burger in the basket, the /order link opens the order review over home.</summary>
+        [Fact]
+        public async Task Order_link_opens_the_order_review()
+        {
+            var output = await AppHost.RunAtAsync("BrilaRex", _server.Url, "39.7817,-89.6501", ToBurgers.Concat(new[]
+            {
+                "item submenu 2", "screen", "tap orderButton", "screen", "link https://brilarex.example/order", "screen",
+                "tap button_stack_secondary_button", "screen",
+            }).ToArray());
+
+            Assert.Equal("OrderReviewActivity", AppHost.Screens(output)[^1]);
+            Assert.Contains("order_product_customization_description_title_textview TextView \"Veggie Burger\"", Last(output, "OrderReviewActivity"));
+            Assert.DoesNotContain("# error", output);
+        }
     }
 }
