@@ -27,8 +27,8 @@ namespace WelneRo.Tests.BrilaRex
         private static string Last(string output, string screen) => output.Substring(output.LastIndexOf("== " + screen));
 
         /// <summary>
-        /// The Classic Burger in its double size; customizing it, the bun is swapped for a lettuce wrap and the
-        /// included ingredients list the bun and the lettuce.
+        /// The Classic Burger in its double size; customizing it, the bun is swapped for a lettuce wrap, the lettuce
+        /// sized up to extra lettuce, and the included ingredients list the bun and the lettuce.
         /// </summary>
         [Fact]
         public async Task Burger_size_swap_and_included_ingredients()
@@ -36,11 +36,15 @@ namespace WelneRo.Tests.BrilaRex
             var output = await AppHost.RunAtAsync("BrilaRex", _server.Url, "39.7817,-89.6501", ToBurgers.Concat(new[]
             {
                 "item submenu 1", "screen", "item productSizesRecyclerView 1", "screen", "tap btn_product_details_customize", "screen",
-                "tap ing_customize_btn", "item productInfoRecyclerView 3", "screen", "tap view_btn",
+                "tap ing_customize_btn", "item productInfoRecyclerView 3", "screen", "tap name_text_view#2", "item ModifiersRecyclerView 1",
+                "screen", "tap view_btn",
             }).ToArray());
 
             Assert.Contains("orderButton Button \"Add to basket $10.50\"", Last(output, "ProductDetailsActivity"));
-            Assert.Contains("name_text_view TextView \"Lettuce wrap\"", Last(output, "ProductCustomizationActivity"));
+            var customized = Last(output, "ProductCustomizationActivity");
+            Assert.Contains("name_text_view TextView \"Lettuce wrap\"", customized);
+            Assert.Contains("item_quantity_label TextView \"Extra lettuce\"", customized);
+            Assert.Contains("itemCost_textview TextView \"$10.75\"", customized);
             var included = Last(output, "IncludedIngredientsFragment");
             Assert.Contains("NameTextView TextView \"Brioche bun\"", included);
             Assert.Contains("NameTextView TextView \"Lettuce\"", included);
