@@ -3706,6 +3706,9 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F07C001
 			public static int combo_item_width = 2131214337;
 			
+			// aapt resource value: 0x7F06012E
+			public static int combo_group_product_column_width = 2131099950;
+			
 			// aapt resource value: 0x7F072000
 			public static int inset1x = 2131173376;
 			
@@ -4423,6 +4426,18 @@ namespace WelneRo.Mitenex.Droid
 			
 			// aapt resource value: 0x7F0BC047
 			public static int comboToggleButton = 2131476551;
+			
+			// aapt resource value: 0x7F09039B
+			public static int combo_group_header_text_view = 2131297179;
+			
+			// aapt resource value: 0x7F09039A
+			public static int combo_group_inline_message_view = 2131297178;
+			
+			// aapt resource value: 0x7F09039C
+			public static int combo_group_products_recycler_view = 2131297180;
+			
+			// aapt resource value: 0x7F09039D
+			public static int combo_group_view_all_button = 2131297181;
 			
 			// aapt resource value: 0x7F0B2007
 			public static int confirmation_flyout_cancel_button = 2131435527;

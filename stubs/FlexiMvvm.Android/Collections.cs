@@ -96,6 +96,12 @@ namespace FlexiMvvm.Collections
                 return;
             }
 
+            // The list's view model comes first: a row may hand it on to a nested list its item binds.
+            if (ItemsContext != null)
+            {
+                Bind(ItemsContext);
+            }
+
             Bind(Item);
             _itemBindingSet = new BindingSet<TItem>(Item);
             Bind(_itemBindingSet);
@@ -103,7 +109,6 @@ namespace FlexiMvvm.Collections
 
             if (ItemsContext != null)
             {
-                Bind(ItemsContext);
                 _itemsContextBindingSet = new BindingSet<TItemsContext>(ItemsContext);
                 Bind(_itemsContextBindingSet);
                 _itemsContextBindingSet.Apply();

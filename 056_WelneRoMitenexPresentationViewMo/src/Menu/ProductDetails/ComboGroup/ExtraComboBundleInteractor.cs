@@ -45,13 +45,15 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails.ComboGroup
 
         public async Task<ComboBundleState> CreateComboBundleAsync(CreateComboBundleRequest request, CancellationToken cancellationToken = default)
         {
-            return await _createComboBundleCommand.InvokeAsync(request, cancellationToken).ConfigureAwait(false);
+            // Kept at once: the container's push reaches this interactor only once the screen is
+            // active, while the caller applies the bundle (and selects through it) on return.
+            return ComboBundleState = await _createComboBundleCommand.InvokeAsync(request, cancellationToken).ConfigureAwait(false);
         }
 
         public async Task<ComboBundleState> RetrieveComboBundleAsync(string bundleTypeId, long cartBundleId, CancellationToken cancellationToken = default)
         {
             var request = new RetrieveComboBundleCommandRequest(bundleTypeId, cartBundleId);
-            return await _retrieveComboBundleCommand.InvokeAsync(request, cancellationToken);
+            return ComboBundleState = await _retrieveComboBundleCommand.InvokeAsync(request, cancellationToken);
         }
 
         public async Task<bool> ResetComboBundleAsync()

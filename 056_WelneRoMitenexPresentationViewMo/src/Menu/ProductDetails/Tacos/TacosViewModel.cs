@@ -384,7 +384,7 @@ public class TacosViewModel : LifecycleViewModelBase<TacosParameters>, IProductD
         await _operationFactory
             .Create(this)
             .WithLoadingNotification()
-            .WithExpressionAsync(ct => _createComboBundleCommand.InvokeAsync(createComboBundleRequest, ct))
+            .WithExpressionAsync(ct => _extraComboBundleInteractor.CreateComboBundleAsync(createComboBundleRequest, ct))
             .OnSuccess(result => onSuccess.Invoke(result, sizeId))
             .ExecuteAsync(LifecycleCancellationToken);
     }

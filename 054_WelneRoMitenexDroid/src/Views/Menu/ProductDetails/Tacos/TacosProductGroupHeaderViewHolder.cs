@@ -41,7 +41,7 @@ namespace WelneRo.Mitenex.Droid.Views.Menu.ProductDetails.Tacos
             bindingSet.Bind(TitleTextView, ItemReferenceType.Weak).For(v => v.TextBinding()).To(vm => vm.Title);
             // The icon follows the group's Visibility, so it reflects the shown or hidden state
             // after each toggle.
-            bindingSet.Bind(ToggleVisibilityImageView, ItemReferenceType.Weak).For(v => v.SetImageBinding()).To(vm => vm.Visibility).WithConversion<ModifiersGroupHeaderVisibilityIconValueConverter>();
+            bindingSet.Bind(ToggleVisibilityImageView, ItemReferenceType.Weak).For(v => v.SetImageResourceBinding()).To(vm => vm.Visibility).WithConversion<ModifiersGroupHeaderVisibilityIconValueConverter>();
         }
 
         private void HandleClick(object sender, EventArgs args)

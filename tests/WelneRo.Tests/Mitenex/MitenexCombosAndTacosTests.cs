@@ -1,0 +1,58 @@
+using System.Linq;
+using System.Threading.Tasks;
+using WelneRo.Stubs.PlatformServer;
+using WelneRo.Tests.Apps;
+using Xunit;
+
+namespace WelneRo.Tests.Mitenex
+{
+    public class MitenexCombosAndTacosTests
+    {
+        /// <summary>The guest's steps from the start to the welcome menu of the first seeded location.</summary>
+        private static readonly string[] ToMenu = MitenexProductDetailsTests.ToCoffee.Take(14).ToArray();
+
+        /// <summary>
+        /// The Coffee and pastry combo opens as a Latte whose combo header makes it a combo; its Pastry
+        /// choice opens the select dialog listing both pastries, and picking the muffin prices the combo.
+        /// </summary>
+        [Fact]
+        public async Task Combo_pastry_is_picked_from_its_dialog()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAtAsync("Mitenex", server.Url, "39.7817,-89.6501", ToMenu.Concat(new[]
+            {
+                "item welcome_recyclerview 7", "screen", "tap location_confirmation_action_button", "screen",
+                "tap comboToggleButton", "screen", "item combo_group_products_recycler_view 0", "screen",
+                "item modifiersRecyclerView 1", "screen",
+            }).ToArray());
+
+            Assert.Contains("SelectModifierDialogFragment", AppHost.Screens(output));
+            Assert.Contains("nameTextView TextView \"Blueberry Muffin\"", output);
+            var details = output.Substring(output.LastIndexOf("== "));
+            Assert.Contains("action_tv TextView \"Blueberry Muffin\"", details);
+            Assert.Contains("menu__product_details__bar__price TextView \"$6.75\"", details);
+            Assert.DoesNotContain("# error", output);
+        }
+
+        /// <summary>Taco meals opens the tacos screen: its sizes, each taco with its salsas by name, and the drink.</summary>
+        [Fact]
+        public async Task Taco_meals_open_with_their_tacos()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAtAsync("Mitenex", server.Url, "39.7817,-89.6501", ToMenu.Concat(new[]
+            {
+                "item welcome_recyclerview 6", "screen", "tap location_confirmation_action_button", "screen",
+            }).ToArray());
+
+            var tacos = output.Substring(output.LastIndexOf("== "));
+            Assert.StartsWith("== TacosActivity", tacos);
+            Assert.Contains("sizeNameTextView TextView \"Three tacos\"", tacos);
+            Assert.Contains("contentTitleTextView TextView \"Taco 2\"", tacos);
+            Assert.Contains("title_text_view TextView \"Hot salsa\"", tacos);
+            Assert.Contains("combo_group_header_text_view TextView \"Drink\"", tacos);
+            Assert.DoesNotContain("Message generic", output);
+        }
+    }
+}
