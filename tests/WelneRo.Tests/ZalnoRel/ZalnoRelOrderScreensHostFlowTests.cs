@@ -1,0 +1,146 @@
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using WelneRo.Stubs.PlatformServer;
+using WelneRo.Tests.Apps;
+using Xunit;
+
+namespace WelneRo.Tests.ZalnoRel
+{
+    public class ZalnoRelOrderScreensHostFlowTests
+    {
+        private static readonly string[] ChooseNearestStore =
+        {
+            "tap continue_as_guest_button", "tap pickUpButton", "tap ChangeMapModeImageButton", "tap imgbLocation", "tap imgbChangeMode",
+            "item StoreListRecyclerView 1", "tap btnOrderAtTargetStore", "screen",
+        };
+
+        private static readonly string[] FirstProductInTheBasket =
+        [
+            .. ChooseNearestStore, "item MenuRecyclerView 0", "screen", "item MenuCategoryRecyclerView 1", "screen",
+            "tap ProductDetailsFragment_ApplyProductButton", "screen", "tap mOrderNav_btn_order", "screen",
+        ];
+
+        /// <summary>
+        /// Each category and each product opened shows its own items: the second product of a category after the first,
+        /// the second category after the first.
+        /// </summary>
+        [Fact]
+        public async Task Second_category_and_second_product_show_their_own_items()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAtAsync("ZalnoRel", server.Url, "39.7817,-89.6501", [.. ChooseNearestStore,
+                "item MenuRecyclerView 0", "screen", "item MenuCategoryRecyclerView 1", "screen", "back", "screen",
+                "item MenuCategoryRecyclerView 2", "screen", "back", "back", "screen", "item MenuRecyclerView 1", "screen"]);
+
+            Assert.Contains("ProductDetailsFragment_ProductTitle TextView \"Chicken Pesto Bowl\"", output);
+            var drinks = output.Substring(output.LastIndexOf("== "));
+            Assert.Contains("cellMenuCategoryHeaderTextview TextView \"Drinks\"", drinks);
+            Assert.Contains("productName TextView \"Lemonade\"", drinks);
+            Assert.DoesNotContain("Harvest Bowl", drinks);
+            Assert.DoesNotContain("# error", output);
+        }
+
+        /// <summary>
+        /// The basket offers the suggested items; choosing the second one (which has sizes) opens it in the product
+        /// details, and adding it puts it in the basket beside the first product.
+        /// </summary>
+        [Fact]
+        public async Task Chosen_suggested_item_goes_into_the_basket()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAtAsync("ZalnoRel", server.Url, "39.7817,-89.6501", [.. FirstProductInTheBasket,
+                "item upsell_picker_items_recycler_view 1", "screen", "screen",
+                "tap ProductDetailsFragment_ApplyProductButton", "screen", "tap mOrderNav_btn_order", "screen"]);
+
+            Assert.Contains("ProductDetailsFragment_ProductTitle TextView \"Lemonade\"", output);
+            var basket = output.Substring(output.LastIndexOf("== "));
+            Assert.Contains("order_review_product_item_name TextView \"Harvest Bowl\"", basket);
+            Assert.Contains("order_review_product_item_name TextView \"Lemonade\"", basket);
+            Assert.DoesNotContain("# error", output);
+        }
+
+        /// <summary>
+        /// In the basket the guest chooses a later pick-up: the time screen offers the first time it takes orders, the
+        /// date and time picker keeps it, and the basket then shows that time.
+        /// </summary>
+        [Fact]
+        public async Task Later_pickup_time_is_chosen_and_shown_in_the_basket()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAtAsync("ZalnoRel", server.Url, "39.7817,-89.6501", [.. FirstProductInTheBasket,
+                "tap button_stack_secondary_button", "tap order_review_time_navigation_button",
+                "screen", "tap iScheduleTimePicker_rb_scheduled", "screen", "tap activity_pickup_time_selection_change_time", "screen",
+                "tap date_time_picker_done_button", "screen", "tap activity_pickup_btn_continue", "screen"]);
+
+            Assert.Contains("iScheduleTimePicker_rb_scheduled RadioButton \"Pickup time later.\" checked", output);
+            var chosen = Regex.Match(output, "activity_pickup_time_selection_time TextView \"([^\"]+)\"").Groups[1].Value;
+            Assert.NotEmpty(chosen);
+            Assert.Contains($"textTextView TextView \"{chosen}\"", output.Substring(output.LastIndexOf("== ")));
+            Assert.DoesNotContain("# error", output);
+        }
+
+        /// <summary>
+        /// At the checkout the guest opens the gift card form: a wrong PIN is refused with the card service's message,
+        /// the right one adds the seeded card, which the checkout then lists.
+        /// </summary>
+        [Fact]
+        public async Task Gift_card_form_adds_the_card_entered()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAtAsync("ZalnoRel", server.Url, "39.7817,-89.6501", [.. FirstProductInTheBasket,
+                "tap button_stack_secondary_button", "tap order_review_time_navigation_button", "screen", "tap activity_pickup_btn_continue",
+                "screen", "tap order_review_continue_button", "screen", "tap ufm_btn_add_gift_card", "screen",
+                "type cardNumber_et 6006491234567890", "type pinCode_et/SecureToggleEdit_TextEdit 9999", "tap accept_b", "screen",
+                "type pinCode_et/SecureToggleEdit_TextEdit 1234", "tap accept_b", "screen", "screen"]);
+
+            Assert.Contains("errorMessage_tv TextView \"Add gift card error message incorrect details.\"", output);
+            var checkout = output.Substring(output.LastIndexOf("== "));
+            Assert.StartsWith("== OrderCheckoutActivity", checkout);
+            Assert.Contains("ufm_tv_card_number TextView \"•••• 7890\"", checkout);
+            Assert.DoesNotContain("# error", output);
+        }
+
+        /// <summary>
+        /// Views the screens show or hide with their containers: once a store is chosen the menu no longer offers the
+        /// pick-up/delivery choice and the location bar shows its short form; a basket with a product shows it without the
+        /// empty-basket text or the delivery minimum warning.
+        /// </summary>
+        [Fact]
+        public async Task Menu_and_basket_show_only_what_their_state_calls_for()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAtAsync("ZalnoRel", server.Url, "39.7817,-89.6501", [.. FirstProductInTheBasket,
+                "tap button_stack_secondary_button", "screen"]);
+
+            var menu = output.Substring(output.IndexOf("CategoryTitleTextView TextView \"Bowls\""));
+            menu = menu.Substring(0, menu.IndexOf("--"));
+            Assert.DoesNotContain("SelectionMenuView", menu);
+            Assert.DoesNotContain("NoHeader_LocationBarControl_DirectionFromText", menu);
+            var basket = output.Substring(output.LastIndexOf("== "));
+            Assert.Contains("order_review_product_item_name TextView \"Harvest Bowl\"", basket);
+            Assert.DoesNotContain("order_review_empty_state_view", basket);
+            Assert.DoesNotContain("order_review_min_order_value_text", basket);
+            Assert.DoesNotContain("# error", output);
+        }
+
+        /// <summary>The tab bar offers the tabs the main screen opens: menu, rewards and the basket.</summary>
+        [Fact]
+        public async Task Tab_bar_offers_the_tabs_the_main_screen_opens()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAsync("ZalnoRel", server.Url, "tap continue_as_guest_button", "screen");
+
+            var main = output.Substring(output.LastIndexOf("== MainActivity"));
+            Assert.Equal(new[] { "mOrderNav_btn_menu", "mOrderNav_btn_rewards", "mOrderNav_btn_order" },
+                Regex.Matches(main, @"(mOrderNav_btn_\w+) BottomNavigationItemView").Select(m => m.Groups[1].Value).ToArray());
+            Assert.DoesNotContain("# error", output);
+        }
+    }
+}
