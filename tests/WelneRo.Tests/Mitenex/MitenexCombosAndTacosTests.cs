@@ -35,7 +35,10 @@ namespace WelneRo.Tests.Mitenex
             Assert.DoesNotContain("# error", output);
         }
 
-        /// <summary>Taco meals opens the tacos screen: its sizes, each taco with its salsas by name, and the drink.</summary>
+        /// <summary>
+        /// Taco meals opens the tacos screen: its sizes, each taco with its salsas by name, and the drink, whose
+        /// size and add-in are picked in their dialogs; the three-taco meal is named before it goes to the cart.
+        /// </summary>
         [Fact]
         public async Task Taco_meals_open_with_their_tacos()
         {
@@ -44,15 +47,23 @@ namespace WelneRo.Tests.Mitenex
             var output = await AppHost.RunAtAsync("Mitenex", server.Url, "39.7817,-89.6501", ToMenu.Concat(new[]
             {
                 "item welcome_recyclerview 6", "screen", "tap location_confirmation_action_button", "screen",
+                "item combo_group_products_recycler_view 0", "screen", "item sizes_recycler_view 1", "screen",
+                "item modifiersRecyclerView 1", "screen", "item productSizesRecyclerView 1", "screen",
+                "tap productDetailsBar/menu__product_details__bar__apply", "screen",
             }).ToArray());
 
-            var tacos = output.Substring(output.LastIndexOf("== "));
+            var screens = AppHost.Screens(output);
+            Assert.Contains("SelectSizeDialogFragment", screens);
+            Assert.Contains("SelectModifierDialogFragment", screens);
+            Assert.Contains("action_tv TextView \"Large, Honey\"", output);
+            Assert.Equal("NameMealDialogFragment", screens.Last());
+            var tacos = output.Substring(output.IndexOf("== TacosActivity"));
             Assert.StartsWith("== TacosActivity", tacos);
             Assert.Contains("sizeNameTextView TextView \"Three tacos\"", tacos);
             Assert.Contains("contentTitleTextView TextView \"Taco 2\"", tacos);
             Assert.Contains("title_text_view TextView \"Hot salsa\"", tacos);
             Assert.Contains("combo_group_header_text_view TextView \"Drink\"", tacos);
-            Assert.DoesNotContain("Message generic", output);
+            Assert.DoesNotContain("# error", output);
         }
     }
 }
