@@ -3706,6 +3706,9 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F07C001
 			public static int combo_item_width = 2131214337;
 			
+			// aapt resource value: 0x7F06012E
+			public static int combo_group_product_column_width = 2131099950;
+			
 			// aapt resource value: 0x7F072000
 			public static int inset1x = 2131173376;
 			
@@ -4112,6 +4115,9 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F0B101A
 			public static int add_credit_card_zip_code_text_input_layout = 2131431450;
 			
+			// aapt resource value: 0x7F0BC0CE
+			public static int add_special_instructions_edit_text = 2131476686;
+			
 			// aapt resource value: 0x7F0BC02E
 			public static int add_special_instructions_text_input_layout = 2131476526;
 			
@@ -4420,6 +4426,18 @@ namespace WelneRo.Mitenex.Droid
 			
 			// aapt resource value: 0x7F0BC047
 			public static int comboToggleButton = 2131476551;
+			
+			// aapt resource value: 0x7F09039B
+			public static int combo_group_header_text_view = 2131297179;
+			
+			// aapt resource value: 0x7F09039A
+			public static int combo_group_inline_message_view = 2131297178;
+			
+			// aapt resource value: 0x7F09039C
+			public static int combo_group_products_recycler_view = 2131297180;
+			
+			// aapt resource value: 0x7F09039D
+			public static int combo_group_view_all_button = 2131297181;
 			
 			// aapt resource value: 0x7F0B2007
 			public static int confirmation_flyout_cancel_button = 2131435527;

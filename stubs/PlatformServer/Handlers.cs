@@ -84,9 +84,11 @@ namespace WelneRo.Stubs.PlatformServer
             {
                 var user = c.Store.SignUp(c.Brand, c.Field("email"), c.Field("password"));
                 ApplyProfile(user, c.Body?["userInformation"] ?? c.Body);
-                user.EmailNotifications = c.Body?["emailNotificationEnabled"]?.GetValue<bool>() ?? false;
-                user.PushNotifications = c.Body?["pushNotificationEnabled"]?.GetValue<bool?>() ?? false;
-                user.TextNotifications = c.Body?["sendComplianceTextMessage"]?.GetValue<bool>() ?? false;
+                // BrilaRex sends the flags inside notificationPreferences, the others at the top level.
+                var preferences = c.Body?["notificationPreferences"] ?? c.Body;
+                user.EmailNotifications = preferences?["emailNotificationEnabled"]?.GetValue<bool>() ?? false;
+                user.PushNotifications = preferences?["pushNotificationEnabled"]?.GetValue<bool?>() ?? false;
+                user.TextNotifications = (preferences?["textMessageNotificationEnabled"] ?? c.Body?["sendComplianceTextMessage"])?.GetValue<bool>() ?? false;
                 return Shapes.Auth(c.Store, user, c.Store.IssueToken(user));
             },
             ["SignIn"] = c =>
@@ -284,7 +286,13 @@ namespace WelneRo.Stubs.PlatformServer
             },
             ["MenuCategory"] = c => Shapes.Category(c.Store.Categories(c.Brand).FirstOrDefault(cat => cat["id"].ToString() == c.Arg("categoryId"))
                                                     ?? throw ApiError.NotFound("Category " + c.Arg("categoryId"))),
-            ["Product"] = c => { c.Store.Location(LocationId(c)); return Shapes.Product(c.Store.Product(c.Brand, c.Long("productId"))); },
+            ["Product"] = c =>
+            {
+                c.Store.Location(LocationId(c));
+                // A combo's id (a menu item like any product) answers with the combo's product details.
+                var combo = c.Store.Combo(c.Brand, c.Arg("productId"));
+                return combo != null ? Shapes.ComboProduct(c.Store, c.Brand, combo) : Shapes.Product(c.Store.Product(c.Brand, c.Long("productId")));
+            },
             ["Products"] = c =>
             {
                 var ids = (c.Http.Request.Query["productIds"].ToString() ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries).Select(long.Parse).ToList();
@@ -295,7 +303,7 @@ namespace WelneRo.Stubs.PlatformServer
                     ["productsNotFound"] = List(ids.Where(id => known.All(p => (long)p["id"] != id)).Select(id => (JsonNode)id)),
                 };
             },
-            ["FeaturedProducts"] = c => List(c.Store.Categories(c.Brand).Select(cat => cat["products"][0].AsObject()).Select(p => (JsonNode)new JsonObject
+            ["FeaturedProducts"] = c => List(c.Store.Categories(c.Brand).Select(cat => c.Store.Products(c.Brand).FirstOrDefault(p => cat["products"].AsArray().Contains(p))).Where(p => p != null).Select(p => (JsonNode)new JsonObject
             {
                 ["id"] = (long)p["id"], ["name"] = (string)p["name"], ["dietaryTags"] = new JsonArray(), ["dietaryHighlights"] = new JsonArray(),
                 ["images"] = Shapes.Product(p)["images"].DeepClone(),
@@ -370,7 +378,7 @@ namespace WelneRo.Stubs.PlatformServer
                 return new JsonObject
                 {
                     ["cartId"] = cart.Id, ["taxes"] = new JsonArray(new JsonObject { ["label"] = "Sales tax", ["tax"] = totals.Tax }), ["tax"] = totals.Tax,
-                    ["customerHandoffCharge"] = 0.0, ["subtotal"] = totals.Subtotal, ["total"] = totals.Total,
+                    ["customerHandoffCharge"] = totals.Handoff, ["subtotal"] = totals.Subtotal, ["total"] = totals.Total,
                     ["readyTime"] = c.Store.PickupTimes(c.Store.Location(cart.LocationId)).FirstOrDefault(),
                 };
             },
@@ -396,7 +404,7 @@ namespace WelneRo.Stubs.PlatformServer
                 var times = c.Store.PickupTimes(c.Store.Location(cart.LocationId));
                 if (!DateTime.TryParseExact(text, new[] { "yyyyMMdd HH:mm", "o", "s" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out var wanted)
                     && !DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out wanted)
-                    || !times.Any(t => Math.Abs((t - wanted).TotalMinutes) < 1))
+                    || wanted < Store.LocalNow(c.Store.Location(cart.LocationId)).AddMinutes(c.Store.Num("leadTimeMinutes")) || wanted > times.LastOrDefault())
                 {
                     throw new ApiError(400, "400.6", "The pickup time " + text + " is not available.");
                 }
@@ -522,12 +530,13 @@ namespace WelneRo.Stubs.PlatformServer
                 var user = PaymentUser(c, cart);
                 var method = c.Field("billingmethod") ?? "creditcard";
                 var order = c.Store.Submit(cart, user, method != "cash" && method != "prepaid");
-                if (method == "creditcard" && string.Equals(c.Field("saveonfile"), "true", StringComparison.OrdinalIgnoreCase))
+                if ((method == "creditcard" || method == "storedvalue") && string.Equals(c.Field("saveonfile"), "true", StringComparison.OrdinalIgnoreCase))
                 {
                     var number = c.Field("cardnumber") ?? "";
                     user.Cards.Add(new JsonObject
                     {
-                        ["accountid"] = c.Store.NextId(), ["accounttype"] = "creditcard", ["cardtype"] = c.Field("cardtype") ?? "Visa",
+                        ["accountid"] = c.Store.NextId(), ["accounttype"] = method == "storedvalue" ? "giftcard" : "creditcard", ["cardtype"] = c.Field("cardtype") ?? "Visa",
+                        ["cardnumber"] = method == "storedvalue" ? number : null,
                         ["cardsuffix"] = number.Length >= 4 ? number.Substring(number.Length - 4) : number, ["description"] = "Card",
                         ["expiration"] = c.Field("expirymonth") + "/" + c.Field("expiryyear"), ["isdefault"] = user.Cards.Count == 0, ["removable"] = true, ["balance"] = null,
                     });
@@ -567,7 +576,18 @@ namespace WelneRo.Stubs.PlatformServer
                         }),
                 };
             },
-            ["GiftCardBalance"] = c => new JsonObject { ["balance"] = 0.0, ["success"] = true, ["message"] = "" },
+            ["GiftCardBalance"] = c =>
+            {
+                // By card number and PIN (a basket's gift card scheme), or by a gift card the user keeps on file.
+                var number = c.Arg("billingAccountId") is string account
+                    ? (string)PaymentUser(c, null).Cards.FirstOrDefault(a => a["accountid"]?.ToString() == account)?["cardnumber"]
+                    : c.Field("cardnumber");
+                var card = c.Store.Data["giftCards"].AsArray().FirstOrDefault(g => (string)g["number"] == number?.Replace(" ", "")
+                    && (c.Arg("billingAccountId") != null || (string)g["pin"] == c.Field("pin")));
+                return card == null
+                    ? new JsonObject { ["balance"] = 0.0, ["success"] = false, ["message"] = "The gift card number or PIN is not correct." }
+                    : new JsonObject { ["balance"] = (double)card["balance"], ["success"] = true, ["message"] = "Balance: $" + ((double)card["balance"]).ToString("0.00", CultureInfo.InvariantCulture) };
+            },
         };
 
         // Helpers
@@ -653,8 +673,7 @@ namespace WelneRo.Stubs.PlatformServer
                 .OrderBy(l => l.Distance ?? 0);
         }
 
-        private static JsonObject Combo(Call c, string id) =>
-            c.Store.Combos(c.Brand).FirstOrDefault(b => (string)b["id"] == id) ?? throw ApiError.NotFound("Combo " + id);
+        private static JsonObject Combo(Call c, string id) => c.Store.Combo(c.Brand, id) ?? throw ApiError.NotFound("Combo " + id);
 
         /// <summary>Reads a product line in any brand's form: size or sizeId, additions/customizations or modifiers.</summary>
         private static Line ReadLine(JsonNode body, long cartProductId)
@@ -765,7 +784,7 @@ namespace WelneRo.Stubs.PlatformServer
             });
             return new JsonObject
             {
-                ["redemptionId"] = id, ["redemptionStatus"] = "issued", ["redemptionTrackingCode"] = "R" + id, ["redemptionMessage"] = "Show this code at the counter.",
+                ["redemptionId"] = id, ["redemptionStatus"] = "redeemable", ["redemptionTrackingCode"] = "R" + id, ["redemptionMessage"] = "Show this code at the counter.",
                 ["redemptionCreatedAt"] = now, ["redemptionUpdatedAt"] = now, ["redemptionExpiringAt"] = now.AddHours(2),
                 ["redeemableId"] = (long)reward["id"], ["redeemableName"] = (string)reward["name"], ["redeemableDescription"] = (string)reward["termsAndConditions"],
                 ["redeemableImageUrl"] = "", ["redeemedValue"] = (double)reward["value"],
