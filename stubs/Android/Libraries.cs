@@ -1009,7 +1009,7 @@ namespace Xamarin.Android.Net
 
         private static int _requestsInFlight;
 
-        /// <summary>Requests sent and not yet answered (the host waits for them before it calls the app idle).</summary>
+        /// <summary>Requests sent and not yet answered in full, body included (the host waits for them before it calls the app idle).</summary>
         public static int RequestsInFlight => System.Threading.Volatile.Read(ref _requestsInFlight);
 
         protected override async System.Threading.Tasks.Task<System.Net.Http.HttpResponseMessage> SendAsync(System.Net.Http.HttpRequestMessage request, System.Threading.CancellationToken cancellationToken)
@@ -1025,7 +1025,11 @@ namespace Xamarin.Android.Net
             System.Threading.Interlocked.Increment(ref _requestsInFlight);
             try
             {
-                return await base.SendAsync(request, cancellationToken).ConfigureAwait(false);
+                var response = await base.SendAsync(request, cancellationToken).ConfigureAwait(false);
+                // The body is read while the request still counts (HttpClient would read it once this returns, unseen by the host).
+                if (response.Content != null)
+                    await response.Content.LoadIntoBufferAsync().ConfigureAwait(false);
+                return response;
             }
             finally
             {
