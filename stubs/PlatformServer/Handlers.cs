@@ -388,7 +388,7 @@ namespace WelneRo.Stubs.PlatformServer
                 var target = c.Store.NewCart(c.Brand, long.Parse(c.Field("restaurantId", "locationId"), CultureInfo.InvariantCulture), c.OptionalUser);
                 foreach (var line in cart.Lines)
                 {
-                    c.Store.SetLine(target, new Line { ProductId = line.ProductId, SizeId = line.SizeId, Quantity = line.Quantity, Modifiers = line.Modifiers.ToList() });
+                    c.Store.SetLine(target, new Line { ProductId = line.ProductId, SizeId = line.SizeId, Quantity = line.Quantity, Modifiers = line.Modifiers.ToList(), Name = line.Name, Children = line.Children });
                 }
                 target.Coupon = cart.Coupon;
                 c.Store.Carts.Remove(cart.Id);
@@ -689,7 +689,8 @@ namespace WelneRo.Stubs.PlatformServer
             {
                 CartProductId = cartProductId, ProductId = long.Parse(Call.Text(o, "productId"), CultureInfo.InvariantCulture),
                 Quantity = o["quantity"]?.GetValue<int>() ?? 1, SizeId = string.IsNullOrEmpty(size) ? null : long.Parse(size, CultureInfo.InvariantCulture),
-                SpecialInstructions = Call.Text(o, "specialInstructions"), Modifiers = options.ToList(),
+                SpecialInstructions = Call.Text(o, "specialInstructions"), Modifiers = options.ToList(), Name = Call.Text(o, "name"),
+                Children = (o["childProducts"] as JsonArray ?? new JsonArray()).Select(child => ReadLine(child, 0)).ToList(),
             };
         }
 
@@ -734,7 +735,7 @@ namespace WelneRo.Stubs.PlatformServer
             var cart = c.Store.NewCart(c.Brand, locationId, c.User);
             foreach (var line in order.Cart.Lines)
             {
-                c.Store.SetLine(cart, new Line { ProductId = line.ProductId, SizeId = line.SizeId, Quantity = line.Quantity, Modifiers = line.Modifiers.ToList() });
+                c.Store.SetLine(cart, new Line { ProductId = line.ProductId, SizeId = line.SizeId, Quantity = line.Quantity, Modifiers = line.Modifiers.ToList(), Name = line.Name, Children = line.Children });
             }
             return cart;
         }

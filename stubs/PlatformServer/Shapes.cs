@@ -339,7 +339,7 @@ namespace WelneRo.Stubs.PlatformServer
 
         private static JsonObject CartProduct(Store store, Cart cart, Line line)
         {
-            var product = store.Product(cart.Brand, line.ProductId);
+            var product = store.LineProduct(cart.Brand, line.ProductId);
             var total = store.LinePrice(cart, line, out var baseCost);
             var size = line.SizeId == null ? null : product["sizes"].AsArray().First(s => (long)s["id"] == line.SizeId);
             var modifiers = Store.Modifiers(product).ToList();
@@ -355,15 +355,16 @@ namespace WelneRo.Stubs.PlatformServer
             return new JsonObject
             {
                 ["id"] = line.CartProductId, ["cartProductId"] = line.CartProductId, ["productId"] = line.ProductId,
-                ["name"] = (string)product["name"], ["quantity"] = line.Quantity, ["baseCost"] = baseCost, ["totalCost"] = total,
-                ["specialInstructions"] = line.SpecialInstructions, ["images"] = Images((string)product["name"]), ["extensions"] = new JsonObject(),
+                ["name"] = string.IsNullOrEmpty(line.Name) ? (string)product["name"] : line.Name, ["quantity"] = line.Quantity, ["baseCost"] = baseCost, ["totalCost"] = total,
+                ["specialInstructions"] = line.SpecialInstructions, ["images"] = Images((string)product["name"]),
+                ["extensions"] = store.Combo(cart.Brand, line.ProductId.ToString(CultureInfo.InvariantCulture)) is JsonObject combo ? ComboExtensions(combo) : new JsonObject(),
                 ["size"] = size == null ? null : new JsonObject
                 {
                     ["id"] = (long)size["id"], ["cartSizeId"] = (long)size["id"], ["optionId"] = size["id"].ToString(), ["sizeId"] = size["id"].ToString(),
                     ["cost"] = (double)size["cost"], ["name"] = (string)size["name"],
                 },
                 ["additions"] = Array(options), ["modifiers"] = Array(options.Select(o => o.DeepClone())),
-                ["customizations"] = new JsonArray(), ["childProducts"] = new JsonArray(),
+                ["customizations"] = new JsonArray(), ["childProducts"] = Array(line.Children.Select(child => (JsonNode)CartProduct(store, cart, child))),
             };
         }
 
@@ -414,7 +415,7 @@ namespace WelneRo.Stubs.PlatformServer
                 ["customerHandoffCharge"] = order.Totals.Handoff,
                 ["products"] = Array(cart.Lines.Select(l => (JsonNode)new JsonObject
                 {
-                    ["name"] = (string)store.Product(cart.Brand, l.ProductId)["name"], ["quantity"] = l.Quantity, ["totalCost"] = store.LinePrice(cart, l, out _),
+                    ["name"] = (string)store.LineProduct(cart.Brand, l.ProductId)["name"], ["quantity"] = l.Quantity, ["totalCost"] = store.LinePrice(cart, l, out _),
                     ["options"] = Array(l.Modifiers.Select(m => (JsonNode)new JsonObject
                     {
                         ["name"] = (string)Store.Modifiers(store.Product(cart.Brand, l.ProductId)).First(x => (long)x["id"] == m.Id)["name"], ["quantity"] = m.Quantity,
@@ -435,7 +436,7 @@ namespace WelneRo.Stubs.PlatformServer
             ["vendorname"] = (string)store.Location(order.LocationId)["name"], ["iseditable"] = false,
             ["products"] = Array(order.Cart.Lines.Select(l => (JsonNode)new JsonObject
             {
-                ["name"] = (string)store.Product(order.Cart.Brand, l.ProductId)["name"], ["quantity"] = l.Quantity, ["totalcost"] = store.LinePrice(order.Cart, l, out _),
+                ["name"] = (string)store.LineProduct(order.Cart.Brand, l.ProductId)["name"], ["quantity"] = l.Quantity, ["totalcost"] = store.LinePrice(order.Cart, l, out _),
             })),
             ["taxes"] = new JsonArray(), ["discounts"] = new JsonArray(), ["fees"] = new JsonArray(),
         };

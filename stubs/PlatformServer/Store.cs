@@ -60,8 +60,10 @@ namespace WelneRo.Stubs.PlatformServer
         public long CartProductId, ProductId;
         public long? SizeId;
         public int Quantity;
-        public string SpecialInstructions;
+        public string SpecialInstructions, Name;
         public List<(long Id, int Quantity)> Modifiers = new List<(long, int)>();
+        /// <summary>A bundle's products: a line whose product id is a combo's holds one product per item of the combo.</summary>
+        public List<Line> Children = new List<Line>();
     }
 
     public sealed class Cart
@@ -161,6 +163,11 @@ namespace WelneRo.Stubs.PlatformServer
         /// <summary>A combo's choices: per item, the products it may hold, the first one the default.</summary>
         public static List<List<long>> ComboItems(JsonObject combo) =>
             combo["items"].AsArray().Select(i => i["productIds"].AsArray().Select(id => (long)id).ToList()).ToList();
+
+        /// <summary>A line's product; a bundle line's is its combo, a product with no sizes or options of its own.</summary>
+        public JsonObject LineProduct(string brand, long id) => Combo(brand, id.ToString(CultureInfo.InvariantCulture)) is JsonObject combo
+            ? new JsonObject { ["id"] = id, ["name"] = (string)combo["name"], ["sizes"] = new JsonArray(), ["modifierGroups"] = new JsonArray() }
+            : Product(brand, id);
 
         public JsonObject Product(string brand, long id) =>
             Products(brand).FirstOrDefault(p => (long)p["id"] == id) ?? throw new ApiError(404, "404.1", "Product " + id + " was not found.");
@@ -291,6 +298,12 @@ namespace WelneRo.Stubs.PlatformServer
 
         public double LinePrice(Cart cart, Line line, out double baseCost)
         {
+            if (Combo(cart.Brand, line.ProductId.ToString(CultureInfo.InvariantCulture)) != null)
+            {
+                // A bundle costs its products; its combo's discount is counted with the cart's discounts.
+                baseCost = Math.Round(line.Children.Sum(c => LinePrice(cart, c, out _)), 2);
+                return Math.Round(baseCost * line.Quantity, 2);
+            }
             var product = Product(cart.Brand, line.ProductId);
             var size = line.SizeId == null ? null : product["sizes"].AsArray().FirstOrDefault(s => (long)s["id"] == line.SizeId);
             baseCost = (double)(size ?? product)["cost"];
@@ -302,11 +315,63 @@ namespace WelneRo.Stubs.PlatformServer
         /// <summary>Checks and stores a product line read from the request.</summary>
         public Line SetLine(Cart cart, Line line)
         {
-            var product = Product(cart.Brand, line.ProductId);
+            if (Combo(cart.Brand, line.ProductId.ToString(CultureInfo.InvariantCulture)) is JsonObject combo)
+            {
+                CheckBundle(cart, line, combo);
+            }
+            else
+            {
+                CheckProduct(cart, line);
+            }
+            var existing = cart.Lines.FindIndex(l => l.CartProductId == line.CartProductId && line.CartProductId != 0);
+            if (existing >= 0)
+            {
+                cart.Lines[existing] = line;
+            }
+            else
+            {
+                line.CartProductId = cart.NextLineId++;
+                cart.Lines.Add(line);
+            }
+            return line;
+        }
+
+        /// <summary>A bundle holds one product of each item of its combo, an extra item's may be left out.</summary>
+        private void CheckBundle(Cart cart, Line line, JsonObject combo)
+        {
+            CheckQuantity(line);
+            var items = combo["items"].AsArray().Select(i => i.AsObject()).ToList();
+            var free = Enumerable.Range(0, items.Count).ToList();
+            foreach (var child in line.Children)
+            {
+                var product = CheckProduct(cart, child);
+                var index = free.FirstOrDefault(i => items[i]["productIds"].AsArray().Any(id => (long)id == child.ProductId), -1);
+                if (index < 0)
+                {
+                    throw new ApiError(400, "400.3", product["name"] + " is not offered in " + combo["name"] + ".");
+                }
+                free.Remove(index);
+            }
+            var missing = free.Select(i => items[i]).FirstOrDefault(i => (bool?)i["extra"] != true);
+            if (missing != null)
+            {
+                throw new ApiError(400, "400.3", "Choose the " + missing["name"] + " of " + combo["name"] + ".");
+            }
+        }
+
+        private static void CheckQuantity(Line line)
+        {
             if (line.Quantity <= 0)
             {
                 throw new ApiError(400, "400.2", "Quantity must be at least 1.");
             }
+        }
+
+        /// <summary>Checks a product line's size and options, giving it the default size.</summary>
+        private JsonObject CheckProduct(Cart cart, Line line)
+        {
+            var product = Product(cart.Brand, line.ProductId);
+            CheckQuantity(line);
             var sizes = product["sizes"].AsArray();
             if (line.SizeId == null && sizes.Count > 0)
             {
@@ -331,17 +396,7 @@ namespace WelneRo.Stubs.PlatformServer
             {
                 throw new ApiError(400, "400.3", "An option is not offered for " + product["name"] + ".");
             }
-            var existing = cart.Lines.FindIndex(l => l.CartProductId == line.CartProductId && line.CartProductId != 0);
-            if (existing >= 0)
-            {
-                cart.Lines[existing] = line;
-            }
-            else
-            {
-                line.CartProductId = cart.NextLineId++;
-                cart.Lines.Add(line);
-            }
-            return line;
+            return product;
         }
 
         public JsonObject Promo(string code) =>
@@ -352,11 +407,11 @@ namespace WelneRo.Stubs.PlatformServer
         public Totals Price(Cart cart)
         {
             var totals = new Totals { Subtotal = Math.Round(cart.Lines.Sum(l => LinePrice(cart, l, out _)), 2) };
-            // Each combo takes, once per set, one product of each of its items from what no combo took yet.
+            // Each combo takes, once per set, one product of each of its items from what no combo took yet; a bundle of it is one set.
             var left = cart.Lines.GroupBy(l => l.ProductId).ToDictionary(g => g.Key, g => g.Sum(l => l.Quantity));
             foreach (var combo in Combos(cart.Brand))
             {
-                var count = 0;
+                var count = cart.Lines.Where(l => l.ProductId.ToString(CultureInfo.InvariantCulture) == (string)combo["id"]).Sum(l => l.Quantity);
                 while (true)
                 {
                     var taken = new Dictionary<long, int>(left);

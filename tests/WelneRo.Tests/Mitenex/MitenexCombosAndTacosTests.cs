@@ -13,7 +13,8 @@ namespace WelneRo.Tests.Mitenex
 
         /// <summary>
         /// The Coffee and pastry combo opens as a Latte whose combo header makes it a combo; its Pastry
-        /// choice opens the select dialog listing both pastries, and picking the muffin prices the combo.
+        /// choice opens the select dialog listing both pastries, and picking the muffin prices the combo;
+        /// in the basket the combo keeps that price and its discount is taken off the subtotal.
         /// </summary>
         [Fact]
         public async Task Combo_pastry_is_picked_from_its_dialog()
@@ -24,20 +25,26 @@ namespace WelneRo.Tests.Mitenex
             {
                 "item welcome_recyclerview 7", "screen", "tap location_confirmation_action_button", "screen",
                 "tap comboToggleButton", "screen", "item combo_group_products_recycler_view 0", "screen",
-                "item modifiersRecyclerView 1", "screen",
+                "item modifiersRecyclerView 1", "screen", "tap menu__product_details__bar__apply",
+                "tap basket_basket_button", "screen", "tap button_stack_secondary_button", "screen",
             }).ToArray());
 
             Assert.Contains("SelectModifierDialogFragment", AppHost.Screens(output));
             Assert.Contains("nameTextView TextView \"Blueberry Muffin\"", output);
-            var details = output.Substring(output.LastIndexOf("== "));
+            var details = output.Substring(output.LastIndexOf("== ProductDetailsActivity"));
             Assert.Contains("action_tv TextView \"Blueberry Muffin\"", details);
             Assert.Contains("menu__product_details__bar__price TextView \"$6.75\"", details);
+            var basket = output.Substring(output.LastIndexOf("== "));
+            Assert.StartsWith("== OrderReviewActivity", basket);
+            Assert.Contains("order_product_customization_description_title_textview TextView \"Coffee and pastry\"", basket);
+            Assert.Contains("cell_order_product_price_textview TextView \"$6.75\"", basket);
+            Assert.Contains("order_total_receipt_discount_amount_textview TextView \"$1.00\"", basket);
             Assert.DoesNotContain("# error", output);
         }
 
         /// <summary>
         /// Taco meals opens the tacos screen: its sizes, each taco with its salsas by name, and the drink, whose
-        /// size and add-in are picked in their dialogs; the three-taco meal is named before it goes to the cart.
+        /// size and add-in are picked in their dialogs; the three-taco meal is named and goes to the cart under its name.
         /// </summary>
         [Fact]
         public async Task Taco_meals_open_with_their_tacos()
@@ -49,14 +56,18 @@ namespace WelneRo.Tests.Mitenex
                 "item welcome_recyclerview 6", "screen", "tap location_confirmation_action_button", "screen",
                 "item combo_group_products_recycler_view 0", "screen", "item sizes_recycler_view 1", "screen",
                 "item modifiersRecyclerView 1", "screen", "item productSizesRecyclerView 1", "screen",
-                "tap productDetailsBar/menu__product_details__bar__apply", "screen",
+                "tap productDetailsBar/menu__product_details__bar__apply", "screen", "type text_input_edit_text Lunch",
+                "tap continue_to_cart_button", "tap basket_basket_button", "screen", "tap button_stack_secondary_button", "screen",
             }).ToArray());
 
             var screens = AppHost.Screens(output);
             Assert.Contains("SelectSizeDialogFragment", screens);
             Assert.Contains("SelectModifierDialogFragment", screens);
             Assert.Contains("action_tv TextView \"Large, Honey\"", output);
-            Assert.Equal("NameMealDialogFragment", screens.Last());
+            Assert.Contains("NameMealDialogFragment", screens);
+            var basket = output.Substring(output.LastIndexOf("== "));
+            Assert.Contains("order_product_customization_description_title_textview TextView \"Lunch\"", basket);
+            Assert.Contains("cell_order_product_price_textview TextView \"$10.50\"", basket);
             var tacos = output.Substring(output.IndexOf("== TacosActivity"));
             Assert.StartsWith("== TacosActivity", tacos);
             Assert.Contains("sizeNameTextView TextView \"Three tacos\"", tacos);
