@@ -176,12 +176,13 @@ namespace FlexiMvvm.ViewModels
     }
 
     /// <summary>
-    /// A view model that lives as long as its screen: the lifecycle token is cancelled and the lifecycle
-    /// disposables are disposed when the screen goes away.
+    /// A view model that lives as long as its screen. Its lifecycle is one activation: the lifecycle token
+    /// is cancelled and the lifecycle disposables are disposed when the screen is deactivated (and when it
+    /// goes away), and the next activation gets a new token.
     /// </summary>
     public abstract class LifecycleViewModel : ViewModel, ILifecycleViewModel, ILifecycleViewModelWithoutParameters, FlexiMvvm.Persistence.Core.IStateOwner, IDisposable
     {
-        private readonly CancellationTokenSource _lifecycleCancellationTokenSource = new CancellationTokenSource();
+        private CancellationTokenSource _lifecycleCancellationTokenSource = new CancellationTokenSource();
         private readonly List<IDisposable> _lifecycleDisposable = new List<IDisposable>();
 
         public CancellationToken LifecycleCancellationToken => _lifecycleCancellationTokenSource.Token;
@@ -211,6 +212,11 @@ namespace FlexiMvvm.ViewModels
         /// </summary>
         public void Activate()
         {
+            if (_lifecycleCancellationTokenSource.IsCancellationRequested)
+            {
+                _lifecycleCancellationTokenSource = new CancellationTokenSource();
+            }
+
             IsActive = true;
             OnActivate();
             OnActivated();
@@ -224,6 +230,7 @@ namespace FlexiMvvm.ViewModels
             IsActive = false;
             OnDeactivate();
             OnDeactivated();
+            EndLifecycle();
         }
 
         public bool IsActive { get; private set; }
@@ -259,6 +266,11 @@ namespace FlexiMvvm.ViewModels
                 return;
             }
 
+            EndLifecycle();
+        }
+
+        private void EndLifecycle()
+        {
             if (!_lifecycleCancellationTokenSource.IsCancellationRequested)
             {
                 _lifecycleCancellationTokenSource.Cancel();

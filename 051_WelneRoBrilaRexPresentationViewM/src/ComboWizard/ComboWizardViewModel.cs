@@ -39,23 +39,24 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard
         {
             await base.InitializeAsync(parameters, recreated);
 
+            _parameters = parameters;
+        }
+
+        /// <summary>
+        /// The screen subscribes to the mode interactions once it is created, so the wizard is set
+        /// up on the first activation, for the mode the host was opened with. The steps' back and
+        /// complete requests are followed while the screen is active.
+        /// </summary>
+        protected override void OnActivate()
+        {
+            base.OnActivate();
+
             _comboWizardMediator.NavigateBackInteraction
                 .RequestedWeakSubscribe(NavigateBack_Requested)
                 .TrackBy(LifecycleDisposable);
             _comboWizardMediator.CompleteFlowInteraction
                 .RequestedWeakSubscribe(CompleteFlow_Requested)
                 .TrackBy(LifecycleDisposable);
-
-            _parameters = parameters;
-        }
-
-        /// <summary>
-        /// The screen subscribes to the mode interactions once it is created, so the wizard is set
-        /// up on the first activation, for the mode the host was opened with.
-        /// </summary>
-        protected override void OnActivate()
-        {
-            base.OnActivate();
 
             if (_isModeSetUp)
             {

@@ -84,6 +84,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
         private IList<string> _initialCustomization = new List<string>();
         private string _initialSizeId;
         private string _chooseTwoBundleId;
+        private bool _wasDeactivated;
 
         private string _title = Strings.ProductDetails_DefaultTitle_Text;
         private string _imageIdentifier;
@@ -312,6 +313,13 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
             NutritionFactsViewModel = new ProductDetailsNutritionFactsViewModel(_nutritionFactsInteractor);
             OrderingViewModel = new ProductDetailsOrderingViewModel(_parameters.Mode, OrderAsync);
 
+            InitComponents();
+
+            SetCurrentProductInfo(info);
+        }
+
+        private void InitComponents()
+        {
             var customizationChanged = ProductChanged.Select(p => p.ProductModifiers);
             var quickCustomizationChanged = customizationChanged.Select(c => c?.CustomizationMode == CustomizationMode.Quick ? c : null);
             var fullCustomizationChanged = customizationChanged.Select(c => c?.CustomizationMode == CustomizationMode.Full ? c : null);
@@ -322,8 +330,30 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
             ProductQuickCustomizationViewModel.Init(quickCustomizationChanged, LifecycleDisposable);
             NutritionFactsViewModel.Init(ProductChanged, LifecycleDisposable);
             OrderingViewModel.Init(ProductChanged, LifecycleDisposable);
+        }
 
-            SetCurrentProductInfo(info);
+        /// <summary>
+        /// The lifecycle disposables end with each activation, so a screen that comes back (from full
+        /// customization, sign-in, …) follows the product again; the replayed state refreshes it.
+        /// </summary>
+        protected override void OnActivate()
+        {
+            base.OnActivate();
+
+            if (_wasDeactivated)
+            {
+                _interactor?.Init(this, ProductChanged, LifecycleDisposable);
+                if (_product != null)
+                {
+                    InitComponents();
+                }
+            }
+        }
+
+        protected override void OnDeactivate()
+        {
+            base.OnDeactivate();
+            _wasDeactivated = true;
         }
 
         private IProductCustomizer GetCustomizer(CurrentProductCustomizationInfo customizationInfo) =>

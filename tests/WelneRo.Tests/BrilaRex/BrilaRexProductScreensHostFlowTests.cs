@@ -28,7 +28,8 @@ namespace WelneRo.Tests.BrilaRex
 
         /// <summary>
         /// The Classic Burger in its double size; customizing it, the bun is swapped for a lettuce wrap, the lettuce
-        /// sized up to extra lettuce, and the included ingredients list the bun and the lettuce.
+        /// sized up to extra lettuce, and the included ingredients list the bun and the lettuce; saved, the details
+        /// price the customized burger.
         /// </summary>
         [Fact]
         public async Task Burger_size_swap_and_included_ingredients()
@@ -37,10 +38,10 @@ namespace WelneRo.Tests.BrilaRex
             {
                 "item submenu 1", "screen", "item productSizesRecyclerView 1", "screen", "tap btn_product_details_customize", "screen",
                 "tap ing_customize_btn", "item productInfoRecyclerView 3", "screen", "tap name_text_view#2", "item ModifiersRecyclerView 1",
-                "screen", "tap view_btn",
+                "screen", "tap view_btn", "screen", "back", "tap button_save", "screen",
             }).ToArray());
 
-            Assert.Contains("orderButton Button \"Add to basket $10.50\"", Last(output, "ProductDetailsActivity"));
+            Assert.Contains("orderButton Button \"Add to basket $10.75\"", Last(output, "ProductDetailsActivity"));
             var customized = Last(output, "ProductCustomizationActivity");
             Assert.Contains("name_text_view TextView \"Lettuce wrap\"", customized);
             Assert.Contains("item_quantity_label TextView \"Extra lettuce\"", customized);
