@@ -375,12 +375,18 @@ namespace Android.Gms.Location
         public virtual void OnLocationAvailability(LocationAvailability locationAvailability) { }
     }
 
-    /// <summary>Keeps the requested callbacks; the host delivers fixes with PushLocation.</summary>
+    /// <summary>Keeps the requested callbacks; the host delivers fixes with PushLocation. A new request gets the last fix, as the provider hands its position to a new request, posted on the main looper.</summary>
     public class FusedLocationProviderClient : Java.Lang.Object
     {
         readonly List<LocationCallback> callbacks = new List<LocationCallback>();
         public IReadOnlyList<LocationCallback> Callbacks => callbacks;
-        public Task RequestLocationUpdatesAsync(LocationRequest request, LocationCallback callback, Looper looper) { callbacks.Add(callback); return Task.CompletedTask; }
+        public Task RequestLocationUpdatesAsync(LocationRequest request, LocationCallback callback, Looper looper)
+        {
+            callbacks.Add(callback);
+            if (last is { } fix)
+                new Handler(Looper.MainLooper).Post(() => { if (callbacks.Contains(callback)) callback.OnLocationResult(new LocationResult(new List<global::Android.Locations.Location> { fix })); });
+            return Task.CompletedTask;
+        }
         public Task RequestLocationUpdatesAsync(LocationRequest request, LocationCallback callback) => RequestLocationUpdatesAsync(request, callback, Looper.MainLooper);
         public Task RemoveLocationUpdatesAsync(LocationCallback callback) { callbacks.Remove(callback); return Task.CompletedTask; }
         public Task<global::Android.Locations.Location> GetLastLocationAsync() => Task.FromResult(last);
