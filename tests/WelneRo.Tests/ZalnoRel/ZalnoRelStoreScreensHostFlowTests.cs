@@ -11,7 +11,8 @@ namespace WelneRo.Tests.ZalnoRel
     {
         /// <summary>
         /// A guest opens the nearest store's details from the location list: the card, the week's hours and the phone
-        /// show; calling dials the store, and selecting it takes the guest back to the menu.
+        /// show; calling dials the store. Back on the list, the guest opens the next store's details, which show that
+        /// store, and selecting it takes the guest back to the menu.
         /// </summary>
         [Fact]
         public async Task Guest_sees_the_store_details_calls_the_store_and_selects_it()
@@ -20,13 +21,15 @@ namespace WelneRo.Tests.ZalnoRel
 
             var output = await AppHost.RunAtAsync("ZalnoRel", server.Url, "39.7817,-89.6501",
                 "tap continue_as_guest_button", "tap pickUpButton", "tap ChangeMapModeImageButton", "tap imgbLocation", "tap imgbChangeMode",
-                "item StoreListRecyclerView 1", "tap store_details_phone_button", "screen", "tap btnOrderAtTargetStore", "screen");
+                "item StoreListRecyclerView 1", "tap store_details_phone_button", "screen", "back", "item StoreListRecyclerView 2",
+                "tap btnOrderAtTargetStore", "screen");
 
             var details = output.Substring(output.IndexOf("== StoreDetailsActivity"));
             Assert.Contains("store_details_name_text_view TextView \"Main Street\"", details);
             Assert.Contains("working_hours_days_text TextView \"Monday\"", details);
             Assert.Contains("store_details_phone_button Button \"+12175550101\"", details);
             Assert.Contains("# external: android.intent.action.VIEW tel:+12175550101", output);
+            Assert.Contains("store_details_name_text_view TextView \"Lake View\"", output.Substring(output.LastIndexOf("== StoreDetailsActivity")));
             Assert.Equal("MainActivity", AppHost.Screens(output).Last());
             Assert.DoesNotContain("# error", output);
         }

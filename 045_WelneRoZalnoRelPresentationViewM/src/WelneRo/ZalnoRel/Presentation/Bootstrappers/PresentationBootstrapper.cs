@@ -581,7 +581,7 @@ namespace WelneRo.ZalnoRel.Presentation.Bootstrappers
                     simpleIoc.Get<IUserService>(),
                     simpleIoc.Get<Microsoft.Extensions.Logging.ILoggerFactory>(),
                     simpleIoc.Get<IInAppNotificationService>()),
-                FlexiMvvm.Ioc.Reuse.Singleton);
+                FlexiMvvm.Ioc.Reuse.Transient);
 
             simpleIoc.Register<ProductDetailsViewModel>(
                 () => new ProductDetailsViewModel(
