@@ -1474,9 +1474,9 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.ProductDetails
                     }
                 }
 
-                // Any accepted result changes the identity of the favorite, so the favorite state
-                // is looked up again.
-                CheckIfFavorite();
+                // Any accepted result changes the identity of the favorite and the price, so the
+                // favorite state is looked up again and cost, calories and allergens recomputed.
+                RefreshData();
             }
         }
 

@@ -145,7 +145,8 @@ namespace WelneRo.Tests.ZalnoRel
 
         /// <summary>
         /// The guest searches the menu ("bowl" finds both bowls), opens the second, picks both extras in the all-additions
-        /// screen and confirms with its Done action; the product goes into the basket with both extras and their price.
+        /// screen and confirms with its Done action; the product's price adds the extras, and the product goes into the
+        /// basket with both extras and their price.
         /// </summary>
         [Fact]
         public async Task Menu_search_product_takes_the_additions_picked_in_all_additions()
@@ -158,6 +159,7 @@ namespace WelneRo.Tests.ZalnoRel
                 "tap ProductDetailsFragment_ApplyProductButton", "tap mOrderNav_btn_order", "tap button_stack_secondary_button", "screen"]);
 
             Assert.Contains("productName TextView \"Harvest Bowl\"", output);
+            Assert.StartsWith("ProductDetailsFragment_ProductCost TextView \"$14.00\"", output.Substring(output.LastIndexOf("ProductDetailsFragment_ProductCost")));
             var basket = output.Substring(output.LastIndexOf("== "));
             Assert.Contains("order_review_product_item_name TextView \"Chicken Pesto Bowl\"", basket);
             Assert.Contains("Order review added ingredient text: Extra chicken.\nOrder review added ingredient text: Feta.", basket);
