@@ -178,7 +178,8 @@ namespace FlexiMvvm.ViewModels
     /// <summary>
     /// A view model that lives as long as its screen. Its lifecycle is one activation: the lifecycle token
     /// is cancelled and the lifecycle disposables are disposed when the screen is deactivated (and when it
-    /// goes away), and the next activation gets a new token.
+    /// goes away); what runs after that (the next screen's initialization of a shared view model, the next
+    /// activation) gets a new token.
     /// </summary>
     public abstract class LifecycleViewModel : ViewModel, ILifecycleViewModel, ILifecycleViewModelWithoutParameters, FlexiMvvm.Persistence.Core.IStateOwner, IDisposable
     {
@@ -212,11 +213,6 @@ namespace FlexiMvvm.ViewModels
         /// </summary>
         public void Activate()
         {
-            if (_lifecycleCancellationTokenSource.IsCancellationRequested)
-            {
-                _lifecycleCancellationTokenSource = new CancellationTokenSource();
-            }
-
             IsActive = true;
             OnActivate();
             OnActivated();
@@ -231,6 +227,7 @@ namespace FlexiMvvm.ViewModels
             OnDeactivate();
             OnDeactivated();
             EndLifecycle();
+            _lifecycleCancellationTokenSource = new CancellationTokenSource();
         }
 
         public bool IsActive { get; private set; }
