@@ -39,24 +39,20 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard
         {
             await base.InitializeAsync(parameters, recreated);
 
+            // Followed (weakly) for the host's whole life, not one activation: a step's result from
+            // the combo review reaches the step before this host is resumed.
+            _comboWizardMediator.NavigateBackInteraction.RequestedWeakSubscribe(NavigateBack_Requested);
+            _comboWizardMediator.CompleteFlowInteraction.RequestedWeakSubscribe(CompleteFlow_Requested);
             _parameters = parameters;
         }
 
         /// <summary>
         /// The screen subscribes to the mode interactions once it is created, so the wizard is set
-        /// up on the first activation, for the mode the host was opened with. The steps' back and
-        /// complete requests are followed while the screen is active.
+        /// up on the first activation, for the mode the host was opened with.
         /// </summary>
         protected override void OnActivate()
         {
             base.OnActivate();
-
-            _comboWizardMediator.NavigateBackInteraction
-                .RequestedWeakSubscribe(NavigateBack_Requested)
-                .TrackBy(LifecycleDisposable);
-            _comboWizardMediator.CompleteFlowInteraction
-                .RequestedWeakSubscribe(CompleteFlow_Requested)
-                .TrackBy(LifecycleDisposable);
 
             if (_isModeSetUp)
             {

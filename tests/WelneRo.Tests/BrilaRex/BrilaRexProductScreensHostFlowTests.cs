@@ -54,7 +54,8 @@ namespace WelneRo.Tests.BrilaRex
 
         /// <summary>
         /// The Classic meal makes a pick-two combo: the wizard offers the sides, onion rings in their large size
-        /// replace the fries, and the review totals the meal less its discount.
+        /// replace the fries, and the review totals the meal less its discount. Applied, the meal is in the basket and
+        /// the wizard closes, so going back from the product details reaches the menu.
         /// </summary>
         [Fact]
         public async Task Classic_meal_combo_reaches_its_review()
@@ -62,13 +63,14 @@ namespace WelneRo.Tests.BrilaRex
             var output = await AppHost.RunAtAsync("BrilaRex", _server.Url, "39.7817,-89.6501", ToBurgers.Concat(new[]
             {
                 "item submenu 3", "screen", "tap btn_product_details_choose_two", "screen", "item products 2", "screen",
-                "item productSizesRecyclerView 1", "tap orderButton", "screen",
+                "item productSizesRecyclerView 1", "tap orderButton", "screen", "tap combo_review_apply_button", "back", "screen",
             }).ToArray());
 
             Assert.Contains("name_text_view TextView \"Fries\"", Last(output, "ComboWizardActivity"));
             var review = Last(output, "ComboReviewActivity");
             Assert.Contains("combo_review_product_item_title_text_view TextView \"Onion Rings\"", review);
             Assert.Contains("combo_review_apply_button Button \"Apply bundle action $11.00\"", review);
+            Assert.Contains("basket_counter_text_view TextView \"1\"", Last(output, "SideBarHostActivity"));
             Assert.DoesNotContain("# error", output);
         }
     
