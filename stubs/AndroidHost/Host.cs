@@ -34,9 +34,12 @@ namespace WelneRo.AndroidHost
         public Activity TopActivity => activities.LastOrDefault();
 
         /// <summary>The view tree on top: the last dialog shown, else the top activity's window.</summary>
-        public View TopView => dialogs.Count > 0 ? dialogs[^1].Window.DecorView : TopActivity?.Window.DecorView;
+        public View TopView => TopDialog != null ? TopDialog.Window.DecorView : TopActivity?.Window.DecorView;
 
-        public string TopName => dialogs.Count > 0 ? DialogName(dialogs[^1]) : TopActivity?.GetType().Name ?? "(no screen)";
+        public string TopName => TopDialog != null ? DialogName(TopDialog) : TopActivity?.GetType().Name ?? "(no screen)";
+
+        /// <summary>The last dialog shown that no activity started later covers (an activity's dialogs stay under the activities above it).</summary>
+        Dialog TopDialog => dialogs.LastOrDefault(d => !(d.Context is Activity owner && owner != TopActivity && activities.Contains(owner)));
 
         string DialogName(Dialog dialog) =>
             ownerFragments.TryGetValue(dialog, out var fragment) ? fragment.GetType().Name : dialog.GetType().Name;
@@ -414,9 +417,9 @@ namespace WelneRo.AndroidHost
         /// <summary>The back key: the top dialog, else the top activity (whose fragments may pop their back stack).</summary>
         public void Back()
         {
-            if (dialogs.Count > 0)
+            if (TopDialog != null)
             {
-                var dialog = dialogs[^1];
+                var dialog = TopDialog;
                 if (ownerFragments.TryGetValue(dialog, out var fragment) && fragment is DialogFragment dialogFragment)
                 {
                     if (dialogFragment.Cancelable)
