@@ -21,14 +21,21 @@ namespace WelneRo.Tests.BrilaRex
             return await AppHost.RunAtAsync("BrilaRex", server.Url, "39.7817,-89.6501", commands);
         }
 
-        /// <summary>The details of the nearest location show its map, its name, its hours day by day and its call button.</summary>
+        /// <summary>
+        /// The details of the nearest location show its map, its name, its hours day by day and its call button;
+        /// selecting the location there (not as favourite) goes on to its pickup options.
+        /// </summary>
         [Fact]
         public async Task Guest_opens_a_locations_details()
         {
-            var output = await RunAsync(ToPickupLocations.Append("tap location_list_item_details_image_button").Append("screen").ToArray());
+            var output = await RunAsync(ToPickupLocations.Concat(new[]
+            {
+                "tap location_list_item_details_image_button", "screen", "tap layout_location_details_select_button",
+                "tap favorite_location_confirmation_cancel_button", "screen",
+            }).ToArray());
 
-            var details = output.Split("== ").Last();
-            Assert.StartsWith("LocationDetailsActivity", details);
+            Assert.Equal("PickupOptionsActivity", AppHost.Screens(output).Last());
+            var details = output.Split("== ").Last(screen => screen.StartsWith("LocationDetailsActivity"));
             Assert.Contains("layout_location_details_map_fragment", details);
             Assert.Contains("location_info_name_text_view TextView \"Main Street\"", details);
             Assert.Contains("working_hours_days_text TextView \"Saturday\"", details);

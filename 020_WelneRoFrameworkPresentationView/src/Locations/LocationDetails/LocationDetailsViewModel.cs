@@ -34,7 +34,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations.LocationDetails
   /// <summary>
   /// Represents the ViewModel for displaying store, store hours, store map, location and coordinates
   /// </summary>
-  public class LocationDetailsViewModel : LifecycleViewModelBase<LocationDetailsParameters>, ILifecycleViewModelWithResult<SelectLocationFlowResult>, ILocationAwareHandler
+  public class LocationDetailsViewModel : LifecycleViewModelBase<LocationDetailsParameters>, ILifecycleViewModelWithResult<SelectLocationFlowResult>, ILifecycleViewModelWithResultHandler, ILocationAwareHandler
     {
         private readonly ILocationsNavigationService _navigationService;
         private readonly ILocationService _locationService;
