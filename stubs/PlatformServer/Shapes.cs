@@ -357,7 +357,7 @@ namespace WelneRo.Stubs.PlatformServer
                 ["id"] = line.CartProductId, ["cartProductId"] = line.CartProductId, ["productId"] = line.ProductId,
                 ["name"] = string.IsNullOrEmpty(line.Name) ? (string)product["name"] : line.Name, ["quantity"] = line.Quantity, ["baseCost"] = baseCost, ["totalCost"] = total,
                 ["specialInstructions"] = line.SpecialInstructions, ["images"] = Images((string)product["name"]),
-                ["extensions"] = store.Combo(cart.Brand, line.ProductId.ToString(CultureInfo.InvariantCulture)) is JsonObject combo ? ComboExtensions(combo) : new JsonObject(),
+                ["extensions"] = store.Combo(cart.Brand, line.ProductId.ToString(CultureInfo.InvariantCulture)) is JsonObject combo ? CartComboExtensions(store, cart.Brand, combo) : new JsonObject(),
                 ["size"] = size == null ? null : new JsonObject
                 {
                     ["id"] = (long)size["id"], ["cartSizeId"] = (long)size["id"], ["optionId"] = size["id"].ToString(), ["sizeId"] = size["id"].ToString(),
@@ -366,6 +366,20 @@ namespace WelneRo.Stubs.PlatformServer
                 ["additions"] = Array(options), ["modifiers"] = Array(options.Select(o => o.DeepClone())),
                 ["customizations"] = new JsonArray(), ["childProducts"] = Array(line.Children.Select(child => (JsonNode)CartProduct(store, cart, child))),
             };
+        }
+
+        /// <summary>A cart bundle's extensions: its combo's, and for a combo a category shown as sizes places (Mitenex's taco meals), that category's id and display mode.</summary>
+        private static JsonObject CartComboExtensions(Store store, string brand, JsonObject combo)
+        {
+            var extensions = ComboExtensions(combo);
+            var category = store.Categories(brand).FirstOrDefault(c => c["extensions"]?["categorydisplaymode"] != null
+                && c["products"].AsArray().Any(p => (string)p["combo"] == (string)combo["id"]));
+            if (category != null)
+            {
+                extensions["itemsassizescategoryid"] = category["id"].ToString();
+                extensions["categorydisplaymode"] = (string)category["extensions"]["categorydisplaymode"];
+            }
+            return extensions;
         }
 
         public static JsonArray UpsellGroups(Store store, Cart cart)

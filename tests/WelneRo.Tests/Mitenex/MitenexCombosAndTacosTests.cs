@@ -45,6 +45,7 @@ namespace WelneRo.Tests.Mitenex
         /// <summary>
         /// Taco meals opens the tacos screen: its sizes, each taco with its salsas by name, and the drink, whose
         /// size and add-in are picked in their dialogs; the three-taco meal is named and goes to the cart under its name.
+        /// Edited from the basket, the meal opens on the tacos screen again, and a salsa picked there reaches the basket.
         /// </summary>
         [Fact]
         public async Task Taco_meals_open_with_their_tacos()
@@ -58,6 +59,7 @@ namespace WelneRo.Tests.Mitenex
                 "item modifiersRecyclerView 1", "screen", "item productSizesRecyclerView 1", "screen",
                 "tap productDetailsBar/menu__product_details__bar__apply", "screen", "type text_input_edit_text Lunch",
                 "tap continue_to_cart_button", "tap basket_basket_button", "screen", "tap button_stack_secondary_button", "screen",
+                "tap order_product_operations_edit_button", "screen", "item recyclerView 5", "tap productDetailsBar/menu__product_details__bar__apply", "screen",
             }).ToArray());
 
             var screens = AppHost.Screens(output);
@@ -65,9 +67,14 @@ namespace WelneRo.Tests.Mitenex
             Assert.Contains("SelectModifierDialogFragment", screens);
             Assert.Contains("action_tv TextView \"Large, Honey\"", output);
             Assert.Contains("NameMealDialogFragment", screens);
-            var basket = output.Substring(output.LastIndexOf("== "));
-            Assert.Contains("order_product_customization_description_title_textview TextView \"Lunch\"", basket);
-            Assert.Contains("cell_order_product_price_textview TextView \"$10.50\"", basket);
+            var basket = output.Split("== ").First(screen => screen.StartsWith("OrderReviewActivity"));
+            Assert.Contains("basket_combo_bundle_header_name_text_view TextView \"Lunch\"", basket);
+            Assert.Contains("basket_combo_bundle_header_price_text_view TextView \"$10.50\"", basket);
+            Assert.DoesNotContain("Hot salsa", basket);
+            Assert.Contains("menu__product_details__bar__apply FrameworkButton \"Update\"", output.Split("== ").Last(screen => screen.StartsWith("TacosActivity")));
+            var edited = output.Substring(output.LastIndexOf("== "));
+            Assert.StartsWith("== OrderReviewActivity", edited);
+            Assert.Contains("basket_combo_bundle_product_customizations_text_view TextView \"Hot salsa\"", edited);
             var tacos = output.Substring(output.IndexOf("== TacosActivity"));
             Assert.StartsWith("== TacosActivity", tacos);
             Assert.Contains("sizeNameTextView TextView \"Three tacos\"", tacos);
