@@ -315,7 +315,13 @@ namespace WelneRo.Stubs.PlatformServer
                 var chosen = c.Body?["products"]?.AsArray().Select(p => long.Parse(Call.Text(p, "productId"), CultureInfo.InvariantCulture)).ToList() ?? new List<long>();
                 return Shapes.Bundle(c.Store, c.Brand, Combo(c, c.Field("bundleTypeId")), chosen);
             },
-            ["GetBundle"] = c => { c.Store.Location(LocationId(c)); return Shapes.Bundle(c.Store, c.Brand, Combo(c, c.Arg("bundleTypeId")), new List<long>()); },
+            ["GetBundle"] = c =>
+            {
+                c.Store.Location(LocationId(c));
+                // Mitenex's route names a cart bundle: its products stay the chosen ones.
+                var chosen = c.Arg("cartId") == null ? null : c.Cart.Lines.FirstOrDefault(l => l.CartProductId == c.Long("cartBundleId"))?.Children.Select(child => child.ProductId).ToList();
+                return Shapes.Bundle(c.Store, c.Brand, Combo(c, c.Arg("bundleTypeId")), chosen ?? new List<long>());
+            },
             ["NutritionalInfo"] = c =>
             {
                 var product = c.Store.Product(c.Brand, long.Parse(c.Field("productId", "id"), CultureInfo.InvariantCulture));

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Threading.Tasks;
 using WelneRo.Stubs.PlatformServer;
@@ -14,7 +15,8 @@ namespace WelneRo.Tests.Mitenex
         /// <summary>
         /// The Coffee and pastry combo opens as a Latte whose combo header makes it a combo; its Pastry
         /// choice opens the select dialog listing both pastries, and picking the muffin prices the combo;
-        /// in the basket the combo keeps that price and its discount is taken off the subtotal.
+        /// in the basket the combo keeps that price and its discount is taken off the subtotal. Edited from the basket,
+        /// the combo keeps its muffin, and a syrup added there reaches the basket.
         /// </summary>
         [Fact]
         public async Task Combo_pastry_is_picked_from_its_dialog()
@@ -27,18 +29,22 @@ namespace WelneRo.Tests.Mitenex
                 "tap comboToggleButton", "screen", "item combo_group_products_recycler_view 0", "screen",
                 "item modifiersRecyclerView 1", "screen", "tap menu__product_details__bar__apply",
                 "tap basket_basket_button", "screen", "tap button_stack_secondary_button", "screen",
+                "tap order_product_operations_edit_button", "item productDetailsRecyclerView 2", "tap menu__product_details__bar__apply", "screen",
             }).ToArray());
 
             Assert.Contains("SelectModifierDialogFragment", AppHost.Screens(output));
             Assert.Contains("nameTextView TextView \"Blueberry Muffin\"", output);
-            var details = output.Substring(output.LastIndexOf("== ProductDetailsActivity"));
+            var screens = output.Split("== ");
+            var details = screens.Take(Array.FindIndex(screens, screen => screen.StartsWith("OrderReviewActivity"))).Last(screen => screen.StartsWith("ProductDetailsActivity"));
             Assert.Contains("action_tv TextView \"Blueberry Muffin\"", details);
             Assert.Contains("menu__product_details__bar__price TextView \"$6.75\"", details);
-            var basket = output.Substring(output.LastIndexOf("== "));
-            Assert.StartsWith("== OrderReviewActivity", basket);
-            Assert.Contains("order_product_customization_description_title_textview TextView \"Coffee and pastry\"", basket);
-            Assert.Contains("cell_order_product_price_textview TextView \"$6.75\"", basket);
+            var basket = screens.Take(Array.FindLastIndex(screens, screen => screen.StartsWith("ProductDetailsActivity"))).Last(screen => screen.StartsWith("OrderReviewActivity"));
+            Assert.Contains("basket_combo_bundle_header_name_text_view TextView \"Coffee and pastry\"", basket);
+            Assert.Contains("basket_combo_bundle_header_price_text_view TextView \"$6.75\"", basket);
             Assert.Contains("order_total_receipt_discount_amount_textview TextView \"$1.00\"", basket);
+            Assert.StartsWith("OrderReviewActivity", screens.Last());
+            Assert.Contains("basket_combo_bundle_header_price_text_view TextView \"$7.35\"", screens.Last());
+            Assert.Contains("basket_combo_bundle_product_title_text_view TextView \"Blueberry Muffin\"", screens.Last());
             Assert.DoesNotContain("# error", output);
         }
 
