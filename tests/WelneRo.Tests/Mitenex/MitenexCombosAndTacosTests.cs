@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Threading.Tasks;
 using WelneRo.Stubs.PlatformServer;
@@ -14,7 +15,8 @@ namespace WelneRo.Tests.Mitenex
         /// <summary>
         /// The Coffee and pastry combo opens as a Latte whose combo header makes it a combo; its Pastry
         /// choice opens the select dialog listing both pastries, and picking the muffin prices the combo;
-        /// in the basket the combo keeps that price and its discount is taken off the subtotal.
+        /// in the basket the combo keeps that price and its discount is taken off the subtotal. Edited from the basket,
+        /// the combo keeps its muffin, and a syrup added there reaches the basket.
         /// </summary>
         [Fact]
         public async Task Combo_pastry_is_picked_from_its_dialog()
@@ -27,24 +29,29 @@ namespace WelneRo.Tests.Mitenex
                 "tap comboToggleButton", "screen", "item combo_group_products_recycler_view 0", "screen",
                 "item modifiersRecyclerView 1", "screen", "tap menu__product_details__bar__apply",
                 "tap basket_basket_button", "screen", "tap button_stack_secondary_button", "screen",
+                "tap order_product_operations_edit_button", "item productDetailsRecyclerView 2", "tap menu__product_details__bar__apply", "screen",
             }).ToArray());
 
             Assert.Contains("SelectModifierDialogFragment", AppHost.Screens(output));
             Assert.Contains("nameTextView TextView \"Blueberry Muffin\"", output);
-            var details = output.Substring(output.LastIndexOf("== ProductDetailsActivity"));
+            var screens = output.Split("== ");
+            var details = screens.Take(Array.FindIndex(screens, screen => screen.StartsWith("OrderReviewActivity"))).Last(screen => screen.StartsWith("ProductDetailsActivity"));
             Assert.Contains("action_tv TextView \"Blueberry Muffin\"", details);
             Assert.Contains("menu__product_details__bar__price TextView \"$6.75\"", details);
-            var basket = output.Substring(output.LastIndexOf("== "));
-            Assert.StartsWith("== OrderReviewActivity", basket);
-            Assert.Contains("order_product_customization_description_title_textview TextView \"Coffee and pastry\"", basket);
-            Assert.Contains("cell_order_product_price_textview TextView \"$6.75\"", basket);
+            var basket = screens.Take(Array.FindLastIndex(screens, screen => screen.StartsWith("ProductDetailsActivity"))).Last(screen => screen.StartsWith("OrderReviewActivity"));
+            Assert.Contains("basket_combo_bundle_header_name_text_view TextView \"Coffee and pastry\"", basket);
+            Assert.Contains("basket_combo_bundle_header_price_text_view TextView \"$6.75\"", basket);
             Assert.Contains("order_total_receipt_discount_amount_textview TextView \"$1.00\"", basket);
+            Assert.StartsWith("OrderReviewActivity", screens.Last());
+            Assert.Contains("basket_combo_bundle_header_price_text_view TextView \"$7.35\"", screens.Last());
+            Assert.Contains("basket_combo_bundle_product_title_text_view TextView \"Blueberry Muffin\"", screens.Last());
             Assert.DoesNotContain("# error", output);
         }
 
         /// <summary>
         /// Taco meals opens the tacos screen: its sizes, each taco with its salsas by name, and the drink, whose
         /// size and add-in are picked in their dialogs; the three-taco meal is named and goes to the cart under its name.
+        /// Edited from the basket, the meal opens on the tacos screen again, and a salsa picked there reaches the basket.
         /// </summary>
         [Fact]
         public async Task Taco_meals_open_with_their_tacos()
@@ -58,6 +65,7 @@ namespace WelneRo.Tests.Mitenex
                 "item modifiersRecyclerView 1", "screen", "item productSizesRecyclerView 1", "screen",
                 "tap productDetailsBar/menu__product_details__bar__apply", "screen", "type text_input_edit_text Lunch",
                 "tap continue_to_cart_button", "tap basket_basket_button", "screen", "tap button_stack_secondary_button", "screen",
+                "tap order_product_operations_edit_button", "screen", "item recyclerView 5", "tap productDetailsBar/menu__product_details__bar__apply", "screen",
             }).ToArray());
 
             var screens = AppHost.Screens(output);
@@ -65,9 +73,14 @@ namespace WelneRo.Tests.Mitenex
             Assert.Contains("SelectModifierDialogFragment", screens);
             Assert.Contains("action_tv TextView \"Large, Honey\"", output);
             Assert.Contains("NameMealDialogFragment", screens);
-            var basket = output.Substring(output.LastIndexOf("== "));
-            Assert.Contains("order_product_customization_description_title_textview TextView \"Lunch\"", basket);
-            Assert.Contains("cell_order_product_price_textview TextView \"$10.50\"", basket);
+            var basket = output.Split("== ").First(screen => screen.StartsWith("OrderReviewActivity"));
+            Assert.Contains("basket_combo_bundle_header_name_text_view TextView \"Lunch\"", basket);
+            Assert.Contains("basket_combo_bundle_header_price_text_view TextView \"$10.50\"", basket);
+            Assert.DoesNotContain("Hot salsa", basket);
+            Assert.Contains("menu__product_details__bar__apply FrameworkButton \"Update\"", output.Split("== ").Last(screen => screen.StartsWith("TacosActivity")));
+            var edited = output.Substring(output.LastIndexOf("== "));
+            Assert.StartsWith("== OrderReviewActivity", edited);
+            Assert.Contains("basket_combo_bundle_product_customizations_text_view TextView \"Hot salsa\"", edited);
             var tacos = output.Substring(output.IndexOf("== TacosActivity"));
             Assert.StartsWith("== TacosActivity", tacos);
             Assert.Contains("sizeNameTextView TextView \"Three tacos\"", tacos);
