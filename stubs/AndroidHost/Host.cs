@@ -34,9 +34,9 @@ namespace WelneRo.AndroidHost
         public Activity TopActivity => activities.LastOrDefault();
 
         /// <summary>The view tree on top: the last dialog shown, else the top activity's window.</summary>
-        public View TopView => TopDialog != null ? TopDialog.Window.DecorView : TopActivity?.Window.DecorView;
+        public View TopView => TopDialog?.Window.DecorView ?? TopActivity?.Window.DecorView;
 
-        public string TopName => TopDialog != null ? DialogName(TopDialog) : TopActivity?.GetType().Name ?? "(no screen)";
+        public string TopName => TopDialog is { } dialog ? DialogName(dialog) : TopActivity?.GetType().Name ?? "(no screen)";
 
         /// <summary>The last dialog shown that no activity started later covers (an activity's dialogs stay under the activities above it).</summary>
         Dialog TopDialog => dialogs.LastOrDefault(d => !(d.Context is Activity owner && owner != TopActivity && activities.Contains(owner)));
@@ -417,9 +417,8 @@ namespace WelneRo.AndroidHost
         /// <summary>The back key: the top dialog, else the top activity (whose fragments may pop their back stack).</summary>
         public void Back()
         {
-            if (TopDialog != null)
+            if (TopDialog is { } dialog)
             {
-                var dialog = TopDialog;
                 if (ownerFragments.TryGetValue(dialog, out var fragment) && fragment is DialogFragment dialogFragment)
                 {
                     if (dialogFragment.Cancelable)

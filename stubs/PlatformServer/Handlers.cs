@@ -394,7 +394,7 @@ namespace WelneRo.Stubs.PlatformServer
                 var target = c.Store.NewCart(c.Brand, long.Parse(c.Field("restaurantId", "locationId"), CultureInfo.InvariantCulture), c.OptionalUser);
                 foreach (var line in cart.Lines)
                 {
-                    c.Store.SetLine(target, new Line { ProductId = line.ProductId, SizeId = line.SizeId, Quantity = line.Quantity, Modifiers = line.Modifiers.ToList(), Name = line.Name, Children = line.Children });
+                    c.Store.SetLine(target, line.Copy());
                 }
                 target.Coupon = cart.Coupon;
                 c.Store.Carts.Remove(cart.Id);
@@ -741,7 +741,7 @@ namespace WelneRo.Stubs.PlatformServer
             var cart = c.Store.NewCart(c.Brand, locationId, c.User);
             foreach (var line in order.Cart.Lines)
             {
-                c.Store.SetLine(cart, new Line { ProductId = line.ProductId, SizeId = line.SizeId, Quantity = line.Quantity, Modifiers = line.Modifiers.ToList(), Name = line.Name, Children = line.Children });
+                c.Store.SetLine(cart, line.Copy());
             }
             return cart;
         }

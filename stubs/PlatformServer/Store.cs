@@ -64,6 +64,9 @@ namespace WelneRo.Stubs.PlatformServer
         public List<(long Id, int Quantity)> Modifiers = new List<(long, int)>();
         /// <summary>A bundle's products: a line whose product id is a combo's holds one product per item of the combo.</summary>
         public List<Line> Children = new List<Line>();
+
+        /// <summary>A new line (no cart id yet) of the same product, size, quantity, options, name and bundle products.</summary>
+        public Line Copy() => new Line { ProductId = ProductId, SizeId = SizeId, Quantity = Quantity, Modifiers = Modifiers.ToList(), Name = Name, Children = Children };
     }
 
     public sealed class Cart
