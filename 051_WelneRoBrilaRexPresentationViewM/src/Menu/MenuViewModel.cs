@@ -129,6 +129,15 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Menu
             OrderBar.Initilize(this);
             _changeLocationConfirmationInteractor.Init(this);
 
+            // A deep link's location and mode configure the order first, so the category or product opens at that store.
+            if (parameters?.LocationId > 0)
+            {
+                await _operationFactory.Create(this)
+                    .WithLoadingNotification()
+                    .WithExpressionAsync(token => _orderingStateService.EnsureOrderConfigurationAsync(parameters.DeliveryMode, parameters.LocationId))
+                    .ExecuteAsync(LifecycleCancellationToken);
+            }
+
             // A deep link into a category or product opens that submenu on top of the menu.
             var submenuParameters = parameters?.SubmenuParameters;
 

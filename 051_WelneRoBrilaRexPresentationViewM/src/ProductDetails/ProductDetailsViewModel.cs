@@ -28,6 +28,7 @@ using WelneRo.BrilaRex.Application.Services.Menu.Mappers;
 using WelneRo.BrilaRex.Application.Services.Menu.Models;
 using WelneRo.BrilaRex.Common.Resources;
 using WelneRo.BrilaRex.Presentation.Navigation;
+using WelneRo.BrilaRex.Presentation.ViewModels.ComboFlow;
 using WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard;
 using WelneRo.BrilaRex.Presentation.ViewModels.CreateAccount;
 using WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization;
@@ -490,6 +491,13 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
                     }
                 }
 
+                return;
+            }
+
+            // A combo flow that ends Ok has put the combo in the basket: this screen closes with its message.
+            if (result is ComboFlowResult comboFlowResult && resultCode == ResultCode.Ok)
+            {
+                SetResult(resultCode, new WelneRo.Framework.Presentation.Views.SelectProductFlow.SelectProductFlowResult { UserNotificationMessage = comboFlowResult.UserNotificationMessage });
                 return;
             }
 

@@ -14,6 +14,7 @@ using WelneRo.Framework.Infrastructure.Utils;
 using WelneRo.Framework.Operations;
 using WelneRo.Framework.Presentation.Views.Menu.ProductDetails;
 using WelneRo.Framework.Presentation.Views.OrderBar;
+using WelneRo.Framework.Presentation.Views.SelectProductFlow;
 using WelneRo.Framework.Views;
 using WelneRo.BrilaRex.Common.Resources;
 using WelneRo.BrilaRex.Presentation.Navigation;
@@ -175,6 +176,17 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Submenu
 
         public void HandleResult(ResultCode resultCode, Result result)
         {
+            // Product details closes Ok with its "added" message; other results go to the order bar.
+            if (result is SelectProductFlowResult selectProductFlowResult)
+            {
+                if (resultCode == ResultCode.Ok)
+                {
+                    _userInteractionService.ShowInAppMessageNotification(selectProductFlowResult.UserNotificationMessage);
+                }
+
+                return;
+            }
+
             OrderBar.HandleResult(resultCode, result);
         }
     }

@@ -55,7 +55,7 @@ namespace WelneRo.Tests.BrilaRex
         /// <summary>
         /// The Classic meal makes a pick-two combo: the wizard offers the sides, onion rings in their large size
         /// replace the fries, and the review totals the meal less its discount. Applied, the meal is in the basket and
-        /// the wizard closes, so going back from the product details reaches the menu.
+        /// the wizard and the product details close onto the menu, which shows the combo's message.
         /// </summary>
         [Fact]
         public async Task Classic_meal_combo_reaches_its_review()
@@ -63,17 +63,38 @@ namespace WelneRo.Tests.BrilaRex
             var output = await AppHost.RunAtAsync("BrilaRex", _server.Url, "39.7817,-89.6501", ToBurgers.Concat(new[]
             {
                 "item submenu 3", "screen", "tap btn_product_details_choose_two", "screen", "item products 2", "screen",
-                "item productSizesRecyclerView 1", "tap orderButton", "screen", "tap combo_review_apply_button", "back", "screen",
+                "item productSizesRecyclerView 1", "tap orderButton", "screen", "tap combo_review_apply_button",
             }).ToArray());
 
             Assert.Contains("name_text_view TextView \"Fries\"", Last(output, "ComboWizardActivity"));
             var review = Last(output, "ComboReviewActivity");
             Assert.Contains("combo_review_product_item_title_text_view TextView \"Onion Rings\"", review);
             Assert.Contains("combo_review_apply_button Button \"Apply bundle action $11.00\"", review);
-            Assert.Contains("basket_counter_text_view TextView \"1\"", Last(output, "SideBarHostActivity"));
+            var menu = Last(output, "SideBarHostActivity");
+            Assert.Contains("basket_counter_text_view TextView \"1\"", menu);
+            Assert.Contains("in_app_message_notification_message_text_view TextView \"User notification item added to basket\"", menu);
             Assert.DoesNotContain("# error", output);
         }
-    
+
+        /// <summary>
+        /// On a fresh device the menu link's store and mode configure the order before its product opens: the large
+        /// fries are Main Street's, and added, they reach the basket with the "added" message.
+        /// </summary>
+        [Fact]
+        public async Task Menu_link_sets_its_store_before_the_product()
+        {
+            var output = await AppHost.RunAtAsync("BrilaRex", _server.Url, "39.7817,-89.6501", "tap new_rewards_skip_button",
+                "link https://brilarex.example/menu?locationId=101&deliveryMode=pickupstation&productId=2003",
+                "item productSizesRecyclerView 1", "tap orderButton");
+
+            Assert.Contains("orderButton Button \"Add to basket $4.00\"", Last(output, "ProductDetailsActivity"));
+            var submenu = Last(output, "SideBarHostActivity");
+            Assert.Contains("order_bar_location_address_text_view TextView \"1 Main Street\"", submenu);
+            Assert.Contains("basket_counter_text_view TextView \"1\"", submenu);
+            Assert.Contains("in_app_message_notification_message_text_view TextView \"User notification item added to basket\"", submenu);
+            Assert.DoesNotContain("# error", output);
+        }
+
         /// <summary>With a veggie burger in the basket, the /order link opens the order review over home.</summary>
         [Fact]
         public async Task Order_link_opens_the_order_review()

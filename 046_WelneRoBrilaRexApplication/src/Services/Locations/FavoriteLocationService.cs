@@ -4,7 +4,9 @@ using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using System.Threading;
 using System.Threading.Tasks;
+using WelneRo.Framework.Core.Exceptions;
 using WelneRo.Framework.Core.Services.Locations;
+using WelneRo.Framework.Resources;
 
 namespace WelneRo.BrilaRex.Application.Services.Locations
 {
@@ -43,7 +45,7 @@ namespace WelneRo.BrilaRex.Application.Services.Locations
 
         public Task RemoveFavoriteLocationAsync(long locationId, CancellationToken cancellationToken = default)
         {
-            throw new NotSupportedException("The default location can be replaced but not removed.");
+            throw new OperationNotSupportedException(Strings.FavoriteLocationRemoveError_Description);
         }
 
         public async Task<bool> IsFavoriteLocation(long locationId, CancellationToken cancellationToken = default)
