@@ -8280,6 +8280,60 @@ namespace WelneRo.ZalnoRel.Droid
 			// aapt resource value: 0x7F0B841A
 			public static int menu_search_products_recycler_view = 2131461146;
 			
+			// aapt resource value: 0x7F0B841B
+			public static int product_customization_container = 2131461147;
+			
+			// aapt resource value: 0x7F0B841C
+			public static int ingredient_substitution_recycler_view = 2131461148;
+			
+			// aapt resource value: 0x7F0B841D
+			public static int ingredient_substitution_reset_button = 2131461149;
+			
+			// aapt resource value: 0x7F0B841E
+			public static int ingredient_substitution_done_button = 2131461150;
+			
+			// aapt resource value: 0x7F0B841F
+			public static int ingredient_substitution_image = 2131461151;
+			
+			// aapt resource value: 0x7F0B8420
+			public static int ingredient_substitution_name = 2131461152;
+			
+			// aapt resource value: 0x7F0B8421
+			public static int ingredient_substitution_calories = 2131461153;
+			
+			// aapt resource value: 0x7F0B8422
+			public static int ingredient_substitution_replaced_name = 2131461154;
+			
+			// aapt resource value: 0x7F0B8423
+			public static int ingredient_substitution_dietary_restrictions = 2131461155;
+			
+			// aapt resource value: 0x7F0B8424
+			public static int ingredient_replacement_cancel_button = 2131461156;
+			
+			// aapt resource value: 0x7F0B8425
+			public static int ingredient_replacement_substitute_image = 2131461157;
+			
+			// aapt resource value: 0x7F0B8426
+			public static int ingredient_replacement_substitute_name = 2131461158;
+			
+			// aapt resource value: 0x7F0B8427
+			public static int ingredient_replacement_substitute_calories = 2131461159;
+			
+			// aapt resource value: 0x7F0B8428
+			public static int ingredient_replacement_choices_recycler_view = 2131461160;
+			
+			// aapt resource value: 0x7F0B8429
+			public static int ingredient_replacement_image = 2131461161;
+			
+			// aapt resource value: 0x7F0B842A
+			public static int ingredient_replacement_name = 2131461162;
+			
+			// aapt resource value: 0x7F0B842B
+			public static int ingredient_replacement_calories = 2131461163;
+			
+			// aapt resource value: 0x7F0B842C
+			public static int ingredient_replacement_dietary_restrictions = 2131461164;
+			
 		}
 		
 		public partial class Layout
@@ -9125,6 +9179,18 @@ namespace WelneRo.ZalnoRel.Droid
 			
 			// aapt resource value: 0x7F0E808E
 			public static int OrderCheckoutActivity = 2131656846;
+			
+			// aapt resource value: 0x7F0E8109
+			public static int fragment_ingredient_substitution = 2131656969;
+			
+			// aapt resource value: 0x7F0E810A
+			public static int ingredient_substitution_cell = 2131656970;
+			
+			// aapt resource value: 0x7F0E810B
+			public static int fragment_ingredient_replacement = 2131656971;
+			
+			// aapt resource value: 0x7F0E810C
+			public static int ingredient_replacement_cell = 2131656972;
 			
 		}
 		

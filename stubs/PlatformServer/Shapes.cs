@@ -343,6 +343,8 @@ namespace WelneRo.Stubs.PlatformServer
             var total = store.LinePrice(cart, line, out var baseCost);
             var size = line.SizeId == null ? null : product["sizes"].AsArray().First(s => (long)s["id"] == line.SizeId);
             var modifiers = Store.Modifiers(product).ToList();
+            // What the product comes with and its swaps (ZalnoRel's ingredients and their replacements) are the line's customizations.
+            var swaps = product["modifierGroups"].AsArray().Where(Included).SelectMany(g => Store.GroupModifiers(g.AsObject())).Select(m => (long)m["id"]).ToHashSet();
             var options = line.Modifiers.Select(m =>
             {
                 var modifier = modifiers.First(x => (long)x["id"] == m.Id);
@@ -363,8 +365,8 @@ namespace WelneRo.Stubs.PlatformServer
                     ["id"] = (long)size["id"], ["cartSizeId"] = (long)size["id"], ["optionId"] = size["id"].ToString(), ["sizeId"] = size["id"].ToString(),
                     ["cost"] = (double)size["cost"], ["name"] = (string)size["name"],
                 },
-                ["additions"] = Array(options), ["modifiers"] = Array(options.Select(o => o.DeepClone())),
-                ["customizations"] = new JsonArray(), ["childProducts"] = Array(line.Children.Select(child => (JsonNode)CartProduct(store, cart, child))),
+                ["additions"] = Array(options.Where(o => !swaps.Contains((long)o["id"]))), ["modifiers"] = Array(options.Select(o => o.DeepClone())),
+                ["customizations"] = Array(options.Where(o => swaps.Contains((long)o["id"]))), ["childProducts"] = Array(line.Children.Select(child => (JsonNode)CartProduct(store, cart, child))),
             };
         }
 

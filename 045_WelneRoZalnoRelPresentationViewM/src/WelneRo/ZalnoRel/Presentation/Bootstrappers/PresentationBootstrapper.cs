@@ -618,7 +618,7 @@ namespace WelneRo.ZalnoRel.Presentation.Bootstrappers
                 () => new IngredientSubstitutionViewModel(
                     simpleIoc.Get<IProductCustomizationMediator>(),
                     simpleIoc.Get<IBritefenService>()),
-                FlexiMvvm.Ioc.Reuse.Singleton);
+                FlexiMvvm.Ioc.Reuse.Transient);
 
             simpleIoc.Register<IngredientReplacementViewModel>(
                 () => new IngredientReplacementViewModel(
