@@ -140,7 +140,7 @@ namespace WelneRo.Stubs.PlatformServer
                 return Shapes.Profile(c.Store, user);
             },
             ["UserProfileOk"] = c => Shapes.Profile(c.Store, c.User),
-            ["GetFavoriteProducts"] = c => List(c.User.FavoriteProducts.Select(p => p.DeepClone())),
+            ["GetFavoriteProducts"] = c => Favorites(c),
             ["AddFavoriteProduct"] = c =>
             {
                 var user = c.User;
@@ -148,13 +148,13 @@ namespace WelneRo.Stubs.PlatformServer
                 c.Store.Product(c.Brand, long.Parse(Call.Text(product, "id", "productId"), CultureInfo.InvariantCulture));
                 user.FavoriteProducts.RemoveAll(p => SameProduct(p, product));
                 user.FavoriteProducts.Add(product.DeepClone().AsObject());
-                return List(user.FavoriteProducts.Select(p => p.DeepClone()));
+                return Favorites(c);
             },
             ["RemoveFavoriteProduct"] = c =>
             {
                 var user = c.User;
                 user.FavoriteProducts.RemoveAll(p => SameProduct(p, c.Body?.AsObject()));
-                return List(user.FavoriteProducts.Select(p => p.DeepClone()));
+                return Favorites(c);
             },
             ["AddDietary"] = c =>
             {
@@ -497,6 +497,12 @@ namespace WelneRo.Stubs.PlatformServer
             ["LoyaltyProgram"] = c => new JsonObject { ["membershipLevels"] = c.Store.Data["membershipLevels"].DeepClone() },
             ["LoyaltyBalance"] = c => Shapes.LoyaltyBalance(c.Store, c.User),
             ["LoyaltyHistory"] = c => new JsonObject { ["loyaltyEvents"] = List(c.User.History.Select(e => e.DeepClone())) },
+            // The code sent by email is the seeded migrationCode; verify refuses any other as ZalnoRel's loyalty errors map ("base").
+            ["SendMigrationCode"] = c => { c.User.MigrationCode = (string)c.Store.Data["migrationCode"]; return Empty; },
+            ["VerifyMigrationCode"] = c => c.User.MigrationCode != null && c.Arg("migrationToken") == c.User.MigrationCode ? Empty : throw new ApiError(422, new JsonObject
+            {
+                ["code"] = "422", ["message"] = "The code is not valid.", ["errors"] = new JsonObject { ["base"] = "The code is not valid." }, ["data"] = new JsonObject(),
+            }),
             ["ApplyOffer"] = c => { ApplyOffer(c); return Shapes.LoyaltyBalance(c.Store, c.User); },
             ["ApplyOfferOk"] = c => { ApplyOffer(c); return Empty; },
             ["CheckIn"] = c =>
@@ -511,7 +517,9 @@ namespace WelneRo.Stubs.PlatformServer
             ["RedeemBanked"] = c =>
             {
                 var amount = c.Body?["bankedCurrency"]?.GetValue<double>() ?? 0;
-                return Redeem(c, new JsonObject { ["id"] = 0, ["name"] = "Banked currency", ["termsAndConditions"] = "", ["points"] = amount * 100, ["value"] = amount });
+                var redemption = Redeem(c, new JsonObject { ["id"] = 0L, ["name"] = "Banked currency", ["termsAndConditions"] = "", ["points"] = amount * c.Store.Num("pointsPerDollar"), ["value"] = amount });
+                c.User.BankedRedeemed += amount;
+                return redemption;
             },
 
             // Ordering API (billing)
@@ -615,6 +623,22 @@ namespace WelneRo.Stubs.PlatformServer
             }
         }
 
+        /// <summary>The user's favourites as posted, each with its availability at the location asked: on the brand's menu, which every location offers.</summary>
+        private static JsonArray Favorites(Call c)
+        {
+            if (c.Arg("locationId") != null)
+            {
+                c.Store.Location(LocationId(c));
+            }
+            return List(c.User.FavoriteProducts.Select(p =>
+            {
+                var favorite = p.DeepClone().AsObject();
+                var offered = c.Store.Products(c.Brand).Any(m => m["id"].ToString() == Call.Text(p, "id", "productId"));
+                favorite["availability"] = new JsonObject { ["available"] = offered, ["isAvailable"] = offered, ["description"] = "" };
+                return (JsonNode)favorite;
+            }));
+        }
+
         private static bool SameProduct(JsonObject a, JsonObject b) =>
             b != null && Call.Text(a, "id", "productId") == Call.Text(b, "id", "productId")
                       && Call.Text(a, "size", "sizeId") == Call.Text(b, "size", "sizeId");
@@ -671,10 +695,12 @@ namespace WelneRo.Stubs.PlatformServer
             var from = center == null ? ((double, double)?)null : Coordinate(center);
             var radius = (double?)(c.Arg("radius") != null ? c.Long("radius") : c.Body?["radius"]?.GetValue<long?>());
             var delivery = c.Body?["deliveryMode"] != null || byAddress != null;
+            // Distance and radius are in the unit mode asked, as Trip() answers.
+            var unit = string.Equals(c.Arg("unitMode") ?? c.Field("unitMode"), "imperial", StringComparison.OrdinalIgnoreCase) ? 1.609 : 1;
             return c.Store.Locations
                 .Where(l => string.IsNullOrWhiteSpace(search) || new[] { "name", "address", "city", "zipCode" }.Any(k => ((string)l[k]).Contains(search.Trim(), StringComparison.OrdinalIgnoreCase)))
                 .Where(l => !delivery || l["orderTypes"].AsArray().Any(t => (string)t == "Delivery"))
-                .Select(l => (Location: l, Distance: from == null ? (double?)null : Kilometres(from.Value, ((double)l["latitude"], (double)l["longitude"]))))
+                .Select(l => (Location: l, Distance: from == null ? (double?)null : Kilometres(from.Value, ((double)l["latitude"], (double)l["longitude"])) / unit))
                 .Where(l => radius == null || l.Distance == null || l.Distance <= radius)
                 .OrderBy(l => l.Distance ?? 0);
         }
@@ -772,6 +798,11 @@ namespace WelneRo.Stubs.PlatformServer
             }
             user.UsedOffers.Add((string)offer["code"]);
             user.Points += (double)offer["points"];
+            user.History.Insert(0, new JsonObject
+            {
+                ["date"] = DateTime.UtcNow, ["description"] = (string)offer["name"], ["eventTitle"] = "Offer applied",
+                ["eventType"] = "RewardCredit", ["eventValue"] = offer["points"].ToString(),
+            });
         }
 
         private static JsonObject Redeem(Call c, JsonObject reward)

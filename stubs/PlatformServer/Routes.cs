@@ -92,8 +92,8 @@ namespace WelneRo.Stubs.PlatformServer
             PUT    zalnorel/profiles/api/v1/profiles/MarkMessagesAsRead                                                 Ok
             DELETE zalnorel/profiles/api/v1/profiles/DeleteMessage/{messageId}                                          Ok
             POST   zalnorel/profiles/api/v1/profiles/ResetPassword                                                      Ok
-            POST   zalnorel/profiles/api/v1/profiles/SendMigrationToken                                                 Ok
-            POST   zalnorel/profiles/api/v1/profiles/VerifyMigrationToken/{migrationToken}                              Ok
+            POST   zalnorel/profiles/api/v1/profiles/SendMigrationToken                                                 SendMigrationCode
+            POST   zalnorel/profiles/api/v1/profiles/VerifyMigrationToken/{migrationToken}                              VerifyMigrationCode
             POST   zalnorel/profiles/api/v1/profiles/ApplyCoupon                                                        ApplyOfferOk
             GET    zalnorel/users/api/v1/users/ErrorResponse                                                            ErrorResponse
             GET    zalnorel/users/api/v1/users/UserDataMissingErrorResponse                                             ErrorResponse

@@ -404,7 +404,7 @@ namespace WelneRo.Stubs.PlatformServer
         {
             ["id"] = reward["id"].ToString(), ["name"] = (string)reward["name"], ["description"] = (string)reward["termsAndConditions"],
             ["termsAndConditions"] = (string)reward["termsAndConditions"], ["value"] = (double)reward["value"], ["isApplied"] = applied,
-            ["quantityAvailable"] = 1.0, ["quantityApplied"] = applied ? 1.0 : 0.0, ["image"] = "",
+            ["quantityAvailable"] = 1.0, ["quantityApplied"] = applied ? 1.0 : 0.0, ["image"] = null,
         };
 
         /// <summary>The platform APIs send times as RFC 3339 text; the ordering API's "yyyyMMdd HH:mm" is kept on the order.</summary>
@@ -462,16 +462,22 @@ namespace WelneRo.Stubs.PlatformServer
             var levels = store.Data["membershipLevels"].AsArray();
             var level = levels.Last(l => user.Points >= (double)l["minimumPoints"]);
             // BrilaRex's app reads its points balance from the banked field; Mitenex's keeps banked
-            // currency apart from the unbanked points it shows.
+            // currency apart from the unbanked points it shows: each full threshold of points banks
+            // into dollars at the points-per-dollar rate (less the dollars redeemed), the rest stays unbanked.
+            const int threshold = 100;
+            var rate = store.Num("pointsPerDollar");
+            var earned = user.Points + user.BankedRedeemed * rate;
+            var banked = user.Brand == "mitenex" ? Math.Floor(earned / threshold) * threshold : 0.0;
             return new JsonObject
             {
                 ["accountBalance"] = new JsonObject
                 {
-                    ["loyaltyPoints"] = user.Points, ["unbankedPoints"] = user.Points, ["bankedCurrency"] = user.Brand == "brilarex" ? user.Points : 0.0, ["expiringBankedCurrency"] = 0.0,
+                    ["loyaltyPoints"] = user.Points, ["unbankedPoints"] = user.Brand == "mitenex" ? earned - banked : user.Points,
+                    ["bankedCurrency"] = user.Brand == "brilarex" ? user.Points : banked / rate - user.BankedRedeemed, ["expiringBankedCurrency"] = 0.0,
                     ["currentMembershipLevelId"] = (long)level["id"], ["currentMembershipLevel"] = levels.IndexOf(level),
                     ["currentMembershipLevelName"] = (string)level["name"], ["yearlyEarnedLoyaltyPoints"] = user.Points,
-                    ["lifetimeVisits"] = user.Orders.Count, ["currencyExchangeRate"] = 1.0, ["pointsToCurrencyExchangeRate"] = store.Num("pointsPerDollar"),
-                    ["pointsConversionThreshold"] = 100,
+                    ["lifetimeVisits"] = user.Orders.Count, ["currencyExchangeRate"] = 1.0, ["pointsToCurrencyExchangeRate"] = rate,
+                    ["pointsConversionThreshold"] = threshold,
                 },
                 ["rewards"] = Array(store.RewardsData.Where(r => (double)r["points"] <= user.Points).Select(r => (JsonNode)Reward(r))),
                 ["unlockableRewards"] = Array(store.RewardsData.Select(r => (JsonNode)new JsonObject

@@ -41,6 +41,9 @@ namespace WelneRo.Stubs.PlatformServer
         public long Id;
         public string Brand, Email, Password, FirstName, LastName, Phone;
         public DateTime? BirthDate;
+        public string MigrationCode;
+        /// <summary>Dollars redeemed from banked currency (Mitenex), whose points were taken at the points-per-dollar rate.</summary>
+        public double BankedRedeemed;
         public bool IsGuest, EmailNotifications, PushNotifications, TextNotifications, CanMigrate;
         public double Points;
         public long? DefaultLocationId;
@@ -117,7 +120,7 @@ namespace WelneRo.Stubs.PlatformServer
             }
         }
 
-        /// <summary>A member from data.json: the account, its points and its past orders (priced as carts are, paid before this run).</summary>
+        /// <summary>A member from data.json: the account, its points and its past orders (priced as carts are, paid before this run) with the points rows they earned.</summary>
         private void Seed(JsonObject member)
         {
             var user = new User
@@ -143,6 +146,11 @@ namespace WelneRo.Stubs.PlatformServer
                 };
                 order.PointsEarned = Math.Floor((order.Totals.Subtotal - order.Totals.Discount) * Num("pointsPerDollar"));
                 user.Orders.Add(order);
+                user.History.Add(new JsonObject
+                {
+                    ["date"] = placed, ["description"] = "Order " + order.Id, ["eventTitle"] = "Points earned",
+                    ["eventType"] = "Checkin", ["eventValue"] = order.PointsEarned.ToString(CultureInfo.InvariantCulture)
+                });
                 Orders[order.Id] = order;
             }
         }

@@ -71,6 +71,43 @@ namespace WelneRo.Tests.Server
         }
 
         [Fact]
+        public async Task Migration_code_is_verified_only_once_sent_and_another_is_refused_as_the_app_maps()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+            var token = await SignIn(server, ZalnoRel, "migrate@zalnorel.test");
+            const string profiles = ZalnoRel + "profiles/api/v1/profiles/";
+            var unsent = await Send(server, "POST", profiles + "VerifyMigrationToken/482913", null, token);
+            await Send(server, "POST", profiles + "SendMigrationToken", null, token);
+            var (wrong, body) = await Send(server, "POST", profiles + "VerifyMigrationToken/000000", null, token);
+            var right = await Send(server, "POST", profiles + "VerifyMigrationToken/482913", null, token);
+            Assert.Equal((422, 422, "The code is not valid.", 200), (unsent.Status, wrong, (string)body["errors"]["base"], right.Status));
+        }
+
+        [Fact]
+        public async Task Mitenex_banks_each_full_threshold_of_points_into_dollars_and_a_banked_redemption_takes_its_dollars()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+            var token = await SignIn(server, Mitenex, "member@mitenex.test");
+            async Task<(double, double)> Balance()
+            {
+                var balance = (await Send(server, "GET", Mitenex + "loyalty/GetLoyaltyBalance", null, token)).Body["accountBalance"];
+                return ((double)balance["bankedCurrency"], (double)balance["unbankedPoints"]);
+            }
+            var before = await Balance();
+            await Send(server, "POST", Mitenex + "loyalty/CreateRedemptionByBankedCurrency", new { bankedCurrency = 5.0 }, token);
+            Assert.Equal(((40.0, 50.0), (35.0, 50.0)), (before, await Balance()));
+        }
+
+        [Fact]
+        public async Task Location_distances_are_in_the_unit_mode_asked()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+            async Task<double> LakeView(string unit) => (double)(await Send(server, "GET",
+                ZalnoRel + "locations/api/v1/locations/CommonSearch?search=Lake&userCoordinate=39.7817,-89.6501&unitMode=" + unit)).Body[0]["distance"];
+            Assert.Equal(await LakeView("metric") / 1.609, await LakeView("imperial"), 1);
+        }
+
+        [Fact]
         public async Task Location_status_is_sent_as_the_apps_parse_it()
         {
             await using var server = await PlatformServerApp.StartAsync();
