@@ -2470,7 +2470,7 @@ namespace WelneRo.Framework.Presentation {
 		public partial class Styleable {
 			
 			public static int[] ClearableEditText = new int[] {
-					16842755, 16842755, 16842755, 16842755};
+					16843088, 16843364, 16843296, 16842980};
 			
 			// aapt resource value: 0
 			public static int ClearableEditText_android_hint = 0;
@@ -2509,13 +2509,13 @@ namespace WelneRo.Framework.Presentation {
 			public static int InformationView_textColor = 3;
 			
 			public static int[] SearchBar = new int[] {
-					16842755};
+					16843088};
 			
 			// aapt resource value: 0
 			public static int SearchBar_android_hint = 0;
 			
 			public static int[] SettingsNavigationButton = new int[] {
-					16842804};
+					16843087};
 			
 			// aapt resource value: 0
 			public static int SettingsNavigationButton_android_text = 0;

@@ -7576,10 +7576,10 @@ namespace WelneRo.BrilaRex.Droid
 			}
 			
 			public static int[] ClearableEditText = new int[] {
-					16842755,
-					16842755,
-					16842755,
-					16842755};
+					16843088,
+					16843364,
+					16843296,
+					16842980};
 			
 			// aapt resource value: 0
 			public static int ClearableEditText_android_hint = 0;
@@ -7678,7 +7678,7 @@ namespace WelneRo.BrilaRex.Droid
 			public static int MaxHeightRecyclerView_maxHeight = 0;
 			
 			public static int[] SearchBar = new int[] {
-					16842755};
+					16843088};
 			
 			// aapt resource value: 0
 			public static int SearchBar_android_hint = 0;

@@ -7005,10 +7005,10 @@ namespace WelneRo.Mitenex.Droid
 			}
 			
 			public static int[] ClearableEditText = new int[] {
-					16842755,
-					16842755,
-					16842755,
-					16842755};
+					16843088,
+					16843364,
+					16843296,
+					16842980};
 			
 			// aapt resource value: 0
 			public static int ClearableEditText_android_hint = 0;
@@ -7095,13 +7095,13 @@ namespace WelneRo.Mitenex.Droid
 			public static int InformationView_textColor = 3;
 			
 			public static int[] SearchBar = new int[] {
-					16842755};
+					16843088};
 			
 			// aapt resource value: 0
 			public static int SearchBar_android_hint = 0;
 			
 			public static int[] SettingsNavigationButton = new int[] {
-					16842804};
+					16843087};
 			
 			// aapt resource value: 0
 			public static int SettingsNavigationButton_android_text = 0;

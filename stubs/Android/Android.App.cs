@@ -480,6 +480,12 @@ namespace Android
             public const int SelectableItemBackground = 0x0101030e;
             public const int ListDivider = 0x01010214;
             public const int ActionBarSize = 0x010102eb;
+            /// <summary>The view attributes the apps' styleables name (android:hint, …), by their platform ids.</summary>
+            public const int Hint = 0x01010150;
+            public const int ImeOptions = 0x01010264;
+            public const int InputType = 0x01010220;
+            public const int NextFocusDown = 0x010100e4;
+            public const int Text = 0x0101014f;
         }
 
         public static class Color

@@ -242,8 +242,9 @@ namespace Android.Runtime
                 var nested = type.GetNestedType(group, BindingFlags.Public | BindingFlags.NonPublic);
                 var field = nested?.GetFields(BindingFlags.Public | BindingFlags.Static)
                     .FirstOrDefault(f => f.FieldType == typeof(int) && (int)f.GetValue(null) == id);
+                // The platform's own names (android.R) are Java's: Hint is android:hint.
                 if (field != null)
-                    return field.Name;
+                    return type == typeof(Android.Resource) && group == "Attribute" ? char.ToLowerInvariant(field.Name[0]) + field.Name.Substring(1) : field.Name;
             }
             return null;
         }

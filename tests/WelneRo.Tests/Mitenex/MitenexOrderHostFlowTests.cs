@@ -100,5 +100,16 @@ namespace WelneRo.Tests.Mitenex
             Assert.Contains("order_confirmation_summary_item_total_value_textview TextView \"$5.42\"", confirmation);
             Assert.DoesNotContain("# error", output);
         }
+
+        /// <summary>The location search runs on the keyboard's search key: Chatham finds the Old Mill.</summary>
+        [Fact]
+        public async Task Guest_finds_a_location_by_the_search_key()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+            var output = await AppHost.RunAsync("Mitenex", server.Url, "tap actionButton", "tap viewMenuButton", "tap order_bar_view",
+                "type clearable_edit_text_input_edit_text Chatham", "enter clearable_edit_text_input_edit_text");
+
+            Assert.Contains("location_info_name_text_view TextView \"Old Mill (closed for works)\"", output.Split("== ").Last());
+        }
     }
 }
