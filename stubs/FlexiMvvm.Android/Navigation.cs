@@ -142,7 +142,7 @@ namespace FlexiMvvm.Navigation
         }
 
         public int GetFor<TResultMapper>()
-            => NavigationService.RequestCodeFor(_view);
+            => NavigationService.RequestCodeFor(_view, typeof(TResultMapper).GetGenericArguments()[0]);
     }
 
     /// <summary>Reads a result of the given type back from the intent it travels in.</summary>
@@ -189,7 +189,7 @@ namespace FlexiMvvm.Navigation
     {
         internal const int NoRequestCode = -1;
         private static readonly ConditionalWeakTable<object, INavigationView<ILifecycleViewModelWithResultHandler>> DialogResultTargets = new ConditionalWeakTable<object, INavigationView<ILifecycleViewModelWithResultHandler>>();
-        private static readonly Dictionary<int, WeakReference<object>> ActivityResultTargets = new Dictionary<int, WeakReference<object>>();
+        private static readonly Dictionary<int, (WeakReference<object> View, Type ResultType)> ActivityResultTargets = new Dictionary<int, (WeakReference<object>, Type)>();
         private static int _nextRequestCode = 1000;
 
         public void NavigateToActivity<TActivity>(INavigationView<ILifecycleViewModel> fromView, ActivityForwardNavigationDelegate forwardNavigationDelegate = null)
@@ -212,7 +212,7 @@ namespace FlexiMvvm.Navigation
         public void NavigateToActivityForResult<TActivity, TResult>(INavigationView<ILifecycleViewModelWithResultHandler> fromView, ActivityForwardNavigationDelegate forwardNavigationDelegate = null)
             where TActivity : Activity
             where TResult : Result
-            => Start(fromView, NewIntent<TActivity>(fromView), RequestCodeFor(fromView), forwardNavigationDelegate);
+            => Start(fromView, NewIntent<TActivity>(fromView), RequestCodeFor(fromView, typeof(TResult)), forwardNavigationDelegate);
 
         public void NavigateToActivityForResult<TActivity, TParameters, TResult>(INavigationView<ILifecycleViewModelWithResultHandler> fromView, TParameters parameters, ActivityForwardNavigationDelegate forwardNavigationDelegate = null)
             where TActivity : Activity
@@ -225,7 +225,7 @@ namespace FlexiMvvm.Navigation
                 intent.PutParameters(parameters);
             }
 
-            Start(fromView, intent, RequestCodeFor(fromView), forwardNavigationDelegate);
+            Start(fromView, intent, RequestCodeFor(fromView, typeof(TResult)), forwardNavigationDelegate);
         }
 
         /// <summary>The shorter names the brand apps call the activity starts by.</summary>
@@ -339,17 +339,19 @@ namespace FlexiMvvm.Navigation
         internal static void DeliverActivityResult(object receivingView, object viewModel, int requestCode, Android.App.Result resultCode, Intent data)
         {
             object target = null;
+            Type resultType = null;
             lock (ActivityResultTargets)
             {
-                if (ActivityResultTargets.TryGetValue(requestCode, out var reference))
+                if (ActivityResultTargets.TryGetValue(requestCode, out var entry))
                 {
-                    reference.TryGetTarget(out target);
+                    entry.View.TryGetTarget(out target);
+                    resultType = entry.ResultType;
                     ActivityResultTargets.Remove(requestCode);
                 }
             }
 
             var handler = ((target as INavigationView<ILifecycleViewModel>)?.ViewModel ?? viewModel) as ILifecycleViewModelWithResultHandler;
-            handler?.HandleResult(resultCode == Android.App.Result.Ok ? ResultCode.Ok : ResultCode.Canceled, data.GetResult());
+            handler?.HandleResult(resultCode == Android.App.Result.Ok ? ResultCode.Ok : ResultCode.Canceled, data.GetResult(resultType));
         }
 
         private static void DeliverDialogResult(DialogFragment dialogFragment, ResultCode resultCode, Result result)
@@ -361,12 +363,12 @@ namespace FlexiMvvm.Navigation
             }
         }
 
-        internal static int RequestCodeFor(object view)
+        internal static int RequestCodeFor(object view, Type resultType)
         {
             lock (ActivityResultTargets)
             {
                 var code = _nextRequestCode++;
-                ActivityResultTargets[code] = new WeakReference<object>(view);
+                ActivityResultTargets[code] = (new WeakReference<object>(view), resultType);
                 return code;
             }
         }

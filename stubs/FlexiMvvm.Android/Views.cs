@@ -3,6 +3,8 @@
 // it its parameters, binds it once the views exist, and follows the lifecycle calls the host makes
 // (Perform* hooks of the Android stand-in). Written from the project's calls.
 using System;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
@@ -401,7 +403,7 @@ namespace FlexiMvvm.Views
             => intent.PutExtras(Holding(ParametersKey, parameters));
 
         public static void PutResult(this Intent intent, ViewModels.Result result)
-            => intent.PutExtras(Holding(ResultKey, result));
+            => intent.PutExtras(Holding(ResultKey, result.Bundle));
 
         internal static TParameters GetParameters<TParameters>(this Bundle bundle)
             where TParameters : Parameters
@@ -411,8 +413,18 @@ namespace FlexiMvvm.Views
             where TParameters : Parameters
             => intent.Extras.GetParameters<TParameters>();
 
-        internal static ViewModels.Result GetResult(this Intent intent)
-            => (intent?.Extras?.GetParcelable(ResultKey) as ValueHolder)?.Value as ViewModels.Result;
+        /// <summary>The result in the intent, rebuilt from its bundle as the type its requester named (only <see cref="ViewModels.Result"/>'s own constructor runs).</summary>
+        internal static ViewModels.Result GetResult(this Intent intent, Type resultType)
+        {
+            if (!((intent?.Extras?.GetParcelable(ResultKey) as ValueHolder)?.Value is Bundles.Bundle bundle))
+            {
+                return null;
+            }
+
+            var result = RuntimeHelpers.GetUninitializedObject(resultType);
+            typeof(ViewModels.Result).GetConstructor(BindingFlags.Instance | BindingFlags.NonPublic, new[] { typeof(Bundles.Bundle) }).Invoke(result, new object[] { bundle });
+            return (ViewModels.Result)result;
+        }
 
         private static Bundle Holding(string key, object value)
         {
