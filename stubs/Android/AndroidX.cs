@@ -208,8 +208,10 @@ namespace AndroidX.Fragment.App
         }
 
         public void PerformStart() { OnStart(); Lifecycle.HandleLifecycleEvent(AndroidX.Lifecycle.Lifecycle.Event.OnStart); }
-        public void PerformResume() { IsResumed = true; OnResume(); Lifecycle.HandleLifecycleEvent(AndroidX.Lifecycle.Lifecycle.Event.OnResume); }
-        public void PerformPause() { IsResumed = false; OnPause(); Lifecycle.HandleLifecycleEvent(AndroidX.Lifecycle.Lifecycle.Event.OnPause); }
+        // The child fragments follow: resumed after this one, paused before it.
+        public void PerformResume() { IsResumed = true; OnResume(); Lifecycle.HandleLifecycleEvent(AndroidX.Lifecycle.Lifecycle.Event.OnResume); foreach (var child in Children.Where(f => f.View != null && !f.IsResumed)) child.PerformResume(); }
+        public void PerformPause() { foreach (var child in Children.Where(f => f.IsResumed)) child.PerformPause(); IsResumed = false; OnPause(); Lifecycle.HandleLifecycleEvent(AndroidX.Lifecycle.Lifecycle.Event.OnPause); }
+        IEnumerable<Fragment> Children => childFragmentManager?.Fragments ?? new List<Fragment>();
         public void PerformStop() { OnStop(); Lifecycle.HandleLifecycleEvent(AndroidX.Lifecycle.Lifecycle.Event.OnStop); }
         public void PerformDestroyView() { OnDestroyView(); View = null; }
         public void PerformDestroy() { OnDestroy(); Lifecycle.HandleLifecycleEvent(AndroidX.Lifecycle.Lifecycle.Event.OnDestroy); }
