@@ -391,7 +391,9 @@ namespace WelneRo.Stubs.PlatformServer
             ["TransferCart"] = c =>
             {
                 var cart = c.Cart;
-                var target = c.Store.NewCart(c.Brand, long.Parse(c.Field("restaurantId", "locationId"), CultureInfo.InvariantCulture), c.OptionalUser);
+                // BrilaRex sends the location as "LocationId" beside "restaurantId" 0.
+                var location = new[] { "restaurantId", "locationId", "LocationId" }.Select(k => c.Field(k)).FirstOrDefault(v => v != null && v != "0");
+                var target = c.Store.NewCart(c.Brand, long.Parse(location, CultureInfo.InvariantCulture), c.OptionalUser);
                 foreach (var line in cart.Lines)
                 {
                     c.Store.SetLine(target, line.Copy());
@@ -407,10 +409,11 @@ namespace WelneRo.Stubs.PlatformServer
             {
                 var cart = c.Cart;
                 var text = c.Body is JsonObject ? c.Field("timeWanted", "pickUpTime") : c.Body?.ToString();
-                var times = c.Store.PickupTimes(c.Store.Location(cart.LocationId));
+                var location = c.Store.Location(cart.LocationId);
+                var times = c.Store.PickupTimes(location);
                 if (!DateTime.TryParseExact(text, new[] { "yyyyMMdd HH:mm", "o", "s" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out var wanted)
                     && !DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out wanted)
-                    || wanted < Store.LocalNow(c.Store.Location(cart.LocationId)).AddMinutes(c.Store.Num("leadTimeMinutes")) || wanted > times.LastOrDefault())
+                    || wanted < Store.LocalNow(location).AddMinutes(c.Store.Num("leadTimeMinutes")) || wanted > times.LastOrDefault() || !Store.IsOpen(location, wanted))
                 {
                     throw new ApiError(400, "400.6", "The pickup time " + text + " is not available.");
                 }

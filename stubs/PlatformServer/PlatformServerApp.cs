@@ -57,7 +57,7 @@ namespace WelneRo.Stubs.PlatformServer
             var app = builder.Build();
             var store = new Store(Path.Combine(AppContext.BaseDirectory, "data.json"));
             // Settings (environment or "--NAME value"): WELNERO_MAINTENANCE=true answers every brand route with 503;
-            // WELNERO_MIN_APP_VERSION answers 426 to an older X-FOCUS-APP-V on every brand route but the health check.
+            // WELNERO_MIN_APP_VERSION answers 426 to an older or missing X-FOCUS-APP-V on every brand route but the health check.
             var maintenance = string.Equals(app.Configuration["WELNERO_MAINTENANCE"], "true", StringComparison.OrdinalIgnoreCase);
             var minimum = app.Configuration["WELNERO_MIN_APP_VERSION"];
             foreach (var (brand, method, path, handler) in Routes.All)
@@ -89,12 +89,12 @@ namespace WelneRo.Stubs.PlatformServer
             }.ToJsonString());
         }
 
-        /// <summary>Whether a sent app version ("13", "1.2.3") is below the minimum; a request without one is let through.</summary>
+        /// <summary>Whether a sent app version ("13", "1.2.3") is below the minimum; a request without one counts as older.</summary>
         private static bool Older(string sent, string minimum)
         {
             static Version Parse(string v) => Version.TryParse(v.Contains('.') ? v : v + ".0", out var version) ? version : null;
             var version = string.IsNullOrEmpty(sent) ? null : Parse(sent);
-            return version != null && Parse(minimum) is Version least && version < least;
+            return Parse(minimum) is Version least && (version == null || version < least);
         }
 
         private static async Task Serve(HttpContext context, Store store, string brand, Func<Call, JsonNode> run)

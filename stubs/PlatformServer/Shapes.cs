@@ -86,7 +86,7 @@ namespace WelneRo.Stubs.PlatformServer
                 result["customFields"] = new JsonArray();
                 result["locationAmenities"] = new JsonObject
                 {
-                    ["advanceOnly"] = false, ["advanceOrderDays"] = 7, ["supportsCoupons"] = true, ["supportsLoyalty"] = true,
+                    ["advanceOnly"] = false, ["advanceOrderDays"] = Store.AdvanceOrderDays, ["supportsCoupons"] = true, ["supportsLoyalty"] = true,
                     ["supportedCardTypes"] = new JsonArray("Visa", "Mastercard", "Amex"), ["supportsSpecialInstructions"] = (bool)location["supportsSpecialInstructions"],
                     ["specialInstructionsMaxLength"] = 120, ["supportsGuestOrdering"] = true, ["supportsQuestOrdering"] = true,
                     ["requiresPhoneNumber"] = false, ["supportsOnlineOrdering"] = true, ["supportsSplitPayments"] = false, ["isAvailable"] = open,
@@ -311,9 +311,9 @@ namespace WelneRo.Stubs.PlatformServer
             return new JsonObject
             {
                 ["id"] = cart.Id, ["restaurantId"] = cart.LocationId, ["restaurantOnline"] = open, ["locationOnline"] = open,
-                ["earliestReadyTime"] = pickup == default ? null : pickup.ToString("yyyyMMdd HH:mm", CultureInfo.InvariantCulture),
+                ["earliestReadyTime"] = pickup == default ? null : CartTime(cart.Brand, pickup),
                 ["leadTimeEstimateMinutes"] = (int)store.Num("leadTimeMinutes"),
-                ["timeMode"] = cart.TimeWanted == null ? "Asap" : "Advance", ["pickUpTime"] = cart.TimeWanted == null ? null : Rfc3339(cart.TimeWanted), ["timeWanted"] = cart.TimeWanted,
+                ["timeMode"] = cart.TimeWanted == null ? "Asap" : "Advance", ["pickUpTime"] = cart.TimeWanted == null ? null : Rfc3339(cart.TimeWanted), ["timeWanted"] = cart.TimeWanted == null ? null : CartTime(cart.Brand, DateTime.ParseExact(cart.TimeWanted, "yyyyMMdd HH:mm", CultureInfo.InvariantCulture)),
                 ["handoffInfo"] = mode, ["deliveryInfo"] = mode.DeepClone(),
                 ["minDispatchOrderValue"] = 10.0, ["customerHandoffCharge"] = totals.Handoff,
                 ["taxes"] = new JsonArray(new JsonObject { ["label"] = "Sales tax", ["tax"] = totals.Tax }), ["salesTax"] = totals.Tax,
@@ -406,6 +406,10 @@ namespace WelneRo.Stubs.PlatformServer
             ["termsAndConditions"] = (string)reward["termsAndConditions"], ["value"] = (double)reward["value"], ["isApplied"] = applied,
             ["quantityAvailable"] = 1.0, ["quantityApplied"] = applied ? 1.0 : 0.0, ["image"] = "",
         };
+
+        /// <summary>A cart's time as each brand's cart reads it: BrilaRex's and Mitenex's DateTimeMapper read "yyyy-MM-ddTHH:mm", ZalnoRel keeps "yyyyMMdd HH:mm".</summary>
+        private static string CartTime(string brand, DateTime time) =>
+            time.ToString(brand == "zalnorel" ? "yyyyMMdd HH:mm" : "yyyy-MM-dd'T'HH:mm", CultureInfo.InvariantCulture);
 
         /// <summary>The platform APIs send times as RFC 3339 text; the ordering API's "yyyyMMdd HH:mm" is kept on the order.</summary>
         private static string Rfc3339(string orderingTime) =>

@@ -123,7 +123,7 @@ namespace WelneRo.Stubs.PlatformServer
             var user = new User
             {
                 Id = NextId(), Brand = (string)member["brand"], Email = (string)member["email"], Password = (string)member["password"],
-                FirstName = (string)member["firstName"], LastName = (string)member["lastName"], Phone = (string)member["phone"],
+                FirstName = (string)member["firstName"], LastName = (string)member["lastName"], Phone = (string)member["phone"], BirthDate = (DateTime?)member["birthDate"],
                 Points = (double)member["points"], CanMigrate = (bool?)member["canMigrate"] == true, EmailNotifications = true,
             };
             Users.Add(user);
@@ -218,21 +218,19 @@ namespace WelneRo.Stubs.PlatformServer
             return location;
         }
 
-        /// <summary>Pickup times from now plus the lead time up to closing, every 15 minutes.</summary>
+        /// <summary>The days after today the apps may order for (the locations' advanceOrderDays).</summary>
+        public const int AdvanceOrderDays = 7;
+
+        /// <summary>Pickup times from now plus the lead time, within each day's hours, today and the advance order days, every 15 minutes.</summary>
         public List<DateTime> PickupTimes(JsonObject location)
         {
             var now = LocalNow(location);
-            var hours = Hours(location, now);
             var times = new List<DateTime>();
-            if (hours == null)
-            {
-                return times;
-            }
             var first = now.AddMinutes(Num("leadTimeMinutes"));
             first = first.Date.AddMinutes(Math.Ceiling(first.TimeOfDay.TotalMinutes / 15) * 15);
-            for (var t = first; t.Date == now.Date && t.TimeOfDay <= hours.Value.Close; t = t.AddMinutes(15))
+            for (var t = first; t.Date <= now.Date.AddDays(AdvanceOrderDays); t = t.AddMinutes(15))
             {
-                if (t.TimeOfDay >= hours.Value.Open)
+                if (IsOpen(location, t))
                 {
                     times.Add(t);
                 }

@@ -38,6 +38,7 @@ namespace WelneRo.Tests.Server
 
             await using var server = await PlatformServerApp.StartAsync(settings: new[] { "--WELNERO_MIN_APP_VERSION", "2" });
             Assert.Equal(426, (await Send(server, "GET", Mitenex + "menu/GetLocationMenu/101", version: "1")).Status);
+            Assert.Equal(426, (await Send(server, "GET", Mitenex + "menu/GetLocationMenu/101")).Status);
             Assert.Equal(200, (await Send(server, "GET", Mitenex + "menu/GetLocationMenu/101", version: "2.1")).Status);
             Assert.Equal(200, (await Send(server, "GET", Mitenex + "health/GetHealthStatus", version: "1")).Status);
         }
@@ -92,6 +93,34 @@ namespace WelneRo.Tests.Server
 
             Assert.Equal((25.0, false), ((double)balance["balance"], (bool)wrongPin["success"]));
             Assert.Equal((400, "The card was declined."), (paid.Status, (string)paid.Body["message"]));
+        }
+
+        [Fact]
+        public async Task Pickup_time_is_taken_on_a_later_day_within_that_days_hours()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+            var cartId = (string)(await Send(server, "POST", BrilaRex + "cart/CreateCart", new { restaurantId = 101 })).Body["id"];
+            var tomorrow = System.DateTime.UtcNow.Date.AddDays(1);
+            server.Store.Location(101)["hours"].AsArray().RemoveAt((int)tomorrow.AddDays(1).DayOfWeek);
+
+            var later = await Send(server, "POST", BrilaRex + "cart/SetTimeWanted/" + cartId, new { timeWanted = tomorrow.ToString("yyyy-MM-dd'T'12:00") });
+            var closed = await Send(server, "POST", BrilaRex + "cart/SetTimeWanted/" + cartId, new { timeWanted = tomorrow.AddDays(1).ToString("yyyy-MM-dd'T'12:00") });
+
+            Assert.Equal((200, tomorrow.ToString("yyyy-MM-dd'T'12:00")), (later.Status, (string)later.Body["timeWanted"]));
+            Assert.Equal(400, closed.Status);
+        }
+
+        [Fact]
+        public async Task BrilaRex_cart_transfer_moves_the_basket_to_the_LocationId_sent_beside_restaurant_0()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+            server.Store.Location(102)["hours"] = server.Store.Location(101)["hours"].DeepClone();
+            var cartId = (string)(await Send(server, "POST", BrilaRex + "cart/CreateCart", new { restaurantId = 101 })).Body["id"];
+            await Send(server, "POST", BrilaRex + "cart/AddProductToCart/" + cartId, new { productId = "2001", quantity = 1 });
+
+            var moved = await Send(server, "POST", BrilaRex + "cart/TransferCart/" + cartId, new { LocationId = 102, restaurantId = 0 });
+
+            Assert.Equal((200, 102L, 1), (moved.Status, (long)moved.Body["cart"]["restaurantId"], moved.Body["cart"]["products"].AsArray().Count));
         }
 
         [Fact]
