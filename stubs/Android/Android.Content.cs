@@ -254,7 +254,7 @@ namespace Android.Content.Res
 
         public int GetIdentifier(string name, string defType, string defPackage) => Android.Runtime.ResourceIdManager.GetId(defType == "id" ? "Id" : char.ToUpperInvariant(defType[0]) + defType.Substring(1), name);
 
-        public Android.Graphics.Drawables.Drawable GetDrawable(int id, Theme theme) => new Android.Graphics.Drawables.Drawable { ResourceId = id };
+        public Android.Graphics.Drawables.Drawable GetDrawable(int id, Theme theme) => Android.Graphics.Drawables.Drawable.FromResource(id);
         public Android.Graphics.Drawables.Drawable GetDrawable(int id) => GetDrawable(id, null);
 
         public sealed class Theme : Java.Lang.Object
@@ -407,7 +407,7 @@ namespace Android.Content.Res
         public int GetResourceId(int index, int defValue) => Raw(index) is string r && r.StartsWith("@") && r.Contains("/")
             ? Android.Runtime.ResourceIdManager.GetId(Group(r.Substring(1).Split('/')[0]), r.Split('/')[1]) : defValue;
         public Android.Graphics.Color GetColor(int index, int defValue) => Raw(index) is string r ? Android.Graphics.Color.ParseColor(Resolve(r, "color")) : new Android.Graphics.Color(defValue);
-        public Android.Graphics.Drawables.Drawable GetDrawable(int index) => GetResourceId(index, 0) is int id && id != 0 ? new Android.Graphics.Drawables.Drawable { ResourceId = id } : null;
+        public Android.Graphics.Drawables.Drawable GetDrawable(int index) => GetResourceId(index, 0) is int id && id != 0 ? Android.Graphics.Drawables.Drawable.FromResource(id) : null;
         public ColorStateList GetColorStateList(int index) => Raw(index) != null ? ColorStateList.ValueOf(GetColor(index, 0)) : null;
         public void Recycle() { }
 

@@ -306,7 +306,7 @@ namespace Android.Views
 
         public void SetPadding(int left, int top, int right, int bottom) { PaddingLeft = left; PaddingTop = top; PaddingRight = right; PaddingBottom = bottom; }
         public virtual void SetBackgroundColor(Android.Graphics.Color color) { BackgroundColor = color; BackgroundResourceId = 0; }
-        public virtual void SetBackgroundResource(int resid) { BackgroundResourceId = resid; Background = new Android.Graphics.Drawables.Drawable { ResourceId = resid }; }
+        public virtual void SetBackgroundResource(int resid) { BackgroundResourceId = resid; Background = Android.Graphics.Drawables.Drawable.FromResource(resid); }
         public void SetBackgroundDrawable(Android.Graphics.Drawables.Drawable background) { Background = background; BackgroundResourceId = background?.ResourceId ?? 0; }
         public void SetMinimumHeight(int minHeight) => MinimumHeight = minHeight;
         public void SetMinimumWidth(int minWidth) => MinimumWidth = minWidth;

@@ -133,7 +133,7 @@ namespace Android.Widget
             => SetCompoundDrawablesWithIntrinsicBounds(DrawableOf(left), DrawableOf(top), DrawableOf(right), DrawableOf(bottom));
         public void SetCompoundDrawablesWithIntrinsicBounds(Android.Graphics.Drawables.Drawable left, Android.Graphics.Drawables.Drawable top, Android.Graphics.Drawables.Drawable right, Android.Graphics.Drawables.Drawable bottom)
         { CompoundDrawableLeftId = left?.ResourceId ?? 0; CompoundDrawableRightId = right?.ResourceId ?? 0; compoundDrawables = new[] { left, top, right, bottom }; }
-        static Android.Graphics.Drawables.Drawable DrawableOf(int id) => id == 0 ? null : new Android.Graphics.Drawables.Drawable { ResourceId = id };
+        static Android.Graphics.Drawables.Drawable DrawableOf(int id) => id == 0 ? null : Android.Graphics.Drawables.Drawable.FromResource(id);
         Android.Graphics.Drawables.Drawable[] compoundDrawables = new Android.Graphics.Drawables.Drawable[4];
         /// <summary>The left, top, right and bottom drawables (null where none is set).</summary>
         public Android.Graphics.Drawables.Drawable[] GetCompoundDrawables() => (Android.Graphics.Drawables.Drawable[])compoundDrawables.Clone();
@@ -305,7 +305,7 @@ namespace Android.Widget
         public Android.Graphics.Color ColorFilter { get; private set; }
         public Android.Content.Res.ColorStateList ImageTintList { get; set; }
 
-        public virtual void SetImageResource(int resId) { ImageResourceId = resId; ImageBitmap = null; Drawable = resId == 0 ? null : new Android.Graphics.Drawables.Drawable { ResourceId = resId }; }
+        public virtual void SetImageResource(int resId) { ImageResourceId = resId; ImageBitmap = null; Drawable = resId == 0 ? null : Android.Graphics.Drawables.Drawable.FromResource(resId); }
         public virtual void SetImageBitmap(Android.Graphics.Bitmap bm) { ImageBitmap = bm; ImageResourceId = 0; Drawable = bm == null ? null : new Android.Graphics.Drawables.BitmapDrawable(bm); }
         public virtual void SetImageDrawable(Android.Graphics.Drawables.Drawable drawable) { Drawable = drawable; ImageResourceId = drawable?.ResourceId ?? 0; ImageBitmap = (drawable as Android.Graphics.Drawables.BitmapDrawable)?.Bitmap; }
         public void SetScaleType(ScaleType scaleType) => this.scaleType = scaleType;
