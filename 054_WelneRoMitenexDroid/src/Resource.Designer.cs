@@ -3879,6 +3879,9 @@ namespace WelneRo.Mitenex.Droid
 			
 			// aapt resource value: 0x7F08C00A
 			public static int notification_icon = 2131279882;
+			
+			// aapt resource value: 0x7F08C00B
+			public static int modifiers_group_item_extra_background = 2131279883;
 		}
 		
 		public partial class Id
