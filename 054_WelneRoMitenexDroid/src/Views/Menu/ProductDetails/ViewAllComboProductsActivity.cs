@@ -13,7 +13,7 @@ namespace WelneRo.Mitenex.Droid.Views.Menu.ProductDetails
 {
     /// <summary>
     /// Every product of one combo group; a tapped card goes to SelectComboProductItemCommand and the
-    /// toolbar's Up item to BackCommand, which returns the selection to the product details screen.
+    /// toolbar's Up item and the device's back to BackCommand, which returns the selection to the product details screen.
     /// </summary>
     [Activity]
     public class ViewAllComboProductsActivity : BindableAppCompatActivityBase<ViewAllComboProductsViewModel, ViewAllComboProductsParameters>
@@ -45,6 +45,12 @@ namespace WelneRo.Mitenex.Droid.Views.Menu.ProductDetails
             bindingSet.Bind(this).For(v => v.OnOptionsItemSelectedBinding(Android.Resource.Id.Home)).To(vm => vm.BackCommand);
             bindingSet.Bind(ProductsAdapter).For(v => v.ItemsBinding()).To(vm => vm.ProductItems);
             bindingSet.Bind(ProductsAdapter).For(v => v.ItemClickedBinding()).To(vm => vm.SelectComboProductItemCommand);
+        }
+
+        /// <summary>The device's back returns the selection as the toolbar's Up does.</summary>
+        public override void OnBackPressed()
+        {
+            ViewModel?.BackCommand?.Execute();
         }
     }
 }
