@@ -470,6 +470,8 @@ namespace Android
             public const int Autofill = 0x01020044;
             /// <summary>The picker in the system's date picker dialog (so that the host can name it).</summary>
             public const int DatePicker = 0x01020400;
+            /// <summary>A time picker's minute spinner, which the apps find by name ("android:id/minute").</summary>
+            public const int Minute = 0x01020401;
         }
 
         public static class Attribute

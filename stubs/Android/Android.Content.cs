@@ -252,7 +252,15 @@ namespace Android.Content.Res
         public int GetInteger(int id) => int.TryParse(Values.Lookup("integer", id), out var v) ? v : 0;
         public bool GetBoolean(int id) => Values.Lookup("bool", id) == "true";
 
-        public int GetIdentifier(string name, string defType, string defPackage) => Android.Runtime.ResourceIdManager.GetId(defType == "id" ? "Id" : char.ToUpperInvariant(defType[0]) + defType.Substring(1), name);
+        /// <summary>A name in full ("android:id/minute") carries its own type; the platform's own ids are named as in Android.Resource.</summary>
+        public int GetIdentifier(string name, string defType, string defPackage)
+        {
+            if (name.IndexOf(':') is var colon && colon > 0 && name.IndexOf('/') is var slash && slash > colon)
+                (defPackage, defType, name) = (name.Substring(0, colon), name.Substring(colon + 1, slash - colon - 1), name.Substring(slash + 1));
+            if (defPackage == "android")
+                name = char.ToUpperInvariant(name[0]) + name.Substring(1);
+            return Android.Runtime.ResourceIdManager.GetId(defType == "id" ? "Id" : char.ToUpperInvariant(defType[0]) + defType.Substring(1), name);
+        }
 
         public Android.Graphics.Drawables.Drawable GetDrawable(int id, Theme theme) => new Android.Graphics.Drawables.Drawable { ResourceId = id };
         public Android.Graphics.Drawables.Drawable GetDrawable(int id) => GetDrawable(id, null);
@@ -578,7 +586,14 @@ namespace Android.Util
     public static class Log
     {
         public static readonly List<string> Entries = new List<string>();
-        static int Write(string level, string tag, string message) { lock (Entries) Entries.Add(level + "/" + tag + ": " + message); return 0; }
+        /// <summary>Kept; errors and warnings also go to standard error, as logcat shows them.</summary>
+        static int Write(string level, string tag, string message)
+        {
+            lock (Entries) Entries.Add(level + "/" + tag + ": " + message);
+            if (level == "E" || level == "W")
+                Console.Error.WriteLine(level + "/" + tag + ": " + message);
+            return 0;
+        }
         public static int Debug(string tag, string message) => Write("D", tag, message);
         public static int Info(string tag, string message) => Write("I", tag, message);
         public static int Warn(string tag, string message) => Write("W", tag, message);

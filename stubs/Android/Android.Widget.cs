@@ -532,16 +532,18 @@ namespace Android.Widget
 
     public class TimePicker : FrameLayout
     {
-        public TimePicker(Context context) : base(context) { }
-        public TimePicker(Context context, IAttributeSet attrs) : base(context, attrs) { }
-        public TimePicker(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
-        public TimePicker(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes) { }
+        public TimePicker(Context context) : base(context) { AddView(minuteSpinner = new NumberPicker(context) { Id = Android.Resource.Id.Minute, MaxValue = 59 }); }
+        public TimePicker(Context context, IAttributeSet attrs) : this(context) { }
+        public TimePicker(Context context, IAttributeSet attrs, int defStyleAttr) : this(context) { }
+        public TimePicker(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : this(context) { }
         protected TimePicker(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
 
         public event EventHandler<TimeChangedEventArgs> TimeChanged;
 
         IOnTimeChangedListener listener;
         int hour, minute;
+        /// <summary>The minute spinner (android:id/minute, spinner mode): the minute is its value, an index into its displayed values when it has them.</summary>
+        readonly NumberPicker minuteSpinner;
 
         public virtual void SetOnTimeChangedListener(IOnTimeChangedListener onTimeChangedListener) => listener = onTimeChangedListener;
 
@@ -557,6 +559,8 @@ namespace Android.Widget
             if (h == hour && m == minute)
                 return;
             hour = h; minute = m;
+            if (minuteSpinner != null)
+                minuteSpinner.Value = m;
             listener?.OnTimeChanged(this, h, m);
             TimeChanged?.Invoke(this, new TimeChangedEventArgs(h, m));
         }

@@ -469,7 +469,8 @@ namespace AndroidX.AppCompat.App
             if (OptionsMenu != null)
                 ShowOptionsMenu(OptionsMenu);
             if (toolbar != null)
-                toolbar.NavigationClick += (s, e) => { if (!OnSupportNavigateUp()) OnBackPressed(); };
+                // As AppCompat: the up icon is the options item android.R.id.home first, then OnSupportNavigateUp.
+                toolbar.NavigationClick += (s, e) => { if (!PerformOptionsItemSelected(new Android.Views.MenuItem(Android.Resource.Id.Home, null)) && !OnSupportNavigateUp()) OnBackPressed(); };
         }
 
         internal override void ShowOptionsMenu(IMenu menu) => supportToolbar?.ShowActionItems(menu, item => PerformOptionsItemSelected(item));

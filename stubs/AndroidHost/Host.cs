@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using Android.App;
 using Android.Content;
@@ -97,15 +98,53 @@ namespace WelneRo.AndroidHost
         }
 
         /// <summary>
-        /// Work the app handed to the thread pool (Task.Run, continuations off the main thread) is queued or running, or an
-        /// operation's loading notification waits out its delay: either may still post to the main thread, so the app is not idle.
+        /// Work the app handed to the thread pool (Task.Run, continuations off the main thread) is queued or running, an
+        /// operation's loading notification waits out its delay, or the app's code awaits a Task.Delay: each may still post
+        /// to the main thread, so the app is not idle.
         /// </summary>
         static bool BackgroundWorkRunning()
         {
             ThreadPool.GetAvailableThreads(out var availableWorkers, out _);
             ThreadPool.GetMaxThreads(out var maxWorkers, out _);
-            return ThreadPool.PendingWorkItemCount > 0 || availableWorkers < maxWorkers || FlexiMvvm.Operations.OperationNotification.DelaysRunning > 0;
+            return ThreadPool.PendingWorkItemCount > 0 || availableWorkers < maxWorkers || FlexiMvvm.Operations.OperationNotification.DelaysRunning > 0 || AppDelayPending();
         }
+
+        const BindingFlags Members = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+        static readonly Type TimerQueue = typeof(Timer).Assembly.GetType("System.Threading.TimerQueue");
+
+        /// <summary>A Task.Delay not yet due (a timer of the runtime's timer queues whose state is the delay's task) that the app's code awaits.</summary>
+        static bool AppDelayPending()
+        {
+            foreach (var queue in (object[])TimerQueue.GetProperty("Instances", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))
+                using (((Lock)TimerQueue.GetProperty("SharedLock", Members).GetValue(queue)).EnterScope())
+                    foreach (var list in new[] { "_shortTimers", "_longTimers" })
+                        for (var timer = TimerQueue.GetField(list, Members).GetValue(queue); timer != null; timer = timer.GetType().GetField("_next", Members).GetValue(timer))
+                            if (timer.GetType().GetField("_state", Members).GetValue(timer) is System.Threading.Tasks.Task delay && !delay.IsCompleted && AwaitedByApp(delay, 0))
+                                return true;
+            return false;
+        }
+
+        /// <summary>Whether the app's code (its WelneRo.* assemblies) runs once this task, continuation or delegate completes: a delay
+        /// awaited by an app method, directly or through the tasks that wait on it (Task.WhenAny, a library's method); not one left alone.</summary>
+        static bool AwaitedByApp(object waiter, int depth)
+        {
+            if (waiter == null || depth > 16)
+                return false;
+            if (IsApp(waiter.GetType()))
+                return true;
+            if (waiter is Delegate action)
+                return IsApp(action.Method.DeclaringType) || AwaitedByApp(action.Target, depth + 1);
+            if (waiter is System.Collections.IEnumerable several)
+                return several.Cast<object>().Any(w => AwaitedByApp(w, depth + 1));
+            // A task's continuations; a continuation's action or task.
+            for (var type = waiter.GetType(); type != null; type = type.BaseType)
+                foreach (var name in new[] { "m_continuationObject", "m_action", "m_task" })
+                    if (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly) is { } field && AwaitedByApp(field.GetValue(waiter), depth + 1))
+                        return true;
+            return false;
+        }
+
+        static bool IsApp(Type type) => type != null && (type.Assembly.FullName.StartsWith("WelneRo.") || type.IsGenericType && type.GetGenericArguments().Any(IsApp));
 
         /// <summary>Granted unless WELNERO_PERMISSIONS=denied.</summary>
         public bool GrantPermissions { get; set; } = Environment.GetEnvironmentVariable("WELNERO_PERMISSIONS") != "denied";

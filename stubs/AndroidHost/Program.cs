@@ -2,7 +2,7 @@
 // `dotnet run --project stubs/AndroidHost -- ZalnoRel` (or BrilaRex, Mitenex) creates the app's
 // application class, calls OnCreate, starts its launcher activity (with `--link URL`: the activity that
 // takes VIEW intents, with that link), then reads commands, one a line, and prints the top screen after
-// each: tap ID, type ID TEXT (a date picker takes YYYY-MM-DD), enter ID, item ID N, back, link URL, push KEY=VALUE..., notification N, screen, quit.
+// each: tap ID, type ID TEXT (a date picker takes YYYY-MM-DD, a time picker HH:MM), enter ID, item ID N, back, up, link URL, push KEY=VALUE..., notification N, screen, quit.
 using System;
 using System.IO;
 using System.Linq;
@@ -84,6 +84,15 @@ namespace WelneRo.AndroidHost
                 case "back":
                     host.Post(host.Back, 0);
                     return true;
+                case "up":
+                    // The navigation (up) icon of the toolbar on the top screen.
+                    if (FindToolbar(host.TopView) is not { } toolbar)
+                    {
+                        error = "no toolbar on this screen";
+                        return false;
+                    }
+                    host.Post(toolbar.PerformNavigationClick, 0);
+                    return true;
                 case "link" when parts.Length == 2:
                     host.Post(() => host.OpenLink(parts[1]), 0);
                     return true;
@@ -141,8 +150,25 @@ namespace WelneRo.AndroidHost
                         host.Post(() => picker.UpdateDate(date.Year, date.Month - 1, date.Day), 0);
                         return true;
                     }
+                    if (parts[0] == "type" && view is TimePicker timePicker)
+                    {
+                        // As a person turns the spinners: the hour, then the minute shown as MM (an index when the spinner shows steps).
+                        var minute = -1;
+                        if (TimeSpan.TryParseExact(parts[2], @"hh\:mm", System.Globalization.CultureInfo.InvariantCulture, out var time) && timePicker.FindViewById<NumberPicker>(Android.Resource.Id.Minute) is { } minutes)
+                            minute = minutes.DisplayedValues == null ? time.Minutes : Array.IndexOf(minutes.DisplayedValues, time.Minutes.ToString("D2"));
+                        if (minute < 0)
+                        {
+                            error = $"{parts[2]} is no time this picker shows (HH:MM)";
+                            return false;
+                        }
+                        host.Post(() => { timePicker.Hour = time.Hours; timePicker.Minute = minute; }, 0);
+                        return true;
+                    }
                     if (parts[0] == "type")
                     {
+                        // A text input layout's field, as a person tapping into it types there.
+                        if (view is Google.Android.Material.TextField.TextInputLayout layout)
+                            view = layout.EditText;
                         if (view is not TextView text)
                         {
                             error = $"{parts[1]} is no text field";
@@ -159,9 +185,20 @@ namespace WelneRo.AndroidHost
                     error = $"{parts[1]} has no item {parts[2]}";
                     return false;
                 default:
-                    error = $"unknown command: {line} (tap ID, type ID TEXT, enter ID, item ID N, back, link URL, push KEY=VALUE..., notification N, screen, quit; ID may be PARENT/CHILD)";
+                    error = $"unknown command: {line} (tap ID, type ID TEXT, enter ID, item ID N, back, up, link URL, push KEY=VALUE..., notification N, screen, quit; ID may be PARENT/CHILD)";
                     return false;
             }
+        }
+
+        static AndroidX.AppCompat.Widget.Toolbar FindToolbar(View view)
+        {
+            if (view is AndroidX.AppCompat.Widget.Toolbar toolbar && view.Visibility == ViewStates.Visible)
+                return toolbar;
+            if (view is ViewGroup group && view.Visibility != ViewStates.Gone)
+                for (var i = 0; i < group.ChildCount; i++)
+                    if (FindToolbar(group.GetChildAt(i)) is { } found)
+                        return found;
+            return null;
         }
 
         static View Find(View view, string idName)

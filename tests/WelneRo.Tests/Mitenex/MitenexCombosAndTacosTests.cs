@@ -48,6 +48,25 @@ namespace WelneRo.Tests.Mitenex
             Assert.DoesNotContain("# error", output);
         }
 
+        /// <summary>The combo's view-all screen: the muffin picked there comes back to the combo by the toolbar's up.</summary>
+        [Fact]
+        public async Task Combo_pastry_picked_in_view_all_returns_by_up()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAtAsync("Mitenex", server.Url, "39.7817,-89.6501", ToMenu.Concat(new[]
+            {
+                "item welcome_recyclerview 7", "tap location_confirmation_action_button", "tap comboToggleButton", "tap combo_group_view_all_button",
+                "item view_all_combo_products_recycler_view 0", "item modifiersRecyclerView 1", "up",
+            }).ToArray());
+
+            var details = output.Substring(output.LastIndexOf("== "));
+            Assert.StartsWith("== ProductDetailsActivity", details);
+            Assert.Contains("action_tv TextView \"Blueberry Muffin\"", details);
+            Assert.Contains("menu__product_details__bar__price TextView \"$6.75\"", details);
+            Assert.DoesNotContain("# error", output);
+        }
+
         /// <summary>
         /// Taco meals opens the tacos screen: its sizes, each taco with its salsas by name, and the drink, whose
         /// size and add-in are picked in their dialogs; the three-taco meal is named and goes to the cart under its name.

@@ -24,7 +24,7 @@ namespace WelneRo.Tests.ZalnoRel
 
             var output = await AppHost.RunAsync("ZalnoRel", server.Url,
                 "tap continue_as_guest_button", "screen", "tap deliveryButton",
-                "type search_bar_query_edit_text/clearable_edit_text_edit_text Main", "screen", "screen", "screen", "screen",
+                "type search_bar_query_edit_text/clearable_edit_text_edit_text Main", "screen",
                 "item SearchResultItemsView_RecyclerView 0", "screen", "tap proceedButton", "screen",
                 "item MenuRecyclerView 0", "screen", "item MenuCategoryRecyclerView 1", "screen",
                 "tap ProductDetailsFragment_ApplyProductButton", "screen", "tap mOrderNav_btn_order", "screen",

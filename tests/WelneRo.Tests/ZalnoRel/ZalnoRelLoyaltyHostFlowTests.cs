@@ -22,7 +22,7 @@ namespace WelneRo.Tests.ZalnoRel
                 "tap loginButton", "screen", "tap home_account_button", "screen", "tap migrate_rewards_link_textview", "screen",
                 "tap migration_loyalty_point_button", "screen", "tap MigrationLoyaltyPointVerify_CompleteButton", "screen", "tap Button1",
                 "type MigrationLoyaltyPointVerify_VerifycationCodeEditText 482913", "tap MigrationLoyaltyPointVerify_CompleteButton", "screen",
-                "tap migration_loyalty_point_success_button", "screen", "tap mOrderNav_btn_rewards", "screen", "screen",
+                "tap migration_loyalty_point_success_button", "screen", "tap mOrderNav_btn_rewards", "screen",
                 "tap rewardInfoFieldReceiptView/info_field_with_navigate_link_text_view", "screen");
 
             var screens = AppHost.Screens(output);

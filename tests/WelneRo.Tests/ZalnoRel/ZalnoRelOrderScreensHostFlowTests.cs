@@ -52,7 +52,7 @@ namespace WelneRo.Tests.ZalnoRel
             await using var server = await PlatformServerApp.StartAsync();
 
             var output = await AppHost.RunAtAsync("ZalnoRel", server.Url, "39.7817,-89.6501", [.. FirstProductInTheBasket,
-                "item upsell_picker_items_recycler_view 1", "screen", "screen",
+                "item upsell_picker_items_recycler_view 1", "screen",
                 "tap ProductDetailsFragment_ApplyProductButton", "screen", "tap mOrderNav_btn_order", "screen"]);
 
             Assert.Contains("ProductDetailsFragment_ProductTitle TextView \"Lemonade\"", output);
@@ -96,7 +96,7 @@ namespace WelneRo.Tests.ZalnoRel
                 "tap button_stack_secondary_button", "tap order_review_time_navigation_button", "screen", "tap activity_pickup_btn_continue",
                 "screen", "tap order_review_continue_button", "screen", "tap ufm_btn_add_gift_card", "screen",
                 "type cardNumber_et 6006491234567890", "type pinCode_et/SecureToggleEdit_TextEdit 9999", "tap accept_b", "screen",
-                "type pinCode_et/SecureToggleEdit_TextEdit 1234", "tap accept_b", "screen", "screen"]);
+                "type pinCode_et/SecureToggleEdit_TextEdit 1234", "tap accept_b", "screen"]);
 
             Assert.Contains("errorMessage_tv TextView \"Add gift card error message incorrect details.\"", output);
             var checkout = output.Substring(output.LastIndexOf("== "));

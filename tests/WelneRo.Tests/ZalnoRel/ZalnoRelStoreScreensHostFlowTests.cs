@@ -46,7 +46,7 @@ namespace WelneRo.Tests.ZalnoRel
 
             var output = await AppHost.RunAsync("ZalnoRel", server.Url,
                 "tap continue_as_guest_button", "tap deliveryButton", "type search_bar_query_edit_text/clearable_edit_text_edit_text Main",
-                "screen", "screen", "screen", "item SearchResultItemsView_RecyclerView 0", "tap proceedButton", "screen",
+                "item SearchResultItemsView_RecyclerView 0", "tap proceedButton", "screen",
                 "tap NoHeader_LocationBarControl_ShowLocationDetailView", "tap NoHeader_LocationBarControl_DirectionFromText", "screen",
                 "item change_delivery_store_screen_stores_list_recycler_view 2", "screen");
 
