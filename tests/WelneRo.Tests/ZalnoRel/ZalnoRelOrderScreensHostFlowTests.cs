@@ -169,7 +169,8 @@ namespace WelneRo.Tests.ZalnoRel
 
         /// <summary>
         /// On the Harvest Bowl the guest swaps Kale for Arugula, opens the customisation again and resets it (Kale is back),
-        /// then swaps Quinoa for Brown rice: the product shows that swap only, and so does its basket line.
+        /// then swaps Quinoa for Brown rice: the basket line shows that swap only; a reset closed on one edit of the line
+        /// leaves the line's swap to the next edit, whose closed customisation keeps it.
         /// </summary>
         [Fact]
         public async Task Swapped_ingredient_reaches_the_product_and_basket_after_a_reset()
@@ -182,15 +183,17 @@ namespace WelneRo.Tests.ZalnoRel
                 "tap ingredient_substitution_done_button", "tap ingredients_customize_button", "tap ingredient_substitution_reset_button",
                 "screen", "item ingredient_substitution_recycler_view 1", "item ingredient_replacement_choices_recycler_view 0",
                 "tap ingredient_substitution_done_button", "screen", "tap ProductDetailsFragment_ApplyProductButton",
-                "tap mOrderNav_btn_order", "tap button_stack_secondary_button", "screen"]);
+                "tap mOrderNav_btn_order", "tap button_stack_secondary_button", "screen",
+                "item order_review_product_items_recycler_view 0", "tap ingredients_customize_button", "tap ingredient_substitution_reset_button",
+                "tap close_button", "back", "item order_review_product_items_recycler_view 0", "tap ingredients_customize_button", "tap close_button", "screen"]);
 
             Assert.Contains("ingredients_title_with_replacement TextView \"Ingredient customization replacement title text: Kale, Arugula.\"", output);
             var reset = output.Substring(output.IndexOf("Calories format: 620.", output.IndexOf("Kale, Arugula")));
             Assert.Equal(new[] { "Kale", "Quinoa" }, Regex.Matches(reset.Substring(0, reset.IndexOf("--")), "ingredient_substitution_name TextView \"(\\w+)\"").Select(m => m.Groups[1].Value).ToArray());
-            var product = output.Substring(output.LastIndexOf("== MainActivity", output.LastIndexOf("ingredients_title_with_replacement")));
+            var product = output.Substring(output.LastIndexOf("== "));
             Assert.Contains("Ingredient customization replacement title text: Quinoa, Brown rice.", product);
             Assert.DoesNotContain("Arugula", product);
-            var basket = output.Substring(output.LastIndexOf("== "));
+            var basket = output.Substring(output.IndexOf("order_review_product_items_recycler_view"));
             Assert.Contains("order_review_product_item_customizations_text_view TextView \"Order review substitution ingredient text: Brown rice.", basket);
             Assert.DoesNotContain("Arugula", basket);
             Assert.DoesNotContain("# error", output);

@@ -604,7 +604,7 @@ namespace WelneRo.ZalnoRel.Presentation.Bootstrappers
                 () => new ProductCustomizationViewModel(
                     simpleIoc.Get<INavigationService>(),
                     simpleIoc.Get<IProductCustomizationMediator>()),
-                FlexiMvvm.Ioc.Reuse.Singleton);
+                FlexiMvvm.Ioc.Reuse.Transient);
 
             simpleIoc.Register<PickupTimeViewModel>(
                 () => new PickupTimeViewModel(
