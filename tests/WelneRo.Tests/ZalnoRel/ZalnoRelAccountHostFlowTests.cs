@@ -14,7 +14,8 @@ namespace WelneRo.Tests.ZalnoRel
         /// welcome -> sign in with the account just made -> main -> account (name and email) -> account info (the profile's data;
         /// the first name edited and saved to the backend) -> account (the new name) -> account info again (the saved name) -> back
         /// -> recent orders (main's favorites: the order the account placed meanwhile listed under the tabs, no spinner once loaded)
-        /// -> rewards tab (the rewards listed, the points the order earned and the member's progress toward gold).
+        /// -> rewards tab (the rewards listed, the points the order earned and the member's progress toward gold) -> its history
+        /// (the order's row, without the empty message).
         /// </summary>
         [Fact]
         public async Task Sign_up_then_sign_in_with_the_new_account()
@@ -70,8 +71,9 @@ namespace WelneRo.Tests.ZalnoRel
                 "screen",
                 "screen",
                 "tap mOrderNav_btn_rewards",
-                "screen");
-            var recentOrders = signIn.Split("\n--\n", System.StringSplitOptions.RemoveEmptyEntries)[^3];
+                "screen",
+                "tap rewards_container_history_button");
+            var recentOrders = signIn.Split("\n--\n", System.StringSplitOptions.RemoveEmptyEntries)[^4];
 
             Assert.Equal(new[] { "WelcomeActivity", "LoginActivity", "MainActivity", "AccountActivity", "AccountInfoActivity", "AccountActivity", "AccountInfoActivity",
                 "AccountActivity", "MainActivity" }, Steps(signIn));
@@ -87,6 +89,9 @@ namespace WelneRo.Tests.ZalnoRel
             Assert.Contains("reward_item_title TextView \"Free drink\"", signIn);
             Assert.Contains("loyalty_points_text TextView \"95\"", signIn);
             Assert.Contains("rewards_progress_bar_text TextView \"Reward member points text: 95, 1000.\"", signIn);
+            var history = signIn[signIn.LastIndexOf("== ")..];
+            Assert.Contains("title_text_view TextView \"Order ", history);
+            Assert.DoesNotContain("empty_state_view", history);
             Assert.DoesNotContain("# error", signIn);
         }
 
