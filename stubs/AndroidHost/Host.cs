@@ -112,14 +112,17 @@ namespace WelneRo.AndroidHost
         const BindingFlags Members = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
         static readonly Type TimerQueue = typeof(Timer).Assembly.GetType("System.Threading.TimerQueue");
 
-        /// <summary>A Task.Delay not yet due (a timer of the runtime's timer queues whose state is the delay's task) that the app's code awaits.</summary>
+        /// <summary>A Task.Delay not yet due (a timer of the runtime's timer queues whose state is the delay's task) that the app's code awaits,
+        /// of under two seconds (a debounce, a timeout): what a person sees a moment later. A longer one, such as an in-app banner's
+        /// two to five seconds on screen, leaves the screen as a person reads it.</summary>
         static bool AppDelayPending()
         {
             foreach (var queue in (object[])TimerQueue.GetProperty("Instances", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))
                 using (((Lock)TimerQueue.GetProperty("SharedLock", Members).GetValue(queue)).EnterScope())
                     foreach (var list in new[] { "_shortTimers", "_longTimers" })
                         for (var timer = TimerQueue.GetField(list, Members).GetValue(queue); timer != null; timer = timer.GetType().GetField("_next", Members).GetValue(timer))
-                            if (timer.GetType().GetField("_state", Members).GetValue(timer) is System.Threading.Tasks.Task delay && !delay.IsCompleted && AwaitedByApp(delay, 0))
+                            if (timer.GetType().GetField("_state", Members).GetValue(timer) is System.Threading.Tasks.Task delay && !delay.IsCompleted
+                                && (uint)timer.GetType().GetField("_dueTime", Members).GetValue(timer) < 2000 && AwaitedByApp(delay, 0))
                                 return true;
             return false;
         }

@@ -49,7 +49,7 @@ namespace WelneRo.Tests.Mitenex
             Assert.DoesNotContain("# error", output);
         }
 
-        /// <summary>An offer code that matches no receipt is refused: the scan screen stays, with the code (its error banner is gone once the app is idle).</summary>
+        /// <summary>An offer code that matches no receipt is refused with the screen's error.</summary>
         [Fact]
         public async Task Member_enters_an_unknown_offer_code()
         {
@@ -58,7 +58,7 @@ namespace WelneRo.Tests.Mitenex
 
             var scan = output.Split("== ").Last();
             Assert.StartsWith("ScanBarcodeActivity", scan);
-            Assert.Contains("text_input_edit_text EditText \"999999\"", scan);
+            Assert.Contains("in_app_error_notification_message_text_view", scan);
             Assert.DoesNotContain("# error", output);
         }
     }

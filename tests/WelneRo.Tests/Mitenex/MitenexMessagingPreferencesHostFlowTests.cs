@@ -12,7 +12,7 @@ namespace WelneRo.Tests.Mitenex
     {
         /// <summary>
         /// A signed-in member opens the framework's messaging preferences from profile and settings: the
-        /// e-mail item shows, loaded off; switching it on saves it to the backend.
+        /// e-mail item shows, loaded off; switching it on saves it to the backend and confirms.
         /// </summary>
         [Fact]
         public async Task Member_switches_email_notifications_on()
@@ -32,6 +32,7 @@ namespace WelneRo.Tests.Mitenex
             var screens = output.Split("== ");
             Assert.Contains("messaging_preferences_item_switch Switch unchecked", screens.First(screen => screen.Contains("messaging_preferences_item_switch")));
             Assert.Contains("messaging_preferences_item_switch Switch checked", screens[^1]);
+            Assert.Contains("\"User notification email notifications enabled\"", screens[^1]);
             Assert.True(server.Store.Users.Single(u => u.Email == "ann@example.com").EmailNotifications);
             Assert.DoesNotContain("# error", output);
         }
