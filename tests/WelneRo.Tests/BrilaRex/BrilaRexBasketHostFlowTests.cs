@@ -41,6 +41,28 @@ namespace WelneRo.Tests.BrilaRex
         }
 
         /// <summary>
+        /// A refused promo code shows its error, and the basket, read again from the backend, still lists the burger.
+        /// </summary>
+        [Fact]
+        public async Task Guest_keeps_the_basket_after_a_bad_promo_code()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAtAsync("BrilaRex", server.Url, "39.7817,-89.6501", ToOrderReview.Concat(new[]
+            {
+                "tap order_review_add_coupon_promocodebutton", "type prompt_customtextinputlayout/text_input_edit_text BOGUS1",
+                "tap prompt_confirm_button", "screen", "back", "screen",
+            }).ToArray());
+
+            Assert.Contains("text_input_layout_error_message_text_view TextView \"The promo code BOGUS1 is not valid.\"", output);
+            var review = output.Split("== ").Last();
+            Assert.StartsWith("OrderReviewActivity", review);
+            Assert.Contains("order_product_customization_description_title_textview TextView \"Classic Burger\"", review);
+            Assert.DoesNotContain("empty_scrollable_alternative_screen_state_component", review);
+            Assert.DoesNotContain("# error", output);
+        }
+
+        /// <summary>
         /// At checkout the order details can be changed: the pickup time shows with its change button,
         /// which opens the pickup time screen.
         /// </summary>

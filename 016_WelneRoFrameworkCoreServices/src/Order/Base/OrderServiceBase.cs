@@ -34,12 +34,18 @@ namespace WelneRo.Framework.Core.Services.Order.Base
         }
 
         /// <summary>
-        /// Discards the stored order, so the next read does not reuse a copy that may no longer
-        /// match the backend.
+        /// Marks the stored order as stale (its id and location are kept), so the next read takes it
+        /// again from the backend instead of reusing a copy that may no longer match it.
         /// </summary>
-        protected virtual Task InvalidateCurrentOrderAsync()
+        protected virtual async Task InvalidateCurrentOrderAsync()
         {
-            return OrderRepository.SetOrderAsync(null);
+            var order = await OrderRepository.GetOrderAsync().ConfigureAwait(false);
+            if (order != null)
+            {
+                order.FetchedAt = default;
+            }
+
+            await OrderRepository.SetOrderAsync(order).ConfigureAwait(false);
         }
     }
 }

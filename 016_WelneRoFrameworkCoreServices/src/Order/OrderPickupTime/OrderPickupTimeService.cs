@@ -84,7 +84,7 @@ namespace WelneRo.Framework.Core.Services.Order.OrderPickupTime
         protected virtual async Task SetPickupTimeOnErrorAsync(SetPickupTimeRequest request, Exception exception, CancellationToken cancellationToken = default)
         {
             cancellationToken.ThrowIfCancellationRequested();
-            // The current order is invalidated before error handling, so it is discarded even when
+            // The current order is invalidated before error handling, so it is read again even when
             // the handler then throws.
             await InvalidateCurrentOrderAsync().ConfigureAwait(false);
 
