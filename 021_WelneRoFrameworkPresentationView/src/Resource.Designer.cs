@@ -2430,6 +2430,9 @@ namespace WelneRo.Framework.Presentation {
 			private String() {
 			}
 			
+			// aapt resource value: 0x7f131c02
+			public static int date_picker_done = 2131958786;
+			
 			// aapt resource value: 0x7f131c01
 			public static int delivery_instructions_confirm = 2131958785;
 			

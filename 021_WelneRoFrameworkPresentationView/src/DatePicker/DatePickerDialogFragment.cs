@@ -39,6 +39,7 @@ namespace WelneRo.Framework.Presentation.Views.DatePicker
             _datePicker = contentView.FindViewById<Android.Widget.DatePicker>(Resource.Id.date_picker_date_picker).NotNull();
             _timePicker = contentView.FindViewById<TimePicker>(Resource.Id.date_picker_time_picker).NotNull();
             _doneButton = contentView.FindViewById<Button>(Resource.Id.date_picker_done_button).NotNull();
+            _doneButton.SetText(Resource.String.date_picker_done);
             _closeButton = contentView.FindViewById<ImageButton>(Resource.Id.date_picker_close_button).NotNull();
 
             return dialog;
