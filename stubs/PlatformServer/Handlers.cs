@@ -394,6 +394,10 @@ namespace WelneRo.Stubs.PlatformServer
                 // BrilaRex sends the location as "LocationId" beside "restaurantId" 0.
                 var location = new[] { "restaurantId", "locationId", "LocationId" }.Select(k => c.Field(k)).FirstOrDefault(v => v != null && v != "0");
                 var target = c.Store.NewCart(c.Brand, long.Parse(location, CultureInfo.InvariantCulture), c.OptionalUser);
+                if (c.Body?["deliveryInfo"] is JsonObject info)
+                {
+                    SetDelivery(c, target, info);
+                }
                 foreach (var line in cart.Lines)
                 {
                     c.Store.SetLine(target, line.Copy());

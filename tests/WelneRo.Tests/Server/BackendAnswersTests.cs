@@ -148,16 +148,17 @@ namespace WelneRo.Tests.Server
         }
 
         [Fact]
-        public async Task BrilaRex_cart_transfer_moves_the_basket_to_the_LocationId_sent_beside_restaurant_0()
+        public async Task BrilaRex_cart_transfer_moves_the_basket_to_the_LocationId_sent_beside_restaurant_0_in_the_mode_sent()
         {
             await using var server = await PlatformServerApp.StartAsync();
             server.Store.Location(102)["hours"] = server.Store.Location(101)["hours"].DeepClone();
             var cartId = (string)(await Send(server, "POST", BrilaRex + "cart/CreateCart", new { restaurantId = 101 })).Body["id"];
             await Send(server, "POST", BrilaRex + "cart/AddProductToCart/" + cartId, new { productId = "2001", quantity = 1 });
 
-            var moved = await Send(server, "POST", BrilaRex + "cart/TransferCart/" + cartId, new { LocationId = 102, restaurantId = 0 });
+            var moved = await Send(server, "POST", BrilaRex + "cart/TransferCart/" + cartId, new { LocationId = 102, restaurantId = 0, deliveryInfo = new { handoffMode = "curbside" } });
 
             Assert.Equal((200, 102L, 1), (moved.Status, (long)moved.Body["cart"]["restaurantId"], moved.Body["cart"]["products"].AsArray().Count));
+            Assert.Equal("Curbside", (string)moved.Body["cart"]["deliveryInfo"]["deliveryMode"]);
         }
 
         [Fact]
