@@ -375,7 +375,7 @@ namespace WelneRo.Stubs.PlatformServer
             ["ValidateCart"] = c =>
             {
                 var cart = c.Cart;
-                c.Store.OpenLocation(cart.LocationId);
+                c.Store.OpenLocation(cart.LocationId, cart.TimeWanted != null);
                 if (cart.Lines.Count == 0)
                 {
                     throw new ApiError(400, "400.4", "The basket is empty.");

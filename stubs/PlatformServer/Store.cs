@@ -216,10 +216,11 @@ namespace WelneRo.Stubs.PlatformServer
             return hours != null && localTime.TimeOfDay >= hours.Value.Open && localTime.TimeOfDay <= hours.Value.Close;
         }
 
-        public JsonObject OpenLocation(long id)
+        /// <summary>The location, if it is open now, or for a cart or a later pickup, if it has pickup times ahead.</summary>
+        public JsonObject OpenLocation(long id, bool later = false)
         {
             var location = Location(id);
-            if (!IsOpen(location, LocalNow(location)))
+            if (later ? PickupTimes(location).Count == 0 : !IsOpen(location, LocalNow(location)))
             {
                 throw new ApiError(400, "400.12", location["name"] + " is closed now and does not take orders.");
             }
@@ -299,7 +300,7 @@ namespace WelneRo.Stubs.PlatformServer
 
         public Cart NewCart(string brand, long locationId, User user)
         {
-            OpenLocation(locationId);
+            OpenLocation(locationId, later: true);
             var cart = new Cart { Id = Guid.NewGuid().ToString("N"), Brand = brand, LocationId = locationId, UserId = user?.Id };
             Carts[cart.Id] = cart;
             return cart;
@@ -477,7 +478,7 @@ namespace WelneRo.Stubs.PlatformServer
             {
                 throw new ApiError(400, new JsonObject { ["code"] = 200, ["num"] = 200, ["message"] = "Your basket is empty." });
             }
-            var location = OpenLocation(cart.LocationId);
+            var location = OpenLocation(cart.LocationId, cart.TimeWanted != null);
             var totals = Price(cart);
             var rewardPoints = cart.Rewards.Sum(id => (double)Reward(id)["points"]);
             if (rewardPoints > user.Points)

@@ -148,6 +148,23 @@ namespace WelneRo.Tests.Server
         }
 
         [Fact]
+        public async Task A_store_closed_today_takes_a_basket_for_a_later_pickup_but_not_for_asap()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+            var tomorrow = System.DateTime.UtcNow.Date.AddDays(1);
+            server.Store.Location(101)["hours"].AsArray().RemoveAt((int)tomorrow.AddDays(-1).DayOfWeek);
+            const string orders = ZalnoRel + "orders/api/v1/orders/";
+
+            var cartId = (string)(await Send(server, "POST", orders + "CreateCart", new { restaurantId = 101 })).Body["id"];
+            await Send(server, "POST", orders + "AddProductToCart/" + cartId, new { productId = 1002, quantity = 1 });
+            var asap = await Send(server, "GET", orders + "ValidateCart/" + cartId);
+            await Send(server, "PUT", orders + "SetPickUpTime/" + cartId, new { timeWanted = tomorrow.ToString("yyyyMMdd 12:00") });
+            var later = await Send(server, "GET", orders + "ValidateCart/" + cartId);
+
+            Assert.Equal(("400.12", 200), ((string)asap.Body["code"], later.Status));
+        }
+
+        [Fact]
         public async Task BrilaRex_cart_transfer_moves_the_basket_to_the_LocationId_sent_beside_restaurant_0()
         {
             await using var server = await PlatformServerApp.StartAsync();
