@@ -797,7 +797,8 @@ namespace WelneRo.Stubs.PlatformServer
             var offer = c.Store.Data["offers"].AsArray().FirstOrDefault(o => string.Equals((string)o["code"], code, StringComparison.OrdinalIgnoreCase));
             if (offer == null || user.UsedOffers.Contains((string)offer["code"]))
             {
-                throw new ApiError(400, "400.5", "The code " + code + " is not valid.");
+                // BrilaRex's and Mitenex's error handler shows a validation error's (422) message; ZalnoRel keeps its 400.
+                throw new ApiError(c.Brand == "zalnorel" ? 400 : 422, c.Brand == "zalnorel" ? "400.5" : "422", "The code " + code + " is not valid.");
             }
             user.UsedOffers.Add((string)offer["code"]);
             user.Points += (double)offer["points"];

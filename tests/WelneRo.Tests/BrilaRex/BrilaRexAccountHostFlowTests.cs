@@ -109,5 +109,25 @@ namespace WelneRo.Tests.BrilaRex
             Assert.Contains("specialOffersList RecyclerView", output);
             Assert.DoesNotContain("# error", output);
         }
+
+        /// <summary>
+        /// The rewards page's add-code dialog refuses an unknown code with the backend's message, then takes the welcome
+        /// offer's code, whose bonus points the page shows.
+        /// </summary>
+        [Fact]
+        public async Task Signed_in_user_adds_a_code_on_rewards()
+        {
+            SignedUpUser();
+
+            var output = await AppHost.RunAsync("BrilaRex", _server.Url, SignIn.Concat(new[]
+            {
+                "tap side_bar_menu_rewards_button", "tap view_action_button#1", "type editText NOPE12", "tap button",
+                "tap Button1", "type editText WELCOME", "tap button",
+            }).ToArray());
+
+            Assert.Contains("Message TextView \"The code NOPE12 is not valid.\"", output);
+            Assert.Contains("shPointsRadarPointsTextView TextView \"50\"", output.Split("== ").Last());
+            Assert.DoesNotContain("# error", output);
+        }
     }
 }
