@@ -227,7 +227,7 @@ namespace WelneRo.Stubs.PlatformServer
             return location;
         }
 
-        /// <summary>The days after today the apps may order for (the locations' advanceOrderDays).</summary>
+        /// <summary>The days after the first orderable time the apps may order for (the locations' advanceOrderDays).</summary>
         public const int AdvanceOrderDays = 7;
 
         /// <summary>Pickup times from now plus the lead time, within each day's hours, today and the advance order days, every 15 minutes.</summary>
@@ -237,7 +237,7 @@ namespace WelneRo.Stubs.PlatformServer
             var times = new List<DateTime>();
             var first = now.AddMinutes(Num("leadTimeMinutes"));
             first = first.Date.AddMinutes(Math.Ceiling(first.TimeOfDay.TotalMinutes / 15) * 15);
-            for (var t = first; t.Date <= now.Date.AddDays(AdvanceOrderDays); t = t.AddMinutes(15))
+            for (var t = first; t.Date <= first.Date.AddDays(AdvanceOrderDays); t = t.AddMinutes(15))
             {
                 if (IsOpen(location, t))
                 {
