@@ -12,8 +12,8 @@ namespace WelneRo.Mitenex.Droid.ValueConverters
         {
             var activity = CrossCurrentActivity.Current.Activity;
             // Resolves the drawable by the name the view model supplies; an unknown name gives 0
-            // instead of throwing.
-            var imageResourceId = activity.Resources.GetIdentifier(value.ResourceName, "drawable", activity.PackageName);
+            // instead of throwing, and a null name (no image) gives 0.
+            var imageResourceId = value.ResourceName == null ? 0 : activity.Resources.GetIdentifier(value.ResourceName, "drawable", activity.PackageName);
 
             return ConversionResult<int>.SetValue(imageResourceId);
         }
