@@ -45,25 +45,28 @@ namespace WelneRo.Tests.Mitenex
 
         /// <summary>
         /// The Americano's Espresso shot has an extra: its row opens (its shape background is coloured),
-        /// the extra is added, and the Americano reaches the basket with its add-in.
+        /// the extra is added and the bar's total takes it; with Honey too, the basket charges what the bar
+        /// shows, the extra on the line beside its add-in.
         /// </summary>
         [Fact]
-        public async Task Americano_with_an_extra_add_in_reaches_the_basket()
+        public async Task Americano_with_an_extra_costs_the_same_on_details_and_in_the_basket()
         {
             await using var server = await PlatformServerApp.StartAsync();
 
             var output = await AppHost.RunAtAsync("Mitenex", server.Url, "39.7817,-89.6501", ToCoffee.Concat(new[]
             {
                 "item submenu_recycler_view 2", "item productDetailsRecyclerView 2", "tap extra_container_layout", "screen",
-                "tap menu__product_details__bar__apply", "type text_input_edit_text Sam", "tap continue_to_cart_button",
-                "tap button_stack_secondary_button", "screen",
+                "item productDetailsRecyclerView 3", "tap menu__product_details__bar__apply", "type text_input_edit_text Sam",
+                "tap continue_to_cart_button", "tap button_stack_secondary_button", "screen",
             }).ToArray());
 
             Assert.Contains("title_text_view TextView \"Modifier extra added\"", output);
+            Assert.Contains("menu__product_details__bar__price TextView \"$4.50\"", output);
+            Assert.Contains("menu__product_details__bar__price TextView \"$5.00\"", output);
             var basket = output.Substring(output.LastIndexOf("== "));
             Assert.StartsWith("== OrderReviewActivity", basket);
-            Assert.Contains("order_product_customization_description_customization_textview TextView \"Espresso shot\"", basket);
-            Assert.Contains("order_total_receipt_subtotal_amount_textview TextView \"$3.75\"", basket);
+            Assert.Contains("order_product_customization_description_customization_textview TextView \"Espresso shot, Extra espresso shot, Honey\"", basket);
+            Assert.Contains("order_total_receipt_subtotal_amount_textview TextView \"$5.00\"", basket);
             Assert.DoesNotContain("# error", output);
         }
     }

@@ -868,6 +868,16 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails
                     })
                     .ToArray();
 
+                // An extra toggled on a row changes the row's cost, and so the total.
+                foreach (var modifierItem in modifierItems)
+                {
+                    modifierItem.PropertyChanged += (_, e) =>
+                    {
+                        if (e.PropertyName == nameof(ModifiersGroupItemViewModel.Cost))
+                            CalculateTotalProductPrice(IsExtraComboBundleActive);
+                    };
+                }
+
                 // Groups whose modifiers are all unavailable get no header and are not shown.
                 if (modifierItems.Any())
                 {
@@ -1056,8 +1066,16 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails
 
         private IReadOnlyCollection<OrderProductModifier> BuildOrderProductModifiers()
         {
+            // An added extra goes as its own modifier after its row's, each at its own cost: the
+            // backend prices every modifier by its id.
             var modifiers = ProductDetailsCollection.GetSelectedModifiersGroupsItems()
-                .Select(modifierItem => new OrderProductModifier(modifierItem.Id, modifierItem.Title, modifierItem.Cost ?? 0) { Quantity = 1 })
+                .SelectMany(modifierItem => modifierItem.Extra?.IsSelected == true
+                    ? new[]
+                    {
+                        new OrderProductModifier(modifierItem.Id, modifierItem.Title, (modifierItem.Cost ?? 0) - (modifierItem.Extra.Cost ?? 0)) { Quantity = 1 },
+                        new OrderProductModifier(modifierItem.Extra.Modifier.Id, modifierItem.Extra.Modifier.Name, modifierItem.Extra.Cost ?? 0) { Quantity = 1 },
+                    }
+                    : new[] { new OrderProductModifier(modifierItem.Id, modifierItem.Title, modifierItem.Cost ?? 0) { Quantity = 1 } })
                 .ToList();
 
             return modifiers;
