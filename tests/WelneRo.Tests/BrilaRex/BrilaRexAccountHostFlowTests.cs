@@ -15,8 +15,9 @@ namespace WelneRo.Tests.BrilaRex
         public async Task DisposeAsync() => await _server.DisposeAsync();
 
         /// <summary>
-        /// Welcome -> create account -> the sign-up form (reCAPTCHA token validated, account created)
-        /// leads to onboarding; on a fresh device the same account signs in and reaches the main screen.
+        /// Welcome -> create account -> the sign-up form (reCAPTCHA token validated, account created, the birthday picked
+        /// in the date picker) leads to onboarding; on a fresh device the same account signs in and reaches the main screen,
+        /// whose profile shows the birthday.
         /// </summary>
         [Fact]
         public async Task Sign_up_then_sign_in_with_that_account()
@@ -26,19 +27,24 @@ namespace WelneRo.Tests.BrilaRex
                 "type sign_up_firstname_edittext Ann", "type sign_up_lastname_edittext Lee",
                 "type sign_up_phonenumber_edittext 2175550199", "type sign_up_email_edittext ann@example.com",
                 "type sign_up_password_edittext Secret123!", "type sign_up_confirm_password_edittext Secret123!",
+                "tap sign_up_birthday_edittext", "type DatePicker 1990-05-17", "tap Button1",
                 "tap sign_up_accept_terms_checkbox", "tap sign_up_button");
 
-            Assert.Equal(new[] { "NewRewardsActivity", "WelcomeActivity", "CreateAccountActivity", "SignUpActivity", "OnboardingActivity" },
+            Assert.Equal(new[] { "NewRewardsActivity", "WelcomeActivity", "CreateAccountActivity", "SignUpActivity", "FrameworkDatePickerFragment", "OnboardingActivity" },
                 AppHost.Screens(signUp).Distinct());
+            Assert.Contains("sign_up_birthday_edittext CustomTextInputEditText \"05/17/1990\"", signUp);
             Assert.DoesNotContain("# error", signUp);
             Assert.Equal("Ann", _server.Store.FindUser("brilarex", "ann@example.com").FirstName);
+            Assert.Equal(new System.DateTime(1990, 5, 17), _server.Store.FindUser("brilarex", "ann@example.com").BirthDate);
 
             var signIn = await AppHost.RunAsync("BrilaRex", _server.Url,
                 "tap new_rewards_skip_button", "tap welcome_sign_in_button",
-                "type sign_in_email_edittext ann@example.com", "type sign_in_password_edittext Secret123!", "tap sign_in_button", "screen");
+                "type sign_in_email_edittext ann@example.com", "type sign_in_password_edittext Secret123!", "tap sign_in_button", "screen",
+                "tap hamburgerButton", "tap side_bar_menu_user_profile_and_settings_button");
 
             Assert.Equal(new[] { "NewRewardsActivity", "WelcomeActivity", "SignInActivity", "SideBarHostActivity" }, AppHost.Screens(signIn).Distinct());
             Assert.Contains("hamburgerButton", signIn);
+            Assert.Contains("birthdate_edittext EditText \"05/17\"", signIn);
             Assert.DoesNotContain("# error", signIn);
         }
 

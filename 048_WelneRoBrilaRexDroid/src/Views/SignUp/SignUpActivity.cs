@@ -31,7 +31,7 @@ using Uri = Android.Net.Uri;
 namespace WelneRo.BrilaRex.Droid.Views.SignUp
 {
     [Activity(Theme = "@style/AppTheme.NoActionBar")]
-    public class SignUpActivity : BindableAppCompatActivityBase<SignUpViewModel, SignUpParameters>, IFrameworkDatePickerHost, IOnSuccessListener, IOnFailureListener
+    public class SignUpActivity : BindableAppCompatActivityBase<SignUpViewModel, SignUpParameters>, IFrameworkDatePickerHost, IFrameworkDatePickerListener, IOnSuccessListener, IOnFailureListener
     {
         CustomAppBarLayout _customAppBarLayout;
         CustomTextInputEditText _birthdateEdittext;
