@@ -63,6 +63,28 @@ namespace WelneRo.Tests.BrilaRex
         }
 
         /// <summary>
+        /// The promo code dialog closed by its close button opens again from the order review, and a good code applied
+        /// there takes its discount off the basket.
+        /// </summary>
+        [Fact]
+        public async Task Guest_closes_the_promo_code_dialog_and_applies_a_code_later()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAtAsync("BrilaRex", server.Url, "39.7817,-89.6501", ToOrderReview.Concat(new[]
+            {
+                "tap order_review_add_coupon_promocodebutton", "tap flyout_close_button", "tap order_review_add_coupon_promocodebutton",
+                "type prompt_customtextinputlayout/text_input_edit_text SAVE5", "tap prompt_confirm_button",
+            }).ToArray());
+
+            var review = output.Split("== ").Last();
+            Assert.StartsWith("OrderReviewActivity", review);
+            Assert.Contains("order_total_receipt_discount_amount_textview TextView \"$5.00\"", review);
+            Assert.Contains(server.Store.Carts.Values, cart => cart.Coupon == "SAVE5");
+            Assert.DoesNotContain("# error", output);
+        }
+
+        /// <summary>
         /// At checkout the order details can be changed: the pickup time shows with its change button,
         /// which opens the pickup time screen.
         /// </summary>

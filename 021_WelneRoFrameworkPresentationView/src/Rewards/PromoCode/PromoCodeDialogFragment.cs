@@ -80,5 +80,12 @@ namespace WelneRo.Framework.Presentation.Views.Rewards.PromoCode
 			// continue commands.
 			bindingSet.Bind(SendButton).For(v => v.ClickBinding(false)).To(vm => vm.SendPromoCodeCommand);
 		}
+
+		/// <summary>The close button, back press or an outside touch closes the flyout through the view model.</summary>
+		public override void OnCancel(Android.Content.IDialogInterface dialog)
+		{
+			base.OnCancel(dialog);
+			ViewModel.BackCommand.Execute();
+		}
 	}
 }
