@@ -438,11 +438,12 @@ namespace AndroidX.AppCompat.App
     public class ActionBar : Java.Lang.Object
     {
         public string Title { get; set; }
-        public bool DisplayHomeAsUpEnabled { get; private set; }
+        /// <summary>As AppCompat's toolbar action bar: home as up is the toolbar's navigation (up) icon.</summary>
+        public bool DisplayHomeAsUpEnabled => toolbar.HomeAsUp;
         public bool DisplayShowTitleEnabled { get; private set; } = true;
         public int HomeAsUpIndicatorId { get; private set; }
         public string HomeActionContentDescription { get; private set; }
-        public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp) => DisplayHomeAsUpEnabled = showHomeAsUp;
+        public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp) => toolbar.HomeAsUp = showHomeAsUp;
         public void SetDisplayShowTitleEnabled(bool showTitle) => DisplayShowTitleEnabled = showTitle;
         public void SetHomeAsUpIndicator(int resId) => HomeAsUpIndicatorId = resId;
         public void SetHomeAsUpIndicator(Android.Graphics.Drawables.Drawable indicator) => HomeAsUpIndicatorId = indicator?.ResourceId ?? 0;
@@ -471,17 +472,14 @@ namespace AndroidX.AppCompat.App
             if (OptionsMenu != null)
                 ShowOptionsMenu(OptionsMenu);
             if (toolbar != null)
-                // As AppCompat: the up icon is the options item android.R.id.home first, then OnSupportNavigateUp.
-                toolbar.NavigationClick += (s, e) => { if (!PerformOptionsItemSelected(new Android.Views.MenuItem(Android.Resource.Id.Home, null)) && !OnSupportNavigateUp()) OnBackPressed(); };
+                // As AppCompat: the up icon is the options item android.R.id.home first, then, with home as up, OnSupportNavigateUp.
+                toolbar.NavigationClick += (s, e) => { if (!PerformOptionsItemSelected(new Android.Views.MenuItem(Android.Resource.Id.Home, null)) && SupportActionBar?.DisplayHomeAsUpEnabled == true) OnSupportNavigateUp(); };
         }
 
         internal override void ShowOptionsMenu(IMenu menu) => supportToolbar?.ShowActionItems(menu, item => PerformOptionsItemSelected(item));
 
-        public virtual bool OnSupportNavigateUp()
-        {
-            Finish();
-            return true;
-        }
+        /// <summary>As AppCompat's default with no parent activity (no activity here declares one): nothing happens.</summary>
+        public virtual bool OnSupportNavigateUp() => false;
     }
 
     public class AppCompatDialog : Dialog
@@ -606,6 +604,9 @@ namespace AndroidX.AppCompat.Widget
         public int NavigationIconId { get; private set; }
         public string NavigationContentDescription { get; set; }
         public void SetNavigationIcon(int resId) => NavigationIconId = resId;
+        internal bool HomeAsUp { get; set; }
+        /// <summary>Whether the navigation (up) icon shows: one set here, or home as up of the action bar the toolbar stands for.</summary>
+        public bool ShowsNavigationIcon => NavigationIconId != 0 || HomeAsUp;
         public IMenu Menu { get; } = new Android.Views.Menu();
         readonly List<View> actionItemViews = new List<View>();
 

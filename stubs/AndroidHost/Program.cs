@@ -91,6 +91,11 @@ namespace WelneRo.AndroidHost
                         error = "no toolbar on this screen";
                         return false;
                     }
+                    if (!toolbar.ShowsNavigationIcon)
+                    {
+                        error = "no up icon on this screen";
+                        return false;
+                    }
                     host.Post(toolbar.PerformNavigationClick, 0);
                     return true;
                 case "link" when parts.Length == 2:
