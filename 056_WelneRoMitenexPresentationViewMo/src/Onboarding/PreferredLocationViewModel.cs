@@ -18,7 +18,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Onboarding
     /// <summary>
     /// Onboarding's last step: the user picks a preferred pickup location. Once the location flow
     /// returns one, it becomes the order's location, onboarding counts as passed and the welcome
-    /// screen opens at the menu. Cancelling leaves onboarding open.
+    /// screen opens at the menu in place of this one. Cancelling leaves onboarding open.
     /// </summary>
     public class PreferredLocationViewModel : LifecycleViewModelBase, ILifecycleViewModelWithResultHandler
     {
@@ -72,6 +72,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Onboarding
                 WelcomeParameters = new WelcomeParameters { ShouldScrollToMenu = true }
             };
             _navigationService.NavigateToSideBar(this, sideBarParameters);
+            _navigationService.NavigateBack(this);
         }
 
         private void NavigateToSelectLocation()

@@ -57,7 +57,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Rewards
                 RewardsParameters = rewardsParameters,
             };
 
-            // A null default item stops the side bar from using its own default, but the welcome
+            // A null default item leaves the side bar its own default (Home), but the welcome
             // redirect runs before that and replaces the default navigation.
             var sideBarParameters = new SideBarParameters(null)
             {

@@ -7,16 +7,15 @@ using WelneRo.Mitenex.Presentation.ViewModels.Welcome;
 namespace WelneRo.Mitenex.Presentation.ViewModels.SideBar
 {
     /// <summary>
-    /// Start parameters for the side bar: the entry opened first and selected (None when null is
-    /// passed, so no default entry opens), and, for an incoming link, the welcome screen's
-    /// parameters.
+    /// Start parameters for the side bar: the entry opened first and selected (Home when null is
+    /// passed), and, for an incoming link, the welcome screen's parameters.
     /// </summary>
     public class SideBarParameters : Parameters
     {
         public SideBarParameters(SideBarMenuItem? item)
         {
-            DefaultItem = item ?? SideBarMenuItem.None;
-            ItemToSelect = item ?? SideBarMenuItem.None;
+            DefaultItem = item ?? SideBarMenuItem.Home;
+            ItemToSelect = item ?? SideBarMenuItem.Home;
         }
 
         public SideBarMenuItem DefaultItem

@@ -20,17 +20,7 @@ namespace WelneRo.Tests.Mitenex
         {
             await using var server = await PlatformServerApp.StartAsync();
 
-            var signUp = await AppHost.RunAsync("Mitenex", server.Url,
-                "tap actionButton",
-                "tap signUpButton",
-                "type FirstNameEditTextView/custom_field_edit_text Ann",
-                "type LastNameEditTextView/custom_field_edit_text Lee",
-                "type EmailEditTextView/custom_field_edit_text ann@example.com",
-                "type PhoneNumberEditTextView/custom_field_edit_text 5551234567",
-                "type PasswordEditTextView/custom_field_edit_text Secret123!",
-                "type ConfirmPasswordEditTextView/custom_field_edit_text Secret123!",
-                "tap AcceptTermsCheckBox",
-                "tap CreateAccountButton");
+            var signUp = await AppHost.RunAsync("Mitenex", server.Url, SignUp);
 
             Assert.Equal(new[] { "NewFeaturesActivity", "SideBarActivity", "SignUpActivity", "PreferredLocationActivity" },
                 AppHost.Screens(signUp).Distinct());
@@ -49,6 +39,26 @@ namespace WelneRo.Tests.Mitenex
             Assert.DoesNotContain("loginButton", welcome);
             Assert.Contains("startOrderButton", welcome);
             Assert.DoesNotContain("# error", signIn);
+        }
+
+        /// <summary>
+        /// After a sign-up and its preferred location (Main Street, for pick-up), the side bar opens on the welcome
+        /// list, and back leaves the app: neither an empty page nor the preferred location screen is left under it.
+        /// </summary>
+        [Fact]
+        public async Task Back_after_sign_up_and_its_preferred_location_leaves_the_app()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAtAsync("Mitenex", server.Url, "39.7817,-89.6501", SignUp.Concat(new[]
+            {
+                "tap selectLocationButton", "tap empty_state_action_button", "item location_list_locations_recycler_view 1",
+                "tap favorite_location_confirmation_set_as_favorite_button", "item pickup_options_recycler_view 0", "back",
+            }).ToArray());
+
+            Assert.Equal(new[] { "SideBarActivity", "(no screen)" }, AppHost.Screens(output)[^2..]);
+            Assert.Contains("startOrderButton", output.Split("== ")[^2]);
+            Assert.DoesNotContain("# error", output);
         }
 
         /// <summary>
@@ -149,6 +159,15 @@ namespace WelneRo.Tests.Mitenex
             Assert.DoesNotContain("contact_info_navigationbutton", checkout);
             Assert.DoesNotContain("# error", output);
         }
+
+        private static readonly string[] SignUp =
+        {
+            "tap actionButton", "tap signUpButton",
+            "type FirstNameEditTextView/custom_field_edit_text Ann", "type LastNameEditTextView/custom_field_edit_text Lee",
+            "type EmailEditTextView/custom_field_edit_text ann@example.com", "type PhoneNumberEditTextView/custom_field_edit_text 5551234567",
+            "type PasswordEditTextView/custom_field_edit_text Secret123!", "type ConfirmPasswordEditTextView/custom_field_edit_text Secret123!",
+            "tap AcceptTermsCheckBox", "tap CreateAccountButton",
+        };
 
         private static Task<string> SignedInAsync(string backendUrl, params string[] commands) =>
             SignedInAtAsync(backendUrl, null, commands);
