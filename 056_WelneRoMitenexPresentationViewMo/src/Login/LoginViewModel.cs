@@ -19,7 +19,6 @@ using WelneRo.Framework.Core.Services.Authentication.SignInFacebook;
 using WelneRo.Mitenex.Common.Resources;
 using WelneRo.Mitenex.Presentation.Navigation;
 using WelneRo.Mitenex.Presentation.ViewModels.Shared.Fields;
-using WelneRo.Mitenex.Presentation.ViewModels.SideBar;
 
 namespace WelneRo.Mitenex.Presentation.ViewModels.Login
 {
@@ -172,7 +171,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Login
 
         private void NavigateToHome()
         {
-            _navigationService.NavigateToSideBar(this, new SideBarParameters(SideBarMenuItem.Home));
+            _navigationService.NavigateToHome(this);
         }
     }
 }

@@ -152,11 +152,14 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.SideBar
             IsGuest = await _userService.IsGuestAsync();
         }
 
-        protected override void OnActivate()
+        protected override async void OnActivate()
         {
             base.OnActivate();
 
-            if (IsGuest)
+            // A guest who signed in over the side bar comes back to it as a member.
+            IsGuest = await _userService.IsGuestAsync();
+
+            if (IsGuest || !IsActive)
             {
                 return;
             }
@@ -167,7 +170,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.SideBar
                 .Subscribe(UpdateProfile)
                 .TrackBy(LifecycleDisposable);
 
-            _getLoyaltyBalanceChangedCommand.Invoke(forceUpdate: false)
+            _getLoyaltyBalanceChangedCommand.Invoke(forceUpdate: true)
                 .SubscribeOn(_schedulerProvider.TaskPool)
                 .ObserveOn(_schedulerProvider.Dispatcher)
                 .Subscribe(UpdateLoyaltyBalance, _ => { })

@@ -62,6 +62,25 @@ namespace WelneRo.Tests.Mitenex
         }
 
         /// <summary>
+        /// A guest signs in from the side bar as the seeded member: the side bar she comes back to greets her with her
+        /// points at once, and back (after closing it) leaves the app instead of going back to the sign-in screen.
+        /// </summary>
+        [Fact]
+        public async Task Member_signing_in_from_the_side_bar_sees_her_points_there_and_back_leaves_the_app()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAsync("Mitenex", server.Url, new[] { "tap actionButton", "tap hamburgerMenu", "tap sideBarUnauthorizedLoginButton" }
+                .Concat(MemberSignIn).Concat(new[] { "tap hamburgerMenu", "back", "back" }).ToArray());
+
+            var screens = output.Split("== ");
+            Assert.Contains("sideBarMenuWelcomeMessageText TextView \"Welcome, Milo\"", screens[^3]);
+            Assert.Contains("sideBarMenuWelcomeSubtextText TextView \"50 of 100 points\"", screens[^3]);
+            Assert.Equal(new[] { "SideBarActivity", "SideBarActivity", "(no screen)" }, AppHost.Screens(output)[^3..]);
+            Assert.DoesNotContain("# error", output);
+        }
+
+        /// <summary>
         /// A signed-in user opens the side bar from the welcome toolbar's menu item, goes to profile and
         /// settings (their registered data in the fields), signs out and confirms: the welcome list
         /// offers sign-in again.
@@ -167,6 +186,11 @@ namespace WelneRo.Tests.Mitenex
             "type EmailEditTextView/custom_field_edit_text ann@example.com", "type PhoneNumberEditTextView/custom_field_edit_text 5551234567",
             "type PasswordEditTextView/custom_field_edit_text Secret123!", "type ConfirmPasswordEditTextView/custom_field_edit_text Secret123!",
             "tap AcceptTermsCheckBox", "tap CreateAccountButton",
+        };
+
+        private static readonly string[] MemberSignIn =
+        {
+            "type EmailEditTextLayout/custom_field_edit_text member@mitenex.test", "type PasswordEditTextLayout/custom_field_edit_text Member123!", "tap LoginButton",
         };
 
         private static Task<string> SignedInAsync(string backendUrl, params string[] commands) =>
