@@ -516,7 +516,7 @@ namespace WelneRo.Stubs.PlatformServer
             {
                 var user = c.User;
                 var order = c.Store.Orders.Values.FirstOrDefault(o => o.Id == (c.Field("barcode", "qrDecoded") ?? "").Trim() && o.UserId != user.Id)
-                            ?? throw new ApiError(400, "400", "The receipt code is not valid.");
+                            ?? throw new ApiError(c.Brand == "zalnorel" ? 400 : 422, c.Brand == "zalnorel" ? "400" : "422", "The receipt code is not valid.");
                 user.Points += order.PointsEarned;
                 return new JsonObject { ["loyaltyPointsEarned"] = order.PointsEarned };
             },
@@ -818,7 +818,7 @@ namespace WelneRo.Stubs.PlatformServer
             var user = c.User;
             if ((double)reward["points"] > user.Points)
             {
-                throw new ApiError(400, "400.1", "Not enough points for " + reward["name"] + ".");
+                throw new ApiError(422, "422", "Not enough points for " + reward["name"] + ".");
             }
             user.Points -= (double)reward["points"];
             var now = DateTime.UtcNow;

@@ -81,6 +81,29 @@ namespace WelneRo.Tests.Mitenex
         }
 
         /// <summary>
+        /// The seeded member's rewards: a receipt code no order has, and a second banked redemption of the $40 that the
+        /// first one took, are refused with the backend's messages.
+        /// </summary>
+        [Fact]
+        public async Task Member_sees_the_backend_refuse_a_wrong_receipt_code_and_a_redemption_over_the_banked_dollars()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAsync("Mitenex", server.Url, new[] { "tap actionButton", "tap loginButton" }.Concat(MemberSignIn).Concat(new[]
+            {
+                "tap hamburgerMenu", "tap myRewardsButton", "tap vw_rewards_earnpoints_button", "tap earn_points_place_in_store_scan_barcode_button",
+                "type text_input_edit_text 123456789", "tap scan_barcode_continue_button", "back", "back",
+                "tap vw_rewards_redeemrewards_button", "type text_input_edit_text 40", "tap manual_entering_reward_redeem_button", "back",
+                "tap vw_rewards_redeemrewards_button", "type text_input_edit_text 40", "tap manual_entering_reward_redeem_button",
+            }).ToArray());
+
+            Assert.Contains("in_app_error_notification_message_text_view TextView \"The receipt code is not valid.\"", output);
+            Assert.Contains("reward_qr_code_header_text_view TextView \"$40.00\"", output);
+            Assert.Contains("Message TextView \"Not enough points for Banked currency.\"", output.Split("== ").Last());
+            Assert.DoesNotContain("# error", output);
+        }
+
+        /// <summary>
         /// A signed-in user opens the side bar from the welcome toolbar's menu item, goes to profile and
         /// settings (their registered data in the fields), signs out and confirms: the welcome list
         /// offers sign-in again.
