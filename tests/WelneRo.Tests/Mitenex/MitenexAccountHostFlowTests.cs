@@ -20,17 +20,7 @@ namespace WelneRo.Tests.Mitenex
         {
             await using var server = await PlatformServerApp.StartAsync();
 
-            var signUp = await AppHost.RunAsync("Mitenex", server.Url,
-                "tap actionButton",
-                "tap signUpButton",
-                "type FirstNameEditTextView/custom_field_edit_text Ann",
-                "type LastNameEditTextView/custom_field_edit_text Lee",
-                "type EmailEditTextView/custom_field_edit_text ann@example.com",
-                "type PhoneNumberEditTextView/custom_field_edit_text 5551234567",
-                "type PasswordEditTextView/custom_field_edit_text Secret123!",
-                "type ConfirmPasswordEditTextView/custom_field_edit_text Secret123!",
-                "tap AcceptTermsCheckBox",
-                "tap CreateAccountButton");
+            var signUp = await AppHost.RunAsync("Mitenex", server.Url, SignUp);
 
             Assert.Equal(new[] { "NewFeaturesActivity", "SideBarActivity", "SignUpActivity", "PreferredLocationActivity" },
                 AppHost.Screens(signUp).Distinct());
@@ -49,6 +39,68 @@ namespace WelneRo.Tests.Mitenex
             Assert.DoesNotContain("loginButton", welcome);
             Assert.Contains("startOrderButton", welcome);
             Assert.DoesNotContain("# error", signIn);
+        }
+
+        /// <summary>
+        /// After a sign-up and its preferred location (Main Street, for pick-up), the side bar opens on the welcome
+        /// list, and back leaves the app: neither an empty page nor the preferred location screen is left under it.
+        /// </summary>
+        [Fact]
+        public async Task Back_after_sign_up_and_its_preferred_location_leaves_the_app()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAtAsync("Mitenex", server.Url, "39.7817,-89.6501", SignUp.Concat(new[]
+            {
+                "tap selectLocationButton", "tap empty_state_action_button", "item location_list_locations_recycler_view 1",
+                "tap favorite_location_confirmation_set_as_favorite_button", "item pickup_options_recycler_view 0", "back",
+            }).ToArray());
+
+            Assert.Equal(new[] { "SideBarActivity", "(no screen)" }, AppHost.Screens(output)[^2..]);
+            Assert.Contains("startOrderButton", output.Split("== ")[^2]);
+            Assert.DoesNotContain("# error", output);
+        }
+
+        /// <summary>
+        /// A guest signs in from the side bar as the seeded member: the side bar she comes back to greets her with her
+        /// points at once, and back (after closing it) leaves the app instead of going back to the sign-in screen.
+        /// </summary>
+        [Fact]
+        public async Task Member_signing_in_from_the_side_bar_sees_her_points_there_and_back_leaves_the_app()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAsync("Mitenex", server.Url, new[] { "tap actionButton", "tap hamburgerMenu", "tap sideBarUnauthorizedLoginButton" }
+                .Concat(MemberSignIn).Concat(new[] { "tap hamburgerMenu", "back", "back" }).ToArray());
+
+            var screens = output.Split("== ");
+            Assert.Contains("sideBarMenuWelcomeMessageText TextView \"Welcome, Milo\"", screens[^3]);
+            Assert.Contains("sideBarMenuWelcomeSubtextText TextView \"50 of 100 points\"", screens[^3]);
+            Assert.Equal(new[] { "SideBarActivity", "SideBarActivity", "(no screen)" }, AppHost.Screens(output)[^3..]);
+            Assert.DoesNotContain("# error", output);
+        }
+
+        /// <summary>
+        /// The seeded member's rewards: a receipt code no order has, and a second banked redemption of the $40 that the
+        /// first one took, are refused with the backend's messages.
+        /// </summary>
+        [Fact]
+        public async Task Member_sees_the_backend_refuse_a_wrong_receipt_code_and_a_redemption_over_the_banked_dollars()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAsync("Mitenex", server.Url, new[] { "tap actionButton", "tap loginButton" }.Concat(MemberSignIn).Concat(new[]
+            {
+                "tap hamburgerMenu", "tap myRewardsButton", "tap vw_rewards_earnpoints_button", "tap earn_points_place_in_store_scan_barcode_button",
+                "type text_input_edit_text 123456789", "tap scan_barcode_continue_button", "back", "back",
+                "tap vw_rewards_redeemrewards_button", "type text_input_edit_text 40", "tap manual_entering_reward_redeem_button", "back",
+                "tap vw_rewards_redeemrewards_button", "type text_input_edit_text 40", "tap manual_entering_reward_redeem_button",
+            }).ToArray());
+
+            Assert.Contains("in_app_error_notification_message_text_view TextView \"The receipt code is not valid.\"", output);
+            Assert.Contains("reward_qr_code_header_text_view TextView \"$40.00\"", output);
+            Assert.Contains("Message TextView \"Not enough points for Banked currency.\"", output.Split("== ").Last());
+            Assert.DoesNotContain("# error", output);
         }
 
         /// <summary>
@@ -149,6 +201,20 @@ namespace WelneRo.Tests.Mitenex
             Assert.DoesNotContain("contact_info_navigationbutton", checkout);
             Assert.DoesNotContain("# error", output);
         }
+
+        private static readonly string[] SignUp =
+        {
+            "tap actionButton", "tap signUpButton",
+            "type FirstNameEditTextView/custom_field_edit_text Ann", "type LastNameEditTextView/custom_field_edit_text Lee",
+            "type EmailEditTextView/custom_field_edit_text ann@example.com", "type PhoneNumberEditTextView/custom_field_edit_text 5551234567",
+            "type PasswordEditTextView/custom_field_edit_text Secret123!", "type ConfirmPasswordEditTextView/custom_field_edit_text Secret123!",
+            "tap AcceptTermsCheckBox", "tap CreateAccountButton",
+        };
+
+        private static readonly string[] MemberSignIn =
+        {
+            "type EmailEditTextLayout/custom_field_edit_text member@mitenex.test", "type PasswordEditTextLayout/custom_field_edit_text Member123!", "tap LoginButton",
+        };
 
         private static Task<string> SignedInAsync(string backendUrl, params string[] commands) =>
             SignedInAtAsync(backendUrl, null, commands);
