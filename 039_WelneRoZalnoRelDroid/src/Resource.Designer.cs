@@ -8334,6 +8334,12 @@ namespace WelneRo.ZalnoRel.Droid
 			// aapt resource value: 0x7F0B842C
 			public static int ingredient_replacement_dietary_restrictions = 2131461164;
 			
+			// aapt resource value: 0x7F0B842D
+			public static int loginFirstErrorTextView = 2131461165;
+			
+			// aapt resource value: 0x7F0B842E
+			public static int loginSplitErrorTextView = 2131461166;
+			
 		}
 		
 		public partial class Layout
@@ -9305,6 +9311,18 @@ namespace WelneRo.ZalnoRel.Droid
 			
 			// aapt resource value: 0x7F13800D
 			public static int order_here = 2131984397;
+			
+			// aapt resource value: 0x7F13800E
+			public static int login_first_error_text = 2131984398;
+			
+			// aapt resource value: 0x7F13800F
+			public static int login_split_error_text = 2131984399;
+			
+			// aapt resource value: 0x7F138010
+			public static int login_login_button = 2131984400;
+			
+			// aapt resource value: 0x7F138011
+			public static int login_forgotpassword_button = 2131984401;
 			
 		}
 		

@@ -95,6 +95,30 @@ namespace WelneRo.Tests.ZalnoRel
             Assert.DoesNotContain("# error", signIn);
         }
 
+        /// <summary>
+        /// The seeded member signs in with a wrong password: the error box under the fields shows its message and the
+        /// buttons their labels; typing the right password hides the box and signing in reaches main.
+        /// </summary>
+        [Fact]
+        public async Task Wrong_password_shows_the_error_box_then_the_right_one_signs_in()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAsync("ZalnoRel", server.Url,
+                "tap first_authorization_option_button", "type emailEditText member@zalnorel.test", "type passwordEditText Wrong123!",
+                "tap loginButton", "screen", "type passwordEditText Member123!", "screen", "tap loginButton");
+            var printed = output.Split("\n--\n", System.StringSplitOptions.RemoveEmptyEntries);
+            var wrong = printed.Last(s => s.Contains("\"Wrong123!\""));
+
+            Assert.Contains("loginErrorContainer LinearLayout\n      loginFirstErrorTextView TextView \"Login first error text.\"\n" +
+                "      loginSplitErrorTextView TextView \"Login split error text.\"", wrong);
+            Assert.Contains("loginButton Button \"Login login button.\"", wrong);
+            Assert.Contains("forgotPasswordTextView TextView \"Login forgot password button.\"", wrong);
+            Assert.DoesNotContain("loginErrorContainer", printed.First(s => s.Contains("\"Member123!\"")));
+            Assert.Equal(new[] { "WelcomeActivity", "LoginActivity", "MainActivity" }, Steps(output));
+            Assert.DoesNotContain("# error", output);
+        }
+
         /// <summary>The screens reached, each once per stay (a screen printed again after a command counts once).</summary>
         static string[] Steps(string output)
         {
