@@ -9324,6 +9324,126 @@ namespace WelneRo.ZalnoRel.Droid
 			// aapt resource value: 0x7F138011
 			public static int login_forgotpassword_button = 2131984401;
 			
+			// aapt resource value: 0x7F138012
+			public static int change_password_submit_button_text = 2131984402;
+			
+			// aapt resource value: 0x7F138013
+			public static int update_application_go_to_store_button = 2131984403;
+			
+			// aapt resource value: 0x7F138014
+			public static int migration_loyalty_points_continue_button_text = 2131984404;
+			
+			// aapt resource value: 0x7F138015
+			public static int migration_loyalty_points_maybe_later_button_text = 2131984405;
+			
+			// aapt resource value: 0x7F138016
+			public static int migration_loyalty_points_verify_complete_button_text = 2131984406;
+			
+			// aapt resource value: 0x7F138017
+			public static int migration_loyalty_points_verify_resend_code_button_text = 2131984407;
+			
+			// aapt resource value: 0x7F138018
+			public static int migration_loyalty_points_success_submit_button_text = 2131984408;
+			
+			// aapt resource value: 0x7F138019
+			public static int account_info_save_changes_button_text = 2131984409;
+			
+			// aapt resource value: 0x7F13801A
+			public static int account_change_password_text = 2131984410;
+			
+			// aapt resource value: 0x7F13801B
+			public static int rewards_viewrewardshistory_button = 2131984411;
+			
+			// aapt resource value: 0x7F13801C
+			public static int rewards_terms_and_conditions_button_text = 2131984412;
+			
+			// aapt resource value: 0x7F13801D
+			public static int forgot_password_forgot_button = 2131984413;
+			
+			// aapt resource value: 0x7F13801E
+			public static int account_settings_dietary_save_changes_text = 2131984414;
+			
+			// aapt resource value: 0x7F13801F
+			public static int orderpersonalinfo_save_button = 2131984415;
+			
+			// aapt resource value: 0x7F138020
+			public static int addtip_button_title = 2131984416;
+			
+			// aapt resource value: 0x7F138021
+			public static int barcode_enter_continue_button = 2131984417;
+			
+			// aapt resource value: 0x7F138022
+			public static int barcode_success_submit_button = 2131984418;
+			
+			// aapt resource value: 0x7F138023
+			public static int reward_couponsuccessthankyoubutton_text = 2131984419;
+			
+			// aapt resource value: 0x7F138024
+			public static int order_fees_details_continue_button_title = 2131984420;
+			
+			// aapt resource value: 0x7F138025
+			public static int map_searchinarea_button = 2131984421;
+			
+			// aapt resource value: 0x7F138026
+			public static int map_isloading_text = 2131984422;
+			
+			// aapt resource value: 0x7F138027
+			public static int orderreview_additems_button = 2131984423;
+			
+			// aapt resource value: 0x7F138028
+			public static int orderreview_emptystate_button = 2131984424;
+			
+			// aapt resource value: 0x7F138029
+			public static int rewardshistory_emptystate_button = 2131984425;
+			
+			// aapt resource value: 0x7F13802A
+			public static int creditcard_addcard_button = 2131984426;
+			
+			// aapt resource value: 0x7F13802B
+			public static int creditcard_savepayment_text = 2131984427;
+			
+			// aapt resource value: 0x7F13802C
+			public static int addgiftcard_savepayment_text = 2131984428;
+			
+			// aapt resource value: 0x7F13802D
+			public static int order_confirmation_order_done_button = 2131984429;
+			
+			// aapt resource value: 0x7F13802E
+			public static int view_all_button = 2131984430;
+			
+			// aapt resource value: 0x7F13802F
+			public static int account_settings_migration_loyalty_point_button = 2131984431;
+			
+			// aapt resource value: 0x7F138030
+			public static int error_state_button_text = 2131984432;
+			
+			// aapt resource value: 0x7F138031
+			public static int retry_state_control_button_text = 2131984433;
+			
+			// aapt resource value: 0x7F138032
+			public static int special_instructions_optional_text = 2131984434;
+			
+			// aapt resource value: 0x7F138033
+			public static int order_checkout_add_promo_code_button_text = 2131984435;
+			
+			// aapt resource value: 0x7F138034
+			public static int reward_available_points = 2131984436;
+			
+			// aapt resource value: 0x7F138035
+			public static int productdetails_customization_header_text = 2131984437;
+			
+			// aapt resource value: 0x7F138036
+			public static int signup_acceptterms_link_text = 2131984438;
+			
+			// aapt resource value: 0x7F138037
+			public static int signup_acceptterms_text = 2131984439;
+			
+			// aapt resource value: 0x7F138038
+			public static int signup_emailnotification_text = 2131984440;
+			
+			// aapt resource value: 0x7F138039
+			public static int signup_smsnotification_text = 2131984441;
+			
 		}
 		
 		public partial class Style
