@@ -63,23 +63,29 @@ namespace WelneRo.Tests.BrilaRex
         }
 
         /// <summary>
-        /// At checkout the order details can be changed: the pickup time shows with its change button,
-        /// which opens the pickup time screen.
+        /// At checkout the order details can be changed: the pickup time shows with its change button, which opens
+        /// the pickup time screen; a later pickup at noon two days on, picked in its date picker and saved, is the
+        /// checkout's time.
         /// </summary>
         [Fact]
         public async Task Guest_changes_the_pickup_time_at_checkout()
         {
             await using var server = await PlatformServerApp.StartAsync();
+            var day = System.DateTime.Now.Date.AddDays(2);
 
             var output = await AppHost.RunAtAsync("BrilaRex", server.Url, "39.7817,-89.6501", ToOrderReview.Concat(new[]
             {
                 "tap order_review_to_checkout_button", "screen", "tap order_details_time_item/order_details_item_action_button", "screen",
+                "tap pickuptime_pickup_later_radio_button", "tap pickup_time_later_edit_button", "type date_picker_date_picker " + day.ToString("yyyy-MM-dd"),
+                "type date_picker_time_picker 12:00", "tap date_picker_done_button", "tap pickuptime_save_button",
             }).ToArray());
 
-            var checkout = output.Split("== ").Last(screen => screen.StartsWith("OrderCheckoutActivity"));
+            var checkout = output.Split("== ").First(screen => screen.StartsWith("OrderCheckoutActivity"));
             Assert.Contains("order_details_item_description_textview TextView \"Order details time mode asap 15\"\n" +
                 "          order_details_item_action_button Button \"Order details change\"", checkout);
-            Assert.Equal("PickupTimeActivity", AppHost.Screens(output).Last());
+            Assert.Contains("DatePickerDialogFragment", AppHost.Screens(output));
+            Assert.Equal("OrderCheckoutActivity", AppHost.Screens(output).Last());
+            Assert.Matches($"Order details time mode later {day:ddd} 0?{day.Day} {day:MMM} 12:00 PM", output.Split("== ").Last());
             Assert.DoesNotContain("# error", output);
         }
     }

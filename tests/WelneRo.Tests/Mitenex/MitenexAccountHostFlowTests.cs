@@ -13,7 +13,8 @@ namespace WelneRo.Tests.Mitenex
         /// <summary>
         /// A guest signs up from the welcome list (the account is registered with the backend and the app
         /// goes on to the preferred location); on a fresh start the same account signs in from the welcome
-        /// list and the side bar's welcome list no longer offers sign-in or sign-up.
+        /// list (a wrong password first is refused as invalid credentials) and the side bar's welcome list no longer
+        /// offers sign-in or sign-up.
         /// </summary>
         [Fact]
         public async Task Sign_up_then_sign_in_on_a_fresh_start()
@@ -40,9 +41,12 @@ namespace WelneRo.Tests.Mitenex
                 "tap actionButton",
                 "tap loginButton",
                 "type EmailEditTextLayout/custom_field_edit_text ann@example.com",
+                "type PasswordEditTextLayout/custom_field_edit_text Wrong123!",
+                "tap LoginButton",
                 "type PasswordEditTextLayout/custom_field_edit_text Secret123!",
                 "tap LoginButton");
 
+            Assert.Contains("LoginErrorMessageTextView TextView \"Invalid credentials\"", signIn);
             Assert.Equal(new[] { "NewFeaturesActivity", "SideBarActivity", "LoginActivity", "SideBarActivity" },
                 AppHost.Screens(signIn).Where((screen, i) => i == 0 || screen != AppHost.Screens(signIn)[i - 1]));
             var welcome = signIn.Substring(signIn.LastIndexOf("== "));

@@ -36,16 +36,22 @@ namespace WelneRo.Tests.Mitenex
             Assert.DoesNotContain("# error", output);
         }
 
-        /// <summary>Redeeming from the rewards screen asks for an amount when none is typed.</summary>
+        /// <summary>
+        /// The rewards screen shows the member's points banked as dollars beside the rest toward the next threshold;
+        /// redeeming asks for an amount when none is typed, and $5 redeemed leave $35 of the $40 banked.
+        /// </summary>
         [Fact]
-        public async Task Member_redeeming_without_an_amount_is_asked_for_one()
+        public async Task Member_redeems_banked_dollars_once_an_amount_is_typed()
         {
             var output = await SignedInAsync("tap hamburgerMenu", "tap myRewardsButton", "screen", "tap vw_rewards_redeemrewards_button",
-                "screen", "tap manual_entering_reward_redeem_button", "screen");
+                "screen", "tap manual_entering_reward_redeem_button", "screen", "type text_input_edit_text 5",
+                "tap manual_entering_reward_redeem_button", "back", "screen");
 
-            var redeem = output.Split("== ").Last();
-            Assert.StartsWith("RedeemRewardActivity", redeem);
-            Assert.Contains("text_input_layout_error_message_text_view TextView \"Validation required message\"", redeem);
+            Assert.Contains("amountTextView TextView \"$40\"", output);
+            Assert.Contains("pointsCountTextView TextView \"50 of 100 points", output);
+            Assert.Contains("text_input_layout_error_message_text_view TextView \"Validation required message\"", output);
+            var rewards = output.Split("== ").Last();
+            Assert.Contains("amountTextView TextView \"$35\"", rewards);
             Assert.DoesNotContain("# error", output);
         }
 
