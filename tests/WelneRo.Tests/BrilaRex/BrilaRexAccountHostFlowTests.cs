@@ -15,8 +15,8 @@ namespace WelneRo.Tests.BrilaRex
         public async Task DisposeAsync() => await _server.DisposeAsync();
 
         /// <summary>
-        /// Welcome -> create account -> the sign-up form (reCAPTCHA token validated, account created)
-        /// leads to onboarding; on a fresh device the same account signs in and reaches the main screen.
+        /// Welcome -> create account -> the sign-up form (reCAPTCHA token validated, account created with the e-mail
+        /// notifications the form leaves ticked) leads to onboarding; on a fresh device the same account signs in and reaches the main screen.
         /// </summary>
         [Fact]
         public async Task Sign_up_then_sign_in_with_that_account()
@@ -31,7 +31,8 @@ namespace WelneRo.Tests.BrilaRex
             Assert.Equal(new[] { "NewRewardsActivity", "WelcomeActivity", "CreateAccountActivity", "SignUpActivity", "OnboardingActivity" },
                 AppHost.Screens(signUp).Distinct());
             Assert.DoesNotContain("# error", signUp);
-            Assert.Equal("Ann", _server.Store.FindUser("brilarex", "ann@example.com").FirstName);
+            var user = _server.Store.FindUser("brilarex", "ann@example.com");
+            Assert.Equal(("Ann", true), (user.FirstName, user.EmailNotifications));
 
             var signIn = await AppHost.RunAsync("BrilaRex", _server.Url,
                 "tap new_rewards_skip_button", "tap welcome_sign_in_button",
@@ -107,6 +108,23 @@ namespace WelneRo.Tests.BrilaRex
             Assert.Contains("custom_appbar_toolbar_title TextView \"Rewards title text\"", output);
             Assert.Contains("reward_card_name_text_view TextView \"Free drink\"", output);
             Assert.Contains("specialOffersList RecyclerView", output);
+            Assert.DoesNotContain("# error", output);
+        }
+
+        /// <summary>
+        /// The seeded member (450 points) redeems the $10 off reward in store: its QR code opens, and back on rewards
+        /// the 400 points it took are gone.
+        /// </summary>
+        [Fact]
+        public async Task Member_redeems_a_reward_in_store()
+        {
+            var output = await AppHost.RunAsync("BrilaRex", _server.Url, "tap new_rewards_skip_button", "tap welcome_sign_in_button",
+                "type sign_in_email_edittext member@brilarex.test", "type sign_in_password_edittext Member123!", "tap sign_in_button",
+                "tap hamburgerButton", "tap side_bar_menu_rewards_button", "tap reward_card_redeem_in_store_button#3", "back");
+
+            Assert.Contains("shPointsRadarPointsTextView TextView \"450\"", output);
+            Assert.Contains("redeem_in_store_header_text_view TextView \"$10 off\"", output);
+            Assert.Contains("shPointsRadarPointsTextView TextView \"50\"", output.Split("== ").Last());
             Assert.DoesNotContain("# error", output);
         }
 

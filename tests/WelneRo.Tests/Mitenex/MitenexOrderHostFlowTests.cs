@@ -101,7 +101,7 @@ namespace WelneRo.Tests.Mitenex
             Assert.DoesNotContain("# error", output);
         }
 
-        /// <summary>The location search runs on the keyboard's search key: Chatham finds the Old Mill.</summary>
+        /// <summary>The location search runs on the keyboard's search key: Chatham finds the Old Mill, closed as its status says.</summary>
         [Fact]
         public async Task Guest_finds_a_location_by_the_search_key()
         {
@@ -109,7 +109,9 @@ namespace WelneRo.Tests.Mitenex
             var output = await AppHost.RunAsync("Mitenex", server.Url, "tap actionButton", "tap viewMenuButton", "tap order_bar_view",
                 "type clearable_edit_text_input_edit_text Chatham", "enter clearable_edit_text_input_edit_text");
 
-            Assert.Contains("location_info_name_text_view TextView \"Old Mill (closed for works)\"", output.Split("== ").Last());
+            var found = output.Split("== ").Last();
+            Assert.Contains("location_info_name_text_view TextView \"Old Mill (closed for works)\"", found);
+            Assert.Contains("location_info_state_text_view TextView \"Closed\"", found);
         }
     }
 }

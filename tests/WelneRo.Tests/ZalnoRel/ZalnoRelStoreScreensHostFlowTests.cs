@@ -12,7 +12,7 @@ namespace WelneRo.Tests.ZalnoRel
         /// <summary>
         /// A guest opens the nearest store's details from the location list: the card, the week's hours and the phone
         /// show; calling dials the store. Back on the list, the guest opens the next store's details, which show that
-        /// store, and selecting it takes the guest back to the menu.
+        /// store and its distance in miles as the list does, and selecting it takes the guest back to the menu.
         /// </summary>
         [Fact]
         public async Task Guest_sees_the_store_details_calls_the_store_and_selects_it()
@@ -29,7 +29,11 @@ namespace WelneRo.Tests.ZalnoRel
             Assert.Contains("working_hours_days_text TextView \"Monday\"", details);
             Assert.Contains("store_details_phone_button Button \"+12175550101\"", details);
             Assert.Contains("# external: android.intent.action.VIEW tel:+12175550101", output);
-            Assert.Contains("store_details_name_text_view TextView \"Lake View\"", output.Substring(output.LastIndexOf("== StoreDetailsActivity")));
+            var lakeView = output.Substring(output.LastIndexOf("== StoreDetailsActivity"));
+            Assert.Contains("store_details_name_text_view TextView \"Lake View\"", lakeView);
+            // In miles, the unit the app asks for (3.52 km), in the list and on the details.
+            Assert.Contains("store_details_distance_text_view TextView \"Locations distance format text: 2.19.\"", output[..output.IndexOf("== StoreDetailsActivity")]);
+            Assert.Contains("store_details_distance_text_view TextView \"Locations distance format text: 2.19.\"", lakeView);
             Assert.Equal("MainActivity", AppHost.Screens(output).Last());
             Assert.DoesNotContain("# error", output);
         }
