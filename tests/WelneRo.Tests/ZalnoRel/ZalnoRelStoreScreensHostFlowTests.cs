@@ -39,6 +39,42 @@ namespace WelneRo.Tests.ZalnoRel
         }
 
         /// <summary>
+        /// A store closed today takes a basket for a later day: with Main Street open only three days on, the guest picks
+        /// it, adds a bowl, chooses noon that day in the date and time picker the closed store's basket opens, and places
+        /// the order, which is ready at that time.
+        /// </summary>
+        [Fact]
+        public async Task Guest_orders_at_a_store_closed_today_for_a_later_day()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+            server.Billing.AcceptCards = true;
+            var day = System.DateTime.UtcNow.Date.AddDays(3);
+            var hours = server.Store.Location(101)["hours"].AsArray();
+            var open = hours[(int)day.DayOfWeek].DeepClone();
+            hours.Clear();
+            hours.Add(open);
+
+            var output = await AppHost.RunAtAsync("ZalnoRel", server.Url, "39.7817,-89.6501",
+                "tap continue_as_guest_button", "tap pickUpButton", "tap ChangeMapModeImageButton", "tap imgbLocation", "tap imgbChangeMode",
+                "item StoreListRecyclerView 1", "tap btnOrderAtTargetStore", "item MenuRecyclerView 0", "item MenuCategoryRecyclerView 1",
+                "tap ProductDetailsFragment_ApplyProductButton", "tap mOrderNav_btn_order", "tap button_stack_secondary_button",
+                "tap order_review_time_navigation_button", "type date_time_picker_date_picker " + day.ToString("yyyy-MM-dd"),
+                "type date_time_picker_time_picker 12:00", "tap date_time_picker_done_button", "tap activity_pickup_btn_continue",
+                "tap order_review_continue_button", "tap orderCheckoutPersonalInformationNavigationButton",
+                "type orderGuestPersonalInfoGuestFirstNameTextInputEditText Ann", "type orderGuestPersonalInfoGuestLastNameTextInputEditText Lee",
+                "type orderGuestPersonalInfoGuestEmailTextInputEditText ann@example.com",
+                "type orderGuestPersonalInfoGuestPhoneTextInputEditText 2175550123", "tap orderGuestPersonalInfoSaveButton",
+                "tap ufm_btn_add_credit_card", "type full_name_edit_text Ann Lee", "type card_number_edit_text 4111111111111111",
+                "type expiration_date_edit_text 1230", "type security_code_secure_edit_text/SecureToggleEdit_TextEdit 123",
+                "type zip_code_edit_text 62701", "tap card_accept_button", "tap placeOrderButton", "tap close_button");
+
+            Assert.Contains($"textTextView TextView \"{day:MM/dd} at 12:00 PM\"", output[output.IndexOf("== OrderCheckoutActivity")..]);
+            Assert.Equal("OrderConfirmationActivity", AppHost.Screens(output).Last());
+            Assert.Contains(server.Store.Orders.Values, order => order.ReadyTime == day.ToString("yyyyMMdd") + " 12:00");
+            Assert.DoesNotContain("# error", output);
+        }
+
+        /// <summary>
         /// A guest ordering for delivery opens the stores delivering to the address from the location bar and picks the
         /// second one, which the location bar then delivers from.
         /// </summary>
