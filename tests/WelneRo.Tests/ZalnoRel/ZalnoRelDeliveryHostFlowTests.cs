@@ -12,9 +12,9 @@ namespace WelneRo.Tests.ZalnoRel
         /// A guest chooses delivery, searches the address (the search waits for the typing to settle), picks the
         /// suggestion and proceeds; the store delivering there is chosen and the menu lists its categories; two of a
         /// product go into the basket (one alone is under the delivery minimum), which shows the delivery details; the
-        /// guest chooses the time and continues to the checkout, which delivers to the address from the store; the guest gives a
-        /// name and contact, adds a card (which the card service accepts) and places the order, whose confirmation delivers to the address
-        /// and shows the delivery fee.
+        /// guest chooses the time and continues to the checkout, which delivers to the address from the store and offers special
+        /// instructions (the store takes them); the guest gives a name and contact, adds a card (which the card service
+        /// accepts) and places the order, whose confirmation delivers to the address and shows the delivery fee.
         /// </summary>
         [Fact]
         public async Task Guest_orders_for_delivery_to_an_address_and_places_the_order()
@@ -51,6 +51,7 @@ namespace WelneRo.Tests.ZalnoRel
             var checkout = output.Substring(output.IndexOf("== OrderCheckoutActivity"));
             Assert.Contains("textTextView TextView \"Order type delivery.\"", checkout);
             Assert.Contains("deliveryToNavigationButton NavigationButton", checkout);
+            Assert.Contains("OrderCustomMessageView_SpecialInstructionsContainerLayout View\n", checkout);
             Assert.Contains("textTextView TextView \"Main Street, 1 Main Street \"", checkout);
             Assert.Contains("view_order_checkout_product_name_text_view TextView \"Harvest Bowl\"", checkout);
             Assert.Contains("placeOrderButton Button", checkout);

@@ -85,7 +85,7 @@ namespace WelneRo.Tests.ZalnoRel
 
         /// <summary>
         /// At the checkout the guest opens the gift card form: a wrong PIN is refused with the card service's message,
-        /// the right one adds the seeded card, which the checkout then lists.
+        /// the right one adds the seeded card, which the checkout then lists with its balance.
         /// </summary>
         [Fact]
         public async Task Gift_card_form_adds_the_card_entered()
@@ -102,6 +102,7 @@ namespace WelneRo.Tests.ZalnoRel
             var checkout = output.Substring(output.LastIndexOf("== "));
             Assert.StartsWith("== OrderCheckoutActivity", checkout);
             Assert.Contains("ufm_tv_card_number TextView \"•••• 7890\"", checkout);
+            Assert.Contains("ufm_tv_balance TextView \"$25.00\"", checkout);
             Assert.DoesNotContain("# error", output);
         }
 
