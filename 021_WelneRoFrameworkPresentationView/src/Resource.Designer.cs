@@ -311,11 +311,17 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f0b1c1e
 			public static int add_gift_card_card_number_edit_text = 2131434526;
 			
+			// aapt resource value: 0x7f0b1c2f
+			public static int add_gift_card_card_number_error_text_view = 2131434543;
+			
 			// aapt resource value: 0x7f0b1c20
 			public static int add_gift_card_error_text_view = 2131434528;
 			
 			// aapt resource value: 0x7f0b1c1f
 			public static int add_gift_card_pin_code_edit_text = 2131434527;
+			
+			// aapt resource value: 0x7f0b1c30
+			public static int add_gift_card_pin_code_error_text_view = 2131434544;
 			
 			// aapt resource value: 0x7f0b1c22
 			public static int add_gift_card_save_card_checkbox = 2131434530;

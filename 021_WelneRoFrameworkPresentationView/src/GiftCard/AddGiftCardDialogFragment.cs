@@ -1,6 +1,8 @@
+using System.Collections.Specialized;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
+using FlexiMvvm;
 using FlexiMvvm.Bindings;
 using FlexiMvvm.ValueConverters;
 using WelneRo.Framework.Presentation.Views.Dialogs;
@@ -19,6 +21,8 @@ namespace WelneRo.Framework.Presentation.Views.GiftCard
     {
         private EditText CardNumberEditText { get; set; }
         private EditText PinCodeEditText { get; set; }
+        private TextView CardNumberErrorTextView { get; set; }
+        private TextView PinCodeErrorTextView { get; set; }
         private TextView ErrorTextView { get; set; }
         private View SaveCardContainer { get; set; }
         private CheckBox SaveCardCheckbox { get; set; }
@@ -47,6 +51,8 @@ namespace WelneRo.Framework.Presentation.Views.GiftCard
             dialog.SetContentView(view);
             CardNumberEditText = dialog.FindViewById<EditText>(Resource.Id.add_gift_card_card_number_edit_text);
             PinCodeEditText = dialog.FindViewById<EditText>(Resource.Id.add_gift_card_pin_code_edit_text);
+            CardNumberErrorTextView = dialog.FindViewById<TextView>(Resource.Id.add_gift_card_card_number_error_text_view);
+            PinCodeErrorTextView = dialog.FindViewById<TextView>(Resource.Id.add_gift_card_pin_code_error_text_view);
             ErrorTextView = dialog.FindViewById<TextView>(Resource.Id.add_gift_card_error_text_view);
             SaveCardContainer = dialog.FindViewById<View>(Resource.Id.add_gift_card_save_card_group);
             SaveCardCheckbox = dialog.FindViewById<CheckBox>(Resource.Id.add_gift_card_save_card_checkbox);
@@ -71,6 +77,15 @@ namespace WelneRo.Framework.Presentation.Views.GiftCard
             bindingSet.Bind(ApplyButton).For(v => v.ClickBinding()).To(vm => vm.ApplyGiftCardCommand);
             bindingSet.Bind(CloseButton).For(v => v.ClickBinding()).To(vm => vm.NavigateBackCommand);
             bindingSet.Bind(ActivityIndicatorViewHolder).For(v => v.SetViewModelBinding()).To(vm => vm.ActivityIndicatorViewModel);
+
+            // The validator's messages stay in Errors, keyed by the field's property name; each shows by its field.
+            ViewModel.Errors.CollectionChangedWeakSubscribe(Errors_CollectionChanged);
+        }
+
+        private void Errors_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            CardNumberErrorTextView.Text = ViewModel.Errors.GetValueOrDefault(nameof(AddGiftCardViewModel.CardNumber));
+            PinCodeErrorTextView.Text = ViewModel.Errors.GetValueOrDefault(nameof(AddGiftCardViewModel.PinCode));
         }
     }
 }

@@ -68,5 +68,30 @@ namespace WelneRo.Tests.BrilaRex
             Assert.Equal("OrderConfirmationActivity", AppHost.Screens(output).Last());
             Assert.DoesNotContain("# error", output);
         }
+
+        /// <summary>
+        /// At the checkout the guest's gift card form, applied empty, shows the validator's message by each field; a
+        /// wrong PIN shows its own; the valid card is then taken with its balance.
+        /// </summary>
+        [Fact]
+        public async Task Gift_card_form_shows_each_field_message_then_takes_the_card()
+        {
+            var output = await AppHost.RunAtAsync("BrilaRex", _server.Url, "39.7817,-89.6501",
+                "tap new_rewards_skip_button", "tap welcome_skip_button", "tap startOrderBtn", "item order_type_recycler_view 0",
+                "tap empty_state_action_button", "item location_list_locations_recycler_view 1", "tap favorite_location_confirmation_cancel_button",
+                "item pickup_options_recycler_view 0", "item menu_recyclerView 1", "item submenu 1", "tap orderButton",
+                "tap basket_basket_button", "tap button_stack_secondary_button", "tap order_review_to_checkout_button",
+                "tap payment_methods_action_new_gift_card_navigation_button", "tap add_gift_card_apply_button", "screen",
+                "type add_gift_card_card_number_edit_text 6006491234567890123", "type add_gift_card_pin_code_edit_text 12",
+                "tap add_gift_card_apply_button", "screen", "type add_gift_card_pin_code_edit_text 123456", "tap add_gift_card_apply_button", "screen");
+
+            Assert.Contains("add_gift_card_card_number_error_text_view TextView \"Gift card number must not be empty.\"", output);
+            Assert.Contains("add_gift_card_pin_code_error_text_view TextView \"Gift card pin must not be empty.\"", output);
+            Assert.Contains("add_gift_card_pin_code_error_text_view TextView \"Gift card pin is incorrect.\"", output);
+            var checkout = output.Substring(output.LastIndexOf("== AddGiftCardDialogFragment"));
+            Assert.Equal("OrderCheckoutActivity", AppHost.Screens(checkout).Last());
+            Assert.Contains("cell_payment_method_number_textview TextView \"•••• 0123\"", checkout);
+            Assert.DoesNotContain("# error", output);
+        }
     }
 }
