@@ -2445,6 +2445,12 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f131c00
 			public static int delivery_instructions_title = 2131958784;
 			
+			// aapt resource value: 0x7f131c04
+			public static int profile_messaging_preferences = 2131958788;
+			
+			// aapt resource value: 0x7f131c03
+			public static int profile_payment_details = 2131958787;
+			
 			// aapt resource value: 0x7f131000
 			public static int promo_code_save = 2131955712;
 			

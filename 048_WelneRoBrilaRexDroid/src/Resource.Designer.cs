@@ -7493,6 +7493,12 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F131004
 			public static int tips_add_custom_title = 2131955716;
 			
+			// aapt resource value: 0x7F134000
+			public static int profile_payment_details = 2131968000;
+			
+			// aapt resource value: 0x7F134001
+			public static int profile_messaging_preferences = 2131968001;
+			
 		}
 		
 		public partial class Style
