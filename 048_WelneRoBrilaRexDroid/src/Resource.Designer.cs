@@ -7499,6 +7499,153 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F134001
 			public static int profile_messaging_preferences = 2131968001;
 			
+			// aapt resource value: 0x7F134002
+			public static int newrewards_next_button = 2131968002;
+			
+			// aapt resource value: 0x7F134003
+			public static int newrewards_skip_button = 2131968003;
+			
+			// aapt resource value: 0x7F134004
+			public static int signin_login_button_text = 2131968004;
+			
+			// aapt resource value: 0x7F134005
+			public static int signin_forgotpassword_button_text = 2131968005;
+			
+			// aapt resource value: 0x7F134006
+			public static int signin_createaccount_button_text = 2131968006;
+			
+			// aapt resource value: 0x7F134007
+			public static int createaccount_facebookbutton_text = 2131968007;
+			
+			// aapt resource value: 0x7F134008
+			public static int createaccount_signupbutton_text = 2131968008;
+			
+			// aapt resource value: 0x7F134009
+			public static int signup_signup_button_text = 2131968009;
+			
+			// aapt resource value: 0x7F13400A
+			public static int signup_acceptterms_linkbutton_text = 2131968010;
+			
+			// aapt resource value: 0x7F13400B
+			public static int signup_consumerprivacyact_linkbutton_text = 2131968011;
+			
+			// aapt resource value: 0x7F13400C
+			public static int signup_donotsellinfo_linkbutton_text = 2131968012;
+			
+			// aapt resource value: 0x7F13400D
+			public static int signup_privacypolicy_linkbutton_text = 2131968013;
+			
+			// aapt resource value: 0x7F13400E
+			public static int signup_acceptterms_error_text = 2131968014;
+			
+			// aapt resource value: 0x7F13400F
+			public static int home_reorder_button = 2131968015;
+			
+			// aapt resource value: 0x7F134010
+			public static int home_startorder_button = 2131968016;
+			
+			// aapt resource value: 0x7F134011
+			public static int sidebar_home_button = 2131968017;
+			
+			// aapt resource value: 0x7F134012
+			public static int sidebar_menu_button = 2131968018;
+			
+			// aapt resource value: 0x7F134013
+			public static int sidebar_favorites_and_recents_button = 2131968019;
+			
+			// aapt resource value: 0x7F134014
+			public static int sidebar_rewards_button = 2131968020;
+			
+			// aapt resource value: 0x7F134015
+			public static int sidebar_profile_and_settings_button = 2131968021;
+			
+			// aapt resource value: 0x7F134016
+			public static int sidebar_menu_catering_linkbutton_text = 2131968022;
+			
+			// aapt resource value: 0x7F134017
+			public static int sidebar_menu_policy_linkbutton_text = 2131968023;
+			
+			// aapt resource value: 0x7F134018
+			public static int sidebar_menu_terms_linkbutton_text = 2131968024;
+			
+			// aapt resource value: 0x7F134019
+			public static int sidebar_menunotsellinfo_linkbutton_text = 2131968025;
+			
+			// aapt resource value: 0x7F13401A
+			public static int sidebar_menu_consumerprivacyact_linkbutton_text = 2131968026;
+			
+			// aapt resource value: 0x7F13401B
+			public static int sidebar_feedback_button = 2131968027;
+			
+			// aapt resource value: 0x7F13401C
+			public static int sidebar_faq_button = 2131968028;
+			
+			// aapt resource value: 0x7F13401D
+			public static int profile_changepassword_link_button_text = 2131968029;
+			
+			// aapt resource value: 0x7F13401E
+			public static int profile_signout_button_text = 2131968030;
+			
+			// aapt resource value: 0x7F13401F
+			public static int profile_deleteaccount_linkbutton_text = 2131968031;
+			
+			// aapt resource value: 0x7F134020
+			public static int profile_cancel_button_text = 2131968032;
+			
+			// aapt resource value: 0x7F134021
+			public static int profile_edit_button_text = 2131968033;
+			
+			// aapt resource value: 0x7F134022
+			public static int profile_save_button_text = 2131968034;
+			
+			// aapt resource value: 0x7F134023
+			public static int logout_signout_button = 2131968035;
+			
+			// aapt resource value: 0x7F134024
+			public static int logout_cancel_button = 2131968036;
+			
+			// aapt resource value: 0x7F134025
+			public static int forgotpassword_sendemail_button = 2131968037;
+			
+			// aapt resource value: 0x7F134026
+			public static int addpromocode_send_button_text = 2131968038;
+			
+			// aapt resource value: 0x7F134027
+			public static int onboarding_continue_button_text = 2131968039;
+			
+			// aapt resource value: 0x7F134028
+			public static int recent_orders_reorder = 2131968040;
+			
+			// aapt resource value: 0x7F134029
+			public static int productdetails_nutritionfacts_button = 2131968041;
+			
+			// aapt resource value: 0x7F13402A
+			public static int productdetails_makeitchoosetwo_button = 2131968042;
+			
+			// aapt resource value: 0x7F13402B
+			public static int productcustomization_reset_text = 2131968043;
+			
+			// aapt resource value: 0x7F13402C
+			public static int productcustomization_save_text = 2131968044;
+			
+			// aapt resource value: 0x7F13402D
+			public static int rewardspoints_havepromocodeorcoupon_button = 2131968045;
+			
+			// aapt resource value: 0x7F13402E
+			public static int rewards_loyaltyprogram_terms_button = 2131968046;
+			
+			// aapt resource value: 0x7F13402F
+			public static int rewardspoints_earnpoints_button = 2131968047;
+			
+			// aapt resource value: 0x7F134030
+			public static int menu_footer_allergenrequirements = 2131968048;
+			
+			// aapt resource value: 0x7F134031
+			public static int rewardspoints_aboutloyaltyprogram_button = 2131968049;
+			
+			// aapt resource value: 0x7F134032
+			public static int rewardspoints_referralcode_send_button = 2131968050;
+			
 		}
 		
 		public partial class Style

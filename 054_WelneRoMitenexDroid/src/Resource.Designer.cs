@@ -6955,6 +6955,120 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F13C003
 			public static int welcome_viewMenu_title = 2132000771;
 			
+			// aapt resource value: 0x7F13C004
+			public static int login_login = 2132000772;
+			
+			// aapt resource value: 0x7F13C005
+			public static int login_forgotpassword = 2132000773;
+			
+			// aapt resource value: 0x7F13C006
+			public static int signin_continuewithfacebook_button_text = 2132000774;
+			
+			// aapt resource value: 0x7F13C007
+			public static int signup_createaccount = 2132000775;
+			
+			// aapt resource value: 0x7F13C008
+			public static int signup_termsandconditions = 2132000776;
+			
+			// aapt resource value: 0x7F13C009
+			public static int signup_privacypolicy = 2132000777;
+			
+			// aapt resource value: 0x7F13C00A
+			public static int signup_californiaprivacynotice = 2132000778;
+			
+			// aapt resource value: 0x7F13C00B
+			public static int signup_donotsellmyinfo = 2132000779;
+			
+			// aapt resource value: 0x7F13C00C
+			public static int continuewithfacebook_button = 2132000780;
+			
+			// aapt resource value: 0x7F13C00D
+			public static int signup_social_additionalinforequestdescription = 2132000781;
+			
+			// aapt resource value: 0x7F13C00E
+			public static int sidebarmenu_home = 2132000782;
+			
+			// aapt resource value: 0x7F13C00F
+			public static int sidebarmenu_menu = 2132000783;
+			
+			// aapt resource value: 0x7F13C010
+			public static int sidebarmenu_favoritesandrecents = 2132000784;
+			
+			// aapt resource value: 0x7F13C011
+			public static int sidebarmenu_rewards = 2132000785;
+			
+			// aapt resource value: 0x7F13C012
+			public static int sidebarmenu_profileandsettings = 2132000786;
+			
+			// aapt resource value: 0x7F13C013
+			public static int sidebarmenu_catering = 2132000787;
+			
+			// aapt resource value: 0x7F13C014
+			public static int sidebarmenu_faqs = 2132000788;
+			
+			// aapt resource value: 0x7F13C015
+			public static int sidebarmenu_help = 2132000789;
+			
+			// aapt resource value: 0x7F13C016
+			public static int sidebarmenu_feedback = 2132000790;
+			
+			// aapt resource value: 0x7F13C017
+			public static int sidebarmenu_privacypolicy = 2132000791;
+			
+			// aapt resource value: 0x7F13C018
+			public static int sidebar_termsandconditions = 2132000792;
+			
+			// aapt resource value: 0x7F13C019
+			public static int sidebar_californiaprivacynotice = 2132000793;
+			
+			// aapt resource value: 0x7F13C01A
+			public static int sidebar_donotsellmyinfo = 2132000794;
+			
+			// aapt resource value: 0x7F13C01B
+			public static int sidebar_header_learnmore = 2132000795;
+			
+			// aapt resource value: 0x7F13C01C
+			public static int sidebar_header_login = 2132000796;
+			
+			// aapt resource value: 0x7F13C01D
+			public static int sidebar_header_createaccount = 2132000797;
+			
+			// aapt resource value: 0x7F13C01E
+			public static int preferredlocation_selectlocation = 2132000798;
+			
+			// aapt resource value: 0x7F13C01F
+			public static int mealnotmade_continue = 2132000799;
+			
+			// aapt resource value: 0x7F13C020
+			public static int mealnotmade_return = 2132000800;
+			
+			// aapt resource value: 0x7F13C021
+			public static int namemeal_continue = 2132000801;
+			
+			// aapt resource value: 0x7F13C022
+			public static int namemeal_ordermore = 2132000802;
+			
+			// aapt resource value: 0x7F13C023
+			public static int forgotpassword_send = 2132000803;
+			
+			// aapt resource value: 0x7F13C024
+			public static int forgotpassword_createaccount = 2132000804;
+			
+			// aapt resource value: 0x7F13C025
+			public static int welcome_login = 2132000805;
+			
+			// aapt resource value: 0x7F13C026
+			public static int welcome_signup = 2132000806;
+			
+			// aapt resource value: 0x7F13C027
+			public static int loyaltyprogramdetails_terms_linkbutton = 2132000807;
+			
+			// aapt resource value: 0x7F13C028
+			public static int loyaltyprogramdetails_referfriend_button = 2132000808;
+			
+			// aapt resource value: 0x7F13C029
+			public static int newfeatures_action_button = 2132000809;
+			
 		}
 		
 		public partial class Style
