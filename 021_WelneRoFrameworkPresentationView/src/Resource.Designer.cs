@@ -311,11 +311,17 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f0b1c1e
 			public static int add_gift_card_card_number_edit_text = 2131434526;
 			
+			// aapt resource value: 0x7f0b1c2f
+			public static int add_gift_card_card_number_error_text_view = 2131434543;
+			
 			// aapt resource value: 0x7f0b1c20
 			public static int add_gift_card_error_text_view = 2131434528;
 			
 			// aapt resource value: 0x7f0b1c1f
 			public static int add_gift_card_pin_code_edit_text = 2131434527;
+			
+			// aapt resource value: 0x7f0b1c30
+			public static int add_gift_card_pin_code_error_text_view = 2131434544;
 			
 			// aapt resource value: 0x7f0b1c22
 			public static int add_gift_card_save_card_checkbox = 2131434530;
@@ -2438,6 +2444,12 @@ namespace WelneRo.Framework.Presentation {
 			
 			// aapt resource value: 0x7f131c00
 			public static int delivery_instructions_title = 2131958784;
+			
+			// aapt resource value: 0x7f131c04
+			public static int profile_messaging_preferences = 2131958788;
+			
+			// aapt resource value: 0x7f131c03
+			public static int profile_payment_details = 2131958787;
 			
 			// aapt resource value: 0x7f131000
 			public static int promo_code_save = 2131955712;
