@@ -196,7 +196,7 @@ namespace WelneRo.Stubs.PlatformServer
         public JsonObject Reward(long id) =>
             RewardsData.FirstOrDefault(r => (long)r["id"] == id) ?? throw new ApiError(400, "400.1", "Reward " + id + " is not available.");
 
-        // Opening hours: a location takes orders when today's hours contain the time.
+        // Opening hours: a location takes orders when today's hours contain the time; a day that closes at 23:59 is open to its end.
 
         public static (TimeSpan Open, TimeSpan Close)? Hours(JsonObject location, DateTime localTime)
         {
@@ -213,7 +213,7 @@ namespace WelneRo.Stubs.PlatformServer
         public static bool IsOpen(JsonObject location, DateTime localTime)
         {
             var hours = Hours(location, localTime);
-            return hours != null && localTime.TimeOfDay >= hours.Value.Open && localTime.TimeOfDay <= hours.Value.Close;
+            return hours != null && localTime.TimeOfDay >= hours.Value.Open && (localTime.TimeOfDay <= hours.Value.Close || hours.Value.Close == new TimeSpan(23, 59, 0));
         }
 
         /// <summary>The location, if it is open now, or for a cart or a later pickup, if it has pickup times ahead.</summary>
