@@ -119,11 +119,11 @@ namespace WelneRo.ZalnoRel.Application.Services.Order
         public static TimeSpan AlignTime(this TimeSpan time, int preparationMinutes, int minuteInterval)
         {
             var result = time.Add(TimeSpan.FromMinutes(preparationMinutes));
-            // Only the minutes part is checked, so seconds do not affect the rounding.
-            var minutes = result.Minutes % minuteInterval;            
-            if (minutes > 0)
+            // Seconds count too: 10:20:30 rounds up to 10:25, as the time is shown and sent in whole minutes.
+            var past = TimeSpan.FromTicks(result.Ticks % TimeSpan.FromMinutes(minuteInterval).Ticks);            
+            if (past > TimeSpan.Zero)
             {
-                result = result.Add(TimeSpan.FromMinutes(-(minutes)).Add(TimeSpan.FromMinutes(minuteInterval)));
+                result = result.Add(-past).Add(TimeSpan.FromMinutes(minuteInterval));
             }
 
             return result;
