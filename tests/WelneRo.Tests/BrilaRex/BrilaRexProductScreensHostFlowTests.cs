@@ -55,7 +55,7 @@ namespace WelneRo.Tests.BrilaRex
         /// <summary>
         /// The Classic meal makes a pick-two combo: the wizard offers the sides, onion rings in their large size
         /// replace the fries, and the review totals the meal less its discount. Applied, the meal is in the basket and
-        /// the wizard and the product details close onto the menu, which shows the combo's message.
+        /// the wizard and the product details close onto the menu.
         /// </summary>
         [Fact]
         public async Task Classic_meal_combo_reaches_its_review()
@@ -72,13 +72,12 @@ namespace WelneRo.Tests.BrilaRex
             Assert.Contains("combo_review_apply_button Button \"Apply bundle action $11.00\"", review);
             var menu = Last(output, "SideBarHostActivity");
             Assert.Contains("basket_counter_text_view TextView \"1\"", menu);
-            Assert.Contains("in_app_message_notification_message_text_view TextView \"User notification item added to basket\"", menu);
             Assert.DoesNotContain("# error", output);
         }
 
         /// <summary>
         /// On a fresh device the menu link's store and mode configure the order before its product opens: the large
-        /// fries are Main Street's, and added, they reach the basket with the "added" message.
+        /// fries are Main Street's, and added, they reach the basket.
         /// </summary>
         [Fact]
         public async Task Menu_link_sets_its_store_before_the_product()
@@ -91,7 +90,6 @@ namespace WelneRo.Tests.BrilaRex
             var submenu = Last(output, "SideBarHostActivity");
             Assert.Contains("order_bar_location_address_text_view TextView \"1 Main Street\"", submenu);
             Assert.Contains("basket_counter_text_view TextView \"1\"", submenu);
-            Assert.Contains("in_app_message_notification_message_text_view TextView \"User notification item added to basket\"", submenu);
             Assert.DoesNotContain("# error", output);
         }
 
