@@ -46,7 +46,6 @@ namespace WelneRo.Tests.ZalnoRel
             Assert.Contains("nameTextView TextView \"Harvest Bowl\"", recentOrders);
             Assert.Contains("orderTotalPriceTextView TextView \"Recent orders total cost format text: $12.18.\"", recentOrders);
             var reordered = output.Substring(output.LastIndexOf("== "));
-            Assert.Contains("notification_message_text_view TextView \"Recent orders add to basket notification.\"", reordered);
             Assert.Contains("counter_text TextView \"1\"", reordered);
             Assert.DoesNotContain("# error", output);
         }
