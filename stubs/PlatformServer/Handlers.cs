@@ -550,7 +550,13 @@ namespace WelneRo.Stubs.PlatformServer
                 var cart = c.Cart;
                 var user = PaymentUser(c, cart);
                 var method = c.Field("billingmethod") ?? "creditcard";
-                var order = c.Store.Submit(cart, user, method != "cash" && method != "prepaid");
+                // A gift card (stored value) pays from its seeded balance, not through the card billing stand-in.
+                var giftCard = method == "storedvalue" ? GiftCard(c, c.Store.Price(cart).Total) : null;
+                var order = c.Store.Submit(cart, user, method != "cash" && method != "prepaid" && giftCard == null);
+                if (giftCard != null)
+                {
+                    giftCard["balance"] = Math.Round((double)giftCard["balance"] - order.Totals.Total, 2);
+                }
                 if ((method == "creditcard" || method == "storedvalue") && string.Equals(c.Field("saveonfile"), "true", StringComparison.OrdinalIgnoreCase))
                 {
                     var number = c.Field("cardnumber") ?? "";
@@ -612,6 +618,15 @@ namespace WelneRo.Stubs.PlatformServer
         };
 
         // Helpers
+
+        /// <summary>The seeded gift card that the billing fields name (number and PIN) if its balance covers the amount; else declined.</summary>
+        private static JsonObject GiftCard(Call c, double amount)
+        {
+            string Value(string name) => c.Body?["billingfields"]?.AsArray().FirstOrDefault(f => Call.Text(f, "name") == name) is JsonNode f ? Call.Text(f, "value") : null;
+            return c.Store.Data["giftCards"].AsArray().Select(g => g.AsObject()).FirstOrDefault(g => (string)g["number"] == Value("number")?.Replace(" ", "")
+                       && (string)g["pin"] == Value("pin") && (double)g["balance"] >= amount)
+                   ?? throw new ApiError(400, new JsonObject { ["code"] = 300, ["num"] = 301, ["message"] = "The gift card was declined." });
+        }
 
         private static JsonObject CardScheme(List<JsonObject> cards) => new JsonObject
         {

@@ -107,6 +107,31 @@ namespace WelneRo.Tests.ZalnoRel
         }
 
         /// <summary>
+        /// The guest gives a name and contact at the checkout and pays with the seeded gift card alone, whose balance
+        /// covers the order: the order is placed and its confirmation names the gift card.
+        /// </summary>
+        [Fact]
+        public async Task Order_paid_by_gift_card_reaches_its_confirmation()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAtAsync("ZalnoRel", server.Url, "39.7817,-89.6501", [.. FirstProductInTheBasket,
+                "tap button_stack_secondary_button", "tap order_review_time_navigation_button", "tap activity_pickup_btn_continue",
+                "tap order_review_continue_button", "tap orderCheckoutPersonalInformationNavigationButton",
+                "type orderGuestPersonalInfoGuestFirstNameTextInputEditText Ann", "type orderGuestPersonalInfoGuestLastNameTextInputEditText Lee",
+                "type orderGuestPersonalInfoGuestEmailTextInputEditText ann@example.com",
+                "type orderGuestPersonalInfoGuestPhoneTextInputEditText 2175550123", "tap orderGuestPersonalInfoSaveButton",
+                "tap ufm_btn_add_gift_card", "type cardNumber_et 6006491234567890", "type pinCode_et/SecureToggleEdit_TextEdit 1234",
+                "tap accept_b", "tap placeOrderButton", "tap close_button", "screen"]);
+
+            var confirmation = output.Substring(output.LastIndexOf("== "));
+            Assert.StartsWith("== OrderConfirmationActivity", confirmation);
+            Assert.Contains("order_confirmation_total_text TextView \"$12.18\"", confirmation);
+            Assert.Contains("gift_card_number TextView \"Order confirmation credit card text: Order confirmation gift card type text., XXXXX7890.\"", confirmation);
+            Assert.DoesNotContain("# error", output);
+        }
+
+        /// <summary>
         /// Views the screens show or hide with their containers: once a store is chosen the menu no longer offers the
         /// pick-up/delivery choice and the location bar shows its short form; a basket with a product shows it without the
         /// empty-basket text or the delivery minimum warning.
