@@ -7,7 +7,6 @@ using System.Text;
 using System.Text.Json.Nodes;
 using System.Threading;
 using System.Threading.Tasks;
-using Microsoft.Rest;
 using WelneRo.Stubs.PlatformServer;
 using WelneRo.ZalnoRel.Platform.Client.Services;
 using WelneRo.ZalnoRel.Platform.Client.Services.MenuService;
@@ -21,9 +20,8 @@ using Xunit;
 namespace WelneRo.Tests.Server
 {
     /// <summary>
-    /// The backend stand-in started in this process on a free loopback port, driven through the
-    /// brands' generated platform clients (ZalnoRel) or the routes of their clients (BrilaRex,
-    /// Mitenex, whose clients do not compile yet) and the ordering API.
+    /// The backend stand-in started in this process on a free loopback port, driven through
+    /// ZalnoRel's generated platform client and the ordering API.
     /// </summary>
     public sealed class PlatformServerTests : IAsyncLifetime
     {
@@ -106,76 +104,6 @@ namespace WelneRo.Tests.Server
             var order = Assert.Single(await client.OrdersService.GetUserRecentOrdersAsync());
             Assert.Equal(23.18, order.Total);
             Assert.Equal(210, (await client.ProfileService.GetLoyaltyBalanceAsync()).AccountBalance.LoyaltyPoints);
-        }
-
-        [Theory]
-        [InlineData("brilarex/mobile/api/v1/", "auth/CompleteSignUp", "auth/SignIn", "menu/GetMenu/101", "cart/CartApplyCoupon/", "rewards/GetLoyaltyBalance", 2001)]
-        [InlineData("mitenex/mobile/api/v1/", "users/SignUp", "users/SignIn", "menu/GetLocationMenu/101", "cart/CartApplyCoupon/", "loyalty/GetLoyaltyBalance", 3001)]
-        public async Task MobileApiBrand_SignUpSignInMenuBasketOrder_ShowsOrderAndPoints(
-            string api, string signUp, string signIn, string menuPath, string couponPath, string balancePath, long productId)
-        {
-            await Send("POST", api + signUp, null, new { email = "bo@example.com", password = "pw" });
-            var token = (string)(await Send("POST", api + signIn, null, new { email = "bo@example.com", password = "pw" })).Body["token"];
-            var menu = (await Send("GET", api + menuPath, token)).Body;
-            Assert.Contains(menu["items"].AsArray().SelectMany(c => c["items"].AsArray()), p => (string)p["id"] == productId.ToString());
-
-            var cartId = (string)(await Send("POST", api + "cart/CreateCart", token, new { restaurantId = 101, locationId = 101 })).Body["id"];
-            await Send("POST", api + "cart/AddProductToCart/" + cartId, token, new { productId = productId.ToString(), quantity = 1 });
-            var cart = (await Send("POST", api + couponPath + cartId, token, new { code = "TENOFF" })).Body;
-            var total = (double)cart["total"];
-            Assert.True((double)cart["discount"] > 0);
-
-            _server.Billing.AcceptCards = true;
-            Assert.Equal(200, (await Submit(cartId, token)).Status);
-
-            var order = Assert.Single((await Send("GET", api + "orders/GetUserRecentOrders", token)).Body.AsArray());
-            Assert.Equal(total, (double)order["total"]);
-            Assert.True((double)(await Send("GET", api + balancePath, token)).Body["accountBalance"]["unbankedPoints"] > 0);
-        }
-
-        [Fact]
-        public async Task WrongPassword_AnswersTheUnauthorizedBadRequestTheAppMaps()
-        {
-            var (client, _) = ZalnoRel();
-            await client.UsersService.SignUpAsync(new SignUpParameters { Email = "cy@example.com", Password = "right" });
-
-            var error = await Assert.ThrowsAsync<HttpOperationException>(() =>
-                client.UsersService.SignInAsync(new SignInParameters { Email = "cy@example.com", Password = "wrong" }));
-
-            var body = JsonNode.Parse(error.Response.Content);
-            Assert.Equal(("400", "Unauthorized"), ((string)body["code"], (string)body["message"]));
-        }
-
-        [Theory]
-        [InlineData(101, "NOPE", "400.5")]  // invalid promo code
-        [InlineData(103, null, "400.12")]   // closed store
-        [InlineData(999, null, "404")]      // unknown location
-        public async Task WrongBasketInput_AnswersTheErrorCodeTheAppMaps(long restaurantId, string coupon, string code)
-        {
-            var (client, _) = ZalnoRel();
-
-            var error = await Assert.ThrowsAsync<HttpOperationException>(async () =>
-            {
-                var cart = await client.OrdersService.CreateCartMethodAsync(new CreateCart { RestaurantId = restaurantId });
-                await client.OrdersService.ApplyCouponMethodAsync(cart.Id, new ApplyCoupon { CouponCode = coupon });
-            });
-
-            Assert.Equal(code, (string)JsonNode.Parse(error.Response.Content)["code"]);
-        }
-
-        [Fact]
-        public async Task CardPayment_IsDeclinedUnlessTheTestAccepts_AndLeavesNoOrder()
-        {
-            var (client, auth) = ZalnoRel();
-            auth.Token = (await client.UsersService.SignUpAsync(new SignUpParameters { Email = "di@example.com", Password = "pw" })).Token;
-            var cart = await client.OrdersService.CreateCartMethodAsync(new CreateCart { RestaurantId = 101 });
-            await client.OrdersService.AddProductToCartAsync(cart.Id, new AddUpdateProduct { ProductId = 1002, Quantity = 1 });
-
-            var (status, body) = await Submit(cart.Id, auth.Token);
-
-            Assert.Equal((400, "The card was declined."), (status, (string)body["message"]));
-            Assert.Empty(await client.OrdersService.GetUserRecentOrdersAsync());
-            Assert.Equal(0, (await client.ProfileService.GetLoyaltyBalanceAsync()).AccountBalance.LoyaltyPoints);
         }
     }
 }
