@@ -625,7 +625,7 @@ namespace WelneRo.Stubs.PlatformServer
             string Value(string name) => c.Body?["billingfields"]?.AsArray().FirstOrDefault(f => Call.Text(f, "name") == name) is JsonNode f ? Call.Text(f, "value") : null;
             return c.Store.Data["giftCards"].AsArray().Select(g => g.AsObject()).FirstOrDefault(g => (string)g["number"] == Value("number")?.Replace(" ", "")
                        && (string)g["pin"] == Value("pin") && (double)g["balance"] >= amount)
-                   ?? throw new ApiError(400, new JsonObject { ["code"] = 300, ["num"] = 301, ["message"] = "The gift card was declined." });
+                   ?? throw new ApiError(400, new JsonObject { ["code"] = 300, ["num"] = 203, ["message"] = "The gift card was declined." });
         }
 
         private static JsonObject CardScheme(List<JsonObject> cards) => new JsonObject

@@ -490,7 +490,7 @@ namespace WelneRo.Stubs.PlatformServer
             }
             if (payByCard && !Billing.AcceptCards)
             {
-                throw new ApiError(400, new JsonObject { ["code"] = 300, ["num"] = 301, ["message"] = "The card was declined." });
+                throw new ApiError(400, new JsonObject { ["code"] = 300, ["num"] = 203, ["message"] = "The card was declined." });
             }
             var now = DateTime.UtcNow;
             var ready = cart.TimeWanted != null && DateTime.TryParseExact(cart.TimeWanted, "yyyyMMdd HH:mm", CultureInfo.InvariantCulture, DateTimeStyles.None, out var wanted)

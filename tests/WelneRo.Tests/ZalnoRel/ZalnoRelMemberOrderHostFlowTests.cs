@@ -50,7 +50,7 @@ namespace WelneRo.Tests.ZalnoRel
             Assert.DoesNotContain("# error", output);
         }
 
-        /// <summary>A member's card declined at the checkout: the app shows the submit error over the checkout, and the member has no order and no points.</summary>
+        /// <summary>A member's card declined at the checkout: the app shows the payment decline message over the checkout, and the member has no order and no points.</summary>
         [Fact]
         public async Task Declined_card_leaves_no_order_and_no_points()
         {
@@ -70,7 +70,7 @@ namespace WelneRo.Tests.ZalnoRel
                 "tap card_accept_button", "tap placeOrderButton");
 
             Assert.Equal(new[] { "OrderCheckoutActivity", "AlertDialog" }, AppHost.Screens(output)[^2..]);
-            Assert.Contains("Message TextView \"Order submit", output);
+            Assert.Contains("Message TextView \"Order submit payment decline text.\"", output);
             Assert.Equal((0, 0.0), (user.Orders.Count, user.Points));
         }
     }
