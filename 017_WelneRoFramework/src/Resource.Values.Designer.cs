@@ -368,6 +368,23 @@ namespace WelneRo.Framework {
 			
 		}
 		
+		public partial class String {
+			
+			static String() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private String() {
+			}
+			
+			// aapt resource value: 0x7f132000
+			public static int upsell_picker_cancel = 2131959808;
+			
+			// aapt resource value: 0x7f132001
+			public static int upsell_picker_continue = 2131959809;
+			
+		}
+		
 		public partial class Style {
 			
 			static Style() {

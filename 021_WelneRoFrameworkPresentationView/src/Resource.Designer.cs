@@ -2445,6 +2445,24 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f131c00
 			public static int delivery_instructions_title = 2131958784;
 			
+			// aapt resource value: 0x7f131c06
+			public static int favorite_location_confirmation_cancel = 2131958790;
+			
+			// aapt resource value: 0x7f131c05
+			public static int favorite_location_confirmation_set_as_favorite = 2131958789;
+			
+			// aapt resource value: 0x7f131c07
+			public static int order_review_add_item = 2131958791;
+			
+			// aapt resource value: 0x7f131c0a
+			public static int order_review_duplicate = 2131958794;
+			
+			// aapt resource value: 0x7f131c09
+			public static int order_review_edit = 2131958793;
+			
+			// aapt resource value: 0x7f131c08
+			public static int order_review_to_checkout = 2131958792;
+			
 			// aapt resource value: 0x7f131c04
 			public static int profile_messaging_preferences = 2131958788;
 			

@@ -7646,6 +7646,18 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F134032
 			public static int rewardspoints_referralcode_send_button = 2131968050;
 			
+			// aapt resource value: 0x7F134033
+			public static int order_review_add_item = 2131968051;
+			
+			// aapt resource value: 0x7F134034
+			public static int order_review_to_checkout = 2131968052;
+			
+			// aapt resource value: 0x7F134035
+			public static int order_review_edit = 2131968053;
+			
+			// aapt resource value: 0x7F134036
+			public static int order_review_duplicate = 2131968054;
+			
 		}
 		
 		public partial class Style
