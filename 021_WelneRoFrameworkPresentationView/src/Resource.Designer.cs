@@ -2436,6 +2436,9 @@ namespace WelneRo.Framework.Presentation {
 			private String() {
 			}
 			
+			// aapt resource value: 0x7f131c0b
+			public static int add_credit_card_add_card = 2131958795;
+			
 			// aapt resource value: 0x7f131c02
 			public static int date_picker_done = 2131958786;
 			
@@ -2445,11 +2448,32 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f131c00
 			public static int delivery_instructions_title = 2131958784;
 			
+			// aapt resource value: 0x7f131c0c
+			public static int earn_points_placed_in_store_scan_barcode = 2131958796;
+			
 			// aapt resource value: 0x7f131c06
 			public static int favorite_location_confirmation_cancel = 2131958790;
 			
 			// aapt resource value: 0x7f131c05
 			public static int favorite_location_confirmation_set_as_favorite = 2131958789;
+			
+			// aapt resource value: 0x7f131c0d
+			public static int location_confirmation_action = 2131958797;
+			
+			// aapt resource value: 0x7f131c0e
+			public static int location_details_call = 2131958798;
+			
+			// aapt resource value: 0x7f131c0f
+			public static int location_details_navigate = 2131958799;
+			
+			// aapt resource value: 0x7f131c10
+			public static int location_details_select = 2131958800;
+			
+			// aapt resource value: 0x7f131c11
+			public static int order_confirmation_navigate = 2131958801;
+			
+			// aapt resource value: 0x7f131c12
+			public static int order_confirmation_view_rewards = 2131958802;
 			
 			// aapt resource value: 0x7f131c07
 			public static int order_review_add_item = 2131958791;
@@ -2463,14 +2487,38 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f131c08
 			public static int order_review_to_checkout = 2131958792;
 			
+			// aapt resource value: 0x7f131c13
+			public static int profile_cancel_button_text = 2131958803;
+			
+			// aapt resource value: 0x7f131c14
+			public static int profile_changepassword_link_button_text = 2131958804;
+			
+			// aapt resource value: 0x7f131c15
+			public static int profile_deleteaccount_linkbutton_text = 2131958805;
+			
+			// aapt resource value: 0x7f131c16
+			public static int profile_edit_button_text = 2131958806;
+			
 			// aapt resource value: 0x7f131c04
 			public static int profile_messaging_preferences = 2131958788;
 			
 			// aapt resource value: 0x7f131c03
 			public static int profile_payment_details = 2131958787;
 			
+			// aapt resource value: 0x7f131c17
+			public static int profile_save_button_text = 2131958807;
+			
+			// aapt resource value: 0x7f131c18
+			public static int profile_signout_button_text = 2131958808;
+			
 			// aapt resource value: 0x7f131000
 			public static int promo_code_save = 2131955712;
+			
+			// aapt resource value: 0x7f131c19
+			public static int scan_barcode_continue = 2131958809;
+			
+			// aapt resource value: 0x7f131c1a
+			public static int select_car_add_new_car = 2131958810;
 			
 			// aapt resource value: 0x7f131001
 			public static int special_instructions_confirm = 2131955713;
@@ -2483,6 +2531,9 @@ namespace WelneRo.Framework.Presentation {
 			
 			// aapt resource value: 0x7f131004
 			public static int tips_add_custom_title = 2131955716;
+			
+			// aapt resource value: 0x7f131c1b
+			public static int update_required_open_app_store_page = 2131958811;
 			
 		}
 		

@@ -7658,6 +7658,9 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F134036
 			public static int order_review_duplicate = 2131968054;
 			
+			// aapt resource value: 0x7F134037
+			public static int add_credit_card_add_card = 2131968055;
+			
 		}
 		
 		public partial class Style
