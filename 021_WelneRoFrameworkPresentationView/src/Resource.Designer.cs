@@ -2457,6 +2457,9 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f131c05
 			public static int favorite_location_confirmation_set_as_favorite = 2131958789;
 			
+			// aapt resource value: 0x7f131c1c
+			public static int favorite_products_action_button = 2131958812;
+			
 			// aapt resource value: 0x7f131c0d
 			public static int location_confirmation_action = 2131958797;
 			
@@ -2475,6 +2478,9 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f131c12
 			public static int order_confirmation_view_rewards = 2131958802;
 			
+			// aapt resource value: 0x7f131c1d
+			public static int order_promocodebutton_add_title = 2131958813;
+			
 			// aapt resource value: 0x7f131c07
 			public static int order_review_add_item = 2131958791;
 			
@@ -2486,6 +2492,9 @@ namespace WelneRo.Framework.Presentation {
 			
 			// aapt resource value: 0x7f131c08
 			public static int order_review_to_checkout = 2131958792;
+			
+			// aapt resource value: 0x7f131c1e
+			public static int pickup_time_edit = 2131958814;
 			
 			// aapt resource value: 0x7f131c13
 			public static int profile_cancel_button_text = 2131958803;
@@ -2513,6 +2522,12 @@ namespace WelneRo.Framework.Presentation {
 			
 			// aapt resource value: 0x7f131000
 			public static int promo_code_save = 2131955712;
+			
+			// aapt resource value: 0x7f131c1f
+			public static int recent_orders_reorder = 2131958815;
+			
+			// aapt resource value: 0x7f131c20
+			public static int redeem_in_store_learn_more = 2131958816;
 			
 			// aapt resource value: 0x7f131c19
 			public static int scan_barcode_continue = 2131958809;

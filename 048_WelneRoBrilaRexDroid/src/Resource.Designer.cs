@@ -7661,6 +7661,12 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F134037
 			public static int add_credit_card_add_card = 2131968055;
 			
+			// aapt resource value: 0x7F134038
+			public static int order_promocodebutton_add_title = 2131968056;
+			
+			// aapt resource value: 0x7F134039
+			public static int pickup_time_edit = 2131968057;
+			
 		}
 		
 		public partial class Style
