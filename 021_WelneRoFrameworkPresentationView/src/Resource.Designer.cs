@@ -2472,6 +2472,12 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f131c10
 			public static int location_details_select = 2131958800;
 			
+			// aapt resource value: 0x7f131c21
+			public static int location_map_search_in_area = 2131958817;
+			
+			// aapt resource value: 0x7f131c22
+			public static int location_map_select_store = 2131958818;
+			
 			// aapt resource value: 0x7f131c11
 			public static int order_confirmation_navigate = 2131958801;
 			
@@ -2528,6 +2534,9 @@ namespace WelneRo.Framework.Presentation {
 			
 			// aapt resource value: 0x7f131c20
 			public static int redeem_in_store_learn_more = 2131958816;
+			
+			// aapt resource value: 0x7f131c23
+			public static int redeem_reward_enter_amount_action = 2131958819;
 			
 			// aapt resource value: 0x7f131c19
 			public static int scan_barcode_continue = 2131958809;
