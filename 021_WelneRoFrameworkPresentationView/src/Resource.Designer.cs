@@ -2442,6 +2442,9 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f131c02
 			public static int date_picker_done = 2131958786;
 			
+			// aapt resource value: 0x7f131c24
+			public static int delivery_details_continue = 2131958820;
+			
 			// aapt resource value: 0x7f131c01
 			public static int delivery_instructions_confirm = 2131958785;
 			

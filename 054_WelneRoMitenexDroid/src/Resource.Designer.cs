@@ -7069,6 +7069,9 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F13C029
 			public static int newfeatures_action_button = 2132000809;
 			
+			// aapt resource value: 0x7F13C02A
+			public static int delivery_details_continue = 2132000810;
+			
 		}
 		
 		public partial class Style
