@@ -2436,8 +2436,14 @@ namespace WelneRo.Framework.Presentation {
 			private String() {
 			}
 			
+			// aapt resource value: 0x7f131c0b
+			public static int add_credit_card_add_card = 2131958795;
+			
 			// aapt resource value: 0x7f131c02
 			public static int date_picker_done = 2131958786;
+			
+			// aapt resource value: 0x7f131c24
+			public static int delivery_details_continue = 2131958820;
 			
 			// aapt resource value: 0x7f131c01
 			public static int delivery_instructions_confirm = 2131958785;
@@ -2445,14 +2451,101 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f131c00
 			public static int delivery_instructions_title = 2131958784;
 			
+			// aapt resource value: 0x7f131c0c
+			public static int earn_points_placed_in_store_scan_barcode = 2131958796;
+			
+			// aapt resource value: 0x7f131c06
+			public static int favorite_location_confirmation_cancel = 2131958790;
+			
+			// aapt resource value: 0x7f131c05
+			public static int favorite_location_confirmation_set_as_favorite = 2131958789;
+			
+			// aapt resource value: 0x7f131c1c
+			public static int favorite_products_action_button = 2131958812;
+			
+			// aapt resource value: 0x7f131c0d
+			public static int location_confirmation_action = 2131958797;
+			
+			// aapt resource value: 0x7f131c0e
+			public static int location_details_call = 2131958798;
+			
+			// aapt resource value: 0x7f131c0f
+			public static int location_details_navigate = 2131958799;
+			
+			// aapt resource value: 0x7f131c10
+			public static int location_details_select = 2131958800;
+			
+			// aapt resource value: 0x7f131c21
+			public static int location_map_search_in_area = 2131958817;
+			
+			// aapt resource value: 0x7f131c22
+			public static int location_map_select_store = 2131958818;
+			
+			// aapt resource value: 0x7f131c11
+			public static int order_confirmation_navigate = 2131958801;
+			
+			// aapt resource value: 0x7f131c12
+			public static int order_confirmation_view_rewards = 2131958802;
+			
+			// aapt resource value: 0x7f131c1d
+			public static int order_promocodebutton_add_title = 2131958813;
+			
+			// aapt resource value: 0x7f131c07
+			public static int order_review_add_item = 2131958791;
+			
+			// aapt resource value: 0x7f131c0a
+			public static int order_review_duplicate = 2131958794;
+			
+			// aapt resource value: 0x7f131c09
+			public static int order_review_edit = 2131958793;
+			
+			// aapt resource value: 0x7f131c08
+			public static int order_review_to_checkout = 2131958792;
+			
+			// aapt resource value: 0x7f131c1e
+			public static int pickup_time_edit = 2131958814;
+			
+			// aapt resource value: 0x7f131c13
+			public static int profile_cancel_button_text = 2131958803;
+			
+			// aapt resource value: 0x7f131c14
+			public static int profile_changepassword_link_button_text = 2131958804;
+			
+			// aapt resource value: 0x7f131c15
+			public static int profile_deleteaccount_linkbutton_text = 2131958805;
+			
+			// aapt resource value: 0x7f131c16
+			public static int profile_edit_button_text = 2131958806;
+			
 			// aapt resource value: 0x7f131c04
 			public static int profile_messaging_preferences = 2131958788;
 			
 			// aapt resource value: 0x7f131c03
 			public static int profile_payment_details = 2131958787;
 			
+			// aapt resource value: 0x7f131c17
+			public static int profile_save_button_text = 2131958807;
+			
+			// aapt resource value: 0x7f131c18
+			public static int profile_signout_button_text = 2131958808;
+			
 			// aapt resource value: 0x7f131000
 			public static int promo_code_save = 2131955712;
+			
+			// aapt resource value: 0x7f131c1f
+			public static int recent_orders_reorder = 2131958815;
+			
+			// aapt resource value: 0x7f131c20
+			public static int redeem_in_store_learn_more = 2131958816;
+			
+			// aapt resource value: 0x7f131c23
+			public static int redeem_reward_enter_amount_action = 2131958819;
+			
+			// aapt resource value: 0x7f131c19
+			public static int scan_barcode_continue = 2131958809;
+			
+			// aapt resource value: 0x7f131c1a
+			public static int select_car_add_new_car = 2131958810;
 			
 			// aapt resource value: 0x7f131001
 			public static int special_instructions_confirm = 2131955713;
@@ -2465,6 +2558,9 @@ namespace WelneRo.Framework.Presentation {
 			
 			// aapt resource value: 0x7f131004
 			public static int tips_add_custom_title = 2131955716;
+			
+			// aapt resource value: 0x7f131c1b
+			public static int update_required_open_app_store_page = 2131958811;
 			
 		}
 		
