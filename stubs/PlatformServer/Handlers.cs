@@ -516,7 +516,7 @@ namespace WelneRo.Stubs.PlatformServer
             {
                 var user = c.User;
                 var order = c.Store.Orders.Values.FirstOrDefault(o => o.Id == (c.Field("barcode", "qrDecoded") ?? "").Trim() && o.UserId != user.Id)
-                            ?? throw new ApiError(c.Brand == "zalnorel" ? 400 : 422, c.Brand == "zalnorel" ? "400" : "422", "The receipt code is not valid.");
+                            ?? throw Invalid(c, "400", "The receipt code is not valid.");
                 user.Points += order.PointsEarned;
                 return new JsonObject { ["loyaltyPointsEarned"] = order.PointsEarned };
             },
@@ -618,6 +618,10 @@ namespace WelneRo.Stubs.PlatformServer
         };
 
         // Helpers
+
+        /// <summary>A code the backend refuses: BrilaRex's and Mitenex's error handler shows a validation error's (422) message; ZalnoRel keeps its 400 code.</summary>
+        private static ApiError Invalid(Call c, string zalnorelCode, string message) =>
+            c.Brand == "zalnorel" ? new ApiError(400, zalnorelCode, message) : new ApiError(422, "422", message);
 
         /// <summary>The seeded gift card that the billing fields name (number and PIN) if its balance covers the amount; else declined.</summary>
         private static JsonObject GiftCard(Call c, double amount)
@@ -816,8 +820,7 @@ namespace WelneRo.Stubs.PlatformServer
             var offer = c.Store.Data["offers"].AsArray().FirstOrDefault(o => string.Equals((string)o["code"], code, StringComparison.OrdinalIgnoreCase));
             if (offer == null || user.UsedOffers.Contains((string)offer["code"]))
             {
-                // BrilaRex's and Mitenex's error handler shows a validation error's (422) message; ZalnoRel keeps its 400.
-                throw new ApiError(c.Brand == "zalnorel" ? 400 : 422, c.Brand == "zalnorel" ? "400.5" : "422", "The code " + code + " is not valid.");
+                throw Invalid(c, "400.5", "The code " + code + " is not valid.");
             }
             user.UsedOffers.Add((string)offer["code"]);
             user.Points += (double)offer["points"];

@@ -394,9 +394,10 @@ namespace WelneRo.Stubs.PlatformServer
             // An included group holds what the product comes with: no count to keep.
             foreach (var group in product["modifierGroups"].AsArray().Where(g => (bool?)g["included"] != true))
             {
-                var ids = GroupModifiers(group.AsObject()).Select(m => (long)m["id"]).ToList();
+                var modifiers = GroupModifiers(group.AsObject()).ToList();
+                var ids = modifiers.Select(m => (long)m["id"]).ToList();
                 // A child option sent with its option (Mitenex's extra) is that option's own choice (0 to 1), not the group's.
-                var riders = GroupModifiers(group.AsObject()).Where(m => line.Modifiers.Any(l => l.Id == (long)m["id"]))
+                var riders = modifiers.Where(m => line.Modifiers.Any(l => l.Id == (long)m["id"]))
                     .SelectMany(m => (m["modifiers"]?.AsArray() ?? new JsonArray()).Select(c => (long)c["id"])).ToList();
                 var chosen = line.Modifiers.Where(m => ids.Contains(m.Id) && !riders.Contains(m.Id)).Sum(m => m.Quantity);
                 if (chosen < (int)group["min"] || chosen > (int)group["max"])
