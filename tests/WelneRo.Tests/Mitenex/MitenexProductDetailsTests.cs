@@ -46,7 +46,7 @@ namespace WelneRo.Tests.Mitenex
         /// <summary>
         /// The Americano's Espresso shot has an extra: its row opens (its shape background is coloured),
         /// the extra is added and the bar's total takes it; with Honey too, the basket charges what the bar
-        /// shows, the extra on the line beside its add-in.
+        /// shows, the extra on the line beside its add-in; editing the line shows the extra added and keeps it.
         /// </summary>
         [Fact]
         public async Task Americano_with_an_extra_costs_the_same_on_details_and_in_the_basket()
@@ -58,11 +58,16 @@ namespace WelneRo.Tests.Mitenex
                 "item submenu_recycler_view 2", "item productDetailsRecyclerView 2", "tap extra_container_layout", "screen",
                 "item productDetailsRecyclerView 3", "tap menu__product_details__bar__apply", "type text_input_edit_text Sam",
                 "tap continue_to_cart_button", "tap button_stack_secondary_button", "screen",
+                "tap order_product_operations_edit_button", "screen", "tap menu__product_details__bar__apply", "screen",
             }).ToArray());
 
             Assert.Contains("title_text_view TextView \"Modifier extra added\"", output);
             Assert.Contains("menu__product_details__bar__price TextView \"$4.50\"", output);
             Assert.Contains("menu__product_details__bar__price TextView \"$5.00\"", output);
+            var edit = output.Substring(output.LastIndexOf("== ProductDetailsActivity"));
+            edit = edit.Substring(0, edit.IndexOf("== ", 3));
+            Assert.Contains("title_text_view TextView \"Modifier extra added\"", edit);
+            Assert.Contains("menu__product_details__bar__price TextView \"$5.00\"", edit);
             var basket = output.Substring(output.LastIndexOf("== "));
             Assert.StartsWith("== OrderReviewActivity", basket);
             Assert.Contains("order_product_customization_description_customization_textview TextView \"Espresso shot, Extra espresso shot, Honey\"", basket);

@@ -1096,6 +1096,9 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails
                     // method for them. Preselection therefore cascades down nested modifier
                     // levels, as long as the selection list holds ids at each level.
                     ApplyModifierSelection(item);
+                    // An added extra was sent as its own modifier, so its id is in the list too.
+                    if (item.Extra is not null && selection.Contains(item.Extra.Modifier.Id))
+                        item.ToggleExtraCommand.Execute();
                 }
             }
         }
