@@ -2493,11 +2493,17 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f131c07
 			public static int order_review_add_item = 2131958791;
 			
+			// aapt resource value: 0x7f131c25
+			public static int order_review_discount = 2131958821;
+			
 			// aapt resource value: 0x7f131c0a
 			public static int order_review_duplicate = 2131958794;
 			
 			// aapt resource value: 0x7f131c09
 			public static int order_review_edit = 2131958793;
+			
+			// aapt resource value: 0x7f131c26
+			public static int order_review_tip = 2131958822;
 			
 			// aapt resource value: 0x7f131c08
 			public static int order_review_to_checkout = 2131958792;
@@ -2541,17 +2547,29 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f131c23
 			public static int redeem_reward_enter_amount_action = 2131958819;
 			
+			// aapt resource value: 0x7f131c27
+			public static int redeem_reward_qr_code_learn_more = 2131958823;
+			
 			// aapt resource value: 0x7f131c19
 			public static int scan_barcode_continue = 2131958809;
 			
 			// aapt resource value: 0x7f131c1a
 			public static int select_car_add_new_car = 2131958810;
 			
+			// aapt resource value: 0x7f131c28
+			public static int select_car_select = 2131958824;
+			
 			// aapt resource value: 0x7f131001
 			public static int special_instructions_confirm = 2131955713;
 			
 			// aapt resource value: 0x7f131002
 			public static int special_instructions_title = 2131955714;
+			
+			// aapt resource value: 0x7f131c29
+			public static int special_offer_redeem_in_app = 2131958825;
+			
+			// aapt resource value: 0x7f131c2a
+			public static int special_offer_redeem_in_store = 2131958826;
 			
 			// aapt resource value: 0x7f131003
 			public static int tips_add_custom_save = 2131955715;

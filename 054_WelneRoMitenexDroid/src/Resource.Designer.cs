@@ -7072,6 +7072,9 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F13C02A
 			public static int delivery_details_continue = 2132000810;
 			
+			// aapt resource value: 0x7F13C02B
+			public static int productdetails_combogroupitem_viewall = 2132000811;
+			
 		}
 		
 		public partial class Style
