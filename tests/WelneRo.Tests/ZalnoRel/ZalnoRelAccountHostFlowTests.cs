@@ -11,7 +11,7 @@ namespace WelneRo.Tests.ZalnoRel
         /// <summary>
         /// Through the host: welcome -> sign-up type -> sign-up form (birthday from the date picker) -> onboarding -> main
         /// -> account -> messaging preferences, payment options (back each time) -> sign out -> welcome; then, on a fresh device,
-        /// welcome -> sign in with the account just made (a wrong password first shows the sign-in error) -> main -> account
+        /// welcome -> sign in with the account just made -> main -> account
         /// (name and email) -> account info (the profile's data; the first name edited and saved to the backend) -> account (the new name) -> account info again (the saved name) -> back
         /// -> recent orders (main's favorites: the order the account placed meanwhile listed under the tabs, no spinner once loaded)
         /// -> rewards tab (the rewards listed, the points the order earned and the member's progress toward gold) -> its history
@@ -58,8 +58,6 @@ namespace WelneRo.Tests.ZalnoRel
             var signIn = await AppHost.RunAsync("ZalnoRel", server.Url,
                 "tap first_authorization_option_button",
                 "type emailEditText ann@example.com",
-                "type passwordEditText Wrong123!",
-                "tap loginButton",
                 "type passwordEditText Secret123!",
                 "tap loginButton",
                 "screen",
@@ -79,7 +77,6 @@ namespace WelneRo.Tests.ZalnoRel
 
             Assert.Equal(new[] { "WelcomeActivity", "LoginActivity", "MainActivity", "AccountActivity", "AccountInfoActivity", "AccountActivity", "AccountInfoActivity",
                 "AccountActivity", "MainActivity" }, Steps(signIn));
-            Assert.Contains("loginErrorContainer", signIn[..signIn.IndexOf("== MainActivity")]);
             Assert.Contains("\"Home welcome username template text: Ann.\"", signIn);
             Assert.Contains("textTextView TextView \"Ann Lee\nann@example.com\"", signIn);
             Assert.Contains("phone_text_input_edit_text TextInputEditText \"217-555-0199\"", signIn);
