@@ -550,16 +550,16 @@ namespace WelneRo.Stubs.PlatformServer
                 var cart = c.Cart;
                 var user = PaymentUser(c, cart);
                 var method = c.Field("billingmethod") ?? "creditcard";
-                // A gift card (stored value) pays from its seeded balance, not through the card billing stand-in.
+                // A gift card (stored value) goes through the card billing stand-in too, after its seeded balance is checked; it is drawn once accepted.
                 var giftCard = method == "storedvalue" ? GiftCard(c, c.Store.Price(cart).Total) : null;
-                var order = c.Store.Submit(cart, user, method != "cash" && method != "prepaid" && giftCard == null);
+                var order = c.Store.Submit(cart, user, method != "cash" && method != "prepaid");
                 if (giftCard != null)
                 {
                     giftCard["balance"] = Math.Round((double)giftCard["balance"] - order.Totals.Total, 2);
                 }
                 if ((method == "creditcard" || method == "storedvalue") && string.Equals(c.Field("saveonfile"), "true", StringComparison.OrdinalIgnoreCase))
                 {
-                    var number = c.Field("cardnumber") ?? "";
+                    var number = (string)giftCard?["number"] ?? c.Field("cardnumber") ?? "";
                     user.Cards.Add(new JsonObject
                     {
                         ["accountid"] = c.Store.NextId(), ["accounttype"] = method == "storedvalue" ? "giftcard" : "creditcard", ["cardtype"] = c.Field("cardtype") ?? "Visa",

@@ -114,6 +114,7 @@ namespace WelneRo.Tests.ZalnoRel
         public async Task Order_paid_by_gift_card_reaches_its_confirmation()
         {
             await using var server = await PlatformServerApp.StartAsync();
+            server.Billing.AcceptCards = true;
 
             var output = await AppHost.RunAtAsync("ZalnoRel", server.Url, "39.7817,-89.6501", [.. FirstProductInTheBasket,
                 "tap button_stack_secondary_button", "tap order_review_time_navigation_button", "tap activity_pickup_btn_continue",
