@@ -9444,6 +9444,24 @@ namespace WelneRo.ZalnoRel.Droid
 			// aapt resource value: 0x7F138039
 			public static int signup_smsnotification_text = 2131984441;
 			
+			// aapt resource value: 0x7F13803A
+			public static int order_confirmation_join_guest_button = 2131984442;
+			
+			// aapt resource value: 0x7F13803B
+			public static int messaging_preferences_header_text = 2131984443;
+			
+			// aapt resource value: 0x7F13803C
+			public static int messaging_preferences_email_notifications_text = 2131984444;
+			
+			// aapt resource value: 0x7F13803D
+			public static int onboarding_dietary_dairy = 2131984445;
+			
+			// aapt resource value: 0x7F13803E
+			public static int onboarding_dietary_nuts = 2131984446;
+			
+			// aapt resource value: 0x7F13803F
+			public static int onboarding_dietary_soy = 2131984447;
+			
 		}
 		
 		public partial class Style

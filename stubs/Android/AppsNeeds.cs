@@ -10,11 +10,33 @@ using Android.Util;
 
 namespace Android.Widget
 {
+    /// <summary>Shows its on or off text (android:textOn / android:textOff) as it is checked or not.</summary>
     public class ToggleButton : CompoundButton
     {
         public ToggleButton(Context context) : base(context) { }
-        public ToggleButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public ToggleButton(Context context, IAttributeSet attrs) : base(context, attrs)
+        {
+            TextOn = Android.Views.LayoutInflater.ResolveText(attrs?.GetAttributeValue("textOn"));
+            TextOff = Android.Views.LayoutInflater.ResolveText(attrs?.GetAttributeValue("textOff"));
+            SyncTextState();
+        }
         protected ToggleButton(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+
+        public string TextOn { get; set; }
+        public string TextOff { get; set; }
+
+        public override bool Checked
+        {
+            get => base.Checked;
+            set { base.Checked = value; SyncTextState(); }
+        }
+
+        void SyncTextState()
+        {
+            var text = Checked ? TextOn : TextOff;
+            if (text != null)
+                Text = text;
+        }
     }
 }
 
