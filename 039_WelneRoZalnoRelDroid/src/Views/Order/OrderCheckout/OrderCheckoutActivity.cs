@@ -245,6 +245,8 @@ namespace WelneRo.ZalnoRel.Droid.Views.Order.OrderCheckout
                 Strings.OrderCheckout_AddCreditCard_Unsupported_Text;
             _paymentMethodsView.AddGiftCardNavigationButton.Subtitle =
                 Strings.OrderCheckout_AddGiftCard_Unsupported_Text;
+            _paymentMethodsView.AddCreditCardNavigationButton.Header = Strings.PaymentMethods_CreditDebitCards_Header;
+            _paymentMethodsView.AddGiftCardNavigationButton.Header = Strings.PaymentMethods_GiftCards_Header;
 
             _rewardsAndOffersView = FindViewById<RewardsAndOffersView>(Id.rewardsAndOffersView);
 
