@@ -2490,8 +2490,14 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f131c1d
 			public static int order_promocodebutton_add_title = 2131958813;
 			
+			// aapt resource value: 0x7f131c25
+			public static int order_promocodebutton_added_title = 2131958821;
+			
 			// aapt resource value: 0x7f131c07
 			public static int order_review_add_item = 2131958791;
+			
+			// aapt resource value: 0x7f131c26
+			public static int order_review_discount = 2131958822;
 			
 			// aapt resource value: 0x7f131c0a
 			public static int order_review_duplicate = 2131958794;
@@ -2499,11 +2505,17 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f131c09
 			public static int order_review_edit = 2131958793;
 			
+			// aapt resource value: 0x7f131c27
+			public static int order_review_tip = 2131958823;
+			
 			// aapt resource value: 0x7f131c08
 			public static int order_review_to_checkout = 2131958792;
 			
 			// aapt resource value: 0x7f131c1e
 			public static int pickup_time_edit = 2131958814;
+			
+			// aapt resource value: 0x7f131c28
+			public static int pickup_time_save = 2131958824;
 			
 			// aapt resource value: 0x7f131c13
 			public static int profile_cancel_button_text = 2131958803;
@@ -2547,11 +2559,20 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f131c1a
 			public static int select_car_add_new_car = 2131958810;
 			
+			// aapt resource value: 0x7f131c29
+			public static int select_car_select = 2131958825;
+			
 			// aapt resource value: 0x7f131001
 			public static int special_instructions_confirm = 2131955713;
 			
 			// aapt resource value: 0x7f131002
 			public static int special_instructions_title = 2131955714;
+			
+			// aapt resource value: 0x7f131c2a
+			public static int special_offer_redeem_in_app = 2131958826;
+			
+			// aapt resource value: 0x7f131c2b
+			public static int special_offer_redeem_in_store = 2131958827;
 			
 			// aapt resource value: 0x7f131003
 			public static int tips_add_custom_save = 2131955715;

@@ -7667,6 +7667,27 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F134039
 			public static int pickup_time_edit = 2131968057;
 			
+			// aapt resource value: 0x7F13403A
+			public static int order_promocodebutton_added_title = 2131968058;
+			
+			// aapt resource value: 0x7F13403B
+			public static int pickup_time_save = 2131968059;
+			
+			// aapt resource value: 0x7F13403C
+			public static int comboreview_totalprice_title = 2131968060;
+			
+			// aapt resource value: 0x7F13403D
+			public static int productcustomization_viewall_text = 2131968061;
+			
+			// aapt resource value: 0x7F13403E
+			public static int earnpoints_button_text = 2131968062;
+			
+			// aapt resource value: 0x7F13403F
+			public static int myrewards_button_text = 2131968063;
+			
+			// aapt resource value: 0x7F134040
+			public static int redeeminbasket_submit = 2131968064;
+			
 		}
 		
 		public partial class Style
