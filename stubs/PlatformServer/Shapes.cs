@@ -68,7 +68,7 @@ namespace WelneRo.Stubs.PlatformServer
             ["state"] = (string)location["state"], ["country"] = (string)location["country"], ["phoneNumber"] = (string)location["phone"],
             ["workHours"] = Hours(location), ["dispatchWorkHours"] = Modes(location).Contains("Delivery") ? Hours(location) : new JsonArray(),
             ["specialWorkHours"] = new JsonArray(), ["utcOffset"] = (int)location["utcOffset"],
-            ["supportedDeliveryModes"] = Array(Modes(location).Select(m => (JsonNode)m)),
+            ["supportedDeliveryModes"] = Array(Modes(location).Select(m => (JsonNode)(m == "Delivery" ? "Dispatch" : m))),
         };
 
         public static JsonObject Location(JsonObject location, double? distance, bool full)
