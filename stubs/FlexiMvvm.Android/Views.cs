@@ -52,6 +52,7 @@ namespace FlexiMvvm.Views
     {
         private readonly object _view;
         private readonly Action<BindingSet<TViewModel>> _bind;
+        private Func<TViewModel, Task> _initialize;
         private Task _initialization;
         private bool _resumed;
         private bool _active;
@@ -75,6 +76,19 @@ namespace FlexiMvvm.Views
 
             ViewModel = LifecycleViewModelProvider.Get<TViewModel>();
             NavigationViewProvider.Register(ViewModel, _view);
+            _initialize = initialize;
+        }
+
+        /// <summary>The view's OnCreate has completed: the view model is initialized, once.</summary>
+        public void Initialize()
+        {
+            if (_initialize == null)
+            {
+                return;
+            }
+
+            var initialize = _initialize;
+            _initialize = null;
             var initialization = _initialization = initialize(ViewModel);
             initialization?.ContinueWith(
                 t => Android.Util.Log.Error("FlexiMvvm", t.Exception?.ToString()),
@@ -183,6 +197,7 @@ namespace FlexiMvvm.Views
         protected override void OnStart()
         {
             base.OnStart();
+            _core.Initialize();
             _core.Bind();
         }
 
@@ -270,6 +285,7 @@ namespace FlexiMvvm.Views
         public override void OnActivityCreated(Bundle savedInstanceState)
         {
             base.OnActivityCreated(savedInstanceState);
+            _core.Initialize();
             _core.Bind();
         }
 
@@ -350,6 +366,7 @@ namespace FlexiMvvm.Views
         public override void OnActivityCreated(Bundle savedInstanceState)
         {
             base.OnActivityCreated(savedInstanceState);
+            _core.Initialize();
             _core.Bind();
         }
 

@@ -39,8 +39,8 @@ namespace WelneRo.ZalnoRel.Droid.Views.ProductCustomization
             _productCaloriesTextView = FindViewById<TextView>(Resource.Id.product_customization_calories_text_view);
             _closeButton = FindViewById<ImageButton>(Resource.Id.close_button);
 
-            // The view model asks for the ingredient list while it is initialized, in
-            // base.OnCreate, before this screen can listen.
+            // The view model asks for the ingredient list while it is initialized, before this
+            // screen listens (OnResume).
             if (savedInstanceState == null)
             {
                 ShowIngredients_Requested(this, EventArgs.Empty);

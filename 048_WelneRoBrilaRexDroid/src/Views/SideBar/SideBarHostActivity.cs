@@ -31,13 +31,11 @@ namespace WelneRo.BrilaRex.Droid.Views.SideBar
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
+            base.OnCreate(savedInstanceState);
+
             SetContentView(Resource.Layout.activity_side_bar_host);
 
             MenuContainer = FindViewById(Resource.Id.side_bar_host_menu_container);
-
-            // The view model starts in base.OnCreate and already sets the root content, which
-            // closes the menu, so the layout and menu container are in place before it.
-            base.OnCreate(savedInstanceState);
 
             var activityIndicatorView = FindViewById<ActivityIndicatorView>(Resource.Id.side_bar_host_activity_indicator);
             ActivityIndicatorViewHolder = new CoordinatorActivityIndicatorViewHolder(activityIndicatorView, FindViewById(Resource.Id.side_bar_host_content));

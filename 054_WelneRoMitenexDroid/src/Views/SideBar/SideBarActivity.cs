@@ -40,13 +40,11 @@ namespace WelneRo.Mitenex.Droid.Views.SideBar
 
         protected override void OnCreate(Bundle? savedInstanceState)
         {
+            base.OnCreate(savedInstanceState);
+
             SetContentView(Resource.Layout.activity_side_bar);
 
             _drawerLayout = FindViewById<DrawerLayout>(Resource.Id.drawerLayout)!;
-
-            // The view model starts in base.OnCreate and may already close the menu or set the
-            // root content, so the layout and drawer are in place before it.
-            base.OnCreate(savedInstanceState);
 
             // Weak subscriptions keep the fragment manager and view model from holding this
             // activity alive.
