@@ -2496,6 +2496,9 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f131c07
 			public static int order_review_add_item = 2131958791;
 			
+			// aapt resource value: 0x7f131c2d
+			public static int order_review_delivery_fee = 2131958829;
+			
 			// aapt resource value: 0x7f131c26
 			public static int order_review_discount = 2131958822;
 			
