@@ -2481,8 +2481,23 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f131c22
 			public static int location_map_select_store = 2131958818;
 			
+			// aapt resource value: 0x7f131c2e
+			public static int order_confirmation_delivery_fee = 2131958830;
+			
+			// aapt resource value: 0x7f131c2f
+			public static int order_confirmation_discount = 2131958831;
+			
 			// aapt resource value: 0x7f131c11
 			public static int order_confirmation_navigate = 2131958801;
+			
+			// aapt resource value: 0x7f131c30
+			public static int order_confirmation_subtotal = 2131958832;
+			
+			// aapt resource value: 0x7f131c31
+			public static int order_confirmation_tip = 2131958833;
+			
+			// aapt resource value: 0x7f131c32
+			public static int order_confirmation_total = 2131958834;
 			
 			// aapt resource value: 0x7f131c12
 			public static int order_confirmation_view_rewards = 2131958802;
