@@ -7688,6 +7688,9 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F134040
 			public static int redeeminbasket_submit = 2131968064;
 			
+			// aapt resource value: 0x7F134041
+			public static int comboreview_extrasprice_title = 2131968065;
+			
 		}
 		
 		public partial class Style
