@@ -9462,6 +9462,9 @@ namespace WelneRo.ZalnoRel.Droid
 			// aapt resource value: 0x7F13803F
 			public static int onboarding_dietary_soy = 2131984447;
 			
+			// aapt resource value: 0x7F138040
+			public static int reward_join_guest_description_text = 2131984448;
+			
 		}
 		
 		public partial class Style
