@@ -171,9 +171,11 @@ namespace WelneRo.AndroidHost
                     }
                     if (parts[0] == "type")
                     {
-                        // A text input layout's field, as a person tapping into it types there.
+                        // A text input layout's field (Material's or the framework's), as a person tapping into it types there.
                         if (view is Google.Android.Material.TextField.TextInputLayout layout)
                             view = layout.EditText;
+                        else if (view is WelneRo.Framework.Views.FrameworkTextInputLayout frameworkLayout)
+                            view = frameworkLayout.EditText;
                         if (view is not TextView text)
                         {
                             error = $"{parts[1]} is no text field";
