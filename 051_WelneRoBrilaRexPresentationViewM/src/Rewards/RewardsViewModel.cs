@@ -9,10 +9,12 @@ using FlexiMvvm.ViewModels;
 using WelneRo.Framework.Core.Services.Concurrency;
 using WelneRo.Framework.Core.Services.Order.OrderingState;
 using WelneRo.Framework.Core.Services.Rewards;
+using WelneRo.Framework.Core.Services.Rewards.Models;
 using WelneRo.Framework.Core.Services.User;
 using WelneRo.Framework.Presentation.Views;
 using WelneRo.Framework.Presentation.Views.OrderBar;
 using WelneRo.Framework.Presentation.Views.Rewards;
+using WelneRo.Framework.Presentation.Views.Rewards.RewardDetails;
 using WelneRo.Framework.Views;
 using WelneRo.BrilaRex.Common.Resources;
 using WelneRo.BrilaRex.Presentation.Navigation;
@@ -33,6 +35,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Rewards
         private readonly IUserService _userService;
         private readonly INavigationService _navigationService;
         private readonly IRewardsNavigationService _rewardCardNavigation;
+        private readonly IRewardsService _rewardsService;
         private readonly ILogger _logger;
 
         private bool _isGuest;
@@ -56,6 +59,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Rewards
             _userService = userService;
             _navigationService = navigationService;
             _rewardCardNavigation = rewardCardNavigation;
+            _rewardsService = rewardsService;
             _logger = loggerFactory.CreateLogger<RewardsViewModel>();
 
             OrderBar = new OrderBarViewModel(orderBarInteractor, new OrderBarContext(Strings.Rewards_Title_Text));
@@ -127,10 +131,15 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Rewards
             OrderBar.Initilize(this);
             IsGuest = await _userService.IsGuestAsync();
 
-            // A reward link opens that reward's details over the points page.
-            if (!IsGuest && parameters?.RewardDetailsParameters != null)
+            // A special-offer link names the offer by id: its details open over the points page as the member's
+            // offers list has them; an id that is no offer opens none.
+            var offer = !IsGuest && parameters?.RewardDetailsParameters != null
+                ? (await _rewardsService.GetRewardsInfo()).SpecialOffers.FirstOrDefault(o => o.Id == parameters.RewardDetailsParameters.RewardId)
+                : null;
+            if (offer != null)
             {
-                _rewardCardNavigation.NavigateToRewardDetails(this, parameters.RewardDetailsParameters);
+                _rewardCardNavigation.NavigateToRewardDetails(this, new RewardDetailsParameters(RewardType.SpecialOffer, offer.Id, offer.Name,
+                    offer.Description, offer.ImageUrl, rewardExpiresOn: offer.EndDate, displayEndDate: offer.DisplayEndDate));
             }
         }
 

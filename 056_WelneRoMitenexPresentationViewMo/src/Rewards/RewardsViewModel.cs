@@ -23,6 +23,7 @@ using WelneRo.Framework.Presentation.Views.OrderBar;
 using WelneRo.Framework.Presentation.Views.Ordering;
 using WelneRo.Framework.Presentation.Views.Ordering.OrderReview;
 using WelneRo.Framework.Presentation.Views.Rewards;
+using WelneRo.Framework.Presentation.Views.Rewards.RewardDetails;
 using WelneRo.Framework.Views;
 using WelneRo.Mitenex.Common.Resources;
 using WelneRo.Mitenex.Presentation.Navigation;
@@ -44,6 +45,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Rewards
         private readonly INavigationService _navigationService;
         private readonly IOrderingNavigationService _orderingNavigationService;
         private readonly IRewardsNavigationService _rewardsNavigationService;
+        private readonly IRewardsService _rewardsService;
         private readonly IUserService _userService;
         private readonly IUserShortProfileService _userShortProfileService;
         private readonly IOrderingStateService _orderingStateService;
@@ -76,6 +78,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Rewards
             _navigationService = navigationService;
             _orderingNavigationService = orderingNavigationService;
             _rewardsNavigationService = rewardsNavigationService;
+            _rewardsService = rewardsService;
             _userService = userService;
             _userShortProfileService = userShortProfileService;
             _orderingStateService = orderingStateService;
@@ -127,9 +130,15 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Rewards
             if (_balanceBeforeHeader != null)
                 UpdateLoyaltyBalance(_balanceBeforeHeader);
 
-            if (parameters?.RewardDetailsParameters != null)
+            // A special-offer link names the offer by id: its details open as the member's offers list has them;
+            // an id that is no offer opens none.
+            var offer = parameters?.RewardDetailsParameters != null
+                ? (await _rewardsService.GetRewardsInfo()).SpecialOffers.FirstOrDefault(o => o.Id == parameters.RewardDetailsParameters.RewardId)
+                : null;
+            if (offer != null)
             {
-                _rewardsNavigationService.NavigateToRewardDetails(this, parameters.RewardDetailsParameters);
+                _rewardsNavigationService.NavigateToRewardDetails(this, new RewardDetailsParameters(RewardType.SpecialOffer, offer.Id, offer.Name,
+                    offer.Description, offer.ImageUrl, rewardExpiresOn: offer.EndDate, displayEndDate: offer.DisplayEndDate));
             }
         }
 

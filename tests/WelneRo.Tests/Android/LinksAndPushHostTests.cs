@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Threading.Tasks;
 using WelneRo.Stubs.PlatformServer;
 using WelneRo.Tests.Apps;
@@ -21,6 +22,29 @@ namespace WelneRo.Tests.Android
             var last = output.Substring(output.LastIndexOf("== "));
             Assert.StartsWith("== MainActivity", last);
             Assert.Contains("rewardFooterView", last);
+            Assert.DoesNotContain("# error", output);
+        }
+
+        /// <summary>
+        /// A special-offer link opens, for the signed-in member, the details of that offer among the member's offers, with
+        /// its name; an id that is no offer opens the rewards screen with no details.
+        /// </summary>
+        [Theory]
+        [InlineData("BrilaRex", new[] { "tap new_rewards_skip_button", "tap welcome_sign_in_button",
+            "type sign_in_email_edittext member@brilarex.test", "type sign_in_password_edittext Member123!", "tap sign_in_button" })]
+        [InlineData("Mitenex", new[] { "tap actionButton", "tap loginButton", "type EmailEditTextLayout/custom_field_edit_text member@mitenex.test",
+            "type PasswordEditTextLayout/custom_field_edit_text Member123!", "tap LoginButton" })]
+        public async Task A_special_offer_link_opens_the_members_offer(string app, string[] signIn)
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+            var site = "link https://" + app.ToLowerInvariant() + ".example/special-offer?id=";
+
+            var output = await AppHost.RunAsync(app, server.Url, signIn.Concat(new[] { site + "1", "back", site + "99" }).ToArray());
+
+            var screens = AppHost.Screens(output);
+            Assert.Single(screens, screen => screen == "RewardDetailsActivity");
+            Assert.Contains("reward_details_name_text_view TextView \"Free drink\"", output);
+            Assert.StartsWith("SideBar", screens.Last());
             Assert.DoesNotContain("# error", output);
         }
 
