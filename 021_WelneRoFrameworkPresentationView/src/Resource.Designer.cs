@@ -2439,6 +2439,9 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f131c0b
 			public static int add_credit_card_add_card = 2131958795;
 			
+			// aapt resource value: 0x7f131c40
+			public static int add_new_car_save_car = 2131958848;
+			
 			// aapt resource value: 0x7f131c02
 			public static int date_picker_done = 2131958786;
 			
@@ -2529,8 +2532,17 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f131c08
 			public static int order_review_to_checkout = 2131958792;
 			
+			// aapt resource value: 0x7f131c41
+			public static int pickup_time_asap = 2131958849;
+			
+			// aapt resource value: 0x7f131c42
+			public static int pickup_time_asap_time_description = 2131958850;
+			
 			// aapt resource value: 0x7f131c1e
 			public static int pickup_time_edit = 2131958814;
+			
+			// aapt resource value: 0x7f131c43
+			public static int pickup_time_later = 2131958851;
 			
 			// aapt resource value: 0x7f131c28
 			public static int pickup_time_save = 2131958824;
@@ -2573,6 +2585,12 @@ namespace WelneRo.Framework.Presentation {
 			
 			// aapt resource value: 0x7f131c2c
 			public static int redeem_reward_qr_code_learn_more = 2131958828;
+			
+			// aapt resource value: 0x7f131c44
+			public static int reward_details_redeem_in_app = 2131958852;
+			
+			// aapt resource value: 0x7f131c45
+			public static int reward_details_redeem_in_store = 2131958853;
 			
 			// aapt resource value: 0x7f131c19
 			public static int scan_barcode_continue = 2131958809;

@@ -7691,6 +7691,15 @@ namespace WelneRo.BrilaRex.Droid
 			// aapt resource value: 0x7F134041
 			public static int comboreview_extrasprice_title = 2131968065;
 			
+			// aapt resource value: 0x7F134050
+			public static int signup_emailnotifications_text = 2131968080;
+			
+			// aapt resource value: 0x7F134051
+			public static int signup_smsnotifications_text = 2131968081;
+			
+			// aapt resource value: 0x7F134052
+			public static int add_new_car_save_car = 2131968082;
+			
 		}
 		
 		public partial class Style

@@ -7075,6 +7075,12 @@ namespace WelneRo.Mitenex.Droid
 			// aapt resource value: 0x7F13C02B
 			public static int productdetails_combogroupitem_viewall = 2132000811;
 			
+			// aapt resource value: 0x7F13C030
+			public static int orderreview_rewardsdescription_text = 2132000816;
+			
+			// aapt resource value: 0x7F13C031
+			public static int orderreview_myrewards_button = 2132000817;
+			
 		}
 		
 		public partial class Style
