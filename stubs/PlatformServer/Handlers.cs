@@ -312,15 +312,15 @@ namespace WelneRo.Stubs.PlatformServer
             ["CreateBundle"] = c =>
             {
                 c.Store.Location(LocationId(c));
-                var chosen = c.Body?["products"]?.AsArray().Select(p => long.Parse(Call.Text(p, "productId"), CultureInfo.InvariantCulture)).ToList() ?? new List<long>();
+                var chosen = c.Body?["products"]?.AsArray().Select(p => ReadLine(p, 0)).ToList() ?? new List<Line>();
                 return Shapes.Bundle(c.Store, c.Brand, Combo(c, c.Field("bundleTypeId")), chosen);
             },
             ["GetBundle"] = c =>
             {
                 c.Store.Location(LocationId(c));
                 // Mitenex's route names a cart bundle: its products stay the chosen ones.
-                var chosen = c.Arg("cartId") == null ? null : c.Cart.Lines.FirstOrDefault(l => l.CartProductId == c.Long("cartBundleId"))?.Children.Select(child => child.ProductId).ToList();
-                return Shapes.Bundle(c.Store, c.Brand, Combo(c, c.Arg("bundleTypeId")), chosen ?? new List<long>());
+                var chosen = c.Arg("cartId") == null ? null : c.Cart.Lines.FirstOrDefault(l => l.CartProductId == c.Long("cartBundleId"))?.Children;
+                return Shapes.Bundle(c.Store, c.Brand, Combo(c, c.Arg("bundleTypeId")), chosen ?? new List<Line>());
             },
             ["NutritionalInfo"] = c =>
             {

@@ -236,15 +236,21 @@ namespace WelneRo.Stubs.PlatformServer
 
         /// <summary>
         /// A combo as a bundle: per item, the products it may hold (an item marked category offers them as one category
-        /// entry; one marked extra is an add-on the apps show in their combo group), the chosen or first one selected.
+        /// entry; one marked extra is an add-on the apps show in their combo group), the chosen line or the first product
+        /// selected. It costs its selected lines as the basket prices them, but an extra item's, which the apps charge
+        /// when it is selected; its total cost is that less the combo's discount.
         /// </summary>
-        public static JsonObject Bundle(Store store, string brand, JsonObject combo, IReadOnlyList<long> chosen)
+        public static JsonObject Bundle(Store store, string brand, JsonObject combo, IReadOnlyList<Line> chosen)
         {
+            var cart = new Cart { Brand = brand };
+            var cost = 0.0;
             var items = combo["items"].AsArray().Select((item, index) =>
             {
                 var products = item["productIds"].AsArray().Select(id => store.Product(brand, (long)id)).ToList();
                 var options = products.Select(p => BundleMenuItem(p, brand)).ToList();
-                var selected = index < chosen.Count && products.Any(p => (long)p["id"] == chosen[index]) ? store.Product(brand, chosen[index]) : products[0];
+                var line = index < chosen.Count && products.Any(p => (long)p["id"] == chosen[index].ProductId) ? chosen[index] : new Line { ProductId = (long)products[0]["id"], Quantity = 1 };
+                var price = store.LinePrice(cart, line, out var baseCost);
+                cost += (bool?)item["extra"] == true ? 0 : price;
                 return (JsonNode)new JsonObject
                 {
                     ["name"] = (string)item["name"],
@@ -256,10 +262,10 @@ namespace WelneRo.Stubs.PlatformServer
                             ["extensions"] = new JsonObject(), ["selectedModifiers"] = new JsonArray(), ["items"] = Array(options),
                         })
                         : Array(options),
-                    ["selectedItem"] = BundleMenuItem(selected, brand),
+                    ["selectedItem"] = BundleMenuItem(store.Product(brand, line.ProductId), brand, line, baseCost),
                 };
             }).ToList();
-            var cost = Store.ComboItems(combo).Sum(ids => (double)store.Product(brand, ids[0])["cost"]);
+            cost = Math.Round(cost, 2);
             return new JsonObject
             {
                 ["bundleTypeId"] = (string)combo["id"], ["name"] = (string)combo["name"], ["cost"] = cost, ["supportsSpecialInstructions"] = true,
@@ -267,13 +273,20 @@ namespace WelneRo.Stubs.PlatformServer
             };
         }
 
-        /// <summary>A bundle's product entry; BrilaRex's model holds its product details as an interface no JSON reader fills, so it gets none.</summary>
-        private static JsonNode BundleMenuItem(JsonObject p, string brand) => new JsonObject
+        /// <summary>
+        /// A bundle's product entry, a chosen line's with its size, cost and options; BrilaRex's model holds its product details
+        /// as an interface no JSON reader fills, so it gets none.
+        /// </summary>
+        private static JsonNode BundleMenuItem(JsonObject p, string brand, Line line = null, double? cost = null) => new JsonObject
         {
             ["id"] = p["id"].ToString(), ["type"] = "product", ["name"] = (string)p["name"], ["calories"] = (double)p["calories"],
-            ["cost"] = (double)p["cost"], ["images"] = Images((string)p["name"]), ["extensions"] = Extensions(p["extensions"]),
-            ["selectedSizeId"] = p["sizes"].AsArray().FirstOrDefault(s => (bool?)s["default"] == true)?["id"]?.ToString(),
-            ["selectedModifiers"] = new JsonArray(), ["items"] = new JsonArray(), ["product"] = brand == "brilarex" ? null : Product(p),
+            ["cost"] = cost ?? (double)p["cost"], ["images"] = Images((string)p["name"]), ["extensions"] = Extensions(p["extensions"]),
+            ["selectedSizeId"] = line?.SizeId?.ToString(CultureInfo.InvariantCulture) ?? p["sizes"].AsArray().FirstOrDefault(s => (bool?)s["default"] == true)?["id"]?.ToString(),
+            ["selectedModifiers"] = Array((line?.Modifiers ?? new List<(long Id, int Quantity)>()).Select(m => Store.Modifiers(p).First(x => (long)x["id"] == m.Id)).Select(m => (JsonNode)new JsonObject
+            {
+                ["id"] = m["id"].ToString(), ["name"] = (string)m["name"], ["cost"] = (double)m["cost"], ["calories"] = (double)m["calories"],
+            })),
+            ["items"] = new JsonArray(), ["product"] = brand == "brilarex" ? null : Product(p),
         };
 
         public static JsonObject UpSellItem(JsonObject p) => new JsonObject

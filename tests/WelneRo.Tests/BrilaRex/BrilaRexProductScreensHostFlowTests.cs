@@ -55,7 +55,8 @@ namespace WelneRo.Tests.BrilaRex
         /// <summary>
         /// The Classic meal makes a pick-two combo: the wizard offers the sides, onion rings in their large size
         /// replace the fries, and the review totals the meal less its discount. Applied, the meal is in the basket and
-        /// the wizard and the product details close onto the menu.
+        /// the wizard and the product details close onto the menu. Edited from the basket, the review prices the same
+        /// choices as the basket line, and updated with no change, the line stays as it was.
         /// </summary>
         [Fact]
         public async Task Classic_meal_combo_reaches_its_review()
@@ -64,14 +65,28 @@ namespace WelneRo.Tests.BrilaRex
             {
                 "item submenu 3", "screen", "tap btn_product_details_choose_two", "screen", "item products 2", "screen",
                 "item productSizesRecyclerView 1", "tap orderButton", "screen", "tap combo_review_apply_button",
+                "tap basket_basket_button", "tap button_stack_secondary_button", "screen", "tap order_product_operations_edit_button", "screen",
+                "tap combo_review_apply_button", "screen",
             }).ToArray());
 
             Assert.Contains("name_text_view TextView \"Fries\"", Last(output, "ComboWizardActivity"));
-            var review = Last(output, "ComboReviewActivity");
+            var screens = output.Split("== ");
+            var review = screens.First(screen => screen.StartsWith("ComboReviewActivity"));
             Assert.Contains("combo_review_product_item_title_text_view TextView \"Onion Rings\"", review);
             Assert.Contains("combo_review_apply_button Button \"Apply bundle action $11.00\"", review);
             var menu = Last(output, "SideBarHostActivity");
             Assert.Contains("basket_counter_text_view TextView \"1\"", menu);
+            var edit = screens.Last(screen => screen.StartsWith("ComboReviewActivity"));
+            Assert.Contains("combo_review_product_item_price_text_view TextView \"Plain +, $4.50\"", edit);
+            Assert.Contains("combo_review_total_item_combo_price_text_view TextView \"$12.50\"", edit);
+            Assert.Contains("combo_review_total_item_total_price_text_view TextView \"$11.00\"", edit);
+            foreach (var basket in new[] { screens.First(screen => screen.StartsWith("OrderReviewActivity")), screens.Last() })
+            {
+                Assert.StartsWith("OrderReviewActivity", basket);
+                Assert.Contains("basket_combo_bundle_header_price_text_view TextView \"$12.50\"", basket);
+                Assert.Contains("basket_combo_bundle_product_size_text_view TextView \"Large\"", basket);
+                Assert.Contains("order_total_receipt_discount_amount_textview TextView \"$1.50\"", basket);
+            }
             Assert.DoesNotContain("# error", output);
         }
 
