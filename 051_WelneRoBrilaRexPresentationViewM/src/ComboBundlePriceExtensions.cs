@@ -6,8 +6,10 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels
     /// <summary>
     /// Combo prices as the combo screens show them: an item's additional price is what its chosen
     /// size and modifier add (the menu item's display cost), its total adds that to the item's own
-    /// cost; a bundle's additional price sums its selected items' additional prices and its total
-    /// adds that to the bundle price. Null stays null when nothing has a price.
+    /// cost; a bundle's additional price sums its selected items' additional prices, its total sums
+    /// its selected items' total prices less the combo's discount (the bundle's price less its total
+    /// price, as the backend priced the lines it was created with: the phone may have changed them
+    /// since). Null stays null when nothing has a price.
     /// </summary>
     public static class ComboBundlePriceExtensions
     {
@@ -41,14 +43,13 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels
 
         public static double? CalculateTotalPrice(this ComboBundle bundle)
         {
-            var additionalPrice = bundle.CalculateAdditionalPrice();
+            var prices = bundle.Items
+                .Where(i => i.SelectedItem != null)
+                .Select(i => i.SelectedItem.CalculateTotalPrice())
+                .Where(p => p.HasValue)
+                .ToList();
 
-            if (!bundle.Price.HasValue && !additionalPrice.HasValue)
-            {
-                return null;
-            }
-
-            return bundle.Price.GetValueOrDefault() + additionalPrice.GetValueOrDefault();
+            return prices.Any() ? prices.Sum() - (bundle.Price - bundle.TotalPrice).GetValueOrDefault() : null;
         }
     }
 }

@@ -54,9 +54,9 @@ namespace WelneRo.Tests.BrilaRex
 
         /// <summary>
         /// The Classic meal makes a pick-two combo: the wizard offers the sides, onion rings in their large size
-        /// replace the fries, and the review totals the meal less its discount. Applied, the meal is in the basket and
-        /// the wizard and the product details close onto the menu. Edited from the basket, the review prices the same
-        /// choices as the basket line, and updated with no change, the line stays as it was.
+        /// replace the fries, and the review totals the meal less its discount (as it does large fries, chosen between).
+        /// Applied, the meal is in the basket and the wizard and the product details close onto the menu. Edited from the
+        /// basket, the review prices the same choices as the basket line, and updated with no change, the line stays as it was.
         /// </summary>
         [Fact]
         public async Task Classic_meal_combo_reaches_its_review()
@@ -64,7 +64,8 @@ namespace WelneRo.Tests.BrilaRex
             var output = await AppHost.RunAtAsync("BrilaRex", _server.Url, "39.7817,-89.6501", ToBurgers.Concat(new[]
             {
                 "item submenu 3", "screen", "tap btn_product_details_choose_two", "screen", "item products 2", "screen",
-                "item productSizesRecyclerView 1", "tap orderButton", "screen", "tap combo_review_apply_button",
+                "item productSizesRecyclerView 1", "tap orderButton", "screen",
+                "back", "item products 1", "item productSizesRecyclerView 1", "tap orderButton", "screen", "back", "item products 2", "item productSizesRecyclerView 1", "tap orderButton", "tap combo_review_apply_button",
                 "tap basket_basket_button", "tap button_stack_secondary_button", "screen", "tap order_product_operations_edit_button", "screen",
                 "tap combo_review_apply_button", "screen",
             }).ToArray());
@@ -74,6 +75,7 @@ namespace WelneRo.Tests.BrilaRex
             var review = screens.First(screen => screen.StartsWith("ComboReviewActivity"));
             Assert.Contains("combo_review_product_item_title_text_view TextView \"Onion Rings\"", review);
             Assert.Contains("combo_review_apply_button Button \"Apply bundle action $11.00\"", review);
+            Assert.Contains("combo_review_apply_button Button \"Apply bundle action $10.50\"", output);
             var menu = Last(output, "SideBarHostActivity");
             Assert.Contains("basket_counter_text_view TextView \"1\"", menu);
             var edit = screens.Last(screen => screen.StartsWith("ComboReviewActivity"));
