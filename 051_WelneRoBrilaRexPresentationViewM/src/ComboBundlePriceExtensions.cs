@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using WelneRo.Framework.Core.Services.ComboBundle;
 
@@ -32,24 +33,23 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels
 
         public static double? CalculateAdditionalPrice(this ComboBundle bundle)
         {
-            var prices = bundle.Items
-                .Where(i => i.SelectedItem != null)
-                .Select(i => i.SelectedItem.CalculateAdditionalPrice())
-                .Where(p => p.HasValue)
-                .ToList();
-
-            return prices.Any() ? prices.Sum() : null;
+            return SumOfSelectedItems(bundle, item => item.CalculateAdditionalPrice());
         }
 
         public static double? CalculateTotalPrice(this ComboBundle bundle)
         {
+            return SumOfSelectedItems(bundle, item => item.CalculateTotalPrice()) - (bundle.Price - bundle.TotalPrice).GetValueOrDefault();
+        }
+
+        private static double? SumOfSelectedItems(ComboBundle bundle, Func<ComboBundleMenuItem, double?> price)
+        {
             var prices = bundle.Items
                 .Where(i => i.SelectedItem != null)
-                .Select(i => i.SelectedItem.CalculateTotalPrice())
+                .Select(i => price(i.SelectedItem))
                 .Where(p => p.HasValue)
                 .ToList();
 
-            return prices.Any() ? prices.Sum() - (bundle.Price - bundle.TotalPrice).GetValueOrDefault() : null;
+            return prices.Any() ? prices.Sum() : null;
         }
     }
 }
