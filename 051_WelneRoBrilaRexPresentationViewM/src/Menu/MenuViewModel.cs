@@ -120,7 +120,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Menu
             }
         }
 
-        public Command<MenuItemViewModel> NavigateToSubmenuCommand => CommandProvider.Get<MenuItemViewModel>(NavigateToSubmenu);
+        public Command<IMenuItemViewModel> NavigateToSubmenuCommand => CommandProvider.Get<IMenuItemViewModel>(NavigateToSubmenu);
 
         public override async Task InitializeAsync(MenuParameters parameters, bool recreated)
         {
@@ -207,8 +207,14 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Menu
             IsMenuAvailable = true;
         }
 
-        private void NavigateToSubmenu(MenuItemViewModel item)
+        private void NavigateToSubmenu(IMenuItemViewModel menuItem)
         {
+            // Only a category row opens a submenu; a tap on the header or footer row does nothing.
+            if (!(menuItem is MenuItemViewModel item))
+            {
+                return;
+            }
+
             _navigationService.NavigateToSubmenu(this, new SubmenuParameters
             {
                 CategoryId = item.Id,

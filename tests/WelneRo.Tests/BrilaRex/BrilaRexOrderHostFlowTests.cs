@@ -18,7 +18,7 @@ namespace WelneRo.Tests.BrilaRex
         /// <summary>
         /// A guest at the Main Street location starts an order from home: the order type screen lists the
         /// ways to order, picking up opens the locations screen with its search bar, and granting geolocation
-        /// access lists the nearby locations; picking Main Street (not as favourite) opens its pickup options, the first option opens the menu, and its first category opens a submenu
+        /// access lists the nearby locations; picking Main Street (not as favourite) opens its pickup options, the first option opens the menu, whose header and footer rows do nothing when tapped, and its first category opens a submenu
         /// listing its products. The first product opens its details, adding it puts it in the basket, the basket offers
         /// upsells over the order review, and going on from the review opens checkout, which lists the product (once
         /// unfolded) and the totals; the guest gives a name and contact, adds a card (which the card service accepts),
@@ -32,7 +32,8 @@ namespace WelneRo.Tests.BrilaRex
                 "tap new_rewards_skip_button", "tap welcome_skip_button", "tap startOrderBtn", "item order_type_recycler_view 0",
                 "screen", "tap empty_state_action_button", "screen",
                 "item location_list_locations_recycler_view 1", "tap favorite_location_confirmation_cancel_button",
-                "screen", "item pickup_options_recycler_view 0", "screen", "item menu_recyclerView 1", "screen",
+                "screen", "item pickup_options_recycler_view 0", "screen", "item menu_recyclerView 0", "item menu_recyclerView 3",
+                "item menu_recyclerView 1", "screen",
                 "item submenu 1", "screen", "tap orderButton", "tap basket_basket_button", "tap button_stack_secondary_button",
                 "screen", "tap order_review_to_checkout_button", "screen", "tap order_checkout_products_collapse_imagebutton",
                 "tap contact_info_navigationbutton", "type contact_info_first_name_customtextinputlayout/text_input_edit_text Ann",
