@@ -514,7 +514,7 @@ namespace WelneRo.Stubs.PlatformServer
         public static JsonObject Reward(JsonObject reward) => new JsonObject
         {
             ["id"] = (long)reward["id"], ["name"] = (string)reward["name"], ["termsAndConditions"] = (string)reward["termsAndConditions"],
-            ["description"] = (string)reward["termsAndConditions"], ["imageUrl"] = "", ["tag"] = "", ["displayEndDate"] = "",
+            ["description"] = (string)reward["termsAndConditions"], ["imageUrl"] = "", ["tag"] = "", ["displayEndDate"] = null,
         };
     }
 }
