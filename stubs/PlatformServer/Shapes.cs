@@ -211,7 +211,8 @@ namespace WelneRo.Stubs.PlatformServer
             },
         };
 
-        private static JsonNode ComboMenuItem(Store store, string brand, JsonObject b) => ProductMenuItem((string)b["id"], (string)b["name"], (string)b["name"], 0.0,
+        private static JsonNode ComboMenuItem(Store store, string brand, JsonObject b) => ProductMenuItem((string)b["id"], (string)b["name"], (string)b["name"],
+            Store.ComboItems(b).Sum(ids => (double)store.Product(brand, ids[0])["calories"]),
             Store.ComboItems(b).Sum(ids => (double)store.Product(brand, ids[0])["cost"]) - (double)b["discount"], ComboExtensions(b));
 
         /// <summary>
