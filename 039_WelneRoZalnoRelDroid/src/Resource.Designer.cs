@@ -9465,6 +9465,12 @@ namespace WelneRo.ZalnoRel.Droid
 			// aapt resource value: 0x7F138040
 			public static int reward_join_guest_description_text = 2131984448;
 			
+			// aapt resource value: 0x7F138100
+			public static int addgiftcard_cardnumber_placeholder = 2131984640;
+			
+			// aapt resource value: 0x7F138101
+			public static int addgiftcard_pincode_placeholder = 2131984641;
+			
 		}
 		
 		public partial class Style
