@@ -173,11 +173,14 @@ namespace WelneRo.Stubs.PlatformServer
             };
         }
 
-        /// <summary>A combo's extensions as the apps read them: its own (display mode, renaming) with its bundle type id, name and main product.</summary>
+        /// <summary>
+        /// A combo's extensions as the apps read them: its own (display mode, renaming) with its bundle type id, name and main product.
+        /// The bundle type is the combo's, or the one its seed names: a meal size's combo of its items with their extras.
+        /// </summary>
         public static JsonObject ComboExtensions(JsonObject combo)
         {
             var extensions = Extensions(combo["extensions"]);
-            extensions["bundletypeid"] = (string)combo["id"];
+            extensions["bundletypeid"] ??= (string)combo["id"];
             extensions["bundlename"] = (string)combo["name"];
             extensions["bundlemainproductid"] = Store.ComboItems(combo)[0][0].ToString(CultureInfo.InvariantCulture);
             return extensions;
@@ -216,11 +219,12 @@ namespace WelneRo.Stubs.PlatformServer
 
         /// <summary>
         /// A menu as a tree of menu items: categories holding their products and combos (products whose extensions name their
-        /// bundle type and display mode, the keys the apps read), then the combos no category places.
+        /// bundle type and display mode, the keys the apps read), then the combos no category places nor another combo names.
         /// </summary>
         public static JsonObject MenuTree(Store store, string brand)
         {
-            var placed = store.Categories(brand).SelectMany(c => c["products"].AsArray()).Select(p => (string)p["combo"]).Where(id => id != null).ToList();
+            var placed = store.Categories(brand).SelectMany(c => c["products"].AsArray()).Select(p => (string)p["combo"])
+                .Concat(store.Combos(brand).Select(b => (string)b["extensions"]?["bundletypeid"])).Where(id => id != null).ToList();
             var items = store.Categories(brand).Select(c => (JsonNode)new JsonObject
             {
                 ["id"] = c["id"].ToString(), ["type"] = "Category", ["name"] = (string)c["name"], ["description"] = (string)c["description"],
@@ -383,12 +387,16 @@ namespace WelneRo.Stubs.PlatformServer
             };
         }
 
-        /// <summary>A cart bundle's extensions: its combo's, and for a combo a category shown as sizes places (Mitenex's taco meals), that category's id and display mode.</summary>
+        /// <summary>
+        /// A cart bundle's extensions: its combo's with its own bundle type, and for a combo a category shown as sizes places
+        /// (Mitenex's taco meals) or that a size placed there names, that category's id and display mode.
+        /// </summary>
         private static JsonObject CartComboExtensions(Store store, string brand, JsonObject combo)
         {
             var extensions = ComboExtensions(combo);
             var category = store.Categories(brand).FirstOrDefault(c => c["extensions"]?["categorydisplaymode"] != null
-                && c["products"].AsArray().Any(p => (string)p["combo"] == (string)combo["id"]));
+                && c["products"].AsArray().Any(p => p["combo"] != null && (string)ComboExtensions(store.Combo(brand, (string)p["combo"]))["bundletypeid"] == (string)extensions["bundletypeid"]));
+            extensions["bundletypeid"] = (string)combo["id"];
             if (category != null)
             {
                 extensions["itemsassizescategoryid"] = category["id"].ToString();

@@ -68,8 +68,9 @@ namespace WelneRo.Tests.Mitenex
         }
 
         /// <summary>
-        /// Taco meals opens the tacos screen: its sizes, each taco with its salsas by name, and the drink, whose
-        /// size and add-in are picked in their dialogs; the three-taco meal is named and goes to the cart under its name.
+        /// Taco meals opens the tacos screen: its sizes, each taco with its salsas by name, and the drink, which the combo group
+        /// adds with its price and a confirmed reset takes off again, and whose size and add-in are picked in their dialogs;
+        /// the three-taco meal is named and goes to the cart under its name.
         /// Edited from the basket, the meal opens on the tacos screen again, and a salsa picked there reaches the basket.
         /// </summary>
         [Fact]
@@ -80,6 +81,7 @@ namespace WelneRo.Tests.Mitenex
             var output = await AppHost.RunAtAsync("Mitenex", server.Url, "39.7817,-89.6501", ToMenu.Concat(new[]
             {
                 "item welcome_recyclerview 6", "screen", "tap location_confirmation_action_button", "screen",
+                "tap comboToggleButton", "tap comboToggleButton", "tap confirmation_flyout_continue_button", "tap comboToggleButton",
                 "item combo_group_products_recycler_view 0", "screen", "item sizes_recycler_view 1", "screen",
                 "item modifiersRecyclerView 1", "screen", "item productSizesRecyclerView 1", "screen",
                 "tap productDetailsBar/menu__product_details__bar__apply", "screen", "type text_input_edit_text Lunch",
@@ -88,6 +90,15 @@ namespace WelneRo.Tests.Mitenex
             }).ToArray());
 
             var screens = AppHost.Screens(output);
+            var shown = output.Split("== ");
+            var opened = shown.First(screen => screen.StartsWith("TacosActivity"));
+            Assert.Contains("menu__product_details__bar__price TextView \"$7.00\"", opened);
+            Assert.DoesNotContain("combo_group_header_text_view TextView \"Drink\"", opened);
+            var confirm = Array.FindIndex(shown, screen => screen.StartsWith("ConfirmationFlyoutFragment"));
+            Assert.Contains("menu__product_details__bar__price TextView \"$10.00\"", shown[confirm - 1]);
+            Assert.Contains("combo_group_header_text_view TextView \"Drink\"", shown[confirm - 1]);
+            Assert.Contains("menu__product_details__bar__price TextView \"$7.00\"", shown[confirm + 1]);
+            Assert.DoesNotContain("combo_group_header_text_view TextView \"Drink\"", shown[confirm + 1]);
             Assert.Contains("SelectSizeDialogFragment", screens);
             Assert.Contains("SelectModifierDialogFragment", screens);
             Assert.Contains("action_tv TextView \"Large, Honey\"", output);
