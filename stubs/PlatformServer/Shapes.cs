@@ -214,9 +214,18 @@ namespace WelneRo.Stubs.PlatformServer
             },
         };
 
-        private static JsonNode ComboMenuItem(Store store, string brand, JsonObject b) => ProductMenuItem((string)b["id"], (string)b["name"], (string)b["name"],
-            Store.ComboItems(b).Sum(ids => (double)store.Product(brand, ids[0])["calories"]),
-            Store.ComboItems(b).Sum(ids => (double)store.Product(brand, ids[0])["cost"]) - (double)b["discount"], ComboExtensions(b));
+        /// <summary>
+        /// A combo's menu item. Mitenex's rows name its bundle type without a display mode: its submenu opens a row with both
+        /// as a combo already in the cart (retrieve), one with the type id alone as product details whose combo header creates the bundle.
+        /// </summary>
+        private static JsonNode ComboMenuItem(Store store, string brand, JsonObject b)
+        {
+            var extensions = ComboExtensions(b);
+            if (brand == "mitenex") extensions.Remove("bundledisplaymode");
+            return ProductMenuItem((string)b["id"], (string)b["name"], (string)b["name"],
+                Store.ComboItems(b).Sum(ids => (double)store.Product(brand, ids[0])["calories"]),
+                Store.ComboItems(b).Sum(ids => (double)store.Product(brand, ids[0])["cost"]) - (double)b["discount"], extensions);
+        }
 
         /// <summary>
         /// A menu as a tree of menu items: categories holding their products and combos (products whose extensions name their

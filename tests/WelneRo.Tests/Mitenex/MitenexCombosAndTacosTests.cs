@@ -68,6 +68,31 @@ namespace WelneRo.Tests.Mitenex
         }
 
         /// <summary>
+        /// Latte breakfast, opened from the Coffee submenu before anything is in the basket, opens as a Latte whose combo
+        /// header makes it a combo (not as a combo already in the cart, which needs a basket); turned on, reset and on again,
+        /// it reaches the basket.
+        /// </summary>
+        [Fact]
+        public async Task Submenu_combo_opens_with_an_empty_basket()
+        {
+            await using var server = await PlatformServerApp.StartAsync();
+
+            var output = await AppHost.RunAtAsync("Mitenex", server.Url, "39.7817,-89.6501", MitenexProductDetailsTests.ToCoffee.Concat(new[]
+            {
+                "item submenu_recycler_view 3", "screen", "tap comboToggleButton", "tap comboToggleButton", "tap confirmation_flyout_continue_button",
+                "tap comboToggleButton", "tap menu__product_details__bar__apply", "tap basket_basket_button", "tap button_stack_secondary_button", "screen",
+            }).ToArray());
+
+            var shown = output.Split("== ");
+            Assert.Contains("comboToggleButton Button \"Combo group header make it\"", shown.First(screen => screen.StartsWith("ProductDetailsActivity")));
+            Assert.Contains("comboToggleButton Button \"Combo group header make it\"", shown[Array.FindIndex(shown, screen => screen.StartsWith("ConfirmationFlyoutFragment")) + 1]);
+            Assert.StartsWith("OrderReviewActivity", shown.Last());
+            Assert.Contains("basket_combo_bundle_header_name_text_view TextView \"Latte breakfast\"", shown.Last());
+            Assert.DoesNotContain("AlertDialogFragment", AppHost.Screens(output));
+            Assert.DoesNotContain("# error", output);
+        }
+
+        /// <summary>
         /// Taco meals opens the tacos screen: its sizes, each taco with its salsas by name, and the drink, which the combo group
         /// adds with its price and a confirmed reset takes off again, and whose size and add-in are picked in their dialogs;
         /// the three-taco meal is named and goes to the cart under its name.
