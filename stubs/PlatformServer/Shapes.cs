@@ -180,11 +180,14 @@ namespace WelneRo.Stubs.PlatformServer
         public static JsonObject ComboExtensions(JsonObject combo)
         {
             var extensions = Extensions(combo["extensions"]);
-            extensions["bundletypeid"] ??= (string)combo["id"];
+            extensions["bundletypeid"] = BundleType(combo);
             extensions["bundlename"] = (string)combo["name"];
             extensions["bundlemainproductid"] = Store.ComboItems(combo)[0][0].ToString(CultureInfo.InvariantCulture);
             return extensions;
         }
+
+        /// <summary>The bundle type a combo's menu row names: the one its seed names, else the combo's own id.</summary>
+        private static string BundleType(JsonObject combo) => (string)combo["extensions"]?["bundletypeid"] ?? (string)combo["id"];
 
         /// <summary>A combo's product details: its main product's, with the combo's extensions added to the product's.</summary>
         public static JsonObject ComboProduct(Store store, string brand, JsonObject combo)
@@ -222,9 +225,9 @@ namespace WelneRo.Stubs.PlatformServer
         {
             var extensions = ComboExtensions(b);
             if (brand == "mitenex") extensions.Remove("bundledisplaymode");
-            return ProductMenuItem((string)b["id"], (string)b["name"], (string)b["name"],
-                Store.ComboItems(b).Sum(ids => (double)store.Product(brand, ids[0])["calories"]),
-                Store.ComboItems(b).Sum(ids => (double)store.Product(brand, ids[0])["cost"]) - (double)b["discount"], extensions);
+            var defaults = Store.ComboItems(b).Select(ids => store.Product(brand, ids[0])).ToList();
+            return ProductMenuItem((string)b["id"], (string)b["name"], (string)b["name"], defaults.Sum(p => (double)p["calories"]),
+                defaults.Sum(p => (double)p["cost"]) - (double)b["discount"], extensions);
         }
 
         /// <summary>
@@ -405,7 +408,7 @@ namespace WelneRo.Stubs.PlatformServer
         {
             var extensions = ComboExtensions(combo);
             var category = store.Categories(brand).FirstOrDefault(c => c["extensions"]?["categorydisplaymode"] != null
-                && c["products"].AsArray().Any(p => p["combo"] != null && (string)ComboExtensions(store.Combo(brand, (string)p["combo"]))["bundletypeid"] == (string)extensions["bundletypeid"]));
+                && c["products"].AsArray().Any(p => p["combo"] != null && BundleType(store.Combo(brand, (string)p["combo"])) == BundleType(combo)));
             extensions["bundletypeid"] = (string)combo["id"];
             if (category != null)
             {
