@@ -2442,6 +2442,9 @@ namespace WelneRo.Framework.Presentation {
 			// aapt resource value: 0x7f131c40
 			public static int add_new_car_save_car = 2131958848;
 			
+			// aapt resource value: 0x7f131d01
+			public static int checkout_order_details_save = 2131959041;
+			
 			// aapt resource value: 0x7f131d00
 			public static int checkout_order_details_title = 2131959040;
 			
