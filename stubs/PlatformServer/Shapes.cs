@@ -255,7 +255,8 @@ namespace WelneRo.Stubs.PlatformServer
         /// A combo as a bundle: per item, the products it may hold (an item marked category offers them as one category
         /// entry; one marked extra is an add-on the apps show in their combo group), the chosen line or the first product
         /// selected. It costs its selected lines as the basket prices them, but an extra item's, which the apps charge
-        /// when it is selected; its total cost is that less the combo's discount.
+        /// when it is selected; its total cost is that less the combo's discount. Its combo info names its bundle type only
+        /// where that bundle adds extra items (the apps draw a combo group for the one it names).
         /// </summary>
         public static JsonObject Bundle(Store store, string brand, JsonObject combo, IReadOnlyList<Line> chosen)
         {
@@ -283,10 +284,12 @@ namespace WelneRo.Stubs.PlatformServer
                 };
             }).ToList();
             cost = Math.Round(cost, 2);
+            var extensions = ComboExtensions(combo);
+            if (!store.Combo(brand, BundleType(combo))["items"].AsArray().Any(item => (bool?)item["extra"] == true)) extensions.Remove("bundletypeid");
             return new JsonObject
             {
                 ["bundleTypeId"] = (string)combo["id"], ["name"] = (string)combo["name"], ["cost"] = cost, ["supportsSpecialInstructions"] = true,
-                ["totalCost"] = Math.Round(cost - (double)combo["discount"], 2), ["extensions"] = ComboExtensions(combo), ["items"] = Array(items),
+                ["totalCost"] = Math.Round(cost - (double)combo["discount"], 2), ["extensions"] = extensions, ["items"] = Array(items),
             };
         }
 
