@@ -318,9 +318,11 @@ namespace WelneRo.Stubs.PlatformServer
             ["GetBundle"] = c =>
             {
                 c.Store.Location(LocationId(c));
-                // Mitenex's route names a cart bundle: its products stay the chosen ones.
-                var chosen = c.Arg("cartId") == null ? null : c.Cart.Lines.FirstOrDefault(l => l.CartProductId == c.Long("cartBundleId"))?.Children;
-                return Shapes.Bundle(c.Store, c.Brand, Combo(c, c.Arg("bundleTypeId")), chosen ?? new List<Line>());
+                // Mitenex's route names a cart bundle: its products stay the chosen ones, and it goes by its line's name where it has one.
+                var line = c.Arg("cartId") == null ? null : c.Cart.Lines.FirstOrDefault(l => l.CartProductId == c.Long("cartBundleId"));
+                var bundle = Shapes.Bundle(c.Store, c.Brand, Combo(c, c.Arg("bundleTypeId")), line?.Children ?? new List<Line>());
+                if (!string.IsNullOrEmpty(line?.Name)) bundle["name"] = line.Name;
+                return bundle;
             },
             ["NutritionalInfo"] = c =>
             {

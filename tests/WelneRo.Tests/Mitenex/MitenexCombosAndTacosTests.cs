@@ -96,7 +96,7 @@ namespace WelneRo.Tests.Mitenex
         /// Taco meals opens the tacos screen: its sizes, each taco with its salsas by name, and the drink, which the combo group
         /// adds with its price and a confirmed reset takes off again, and whose size and add-in are picked in their dialogs;
         /// the three-taco meal is named and goes to the cart under its name.
-        /// Edited from the basket, the meal opens on the tacos screen again, and a salsa picked there reaches the basket.
+        /// Edited from the basket, the meal opens on the tacos screen again, and a salsa picked there reaches the basket under the meal's name.
         /// </summary>
         [Fact]
         public async Task Taco_meals_open_with_their_tacos()
@@ -136,6 +136,7 @@ namespace WelneRo.Tests.Mitenex
             var edited = output.Substring(output.LastIndexOf("== "));
             Assert.StartsWith("== OrderReviewActivity", edited);
             Assert.Contains("basket_combo_bundle_product_customizations_text_view TextView \"Hot salsa\"", edited);
+            Assert.Contains("basket_combo_bundle_header_name_text_view TextView \"Lunch\"", edited);
             var tacos = output.Substring(output.IndexOf("== TacosActivity"));
             Assert.StartsWith("== TacosActivity", tacos);
             Assert.Contains("sizeNameTextView TextView \"Three tacos\"", tacos);
