@@ -312,7 +312,7 @@ namespace WelneRo.Stubs.PlatformServer
             ["CreateBundle"] = c =>
             {
                 c.Store.Location(LocationId(c));
-                var chosen = c.Body?["products"]?.AsArray().Select(p => ReadLine(p, 0)).ToList() ?? new List<Line>();
+                var chosen = c.Body?["products"]?.AsArray().Select(p => ReadLine(c, p, 0)).ToList() ?? new List<Line>();
                 return Shapes.Bundle(c.Store, c.Brand, Combo(c, c.Field("bundleTypeId")), chosen);
             },
             ["GetBundle"] = c =>
@@ -351,7 +351,7 @@ namespace WelneRo.Stubs.PlatformServer
             ["CheckoutInfo"] = c => Shapes.Checkout(c.Store, c.Cart, c.OptionalUser),
             ["CartFromOrder"] = c => Shapes.Cart(c.Store, Reorder(c)),
             ["CartFromOrderResult"] = c => new JsonObject { ["cart"] = Shapes.Cart(c.Store, Reorder(c)), ["failedToReorderProducts"] = new JsonArray() },
-            ["AddProduct"] = c => { var cart = c.Cart; c.Store.SetLine(cart, ReadLine(c.Body, 0)); return Shapes.Cart(c.Store, cart); },
+            ["AddProduct"] = c => { var cart = c.Cart; c.Store.SetLine(cart, ReadLine(c, c.Body, 0)); return Shapes.Cart(c.Store, cart); },
             ["UpdateProduct"] = c =>
             {
                 var cart = c.Cart;
@@ -360,7 +360,7 @@ namespace WelneRo.Stubs.PlatformServer
                 {
                     throw new ApiError(404, "404.1", "The product is not in the cart.");
                 }
-                c.Store.SetLine(cart, ReadLine(c.Body, id));
+                c.Store.SetLine(cart, ReadLine(c, c.Body, id));
                 return Shapes.Cart(c.Store, cart);
             },
             ["DeleteProduct"] = c =>
@@ -733,8 +733,11 @@ namespace WelneRo.Stubs.PlatformServer
 
         private static JsonObject Combo(Call c, string id) => c.Store.Combo(c.Brand, id) ?? throw ApiError.NotFound("Combo " + id);
 
-        /// <summary>Reads a product line in any brand's form: size or sizeId, additions/customizations or modifiers.</summary>
-        private static Line ReadLine(JsonNode body, long cartProductId)
+        /// <summary>
+        /// Reads a product line in any brand's form: size or sizeId, additions/customizations or modifiers; a combo's id on a line
+        /// with no products of its own (its menu row's, as product details send it) names the combo's main product.
+        /// </summary>
+        private static Line ReadLine(Call c, JsonNode body, long cartProductId)
         {
             if (body is not JsonObject o || Call.Text(o, "productId") == null)
             {
@@ -745,10 +748,11 @@ namespace WelneRo.Stubs.PlatformServer
             var size = Call.Text(o, "size", "sizeId");
             return new Line
             {
-                CartProductId = cartProductId, ProductId = long.Parse(Call.Text(o, "productId"), CultureInfo.InvariantCulture),
+                CartProductId = cartProductId, ProductId = o["childProducts"] is not JsonArray { Count: > 0 } && c.Store.Combo(c.Brand, Call.Text(o, "productId")) is JsonObject combo
+                    ? Store.ComboItems(combo)[0][0] : long.Parse(Call.Text(o, "productId"), CultureInfo.InvariantCulture),
                 Quantity = o["quantity"]?.GetValue<int>() ?? 1, SizeId = string.IsNullOrEmpty(size) ? null : long.Parse(size, CultureInfo.InvariantCulture),
                 SpecialInstructions = Call.Text(o, "specialInstructions"), Modifiers = options.ToList(), Name = Call.Text(o, "name"),
-                Children = (o["childProducts"] as JsonArray ?? new JsonArray()).Select(child => ReadLine(child, 0)).ToList(),
+                Children = (o["childProducts"] as JsonArray ?? new JsonArray()).Select(child => ReadLine(c, child, 0)).ToList(),
             };
         }
 
