@@ -735,7 +735,8 @@ namespace WelneRo.Stubs.PlatformServer
 
         /// <summary>
         /// Reads a product line in any brand's form: size or sizeId, additions/customizations or modifiers; a combo's id on a line
-        /// with no products of its own (its menu row's, as product details send it) names the combo's main product.
+        /// with no products of its own (its menu row's, as product details send it) names the combo's main product, and the combo's
+        /// name that its submenu row sends with it is no name of the line's own.
         /// </summary>
         private static Line ReadLine(Call c, JsonNode body, long cartProductId)
         {
@@ -746,12 +747,12 @@ namespace WelneRo.Stubs.PlatformServer
             var options = new[] { "additions", "customizations", "modifiers" }.SelectMany(k => o[k] is JsonArray a ? a : new JsonArray())
                 .Select(m => (long.Parse(Call.Text(m, "optionId", "modifierId", "id"), CultureInfo.InvariantCulture), m["quantity"]?.GetValue<int>() ?? 1));
             var size = Call.Text(o, "size", "sizeId");
+            var combo = o["childProducts"] is JsonArray { Count: > 0 } ? null : c.Store.Combo(c.Brand, Call.Text(o, "productId"));
             return new Line
             {
-                CartProductId = cartProductId, ProductId = o["childProducts"] is not JsonArray { Count: > 0 } && c.Store.Combo(c.Brand, Call.Text(o, "productId")) is JsonObject combo
-                    ? Store.ComboItems(combo)[0][0] : long.Parse(Call.Text(o, "productId"), CultureInfo.InvariantCulture),
+                CartProductId = cartProductId, ProductId = combo != null ? Store.ComboItems(combo)[0][0] : long.Parse(Call.Text(o, "productId"), CultureInfo.InvariantCulture),
                 Quantity = o["quantity"]?.GetValue<int>() ?? 1, SizeId = string.IsNullOrEmpty(size) ? null : long.Parse(size, CultureInfo.InvariantCulture),
-                SpecialInstructions = Call.Text(o, "specialInstructions"), Modifiers = options.ToList(), Name = Call.Text(o, "name"),
+                SpecialInstructions = Call.Text(o, "specialInstructions"), Modifiers = options.ToList(), Name = combo != null && Call.Text(o, "name") == (string)combo["name"] ? null : Call.Text(o, "name"),
                 Children = (o["childProducts"] as JsonArray ?? new JsonArray()).Select(child => ReadLine(c, child, 0)).ToList(),
             };
         }
