@@ -70,7 +70,7 @@ namespace WelneRo.Tests.Mitenex
         /// <summary>
         /// Latte breakfast, opened from the Coffee submenu before anything is in the basket, opens as a Latte whose combo
         /// header makes it a combo (not as a combo already in the cart, which needs a basket); turned on, reset and on again,
-        /// it reaches the basket.
+        /// it reaches the basket. Opened again, its Latte with Caramel goes to the basket plainly, as a Latte at its price.
         /// </summary>
         [Fact]
         public async Task Submenu_combo_opens_with_an_empty_basket()
@@ -81,6 +81,8 @@ namespace WelneRo.Tests.Mitenex
             {
                 "item submenu_recycler_view 3", "screen", "tap comboToggleButton", "tap comboToggleButton", "tap confirmation_flyout_continue_button",
                 "tap comboToggleButton", "tap menu__product_details__bar__apply", "tap basket_basket_button", "tap button_stack_secondary_button", "screen",
+                "back", "item welcome_recyclerview 3", "item submenu_recycler_view 3", "item productDetailsRecyclerView 3",
+                "tap menu__product_details__bar__apply", "tap basket_basket_button", "tap button_stack_secondary_button", "screen",
             }).ToArray());
 
             var shown = output.Split("== ");
@@ -88,6 +90,9 @@ namespace WelneRo.Tests.Mitenex
             Assert.Contains("comboToggleButton Button \"Combo group header make it\"", shown[Array.FindIndex(shown, screen => screen.StartsWith("ConfirmationFlyoutFragment")) + 1]);
             Assert.StartsWith("OrderReviewActivity", shown.Last());
             Assert.Contains("basket_combo_bundle_header_name_text_view TextView \"Latte breakfast\"", shown.Last());
+            Assert.Contains("order_product_customization_description_title_textview TextView \"Latte\"", shown.Last());
+            Assert.Contains("order_product_customization_description_customization_textview TextView \"Caramel, Whole milk\"", shown.Last());
+            Assert.Contains("cell_order_product_price_textview TextView \"$4.60\"", shown.Last());
             Assert.DoesNotContain("AlertDialogFragment", AppHost.Screens(output));
             Assert.DoesNotContain("# error", output);
         }
