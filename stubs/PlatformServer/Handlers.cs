@@ -749,12 +749,14 @@ namespace WelneRo.Stubs.PlatformServer
             var options = new[] { "additions", "customizations", "modifiers" }.SelectMany(k => o[k] is JsonArray a ? a : new JsonArray())
                 .Select(m => (long.Parse(Call.Text(m, "optionId", "modifierId", "id"), CultureInfo.InvariantCulture), m["quantity"]?.GetValue<int>() ?? 1));
             var size = Call.Text(o, "size", "sizeId");
-            var combo = o["childProducts"] is JsonArray { Count: > 0 } ? null : c.Store.Combo(c.Brand, Call.Text(o, "productId"));
+            var productId = Call.Text(o, "productId");
+            var name = Call.Text(o, "name");
+            var combo = o["childProducts"] is JsonArray { Count: > 0 } ? null : c.Store.Combo(c.Brand, productId);
             return new Line
             {
-                CartProductId = cartProductId, ProductId = combo != null ? Store.ComboItems(combo)[0][0] : long.Parse(Call.Text(o, "productId"), CultureInfo.InvariantCulture),
+                CartProductId = cartProductId, ProductId = combo != null ? Store.ComboItems(combo)[0][0] : long.Parse(productId, CultureInfo.InvariantCulture),
                 Quantity = o["quantity"]?.GetValue<int>() ?? 1, SizeId = string.IsNullOrEmpty(size) ? null : long.Parse(size, CultureInfo.InvariantCulture),
-                SpecialInstructions = Call.Text(o, "specialInstructions"), Modifiers = options.ToList(), Name = combo != null && Call.Text(o, "name") == (string)combo["name"] ? null : Call.Text(o, "name"),
+                SpecialInstructions = Call.Text(o, "specialInstructions"), Modifiers = options.ToList(), Name = combo != null && name == (string)combo["name"] ? null : name,
                 Children = (o["childProducts"] as JsonArray ?? new JsonArray()).Select(child => ReadLine(c, child, 0)).ToList(),
             };
         }
