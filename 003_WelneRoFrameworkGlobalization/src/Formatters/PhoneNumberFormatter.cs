@@ -25,7 +25,7 @@ namespace WelneRo.Framework.Globalization.Formatters
             var cleanText = CleanFormattedPhone(phoneNumberInput);
 
             var regex = new Regex(Regex.Escape(PlaceholderMark));
-            foreach (var character in cleanText)
+            foreach (var character in cleanText ?? string.Empty)
             {
                 // The count of 1 replaces only the first remaining placeholder per character;
                 // characters beyond ten have no placeholder and are dropped.
@@ -38,8 +38,8 @@ namespace WelneRo.Framework.Globalization.Formatters
 
             foreach (var separator in Separators)
             {
-                // Order matters: "-" and then " " are checked, so "(123) 456-" loses the dash and
-                // "(123) " loses the space, leaving "(123)".
+                // Order matters: "-", " " and ")" are checked, so "(123) 456-" loses the dash and
+                // "(123) " loses the space and ")", leaving "(123", which a backspace can shorten.
                 if (formattedPhoneNumber.EndsWith(separator, StringComparison.CurrentCulture))
                 {
                     formattedPhoneNumber = formattedPhoneNumber.Remove(formattedPhoneNumber.LastIndexOf(separator, StringComparison.CurrentCulture));
