@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using FlexiMvvm.Commands;
 using FlexiMvvm.Operations;
 using WelneRo.Framework.HealthCheck;
+using WelneRo.Framework.Localization;
 using WelneRo.Framework.Navigation;
 using WelneRo.Framework.Operations;
 using WelneRo.Framework.Views;
@@ -89,9 +90,9 @@ namespace WelneRo.Framework.Maintenance.Views
         {
             base.Initialize(parameters, recreated);
 
-            // Uses the parameters' description, so this assumes parameters are present even on
-            // recreate; the command is wired as the retry action.
-            EmptyStateViewModel = _emptyStateFactory.CreateMaintenanceEmptyState(parameters.Description, CheckHealthCommand);
+            // Uses the parameters' description, or the default maintenance message when the
+            // parameters are not restored; the command is wired as the retry action.
+            EmptyStateViewModel = _emptyStateFactory.CreateMaintenanceEmptyState(parameters?.Description ?? CoreStrings.Maintenance_Error, CheckHealthCommand);
         }
 
         /// <inheritdoc />
