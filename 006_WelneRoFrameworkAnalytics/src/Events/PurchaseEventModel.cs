@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using WelneRo.Framework.Analytics.AppInsights;
@@ -242,9 +243,9 @@ namespace WelneRo.Framework.Analytics.Events
 
             appInsightsEvent.Parameters.TrySetIfJsonValueIsNotNullOrWhiteSpace(AppInsightsEventParamName.Items, eventParams);
 
-            // Value.ToString() uses the current culture, so 12.5 can become "12,5" on some
-            // devices.
-            appInsightsEvent.Parameters.SetProperty(AppInsightsEventParamName.Value, Value.ToString());
+            // Value is formatted with the invariant culture, so 12.5 is sent as "12.5" on every
+            // device.
+            appInsightsEvent.Parameters.SetProperty(AppInsightsEventParamName.Value, Value.ToString(CultureInfo.InvariantCulture));
             
             appInsightsEvent.Parameters.Set(AppInsightsEventParamName.Affiliation, Affiliation,
                 AnalyticsEventParamValueFormatter.WrapInFourCurlyBraces);
