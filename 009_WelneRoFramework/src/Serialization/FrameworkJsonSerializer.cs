@@ -16,6 +16,11 @@ namespace WelneRo.Framework.Serialization
 
         public static T Deserialize<T>(string value)
         {
+            if (string.IsNullOrEmpty(value))
+            {
+                return default(T);
+            }
+
             return JsonConvert.DeserializeObject<T>(value.SelfOrEmpty());
         }
     }
