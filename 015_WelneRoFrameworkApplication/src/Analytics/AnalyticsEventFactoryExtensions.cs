@@ -53,7 +53,7 @@ namespace WelneRo.Framework.Application.Analytics
             // Both calls are skipped for a null event, and the chain's result is discarded, so the
             // original reference is returned.
             analyticsEvent?.AddContentParameters(contentType)
-                .AddEventNameParameters(itemName);
+                .AddItemNameParameters(itemName);
             return analyticsEvent;
         }
 
