@@ -15,6 +15,8 @@ namespace WelneRo.Framework.Core.Services.Authentication
         private readonly IRefreshTokenInvoker _refreshTokenInvoker;
         private readonly ISessionInfoContainer _sessionInfoContainer;
         private readonly ILogger _logger;
+        private readonly object _refreshLock = new object();
+        private Task<bool> _refreshTask;
 
         public PlatformTokenRefreshStrategy(IRefreshTokenInvoker refreshTokenInvoker, ILoggerFactory loggerFactory, ISessionInfoContainer sessionInfoContainer)
         {
@@ -25,7 +27,17 @@ namespace WelneRo.Framework.Core.Services.Authentication
 
         public async Task<bool> TryRefreshSessionAsync(SessionInfo session)
         {
-            return await Task.Run(
+            if (session?.RefreshToken == null)
+            {
+                return false;
+            }
+
+            Task<bool> refreshTask;
+            lock (_refreshLock)
+            {
+                if (_refreshTask == null || _refreshTask.IsCompleted)
+                {
+                    _refreshTask = Task.Run(
                     async () =>
                     {
                         // A null session, or one without a refresh token, returns false without
@@ -48,8 +60,13 @@ namespace WelneRo.Framework.Core.Services.Authentication
                         }
 
                         return false;
-                    })
-                .ConfigureAwait(false);
+                    });
+                }
+
+                refreshTask = _refreshTask;
+            }
+
+            return await refreshTask.ConfigureAwait(false);
         }
     }
 }
