@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using WelneRo.Framework.Core.Services.Order.Models;
 
 namespace WelneRo.Framework.Core.Services.ComboBundle
@@ -24,9 +25,10 @@ namespace WelneRo.Framework.Core.Services.ComboBundle
                 extensions.TryGetValue("bundleimageurl", out var image);
                 extensions.TryGetValue("bundlecost", out var costString);
                 double? cost = null;
-                // Cost stays null when the key is missing or not numeric; parsing uses the current
-                // culture, so "4.99" may fail under a comma-decimal culture.
-                if (double.TryParse(costString, out var costDouble))
+                // Cost stays null when the key is missing or not numeric; parsing uses the invariant
+                // culture, so "4.99" reads the same under every device culture.
+                if (double.TryParse(costString, NumberStyles.Float | NumberStyles.AllowThousands,
+                    CultureInfo.InvariantCulture, out var costDouble))
                 {
                     cost = costDouble;
                 }
