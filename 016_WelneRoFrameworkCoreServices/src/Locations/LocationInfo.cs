@@ -224,7 +224,7 @@ namespace WelneRo.Framework.Core.Services.Locations
                 return false;
             }
 
-            return obj is Location objAsParent && Equals(this, objAsParent);
+            return obj is Location objAsParent && Equals(this, objAsParent.LocationInfo);
         }
 
         /// <summary>
