@@ -155,9 +155,9 @@ namespace WelneRo.Framework.Core.Services.Locations
                         var distanceUnitMode = DistanceUnitMode.Imperial;
                         if (distanceUnitMode == DistanceUnitMode.Imperial)
                         {
-                            // The radius arrives in kilometres and is converted to miles with the
-                            // fraction truncated, so 5 km becomes 3, and 1 km becomes 0.
-                            radius = (int)DistanceConverter.GetMilesFromKilometers(radius);
+                            // The radius arrives in kilometres and is converted to miles rounded
+                            // up, so 5 km becomes 4, and 1 km becomes 1.
+                            radius = (int)Math.Ceiling(DistanceConverter.GetMilesFromKilometers(radius).Value);
                         }
 
                         var distanceUnit = DistanceConverter.GetUnitModeCode(distanceUnitMode);
