@@ -60,7 +60,7 @@ namespace WelneRo.Framework.Core.Services.Menu
                 // Next(n) returns a value from 0 to n−1. For example, with 5 products the index is
                 // 0 to 4.
                 int rndIndex = _rnd.Next(products.Count);
-                var randItem = products.ElementAt(rndIndex);
+                var randItem = products.ElementAtOrDefault(rndIndex);
 
                 return randItem;
             }, cancellationToken).ConfigureAwait(false);
