@@ -18,8 +18,11 @@ namespace WelneRo.Framework.Core.Services.Menu
             ColorHex = colorHex;
         }
 
+        [DataMember]
         public string Key { get; set; }
+        [DataMember]
         public string Text { get; set; }
+        [DataMember]
         public string ColorHex { get; set; }
     }
 }
