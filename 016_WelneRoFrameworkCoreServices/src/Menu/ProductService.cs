@@ -54,9 +54,11 @@ namespace WelneRo.Framework.Core.Services.Menu
 
                 try
                 {
-                    // comboBundleTypeId is not part of the key, so a product cached under one
-                    // bundle type is returned for any other.
-                    var key = GenerateCacheKey(restaurantId, productId);
+                    // comboBundleTypeId, when given, is part of the key, so each bundle type
+                    // variant is cached separately.
+                    var key = comboBundleTypeId == null
+                        ? GenerateCacheKey(restaurantId, productId)
+                        : $"{GenerateCacheKey(restaurantId, productId)}|{comboBundleTypeId}";
                     var product = await ProductCache.GetAsync<TProduct>(key);
                     if (product == null)
                     {
