@@ -27,7 +27,7 @@ namespace WelneRo.Framework.Core.Services.Order
 
             // We need to call `Replay` + `RefCount` because otherwise each new subscription will spawn another request to IUserContextContainer
             CheckoutOrderChanged = _orderModeSubject
-                .Merge(Observable.FromAsync(GetCheckoutOrderAsync))
+                .Merge(Observable.FromAsync(GetCheckoutOrderAsync).Catch(Observable.Empty<CheckoutOrder>()))
                 .OnErrorResumeNext(Observable.Return<CheckoutOrder>(null))
                 .Replay(1)
                 .RefCount();
