@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using WelneRo.Framework.Domain.Utils;
 using WelneRo.Framework.Resources;
@@ -37,11 +38,11 @@ namespace WelneRo.Framework.Core.Services.Order.Models
 
       public bool TryGetMinSubtotalForDeliveryValidationMessage(out string message)
       {
-         // The message text must parse as a double under the current culture, or double.Parse
-         // throws.
+         // The message text is parsed as a double under the invariant culture; if it does not
+         // parse, no message is produced.
          var validationMessage = ValidationMessages.FirstOrDefault(validationMessage => validationMessage.Code == MinSubtotalForDeliveryCode);
-         message = validationMessage != null
-            ? string.Format(Strings.Cart_MinSubtotalForDeliveryFormat, PriceFormatter.FormatPrice(double.Parse(validationMessage.Message)))
+         message = validationMessage != null && double.TryParse(validationMessage.Message, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var amount)
+            ? string.Format(Strings.Cart_MinSubtotalForDeliveryFormat, PriceFormatter.FormatPrice(amount))
             : string.Empty;
 
          // True only when a formatted message was produced.
