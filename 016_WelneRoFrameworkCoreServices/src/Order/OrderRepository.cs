@@ -38,8 +38,7 @@ namespace WelneRo.Framework.Core.Services.Order
 
             // We need to call `Replay` + `RefCount` because otherwise each new subscription will spawn another request to IUserContextContainer
             OrderChanged = _orderModeSubject
-                .Merge(Observable.FromAsync(GetOrderAsync))
-                .OnErrorResumeNext(Observable.Return<Models.Order>(null))
+                .Merge(Observable.FromAsync(GetOrderAsync).OnErrorResumeNext(Observable.Return<Models.Order>(null)))
                 .Replay(1)
                 .RefCount();
         }
