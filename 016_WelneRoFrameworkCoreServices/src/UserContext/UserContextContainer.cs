@@ -26,7 +26,7 @@ namespace WelneRo.Framework.Core.Services.UserContext
         private readonly ISecureStorage _secureStorage;
         private readonly IEncryptionKeyProvider _encryptionKeyProvider;
         /// <summary>
-        /// Reads share the lock and writes are exclusive. The whole body runs under it, so helpers
+        /// Reads and writes both hold it exclusively. The whole body runs under it, so helpers
         /// must not take it again.
         /// </summary>
         private readonly AsyncReaderWriterLock _lock = new AsyncReaderWriterLock();
@@ -66,7 +66,7 @@ namespace WelneRo.Framework.Core.Services.UserContext
             // Task.Run moves the storage and deserialization work off the caller's thread.
             return await Task.Run(async () =>
             {
-                using (await _lock.ReaderLockAsync())
+                using (await _lock.WriterLockAsync())
                 {
                     try
                     {
@@ -148,7 +148,7 @@ namespace WelneRo.Framework.Core.Services.UserContext
             using (await _lock.WriterLockAsync())
             {
                 // Removal happens under the writer lock, while the internal version can run inside
-                // GetDataAsync's reader lock.
+                // GetDataAsync's writer lock.
                 await RemoveInternalAsync(key);
             }
         }
