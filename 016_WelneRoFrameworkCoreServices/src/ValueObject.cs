@@ -63,7 +63,8 @@ namespace WelneRo.Framework.Core.Services
             var otherValues = other.GetAtomicValues().GetEnumerator();
             // Both sequences are advanced together; a difference in length is caught after the
             // loop.
-            while (thisValues.MoveNext() && otherValues.MoveNext())
+            bool thisHasValue, otherHasValue;
+            while ((thisHasValue = thisValues.MoveNext()) & (otherHasValue = otherValues.MoveNext()))
             {
                 if (ReferenceEquals(thisValues.Current, null) ^
                     ReferenceEquals(otherValues.Current, null))
@@ -79,7 +80,7 @@ namespace WelneRo.Framework.Core.Services
             }
             // Equal only if both sequences ended at the same time, so (1, 2) differs from (1, 2,
             // 3).
-            return !thisValues.MoveNext() && !otherValues.MoveNext();
+            return !thisHasValue && !otherHasValue;
         }
 
         /// <summary>
