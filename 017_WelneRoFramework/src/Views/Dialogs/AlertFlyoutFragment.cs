@@ -79,6 +79,7 @@ namespace WelneRo.Framework.Views.Dialogs
         
           public Task ShowAsync(FragmentManager manager, string tag)
         {
+            _taskCompletionSource?.TrySetResult(false);
             _taskCompletionSource = new TaskCompletionSource<bool>();
 
             // Commits even after the activity saved its state, so this can run from late-resuming
@@ -105,7 +106,7 @@ namespace WelneRo.Framework.Views.Dialogs
         private void Close()
         {
             // The result is set before Dismiss, so the awaiting code sees true.
-            _taskCompletionSource?.SetResult(true);
+            _taskCompletionSource?.TrySetResult(true);
             Dismiss();
         }
     }
