@@ -122,15 +122,15 @@ namespace WelneRo.Framework.Views.Dialogs
 
         void AcceptButton_Click(object sender, System.EventArgs e)
         {
-            // SetResult throws if the task already has a result, so a second tap before dismissal
-            // would throw here.
-            _taskCompletionSource?.SetResult(true);
+            // TrySetResult, because a second tap before dismissal finds the task already
+            // completed.
+            _taskCompletionSource?.TrySetResult(true);
             DismissAllowingStateLoss();
         }
 
         void Cancel()
         {
-            _taskCompletionSource?.SetResult(false);
+            _taskCompletionSource?.TrySetResult(false);
             DismissAllowingStateLoss();
         }
     }
