@@ -143,14 +143,14 @@ namespace WelneRo.Framework.Views.Dialogs
         {
             // The result is set before dismissing. Dismissing allows state loss, so it also works
             // after the activity saved its state.
-            _taskCompletionSource?.SetResult(Option1Index);
+            _taskCompletionSource?.TrySetResult(Option1Index);
             DismissAllowingStateLoss();
         }
 
         private void Option2Button_Click(object sender, EventArgs e)
         {
             // The result is set before dismissing, the same as for option 1.
-            _taskCompletionSource?.SetResult(Option2Index);
+            _taskCompletionSource?.TrySetResult(Option2Index);
             DismissAllowingStateLoss();
         }
     }
