@@ -80,7 +80,10 @@ namespace WelneRo.Framework.Views
         /// </summary>
         private void Initialize(IAttributeSet attrs = null)
         {
-            Inflate(Context, Resource.Layout.text_input_layout, this);
+            if (FindViewById(Resource.Id.text_input_layout_title_text_view) == null)
+            {
+                Inflate(Context, Resource.Layout.text_input_layout, this);
+            }
 
             TitleTextView = FindViewById<TextView>(Resource.Id.text_input_layout_title_text_view);
             EditTextContainerLayout = FindViewById<FrameLayout>(Resource.Id.text_input_layout_edit_text_container_layout);
@@ -286,7 +289,7 @@ namespace WelneRo.Framework.Views
         public void SetButtonVisibility(ViewStates visibility)
         {
             ButtonVisibility = visibility;
-            Button.Visibility = visibility;
+            UpdateChildrenVisibility();
         }
 
         private void UpdateChildrenHint()
