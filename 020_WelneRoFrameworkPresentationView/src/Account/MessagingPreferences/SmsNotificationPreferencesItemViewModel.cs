@@ -12,10 +12,18 @@ namespace WelneRo.Framework.Presentation.Views.Account.MessagingPreferences
 		}
 
 		/// <summary>
-		/// Overrides with a getter only, so the setter inherited from the base still applies when
-		/// assigning through the base type.
+		/// Overrides both accessors, so assigning through the base type also keeps the
+		/// description in step with the state.
 		/// </summary>
-		public override bool IsChecked => base.IsChecked;
+		public override bool IsChecked
+		{
+			get => base.IsChecked;
+			set
+			{
+				base.IsChecked = value;
+				SyncDescriptionWithState();
+			}
+		}
 
 		void SyncDescriptionWithState()
 		{
