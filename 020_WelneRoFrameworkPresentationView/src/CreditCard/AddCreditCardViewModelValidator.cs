@@ -65,7 +65,7 @@ namespace WelneRo.Framework.Presentation.Views.CreditCard
             var provider = new CultureInfo(CultureInfo.CurrentCulture.LCID);
             // A two-digit year is mapped to a century by the culture calendar's two-digit year
             // rule.
-            var expiry = DateTime.ParseExact(expiryText, "MM/yy", provider);
+            var expiry = DateTime.ParseExact(expiryText, "MM'/'yy", provider);
             if (expiry.Year == DateTime.Now.Year)
             {
                 return expiry.Month >= DateTime.Now.Month;
