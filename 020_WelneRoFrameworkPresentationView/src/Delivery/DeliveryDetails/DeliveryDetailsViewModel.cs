@@ -276,8 +276,8 @@ namespace WelneRo.Framework.Presentation.Views.Delivery.DeliveryDetails
         }
 
         /// <summary>
-        /// Only New mode fills the request id, store and coordinates; in Update mode they stay null
-        /// or zero, so the order written later gets an empty store and a null request id key.
+        /// Only New mode fills the store and coordinates; in Update mode they stay null or zero,
+        /// so the order written later gets an empty store.
         /// </summary>
         private void SetupNewDeliveryAddressParameters(DeliveryDetailsParameters parameters)
         {
@@ -300,6 +300,8 @@ namespace WelneRo.Framework.Presentation.Views.Delivery.DeliveryDetails
         /// </summary>
         private void SetupUpdateDeliveryAddressParameters(DeliveryDetailsParameters parameters)
         {
+            RequestId = parameters.RequestId;
+
             ApartmentItemViewModel.Text = parameters.Apartment;
             FloorItemViewModel.Text = parameters.Floor;
             BuildingNameItemViewModel.Text = parameters.BuildingName;
