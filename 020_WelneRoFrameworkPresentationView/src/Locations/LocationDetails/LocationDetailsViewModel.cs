@@ -414,11 +414,8 @@ namespace WelneRo.Framework.Presentation.Views.Locations.LocationDetails
 
       public override async Task InitializeAsync(LocationDetailsParameters parameters, bool recreated)
       {
-        // The interactor initialisation dereferences parameters before the null check, so a null
-        // parameters object throws here rather than returning early.
+        // A null parameters object returns early, before the interactor is initialised.
         await base.InitializeAsync(parameters, recreated);
-
-        _selectLocationInteractor.Initialize(this, parameters.OrderType, parameters.SelectOptions);
 
         Title = Strings.LocationDetails_Title_Text;
 
@@ -426,6 +423,8 @@ namespace WelneRo.Framework.Presentation.Views.Locations.LocationDetails
         {
           return;
         }
+
+        _selectLocationInteractor.Initialize(this, parameters.OrderType, parameters.SelectOptions);
 
         LocationId = parameters.LocationId;
         LocationExternalId = parameters.ExternalId;
@@ -534,7 +533,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations.LocationDetails
         // LocationInfo are skipped. An empty list clears the favourite state.
         var isFavourite = favoriteLocationResult.Any(location =>
             location?.LocationInfo != null
-            && (location.LocationInfo.LocationId == locationId || location.LocationInfo.ExternalId == externalId));
+            && (location.LocationInfo.LocationId == locationId || (externalId != null && location.LocationInfo.ExternalId == externalId)));
 
         IsFavoriteLocation = isFavourite;
             
