@@ -74,8 +74,8 @@ namespace WelneRo.Framework.Presentation.Views.Locations
         }
 
         /// <summary>
-        /// The date passed in replaces the field's default, but only after the chained constructor
-        /// has already built CurrentWorkTimeString with the default date.
+        /// The date passed in replaces the field's default, and CurrentWorkTimeString, which the
+        /// chained constructor built with the default date, is built again with it.
         /// </summary>
         private LocationInfoViewModel(
             long locationId,
@@ -110,9 +110,10 @@ namespace WelneRo.Framework.Presentation.Views.Locations
                 supportedDeliveryModes,
                 workingHours)
         {
-            // This value only affects later calls that read it; the hours string built in the
-            // chained constructor used the default date.
+            // The hours string built in the chained constructor used the default date, so it is
+            // built again with this value.
             _locationDateTime = locationDateTime;
+            CurrentWorkTimeString = GetCurrentWorkHoursStateString(_workingHours);
         }
 
         public long Id
