@@ -381,10 +381,10 @@ namespace WelneRo.Framework.Presentation.Views.Locations.LocationList
                    .ToList();
             }
 
-            // Only additions are detected here. Favourites that were removed, or a change to an
-            // empty list, count as a change only when some new Id is missing from the previous
-            // set, so a pure removal leaves the displayed group as it was.
-            var hasLocationsChanged = favoriteLocations.Except(_favoriteLocations, new LocationIdEqualityComparer()).ToList().Any();
+            // Additions and removals are both detected here by comparing Ids in each direction,
+            // so a change to an empty list also counts as a change.
+            var hasLocationsChanged = favoriteLocations.Except(_favoriteLocations, new LocationIdEqualityComparer()).ToList().Any()
+                || _favoriteLocations.Except(favoriteLocations, new LocationIdEqualityComparer()).ToList().Any();
 
             if (!hasLocationsChanged)
             {
