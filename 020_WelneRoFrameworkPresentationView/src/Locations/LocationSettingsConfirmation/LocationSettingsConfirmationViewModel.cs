@@ -257,9 +257,10 @@ namespace WelneRo.Framework.Presentation.Views.Locations.LocationSettingsConfirm
 			var title = HasConfirmationAction ? Strings.LocationConfirmation_Title_Text : Strings.LocationConfirmation_OrderDetails_Title;
 			var subtitle = string.Empty;
 			
-			// Only the dispatch branch fills the delivery-to section and sets IsDispatch;
-			// IsDispatch is never reset to false, so a later non-dispatch state keeps the earlier
-			// value.
+			// Only the dispatch branch fills the delivery-to section; IsDispatch and the table
+			// number availability are reset for every state before the branches run.
+			IsDispatch = deliveryMode == DeliveryMode.Dispatch;
+			LocationSettingsConfirmationTableNumberViewModel.SetAvailability(false);
 			if (deliveryMode == DeliveryMode.Dispatch)
 			{
 				deliveryFromHeader = Strings.LocationConfirmation_DeliveryFrom_Title;
@@ -276,7 +277,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations.LocationSettingsConfirm
 				deliveryFromHeader = Strings.LocationConfirmation_DeliveryFrom_TableSide_Title;
 
 				// The table number section is filled only when a number exists; an empty number
-				// leaves whatever the section showed before.
+				// leaves the section unavailable.
 				if (!string.IsNullOrEmpty(OrderingState.DeliveryInfo?.TableSideInfo?.TableNumber))
 				{
 					LocationSettingsConfirmationTableNumberViewModel.SetAvailability(true);
