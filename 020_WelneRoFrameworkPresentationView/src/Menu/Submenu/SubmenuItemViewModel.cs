@@ -88,11 +88,12 @@ namespace WelneRo.Framework.Presentation.Views.Menu.Submenu
 		/// </summary>
 		public static SubmenuItemViewModel Create(MenuItem menuItem)
 		{
-			// When the menu item has no Items, this is null and is passed as such to AddRange in
+			// When the menu item has no Items, an empty sequence is passed to AddRange in
 			// the constructor.
 			var items = menuItem.Items?
 									.Where(x => x.Type == Core.Services.Menu.MenuItemType.Product)
-									.Select(m => SubmenuProductItemViewModel.Create(m, menuItem.Product?.Name));
+									.Select(m => SubmenuProductItemViewModel.Create(m, menuItem.Product?.Name))
+									?? Enumerable.Empty<SubmenuProductItemViewModel>();
 
 			return new SubmenuItemViewModel(menuItem.Id, menuItem.Category?.Name, false, items);
 		}
