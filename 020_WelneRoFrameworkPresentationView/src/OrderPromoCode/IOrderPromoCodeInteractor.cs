@@ -20,7 +20,10 @@ namespace WelneRo.Framework.Presentation.Views.OrderPromoCode
             ICollection<IDisposable> lifecycleDisposable,
             CancellationToken lifecycleCancellationToken);
 
-        Task ApplyPromoCode(Order order);
+        /// <summary>
+        /// True when the promo code screen was opened; its result comes back later.
+        /// </summary>
+        Task<bool> ApplyPromoCode(Order order);
         /// <summary>
         /// Removing needs only the order id, while applying takes the whole order.
         /// </summary>

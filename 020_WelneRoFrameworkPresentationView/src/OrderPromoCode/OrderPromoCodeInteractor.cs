@@ -65,9 +65,9 @@ namespace WelneRo.Framework.Presentation.Views.OrderPromoCode
             _lifecycleViewModel = new WeakReference<ILifecycleViewModelWithResultHandler>(viewModel);
         }
 
-        public async Task ApplyPromoCode(Core.Services.Order.Models.Order? order)
+        public async Task<bool> ApplyPromoCode(Core.Services.Order.Models.Order? order)
         {
-            if (order == null) return;
+            if (order == null) return false;
             
             // Applying a code discards an applied reward, so the user must confirm first;
             // cancelling leaves the order unchanged.
@@ -81,7 +81,7 @@ namespace WelneRo.Framework.Presentation.Views.OrderPromoCode
 
                 if (!result)
                 {
-                    return;
+                    return false;
                 }
             }
             
@@ -95,8 +95,10 @@ namespace WelneRo.Framework.Presentation.Views.OrderPromoCode
                     title:Strings.PromoCode_DiscountCode_Title,
                     hint: Strings.PromoCode_DiscountCode_Field_Placeholder,
                     orderId: order.Id));
+                return true;
             }
 
+            return false;
         }
         
         public async Task RemovePromoCode(string orderId)

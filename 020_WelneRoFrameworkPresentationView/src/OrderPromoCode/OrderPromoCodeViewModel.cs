@@ -65,7 +65,7 @@ namespace WelneRo.Framework.Presentation.Views.OrderPromoCode
 
         /// <summary>
         /// The command is disabled while _isInvoked is true, which blocks repeated taps until a
-        /// result arrives in HandleAsync.
+        /// result arrives in HandleAsync, or until the action ends when it opened no screen.
         /// </summary>
         public Command PromocodeCommand => CommandProvider.GetForAsync(PromocodeAction, () => !_isInvoked);
 
@@ -101,10 +101,11 @@ namespace WelneRo.Framework.Presentation.Views.OrderPromoCode
             {
                 // A null order id makes RemovePromoCode return without doing anything.
                 await _promoCodeButtonInteractor.RemovePromoCode(_order?.Id);
+                _isInvoked = false;
             }
             else
             {
-                await _promoCodeButtonInteractor.ApplyPromoCode(_order);
+                _isInvoked = await _promoCodeButtonInteractor.ApplyPromoCode(_order);
             }
         }
 
