@@ -266,6 +266,12 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderProducts
 
 				_enableProductCustomTag = value;
 				RaisePropertyChanged(nameof(EnableProductCustomTag));
+
+				if (OrderProduct?.ChildProducts != null && OrderProduct.ChildProducts.Any())
+				{
+					Products.Clear();
+					Products.AddRange(MapProducts(OrderProduct.ChildProducts, OrderProduct.SpecialInstructions));
+				}
 			}
 		}
 
