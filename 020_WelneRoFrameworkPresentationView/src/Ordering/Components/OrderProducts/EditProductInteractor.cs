@@ -201,18 +201,22 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderProducts
         }
 
         /// <summary>
-        /// This code assumes the line exists and has a non-null Modifiers collection. If no product
-        /// matches CartProductId, orderProducts is null and the next line throws.
+        /// Returns quietly when no product matches CartProductId. A line without modifiers opens
+        /// with none.
         /// </summary>
         protected virtual void HandleProductEdit(ProductItemViewModel orderProductItem, Order order)
         {
             if (_lifecycleViewModel.TryGetTarget(out var lifecycleViewModel))
             {
-                // This code assumes the line exists and has a non-null Modifiers collection. If no
-                // product matches CartProductId, orderProducts is null and the next line throws.
+                // Nothing opens when no product matches CartProductId.
                 var orderProducts = order.Products.FirstOrDefault(p => p.CartProductId == orderProductItem.CartProductId);
 
-                var modifiers = orderProducts.Modifiers.Select(m => m.ModifierId).ToArray();
+                if (orderProducts == null)
+                {
+                    return;
+                }
+
+                var modifiers = orderProducts.Modifiers?.Select(m => m.ModifierId).ToArray();
 
                 var productDetailsParameters = new ProductDetailsParameters(
                     orderProductItem.Id,
