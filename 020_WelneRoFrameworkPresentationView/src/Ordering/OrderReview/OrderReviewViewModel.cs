@@ -600,7 +600,9 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderReview
             // Validation forces a fresh server read (preferFromCache false) so checkout is judged
             // on current data; the callback only runs on success, so any handled error leaves the
             // user on this screen.
-            await TryUpdateCheckoutInfoIfNeededAsync(true, CancellationToken.None, preferFromCache: false, async () =>
+            var isCheckoutInfoUpdated = false;
+            await TryUpdateCheckoutInfoIfNeededAsync(true, CancellationToken.None, preferFromCache: false, () => isCheckoutInfoUpdated = true);
+            if (isCheckoutInfoUpdated)
             {
                 // Order matters: Validate guards against a null checkout order before DeliveryMode
                 // is read, table-side orders skip the pickup-time dialog, and a missing
@@ -623,7 +625,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderReview
                     }
                     
                 }
-            });
+            }
         }
 
         private bool Validate()
@@ -820,7 +822,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderReview
                   .WithExpressionAsync(_ => _setOrderSpecialInstructionsCommand
                       .InvokeAsync(new SetSpecialInstructionsRequest(_checkoutOrder.Order.Id,
                           specialInstructionText)))
-                  .OnSuccess(order => this.SpecialInstructionInfoViewModel.SetSpecialInstructionText(specialInstructionText))
+                  .OnSuccess(order => this.SpecialInstructionInfoViewModel?.SetSpecialInstructionText(specialInstructionText))
                   .OnError<OrderNotFoundException>(OnOrderNotFoundError)
                   .ExecuteAsync(LifecycleCancellationToken);
         }
