@@ -45,8 +45,7 @@ namespace WelneRo.Framework.Presentation.Views.Payments.PaymentDetails
         }
 
         /// <summary>
-        /// The "default changed" notice is shown before IsSuccess is checked, so it also appears
-        /// when the response reports failure.
+        /// The "default changed" notice is shown only when the response reports success.
         /// </summary>
         public async Task<bool> ApplyDefaultPaymentMethodAsync(ApplyDefaultPaymentMethodParameters parameters, CancellationToken cancellationToken)
         {
@@ -54,7 +53,10 @@ namespace WelneRo.Framework.Presentation.Views.Payments.PaymentDetails
 
             var response = await _applyDefaultPaymentMethodCommand.InvokeAsync(request, cancellationToken);
 
-            _userInteractionService.ShowInAppMessageNotification(string.Format(Strings.PaymentDetails_DefaultPaymentMethodWasChanged_Notification_FormatText, parameters.PaymentMethodName));
+            if (response.IsSuccess)
+            {
+                _userInteractionService.ShowInAppMessageNotification(string.Format(Strings.PaymentDetails_DefaultPaymentMethodWasChanged_Notification_FormatText, parameters.PaymentMethodName));
+            }
 
             return response.IsSuccess;
         }
@@ -77,9 +79,12 @@ namespace WelneRo.Framework.Presentation.Views.Payments.PaymentDetails
 
             var request = new DeletePaymentMethodRequest(parameters.BillingAccountId);
             var response = await _deletePaymentMethodCommand.InvokeAsync(request, cancellationToken);
-            // Like the default change, the removal notice is shown whatever the response's
-            // IsSuccess says.
-            _userInteractionService.ShowInAppMessageNotification(string.Format(Strings.PaymentDetails_PaymentMethodWasRemoved_Notification_FormatText, parameters.PaymentMethodName));
+            // Like the default change, the removal notice is shown only when the response
+            // reports success.
+            if (response.IsSuccess)
+            {
+                _userInteractionService.ShowInAppMessageNotification(string.Format(Strings.PaymentDetails_PaymentMethodWasRemoved_Notification_FormatText, parameters.PaymentMethodName));
+            }
 
             return response.IsSuccess;
         }
