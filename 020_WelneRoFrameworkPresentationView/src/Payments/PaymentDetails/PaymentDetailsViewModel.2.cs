@@ -212,9 +212,10 @@ namespace WelneRo.Framework.Presentation.Views.Payments.PaymentDetails
                 }
             }
 
-            // If every account is of another type, the list ends up empty while
-            // IsPaymentMethodsAbsent stays false.
+            // If every account is of another type, the list ends up empty and
+            // IsPaymentMethodsAbsent is set to true.
             PaymentMethodsItems.ReplaceWith(items);
+            IsPaymentMethodsAbsent = items.Count == 0;
         }
 
         private void NavigateBack()
