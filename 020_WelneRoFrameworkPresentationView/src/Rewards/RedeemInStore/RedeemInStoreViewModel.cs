@@ -271,7 +271,7 @@ namespace WelneRo.Framework.Presentation.Views.Rewards.RedeemInStore
             RewardExpiresOn = parameters.RewardExpiresOn;
 
             // When the view model is recreated, the saved State already holds the loaded values,
-            // so the request is not sent again and the timer is not started again.
+            // so the request is not sent again; the timer is started again if a load had succeeded.
             if (!recreated)
             {
                 // Fills the header from the parameters first, so the screen has text while the
@@ -294,6 +294,11 @@ namespace WelneRo.Framework.Presentation.Views.Rewards.RedeemInStore
                         // TimeRemainingText stays empty and nothing ticks.
                         StartCountdownTimer();
                     });
+            }
+            else if (ExpiresOn != default(DateTime))
+            {
+                TimeRemainingText = GetTimeRemainingText(ExpiresOn);
+                StartCountdownTimer();
             }
         }
 
