@@ -177,7 +177,7 @@ namespace WelneRo.Framework.Presentation.Views.Rewards.RedeemReward
 
         /// <summary>
         /// Called when input finishes. An amount above the balance is replaced with the balance. A
-        /// valid amount is rewritten in invariant form. Anything that cannot be parsed clears the
+        /// valid amount is rewritten in current-culture form. Anything that cannot be parsed clears the
         /// field.
         /// </summary>
         private void FinishInput()
@@ -196,7 +196,7 @@ namespace WelneRo.Framework.Presentation.Views.Rewards.RedeemReward
                 // Clearing first makes the next assignment differ from the current text, so the
                 // setter runs and raises its notifications even when the text would not change.
                 EnteringAmount = string.Empty;
-                EnteringAmount = parseEnteringAmount.ToString(CultureInfo.InvariantCulture);
+                EnteringAmount = parseEnteringAmount.ToString(CultureInfo.CurrentCulture);
                 return;
             }
             EnteringAmount = string.Empty;
