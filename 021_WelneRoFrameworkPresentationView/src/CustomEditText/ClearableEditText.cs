@@ -61,11 +61,11 @@ namespace WelneRo.Framework.Presentation.Views.CustomEditText
             try
             {
                 EditText.Hint = styleAttributes.GetString(Resource.Styleable.ClearableEditText_android_hint);
-                // A missing attribute falls back to 0 for input type, IME options and next-focus
-                // id.
-                EditText.InputType = (InputTypes)styleAttributes.GetInt(Resource.Styleable.ClearableEditText_android_inputType, 0);
-                EditText.ImeOptions = (Android.Views.InputMethods.ImeAction)styleAttributes.GetInt(Resource.Styleable.ClearableEditText_android_imeOptions, 0);
-                EditText.NextFocusDownId = styleAttributes.GetInt(Resource.Styleable.ClearableEditText_android_nextFocusDown, 0);
+                // A missing attribute keeps the inner field's current input type and IME options,
+                // and falls back to 0 for the next-focus id.
+                EditText.InputType = (InputTypes)styleAttributes.GetInt(Resource.Styleable.ClearableEditText_android_inputType, (int)EditText.InputType);
+                EditText.ImeOptions = (Android.Views.InputMethods.ImeAction)styleAttributes.GetInt(Resource.Styleable.ClearableEditText_android_imeOptions, (int)EditText.ImeOptions);
+                EditText.NextFocusDownId = styleAttributes.GetResourceId(Resource.Styleable.ClearableEditText_android_nextFocusDown, 0);
             }
             finally
             {
