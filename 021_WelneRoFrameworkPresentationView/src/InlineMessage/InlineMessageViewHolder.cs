@@ -1,4 +1,5 @@
 using Android.Graphics;
+using Android.Util;
 using Android.Views;
 using Android.Widget;
 using FlexiMvvm.Bindings;
@@ -46,7 +47,9 @@ namespace WelneRo.Framework.Presentation.Views.InlineMessage
         {
             if (type == InlineMessageType.Error)
             {
-                return Resource.Attribute.errorColor;
+                var typedValue = new TypedValue();
+                View.Context.Theme.ResolveAttribute(Resource.Attribute.errorColor, typedValue, true);
+                return typedValue.ResourceId;
             }
             return Resource.Color.transparent;
         }
