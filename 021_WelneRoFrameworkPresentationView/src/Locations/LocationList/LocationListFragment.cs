@@ -47,9 +47,8 @@ namespace WelneRo.Framework.Presentation.Views.Locations.LocationList
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup? container, Bundle? savedInstanceState)
         {
-            // On re-creation with saved state, the retained view is returned as is. The adapter,
-            // bindings and keyboard subscription set up below then stay in place rather than being
-            // built twice.
+            // A view that is still held is returned as is. OnDestroyView releases it, so after a
+            // configuration change a fresh view is inflated for the new activity.
             if (savedInstanceState != null && RetainInstance && RootView != null)
             {
                 return RootView;
@@ -78,6 +77,12 @@ namespace WelneRo.Framework.Presentation.Views.Locations.LocationList
             ActivityIndicatorViewHolder = new ActivityIndicatorViewHolder(activityIndicatorView);
 
             return RootView;
+        }
+
+        public override void OnDestroyView()
+        {
+            base.OnDestroyView();
+            RootView = null;
         }
 
         public override void Bind(BindingSet<LocationListViewModel> bindingSet)
