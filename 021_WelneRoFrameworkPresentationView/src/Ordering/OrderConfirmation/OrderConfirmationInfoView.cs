@@ -20,7 +20,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderConfirmation
 
         /// <summary>
         /// Constructor the Xamarin runtime uses to wrap an existing Java object; it also runs
-        /// Initialize, like the other constructors.
+        /// Initialize, which then looks up the children already present instead of inflating again.
         /// </summary>
         protected OrderConfirmationInfoView(nint javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) =>
             Initialize();
@@ -55,7 +55,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderConfirmation
         {
             // With this as root the layout is attached to this LinearLayout, so each FindViewById
             // below searches its children. An id missing from the layout leaves its property null.
-            var view = Inflate(Context, Resource.Layout.order_confirmation_info, this);
+            var view = ChildCount == 0 ? Inflate(Context, Resource.Layout.order_confirmation_info, this) : this;
 
             OrderNumberTextView = view.FindViewById<TextView>(Resource.Id.order_confirmation_info_order_number_textview);
 
