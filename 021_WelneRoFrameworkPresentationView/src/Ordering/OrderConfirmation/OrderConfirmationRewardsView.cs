@@ -7,8 +7,9 @@ using WelneRo.Framework.Presentation.Views;
 namespace WelneRo.Framework.Presentation.Views.Ordering.OrderConfirmation
 {
     /// <summary>
-    /// Card that inflates order_confirmation_rewards into itself. Every constructor runs
-    /// Initialize, so RewardsButton is set however the view is created.
+    /// Card that inflates order_confirmation_rewards into itself. Every constructor except the handle
+    /// constructor runs Initialize; that one looks up the existing button, so RewardsButton is set
+    /// however the view is created.
     /// </summary>
     public class OrderConfirmationRewardsView : ContainerCardView
     {
@@ -20,7 +21,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderConfirmation
             defStyleAttr) => Initialize();
 
         protected OrderConfirmationRewardsView(nint javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) =>
-            Initialize();
+            RewardsButton = FindViewById<Button>(Resource.Id.order_confirmation_rewards_view_rewards_button);
 
         public Button RewardsButton { get; private set; }
 
