@@ -94,6 +94,7 @@ namespace WelneRo.Framework.Presentation.Views.RecentsAndFavorites
                 view.FindViewById<ScrollableAlternativeScreenStateComponent>(Resource.Id
                     .recents_favorites_guest_scrollable_alternative_screen_state_component);
             GuestStateViewHolder = new ScrollableAlternativeScreenStateComponentViewHolder(GuestStateView);
+            _titleTextView = null;
             
             return view;
         }
