@@ -82,6 +82,7 @@ namespace WelneRo.Framework.Presentation.Views.Rewards.RedeemReward
             if (currentString.Length > 7)
             {
                 s.Replace(0, s.Length(),_previousString, 0, _previousString.Length);
+                return;
             }
 
             // Text that does not parse as a number is reverted, and the remaining checks are
