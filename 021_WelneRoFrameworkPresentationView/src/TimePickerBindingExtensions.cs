@@ -36,8 +36,8 @@ namespace WelneRo.Framework.Presentation.Views
         }
         
         /// <summary>
-        /// Two-way time binding. Unlike TimeBinding, it uses Hour and Minute without any API-level
-        /// check.
+        /// Two-way time binding. Like TimeBinding, it uses CurrentHour and CurrentMinute below
+        /// API 23 (M).
         /// </summary>
         public static TargetItemBinding<TimePicker, TimeSpan> TimeAndTimeChangedBinding(
             this IItemReference<TimePicker> timePickerReference,
@@ -58,15 +58,28 @@ namespace WelneRo.Framework.Presentation.Views
                 {
                     // Reads back with zero seconds, so a bound value that has seconds will not
                     // round-trip.
-                    return new TimeSpan(timePicker.Hour, timePicker.Minute, 0);
+                    if (Build.VERSION.SdkInt >= BuildVersionCodes.M)
+                    {
+                        return new TimeSpan(timePicker.Hour, timePicker.Minute, 0);
+                    }
+
+                    return new TimeSpan(timePicker.CurrentHour.IntValue(), timePicker.CurrentMinute.IntValue(), 0);
                 },
                 setAction: (timePicker, value) =>
                 {
                     var nonNullTimePicker = timePicker.NotNull();
                     // Hour is set before Minute. Each assignment can raise TimeChanged, which can
                     // report an intermediate time back to the binding.
-                    nonNullTimePicker.Hour = value.Hours;
-                    nonNullTimePicker.Minute = value.Minutes;
+                    if (Build.VERSION.SdkInt >= BuildVersionCodes.M)
+                    {
+                        nonNullTimePicker.Hour = value.Hours;
+                        nonNullTimePicker.Minute = value.Minutes;
+                    }
+                    else
+                    {
+                        nonNullTimePicker.CurrentHour = new Java.Lang.Integer(value.Hours);
+                        nonNullTimePicker.CurrentMinute = new Java.Lang.Integer(value.Minutes);
+                    }
                 },
                 propertyName: () => $"{nameof(TimePicker.Hour)}{nameof(TimePicker.Minute)}{nameof(TimePicker.TimeChanged)}");
         }
