@@ -103,7 +103,7 @@ namespace WelneRo.Framework.Presentation.Services.FreedomPay
 
     public void OnComplete(Android.Gms.Tasks.Task completeTask)
     {
-      CanMakePayments = completeTask.IsComplete;
+      CanMakePayments = completeTask.IsSuccessful && (completeTask.Result as Java.Lang.Boolean)?.BooleanValue() == true;
       CanMakePaymentsUpdated?.Invoke(this, null);
     }
 
@@ -170,10 +170,10 @@ namespace WelneRo.Framework.Presentation.Services.FreedomPay
     {
       var baseRequest = GetBaseRequest();
 
-      // "F" gives two decimals in the current culture, so 12.5m becomes "12.50" under en-US.
+      // "F" gives two decimals in the invariant culture, so 12.5m becomes "12.50".
       baseRequest.TransactionInfo = new TransactionInfo()
       {
-        TotalPrice = total.ToString("F"),
+        TotalPrice = total.ToString("F", System.Globalization.CultureInfo.InvariantCulture),
         TotalPriceStatus = "FINAL",
         CurrencyCode = "USD",
         CountryCode = "US"
@@ -264,7 +264,7 @@ namespace WelneRo.Framework.Presentation.Services.FreedomPay
             IsSuccess = false,
             ErrorMessage = "unable to make payments"
           };
-          _authorizationComplete?.SetResult(response);
+          _authorizationComplete?.TrySetResult(response);
         }
       }
       catch (Exception e)
@@ -275,7 +275,7 @@ namespace WelneRo.Framework.Presentation.Services.FreedomPay
           ErrorMessage = "unable to make payments"
         };
         _logger.LogError(e, response.ErrorMessage);
-        _authorizationComplete?.SetResult(response);
+        _authorizationComplete?.TrySetResult(response);
       }
     }
   }
