@@ -21,12 +21,14 @@ namespace WelneRo.Framework.Views
         private View _flyoutView;
         private ActivityIndicatorView _activityIndicatorView;
         private int? _peekHeightInPoints;
+        private readonly bool _draggable;
 
         public FlyoutDialog(Context context, int themeResourceId, int? peekHeightInPoints = null, bool draggable = true)
             : base(context, Resource.Style.FrameworkFlyoutDialogTheme)
         {
             _themeResourceId = themeResourceId;
             _peekHeightInPoints = peekHeightInPoints;
+            _draggable = draggable;
         }
 
         private View FlyoutView
@@ -77,6 +79,7 @@ namespace WelneRo.Framework.Views
             BottomSheetBehavior.From((View)FlyoutView.Parent.NotNull()).PeekHeight = _peekHeightInPoints is int peekHeightInPoints
                 ? (int)(peekHeightInPoints * DeviceDisplay.MainDisplayInfo.Density)
                 : FlyoutView.Height;
+            BottomSheetBehavior.From((View)FlyoutView.Parent.NotNull()).Draggable = _draggable;
         }
 
         private void FlyoutView_Touch(object sender, View.TouchEventArgs e)

@@ -39,6 +39,7 @@ namespace Google.Android.Material.BottomSheet
         }
         public bool Hideable { get; set; } = true;
         public bool SkipCollapsed { get; set; }
+        public bool Draggable { get; set; } = true;
     }
 
     public class BottomSheetDialog : AndroidX.AppCompat.App.AppCompatDialog
