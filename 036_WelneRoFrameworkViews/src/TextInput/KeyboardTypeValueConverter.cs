@@ -16,11 +16,11 @@ namespace WelneRo.Framework.Views.TextInput
             switch (value)
             {
                 case TextInputKeyboardType.Email:
-                    // Only a variation bit, without ClassText; the class part is left as zero.
-                    return ConversionResult<InputTypes>.SetValue(InputTypes.TextVariationEmailAddress);
+                    // The variation only takes effect together with ClassText, so both bits are set.
+                    return ConversionResult<InputTypes>.SetValue(InputTypes.TextVariationEmailAddress | InputTypes.ClassText);
                 case TextInputKeyboardType.Password:
-                    // Same as Email: no ClassText bit is combined with the password variation.
-                    return ConversionResult<InputTypes>.SetValue(InputTypes.TextVariationPassword);
+                    // Same as Email: the ClassText bit is combined with the password variation.
+                    return ConversionResult<InputTypes>.SetValue(InputTypes.TextVariationPassword | InputTypes.ClassText);
                 case TextInputKeyboardType.Phone:
                     return ConversionResult<InputTypes>.SetValue(InputTypes.ClassPhone);
                 case TextInputKeyboardType.Number:
