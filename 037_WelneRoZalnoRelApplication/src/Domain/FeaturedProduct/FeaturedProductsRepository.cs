@@ -120,9 +120,9 @@ namespace WelneRo.ZalnoRel.Application.Domain.FeaturedProduct
         {
             using (await _lock.WriterLockAsync(cancellationToken).ConfigureAwait(false))
             {
-                // A faulted task is replaced so a failed request can be retried, while a finished
-                // successful one is reused.
-                if (_updateProductsTask == null || _updateProductsTask.IsFaulted)
+                // A finished task (successful, faulted or canceled) is replaced so a new request is
+                // made, while a running one is shared.
+                if (_updateProductsTask == null || _updateProductsTask.IsCompleted)
                 {
                     // The token of the first caller is captured by the shared task, so its
                     // cancellation also affects later waiters.
@@ -196,6 +196,7 @@ namespace WelneRo.ZalnoRel.Application.Domain.FeaturedProduct
                     // Both the in-memory list and the persistent entry are cleared under the write
                     // lock so no reader sees one without the other.
                     _items = null;
+                    _updateProductsTask = null;
 
                     await _cacheService.RemoveAsync(MenuCacheKey)
                         .ConfigureAwait(false);
