@@ -10,7 +10,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Concurrency
         /// </summary>
         public abstract IScheduler Dispatcher { get; }
         public IScheduler CurrentThread => CurrentThreadScheduler.Instance;
-        public IScheduler Immediate => CurrentThreadScheduler.Instance;
+        public IScheduler Immediate => ImmediateScheduler.Instance;
         public IScheduler NewThread => NewThreadScheduler.Default;
         public IScheduler ThreadPool => ThreadPoolScheduler.Instance;
         public IScheduler TaskPool => TaskPoolScheduler.Default;
