@@ -22,6 +22,16 @@ namespace WelneRo.ZalnoRel.Application.Services.Location
                 return false;
             }
 
+            if (currentDayWorkHours.OpeningTime == currentDayWorkHours.ClosingTime)
+            {
+                return true;
+            }
+
+            if (currentDayWorkHours.ClosingTime < currentDayWorkHours.OpeningTime)
+            {
+                return currentTime >= currentDayWorkHours.OpeningTime || currentTime <= currentDayWorkHours.ClosingTime;
+            }
+
             return currentTime <= currentDayWorkHours.ClosingTime && currentTime >= currentDayWorkHours.OpeningTime;
         }
     }
