@@ -273,9 +273,9 @@ using WelneRo.Framework.Logging;
 
                     if (predefinedUnitMode == DistanceUnitMode.Imperial)
                     {
-                        // The cast truncates. For example, 10 km is 6.21 miles, which is sent as
-                        // 6. A radius under about 1.6 km becomes 0.
-                        radius = (int)DistanceConverter.GetMilesFromKilometers(radius).Value;
+                        // The value is rounded up. For example, 10 km is 6.21 miles, which is sent
+                        // as 7. Any positive radius becomes at least 1.
+                        radius = (int)Math.Ceiling(DistanceConverter.GetMilesFromKilometers(radius).Value);
                     }
 
                     this._logger.LogDebug(
