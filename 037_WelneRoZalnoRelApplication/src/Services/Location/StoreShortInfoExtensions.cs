@@ -53,7 +53,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Location
             {
                 if(currentDayWorkHours.IsAlwaysOpen)
                 {
-                    earliestAvailableDateTime = currentDate.Date + currentDate.TimeOfDay.AlignTime(preparationMinutes, minuteInterval);
+                    earliestAvailableDateTime = new DateTimeOffset(currentDate.Date + currentDate.TimeOfDay.AlignTime(preparationMinutes, minuteInterval), currentDate.Offset);
                     return true;
                 }
                 else
@@ -61,7 +61,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Location
                     // Before opening, the slot is built from the opening time, not from now.
                     if (currentDate.TimeOfDay <= currentDayWorkHours.OpeningTime)
                     {
-                        earliestAvailableDateTime = currentDate.Date + currentDayWorkHours.OpeningTime.AlignTime(preparationMinutes, minuteInterval);
+                        earliestAvailableDateTime = new DateTimeOffset(currentDate.Date + currentDayWorkHours.OpeningTime.AlignTime(preparationMinutes, minuteInterval), currentDate.Offset);
                         return true;
                     }
 
@@ -71,7 +71,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Location
                     // next opening is used.
                     if (currentDate.TimeOfDay >= currentDayWorkHours.OpeningTime && aligned <= currentDayWorkHours.ClosingTime)
                     {
-                        earliestAvailableDateTime = currentDate.Date + aligned;
+                        earliestAvailableDateTime = new DateTimeOffset(currentDate.Date + aligned, currentDate.Offset);
                         return true;
                     }
                 }
@@ -80,7 +80,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Location
 
             if (storeInfo.TryGetClosestOpening(currentDate, out var closestOpeningDateTime))
             {
-                earliestAvailableDateTime = closestOpeningDateTime.Date + closestOpeningDateTime.TimeOfDay.AlignTime(preparationMinutes, minuteInterval);
+                earliestAvailableDateTime = new DateTimeOffset(closestOpeningDateTime.Date + closestOpeningDateTime.TimeOfDay.AlignTime(preparationMinutes, minuteInterval), currentDate.Offset);
                 return true;
             }
 
