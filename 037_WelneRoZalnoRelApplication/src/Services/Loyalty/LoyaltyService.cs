@@ -124,6 +124,10 @@ namespace WelneRo.ZalnoRel.Application.Services.Loyalty
                     rewards.Rewards.Where(x => x != null).Select(x => x.ToOfferInfo()).ToList(),
                     rewards.UnlockableRewards.Where(x => x != null).Select(x => x.ToRewardInfo()).ToList());
             }
+            catch (OperationCanceledException)
+            {
+                throw;
+            }
             catch (DomainException ex)
             {
                 _logger.LogError(ex, ex.FormatForLog("Failed to get loyalty checkout info"));
