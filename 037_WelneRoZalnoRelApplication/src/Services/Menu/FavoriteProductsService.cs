@@ -130,6 +130,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Menu
                 _connectivity.ThrowIfNotConnected();
 
                 var result = new List<OrderProductModel>();
+                var isSemaphoreAcquired = false;
 
                 try
                 {
@@ -151,6 +152,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Menu
                     await _updateProductsTask.ConfigureAwait(false);
 
                     await _syncSemaphore.WaitAsync().ConfigureAwait(false);
+                    isSemaphoreAcquired = true;
                     await RefreshFavoriteProductsIfNeededAsync();
 
                     cancellationToken.ThrowIfCancellationRequested();
@@ -202,7 +204,10 @@ namespace WelneRo.ZalnoRel.Application.Services.Menu
                 }
                 finally
                 {
-                    ReleaseSyncSemaphoreSafely();
+                    if (isSemaphoreAcquired)
+                    {
+                        ReleaseSyncSemaphoreSafely();
+                    }
                 }
 
                 return result;
@@ -604,9 +609,10 @@ namespace WelneRo.ZalnoRel.Application.Services.Menu
                     .GetFavoriteProductsAsync(cancellationToken)
                     .ConfigureAwait(false);
 
+                await _syncSemaphore.WaitAsync(cancellationToken).ConfigureAwait(false);
+
                 try
                 {
-                    await _syncSemaphore.WaitAsync(cancellationToken).ConfigureAwait(false);
 
                     // Checked again after acquiring the lock. If a newer refresh or an add or
                     // remove cancelled this one while it waited, its stale result is discarded.
