@@ -49,8 +49,12 @@ namespace WelneRo.ZalnoRel.Application.Services.Menu
                 var categories = await GetFeaturedProductsAsync().ConfigureAwait(false);
 
                 // Next(Count) returns 0..Count-1, so every index is valid; an empty stored list
-                // gives Next(0) = 0 and ElementAt then throws, so callers need at least one stored
-                // item.
+                // returns the default value instead of picking an element.
+                if (categories.Count == 0)
+                {
+                    return default(FeaturedProduct);
+                }
+
                 var rndIdx = _rnd.Next(categories.Count);
 
                 return categories.ElementAt(rndIdx);
