@@ -210,7 +210,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Menu
                 // There is no try here because GetMenuInternalAsync already logs failures and
                 // converts non-domain errors into MenuException.
                 var menu = await GetMenuInternalAsync(restaurantId, token).ConfigureAwait(false);
-                return GetAllProducts(menu.Categories);
+                return GetAllProducts(menu?.Categories);
 
             }, token).ConfigureAwait(false);
         }
