@@ -137,9 +137,12 @@ namespace WelneRo.ZalnoRel.Application.Services.Order
                         return true;
                     }
 
-                    // Calls GetCartIdAsync, which takes a second reader lock while this one is
-                    // still held.
-                    return !string.IsNullOrWhiteSpace(await GetCartIdAsync().ConfigureAwait(false));
+                    // Reads secure storage directly under the reader lock already held.
+                    if (_cartId == null)
+                    {
+                        _cartId = await _secureStorage.GetAsync(CartIdKey).ConfigureAwait(false);
+                    }
+                    return !string.IsNullOrWhiteSpace(_cartId);
                 }
             }).ConfigureAwait(false);
         }
