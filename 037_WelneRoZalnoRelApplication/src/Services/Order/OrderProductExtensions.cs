@@ -49,7 +49,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Order
         {
             // Size and option names are resolved from the menu product by option id; an id with no
             // match yields a null name rather than failing.
-            var sizeName = menuProduct.Sizes?.FirstOrDefault(s => s.Id == product.Size.OptionId)?.Name;
+            var sizeName = menuProduct.Sizes?.FirstOrDefault(s => s.Id == product.Size?.OptionId)?.Name;
             var modifiedCustomizations = product.Customizations?.Select(i => (
                 Option: i,
                 Name: menuProduct.Ingredients?.SelectMany(ing => ing.Replacements).FirstOrDefault(r => r.Id == i.OptionId)?.Name
