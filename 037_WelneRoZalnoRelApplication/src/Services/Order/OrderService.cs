@@ -679,6 +679,8 @@ namespace WelneRo.ZalnoRel.Application.Services.Order
 						{
 							throw new CartException(Strings.Exception_Set_Pickup_Time_Failed, httpEx);
 						}
+
+						throw;
 					}
 					catch (DomainException ex)
 					{
