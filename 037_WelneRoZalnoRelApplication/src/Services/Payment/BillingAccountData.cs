@@ -19,7 +19,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Payment
         [JsonProperty(PropertyName = "amount", Required = Required.Always)]
         public decimal Amount { get; set; }
 
-        [JsonProperty(PropertyName = "tipportion", Required = Required.Always)]
+        [JsonProperty(PropertyName = "tipportion", Required = Required.AllowNull)]
         public double? TipPortion { get; set; }
 
         [JsonProperty(PropertyName = "cardnumber")]
