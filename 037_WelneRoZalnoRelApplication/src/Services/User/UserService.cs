@@ -60,7 +60,7 @@ namespace WelneRo.ZalnoRel.Application.Services.User
               try
               {
                   var sessionInfo = await _sessionContainer.GetSessionInfoAsync().ConfigureAwait(false);
-                  return sessionInfo?.IsGuest ?? false;
+                  return sessionInfo?.IsGuest ?? true;
               }
               catch (OperationCanceledException) { throw; }
               catch (Exception ex)
@@ -320,13 +320,16 @@ namespace WelneRo.ZalnoRel.Application.Services.User
               try
               {
                   //Delete existing dietary restrictions
-                  foreach (var dietaryRestriction in userProfile.DietaryRestrictions)
+                  if (userProfile?.DietaryRestrictions != null)
                   {
-                      // Stored restrictions are enum names produced by the profile mapper, so they
-                      // parse back to the same values; an unknown name throws and is wrapped
-                      // below.
-                      var restrictionEnum = Enum.Parse<DietaryRestrictions>(dietaryRestriction);
-                      await _profileServiceApi.RemoveDietaryRestrictionAsync(restrictionEnum, cancellationToken).ConfigureAwait(false);
+                      foreach (var dietaryRestriction in userProfile.DietaryRestrictions)
+                      {
+                          // Stored restrictions are enum names produced by the profile mapper, so they
+                          // parse back to the same values; an unknown name throws and is wrapped
+                          // below.
+                          var restrictionEnum = Enum.Parse<DietaryRestrictions>(dietaryRestriction);
+                          await _profileServiceApi.RemoveDietaryRestrictionAsync(restrictionEnum, cancellationToken).ConfigureAwait(false);
+                      }
                   }
 
                   //Add new dietary restrictions
