@@ -33,11 +33,14 @@ namespace WelneRo.ZalnoRel.Droid.Infrastructure.Analytics
         {
             var isTrackingAllowed = _userTrackingService.GetUserTrackingStatus();
             
-            // When tracking is off or there is no user id, a previously set id is left in place,
-            // not cleared.
+            // When tracking is off or there is no user id, a previously set id is cleared.
             if (isTrackingAllowed && userId != null)
             {
                 firebaseAnalytics.SetUserId(userId.ToString());
+            }
+            else
+            {
+                firebaseAnalytics.SetUserId(null);
             }
         }
     }
