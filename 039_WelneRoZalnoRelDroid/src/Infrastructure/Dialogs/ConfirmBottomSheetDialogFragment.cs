@@ -83,7 +83,7 @@ namespace WelneRo.ZalnoRel.Droid.Infrastructure.Dialogs
             // This must follow SetContentView: only then is the content's parent the bottom sheet
             // container the behavior is read from.
             var bottomSheetBehavior = BottomSheetBehavior.From((View)contentView.Parent);
-            bottomSheetBehavior.PeekHeight = contentView.Height;
+            contentView.Post(() => bottomSheetBehavior.PeekHeight = contentView.Height);
 
             return dialog;
         }
