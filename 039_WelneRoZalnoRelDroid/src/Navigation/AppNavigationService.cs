@@ -146,8 +146,8 @@ namespace WelneRo.ZalnoRel.Droid.Navigation
         {
             if (NavigationViewProvider.TryGetView(fromViewModel, out INavigationView<ILifecycleViewModelWithResultHandler> navigationView))
             {
-                // Only the result type is passed here; the account parameters argument is dropped.
-                NavigateForResult<AccountActivity, Presentation.ViewModels.Account.AccountViewModelNavigateResult>(navigationView);
+                // The account parameters are passed in and a typed result comes back.
+                NavigateForResult<AccountActivity, Presentation.ViewModels.Account.AccountParameters, Presentation.ViewModels.Account.AccountViewModelNavigateResult>(navigationView, parameters);
             }
         }
 
