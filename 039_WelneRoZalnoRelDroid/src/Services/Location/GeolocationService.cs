@@ -365,9 +365,9 @@ namespace WelneRo.ZalnoRel.Droid.Services.Location
         {
             Intent intent;
 
-            // Without monitoring the problem is taken to be permission, so app details open;
-            // otherwise the device location settings open.
-            if (_locationCallback == null)
+            // Without granted permissions app details open; otherwise the device location
+            // settings open.
+            if (!AreLocationTrackingPermissionsGranted())
             {
                 intent = new Intent(Android.Provider.Settings.ActionApplicationDetailsSettings,
                     Android.Net.Uri.FromParts("package", CrossCurrentActivity.Current.AppContext.PackageName, null));
