@@ -51,10 +51,10 @@ namespace WelneRo.ZalnoRel.Droid.Views.Map.LocationsScreen
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            // When a retained instance is recreated, the existing view is returned as is.
-            // Inflation, adapter creation and event subscription therefore happen only on the
-            // first pass.
-            if (savedInstanceState != null && RetainInstance && _view != null)
+            // When a retained instance is recreated for the same context, the existing view is
+            // returned as is. Inflation, adapter creation and event subscription therefore run
+            // again only on the first pass or when the hosting context has changed.
+            if (savedInstanceState != null && RetainInstance && _view != null && _view.Context.Equals(inflater.Context))
             {
                 return _view;
             }
