@@ -69,8 +69,8 @@ namespace WelneRo.ZalnoRel.Droid.Views.MenuCategory
             bindingSet.Bind(ProductImage)
                 .For(v => v.ImagePathWithParamsBinding(new ImageBindingParams
                 {
-                    DesiredHeightPixels = (int)ItemView.Resources.NotNull().GetDimension(Resource.Dimension.menu_product_image_width),
-                    DesiredWidthPixels = (int)ItemView.Resources.NotNull().GetDimension(Resource.Dimension.menu_product_image_height),
+                    DesiredHeightPixels = (int)ItemView.Resources.NotNull().GetDimension(Resource.Dimension.menu_product_image_height),
+                    DesiredWidthPixels = (int)ItemView.Resources.NotNull().GetDimension(Resource.Dimension.menu_product_image_width),
                     IgnoreAspectRatio = true
                 }))
                 .To(vm => vm.ImageUrl);
