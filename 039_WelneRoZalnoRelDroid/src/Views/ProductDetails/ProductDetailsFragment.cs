@@ -223,7 +223,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.ProductDetails
                 .Bind(_descriptionContainerView)
                 .For(v => v.VisibilityBinding())
                 .To(vm => vm.Description)
-                .WithConversion<VisibleGoneValueConverter>();
+                .WithConversion<StringToGoneValueConverter>();
 
             bindingSet
                 .Bind(_descriptionTextView)
