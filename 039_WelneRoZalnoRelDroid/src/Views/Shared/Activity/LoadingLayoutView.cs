@@ -26,9 +26,8 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.Activity
 
         public bool IsLoading
         {
-            // The getter reads the progress bar's visibility, while the setter changes the
-            // container's, so the two can disagree.
-            get => IndicatorProgressBar.Visibility == ViewStates.Visible;
+            // The getter and the setter both use the container's visibility.
+            get => LoadingFrameLayout.Visibility == ViewStates.Visible;
             set
             {
                 LoadingFrameLayout.Visibility = value ? ViewStates.Visible : ViewStates.Gone;
