@@ -49,6 +49,8 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.Containers
 
         private void OnBottomOverlayViewTouched(object sender, View.TouchEventArgs e)
         {
+            e.Handled = false;
+
             // With nothing focused, there is no keyboard window token to hide.
             if (CurrentFocus == null)
             {
