@@ -33,6 +33,11 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.CropMvxCachedImageView
         {
             var superBoolean = base.SetFrame(l, t, r, b);
 
+            if (Drawable == null)
+            {
+                return superBoolean;
+            }
+
             var imageViewMatrix = ImageMatrix;
 
             float scale;
@@ -55,7 +60,8 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.CropMvxCachedImageView
 
             // Only the bottom slice that fits is kept. For example, a 100x200 drawable in a
             // 100x100 frame has scale 1, so the source rows used are 100 to 200.
-            var source = new RectF(0f, drawableHeight - (frameHeight / scale), drawableWidth, drawableHeight);
+            float sourceLeft = (drawableWidth - (frameWidth / scale)) / 2f;
+            var source = new RectF(sourceLeft, drawableHeight - (frameHeight / scale), sourceLeft + (frameWidth / scale), drawableHeight);
             var destination = new RectF(0f, 0f, frameWidth, frameHeight);
             imageViewMatrix.SetRectToRect(source, destination, Matrix.ScaleToFit.Fill);
 
