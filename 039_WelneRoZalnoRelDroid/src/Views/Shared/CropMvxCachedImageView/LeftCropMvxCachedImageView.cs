@@ -33,6 +33,11 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.CropMvxCachedImageView
         {
             var superBoolean = base.SetFrame(l, t, r, b);
 
+            if (Drawable == null)
+            {
+                return superBoolean;
+            }
+
             var imageViewMatrix = ImageMatrix;
 
             float scale;
@@ -52,10 +57,10 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.CropMvxCachedImageView
                 scale = (float)frameWidth / (float)drawableWidth;
             }
 
-            // The source width is the drawable width minus the scaled frame width, so what is
-            // shown depends on how much the image overflows. The Start alignment anchors it at the
+            // The source width is the frame width in drawable units, so the left portion of the
+            // image is shown. The Start alignment anchors it at the
             // left edge.
-            var source = new RectF(0f, 0f, drawableWidth - (frameWidth / scale), drawableHeight);
+            var source = new RectF(0f, 0f, frameWidth / scale, drawableHeight);
             var destination = new RectF(0f, 0f, frameWidth, frameHeight);
             imageViewMatrix.SetRectToRect(source, destination, Matrix.ScaleToFit.Start);
 
