@@ -77,7 +77,8 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.LoyaltyPoints
         private void Init(Context context)
         {
             var inflater = context.GetSystemService(Context.LayoutInflaterService) as LayoutInflater;
-            inflater.Inflate(Resource.Layout.loyalty_points_control, this);
+            if (ChildCount == 0)
+                inflater.Inflate(Resource.Layout.loyalty_points_control, this);
 
             _loyalityPointsText = FindViewById<TextView>(Resource.Id.loyalty_points_text);
             _avaliablePointsText = FindViewById<TextView>(Resource.Id.available_points_text);
