@@ -60,7 +60,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.Offers
                 // AvailabilityImage is looked up by name as a drawable in this package;
                 // GetIdentifier returns 0 when no drawable has that name.
                 var resourceId = TagImageView.Context!.Resources!.GetIdentifier(item.AvailabilityImage, "drawable", TagImageView.Context.PackageName);
-                TagImageView.SetImageDrawable(TagImageView.Context.Resources.GetDrawable(resourceId));
+                TagImageView.SetImageDrawable(resourceId != 0 ? TagImageView.Context.Resources.GetDrawable(resourceId) : null);
             }
         }
 
