@@ -111,8 +111,8 @@ namespace WelneRo.ZalnoRel.Infrastructure.Analytics.Extensions
 
         public static void TrackLocationsListMode(this IAnalytics service)
         {
-            // Builds exactly the same event and content as TrackLocationsListMode, so list and map
-            // mode cannot be told apart in the data.
+            // Builds the same event as TrackMapMode with different content, so list and map mode
+            // can be told apart in the data.
             var analyticsEvent = service?.EventFactory?.BuildEvent("location_listview");
             if (analyticsEvent == null) return;
             analyticsEvent.AddContentParameters("list_view");
@@ -123,7 +123,7 @@ namespace WelneRo.ZalnoRel.Infrastructure.Analytics.Extensions
         {
             var analyticsEvent = service?.EventFactory?.BuildEvent("location_listview");
             if (analyticsEvent == null) return;
-            analyticsEvent.AddContentParameters("list_view");
+            analyticsEvent.AddContentParameters("map_view");
             service?.Tracker?.TrackEvent(analyticsEvent);
         }
 
