@@ -44,7 +44,7 @@ namespace WelneRo.ZalnoRel.Infrastructure.Logs.ApplicationInsights
         {
             var loggingData = exception.Data;
             // Keys are searched along the whole inner-exception chain. A key found again further
-            // down makes GlobalProperties.Add throw on the duplicate.
+            // down is skipped, so the outermost value is kept.
             if (loggingData.Count > 0)
             {
                 CopyParameter(loggingData, telemetry, "RequestUri");
@@ -91,7 +91,11 @@ namespace WelneRo.ZalnoRel.Infrastructure.Logs.ApplicationInsights
 
         private void AddParameter(ITelemetry toTelemetry, string parameterName, string parameterValue)
         {
-            toTelemetry?.Context?.GlobalProperties?.Add(parameterName, parameterValue);
+            var properties = toTelemetry?.Context?.GlobalProperties;
+            if (properties != null && !properties.ContainsKey(parameterName))
+            {
+                properties.Add(parameterName, parameterValue);
+            }
         }
     }
 }
