@@ -62,7 +62,7 @@ namespace WelneRo.ZalnoRel.Platform.Client.Services
 
         /// <summary>
         /// Each service is created on first access and then reused. All of them share the single
-        /// _httpClient, passed with dispose true.
+        /// _httpClient, passed with dispose false.
         /// </summary>
         public IUsersServiceAPI UsersService
         {
@@ -70,7 +70,7 @@ namespace WelneRo.ZalnoRel.Platform.Client.Services
             {
                 if (_usersService == null)
                 {
-                    var client = new UsersServiceAPI(_httpClient, true);
+                    var client = new UsersServiceAPI(_httpClient, false);
                     client.BaseUri = ReplaceUriHost(client.BaseUri, _baseUri, "zalnorel/users");
                     _usersService = client;
                 }
@@ -85,7 +85,7 @@ namespace WelneRo.ZalnoRel.Platform.Client.Services
             {
                 if (_locationsService == null)
                 {
-                    var client = new LocationsServiceAPI(_httpClient, true);
+                    var client = new LocationsServiceAPI(_httpClient, false);
                     client.BaseUri = ReplaceUriHost(client.BaseUri, _baseUri, "zalnorel/locations");
                     _locationsService = client;
                 }
@@ -100,7 +100,7 @@ namespace WelneRo.ZalnoRel.Platform.Client.Services
             {
                 if (_menuService == null)
                 {
-                    var client = new MenusServiceAPI(_httpClient, true);
+                    var client = new MenusServiceAPI(_httpClient, false);
                     client.BaseUri = ReplaceUriHost(client.BaseUri, _baseUri, "zalnorel/menus");
                     _menuService = client;
                 }
@@ -115,7 +115,7 @@ namespace WelneRo.ZalnoRel.Platform.Client.Services
             {
                 if (_ordersService == null)
                 {
-                    var client = new OrdersServiceAPI(_httpClient, true);
+                    var client = new OrdersServiceAPI(_httpClient, false);
                     client.BaseUri = ReplaceUriHost(client.BaseUri, _baseUri, "zalnorel/orders");
                     _ordersService = client;
                 }
@@ -130,7 +130,7 @@ namespace WelneRo.ZalnoRel.Platform.Client.Services
             {
                 if (_profilesService == null)
                 {
-                    var client = new ProfilesServiceAPI(_httpClient, true);
+                    var client = new ProfilesServiceAPI(_httpClient, false);
                     client.BaseUri = ReplaceUriHost(client.BaseUri, _baseUri, "zalnorel/profiles");
                     _profilesService = client;
                 }
@@ -145,7 +145,7 @@ namespace WelneRo.ZalnoRel.Platform.Client.Services
             {
                 if (_recommendationService == null)
                 {
-                    var client = new RecommendationServiceAPI(_httpClient, true);
+                    var client = new RecommendationServiceAPI(_httpClient, false);
                     client.BaseUri = ReplaceUriHost(client.BaseUri, _baseUri, "zalnorel/recommendation");
                     _recommendationService = client;
                 }
