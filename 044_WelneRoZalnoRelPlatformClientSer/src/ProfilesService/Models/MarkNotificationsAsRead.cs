@@ -40,7 +40,11 @@ namespace WelneRo.ZalnoRel.Platform.Client.Services.ProfilesService.Models
         /// <summary>
         /// EventType override for interface purpose
         /// </summary>
-        string IMarkNotificationsAsRead.EventType { get; set; }
+        string IMarkNotificationsAsRead.EventType
+        {
+            get { return JsonConvert.DeserializeObject<string>(JsonConvert.SerializeObject(EventType)); }
+            set { EventType = JsonConvert.DeserializeObject<NotificationReadEventType>(JsonConvert.ToString(value)); }
+        }
 
         /// <summary>
         /// Gets or sets a collection of Ids for UserNotifications
