@@ -215,7 +215,11 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Favorites.FavoriteProducts
                                    .WithLoadingNotification()
                                    .WithExpressionAsync(RefreshFavoriteProductsAsync)
                                    .OnSuccessAsync(HandleFavoriteProductsUpdateAsync)
-                                   .OnError<Exception>(error => error.Handled = true)
+                                   .OnError<Exception>(error =>
+                                   {
+                                       IsErrorState = true;
+                                       error.Handled = true;
+                                   })
                                    .OnFinish(() => IsDataInitialized = true)
                                    .ExecuteAsync();
         }
