@@ -600,16 +600,15 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Home
                 {
                     var navigationParameters = primaryButtonDeepLinkHandler.CreateNavigationParameters(primaryButtonDeepLink);
                     // Links that carry home parameters are routed through HandleNavigation, which
-                    // only acts on account parameters. Any other handled link opens the menu
-                    // through the main mediator.
+                    // only acts on account parameters. Any other handled link is passed to the
+                    // main mediator.
                     if (navigationParameters.HomeParameters != null)
                     {
                         isHandled = HandleNavigation(navigationParameters.HomeParameters);
                     }
                     else
                     {
-                        isHandled = _mainMediator.HandleNavigation(
-                            new MainViewModelParameters { MenuParameters = new MenuParameters() });
+                        isHandled = _mainMediator.HandleNavigation(navigationParameters);
                     }
                     _logger.LogDebug("Deep link {@DeepLink} is handled {IsHandled} by deep link handler {DeepLinkHandler}.",
                         primaryButtonDeepLink, isHandled, primaryButtonDeepLinkHandler.GetType().Name);
