@@ -126,8 +126,8 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Map
 
         public void SetResult(ResultCode resultCode, StoreDetailsResultBase result)
         {
-            // Any non-Ok code or a null result is passed on as a null result; only Canceled is
-            // handled before the result is read.
+            // Any non-Ok code or a null result is passed on as a null result; Canceled and a null
+            // result are handled before the result is read.
             var storeDetailsResult = resultCode == ResultCode.Ok && result != null
                 ? new StoreDetailsMapLocationsResult(result.RestaurantId, result.ExternalId)
                 : null;
@@ -144,6 +144,10 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Map
             if (resultCode == ResultCode.Canceled)
             {
                 _flowNavigationService.NavigateBack(this, ResultCode.Canceled);
+                return;
+            }
+            if (result == null)
+            {
                 return;
             }
             if (_navigationParameter.SaveToFavorites)
