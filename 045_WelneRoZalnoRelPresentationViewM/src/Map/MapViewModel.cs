@@ -461,6 +461,8 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Map
 
         private void NavigateBack()
         {
+            _geolocationService.UnsubscribeLocationAwareHandler(this);
+            StopLocationUpdates();
             _mapMediator.NavigateBack(ResultCode.Canceled, null);
         }
 
