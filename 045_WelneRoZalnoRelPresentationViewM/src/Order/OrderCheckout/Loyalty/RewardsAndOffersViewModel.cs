@@ -310,7 +310,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderCheckout.Loyalty
         {
             // The id may match an item in either list. Every other item in both lists becomes
             // non-selectable. IsApplied is not cleared on non-matching items here.
-            foreach (var offer in Offers)
+            foreach (var offer in Offers ?? Enumerable.Empty<OfferCheckoutItemViewModel>())
             {
                 if (offer.Id == id)
                 {
@@ -322,7 +322,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderCheckout.Loyalty
                 }
             }
 
-            foreach (var reward in Rewards)
+            foreach (var reward in Rewards ?? Enumerable.Empty<RewardCheckoutItemViewModel>())
             {
                 if (reward.Id == id)
                 {
@@ -338,19 +338,20 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderCheckout.Loyalty
             // raised by hand.
             RaisePropertyChanged(nameof(SelectedOffer));
             RaisePropertyChanged(nameof(SelectedReward));
+            RaisePropertyChanged(nameof(IsRewardOrOfferSelected));
         }
 
         internal void OnSelectionRemoved()
         {
             // Every item in both lists is reset, not just the applied one, so all become
             // selectable again.
-            foreach (var offer in Offers)
+            foreach (var offer in Offers ?? Enumerable.Empty<OfferCheckoutItemViewModel>())
             {
                 offer.IsApplied = false;
                 offer.IsSelectable = true;
             }
 
-            foreach (var reward in Rewards)
+            foreach (var reward in Rewards ?? Enumerable.Empty<RewardCheckoutItemViewModel>())
             {
                 reward.IsApplied = false;
                 reward.IsSelectable = true;
@@ -360,6 +361,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderCheckout.Loyalty
             // here.
             RaisePropertyChanged(nameof(SelectedOffer));
             RaisePropertyChanged(nameof(SelectedReward));
+            RaisePropertyChanged(nameof(IsRewardOrOfferSelected));
         }
 
         private void ToggleOffers()
