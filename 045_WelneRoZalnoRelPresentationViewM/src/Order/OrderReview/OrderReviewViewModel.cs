@@ -550,23 +550,27 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderReview
                 return;
             }
 
-            await TryUpdateOrderAsync(async () =>
+            var isOrderUpdated = false;
+            await TryUpdateOrderAsync(() => isOrderUpdated = true);
+            if (!isOrderUpdated)
             {
-                await _operationFactory.Create(this)
-                    .WithLoadingNotification()
-                    .WithExpressionAsync(_ => _orderService.SetSpecialInstructionsAsync(SpecialInstructions))
-                    .OnSuccessAsync(token =>
+                return;
+            }
+
+            await _operationFactory.Create(this)
+                .WithLoadingNotification()
+                .WithExpressionAsync(_ => _orderService.SetSpecialInstructionsAsync(SpecialInstructions))
+                .OnSuccessAsync(token =>
+                {
+                    // The screen may have been left while saving. Navigation is skipped in
+                    // that case.
+                    if (!token.IsCancellationRequested)
                     {
-                        // The screen may have been left while saving. Navigation is skipped in
-                        // that case.
-                        if (!token.IsCancellationRequested)
-                        {
-                            SetSpecialInstructionsSuccess();
-                        }
-                        return Task.CompletedTask;
-                    })
-                    .ExecuteAsync(LifecycleCancellationToken);
-            });
+                        SetSpecialInstructionsSuccess();
+                    }
+                    return Task.CompletedTask;
+                })
+                .ExecuteAsync(LifecycleCancellationToken);
         }
 
         /// <summary>
