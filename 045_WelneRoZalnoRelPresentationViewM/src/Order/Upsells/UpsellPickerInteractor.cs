@@ -97,6 +97,8 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.Upsells
                         _inAppNotificationService
                             .PushNotificationAsync(Resource.ProductDetails_AddToBasket_Notification, null, InAppNotificationType.Default, 2)
                             .FireAndForget();
+
+                        ClosePicker();
                     })
                     .ExecuteAsync();
             }
