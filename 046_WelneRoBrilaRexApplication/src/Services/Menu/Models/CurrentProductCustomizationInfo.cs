@@ -70,7 +70,10 @@ namespace WelneRo.BrilaRex.Application.Services.Menu.Models
 				if (picklesOption != null)
 				{
 					var selectedPicklesOption = picklesOption.Modifiers.FirstOrDefault(m => m.CustomizationActionKind == picklesOption.CustomizationActionKind);
-					selectedOptions = selectedOptions.Append(selectedPicklesOption);
+					if (selectedPicklesOption != null)
+					{
+						selectedOptions = selectedOptions.Append(selectedPicklesOption);
+					}
 				}
 
 				customizedModifiers = customizedModifiers.Union(selectedOptions).ToList();
