@@ -30,7 +30,10 @@ namespace WelneRo.BrilaRex.Application.Services.Menu
                     // The nested entry marked Remove is the choice an included modifier switches
                     // to when added.
                     var conditionalModifierWithReplaceKind = modifierInIncluded.Modifiers.FirstOrDefault(m => m.CustomizationActionKind == CustomizationActionKind.Remove);
-                    AddAggregatingModifier(productCustomizationInfo, modifierInIncluded, conditionalModifierWithReplaceKind.Id);
+                    if (conditionalModifierWithReplaceKind != null)
+                    {
+                        AddAggregatingModifier(productCustomizationInfo, modifierInIncluded, conditionalModifierWithReplaceKind.Id);
+                    }
                 }
             }
         }
@@ -51,7 +54,10 @@ namespace WelneRo.BrilaRex.Application.Services.Menu
                     // The nested entry marked Add is the choice an included modifier switches to
                     // when removed.
                     var conditionalModifierWithReplaceKind = modifierInIncluded.Modifiers.FirstOrDefault(m => m.CustomizationActionKind == CustomizationActionKind.Add);
-                    RemoveAggregatingModifier(productCustomizationInfo, modifierInIncluded, conditionalModifierWithReplaceKind.Id);
+                    if (conditionalModifierWithReplaceKind != null)
+                    {
+                        RemoveAggregatingModifier(productCustomizationInfo, modifierInIncluded, conditionalModifierWithReplaceKind.Id);
+                    }
                 }
             }
         }
