@@ -92,7 +92,7 @@ namespace WelneRo.BrilaRex.Droid.Views.Shared.Controls.ImageViews
 
         private void SetBorder()
         {
-            var drawable = (GradientDrawable)Background;
+            var drawable = (GradientDrawable)Background.Mutate();
 
             // The stroke always takes both current values, so setting width or colour alone keeps
             // the other.
