@@ -77,7 +77,8 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
         /// <summary>
         /// Special Instructions
         /// </summary>
-        public string SpecialInstructions { get; }
+        [JsonProperty(PropertyName = "specialInstructions")]
+        public string SpecialInstructions { get; set; }
         
         /// <summary>
         /// The CartProduct child product list
@@ -122,8 +123,7 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
         /// </summary>
         public CartProduct(double baseCost = 0.0, long cartProductId = 0, IDictionary<string, string> extensions = null, Images images = null, string name = null, string productId = null, int quantity = 0, CartProductSize size = null, double totalCost = 0.0, IList<CartProductModifier> modifiers = null, IList<CartProduct> childProducts = null)
         {
-            // SpecialInstructions has only a getter and is not set by this constructor, so it
-            // keeps its default value.
+            // SpecialInstructions is not set by this constructor, so it keeps its default value.
             BaseCost = baseCost;
             CartProductId = cartProductId;
             Extensions = extensions;
