@@ -14,11 +14,11 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
     public class CreateBundle : ICreateBundle
     {
         /// <summary>
-        /// Products are cast to the interface on read and throw if Products is null. A null input
+        /// Products are cast to the interface on read and read as null if Products is null. A null input
         /// on write leaves Products null through the ?. operator.
         /// </summary>
         IList<IAddUpdateProduct> ICreateBundle.Products {
-            get => new List<IAddUpdateProduct>(Products.Cast<IAddUpdateProduct>());
+            get => Products == null ? null : new List<IAddUpdateProduct>(Products.Cast<IAddUpdateProduct>());
             set => Products = value?.Select(x => AddUpdateProductRequestMapper.ToPlatform<AddUpdateProduct>(x)).ToList();
         }
 
