@@ -188,11 +188,10 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboReview
                     var comboPrice = totalPrice - (additionalPrice ?? 0);
                     ComboPrice = comboPrice;
 
-                    // The extras are everything added over the combo price, e.g. a bundle
-                    // surcharge of 3.00 minus a combo price of 8.00 gives -5.00, so this relies on
-                    // how CalculateAdditionalPrice counts the base.
+                    // The extras are everything added over the combo price, i.e. the bundle
+                    // total minus the combo price.
                     var bundleAdditionalPrice = bundle.CalculateAdditionalPrice();
-                    var extrasPrice = bundleAdditionalPrice - comboPrice;
+                    var extrasPrice = TotalPrice - comboPrice;
                     ExtrasPrice = extrasPrice;
                 }
             }
