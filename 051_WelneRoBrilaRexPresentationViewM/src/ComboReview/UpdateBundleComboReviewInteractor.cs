@@ -232,8 +232,8 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboReview
         private bool IsChanged()
         {
             var isChanged = false;
-            // Order is not null-checked here, so this throws if no order has arrived yet.
-            var bundle = Order.Products.FirstOrDefault(p => p.CartProductId == CartBundleId);
+            // With no order yet there is no basket entry, so nothing counts as changed.
+            var bundle = Order?.Products.FirstOrDefault(p => p.CartProductId == CartBundleId);
             if (bundle != null && BundleState != null)
             {
                 var orderedItems = bundle.ChildProducts.ToList();
