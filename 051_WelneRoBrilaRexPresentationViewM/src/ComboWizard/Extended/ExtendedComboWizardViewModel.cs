@@ -331,16 +331,17 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard.Extended
         }
 
         /// <summary>
-        /// Selections are assigned to steps in order: each selected bundle item completes the first
-        /// step that is not yet completed. This relies on steps being rebuilt fresh just before,
+        /// Selections are assigned to steps by position: each selected bundle item completes the
+        /// step at the same index. This relies on steps being rebuilt fresh just before,
         /// from the same Items in the same order. If Items is null, the foreach throws, because the
         /// null-conditional only guards the Where call.
         /// </summary>
         private void SynchronizeCompletedSteps(ComboBundle comboBundle)
         {
-            foreach (var bundleItem in comboBundle.Items?.Where(item => item.SelectedItem != null).ToList())
+            foreach (var bundleItem in comboBundle.Items?.Select((item, index) => new { item, index })
+                         .Where(entry => entry.item.SelectedItem != null).ToList())
             {
-                StepSelector.Steps.FirstOrDefault(item => !item.IsCompleted).Complete(bundleItem.SelectedItem);
+                StepSelector.Steps.ElementAt(bundleItem.index).Complete(bundleItem.item.SelectedItem);
             }
         }
 
