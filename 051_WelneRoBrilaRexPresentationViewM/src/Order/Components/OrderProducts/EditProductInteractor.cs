@@ -199,11 +199,14 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Order.Components.OrderProduct
         {
             if (_lifecycleViewModel.TryGetTarget(out var viewModel))
             {
-                // Unlike duplicate, nothing here guards against a null order or a missing cart
-                // line; either throws.
-                var orderProduct = order.Products.FirstOrDefault(p => p.CartProductId == orderProductItem.CartProductId);
+                // A null order or a cart line that is no longer in the order is ignored.
+                var orderProduct = order?.Products?.FirstOrDefault(p => p.CartProductId == orderProductItem.CartProductId);
+                if (orderProduct == null)
+                {
+                    return;
+                }
 
-                var modifierIds = orderProduct.Modifiers.Select(m => m.ModifierId).ToArray();
+                var modifierIds = orderProduct.Modifiers?.Select(m => m.ModifierId).ToArray();
 
                 // Opens product details in update mode preselected with the line's size and
                 // modifier ids. OrderProductId ties the result back to this cart line rather than
