@@ -184,17 +184,14 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.Customiz
                 var newItems = new List<ProductCustomizationItemViewModel>();
                 foreach (var item in includedModifiers)
                 {
-                    if (!IncludedModifiers.Any(m => string.Equals(m.Id, item.Id, StringComparison.OrdinalIgnoreCase)))
+                    var model = IncludedModifiers.FirstOrDefault(m => item.HasId(m.Id));
+                    if (model != null)
                     {
-                        var model = IncludedModifiers.FirstOrDefault(m => item.HasId(m.Id));
-                        if (model != null)
-                        {
-                            model.UpdateModel(item);
-                        }
-                        else
-                        {
-                            newItems.Add(CreateCustomizationItemViewModel(item, true));
-                        }
+                        model.UpdateModel(item);
+                    }
+                    else
+                    {
+                        newItems.Add(CreateCustomizationItemViewModel(item, true));
                     }
                 }
 
