@@ -68,8 +68,8 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.Customiz
         }
 
         /// <summary>
-        /// Only Name rebuilds the action descriptor, and only ItemCalories rebuilds the quantity
-        /// descriptor. Other property changes leave both descriptors as they are.
+        /// Only Name rebuilds the action descriptor, and only ItemCalories or ItemQuantityName rebuilds
+        /// the quantity descriptor. Other property changes leave both descriptors as they are.
         /// </summary>
         protected override void OnViewModelPropertyChanged(string? propertyName)
         {
@@ -78,7 +78,8 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.Customiz
                 CustomizationActionKindDescriptor = CreateCustomizationActionKindDescriptor();
             }
 
-            if (IsViewModelPropertyChanged(propertyName, nameof(ProductCustomizationInfoItemViewModel.ItemCalories)))
+            if (IsViewModelPropertyChanged(propertyName, nameof(ProductCustomizationInfoItemViewModel.ItemCalories))
+                || IsViewModelPropertyChanged(propertyName, nameof(ProductCustomizationItemViewModel.ItemQuantityName)))
             {
                 CustomizationQuantityDescriptor = CreateCustomizationQuantityDescriptor();
             }
