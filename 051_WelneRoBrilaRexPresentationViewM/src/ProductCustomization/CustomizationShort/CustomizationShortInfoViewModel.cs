@@ -66,17 +66,15 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization.Customiz
             var toAdd = new List<ProductCustomizationInfoItemViewModel>();
             foreach (var item in includedModifiers)
             {
-                if (!Modifiers.Any(m => string.Equals(m.Id, item.Id, StringComparison.OrdinalIgnoreCase)))
+                var model = Modifiers.FirstOrDefault(m => string.Equals(m.Id, item.Id, StringComparison.OrdinalIgnoreCase))
+                    ?? Modifiers.FirstOrDefault(m => item.HasId(m.Id));
+                if (model != null)
                 {
-                    var model = Modifiers.FirstOrDefault(m => item.HasId(m.Id));
-                    if (model != null)
-                    {
-                        model.UpdateModel(item);
-                    }
-                    else
-                    {
-                        toAdd.Add(new ProductCustomizationInfoItemViewModel(item));
-                    }
+                    model.UpdateModel(item);
+                }
+                else
+                {
+                    toAdd.Add(new ProductCustomizationInfoItemViewModel(item));
                 }
             }
 
