@@ -354,10 +354,9 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductCustomization
             // Both sides are reduced to sorted id lists, so only the set of customized modifiers
             // counts, not the order they were applied in.
             var currentProductModifiers = CurrentProductInfo.ProductModifiers.GetCustomizedModifiers(true).Select(m => m.Id).OrderBy(id => id).ToList();
-            // On the baseline side only modifiers flagged IsChanged count, while every customized
-            // modifier counts on the current side.
+            // Every customized modifier counts on both the baseline and the current side.
             var changedProductModifiers = InitialCustomizationState.GetCustomizedModifiers(true)
-                .Where(m => m.IsChanged).Select(m => m.Id).OrderBy(id => id).ToList();
+                .Select(m => m.Id).OrderBy(id => id).ToList();
             // Any difference, added or removed, counts as a change and triggers the leave
             // confirmation.
             return !currentProductModifiers.SequenceEqual(changedProductModifiers);
