@@ -30,7 +30,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails.Customization
         {
             // The key hash is its default one, so equal sections are not assured equal hashes and
             // the comparer is only used for sequence comparison here.
-            return obj.Key.GetHashCode() | obj.Sum(m => GetHashCode(m));
+            return obj.Key.GetHashCode() | obj.Aggregate(0, (h, m) => unchecked(h + GetHashCode(m)));
         }
 
         public int GetHashCode(QuickProductCustomizationItemViewModel obj)
