@@ -207,8 +207,8 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails.Header
             Calories = productInfo?.TotalCalories;
             ProductName = productInfo?.Name;
 
-            // Null is only tolerated above; from here a null product throws.
-            if (productInfo!.AllergenTags.Any())
+            // A null product clears the allergen tags.
+            if (productInfo != null && productInfo.AllergenTags.Any())
             {
                 // Tags are compared by Id in order, so the collection is rebuilt only when the
                 // sequence of Ids changes.
@@ -234,8 +234,8 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails.Header
             
             // A missing flag means login is not forced, yet calories are hidden, e.g. null gives
             // ForceUserToLoginToOrder false and HideCalories true.
-            ForceUserToLoginToOrder = productInfo.ForceUserToLoginToOrder ?? false;
-            HideCalories = productInfo.ForceUserToLoginToOrder ?? true;
+            ForceUserToLoginToOrder = productInfo?.ForceUserToLoginToOrder ?? false;
+            HideCalories = productInfo?.ForceUserToLoginToOrder ?? true;
             
             // Raised explicitly so the accessibility decorator rebuilds its label even when the
             // tag collection instance is unchanged.
