@@ -66,23 +66,30 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
             if (_contextViewModel.TryGetTarget(out ProductDetailsViewModel viewModel) &&
                 !cancellationToken.IsCancellationRequested)
             {
-                await _operationFactory.Create(viewModel)
-                    .WithLoadingNotification(suppressLoadingDialogDelayMs: 0)
-                    .WithExpressionAsync(_ => _orderService.SetCommitInProgressAsync(true))
-                    .WithExpressionAsync(_ => _orderService.AddProductAsync(addProductRequest, cancellationToken))
-                    .WithExpressionAsync(_ => _orderService.SetCommitInProgressAsync(false))
-                    .OnSuccessAsync(_ =>
-                    {
-                        Analytics.Current.Track(AnalyticsEvents.SuggestedSellAdd);
+                try
+                {
+                    await _operationFactory.Create(viewModel)
+                        .WithLoadingNotification(suppressLoadingDialogDelayMs: 0)
+                        .WithExpressionAsync(_ => _orderService.SetCommitInProgressAsync(true))
+                        .WithExpressionAsync(_ => _orderService.AddProductAsync(addProductRequest, cancellationToken))
+                        .WithExpressionAsync(_ => _orderService.SetCommitInProgressAsync(false))
+                        .OnSuccessAsync(_ =>
+                        {
+                            Analytics.Current.Track(AnalyticsEvents.SuggestedSellAdd);
 
-                        // Navigates to the root first, so the suggested-sell page opens on top of
-                        // the root rather than this page.
-                        _navigationService.NavigateToRoot(viewModel, NavigationAnimation.SlideDownReveal);
-                        _navigationService.NavigateToSuggestedSellProduct(posModel);
-                        _activityService.Start();
-                        return Task.CompletedTask;
-                    })
-                    .ExecuteAsync(cancellationToken);
+                            // Navigates to the root first, so the suggested-sell page opens on top of
+                            // the root rather than this page.
+                            _navigationService.NavigateToRoot(viewModel, NavigationAnimation.SlideDownReveal);
+                            _navigationService.NavigateToSuggestedSellProduct(posModel);
+                            _activityService.Start();
+                            return Task.CompletedTask;
+                        })
+                        .ExecuteAsync(cancellationToken);
+                }
+                finally
+                {
+                    await _orderService.SetCommitInProgressAsync(false);
+                }
             }
         }
     }
