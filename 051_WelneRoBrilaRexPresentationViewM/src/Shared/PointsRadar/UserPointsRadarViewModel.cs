@@ -234,10 +234,11 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Shared.PointsRadar
             var currentPointsValue = currentPoints.GetValueOrDefault();
             if ((pointsToUnlock != null) && pointsToUnlock.Any())
             {
-                // If no threshold exceeds the balance, or the balance is null, FirstOrDefault
-                // yields 0 and the result becomes 0 - balance. That value is negative when the
-                // balance is positive.
-                result = pointsToUnlock.FirstOrDefault(m => m > currentPointsValue && currentPoints != null) - currentPointsValue;
+                // If no threshold exceeds the balance, or the balance is null, the result stays 0.
+                if (pointsToUnlock.Any(m => m > currentPointsValue && currentPoints != null))
+                {
+                    result = pointsToUnlock.First(m => m > currentPointsValue) - currentPointsValue;
+                }
             }
 
             PointsRequiredForNextReward = result;
