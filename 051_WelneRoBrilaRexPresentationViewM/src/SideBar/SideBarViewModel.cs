@@ -66,7 +66,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.SideBar
             // Set before the item is resolved, so a missing parameter falls back to Home.
             DefaultItem = SideBarMenuItem.Home;
             // A deep link takes over the start: when one was followed, no default entry is opened.
-            var isNavigated = await HandleNavigationAsync(parameters);
+            var isNavigated = !recreated && await HandleNavigationAsync(parameters);
             if (isNavigated)
             {
                 return;
