@@ -549,6 +549,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.SignUp
             }
             finally
             {
+                ActivityIndicatorViewModel.IsLoading = false;
                 CanExecuteSignUp = true;
             }
         }
