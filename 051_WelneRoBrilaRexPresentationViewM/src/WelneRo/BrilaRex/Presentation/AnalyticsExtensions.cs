@@ -271,7 +271,7 @@ namespace WelneRo.BrilaRex.Presentation
                 var group = items.FirstOrDefault(x => x.Any(c => c == product));
                 int groupIndex = items.IndexOf(group);
                 int elementIndex = group.IndexOf(product);
-                int index = groupIndex + elementIndex;
+                int index = items.Take(groupIndex).Sum(x => x.Count()) + elementIndex;
 
                 var products = new List<ProductListItemParamsModel>
                 {
@@ -329,6 +329,7 @@ namespace WelneRo.BrilaRex.Presentation
                 {
                     foreach (var childeItem in GetAnalyticsItems(item.Items, isSuggestedSell, startIndex ))
                     {
+                        startIndex++;
                         yield return childeItem;
                     }
                 }
