@@ -28,10 +28,11 @@ namespace WelneRo.Mitenex.Application.Services.User.Mappers
 
         public static UpdateNotificationPreferences ToPlatform(this WelneRo.Framework.Core.Services.User.UpdateNotificationPreferencesRequest request)
         {
-            // Only email and push are passed, so the text message setting from the request is not
+            // Email, push and text message are passed, so every setting from the request is
             // sent in this path.
             return new UpdateNotificationPreferences(request.NotificationPreferences.EmailNotificationEnabled,
-                                                     request.NotificationPreferences.PushNotificationEnabled);
+                                                     request.NotificationPreferences.PushNotificationEnabled,
+                                                     request.NotificationPreferences.TextMessageNotificationEnabled);
         }
     }
 }
