@@ -1,3 +1,4 @@
+using System.Globalization;
 using WelneRo.Mitenex.Platform.Client.Services.Platform.Models;
 
 namespace WelneRo.Framework.Core.Services.Rewards.Models
@@ -52,9 +53,9 @@ namespace WelneRo.Framework.Core.Services.Rewards.Models
             double pointsToCurrencyRate = 0;
             if (accountBalance.AdditionalInfo.TryGetValue(AccountBalanceAdditionalInfoKeys.PointsToCurrencyExchangeRateKey, out string pointsToCurrencyRateStringValue))
             {
-                // Parsing uses the current culture, so "0.01" may fail where the decimal separator
-                // is a comma, giving 0.
-                double.TryParse(pointsToCurrencyRateStringValue, out pointsToCurrencyRate);
+                // Parsing uses the invariant culture, so "0.01" reads the same whatever the device's
+                // decimal separator.
+                double.TryParse(pointsToCurrencyRateStringValue, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out pointsToCurrencyRate);
             }
 
             return pointsToCurrencyRate;
