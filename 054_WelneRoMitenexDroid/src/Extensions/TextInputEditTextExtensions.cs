@@ -7,8 +7,8 @@ namespace WelneRo.Mitenex.Droid.Extensions
     {
         public static void SetSecurity(this TextInputEditText textInputEditText, bool isSecure)
         {
-            // Turning security off sets InputType to Null rather than restoring a text input type.
-            textInputEditText.InputType = isSecure ? InputTypes.TextVariationPassword : InputTypes.Null;
+            // Turning security off restores a plain text input type.
+            textInputEditText.InputType = isSecure ? InputTypes.ClassText | InputTypes.TextVariationPassword : InputTypes.ClassText;
         }
     }
 }
