@@ -43,7 +43,7 @@ namespace WelneRo.Mitenex.Droid.Views.Menu.ProductDetails
             bindingSet.Bind(ApplyButton).For(v => v.TextBinding()).To(vm => vm.ApplyTitle);
 
             // The basket indicator receives the whole Basket view model rather than single fields.
-            BindingSet.Bind(BasketViewHolder).For(v => v.SetViewModelBinding()).To(vm => vm.Basket);
+            bindingSet.Bind(BasketViewHolder).For(v => v.SetViewModelBinding()).To(vm => vm.Basket);
         }
     }
 }
