@@ -63,9 +63,9 @@ namespace WelneRo.Mitenex.Droid.Views.Shared.Collections
         public override PointF ComputeScrollVectorForPosition(int targetPosition)
         {
             var scrollVector = _scrollVectorProvider.ComputeScrollVectorForPosition(targetPosition);
-            // The offset is added to the direction vector only to bias it downward; the exact
-            // distance comes from CalculateDyToMakeVisible once the target view is laid out.
-            return new PointF(scrollVector.X, scrollVector.Y + _verticalOffset);
+            // The direction vector is returned as is; the offset is applied only in
+            // CalculateDyToMakeVisible once the target view is laid out.
+            return scrollVector;
         }
 
         public override int CalculateDyToMakeVisible(View view, int snapPreference)
