@@ -28,7 +28,7 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models
 				Tip = cart.Tip,
 				Coupon = cart.Coupon.ToPlatform<Coupon>(),
 				RestaurantOnline = cart.RestaurantOnline,
-				DeliveryMode = cart.Id,
+				DeliveryMode = cart.DeliveryMode,
 				IsUpsellEnabled = cart.IsUpsellEnabled,
 				WasUpsold = cart.WasUpsold,
 				CustomerHandoffCharge = cart.CustomerHandoffCharge,
