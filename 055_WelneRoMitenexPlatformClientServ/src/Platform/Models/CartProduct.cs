@@ -30,9 +30,9 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models {
         /// Interface members
         System.Collections.Generic.IList<WelneRo.Framework.Core.Services.Order.Models.OrderProductModifier> ICartProduct.Modifiers
         {
-            // A null Modifiers throws on read, even though the setter and the constructor accept
-            // null.
-            get => Modifiers.Select(modifier => CartProductModifierMapper.ToDomain(modifier)).ToList();
+            // A null Modifiers reads as null, matching the setter and the constructor, which
+            // accept null.
+            get => Modifiers?.Select(modifier => CartProductModifierMapper.ToDomain(modifier)).ToList();
             set
             {
                 if (value != null) {
