@@ -15,7 +15,7 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models {
         ICart ICartRebuildResult.Cart => Cart;
 
         /// Interface members
-        IReadOnlyList<ICartProduct> ICartRebuildResult.LostProducts => LostProducts.ToList();
+        IReadOnlyList<ICartProduct> ICartRebuildResult.LostProducts => LostProducts?.ToList<ICartProduct>() ?? new List<ICartProduct>();
 
         public CartRebuildResult()
         {
