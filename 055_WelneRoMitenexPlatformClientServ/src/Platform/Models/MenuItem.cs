@@ -34,9 +34,9 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models
 
         IList<IMenuItem> IMenuItem.Items
         {
-            // Returns a copy of the list; the child items are shared with Items. Items must not be
-            // null when this is read, because the List constructor rejects a null source.
-            get => new List<IMenuItem>(Items);
+            // Returns a copy of the list; the child items are shared with Items. When Items is
+            // null, null is returned.
+            get => Items != null ? new List<IMenuItem>(Items) : null;
             // Each child is mapped to a platform MenuItem, which may in turn hold its own Items. A
             // null value clears Items to null.
             set => Items = value?.Select(menuItem => MenuItemMapper.ToPlatform<MenuItem>(menuItem)).ToList();
