@@ -39,7 +39,7 @@ namespace  WelneRo.Mitenex.Platform.Client.Services.Platform.Models
         /// </summary>
         IList<RecentProductOption> IOrderProduct.Options
         {
-            get { return new List<RecentProductOption>(Options.Select(a => a.ToFramework())); }
+            get { return Options == null ? new List<RecentProductOption>() : new List<RecentProductOption>(Options.Select(a => a.ToFramework())); }
             set
             {
                 // Null clears Options. Otherwise each framework option becomes a new
