@@ -373,9 +373,9 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models {
         /// <summary>Modifiers on the product</summary>
         System.Collections.Generic.IList<WelneRo.Framework.Client.Services.Platform.Menu.FavoriteProducts.IFavoriteProductModifier> WelneRo.Framework.Client.Services.Platform.Menu.FavoriteProducts.IFavoriteProduct.Modifiers
         {
-            // Returns a copy: changes to the returned list do not reach Modifiers. Modifiers must
-            // be non-null, because the List constructor throws on null.
-            get { return new System.Collections.Generic.List<WelneRo.Framework.Client.Services.Platform.Menu.FavoriteProducts.IFavoriteProductModifier>(this.Modifiers); }
+            // Returns a copy: changes to the returned list do not reach Modifiers. A null
+            // Modifiers is returned as null.
+            get { return this.Modifiers == null ? null : new System.Collections.Generic.List<WelneRo.Framework.Client.Services.Platform.Menu.FavoriteProducts.IFavoriteProductModifier>(this.Modifiers); }
             // A null modifier is kept as a null entry rather than dropped, so the converted list
             // has the same length and order as the input; only non-null entries reach the mapper.
             set { this.Modifiers = value == null ? null : value.Select((WelneRo.Framework.Client.Services.Platform.Menu.FavoriteProducts.IFavoriteProductModifier valueTmp1) => { if (valueTmp1 == null) { return default(FavoriteProductModifier); } return WelneRo.Framework.Client.Services.Platform.Menu.FavoriteProducts.FavoriteProductModifiersMapper.ToPlatform<FavoriteProductModifier>(valueTmp1); }).ToList(); }
@@ -383,8 +383,8 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models {
         /// <summary>Childs products.</summary>
         System.Collections.Generic.IList<WelneRo.Framework.Client.Services.Platform.Menu.FavoriteProducts.IFavoriteProduct> WelneRo.Framework.Client.Services.Platform.Menu.FavoriteProducts.IFavoriteProduct.ChildProducts
         {
-            // Copy of ChildProducts. The List constructor throws if ChildProducts is null.
-            get { return new System.Collections.Generic.List<WelneRo.Framework.Client.Services.Platform.Menu.FavoriteProducts.IFavoriteProduct>(this.ChildProducts); }
+            // Copy of ChildProducts, or null if ChildProducts is null.
+            get { return this.ChildProducts == null ? null : new System.Collections.Generic.List<WelneRo.Framework.Client.Services.Platform.Menu.FavoriteProducts.IFavoriteProduct>(this.ChildProducts); }
             // As with modifiers, null children stay as null entries so positions line up with the
             // input, and non-null ones are converted to the concrete FavoriteProduct type.
             set { this.ChildProducts = value == null ? null : value.Select((WelneRo.Framework.Client.Services.Platform.Menu.FavoriteProducts.IFavoriteProduct valueTmp2) => { if (valueTmp2 == null) { return default(FavoriteProduct); } return WelneRo.Framework.Client.Services.Platform.Menu.FavoriteProducts.FavoriteProductMapper.ToPlatform<FavoriteProduct>(valueTmp2); }).ToList(); }
@@ -613,8 +613,8 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models {
         /// <summary>Custom fields for the location.</summary>
         System.Collections.Generic.IList<WelneRo.Framework.Client.Services.Platform.Locations.ICustomField> WelneRo.Framework.Client.Services.Platform.Locations.ILocation.CustomFields
         {
-            // Copy of CustomFields. The List constructor throws if CustomFields is null.
-            get { return new System.Collections.Generic.List<WelneRo.Framework.Client.Services.Platform.Locations.ICustomField>(this.CustomFields); }
+            // Copy of CustomFields, or null if CustomFields is null.
+            get { return this.CustomFields == null ? null : new System.Collections.Generic.List<WelneRo.Framework.Client.Services.Platform.Locations.ICustomField>(this.CustomFields); }
             // Unlike the favourite-product setters, null elements are passed straight to the
             // mapper here rather than kept as null entries.
             set { this.CustomFields = value == null ? null : value.Select((WelneRo.Framework.Client.Services.Platform.Locations.ICustomField valueTmp3) => WelneRo.Framework.Client.Services.Platform.Locations.CustomFieldMapper.ToPlatform<CustomField>(valueTmp3)).ToList(); }
