@@ -204,11 +204,11 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails.ComboGroup
                 {
                     var defaultModifierIds = hasDefaultModifier.Product.SelectedModifiersIds;
 
-                    // SingleOrDefault throws when more than one modifier group is available, so
-                    // this step assumes at most one available group. With none available,
-                    // defaultModifier stays null and nothing is selected.
+                    // All available modifier groups are searched for the first default modifier.
+                    // With none available, defaultModifier stays null and nothing is selected.
                     var defaultModifier = hasDefaultModifier.Product.ModifierGroups?
-                        .SingleOrDefault(modifier => modifier.Availability.IsAvailable)?.Modifiers
+                        .Where(modifier => modifier.Availability.IsAvailable)
+                        .SelectMany(group => group.Modifiers)
                         .FirstOrDefault(x => defaultModifierIds.Contains(x.Id));
 
                     if (defaultModifier != null)
