@@ -75,16 +75,17 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails.ComboGroup
 
                     if (comboBundleState != null)
                     {
-                        // FirstOrDefault can yield null when no group has the given BundleId, and
-                        // the next line dereferences it without a check.
+                        // FirstOrDefault can yield null when no group has the given BundleId, in
+                        // which case no items are added and nothing is selected.
                         var bundleGroup = comboBundleState.Bundle.Items.FirstOrDefault(item => item.Id == parameters.BundleId);
 
-                        var itemViewModels = bundleGroup.AvailableItems.Select(item =>
+                        var itemViewModels = bundleGroup?.AvailableItems.Select(item =>
                             ComboProductItemViewModel.Create(item, bundleGroup.Id)).ToList();
 
-                        ProductItems.AddRange(itemViewModels);
+                        if (itemViewModels != null)
+                            ProductItems.AddRange(itemViewModels);
 
-                        var selectedItem = bundleGroup.SelectedItem;
+                        var selectedItem = bundleGroup?.SelectedItem;
 
                         if (selectedItem != null)
                         {
@@ -123,10 +124,12 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails.ComboGroup
             // Matching also looks at sub-items, so picking a size or modifier resolves to its
             // parent product row.
             var comboProductItemViewModel = ProductItems.FirstOrDefault(item =>
-                updateSelectedItemRequest.SelectedItem.Id == item.SingleComboBundleMenuItem.Id
-                || item.Items.Any(x => x.Id == updateSelectedItemRequest.SelectedItem.Id));
+                updateSelectedItemRequest.SelectedItem != null
+                && (updateSelectedItemRequest.SelectedItem.Id == item.SingleComboBundleMenuItem.Id
+                || item.Items.Any(x => x.Id == updateSelectedItemRequest.SelectedItem.Id)));
 
-            BuildSelectItemResult(comboProductItemViewModel, updateSelectedItemRequest);
+            if (comboProductItemViewModel != null)
+                BuildSelectItemResult(comboProductItemViewModel, updateSelectedItemRequest);
 
             // Every row is updated, not just the matched one, so the previous selection elsewhere
             // in the list is cleared.
@@ -162,6 +165,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails.ComboGroup
             switch (itemViewModel.Mode)
             {
                 case ComboBundleMenuItemDisplayMode.Sizes:
+                case ComboBundleMenuItemDisplayMode.SizesAndModifiers when !updateSelectedItemRequest.SelectedItem.SelectedModifiers.Any():
                     SelectedItemResult = new ViewAllComboProductsResult(itemViewModel.Id,
                         updateSelectedItemRequest.SelectedItem.SelectedSizeId,
                         ModifierType.Modifier,
