@@ -308,7 +308,8 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails
             // selected in a child group, then recurses on those, so deselecting a modifier removes
             // every dependent level below it. Union drops groups reached by more than one path.
             var childrenAdditionalModifiers = children.SelectMany(group => GetChildrenForSelectedItems(group));
-            var nestedChildren = childrenAdditionalModifiers.SelectMany(x => GetAllDependencyChildrenForParent(x.Key.Id));
+            var nestedChildren = childrenAdditionalModifiers.SelectMany(x => x.GetSelectedItems())
+                .SelectMany(item => GetAllDependencyChildrenForParent(item.Id));
             return children.Union(childrenAdditionalModifiers).Union(nestedChildren).ToList();
         }
 
