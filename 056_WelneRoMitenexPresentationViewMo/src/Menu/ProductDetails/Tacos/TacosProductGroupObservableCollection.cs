@@ -741,7 +741,8 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails.Tacos
             var dependentGroups = directChildren
                 .SelectMany(group => GetChildrenForSelectedItems(group));
             var inderectDependencies = dependentGroups
-                .SelectMany(x => GetDependentModifierGroups(x.Key.Id));
+                .SelectMany(x => x.GetSelectedItems())
+                .SelectMany(item => GetDependentModifierGroups(item.Id));
 
             return directChildren.Union(dependentGroups).Union(inderectDependencies).ToList();
         }
