@@ -1106,6 +1106,7 @@ public class TacosViewModel : LifecycleViewModelBase<TacosParameters>, IProductD
         var extraItemRequests = new List<UpdateProductRequest>();
         foreach (var comboBundleItem in _extraComboBundleInteractor
                      .GetExtraComboBundleItems()
+                     .Where(item => item.SelectedItem is not null)
                      .Select(item => item.SelectedItem)
                      .ToList())
         {
