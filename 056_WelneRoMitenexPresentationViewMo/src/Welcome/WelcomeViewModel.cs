@@ -934,8 +934,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Welcome
             if (WelcomeItems.Count > WelcomeHeaderGroupCount + WelcomeFooterGroupCount)
             {
                 // This takes the group just after the header, which is the current body group or
-                // the footer when there is no body. It is used as the marker for where the old
-                // groups start after the insert.
+                // the footer when there is no body. It is the first of the old groups.
                 var welcomeFooterGroup = WelcomeItems[WelcomeHeaderGroupCount];
                 // This counts every group between the header and the footer, so a body made of
                 // several groups, such as recent orders or favourite products, is removed in one
@@ -944,7 +943,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Welcome
                 // New groups go in before the old ones come out, so the list never drops to only
                 // the header and footer while the section is being switched.
                 WelcomeItems.InsertRange(WelcomeHeaderGroupCount, newWelcomeGroups);
-                var index = WelcomeItems.IndexOf(welcomeFooterGroup);
+                var index = WelcomeHeaderGroupCount + newWelcomeGroups.Length;
                 WelcomeItems.RemoveRange(index, removeCount);
             }
             else
