@@ -12,6 +12,11 @@ namespace WelneRo.Framework.Client.Services.Platform.Locations
         {
             // Rows are mapped lazily through Select, so mapping errors surface when the rows are
             // enumerated.
+            if (distanceMatrix == null)
+            {
+                return null;
+            }
+
             return new DistanceMatrix(distanceMatrix.Rows.Select(RowMapper.ToFramework));
         }
 
