@@ -25,7 +25,7 @@ namespace WelneRo.Framework.Client.Services.Platform.Ordering
 		}
 
 		/// <summary>
-		/// Assumes the framework car is non-null; a null car would throw inside the nested mapping.
+		/// A missing framework car is allowed and leaves the car unset.
 		/// </summary>
 		public static TCurbsideInfo ToPlatform<TCurbsideInfo, TCartCar>(this CurbsideInfo curbsideInfo)
 			where TCurbsideInfo : ICurbsideInfo, new()
@@ -36,10 +36,13 @@ namespace WelneRo.Framework.Client.Services.Platform.Ordering
 				return default;
 			}
 
-			return new TCurbsideInfo
+			var platform = new TCurbsideInfo();
+			if (curbsideInfo.Car != null)
 			{
-				Car = curbsideInfo.Car.ToPlatform<TCartCar>()
-			};
+				platform.Car = curbsideInfo.Car.ToPlatform<TCartCar>();
+			}
+
+			return platform;
 		}
 
 		public static CurbsideInfo ToFramework(this ICurbsideInfo curbsideInfo)
