@@ -1,5 +1,7 @@
 using System.Threading;
 using System.Threading.Tasks;
+using System.Globalization;
+
 using FlexiMvvm;
 
 using WelneRo.Framework.Client.Services.Platform.Ordering.Models;
@@ -46,7 +48,7 @@ namespace WelneRo.Framework.Client.Services.Platform.Ordering.Invokers.OrderPick
             // 2024 becomes "2024-03-05T14:30".
             var timeWantedParameters = new TimeWantedParameters
             {
-                TimeWanted = request.DemandedWhen.ToString("yyyy-MM-ddTHH:mm"),
+                TimeWanted = request.DemandedWhen.ToString("yyyy-MM-ddTHH:mm", CultureInfo.InvariantCulture),
             };
 
             var apiOrderResult = await _frameworkClient
