@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using WelneRo.Framework.Analytics.Utils;
 using WelneRo.Framework.Analytics.ValueFormatter;
@@ -115,9 +116,9 @@ namespace WelneRo.Framework.Analytics.AppInsights
 
             if (value.HasValue)
             {
-                // Without a format, double.ToString() follows the current culture, so the decimal
-                // separator can vary between devices.
-                eventParams.SetProperty(key, format != null ? format(value.Value) : value.Value.ToString());
+                // Without a format, the invariant culture is used, so 12.5 is sent as "12.5" on
+                // every device.
+                eventParams.SetProperty(key, format != null ? format(value.Value) : value.Value.ToString(CultureInfo.InvariantCulture));
                 valueIsSet = true;
             }
 
