@@ -21,10 +21,10 @@ namespace WelneRo.Framework.Core.Services.Locations
             // container does.
             _userContextSubscription = userContextContainer.ContextChanged.Subscribe(OnContextChanged);
             // New subscribers receive the last replayed value merged with a fresh read from
-            // storage. A storage error ends the sequence with a single null instead of an error.
+            // storage. A storage error gives a single null instead of an error, and later changes
+            // still arrive.
             DefaultLocationChanged = _defaultLocationSubject
-                .Merge(Observable.FromAsync(GetDefaultLocationAsync))
-                .OnErrorResumeNext(Observable.Return<Location>(null));
+                .Merge(Observable.FromAsync(GetDefaultLocationAsync).OnErrorResumeNext(Observable.Return<Location>(null)));
         }
 
         #endregion
