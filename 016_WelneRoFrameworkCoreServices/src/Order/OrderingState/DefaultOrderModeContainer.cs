@@ -41,11 +41,10 @@ namespace WelneRo.Framework.Core.Services.Order.OrderingState
                 .ContextChanged
                 .Subscribe(OnContextChanged);
 
-            // Emits null, then the stored value on first subscription, then every change. An error
-            // ends the stream with one null. Subscribers share one connection while any remain.
+            // Emits null, then the stored value on first subscription, then every change. A read
+            // error gives one null instead. Subscribers share one connection while any remain.
             DefaultOrderModeChanged = _orderModeSubject
-                .Merge(Observable.FromAsync(GetAsync))
-                .OnErrorResumeNext(Observable.Return(default(OrderModeParams)))
+                .Merge(Observable.FromAsync(GetAsync).OnErrorResumeNext(Observable.Return(default(OrderModeParams))))
                 .Publish()
                 .RefCount();
         }
