@@ -1,6 +1,13 @@
 using System.Linq;
 using System.Threading.Tasks;
+using FlexiMvvm.Operations;
+using WelneRo.Framework.HealthCheck;
+using WelneRo.Framework.Localization;
+using WelneRo.Framework.Maintenance.Views;
+using WelneRo.Framework.Navigation;
+using WelneRo.Framework.Views;
 using WelneRo.Stubs.PlatformServer;
+using WelneRo.Tests.ViewModels;
 using Xunit;
 
 namespace WelneRo.Tests.Apps
@@ -23,6 +30,25 @@ namespace WelneRo.Tests.Apps
             Assert.Contains("empty_state_description_text_view TextView \"The service is down for maintenance.\"", output);
             Assert.Contains("empty_state_action_button Button \"Refresh\"", output);
             Assert.DoesNotContain("# error", output);
+        }
+
+        /// <summary>
+        /// Recreated without its parameters, the maintenance screen shows the default maintenance message and its
+        /// refresh button instead of failing.
+        /// </summary>
+        [Fact]
+        public void Maintenance_screen_recreated_without_parameters_shows_the_default_message()
+        {
+            var viewModel = new MaintenanceViewModel(
+                LocationsAndRewardsTests.Fake<IHealthCheckService>.Create(),
+                LocationsAndRewardsTests.Fake<IFrameworkNavigationService>.Create(),
+                new EmptyStateFactory(),
+                LocationsAndRewardsTests.Fake<IOperationFactory>.Create());
+
+            viewModel.Initialize(null, true);
+
+            Assert.Equal(CoreStrings.Maintenance_Error, viewModel.EmptyStateViewModel.Description);
+            Assert.Equal("Refresh", viewModel.EmptyStateViewModel.ActionTitle);
         }
     }
 }
