@@ -226,6 +226,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Menu
                 _connectivity.ThrowIfNotConnected();
 
                 var result = new List<OrderProductModel>();
+                var isSemaphoreAcquired = false;
 
                 ChosenLocation favoriteLocation = null;
 
@@ -244,6 +245,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Menu
                     await _updateProductsTask.ConfigureAwait(false);
 
                     await _syncSemaphore.WaitAsync().ConfigureAwait(false);
+                    isSemaphoreAcquired = true;
                     await RefreshFavoriteProductsIfNeededAsync();
 
                     cancellationToken.ThrowIfCancellationRequested();
@@ -296,7 +298,10 @@ namespace WelneRo.ZalnoRel.Application.Services.Menu
                 }
                 finally
                 {
-                    ReleaseSyncSemaphoreSafely();
+                    if (isSemaphoreAcquired)
+                    {
+                        ReleaseSyncSemaphoreSafely();
+                    }
                 }
 
                 return result;
