@@ -1270,7 +1270,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Order
 		private async Task<bool> GetIsGuestAsync()
 		{
 			var sessionInfo = await _sessionContainer.GetSessionInfoAsync().ConfigureAwait(continueOnCapturedContext: false);
-			return sessionInfo?.IsGuest ?? false;
+			return sessionInfo?.IsGuest ?? true;
 		}
 
 		private async Task<OrderModel> GetOrderWithProductsAsync(Platform.Client.Services.OrderService.Models.Cart cart, bool forceLocationRefresh = false)
