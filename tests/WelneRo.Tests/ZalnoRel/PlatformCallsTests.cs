@@ -1,5 +1,6 @@
 using System;
 using System.Net.Http;
+using System.Threading;
 using System.Threading.Tasks;
 using FlexiMvvm.Bootstrappers;
 using FlexiMvvm.DependencyInjection;
@@ -10,6 +11,8 @@ using WelneRo.Framework;
 using WelneRo.Framework.Bootstrappers;
 using WelneRo.Framework.Encryption;
 using WelneRo.ZalnoRel.Application.Bootstrappers;
+using WelneRo.ZalnoRel.Application.Domain.FeaturedProduct;
+using WelneRo.ZalnoRel.Infrastructure.Cache;
 using WelneRo.ZalnoRel.Infrastructure.Security;
 using Xamarin.Essentials.Interfaces;
 using WelneRo.Framework.Configuration;
@@ -71,6 +74,48 @@ namespace WelneRo.Tests.ZalnoRel
             var points = await service.EstimateLoyaltyPointsForGuestAsync(12.5, 13.4, token);
 
             Assert.Equal(125, points); // 10 points a dollar of subtotal, whole points only
+        }
+
+        [Fact]
+        public async Task Featured_products_load_again_after_a_canceled_first_load()
+        {
+            using var cts = new CancellationTokenSource();
+            var client = new PlatformClient(new Uri(_server.Url), new HttpClientHandler(), new CancelFirstRequest(cts));
+            var repository = new FeaturedProductsRepository(client, NullLoggerFactory.Instance, new NoCache());
+
+            await Assert.ThrowsAnyAsync<OperationCanceledException>(() => repository.GetItemsAsync(cts.Token));
+
+            Assert.NotEmpty(await repository.GetItemsAsync());
+        }
+
+        /// <summary>Cancels the caller's token on the first request, as leaving the screen would.</summary>
+        private sealed class CancelFirstRequest : DelegatingHandler
+        {
+            private readonly CancellationTokenSource _cts;
+
+            public CancelFirstRequest(CancellationTokenSource cts) => _cts = cts;
+
+            protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
+            {
+                if (!_cts.IsCancellationRequested)
+                {
+                    _cts.Cancel();
+                    throw new OperationCanceledException(_cts.Token);
+                }
+
+                return base.SendAsync(request, cancellationToken);
+            }
+        }
+
+        private sealed class NoCache : ICacheService
+        {
+            public Task AddAsync<T>(string key, T data, TimeSpan expirationTime, string etag = null) where T : class => Task.CompletedTask;
+            public Task<T> GetAsync<T>(string key) where T : class => Task.FromResult<T>(null);
+            public Task<T> GetEvenExpiredAsync<T>(string key) where T : class => Task.FromResult<T>(null);
+            public Task<string> GetETagAsync(string key) => Task.FromResult<string>(null);
+            public Task<bool> IsExpiredAsync(string key) => Task.FromResult(true);
+            public Task RemoveAsync(string key) => Task.CompletedTask;
+            public Task ClearAsync() => Task.CompletedTask;
         }
 
         /// <summary>
