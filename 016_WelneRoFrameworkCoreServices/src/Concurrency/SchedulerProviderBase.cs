@@ -18,7 +18,7 @@ namespace WelneRo.Framework.Core.Services.Concurrency {
         /// <summary>
         /// <see cref="ISchedulerProvider.Immediate"/>
         /// </summary>
-        public IScheduler Immediate => CurrentThreadScheduler.Instance;
+        public IScheduler Immediate => ImmediateScheduler.Instance;
 
         /// <summary>
         /// <see cref="ISchedulerProvider.NewThread"/>
