@@ -341,11 +341,7 @@ namespace WelneRo.ZalnoRel.Infrastructure.Analytics
                 {
                     public const string Name = "location_listview";
                     public const string ListContent = "list_view";
-                    /// <summary>
-                    /// Both list and map mode send "list_view", so the two modes cannot be told
-                    /// apart in reports.
-                    /// </summary>
-                    public const string MapContent = "list_view";
+                    public const string MapContent = "map_view";
                 }
                 
                 public static class LocationOnboardingLocationEvent
