@@ -84,7 +84,11 @@ namespace WelneRo.Framework.Infrastructure.Logs.ApplicationInsights
 
         private void AddParameter(ITelemetry toTelemetry, string parameterName, string parameterValue)
         {
-            toTelemetry?.Context?.GlobalProperties?.Add(parameterName, parameterValue);
+            var properties = toTelemetry?.Context?.GlobalProperties;
+            if (properties != null && !properties.ContainsKey(parameterName))
+            {
+                properties.Add(parameterName, parameterValue);
+            }
         }
     }
 }
