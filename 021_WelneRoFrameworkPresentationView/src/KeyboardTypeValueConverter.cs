@@ -20,9 +20,9 @@ namespace WelneRo.Framework.Presentation.Views
             switch (value)
             {
                 case TextInputKeyboardType.Email:
-                    return ConversionResult<InputTypes>.SetValue(InputTypes.TextVariationEmailAddress);
+                    return ConversionResult<InputTypes>.SetValue(InputTypes.TextVariationEmailAddress | InputTypes.ClassText);
                 case TextInputKeyboardType.Password:
-                    return ConversionResult<InputTypes>.SetValue(InputTypes.TextVariationPassword);
+                    return ConversionResult<InputTypes>.SetValue(InputTypes.TextVariationPassword | InputTypes.ClassText);
                 case TextInputKeyboardType.Phone:
                     return ConversionResult<InputTypes>.SetValue(InputTypes.ClassPhone);
                 case TextInputKeyboardType.Number:
