@@ -70,6 +70,18 @@ namespace WelneRo.Tests.ViewModels
             Assert.Equal(redeemed.HasValue, viewModel.AmountTextInput.ErrorMessage == null);
         }
 
+        [Fact]
+        public void Typing_an_eighth_character_with_a_third_decimal_keeps_the_last_valid_amount()
+        {
+            var field = new global::Android.Widget.EditText(new global::Android.App.Application());
+            field.AddTextChangedListener(new RewardTextWatcher());
+
+            field.Text = "1234.56";
+            field.Text = "1234.567";
+
+            Assert.Equal("1234.56", field.Text);
+        }
+
         private static IOperationFactory Operations() =>
             new OperationFactory(new SimpleIoc(new ServiceCollection()), Fake<IErrorHandler>.Create());
 
