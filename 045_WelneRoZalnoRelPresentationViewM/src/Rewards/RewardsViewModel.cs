@@ -459,9 +459,8 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Rewards
           }
           else
           {
-            // A link that has a handler but no home parameters is treated as a request for the
-            // menu in the main screen.
-            isHandled = _mainMediator.HandleNavigation(new MainViewModelParameters { MenuParameters = new MenuParameters() });
+            // A link that has a handler but no home parameters is passed to the main screen.
+            isHandled = _mainMediator.HandleNavigation(navigationParameters);
           }
 
           _logger.LogDebug("Deep link {@DeepLink} is handled {IsHandled} by deep link handler {DeepLinkHandler}.",
