@@ -118,5 +118,17 @@ namespace WelneRo.Tests.BrilaRex
             Assert.True(cart.Discount > 0);
             Assert.Equal(cart.Subtotal - cart.Discount + cart.SalesTax + (cart.TotalFees ?? 0) + cart.Tip, cart.Total, 2);
         }
+
+        [Fact]
+        public async Task Basket_product_keeps_its_special_instructions()
+        {
+            await _ioc.Get<ISignUpService>().SignUpAsync(new SignUpParametersBase("dee@example.com", "Secret1!", new UserInfo("Dee", "Holm", null, true), null));
+            var ordering = new OrderingMobileApi(_ioc.Get<IPlatformClient>());
+
+            var cart = await ordering.CreateCartMethodAsync(new CreateCartRequest { RestaurantId = 101 });
+            cart = await ordering.AddProductToCartAsync(cart.Id, new AddProductRequest(cart.Id, "2001", 1, "No pickles"));
+
+            Assert.Equal("No pickles", Assert.Single(cart.Products).SpecialInstructions);
+        }
     }
 }
