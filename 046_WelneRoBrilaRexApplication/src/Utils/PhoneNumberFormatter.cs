@@ -18,7 +18,7 @@ namespace WelneRo.BrilaRex.Application.Utils
             string phone = CleanFormattedPhone(phoneNumberInput);
             var regex = new Regex(Regex.Escape(PlaceholderMark));
 
-            foreach (var character in phone)
+            foreach (var character in phone ?? string.Empty)
             {
                 // Count 1 replaces only the first remaining placeholder.
                 formattedPhoneNumber = regex.Replace(formattedPhoneNumber, character.ToString(), 1);
