@@ -64,13 +64,13 @@ namespace WelneRo.ZalnoRel.Droid.Infrastructure.Dialogs
 
         private void OnAcceptButtonClicked(object? sender, EventArgs e)
         {
-            _taskCompletionSource.SetResult(true);
+            _taskCompletionSource.TrySetResult(true);
             Dismiss();
         }
 
         private void OnCancelButtonClicked(object? sender, EventArgs e)
         {
-            _taskCompletionSource.SetResult(false);
+            _taskCompletionSource.TrySetResult(false);
             Dismiss();
         }
 
