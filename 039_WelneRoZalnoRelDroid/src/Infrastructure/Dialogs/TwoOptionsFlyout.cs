@@ -68,13 +68,13 @@ namespace WelneRo.ZalnoRel.Droid.Infrastructure.Dialogs
         {
             // The result is set before Dismiss. Close and cancel use TrySetResult, so a later
             // close or cancel leaves the chosen index unchanged.
-            _taskCompletionSource.SetResult(Option1Index);
+            _taskCompletionSource.TrySetResult(Option1Index);
             Dismiss();
         }
 
         private void Option2_Click(object? sender, EventArgs e)
         {
-            _taskCompletionSource.SetResult(Option2Index);
+            _taskCompletionSource.TrySetResult(Option2Index);
             Dismiss();
         }
 
