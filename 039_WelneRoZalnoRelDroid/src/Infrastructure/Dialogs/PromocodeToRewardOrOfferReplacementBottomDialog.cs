@@ -38,8 +38,8 @@ namespace WelneRo.ZalnoRel.Droid.Infrastructure.Dialogs
             SetupElementWithText(option1Button, option1);   
             SetupElementWithText(option2Button, option2);
 
-            // Option handlers use SetResult, which throws if the task is already completed, so a
-            // second tap on either button before dismissal would throw.
+            // Option handlers use TrySetResult, so a second tap on either button before dismissal
+            // keeps the first choice.
             option1Button.ClickWeakSubscribe(Option1_Click);
             option2Button.ClickWeakSubscribe(Option2_Click);
             
@@ -76,7 +76,7 @@ namespace WelneRo.ZalnoRel.Droid.Infrastructure.Dialogs
 
         private void Option1_Click(object sender, System.EventArgs e)
         {
-            _taskCompletionSource.SetResult(
+            _taskCompletionSource.TrySetResult(
                 CheckoutReplacementDialogInteractionResultType.FirstOption);
             
             Dismiss();
@@ -84,7 +84,7 @@ namespace WelneRo.ZalnoRel.Droid.Infrastructure.Dialogs
 
         private void Option2_Click(object sender, System.EventArgs e)
         {
-            _taskCompletionSource.SetResult(
+            _taskCompletionSource.TrySetResult(
                 CheckoutReplacementDialogInteractionResultType.SecondOption);
             
             Dismiss();
