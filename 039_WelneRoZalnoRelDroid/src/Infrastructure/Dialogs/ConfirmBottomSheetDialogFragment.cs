@@ -108,13 +108,13 @@ namespace WelneRo.ZalnoRel.Droid.Infrastructure.Dialogs
 
         private void OnAcceptButtonClicked(object? sender, System.EventArgs e)
         {
-            _taskCompletionSource.SetResult(true);
+            _taskCompletionSource.TrySetResult(true);
             this.Dismiss();
         }
 
         private void OnCancelButtonClicked(object? sender, System.EventArgs e)
         {
-            _taskCompletionSource.SetResult(false);
+            _taskCompletionSource.TrySetResult(false);
             this.Dismiss();
         }
 
