@@ -119,6 +119,23 @@ namespace WelneRo.Tests.ZalnoRel
             Assert.DoesNotContain("# error", output);
         }
 
+        /// <summary>The account screen's delete prompt (the confirm overlay): a quick second tap on accept keeps the answer.</summary>
+        [Fact]
+        public async Task Confirm_overlay_tapped_twice_answers_accept()
+        {
+            var dialog = (WelneRo.ZalnoRel.Droid.Infrastructure.Dialogs.ConfirmBottomOverlayDialog)System.Activator.CreateInstance(
+                typeof(WelneRo.ZalnoRel.Droid.Infrastructure.Dialogs.ConfirmBottomOverlayDialog),
+                System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null,
+                new object[] { new global::Android.App.Activity(), "Delete account?", "Sure?", null, null, "Delete", "Cancel" }, null);
+            var answer = dialog.ShowAsync();
+            var accept = dialog.FindViewById<global::Android.Widget.Button>(WelneRo.ZalnoRel.Droid.Resource.Id.acceptButton);
+
+            accept.PerformClick();
+            accept.PerformClick();
+
+            Assert.True(await answer);
+        }
+
         /// <summary>The screens reached, each once per stay (a screen printed again after a command counts once).</summary>
         static string[] Steps(string output)
         {
