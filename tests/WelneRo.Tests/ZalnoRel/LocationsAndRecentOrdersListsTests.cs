@@ -97,6 +97,25 @@ namespace WelneRo.Tests.ZalnoRel
             Assert.Equal(typeof(Resource.Drawable).GetField(icon).GetValue(null), footer.InformationIconImageView.ImageResourceId);
         }
 
+        /// <summary>With location allowed but not yet tracking (location turned off), the settings the app opens are the location ones.</summary>
+        [Fact]
+        public void With_location_allowed_the_settings_opened_are_the_location_settings()
+        {
+            Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity = _context;
+            AndroidX.Core.Content.ContextCompat.GrantedPermissions.Add(global::Android.Manifest.Permission.AccessFineLocation);
+            try
+            {
+                new WelneRo.ZalnoRel.Droid.Services.Location.GeolocationService().ShowLocationSettings();
+
+                Assert.Equal(global::Android.Provider.Settings.ActionLocationSourceSettings, ActivityHost.Started[^1].Action);
+            }
+            finally
+            {
+                AndroidX.Core.Content.ContextCompat.GrantedPermissions.Remove(global::Android.Manifest.Permission.AccessFineLocation);
+                Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity = null;
+            }
+        }
+
         private RecyclerView NewList()
         {
             var recyclerView = new RecyclerView(_context);
