@@ -313,11 +313,11 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboWizard.Default
                 .Where(item => item.SelectedItem != null)
                 .ToList();
 
-            // Each selected combo item completes the next step that is not yet completed, in
-            // order. Steps and items are therefore expected to share the same order.
+            // Each selected combo item completes the step at its own position. Steps and items
+            // are therefore expected to share the same order.
             foreach (var comboItem in comboItems)
             {
-                var pendingStepItem = StepSelector.Steps.FirstOrDefault(item => !item.IsCompleted);
+                var pendingStepItem = StepSelector.Steps.ElementAt(comboBundle.Items.IndexOf(comboItem));
                 pendingStepItem.Complete(comboItem.SelectedItem);
             }
         }
