@@ -18,7 +18,7 @@ namespace WelneRo.Framework.Core.Services.Rewards.Models
             {
                 // A failed parse leaves the out value at 0, so a malformed value reads the same as
                 // a missing key.
-                double.TryParse(unbankedPointsStringValue, out unbankedPoints);
+                double.TryParse(unbankedPointsStringValue, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out unbankedPoints);
             }
 
             return unbankedPoints;
