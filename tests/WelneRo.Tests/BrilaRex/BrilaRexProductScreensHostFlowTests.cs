@@ -75,6 +75,7 @@ namespace WelneRo.Tests.BrilaRex
             var review = screens.First(screen => screen.StartsWith("ComboReviewActivity"));
             Assert.Contains("combo_review_product_item_title_text_view TextView \"Onion Rings\"", review);
             Assert.Contains("combo_review_apply_button Button \"Apply bundle action $11.00\"", review);
+            Assert.Contains("combo_review_total_item_extras_price_text_view TextView \"$3.00\"", review);
             Assert.Contains("combo_review_apply_button Button \"Apply bundle action $10.50\"", output);
             var menu = Last(output, "SideBarHostActivity");
             Assert.Contains("basket_counter_text_view TextView \"1\"", menu);
