@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using WelneRo.Framework.Core.Services.Menu;
 using WelneRo.Framework.Core.Services.Rewards.Models;
@@ -77,6 +78,23 @@ namespace WelneRo.Tests.Mitenex
 
             Assert.Equal("$7", header.BucksAmountText);
             Assert.Equal(pointsText, header.MitenexPointsText);
+        }
+
+        [Fact]
+        public void Exchange_rate_reads_the_same_where_the_decimal_separator_is_a_comma()
+        {
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("fr-FR");
+            try
+            {
+                var info = new Dictionary<string, string> { ["PointsToCurrencyExchangeRateKey"] = "0.05" };
+
+                Assert.Equal(0.05, new AccountBalance(7, 1, info).GetPointsToCurrencyExchangeRate());
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
     }
 }
