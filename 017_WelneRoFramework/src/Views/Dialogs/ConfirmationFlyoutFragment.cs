@@ -23,8 +23,8 @@ namespace WelneRo.Framework.Views.Dialogs
         const string WarningArgumentKey = "Warning";
 
         /// <summary>
-        /// Static, so only the most recent ShowAsync call gets a result; an earlier caller's task
-        /// is never completed once it has been replaced.
+        /// Static, so only the most recent ShowAsync call gets a button's result; an earlier
+        /// caller's task completes with false when it is replaced.
         /// </summary>
         static TaskCompletionSource<bool> _taskCompletionSource;
 
@@ -97,6 +97,7 @@ namespace WelneRo.Framework.Views.Dialogs
         /// </summary>
         public Task<bool> ShowAsync(FragmentManager manager, string tag)
         {
+            _taskCompletionSource?.TrySetResult(false);
             _taskCompletionSource = new TaskCompletionSource<bool>();
 
             manager
