@@ -122,6 +122,7 @@ namespace WelneRo.Framework.Views.Dialogs
         /// </summary>
         public Task<int> ShowAsync(FragmentManager manager, string tag)
         {
+            _taskCompletionSource?.TrySetResult(CancelIndex);
             _taskCompletionSource = new TaskCompletionSource<int>();
 
             // Commits even after the activity saved its state, so this can run from late-resuming
