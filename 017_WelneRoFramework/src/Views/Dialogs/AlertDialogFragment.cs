@@ -39,6 +39,7 @@ namespace WelneRo.Framework.Views.Dialogs
 
         public Task ShowAsync(FragmentManager manager, string tag)
         {
+            _taskCompletionSource?.TrySetResult(false);
             _taskCompletionSource = new TaskCompletionSource<bool>();
             manager.BeginTransaction().Add(this, tag).CommitAllowingStateLoss();
 
