@@ -55,6 +55,23 @@ namespace WelneRo.Tests.BrilaRex
             "type sign_in_email_edittext ann@example.com", "type sign_in_password_edittext Secret123!", "tap sign_in_button", "tap hamburgerButton",
         };
 
+        /// <summary>
+        /// A user subscribed to text messages opens messaging preferences from the profile: the SMS item says subscribed.
+        /// </summary>
+        [Fact]
+        public async Task Sms_subscriber_sees_the_subscribed_description()
+        {
+            SignedUpUser().TextNotifications = true;
+
+            var output = await AppHost.RunAsync("BrilaRex", _server.Url, SignIn.Concat(new[]
+            {
+                "tap side_bar_menu_user_profile_and_settings_button", "tap includeSettingsNavigation_snbProile_MessagingPreferences",
+            }).ToArray());
+
+            Assert.Contains("viewMessagingPreferencesItem_TextViewDescription TextView \"Messaging preferences sms description subscribed\"", output);
+            Assert.DoesNotContain("# error", output);
+        }
+
         private User SignedUpUser()
         {
             var user = _server.Store.SignUp("brilarex", "ann@example.com", "Secret123!");
