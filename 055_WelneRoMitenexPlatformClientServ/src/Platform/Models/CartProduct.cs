@@ -49,8 +49,8 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models {
         System.Collections.Generic.IList<WelneRo.Framework.Core.Services.Order.Models.OrderProduct> ICartProduct.ChildProducts
         {
             // Child products are converted with the same mapper as top-level products; a null
-            // ChildProducts throws here.
-            get => ChildProducts.Select(product => ProductMapper.ToDomain(product)).ToList();
+            // ChildProducts reads as null.
+            get => ChildProducts?.Select(product => ProductMapper.ToDomain(product)).ToList();
             set
             {
                 if (value != null)
