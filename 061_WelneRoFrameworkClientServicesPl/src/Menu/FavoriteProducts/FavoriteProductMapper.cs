@@ -18,8 +18,7 @@ namespace WelneRo.Framework.Client.Services.Platform.Menu.FavoriteProducts
                 return null;
             }
 
-            // Modifiers and ChildProducts are used without null checks, so a null list throws
-            // ArgumentNullException.
+            // A null Modifiers or ChildProducts list maps to null, which FavoriteProduct reads as empty.
             return new FavoriteProduct
             {
                 ProductId = favoriteProduct.ProductId,
@@ -27,8 +26,8 @@ namespace WelneRo.Framework.Client.Services.Platform.Menu.FavoriteProducts
                 Availability = favoriteProduct.Availability.ToFramework(),
                 Size = favoriteProduct.Size.ToFramework(),
                 Images = ProductImagesMapper.ToFramework(favoriteProduct.Images),
-                Modifiers = favoriteProduct.Modifiers.Select(x => x.ToFramework()).ToList(),
-                ChildProducts = favoriteProduct.ChildProducts.Select(x => x.ToFramework()).ToList()
+                Modifiers = favoriteProduct.Modifiers?.Select(x => x.ToFramework()).ToList(),
+                ChildProducts = favoriteProduct.ChildProducts?.Select(x => x.ToFramework()).ToList()
             };
         }
 
