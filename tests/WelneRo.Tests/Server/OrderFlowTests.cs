@@ -192,6 +192,31 @@ namespace WelneRo.Tests.Server
         public Task Mitenex_SignUpSignInMenuBasketOrder_ShowsOrderAndPoints() =>
             OrderThroughTheAppsServices(Start(new WelneRo.Mitenex.Application.Bootstrappers.ApplicationBootstrapper()), b => b.GetUnbankedPoints());
 
+        /// <summary>
+        /// A later pickup time set on a phone in Thai (Buddhist calendar) reaches the backend as the
+        /// same time, noon tomorrow at the store, and the basket shows it.
+        /// </summary>
+        [Fact]
+        public async Task Mitenex_LaterPickupTimeOnThaiPhone_IsSetAsChosen()
+        {
+            var ioc = Start(new WelneRo.Mitenex.Application.Bootstrappers.ApplicationBootstrapper());
+            var orders = ioc.Get<IOrderService>();
+            var order = await orders.Create().CreateOrderAsync(new CreateOrderRequest(101, new DeliveryInfo(DeliveryMode.PickUpStation)));
+            var wanted = DateTime.UtcNow.Date.AddDays(1).AddHours(12);
+            var culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("th-TH");
+            try
+            {
+                order = await orders.PickupTime().SetPickupTimeAsync(new WelneRo.Framework.Core.Services.Order.OrderPickupTime.SetPickupTimeRequest(order.Id, TimeMode.Advance, wanted));
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+            }
+
+            Assert.Equal(wanted, order.TimeWanted);
+        }
+
         [Fact]
         public Task BrilaRex_SignUpSignInMenuBasketOrder_ShowsOrderAndPoints() =>
             OrderThroughTheAppsServices(Start(new WelneRo.BrilaRex.Application.Bootstrappers.ApplicationBootstrapper()), b => b.LoyaltyPoints);
