@@ -26,6 +26,10 @@ namespace WelneRo.Mitenex.Droid.Infrastructure.Analytics
             {
                 firebaseAnalytics.SetUserId(FrameworkLogging.UserId.ToString());
             }
+            else
+            {
+                firebaseAnalytics.SetUserId(null);
+            }
 
             firebaseAnalytics.LogEvent(analyticsEvent.EventName, analyticsEvent.ConvertToAnalyticsParameters());
         }
