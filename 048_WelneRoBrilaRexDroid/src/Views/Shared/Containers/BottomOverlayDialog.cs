@@ -83,6 +83,7 @@ namespace WelneRo.BrilaRex.Droid.Views.Shared.Containers
 
         private void View_Touch(object sender, View.TouchEventArgs e)
         {
+            e.Handled = false;
             this.HideKeyboard();
         }
 
