@@ -66,6 +66,7 @@ namespace WelneRo.Mitenex.Droid.Views.Shared.Containers
 
         private void View_Touch(object sender, View.TouchEventArgs e)
         {
+            e.Handled = false;
             this.HideKeyboard();
         }
 
