@@ -84,6 +84,7 @@ namespace WelneRo.Framework.Views
 
         private void FlyoutView_Touch(object sender, View.TouchEventArgs e)
         {
+            e.Handled = false;
             this.HideKeyboard();
         }
 
