@@ -80,6 +80,7 @@ namespace WelneRo.Framework.Presentation.Views.Dialogs
 
         void View_Touch(object sender, View.TouchEventArgs e)
         {
+            e.Handled = false;
             this.HideKeyboard();
         }
 
