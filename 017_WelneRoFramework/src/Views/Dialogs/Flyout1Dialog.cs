@@ -86,6 +86,7 @@ namespace WelneRo.Framework.Views.Dialogs
 
         void View_Touch(object sender, View.TouchEventArgs e)
         {
+            e.Handled = false;
             this.HideKeyboard();
         }
 
