@@ -327,9 +327,9 @@ namespace WelneRo.Framework.Presentation.Services.Location
         public void ShowLocationSettings()
         {
             Intent intent;
-            // With no active callback, the app details screen is shown, where permissions are
+            // Without granted permissions, the app details screen is shown, where permissions are
             // changed. Otherwise the system location settings are shown.
-            if (_locationCallback == null)
+            if (!AreLocationTrackingPermissionsGranted())
             {
                 intent = new Intent(Settings.ActionApplicationDetailsSettings, Android.Net.Uri.FromParts("package", CrossCurrentActivity.Current.AppContext.PackageName, null));
             }
