@@ -418,7 +418,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Map
             var viewModel = new StoreInfoViewModel(storeShortInfo);
             // Search and nearby rows match favourites by ExternalId, while
             // UpdateInitialStoresFavoriteStates below matches by Id.
-            viewModel.IsFavorite = FavouriteStores.Any(s => s.ExternalId == viewModel.ExternalId);
+            viewModel.IsFavorite = viewModel.ExternalId != null && FavouriteStores.Any(s => s.ExternalId == viewModel.ExternalId);
             // A store counts as distance-faulted only while location is monitored and no distance
             // came back; without monitoring, a missing distance is expected.
             viewModel.IsDistanceFaulted = _geolocationService.IsMonitoring && !viewModel.Distance.HasValue;
