@@ -14,20 +14,20 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
     {
         /// <summary>
         /// The getter casts each child to the interface, and the setter converts each incoming
-        /// child to the platform type, so nested bundles serialize as AddUpdateProduct. Both throw
-        /// if the list is null.
+        /// child to the platform type, so nested bundles serialize as AddUpdateProduct. A null list
+        /// stays null both ways.
         /// </summary>
         IList<IAddUpdateProduct> IAddUpdateProduct.ChildProducts
         {
-            get => ChildProducts.Cast<IAddUpdateProduct>().ToList();
-            set => ChildProducts = value.Select(x => x.ToPlatform<AddUpdateProduct>()).ToList();
+            get => ChildProducts?.Cast<IAddUpdateProduct>().ToList();
+            set => ChildProducts = value?.Select(x => x.ToPlatform<AddUpdateProduct>()).ToList();
         }
 
         IList<OrderProductModifier> IAddUpdateProduct.Modifiers
         {
             // Builds a fresh list on each read, so adding to the returned list does not change
-            // Modifiers. A null Modifiers list makes this getter throw.
-            get => new List<OrderProductModifier>(Modifiers.Select(modifier => modifier.ToDomain()));
+            // Modifiers. A null Modifiers list is returned as null.
+            get => Modifiers == null ? null : new List<OrderProductModifier>(Modifiers.Select(modifier => modifier.ToDomain()));
 
             set
             {
