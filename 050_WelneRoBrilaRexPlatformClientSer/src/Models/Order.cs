@@ -135,7 +135,7 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
         /// </summary>
         IList<ITaxValue> IOrder.Taxes
         {
-            get { return new List<ITaxValue>(Taxes); }
+            get { return Taxes == null ? null : new List<ITaxValue>(Taxes); }
             // Each tax is converted through TaxValueMapper. A null list assigns null rather than
             // an empty list.
             set => Taxes = value?.Select(TaxValueMapper.ToPlatform<TaxValue>).ToList();
@@ -151,7 +151,7 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
 
         IList<OrderDiscount> IOrder.Discounts
         {
-            get { return new List<OrderDiscount>(Discounts.Select(a => a.ToDomain())); }
+            get { return Discounts == null ? null : new List<OrderDiscount>(Discounts.Select(a => a.ToDomain())); }
             set
             {
                 // Null clears the list instead of leaving the previous discounts in place.
@@ -177,7 +177,7 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
         /// </summary>
         IList<RecentProduct> IOrder.Products
         {
-            get { return new List<RecentProduct>(Products.Select(a => a.ToFramework())); }
+            get { return Products == null ? null : new List<RecentProduct>(Products.Select(a => a.ToFramework())); }
             set
             {
                 // Null clears Products. Otherwise every item is rebuilt as an OrderProduct in the
@@ -201,7 +201,7 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
         /// </summary>
         IList<RecentProduct> IOrder.UnavailableProducts
         {
-            get { return new List<RecentProduct>(UnavailableProducts.Select(a => a.ToFramework())); }
+            get { return UnavailableProducts == null ? null : new List<RecentProduct>(UnavailableProducts.Select(a => a.ToFramework())); }
             set
             {
                 if (value == null)
