@@ -13,14 +13,13 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
     {
         /// <summary>
         /// Returns a fresh copy, so adding or removing entries through the interface never changes
-        /// WorkHours. WorkHours must not be null when this is read, because the List constructor
-        /// rejects a null source.
+        /// WorkHours. A null WorkHours is read as null.
         /// </summary>
         IList<IWorkHours> ILocationInfo.WorkHours
         {
             // Each entry is upcast from WorkHours to IWorkHours; the entries themselves are shared
             // with WorkHours, not cloned.
-            get => new List<IWorkHours>(WorkHours);
+            get => WorkHours == null ? null : new List<IWorkHours>(WorkHours);
             // A null value clears WorkHours to null. Any other value is rebuilt entry by entry as
             // platform WorkHours through the mapper, so the stored list holds only the concrete
             // type that is serialized.
@@ -28,14 +27,14 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
         }
 
         /// <summary>
-        /// Follows the same rules as the WorkHours mapping above. Reads copy the list and need a
-        /// non-null SpecialWorkHours, and writes convert each entry to platform WorkHours.
+        /// Follows the same rules as the WorkHours mapping above. Reads copy the list or return
+        /// null for a null SpecialWorkHours, and writes convert each entry to platform WorkHours.
         /// </summary>
         IList<IWorkHours> ILocationInfo.SpecialWorkHours
         {
             // Only the list is copied; the WorkHours entries are the same objects as in
             // SpecialWorkHours.
-            get => new List<IWorkHours>(SpecialWorkHours);
+            get => SpecialWorkHours == null ? null : new List<IWorkHours>(SpecialWorkHours);
             // A null value clears SpecialWorkHours to null instead of leaving an empty list.
             set => SpecialWorkHours = value?.Select(WorkHoursMapper.ToPlatform<WorkHours>).ToList();
         }
