@@ -16,9 +16,9 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
         ICart ICartRebuildResult.Cart => Cart;
 
         /// <summary>
-        /// ToList takes a snapshot of the lost products; a null LostProducts makes this throw.
+        /// ToList takes a snapshot of the lost products; a null LostProducts reads as empty.
         /// </summary>
-        IReadOnlyList<ICartProduct> ICartRebuildResult.LostProducts => LostProducts.ToList();
+        IReadOnlyList<ICartProduct> ICartRebuildResult.LostProducts => LostProducts?.ToList<ICartProduct>() ?? new List<ICartProduct>();
 
         /// <summary>
         /// Initializes a new instance of the <see cref="CartRebuildResult" /> class.
