@@ -16,16 +16,16 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
         public string DeliveryMode { get; set; }
 
         /// <summary>
-        /// The getter copies Taxes into a new list, so a null Taxes throws here instead of
-        /// returning an empty list. On set, a null value clears Taxes, and otherwise each entry is
-        /// mapped to the platform TaxValue.
+        /// The getter copies Taxes into a new list; a null Taxes reads as null, which the framework
+        /// mapper turns into an empty list. On set, a null value clears Taxes, and otherwise each
+        /// entry is mapped to the platform TaxValue.
         /// </summary>
-        IList<ITaxValue> ICart.Taxes { get => new List<ITaxValue>(this.Taxes); set => this.Taxes = value?.Select(TaxValueMapper.ToPlatform<TaxValue>).ToList(); }
+        IList<ITaxValue> ICart.Taxes { get => this.Taxes == null ? null : new List<ITaxValue>(this.Taxes); set => this.Taxes = value?.Select(TaxValueMapper.ToPlatform<TaxValue>).ToList(); }
         /// <summary>
-        /// This follows the same rules as Taxes: reading with a null Fees throws, and setting null
+        /// This follows the same rules as Taxes: reading a null Fees gives null, and setting null
         /// clears the list.
         /// </summary>
-        IList<IFee> ICart.Fees { get => new List<IFee>(this.Fees); set => this.Fees = value?.Select(FeeMapper.ToPlatform<Fee>).ToList(); }
+        IList<IFee> ICart.Fees { get => this.Fees == null ? null : new List<IFee>(this.Fees); set => this.Fees = value?.Select(FeeMapper.ToPlatform<Fee>).ToList(); }
 
         /// <summary>
         /// The getter returns the stored Coupon itself, while the setter always stores the result
@@ -33,20 +33,21 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
         /// </summary>
         ICoupon ICart.Coupon { get => this.Coupon; set => this.Coupon = CouponMapper.ToPlatform<Coupon>(value); }
         /// <summary>
-        /// The getter maps every reward to the framework type and throws when AppliedRewards is
-        /// null. The setter keeps null as null and otherwise rebuilds the list in its input order.
+        /// The getter maps every reward to the framework type and reads a null AppliedRewards as
+        /// empty, as the framework Order needs a list. The setter keeps null as null and otherwise
+        /// rebuilds the list in its input order.
         /// </summary>
-        IList<OrderReward> ICart.AppliedRewards { get => new List<OrderReward>(this.AppliedRewards.Select(reward => reward.ToFramework())); set { if (value == null) { this.AppliedRewards = null; } else { var appliedRewards = new List<CartReward>(); value.ToList().ForEach(reward => { appliedRewards.Add(CartRewardMapper.ToPlatform<CartReward>(reward)); }); this.AppliedRewards = appliedRewards; } } }
+        IList<OrderReward> ICart.AppliedRewards { get => new List<OrderReward>((this.AppliedRewards ?? new List<CartReward>()).Select(reward => reward.ToFramework())); set { if (value == null) { this.AppliedRewards = null; } else { var appliedRewards = new List<CartReward>(); value.ToList().ForEach(reward => { appliedRewards.Add(CartRewardMapper.ToPlatform<CartReward>(reward)); }); this.AppliedRewards = appliedRewards; } } }
         /// <summary>
-        /// The getter throws when Discounts is null. The setter replaces the whole list and never
+        /// The getter reads a null Discounts as null. The setter replaces the whole list and never
         /// merges with what was there before.
         /// </summary>
-        IList<OrderDiscount> ICart.Discounts { get => new List<OrderDiscount>(this.Discounts.Select(discount => discount.ToDomain())); set { if (value == null) { this.Discounts = null; } else { var discounts = new List<Discount>(); value.ToList().ForEach(discount => { discounts.Add(DiscountMapper.ToPlatform<Discount>(discount)); }); this.Discounts = discounts; } } }
+        IList<OrderDiscount> ICart.Discounts { get => this.Discounts == null ? null : new List<OrderDiscount>(this.Discounts.Select(discount => discount.ToDomain())); set { if (value == null) { this.Discounts = null; } else { var discounts = new List<Discount>(); value.ToList().ForEach(discount => { discounts.Add(DiscountMapper.ToPlatform<Discount>(discount)); }); this.Discounts = discounts; } } }
         /// <summary>
-        /// The getter throws when Products is null. Setting the value stores a new list of mapped
-        /// CartProduct items in the same order.
+        /// The getter reads a null Products as empty, as the framework Order needs a list. Setting
+        /// the value stores a new list of mapped CartProduct items in the same order.
         /// </summary>
-        IList<WelneRo.Framework.Core.Services.Order.Models.OrderProduct> ICart.Products { get => new List<WelneRo.Framework.Core.Services.Order.Models.OrderProduct>(this.Products.Select(product => product.ToDomain())); set { if (value == null) { this.Products = null; } else { var products = new List<CartProduct>(); value.ToList().ForEach(product => { products.Add(ProductMapper.ToPlatform<CartProduct>(product)); }); this.Products = products; } } }
+        IList<WelneRo.Framework.Core.Services.Order.Models.OrderProduct> ICart.Products { get => new List<WelneRo.Framework.Core.Services.Order.Models.OrderProduct>((this.Products ?? new List<CartProduct>()).Select(product => product.ToDomain())); set { if (value == null) { this.Products = null; } else { var products = new List<CartProduct>(); value.ToList().ForEach(product => { products.Add(ProductMapper.ToPlatform<CartProduct>(product)); }); this.Products = products; } } }
         /// <summary>
         /// Reading returns the stored Location as is, and writing always goes through
         /// LocationMapper.
