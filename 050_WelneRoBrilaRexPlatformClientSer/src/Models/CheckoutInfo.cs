@@ -27,8 +27,8 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
 
         IList<ICartReward> ICheckoutInfo.AvailableRewards
         {
-            // The read copies AvailableRewards and throws if it is null.
-            get => new List<ICartReward>(AvailableRewards);
+            // The read copies AvailableRewards, or gives null if it is null.
+            get => AvailableRewards == null ? null : new List<ICartReward>(AvailableRewards);
             set
             {
                 // A null input gives a null AvailableRewards, not an empty list.
