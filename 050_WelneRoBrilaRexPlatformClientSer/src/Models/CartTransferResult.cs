@@ -20,8 +20,8 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
 
         IList<ICartProduct> ICartTransferResult.ProductsNotTransferred
         {
-            // The read copies into a new list and throws if ProductsNotTransferred is null.
-            get => new List<ICartProduct>(ProductsNotTransferred);
+            // The read copies into a new list, or gives null if ProductsNotTransferred is null.
+            get => ProductsNotTransferred == null ? null : new List<ICartProduct>(ProductsNotTransferred);
             set
             {
                 // A null input clears the list, so an unset value and an explicitly cleared one
