@@ -14,10 +14,10 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models
     public class CreateBundle : ICreateBundle
     {
         /// <summary>
-        /// Reading through the interface throws if Products is null. Setting null keeps Products
-        /// null.
+        /// Reading through the interface gives null if Products is null. Setting null keeps
+        /// Products null.
         /// </summary>
-        IList<IAddUpdateProduct> ICreateBundle.Products { get => Products.ToList<IAddUpdateProduct>(); set => Products = value?.Select(x => AddUpdateProductRequestMapper.ToPlatform<AddUpdateProduct>(x)).ToList(); }
+        IList<IAddUpdateProduct> ICreateBundle.Products { get => Products?.ToList<IAddUpdateProduct>(); set => Products = value?.Select(x => AddUpdateProductRequestMapper.ToPlatform<AddUpdateProduct>(x)).ToList(); }
         /// <summary>
         /// Initializes a new instance of the CreateBundle class.
         /// </summary>
