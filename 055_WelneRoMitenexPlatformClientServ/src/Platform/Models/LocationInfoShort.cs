@@ -12,25 +12,24 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models
     public partial class LocationInfoShort : ILocationInfoShort
     {
         /// <summary>
-        /// Returns a fresh copy, so changes made through the interface never reach WorkHours.
-        /// WorkHours must not be null when this is read, because the List constructor rejects a
-        /// null source.
+        /// Returns a fresh copy, so changes made through the interface never reach WorkHours. A
+        /// null WorkHours is read as null.
         /// </summary>
         IList<IWorkHours> ILocationInfoShort.WorkHours
         {
-            get => new List<IWorkHours>(WorkHours);
+            get => WorkHours == null ? null : new List<IWorkHours>(WorkHours);
             // A null value clears WorkHours. Other values are converted entry by entry to platform
             // WorkHours, so only that concrete type is stored and serialized.
             set => WorkHours = value?.Select(WorkHoursMapper.ToPlatform<WorkHours>).ToList();
         }
 
         /// <summary>
-        /// Follows the same rules as the WorkHours mapping above: reads copy the list and need a
-        /// non-null value, and writes convert each entry through the mapper.
+        /// Follows the same rules as the WorkHours mapping above: reads copy the list or return
+        /// null for a null value, and writes convert each entry through the mapper.
         /// </summary>
         IList<IWorkHours> ILocationInfoShort.SpecialWorkHours
         {
-            get => new List<IWorkHours>(SpecialWorkHours);
+            get => SpecialWorkHours == null ? null : new List<IWorkHours>(SpecialWorkHours);
             // A null value clears SpecialWorkHours to null.
             set => SpecialWorkHours = value?.Select(WorkHoursMapper.ToPlatform<WorkHours>).ToList();
         }
