@@ -25,16 +25,16 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models {
         System.Collections.Generic.IList<ITaxValue> ICart.Taxes
         {
             // Copies Taxes into a new list, so adding to the returned list never changes the cart;
-            // a null Taxes makes this constructor throw.
-            get => new System.Collections.Generic.List<ITaxValue>(Taxes);
+            // a null Taxes reads as null.
+            get => Taxes == null ? null : new System.Collections.Generic.List<ITaxValue>(Taxes);
             // A null list stays null rather than becoming empty, which Validate then rejects.
             set => Taxes = value?.Select(TaxValueMapper.ToPlatform<TaxValue>).ToList();
         }
 
         System.Collections.Generic.IList<IFee> ICart.Fees
         {
-            // Same copy rule as taxes: the caller gets a new list, and a null Fees throws here.
-            get => new System.Collections.Generic.List<IFee>(Fees);
+            // Same copy rule as taxes: the caller gets a new list, and a null Fees reads as null.
+            get => Fees == null ? null : new System.Collections.Generic.List<IFee>(Fees);
             set => Fees = value?.Select(FeeMapper.ToPlatform<Fee>).ToList();
         }
 
@@ -57,9 +57,9 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models {
         /// Interface members
         System.Collections.Generic.IList<WelneRo.Framework.Core.Services.Order.Models.OrderReward> ICart.AppliedRewards
         {
-            // Builds a new framework list on each read; a null AppliedRewards throws here instead
-            // of returning null or empty.
-            get => AppliedRewards.Select(x => RewardMapper.ToFramework(x)).ToList();
+            // Builds a new framework list on each read; a null AppliedRewards reads as empty, as
+            // the framework Order needs a list.
+            get => (AppliedRewards ?? new System.Collections.Generic.List<CartReward>()).Select(x => RewardMapper.ToFramework(x)).ToList();
             set
             {
                 // Null is kept as null so the missing field is caught by Validate, not hidden as
@@ -83,8 +83,8 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models {
         System.Collections.Generic.IList<WelneRo.Framework.Core.Services.Order.Models.OrderDiscount> ICart.Discounts
         {
             // Converted on each read, so edits to the returned list are not written back; a null
-            // Discounts throws.
-            get => Discounts.Select(discount => DiscountMapper.ToDomain(discount)).ToList();
+            // Discounts reads as null.
+            get => Discounts?.Select(discount => DiscountMapper.ToDomain(discount)).ToList();
             set
             {
                 if (value == null)
@@ -104,8 +104,8 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models {
         System.Collections.Generic.IList<WelneRo.Framework.Core.Services.Order.Models.OrderProduct> ICart.Products
         {
             // A fresh domain list on each read; changing it leaves Products as it was. A null
-            // Products throws.
-            get => Products.Select(product => ProductMapper.ToDomain(product)).ToList();
+            // Products reads as empty, as the framework Order needs a list.
+            get => (Products ?? new System.Collections.Generic.List<CartProduct>()).Select(product => ProductMapper.ToDomain(product)).ToList();
             set
             {
                 if (value == null)
