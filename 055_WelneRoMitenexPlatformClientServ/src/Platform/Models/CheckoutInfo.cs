@@ -14,9 +14,9 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models
         ICart ICheckoutInfo.Cart { get => Cart; set => Cart = CartMapper.ToPlatform(value); }
         IUpSellGroups ICheckoutInfo.UpSellGroups { get => UpSellGroups; set => UpSellGroups = Models.UpSellGroups.ToPlatform(value); }
         /// <summary>
-        /// Reading through the interface returns a copy, and it throws if AvailableRewards is null.
+        /// Reading through the interface returns a copy, or null if AvailableRewards is null.
         /// </summary>
-        IList<ICartReward> ICheckoutInfo.AvailableRewards { get => new List<ICartReward>(AvailableRewards); set => SetAvailableRewards(value); }
+        IList<ICartReward> ICheckoutInfo.AvailableRewards { get => AvailableRewards == null ? null : new List<ICartReward>(AvailableRewards); set => SetAvailableRewards(value); }
 
 
         /// <summary>
