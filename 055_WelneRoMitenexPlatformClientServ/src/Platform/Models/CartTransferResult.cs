@@ -14,9 +14,9 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models
         ICart ICartTransferResult.Cart { get => Cart; set => Cart = CartMapper.ToPlatform(value); }
         /// <summary>
         /// Reading through the interface returns a new list, so edits to it do not change
-        /// ProductsNotTransferred. The constructor throws when ProductsNotTransferred is null.
+        /// ProductsNotTransferred. A null ProductsNotTransferred reads as null.
         /// </summary>
-        IList<ICartProduct> ICartTransferResult.ProductsNotTransferred { get => new List<ICartProduct>(ProductsNotTransferred); set => SetProductsNotTransferred(value); }
+        IList<ICartProduct> ICartTransferResult.ProductsNotTransferred { get => ProductsNotTransferred == null ? null : new List<ICartProduct>(ProductsNotTransferred); set => SetProductsNotTransferred(value); }
 
         /// <summary>
         /// Maps each interface product to a CartProduct. A null list stays null rather than
