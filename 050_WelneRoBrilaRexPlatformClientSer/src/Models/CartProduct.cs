@@ -48,11 +48,10 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
         IList<OrderProductModifier> ICartProduct.Modifiers
         {
             // A new list is built on every read; adding to or removing from it leaves Modifiers
-            // unchanged. Reading throws if Modifiers is null, since Select is called on it
-            // directly.
+            // unchanged. A null Modifiers reads as null.
             get
             {
-                return new List<OrderProductModifier>(
+                return Modifiers == null ? null : new List<OrderProductModifier>(
                     Modifiers.Select(modifier => CartProductModifierMapper.ToDomain(modifier)));
             }
             set
@@ -85,11 +84,11 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
         /// </summary>
         IList<WelneRo.Framework.Core.Services.Order.Models.OrderProduct> ICartProduct.ChildProducts
         {
-            // Like Modifiers, this read builds a fresh list each time and throws when
+            // Like Modifiers, this read builds a fresh list each time and reads as null when
             // ChildProducts is null.
             get
             {
-                return new List<WelneRo.Framework.Core.Services.Order.Models.OrderProduct>(
+                return ChildProducts == null ? null : new List<WelneRo.Framework.Core.Services.Order.Models.OrderProduct>(
                     ChildProducts.Select(product => ProductMapper.ToDomain(product)));
             }
             set
