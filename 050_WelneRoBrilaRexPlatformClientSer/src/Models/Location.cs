@@ -56,8 +56,8 @@ namespace WelneRo.BrilaRex.Platform.Client.Services.Platform.Models
         /// <summary>Custom fields for the location.</summary>
         System.Collections.Generic.IList<WelneRo.Framework.Client.Services.Platform.Locations.ICustomField> WelneRo.Framework.Client.Services.Platform.Locations.ILocation.CustomFields
         {
-            // Copy of CustomFields. The List constructor throws if CustomFields is null.
-            get { return new System.Collections.Generic.List<WelneRo.Framework.Client.Services.Platform.Locations.ICustomField>(this.CustomFields); }
+            // Copy of CustomFields, or null if CustomFields is null.
+            get { return this.CustomFields == null ? null : new System.Collections.Generic.List<WelneRo.Framework.Client.Services.Platform.Locations.ICustomField>(this.CustomFields); }
             // Unlike the favourite-product setters, null elements are passed straight to the
             // mapper here rather than kept as null entries.
             set { this.CustomFields = value == null ? null : value.Select((WelneRo.Framework.Client.Services.Platform.Locations.ICustomField valueTmp3) => WelneRo.Framework.Client.Services.Platform.Locations.CustomFieldMapper.ToPlatform<CustomField>(valueTmp3)).ToList(); }
