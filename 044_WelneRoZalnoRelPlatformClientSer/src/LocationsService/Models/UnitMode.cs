@@ -1,45 +1,18 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+using System.Runtime.Serialization;
+
 namespace WelneRo.ZalnoRel.Platform.Client.Services.LocationsService.Models
 {
     /// <summary>
-    /// Defines values for UnitMode.
+    /// Sent on the wire as "metric" or "imperial".
     /// </summary>
-    /// <summary>
-    /// Maps UnitMode to and from its lowercase JSON text. Adding a member means adding it to both
-    /// switches, or it will serialize as null.
-    /// </summary>
-    internal static class UnitModeEnumExtension
+    [JsonConverter(typeof(StringEnumConverter))]
+    public enum UnitMode
     {
-        internal static string ToSerializedValue(this UnitMode? value)
-        {
-            return value == null ? null : ((UnitMode)value).ToSerializedValue();
-        }
-
-        internal static string ToSerializedValue(this UnitMode value)
-        {
-            switch( value )
-            {
-                case UnitMode.Metric:
-                    return @"metric";
-                case UnitMode.Imperial:
-                    return @"imperial";
-            }
-            // An out-of-range value gives null here instead of throwing.
-            return null;
-        }
-
-        /// <summary>
-        /// Case-sensitive match: "Metric" gives null, and so does null input.
-        /// </summary>
-        internal static UnitMode? ParseUnitMode(this string value)
-        {
-            switch( value )
-            {
-                case @"metric":
-                    return UnitMode.Metric;
-                case @"imperial":
-                    return UnitMode.Imperial;
-            }
-            return null;
-        }
+        [EnumMember(Value = "metric")]
+        Metric,
+        [EnumMember(Value = "imperial")]
+        Imperial
     }
 }
