@@ -44,7 +44,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Main
         private readonly IUserService _userService;
         private readonly IOperationFactory _operationFactory;
         private readonly EventHandlerWeakEventSubscription<IOrderService, OrderChangedEventArgs>
-            _cartUpdatedSubscrition;
+            _cartUpdatedSubscription;
 
         private FavoriteItemsSource _favoriteStartItem;
 
@@ -80,7 +80,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Main
 
             // Weak subscription, so the order service does not keep this view model alive. The
             // badge follows every order change.
-            _cartUpdatedSubscrition = new EventHandlerWeakEventSubscription<IOrderService, OrderChangedEventArgs>(
+            _cartUpdatedSubscription = new EventHandlerWeakEventSubscription<IOrderService, OrderChangedEventArgs>(
                 _orderService,
                 (source, handler) => source.OnOrderChanged += handler,
                 (source, handler) => source.OnOrderChanged -= handler,

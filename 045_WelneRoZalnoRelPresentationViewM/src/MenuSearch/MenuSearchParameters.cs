@@ -18,11 +18,11 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.MenuSearch
         /// Initializes a new instance of the <see cref="MenuSearchParameters"/> class.
         /// </summary>
         /// <param name="restaurantId">Restaurant identifier.</param>
-        /// <param name="restarantInfo">Restaurant information.</param>
-        public MenuSearchParameters(long restaurantId, string restarantInfo)
+        /// <param name="restaurantInfo">Restaurant information.</param>
+        public MenuSearchParameters(long restaurantId, string restaurantInfo)
         {
             RestaurantId = restaurantId;
-            RestaurantInfo = restarantInfo;
+            RestaurantInfo = restaurantInfo;
         }
 
         /// <summary>

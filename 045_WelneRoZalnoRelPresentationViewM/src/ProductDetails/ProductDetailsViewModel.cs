@@ -135,7 +135,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.ProductDetails
             CommandProvider.Get<IProductAdditionItem>(SelectAddition);
 
         public Command ToggleFavoriteCommand =>
-            CommandProvider.GetForAsync(TogglFavoriteProductAsync);
+            CommandProvider.GetForAsync(ToggleFavoriteProductAsync);
 
         public Command<ProductAdditionCategoryItemViewModel> ShowAllAdditionsCommand =>
             CommandProvider.Get<ProductAdditionCategoryItemViewModel>(ShowAllAdditions);
@@ -1184,7 +1184,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.ProductDetails
             }
         }
 
-        private async Task TogglFavoriteProductAsync()
+        private async Task ToggleFavoriteProductAsync()
         {
             _britefenService.Engage("Favorite", null);
 
@@ -1343,10 +1343,10 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.ProductDetails
         }
 
         /// <summary>
-        /// filterCatgoryId narrows the options to one category. The callers here pass none, so they
+        /// filterCategoryId narrows the options to one category. The callers here pass none, so they
         /// send all selected boosts.
         /// </summary>
-        private List<DomainOption> GetBoostOptions(long? filterCatgoryId = null)
+        private List<DomainOption> GetBoostOptions(long? filterCategoryId = null)
         {
             var boosts = new List<DomainOption>();
 
@@ -1355,9 +1355,9 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.ProductDetails
                 var options = GetBoosts()
                     .Where(item => item.IsSelected);
 
-                if (filterCatgoryId != null)
+                if (filterCategoryId != null)
                 {
-                    options = options.Where(item => item.CategoryId == filterCatgoryId);
+                    options = options.Where(item => item.CategoryId == filterCategoryId);
                 }
 
                 var domainOptions = options.Select(c => new DomainOption(c.Id, 1));

@@ -132,7 +132,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Rewards
     public Command HowItWorksCommand => CommandProvider.Get(NavigateToHowItWorksView);
 
     [NotNull]
-    public Command TermsAndConditionsCommand => CommandProvider.Get(NavigateToTermsAndCondotionsView);
+    public Command TermsAndConditionsCommand => CommandProvider.Get(NavigateToTermsAndConditionsView);
 
     #endregion
 
@@ -552,7 +552,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Rewards
       LoyaltyPointsViewModel.OpenInfo();
     }
 
-    private void NavigateToTermsAndCondotionsView()
+    private void NavigateToTermsAndConditionsView()
     {
       var policyLink = "https://www.brand.example/legal";
       var uri = new Uri(policyLink);

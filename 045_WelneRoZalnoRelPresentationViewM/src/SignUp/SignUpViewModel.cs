@@ -752,9 +752,9 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.SignUp
       {
         PhoneValidationError = phoneMessage;
       }
-      else if (operationError.Exception.IsPasswordValidateError(out var passwordMesage))
+      else if (operationError.Exception.IsPasswordValidateError(out var passwordMessage))
       {
-        ConfirmPasswordValidationError = passwordMesage;
+        ConfirmPasswordValidationError = passwordMessage;
       }
       else
       {

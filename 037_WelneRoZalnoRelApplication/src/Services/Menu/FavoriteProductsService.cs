@@ -398,12 +398,12 @@ namespace WelneRo.ZalnoRel.Application.Services.Menu
         /// </summary>
         private IList<OrderOptionModel> GetProductFullAdditionsData(Product fullProductInfo, IList<Option> additionOptions)
         {
-            var fullAddtions = (fullProductInfo.Additions?.SelectMany(arg => arg.Categories))?.SelectMany(arg => arg.Items)
+            var fullAdditions = (fullProductInfo.Additions?.SelectMany(arg => arg.Categories))?.SelectMany(arg => arg.Items)
                 ?? new List<AdditionItem>();
 
             // Union merges both sources so an item listed in both places is matched once.
             var options = (fullProductInfo.Additions?.SelectMany(arg => arg.Items)
-                ?? new List<AdditionItem>()).Union(fullAddtions)
+                ?? new List<AdditionItem>()).Union(fullAdditions)
                 .ToList();
 
             var additions = new List<OrderOptionModel>();

@@ -80,7 +80,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Order
             // "0 minutes".
             if (ts.TotalHours < 1)
             {
-                return $"{sign}{ts.Minutes} {GetStringMesure(ts.Minutes, Strings.PickupTime_Minute, Strings.PickupTime_Minutes)}";
+                return $"{sign}{ts.Minutes} {GetStringMeasure(ts.Minutes, Strings.PickupTime_Minute, Strings.PickupTime_Minutes)}";
             }
 
             // Under one day shows hours and, when nonzero, minutes, for example "2 hours 5
@@ -89,26 +89,26 @@ namespace WelneRo.ZalnoRel.Application.Services.Order
             {
                 if (ts.Minutes == 0)
                 {
-                    return $"{sign}{ts.Hours} {GetStringMesure(ts.Hours, Strings.PickupTime_Hour, Strings.PickupTime_Hours)}";
+                    return $"{sign}{ts.Hours} {GetStringMeasure(ts.Hours, Strings.PickupTime_Hour, Strings.PickupTime_Hours)}";
                 }
 
-                return $"{sign}{ts.Hours} {GetStringMesure(ts.Hours, Strings.PickupTime_Hour, Strings.PickupTime_Hours)} {ts.Minutes} {GetStringMesure(ts.Minutes, Strings.PickupTime_Minute, Strings.PickupTime_Minutes)}";
+                return $"{sign}{ts.Hours} {GetStringMeasure(ts.Hours, Strings.PickupTime_Hour, Strings.PickupTime_Hours)} {ts.Minutes} {GetStringMeasure(ts.Minutes, Strings.PickupTime_Minute, Strings.PickupTime_Minutes)}";
             }
 
             // A day or more shows days and, when nonzero, hours. Minutes are dropped, so 1 day 0
             // hours 30 minutes shows as "1 day".
             if (ts.Hours == 0)
             {
-                return $"{sign}{ts.Days} {GetStringMesure(ts.Days, Strings.PickupTime_Day, Strings.PickupTime_Days)}";
+                return $"{sign}{ts.Days} {GetStringMeasure(ts.Days, Strings.PickupTime_Day, Strings.PickupTime_Days)}";
             }
 
-            return $"{sign}{ts.Days} {GetStringMesure(ts.Days, Strings.PickupTime_Day, Strings.PickupTime_Days)} {ts.Hours} {GetStringMesure(ts.Hours, Strings.PickupTime_Hour, Strings.PickupTime_Hours)}";
+            return $"{sign}{ts.Days} {GetStringMeasure(ts.Days, Strings.PickupTime_Day, Strings.PickupTime_Days)} {ts.Hours} {GetStringMeasure(ts.Hours, Strings.PickupTime_Hour, Strings.PickupTime_Hours)}";
         }
 
-        private static string GetStringMesure(int val, string mesureSingular, string mesurePlural)
+        private static string GetStringMeasure(int val, string measureSingular, string measurePlural)
         {
             // Only exactly 1 takes the singular, so 0 uses the plural.
-            return val != 1 ? mesurePlural : mesureSingular;
+            return val != 1 ? measurePlural : measureSingular;
         }
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace WelneRo.ZalnoRel.Application.Services.UserContext
 {
     public class UserContextService : IUserContextService
     {
-        private const string UsertInstallationGuidKey = "UsertInstallationGuidKey";
+        private const string UserInstallationGuidKey = "UsertInstallationGuidKey";
         private const string MigrationVerifyCompletedKey = "MigrationVerifyCompletedKey";
         private const string MigrationWithOnboardingFlowKey = "MigrationWithOnboardingFlowKey";
         private const string OnboardingPendingKey = "OnboardingPendingKey";
@@ -256,13 +256,13 @@ namespace WelneRo.ZalnoRel.Application.Services.UserContext
         private void InitUserInstallationGuid()
         {
             var guid = Guid.NewGuid().ToString();
-            _preferences.Set(UsertInstallationGuidKey, guid);
+            _preferences.Set(UserInstallationGuidKey, guid);
         }
 
         private bool HasUserInstallationGuid()
         {
             // An empty or whitespace value counts as missing.
-            return !string.IsNullOrWhiteSpace(_preferences.Get(UsertInstallationGuidKey, string.Empty));
+            return !string.IsNullOrWhiteSpace(_preferences.Get(UserInstallationGuidKey, string.Empty));
         }
 
         /// <summary>
@@ -270,7 +270,7 @@ namespace WelneRo.ZalnoRel.Application.Services.UserContext
         /// </summary>
         private void RemoveUserPreferences()
         {
-            _preferences.Remove(UsertInstallationGuidKey);
+            _preferences.Remove(UserInstallationGuidKey);
             SetPendingOnboardingVerifyFlag(false);
             SetPendingMigrationVerifyFlag(false);
         }

@@ -13,13 +13,13 @@ namespace WelneRo.ZalnoRel.Droid.Views.Rewards
     public class PromocodeCardItemViewHolder : RecyclerViewBindableItemViewHolder<RewardsViewModel, PromocodeItemViewModel>
     {
         readonly TextView _descriptionView;
-        readonly TextView _expiriedDateView;
+        readonly TextView _expiredDateView;
         readonly Button _rewardsPromocodeCardTermsAndConditionsButton;
 
         public PromocodeCardItemViewHolder(View itemView) : base(itemView)
         {
             _descriptionView = ItemView.FindViewById<TextView>(Resource.Id.item_promocode_card_text);
-            _expiriedDateView = ItemView.FindViewById<TextView>(Resource.Id.item_promocode_card_expired_date);
+            _expiredDateView = ItemView.FindViewById<TextView>(Resource.Id.item_promocode_card_expired_date);
             _rewardsPromocodeCardTermsAndConditionsButton = ItemView.FindViewById<Button>(Resource.Id.item_promocode_card_terms_and_conditions_button);
         }
 
@@ -31,7 +31,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Rewards
         {
             base.Bind(bindingSet);
             bindingSet.Bind(_descriptionView).For(v => v.TextBinding()).To(vm => vm.Name);
-            bindingSet.Bind(_expiriedDateView).For(v => v.TextBinding()).To(vm => vm.ExpirationDate).WithConversion<PromocodeExpireDateToHawaiiTimeStringConverter>();
+            bindingSet.Bind(_expiredDateView).For(v => v.TextBinding()).To(vm => vm.ExpirationDate).WithConversion<PromocodeExpireDateToHawaiiTimeStringConverter>();
             bindingSet.Bind(_rewardsPromocodeCardTermsAndConditionsButton).For(v => v.ClickBinding()).To(vm => vm.TermsAndConditionsCommand);
         }
     }

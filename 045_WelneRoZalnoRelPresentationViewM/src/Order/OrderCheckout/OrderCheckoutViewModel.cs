@@ -1075,8 +1075,8 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderCheckout
                 // Products missing from the menu are left out of both analytics lists.
                 if (prod != null)
                 {
-                    var purhaseEvent = AnalyticsPurchaseItemEvent.Create(prod.Id, prod.Name, product.Quantity, category.Name, product.Size?.Name, product.TotalCost, GetProductOrigin(prod, upsellProducts));
-                    purchaseItems.Add(purhaseEvent);
+                    var purchaseEvent = AnalyticsPurchaseItemEvent.Create(prod.Id, prod.Name, product.Quantity, category.Name, product.Size?.Name, product.TotalCost, GetProductOrigin(prod, upsellProducts));
+                    purchaseItems.Add(purchaseEvent);
 
                     var productListItem = new ProductListItemParamsModel(prod.Name, prod.Id.ToString(), null, product.Quantity, product.TotalCost, Constants.AppAnalytics.DefaultCurrency, upsellProducts.Contains(prod.Id), product.Size?.Name);
                     productList.Add(productListItem);

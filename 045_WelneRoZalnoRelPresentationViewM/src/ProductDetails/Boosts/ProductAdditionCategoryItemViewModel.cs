@@ -37,11 +37,11 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.ProductDetails.Boosts
             // totals only see available ones.
             if (additionCategory.Items?.Any() ?? false)
             {
-                var addtionItemViewModels = additionCategory.Items
+                var additionItemViewModels = additionCategory.Items
                     .Where(c => c.Availability.Available)
                     .Select(CreateBoostItemViewModel);
 
-                AdditionItems.AddRange(addtionItemViewModels);
+                AdditionItems.AddRange(additionItemViewModels);
                 // With neither items nor subcategories the list stays empty and HasSubcategories
                 // stays false.
                 HasSubcategories = false;

@@ -164,7 +164,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Map.LocationsScreen
         /// </summary>
         private void ActivateSearchStateEventHandler(object sender, EventArgs e)
         {
-            ToogleIsActiveSearchState(true);
+            ToggleIsActiveSearchState(true);
             KeyboardHelper.ShowKeyboard(Activity);
         }
 
@@ -175,7 +175,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Map.LocationsScreen
         private void DeactivateSearchStateEventHandler(object sender, EventArgs e)
         {
             KeyboardHelper.HideKeyboard(Activity);
-            ToogleIsActiveSearchState(false);
+            ToggleIsActiveSearchState(false);
             OnHideKeyboard();
         }
 
@@ -187,7 +187,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Map.LocationsScreen
             _emptyFocus.RequestFocus();
         }
         
-        private void ToogleIsActiveSearchState(bool isActive)
+        private void ToggleIsActiveSearchState(bool isActive)
         {
             // true hides both buttons, false shows them again.
             ViewStates viewStateByActiveMode = isActive ? ViewStates.Gone : ViewStates.Visible;

@@ -51,7 +51,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Order.OrderReview
         private TextView _minimumOrderValueTextView;
         private ScrollView _contentScrollView;
 
-        private bool _shoudShowUpsells;
+        private bool _shouldShowUpsells;
 
         public static OrderReviewFragment NewInstance()
         {
@@ -241,7 +241,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Order.OrderReview
         internal void SetShouldDisplayUpsells()
         {
             // Only sets the flag. Nothing in this class reads it.
-            _shoudShowUpsells = true;
+            _shouldShowUpsells = true;
         }
     }
 }

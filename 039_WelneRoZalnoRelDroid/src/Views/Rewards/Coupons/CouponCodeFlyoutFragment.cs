@@ -77,9 +77,9 @@ namespace WelneRo.ZalnoRel.Droid.Views.Rewards.Coupons
             ApplyButton.Text = Strings.Reward_ApplyCouponButton_Text;
             var headerTextview = view.FindViewById<TextView>(Resource.Id.header_text);
             headerTextview.Text = Strings.Reward_EnterCouponCode_Text;
-            var activityInicatorView = view.FindViewById<ActivityIndicatorView>(Resource.Id.activity_indicator);
+            var activityIndicatorView = view.FindViewById<ActivityIndicatorView>(Resource.Id.activity_indicator);
             // The holder wraps the indicator so its view model can be bound in Bind.
-            ActivityIndicatorViewHolder = new ActivityIndicatorViewHolder(activityInicatorView);
+            ActivityIndicatorViewHolder = new ActivityIndicatorViewHolder(activityIndicatorView);
 
             return dialog;
         }

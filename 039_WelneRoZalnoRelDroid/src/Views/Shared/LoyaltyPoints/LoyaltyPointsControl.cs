@@ -42,7 +42,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.LoyaltyPoints
         RewardLoyaltyControlType _controlType;
         Group _rewardPageGroup;
         LinearLayout _rewardsTextContainer;
-        Group _succesStateGroup;
+        Group _successStateGroup;
 
         public LoyaltyPointsControl(Context context, IAttributeSet attrs) : base(context, attrs)
         {
@@ -86,7 +86,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.LoyaltyPoints
             _rewardsProgressBarText = FindViewById<TextView>(Resource.Id.rewards_progress_bar_text);
             _rewardsInfoIcon = FindViewById<ImageButton>(Resource.Id.rewards_info_icon);
             _rewardsMemberImageView = FindViewById<ImageView>(Resource.Id.rewards_member_image);
-            _succesStateGroup = FindViewById<Group>(Resource.Id.success_state_group);
+            _successStateGroup = FindViewById<Group>(Resource.Id.success_state_group);
             _rewardPageGroup = FindViewById<Group>(Resource.Id.reward_page_group);
             _rewardsTextContainer = FindViewById<LinearLayout>(Resource.Id.rewards_text_container);
 
@@ -110,7 +110,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.LoyaltyPoints
 
             // Invisible rather than gone keeps the content's space reserved, so the control does
             // not change height when loading ends.
-            bindingSet.Bind(_succesStateGroup).For(v => v.VisibilityBinding()).To(vm => vm.IsContentVisible).WithConversion<VisibleInvisibleValueConverter>();
+            bindingSet.Bind(_successStateGroup).For(v => v.VisibilityBinding()).To(vm => vm.IsContentVisible).WithConversion<VisibleInvisibleValueConverter>();
             if (_controlType == RewardLoyaltyControlType.Rewards)
             {
                 bindingSet.Bind(_rewardPageGroup).For(v => v.VisibilityBinding()).To(vm => vm.IsContentVisible).WithConversion<VisibleInvisibleValueConverter>();
