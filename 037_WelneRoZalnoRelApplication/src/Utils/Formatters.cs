@@ -72,7 +72,7 @@ namespace WelneRo.ZalnoRel.Application.Utils
         /// <summary>
         /// A zero subtotal gives 0 percent.
         /// </summary>
-        public static double ConverDollarsToPercent(double dollars, double subtotal) => subtotal == 0 ? 0 : dollars / subtotal * 100;
+        public static double ConvertDollarsToPercent(double dollars, double subtotal) => subtotal == 0 ? 0 : dollars / subtotal * 100;
     }
 
     public static class CustomDateExtensions

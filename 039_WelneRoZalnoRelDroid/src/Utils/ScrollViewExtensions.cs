@@ -47,7 +47,7 @@ namespace WelneRo.ZalnoRel.Droid.Utils
         /// </summary>
         public static void ScrollToFirstInvalidVisibleValidationView(this ScrollView scrollView, int additionalOffset = 0)
         {
-            var validationView = scrollView?.FindFirtsViewByExpressionInViewGroup(
+            var validationView = scrollView?.FindFirstViewByExpressionInViewGroup(
                 view => view is InlineMessageView inlineMessageView
                         && inlineMessageView.IsImportant
                         && view.Visibility == ViewStates.Visible

@@ -11,7 +11,7 @@ namespace WelneRo.ZalnoRel.Droid.Utils
         /// Depth-first pre-order search that tests only view groups; plain leaf views are never
         /// passed to the expression.
         /// </summary>
-        public static AndroidView FindFirtsViewByExpressionInViewGroup(this ViewGroup parentView, Func<AndroidView, bool> searchExpression)
+        public static AndroidView FindFirstViewByExpressionInViewGroup(this ViewGroup parentView, Func<AndroidView, bool> searchExpression)
         {
             if (parentView == null)
             {
@@ -29,7 +29,7 @@ namespace WelneRo.ZalnoRel.Droid.Utils
 
                 if (childView is ViewGroup viewGroupChild)
                 {
-                    var foundedView = viewGroupChild.FindFirtsViewByExpressionInViewGroup(searchExpression);
+                    var foundedView = viewGroupChild.FindFirstViewByExpressionInViewGroup(searchExpression);
                     if (foundedView != null)
                     {
                         return foundedView;

@@ -228,7 +228,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order
             var tipValue = TipsType switch
             {
                 TipValueType.Dollars => tipDollarValue,
-                _ => Math.Round(DollarPercentConverter.ConverDollarsToPercent(tipDollarValue, Subtotal))
+                _ => Math.Round(DollarPercentConverter.ConvertDollarsToPercent(tipDollarValue, Subtotal))
             };
 
             var newSelectedTip = FindSelectedTip(tipValue);

@@ -1165,13 +1165,13 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.ProductDetails
                 if (item.IsSelected)
                 {
                     item.IsSelected = false;
-                    _inAppNotificationService.PushAnnoncement(
+                    _inAppNotificationService.PushAnnouncement(
                         string.Format(ResourceStrings.Accessibility_BoostInfo_Remove_Boost_Format_Text, item.Name));
                 }
                 else
                 {
                     item.IsSelected = true;
-                    _inAppNotificationService.PushAnnoncement(
+                    _inAppNotificationService.PushAnnouncement(
                         string.Format(ResourceStrings.Accessibility_BoostInfo_Add_Boost_Format_Text, item.Name));
                 }
 

@@ -253,7 +253,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Rewards
     }
 
     [NotNull]
-    public Command ScaningBarCodeCommand => CommandProvider.Get(NavigateToEnterBarcode);
+    public Command ScanningBarCodeCommand => CommandProvider.Get(NavigateToEnterBarcode);
 
     [NotNull]
     public Command StartOrderCommand => CommandProvider.GetForAsync(StartOrderAsync);

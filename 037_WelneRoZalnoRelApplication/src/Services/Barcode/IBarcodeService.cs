@@ -19,6 +19,6 @@ namespace WelneRo.ZalnoRel.Application.Services.Barcode
         /// <summary>
         /// Stops a scan that is in progress.
         /// </summary>
-        void CancelScaner();
+        void CancelScanner();
     }
 }

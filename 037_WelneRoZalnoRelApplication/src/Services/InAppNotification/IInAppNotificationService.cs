@@ -12,6 +12,6 @@ namespace WelneRo.ZalnoRel.Application.Services.InAppNotification
         /// With no duration given, a notification lasts 2 seconds; the icon is optional.
         /// </summary>
         Task PushNotificationAsync(string message, ImageDescriptor iconDescriptor = null, InAppNotificationType notificationType = InAppNotificationType.Default, int durationInSeconds = 2);
-        void PushAnnoncement(string message);
+        void PushAnnouncement(string message);
     }
 }

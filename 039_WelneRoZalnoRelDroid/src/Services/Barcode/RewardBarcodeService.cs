@@ -26,7 +26,7 @@ namespace WelneRo.ZalnoRel.Droid.Services.Barcode
         /// Any activity that requests this code must forward its permission results to
         /// HandleRequestBarcodePermissionsResult.
         /// </summary>
-        public const int BarcodePermissionRequstCode = 101223;
+        public const int BarcodePermissionRequestCode = 101223;
         /// <summary>
         /// Static, so only one permission request is pending across all instances.
         /// </summary>
@@ -37,7 +37,7 @@ namespace WelneRo.ZalnoRel.Droid.Services.Barcode
 
         public static void HandleRequestBarcodePermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults)
         {
-            if (requestCode == BarcodePermissionRequstCode)
+            if (requestCode == BarcodePermissionRequestCode)
             {
                 // Counts as granted only if at least one permission came back and every result is
                 // granted. Empty arrays count as refused.
@@ -105,7 +105,7 @@ namespace WelneRo.ZalnoRel.Droid.Services.Barcode
             return ContextCompat.CheckSelfPermission(context, Manifest.Permission.Camera) == Permission.Granted;
         }
 
-        public void CancelScaner()
+        public void CancelScanner()
         {
             _scanner?.Cancel();
         }
@@ -127,14 +127,14 @@ namespace WelneRo.ZalnoRel.Droid.Services.Barcode
             var permissionTask = _requestPermissionTaskCompletionSource.Task;
             // The result comes back later through HandleRequestBarcodePermissionsResult, which
             // completes permissionTask.
-            CrossCurrentActivity.Current.Activity.RequestPermissions(new[] { Manifest.Permission.Camera }, BarcodePermissionRequstCode);
+            CrossCurrentActivity.Current.Activity.RequestPermissions(new[] { Manifest.Permission.Camera }, BarcodePermissionRequestCode);
 
             return permissionTask;
         }
 
         private void CloseButtonClicked(object sender, EventArgs e)
         {
-            CancelScaner();
+            CancelScanner();
         }
 
         void OpenSettings()

@@ -46,7 +46,7 @@ namespace WelneRo.ZalnoRel.Droid.Services.InAppNotification
             }
         }
 
-        public void PushAnnoncement(string message)
+        public void PushAnnouncement(string message)
         {
             // Unlike the banner path, this has no null guard or catch, so it throws when there is
             // no current activity.

@@ -158,7 +158,7 @@ public class AccountActivity : BindableAppCompatActivityBase<AccountViewModel, A
 
         // Member name is spelled as declared on AccountUserStateView and must stay in step with
         // it.
-        bindingSet.Bind(this._userStateView!.CalliforniaPrivacyNoticeNavigationButton!)
+        bindingSet.Bind(this._userStateView!.CaliforniaPrivacyNoticeNavigationButton!)
             .For(v => v.ClickBinding())
             .To(vm => vm.ShowCaliforniaPrivacyNoticeCommand);
 

@@ -194,7 +194,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Rewards
                       .To(vm => vm.MyOffersViewModel);
              
 
-            bindingSet.Bind(_rewardsFooterView.TermsAndContionsButton)
+            bindingSet.Bind(_rewardsFooterView.TermsAndConditionsButton)
                       .For(v => v.ClickBinding())
                       .To(vm => vm.TermsAndConditionsCommand);
 
@@ -202,7 +202,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Rewards
                       .For(v => v.ClickBinding())
                       .To(vm => vm.HowItWorksCommand);
             
-             bindingSet.Bind(_rewardsFooterView.RewardsAndOffersHistortyButton)
+             bindingSet.Bind(_rewardsFooterView.RewardsAndOffersHistoryButton)
                       .For(v => v.ClickBinding())
                       .To(vm => vm.NavigateToRewardsHistoryCommand);
 

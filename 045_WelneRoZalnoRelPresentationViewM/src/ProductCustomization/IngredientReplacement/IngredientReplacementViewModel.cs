@@ -50,7 +50,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.ProductCustomization.Ingredie
         public string SubstituteIngredientCalories =>
             string.Format(Strings.ProductDetails_Calories_Format_Text, SubstituteIngredient.Calories);
 
-        public string SubscituteIngridientNameDisplayName =>
+        public string SubstituteIngredientNameDisplayName =>
             string.Format(Strings.Accessibility_ProductDetails_CancelReplaced_Format_Text, SubstituteIngredientName);
 
         public Ingredient SubstituteIngredient
@@ -68,7 +68,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.ProductCustomization.Ingredie
                 // has its own setter.
                 RaisePropertyChanged(nameof(SubstituteIngredientImage));
                 RaisePropertyChanged(nameof(SubstituteIngredientName));
-                RaisePropertyChanged(nameof(SubscituteIngridientNameDisplayName));
+                RaisePropertyChanged(nameof(SubstituteIngredientNameDisplayName));
                 RaisePropertyChanged(nameof(SubstituteIngredientCalories));
                 RaisePropertyChanged(nameof(SubstituteIngredient));
             }

@@ -265,12 +265,12 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.ProductDetails.AllAdditions
             if (addition.IsSelected)
             {
                 addition.IsSelected = false;
-                _inAppNotificationService.PushAnnoncement(string.Format(Strings.Accessibility_BoostInfo_Remove_Boost_Format_Text, addition.Name));
+                _inAppNotificationService.PushAnnouncement(string.Format(Strings.Accessibility_BoostInfo_Remove_Boost_Format_Text, addition.Name));
             }
             else
             {
                 addition.IsSelected = true;
-                _inAppNotificationService.PushAnnoncement(string.Format(Strings.Accessibility_BoostInfo_Add_Boost_Format_Text, addition.Name));
+                _inAppNotificationService.PushAnnouncement(string.Format(Strings.Accessibility_BoostInfo_Add_Boost_Format_Text, addition.Name));
             }
         }
         

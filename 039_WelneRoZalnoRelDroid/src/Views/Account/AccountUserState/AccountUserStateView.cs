@@ -73,7 +73,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Account.AccountUserState
             private set;
         }
 
-        public NavigationButton CalliforniaPrivacyNoticeNavigationButton
+        public NavigationButton CaliforniaPrivacyNoticeNavigationButton
         {
             get;
             private set;
@@ -148,10 +148,10 @@ namespace WelneRo.ZalnoRel.Droid.Views.Account.AccountUserState
             PrivacyStatementNavigationButton.IsTopDividerVisible = false;
             PrivacyStatementNavigationButton.IsTextVisible = false;
 
-            CalliforniaPrivacyNoticeNavigationButton = FindViewById<NavigationButton>(Resource.Id.account_california_privacy_notice_navigation_button);
-            CalliforniaPrivacyNoticeNavigationButton.Header = Strings.Account_Settings_CaliforniaPrivacyNotice;
-            CalliforniaPrivacyNoticeNavigationButton.IsTopDividerVisible = false;
-            CalliforniaPrivacyNoticeNavigationButton.IsTextVisible = false;
+            CaliforniaPrivacyNoticeNavigationButton = FindViewById<NavigationButton>(Resource.Id.account_california_privacy_notice_navigation_button);
+            CaliforniaPrivacyNoticeNavigationButton.Header = Strings.Account_Settings_CaliforniaPrivacyNotice;
+            CaliforniaPrivacyNoticeNavigationButton.IsTopDividerVisible = false;
+            CaliforniaPrivacyNoticeNavigationButton.IsTextVisible = false;
 
             // Logout and delete are plain Buttons, so they take Text rather than the
             // NavigationButton Header and divider flags.

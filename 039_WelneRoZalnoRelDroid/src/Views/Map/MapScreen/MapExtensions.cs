@@ -42,7 +42,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Map.MapScreen
         /// The check is true when both corners of innerBounds lie within bounds, so the whole area
         /// is already covered.
         /// </summary>
-        public static bool IsInsdeOf(this LatLngBounds innerBounds, LatLngBounds bounds)
+        public static bool IsInsideOf(this LatLngBounds innerBounds, LatLngBounds bounds)
         {
             return bounds.Contains(innerBounds.Northeast) && bounds.Contains(innerBounds.Southwest);
         }

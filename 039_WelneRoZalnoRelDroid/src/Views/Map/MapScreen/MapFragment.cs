@@ -435,7 +435,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Map.MapScreen
             _searchInAreaButton.Visibility = currentZoom < AutoloadZoomLevel ? ViewStates.Visible : ViewStates.Gone;
 
             // No reload is needed while the view stays inside the bounds already loaded.
-            if ((loadedBounds != null && currentBounds.IsInsdeOf(loadedBounds)) || (currentZoom < AutoloadZoomLevel && ignoreZoom))
+            if ((loadedBounds != null && currentBounds.IsInsideOf(loadedBounds)) || (currentZoom < AutoloadZoomLevel && ignoreZoom))
             {
                 // Ignore the load, since the bounds are already loaded, or zoom is too low to load automatically
                 return;

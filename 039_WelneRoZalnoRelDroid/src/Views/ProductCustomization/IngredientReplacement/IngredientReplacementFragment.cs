@@ -47,7 +47,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.ProductCustomization.IngredientReplacemen
             bindingSet.Bind(_substituteImage).For(v => v.ImagePathBinding()).To(vm => vm.SubstituteIngredientImage);
             bindingSet.Bind(_substituteName).For(v => v.TextBinding()).To(vm => vm.SubstituteIngredientName);
             bindingSet.Bind(_substituteCalories).For(v => v.TextBinding()).To(vm => vm.SubstituteIngredientCalories);
-            bindingSet.Bind(_cancelButton).For(v => v.AccessibilityContentDescriptionBinding()).To(vm => vm.SubscituteIngridientNameDisplayName);
+            bindingSet.Bind(_cancelButton).For(v => v.AccessibilityContentDescriptionBinding()).To(vm => vm.SubstituteIngredientNameDisplayName);
             bindingSet.Bind(_cancelButton).For(v => v.ClickBinding()).To(vm => vm.CancelReplacementCommand);
             bindingSet.Bind(_replacementsRecyclerViewAdapter).For(v => v.ItemsBinding()).To(vm => vm.Ingredients);
             bindingSet.Bind(_replacementsRecyclerViewAdapter).For(v => v.ItemClickedBinding()).To(vm => vm.ReplaceIngredientCommand);

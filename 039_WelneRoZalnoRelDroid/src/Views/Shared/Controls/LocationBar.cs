@@ -42,7 +42,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.Controls
 
         public LinearLayout FullViewDeliveryToView { get; private set; }
 
-        public ImageButton FullViewCloseButtom { get; private set; }
+        public ImageButton FullViewCloseButton { get; private set; }
 
         public TextView FullViewOrderTypeTitleText { get; private set; }
 
@@ -90,7 +90,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.Controls
             FullViewDeliveryToView = FindViewById<LinearLayout>(Resource.Id.NoHeader_LocationBarControl_DeliveryToView);
             var fullViewDeliveryToTitleText = FullView.FindViewById<TextView>(Resource.Id.NoHeader_LocationBarControl_DeliveryToView_Title);
             fullViewDeliveryToTitleText.Text = Strings.Delivery_LocationBar_Confirm_Order_Details;
-            FullViewCloseButtom = FullView.FindViewById<ImageButton>(Resource.Id.NoHeader_LocationBarControl_CloseButton);
+            FullViewCloseButton = FullView.FindViewById<ImageButton>(Resource.Id.NoHeader_LocationBarControl_CloseButton);
             FullViewOrderTypeTitleText = FullView.FindViewById<TextView>(Resource.Id.NoHeader_LocationBarControl_OrderTypeTitle);
             FullViewOrderTypeText = FullView.FindViewById<TextView>(Resource.Id.NoHeader_LocationBarControl_OrderTypeText);
             FullViewDirectionToTitleText = FullView.FindViewById<TextView>(Resource.Id.NoHeader_LocationBarControl_DirectionToTitle);
@@ -111,7 +111,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.Controls
             ShortView.Click += OnToggleAreaClicked;
             // Tapping the short view and tapping close both run the same toggle, so one tap opens
             // the details and the close button collapses them.
-            FullViewCloseButtom.Click += OnToggleAreaClicked;
+            FullViewCloseButton.Click += OnToggleAreaClicked;
         }
 
         private void OnToggleAreaClicked(object sender, EventArgs e)

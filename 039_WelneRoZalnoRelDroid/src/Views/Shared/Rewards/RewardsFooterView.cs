@@ -45,8 +45,8 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.Rewards
         }
 
         public Button HowItWorksButton { get; private set; }
-        public Button TermsAndContionsButton { get; private set; }
-        public Button RewardsAndOffersHistortyButton { get; private set; }
+        public Button TermsAndConditionsButton { get; private set; }
+        public Button RewardsAndOffersHistoryButton { get; private set; }
 
         private void Initialize(Context context)
         {
@@ -57,8 +57,8 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.Rewards
             var view = _layoutInflater.Inflate(Resource.Layout.rewards_footer_view, this);
 
             HowItWorksButton = view.FindViewById<Button>(Resource.Id.rewards_container_how_it_works_button);
-            TermsAndContionsButton = view.FindViewById<Button>(Resource.Id.rewards_container_term_condition_button);
-            RewardsAndOffersHistortyButton = view.FindViewById<Button>(Resource.Id.rewards_container_history_button);
+            TermsAndConditionsButton = view.FindViewById<Button>(Resource.Id.rewards_container_term_condition_button);
+            RewardsAndOffersHistoryButton = view.FindViewById<Button>(Resource.Id.rewards_container_history_button);
 
         }
     }
