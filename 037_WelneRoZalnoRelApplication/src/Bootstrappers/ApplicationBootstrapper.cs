@@ -153,15 +153,13 @@ namespace WelneRo.ZalnoRel.Application.Bootstrappers
             // initialisation above.
             simpleIoc.Register<ICacheService>(() =>
             {
-                var cacheService = new CacheService();
-                return cacheService;
+                return new CacheService();
 
             }, Reuse.Singleton);
 
             simpleIoc.Register<IExecutionContextService>(() =>
             {
-                var executionContextService = new ExecutionContextService();
-                return executionContextService;
+                return new ExecutionContextService();
 
             }, Reuse.Singleton);
 
@@ -275,8 +273,7 @@ namespace WelneRo.ZalnoRel.Application.Bootstrappers
             // containers must share that registration.
             serviceCollection.Add<IUserShortProfileContainer, UserShortProfileContainer>(serviceProvider =>
             {
-                var userService = new UserShortProfileContainer(simpleIoc.Get<IUserService>());
-                return userService;
+                return new UserShortProfileContainer(simpleIoc.Get<IUserService>());
             }, FlexiMvvm.Ioc.Reuse.Singleton);
 
             // Transient, but its only consumer here is the singleton OrderService. That service

@@ -32,8 +32,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Order
             var result = await _platformClient.RecommendationService.GetRecommendationWithHttpMessagesAsync(request.OrderId, customHeaders, cancellationToken).ConfigureAwait(false);
             // Each body item is converted with ToFramework, so the result keeps the order the
             // platform returned.
-            var upsellList = result.Body.Select(item => item.ToFramework()).ToList();
-            return upsellList;
+            return result.Body.Select(item => item.ToFramework()).ToList();
         }
     }
 }

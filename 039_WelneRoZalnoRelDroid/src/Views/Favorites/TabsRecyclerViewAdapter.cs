@@ -23,8 +23,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Favorites
             // Inflated without an explicit theme id, unlike the location list rows.
             View itemView = layoutInflater.Inflate(Resource.Layout.favorites_tabs_cell, parent, false);
 
-            var viewHolder = new TabCellViewHolder(itemView);
-            return viewHolder;
+            return new TabCellViewHolder(itemView);
         }
     }
 }

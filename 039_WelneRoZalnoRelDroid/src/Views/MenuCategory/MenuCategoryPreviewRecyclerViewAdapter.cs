@@ -21,8 +21,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.MenuCategory
                 .From(parent.Context)
                 .Inflate(Resource.Layout.MenuCategoryProductCell, parent, false);
 
-            var viewHolder = new MenuCategoryPreviewProductCellViewHolder(itemView);
-            return viewHolder;
+            return new MenuCategoryPreviewProductCellViewHolder(itemView);
         }
     }
 }

@@ -19,8 +19,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.ProductDetails
         {
             // Inflates with attachToRoot false because RecyclerView attaches row views itself.
             View view = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.product_detail_size_cell_layout, parent, false);
-            ProductSizeCellViewHolder cellViewHolder = new ProductSizeCellViewHolder(view);
-            return cellViewHolder;
+            return new ProductSizeCellViewHolder(view);
         }
     }
 }

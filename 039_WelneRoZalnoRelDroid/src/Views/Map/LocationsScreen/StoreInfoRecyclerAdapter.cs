@@ -42,8 +42,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Map.LocationsScreen
             // Header rows are inflated with the same theme id as item rows.
             View itemView = layoutInflater.Inflate(Resource.Layout.location_list_header, parent, false, _themeResourceId);
 
-            var viewHolder = new StoreInfoHeaderCellViewHolder(itemView);
-            return viewHolder;
+            return new StoreInfoHeaderCellViewHolder(itemView);
         }
 
         protected override RecyclerViewObservableViewHolder OnCreateItemViewHolder(ViewGroup parent, int viewType)
@@ -61,8 +60,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Map.LocationsScreen
                         false,
                         _themeResourceId);
 
-                    var viewHolder = new StoreInfoCellViewHolder(itemView);
-                    return viewHolder;
+                    return new StoreInfoCellViewHolder(itemView);
 
                 // Empty state
                 case LocationListEmptyStateItemViewTypeCode:
@@ -73,8 +71,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Map.LocationsScreen
                         false,
                         _themeResourceId);
 
-                    var emptyStateItemViewHolder = new EmptyStateItemViewHolder(itemView);
-                    return emptyStateItemViewHolder;
+                    return new EmptyStateItemViewHolder(itemView);
 
                 default:
                     return null;

@@ -30,12 +30,10 @@ namespace WelneRo.ZalnoRel.Droid.Views.ProductDetails.Boosts
             {
                 case BoostCategoryItemViewType:
                     var boostCategoryItemView = layoutInflater.Inflate(Resource.Layout.boost_library_category_cellview, parent, false);
-                    var boostCategoryVH = new BoostCategoriesCellViewHolder(ItemsContext, boostCategoryItemView);
-                    return boostCategoryVH;
+                    return new BoostCategoriesCellViewHolder(ItemsContext, boostCategoryItemView);
                 case BoostContainerItemViewType:
                     var boostContainerItemView = layoutInflater.Inflate(Resource.Layout.boost_library_container_cellview, parent, false);
-                    var boostContainerVH = new BoostContainerCellViewHolder(ItemsContext, boostContainerItemView);
-                    return boostContainerVH;
+                    return new BoostContainerCellViewHolder(ItemsContext, boostContainerItemView);
                 default:
                     return null;
             }

@@ -22,8 +22,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.ProductDetails.Boosts
         {
             var view = LayoutInflater
                 .From(parent.Context).Inflate(Resource.Layout.productBoostLibrary_cellview, parent, false);
-            var superCategoryVH = new BoostsCellViewHolder(view);
-            return superCategoryVH;
+            return new BoostsCellViewHolder(view);
         }
     }
 }

@@ -27,8 +27,7 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.Rewards
         protected override RecyclerViewObservableViewHolder OnCreateItemViewHolder(ViewGroup parent, int viewType)
         {
             var view = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.rewards_item_view, parent, false);
-            var itemViewHolder = new RewardsItemViewHolder(view);
-            return itemViewHolder;
+            return new RewardsItemViewHolder(view);
         }
 
         /// <summary>
