@@ -1,4 +1,5 @@
 using WelneRo.ZalnoRel.Platform.Client.Services.LocationsService.Models;
+using WelneRo.ZalnoRel.Application.AppConstants;
 
 namespace WelneRo.ZalnoRel.Application.Services.Location
 {
@@ -57,12 +58,12 @@ namespace WelneRo.ZalnoRel.Application.Services.Location
         /// </summary>
         public static double? GetMilesFromMeters(double? metersAmount)
         {
-            return metersAmount * 0.000621371;
+            return metersAmount * Constants.MathConstants.MilesInMeter;
         }
 
         public static double? GetKilometersFromMeters(double? metersAmount)
         {
-            return metersAmount * 0.001;
+            return metersAmount * Constants.MathConstants.KilometersInMeter;
         }
 
         /// <summary>
@@ -70,7 +71,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Location
         /// </summary>
         public static double? GetMilesFromKilometers(double? kilometersAmount)
         {
-            return kilometersAmount * 0.621371;
+            return kilometersAmount * Constants.MathConstants.MilesInKilometer;
         }
     }
 }

@@ -39,6 +39,7 @@ using Xamarin.Essentials.Interfaces;
 using CreateCartFromOrder = WelneRo.ZalnoRel.Platform.Client.Services.OrderService.Models.CreateCartFromOrder;
 using WelneRo.Framework.Infrastructure.Utils;
 using WelneRo.Framework.Logging;
+using WelneRo.ZalnoRel.Application.AppConstants;
 
 namespace WelneRo.ZalnoRel.Application.Services.Order
 {
@@ -401,7 +402,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Order
 				// This early check uses the cached cart and runs outside the lock, so it can be
 				// bypassed when the cache has expired. With 10 or more cached products the add is
 				// refused before any network call.
-				if (cart?.Products?.Count >= 10)
+				if (cart?.Products?.Count >= Constants.Basket.BasketSize)
 				{
 					throw new CartException(Strings.Exception_AddToCart_MaxProductsCount);
 				}

@@ -305,15 +305,15 @@ namespace WelneRo.ZalnoRel.Droid.Services.Location
         {
             // Add a small epsilon so points near (0, 0) are excluded.
             if (location == null
-                || (Math.Abs(location.Latitude) < 0.00001 && Math.Abs(location.Longitude) < 0.00001))
+                || (Math.Abs(location.Latitude) < Point.CoordinatesComparisonEps && Math.Abs(location.Longitude) < Point.CoordinatesComparisonEps))
             {
                 return;
             }
 
             // Add a small epsilon so floating point round-offs do not trigger updates.
             if (Location != null
-                && Math.Abs(location.Latitude - Location.Latitude) < 0.00001
-                && Math.Abs(location.Longitude - Location.Longitude) < 0.00001)
+                && Math.Abs(location.Latitude - Location.Latitude) < Point.CoordinatesComparisonEps
+                && Math.Abs(location.Longitude - Location.Longitude) < Point.CoordinatesComparisonEps)
             {
                 return;
             }
