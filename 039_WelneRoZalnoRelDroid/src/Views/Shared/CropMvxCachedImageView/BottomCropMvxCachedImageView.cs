@@ -51,11 +51,11 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.CropMvxCachedImageView
             // always covered.
             if (drawableWidth * frameHeight > drawableHeight * frameWidth)
             {
-                scale = (float)frameHeight / (float)drawableHeight;
+                scale = (float)frameHeight / drawableHeight;
             }
             else
             {
-                scale = (float)frameWidth / (float)drawableWidth;
+                scale = (float)frameWidth / drawableWidth;
             }
 
             // Only the bottom slice that fits is kept. For example, a 100x200 drawable in a

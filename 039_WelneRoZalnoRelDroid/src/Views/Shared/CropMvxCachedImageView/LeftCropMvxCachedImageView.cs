@@ -50,11 +50,11 @@ namespace WelneRo.ZalnoRel.Droid.Views.Shared.CropMvxCachedImageView
             // other.
             if (drawableWidth * frameHeight > drawableHeight * frameWidth)
             {
-                scale = (float)frameHeight / (float)drawableHeight;
+                scale = (float)frameHeight / drawableHeight;
             }
             else
             {
-                scale = (float)frameWidth / (float)drawableWidth;
+                scale = (float)frameWidth / drawableWidth;
             }
 
             // The source width is the frame width in drawable units, so the left portion of the
