@@ -25,13 +25,13 @@ namespace WelneRo.Framework.Application.Analytics
         /// </summary>
         protected object GetParam( string key )
         {
-            object restult = null;
+            object result = null;
             if( Params.TryGetValue( key, out var param ) )
             {
-                restult = param;
+                result = param;
             }
 
-            return restult;
+            return result;
         }
     }
 }

@@ -1020,7 +1020,7 @@ namespace WelneRo.Framework.Application.Analytics
             }
         }
 
-        public static void TrackLocationMapViewListing(this IAnalytics service, string locationName, string locationAddres)
+        public static void TrackLocationMapViewListing(this IAnalytics service, string locationName, string locationAddress)
         {
             var trackGestureEvent = service?.EventFactory?.BuildEvent("map_view_listing");
 
@@ -1032,7 +1032,7 @@ namespace WelneRo.Framework.Application.Analytics
                 .AddGuestStateParameters()
                 .AddUserIdParameters();
 
-                trackGestureEvent.Params["location_address"] = locationAddres;
+                trackGestureEvent.Params["location_address"] = locationAddress;
 
                 service?.Tracker?.TrackEvent(trackGestureEvent);
             }

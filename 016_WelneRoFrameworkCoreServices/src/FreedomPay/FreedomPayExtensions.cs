@@ -48,7 +48,7 @@ namespace WelneRo.Framework.Core.Services.FreedomPay
         {
             // The factory receives the container but uses the outer ioc; the authentication
             // configuration is resolved when the handler is built.
-            ConfigureFreedomPayPayment(ioc, configurationFactory, seviceProvider => new FreedomPayAuthenticationHandler(freedomPayAuthenticationConfigurationFactory(ioc)));
+            ConfigureFreedomPayPayment(ioc, configurationFactory, serviceProvider => new FreedomPayAuthenticationHandler(freedomPayAuthenticationConfigurationFactory(ioc)));
         }
 
         public static void ConfigureFreedomPayPayment(this ISimpleIoc ioc, Func<ISimpleIoc, PaymentServiceConfiguration> configurationFactory, Func<ISimpleIoc, DelegatingHandler> oloClientHandlerFactory)

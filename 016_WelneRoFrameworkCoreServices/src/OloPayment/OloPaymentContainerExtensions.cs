@@ -28,7 +28,7 @@ namespace WelneRo.Framework.Core.Services.OloPayment
         {
             // The key configuration is built from the outer container rather than the lambda
             // argument; both refer to the same container here.
-            ioc.ConfigureOloPayment(configurationFactory, (ISimpleIoc seviceProvider) => new OloAuthenticationHandler(oloAuthenticationConfigurationFactory(ioc)));
+            ioc.ConfigureOloPayment(configurationFactory, (ISimpleIoc serviceProvider) => new OloAuthenticationHandler(oloAuthenticationConfigurationFactory(ioc)));
         }
 
         /// <summary>

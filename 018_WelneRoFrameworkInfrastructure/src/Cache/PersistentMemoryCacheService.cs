@@ -145,11 +145,11 @@ namespace WelneRo.Framework.Infrastructure.Cache
                 // Taken before the awaits so the remaining lifetime is not shortened by their
                 // duration.
                 var currentDate = DateTime.Now;
-                var expiratioDate = await _persistentCacheService.GetExpirationDateAsync(key);
+                var expirationDate = await _persistentCacheService.GetExpirationDateAsync(key);
                 var cachedDataTag = await _persistentCacheService.GetTagAsync(key);
 
                 // Nothing is cached in memory when the persistent layer has no entry for the key.
-                if (!expiratioDate.HasValue)
+                if (!expirationDate.HasValue)
                 {
                     return;
                 }
@@ -157,7 +157,7 @@ namespace WelneRo.Framework.Infrastructure.Cache
                 // Keeps the persistent expiration: an entry expiring at 12:00 refilled at 11:30
                 // lives 30 more minutes in memory. A date already past gives a negative span and
                 // an entry that is immediately expired.
-                await _inMemoryCacheService.AddAsync(key, cachedData, expiratioDate.Value - currentDate, cachedDataTag);
+                await _inMemoryCacheService.AddAsync(key, cachedData, expirationDate.Value - currentDate, cachedDataTag);
             });
     }
 }

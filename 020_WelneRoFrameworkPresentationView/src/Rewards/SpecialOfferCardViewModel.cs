@@ -20,14 +20,14 @@ namespace WelneRo.Framework.Presentation.Views.Rewards
         private readonly IRewardCardInteractor _rewardCardInteractor;
 
         public SpecialOfferCardViewModel(long id, string name, string description, string imageUrl, DateTime? expiresOn,
-            string displayeEndDate, IRewardCardInteractor rewardCardInteractor)
+            string displayEndDate, IRewardCardInteractor rewardCardInteractor)
         {
             Id = id;
             Name = name;
             Description = description;
             ImageUrl = imageUrl;
             ExpiresOn = expiresOn;
-            DisplayEndDate = displayeEndDate;
+            DisplayEndDate = displayEndDate;
             _rewardCardInteractor = rewardCardInteractor;
             // The image card is built once from the URL passed in, with the Cloudinary image
             // source.

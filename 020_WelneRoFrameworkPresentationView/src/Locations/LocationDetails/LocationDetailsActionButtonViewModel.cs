@@ -14,7 +14,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations.LocationDetails
     public class LocationDetailsActionButtonViewModel : ViewModel
     {
         private readonly WeakFunc<Task> _callWeakFunc;
-        private readonly WeakFunc<Task> _directionsnWeakFunc;
+        private readonly WeakFunc<Task> _directionsWeakFunc;
 
         public LocationDetailsActionButtonViewModel(Func<Task> callToLocationAction, Func<Task> directionsAction)
         {
@@ -24,7 +24,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations.LocationDetails
             directionsAction.NotNull();
 
             _callWeakFunc = new WeakFunc<Task>(callToLocationAction);
-            _directionsnWeakFunc = new WeakFunc<Task>(directionsAction);
+            _directionsWeakFunc = new WeakFunc<Task>(directionsAction);
         }
 
         public Command CallToLocationCommand => CommandProvider.GetForAsync(CallToLocationAsync);
@@ -42,9 +42,9 @@ namespace WelneRo.Framework.Presentation.Views.Locations.LocationDetails
 
         private async Task NavigateToLocationAsync()
         {
-            if (_directionsnWeakFunc.TryGetTarget(out var target))
+            if (_directionsWeakFunc.TryGetTarget(out var target))
             {
-                await _directionsnWeakFunc.Invoke(target);
+                await _directionsWeakFunc.Invoke(target);
             }
         }
     }

@@ -34,8 +34,8 @@ namespace WelneRo.Framework.Presentation.Views.Menu.Submenu
             CostFormatted = Cost.HasValue ? PriceFormatter.FormatPrice(Cost.Value) : string.Empty;
             // The calories unit text is passed only when a cost exists, so an item with calories
             // but no cost gets a null unit from here.
-            var unitOfMessure = Cost.HasValue ? Strings.Submenu_CaloriesFormat_Text : null;
-            CaloriesFormatted = Calories.HasValue ? CaloriesFormatter.FormatCalories(Calories, unitOfMessure) : string.Empty;
+            var unitOfMeasure = Cost.HasValue ? Strings.Submenu_CaloriesFormat_Text : null;
+            CaloriesFormatted = Calories.HasValue ? CaloriesFormatter.FormatCalories(Calories, unitOfMeasure) : string.Empty;
             ThumbnailImageUrl = thumbnailImagePath;
             ImageUrl = imagePath;
             CategoryName = categoryName;

@@ -325,8 +325,8 @@ namespace WelneRo.Framework.Presentation.Views.Menu.Submenu
             _submenuInteractor.NavigateToProductDetails(productItem);
 
             Application.Analytics.Analytics.Current.TrackMenuItem(productItem.Title, productItem.CategoryName);
-            bool isNewAnalyticsChangesEanbled = _featureTogglesService.IsAnalyticsNapkynChangesEnabled();
-            AppAnalytics.Instance.TrackSelectItem(productItem, CategoryGroupingItems, isNewAnalyticsChangesEanbled);
+            bool isNewAnalyticsChangesEnabled = _featureTogglesService.IsAnalyticsNapkynChangesEnabled();
+            AppAnalytics.Instance.TrackSelectItem(productItem, CategoryGroupingItems, isNewAnalyticsChangesEnabled);
         }
 
         #endregion

@@ -25,7 +25,7 @@ namespace WelneRo.Framework.Presentation.Views.Rewards.RedeemInStore
     {
         private const int CountdownTimerIntervalMilliseconds = 1000;
 
-        private readonly IGetRedemptionCommand _getRedemtionCommand;
+        private readonly IGetRedemptionCommand _getRedemptionCommand;
         private readonly IRewardCostFormatter _rewardCostFormatter;
         private readonly IOperationFactory _operationFactory;
         private readonly IDispatcher _dispatcher;
@@ -40,13 +40,13 @@ namespace WelneRo.Framework.Presentation.Views.Rewards.RedeemInStore
         private DateTime _rewardExpiresOn;
 
         public RedeemInStoreViewModel(
-            IGetRedemptionCommand getRedemtionCommand,
+            IGetRedemptionCommand getRedemptionCommand,
             IRewardCostFormatter rewardCostFormatter,
             IOperationFactory operationFactory,
             IDispatcher dispatcher,
             IRedeemInStoreInteractor redeemInStoreInteractor)
         {
-            _getRedemtionCommand = getRedemtionCommand;
+            _getRedemptionCommand = getRedemptionCommand;
             _rewardCostFormatter = rewardCostFormatter;
             _operationFactory = operationFactory;
             _dispatcher = dispatcher;
@@ -308,7 +308,7 @@ namespace WelneRo.Framework.Presentation.Views.Rewards.RedeemInStore
                 .Create(this)
                 .WithLoadingNotification(delay: 700)
                 .WithExpressionAsync(
-                    cancellationToken => _getRedemtionCommand.InvokeAsync(new RedemptionRequest(rewardType, rewardId), cancellationToken))
+                    cancellationToken => _getRedemptionCommand.InvokeAsync(new RedemptionRequest(rewardType, rewardId), cancellationToken))
                 .OnSuccess(onSuccess)
                 .ExecuteAsync();
         }

@@ -14,14 +14,14 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderProducts
 			string title,
 			string size,
 			string customizationDescription,
-			bool enablePoductCustomTag)
+			bool enableProductCustomTag)
 		{
 			Id = id;
 			ImagePath = imagePath;
 			Title = title;
 			Size = size;
 			CustomizationDescription = customizationDescription;
-			EnableProductCustomTag = enablePoductCustomTag;
+			EnableProductCustomTag = enableProductCustomTag;
 
 			AccessibilityDecorator = new ComboProductAccessibilityDecorator(this);
 		}
@@ -59,7 +59,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderProducts
 				size: product.Size?.Name,
 				imagePath: product.Images.ThumbnailUrl,
 				customizationDescription: OrderProductExtensions.GetModifierModificationsString(product, specialInstructions),
-				enablePoductCustomTag: enableProductCustomTag);
+				enableProductCustomTag: enableProductCustomTag);
 		}
 	}
 }

@@ -384,7 +384,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderProducts
                     .Create(lifecycleViewModel)
                     .WithLoadingNotification()
                     .WithExpressionAsync(_ => _addFavoriteProductCommand.InvokeAsync(request))
-                    .OnSuccess(OnAddToFavoriteSucess)
+                    .OnSuccess(OnAddToFavoriteSuccess)
                     .ExecuteAsync();
             }
         }
@@ -394,7 +394,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderProducts
         /// should replace their state with it. ToList takes a snapshot of the sequence before it is
         /// pushed.
         /// </summary>
-        private void OnAddToFavoriteSucess(IEnumerable<FavoriteProduct> favoriteProducts)
+        private void OnAddToFavoriteSuccess(IEnumerable<FavoriteProduct> favoriteProducts)
         {
             _favoriteProductsSubject.OnNext(favoriteProducts.ToList());
             _userInteractionService.ShowInAppMessageNotification(
@@ -413,12 +413,12 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderProducts
                     .Create(lifecycleViewModel)
                     .WithLoadingNotification()
                     .WithExpressionAsync(_ => _removeFavoriteProductCommand.InvokeAsync(request))
-                    .OnSuccess(OnRemoveFromFavoriteSucess)
+                    .OnSuccess(OnRemoveFromFavoriteSuccess)
                     .ExecuteAsync();
             }
         }
 
-        private void OnRemoveFromFavoriteSucess(IEnumerable<FavoriteProduct> favoriteProducts)
+        private void OnRemoveFromFavoriteSuccess(IEnumerable<FavoriteProduct> favoriteProducts)
         {
             _favoriteProductsSubject.OnNext(favoriteProducts.ToList());
         }

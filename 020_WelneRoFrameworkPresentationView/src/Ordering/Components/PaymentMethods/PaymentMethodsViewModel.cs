@@ -55,7 +55,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
             string addNewCardButtonTitle,
             string replaceNewCardButtonTitle,
             string applePayButtonTitle,
-            bool isGiftCardSectionVivsible,
+            bool isGiftCardSectionVisible,
             string addNewGiftCardButtonTitle,
             string giftCardsSectionName,
             Action onPaymentMethodChanged)
@@ -75,7 +75,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
             // Field initializers run before the constructor body, so the busy default state is
             // already built here even though it is declared below.
             _billingAccountsInfo = _billingAccountsInfoDefaultState;
-            IsGiftCardsSectionVisible = isGiftCardSectionVivsible;
+            IsGiftCardsSectionVisible = isGiftCardSectionVisible;
             GiftCardsSectionName = giftCardsSectionName;
             _onPaymentMethodChanged = onPaymentMethodChanged;
             NewCreditCardNavigationItemViewModel = new NewCardNavigationItemViewModel(addNewCardButtonTitle, CreateNewCreditCardAsync);
@@ -118,17 +118,17 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
         }
 
 
-        private bool _isGpplePay;
+        private bool _isGooglePay;
         public bool IsGoogplePay
         {
-            get { return _isGpplePay; }
+            get { return _isGooglePay; }
             private set
             {
-                if (_isGpplePay == value)
+                if (_isGooglePay == value)
                 {
                     return;
                 }
-                _isGpplePay = value;
+                _isGooglePay = value;
                 RaisePropertyChanged(nameof(IsGoogplePay));
             }
         }
