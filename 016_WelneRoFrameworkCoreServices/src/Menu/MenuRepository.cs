@@ -42,7 +42,7 @@ namespace WelneRo.Framework.Core.Services.Menu
         /// Not read anywhere in this class; expiry of stored entries comes from each server result
         /// instead.
         /// </summary>
-        protected TimeSpan MenuExpitationTime { get; set; } = Constants.Cache.MenuExpirationTime;
+        protected TimeSpan MenuExpirationTime { get; set; } = Constants.Cache.MenuExpirationTime;
 
         public MenuRepository(IConnectivityService connectivityService,
                               ICacheFactory cacheFactory,

@@ -364,7 +364,7 @@ namespace WelneRo.Framework.Core.Services.OloPayment
 		}
 
 		// Guest
-		public static PaymentInfo CreateForGuestWithMulitplePayments(string basketId, string firstName, string lastName, string email, string contactNumber, BillingAccountDataModel[] billingAccounts)
+		public static PaymentInfo CreateForGuestWithMultiplePayments(string basketId, string firstName, string lastName, string email, string contactNumber, BillingAccountDataModel[] billingAccounts)
 		{
 			Guard.NotEmpty(basketId, nameof(basketId));
 			Guard.NotEmpty(firstName, nameof(firstName));
@@ -387,7 +387,7 @@ namespace WelneRo.Framework.Core.Services.OloPayment
 		}
 
 		// User
-		public static PaymentInfo CreateForUserWithMulitplePayments(string basketId, string userId, string externalProvider, string externalProviderAccessToken, BillingAccountDataModel[] billingAccounts)
+		public static PaymentInfo CreateForUserWithMultiplePayments(string basketId, string userId, string externalProvider, string externalProviderAccessToken, BillingAccountDataModel[] billingAccounts)
 		{
 			Guard.NotEmpty(basketId, nameof(basketId));
 			Guard.NotEmpty(userId, nameof(userId));

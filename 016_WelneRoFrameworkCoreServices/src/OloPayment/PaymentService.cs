@@ -66,7 +66,7 @@ namespace WelneRo.Framework.Core.Services.OloPayment
             string paymentToken,
             CancellationToken cancellationToken = default)
         {
-            // A payment split over billing accounts (the Create...WithMulitplePayments forms) has its own route.
+            // A payment split over billing accounts (the Create...WithMultiplePayments forms) has its own route.
             if (paymentInfo.BillingAccounts != null)
             {
                 return SubmitOrderWithMultiplePaymentsAsync(paymentInfo, cancellationToken);

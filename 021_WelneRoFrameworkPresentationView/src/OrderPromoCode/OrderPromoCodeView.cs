@@ -87,7 +87,7 @@ namespace WelneRo.Framework.Presentation.Views.OrderPromoCode
         /// Each branch sets all four controls, so calling it repeatedly always leaves a consistent
         /// state whatever came before.
         /// </summary>
-        public void SetPromocodeAddedSatate(bool isPromocodeAdded)
+        public void SetPromocodeAddedState(bool isPromocodeAdded)
         {
             _isPromocodeAdded = isPromocodeAdded;
             if (_isPromocodeAdded)

@@ -26,11 +26,11 @@ namespace WelneRo.Framework.Presentation.Views.OrderPromoCode
             base.Bind(bindingSet);
 
             bindingSet.Bind(View.AddedPromocodeDescriptonTextView).For(v => v.TextBinding()).To(vm => vm.AddedPromocodeDescripton);
-            // The applied flag goes through SetPromocodeAddedSatate so every visibility and icon
+            // The applied flag goes through SetPromocodeAddedState so every visibility and icon
             // change happens together.
             bindingSet.Bind(View).For(v => v.GenericOneWayBinding<OrderPromoCodeView, bool>((orderPromoCode, isApplied) =>
             {
-                orderPromoCode.SetPromocodeAddedSatate(isApplied);
+                orderPromoCode.SetPromocodeAddedState(isApplied);
             })).To(vm => vm.IsPromoCodeAdded);
             // The whole row is clickable, so one command serves both adding a code and removing
             // it.

@@ -25,7 +25,7 @@ namespace WelneRo.Framework.Presentation.Views.UpSell
 
         private RecyclerView UpSellRecyclerView { get; set; }
         private UpSellAdapter UpSellAdapter { get; set; }
-        public FrameworkButton CancellButton { get; private set; }
+        public FrameworkButton CancelButton { get; private set; }
 
         /// <summary>
         /// Parameters travel in the arguments bundle so the fragment can be re-created with them
@@ -42,7 +42,7 @@ namespace WelneRo.Framework.Presentation.Views.UpSell
 
         /// <summary>
         /// Builds the dialog and its list here instead of in OnCreateView. Bind runs later and
-        /// needs UpSellAdapter and CancellButton to be assigned already.
+        /// needs UpSellAdapter and CancelButton to be assigned already.
         /// </summary>
         public override Dialog OnCreateDialog(Bundle savedInstanceState)
         {
@@ -69,7 +69,7 @@ namespace WelneRo.Framework.Presentation.Views.UpSell
             UpSellRecyclerView.SetAdapter(UpSellAdapter);
             UpSellRecyclerView.SetLayoutManager(upSellGridLayoutManager);
 
-            CancellButton = dialog.FindViewById<FrameworkButton>(Resource.Id.upsell_selection_cancel_button);
+            CancelButton = dialog.FindViewById<FrameworkButton>(Resource.Id.upsell_selection_cancel_button);
 
             return dialog;
         }
@@ -89,7 +89,7 @@ namespace WelneRo.Framework.Presentation.Views.UpSell
                 .For(v => v.ItemClickedBinding())
                 .To(vm => vm.AddUpSellProductCommand);
 
-            bindingSet.Bind(CancellButton)
+            bindingSet.Bind(CancelButton)
                 .For(v => v.ClickBinding())
                 .To(vm => vm.CancelCommand);
         }

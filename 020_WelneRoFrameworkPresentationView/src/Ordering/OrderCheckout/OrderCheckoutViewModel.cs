@@ -415,7 +415,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderCheckout
 
             if (IsGuest)
             {
-                return PaymentInfo.CreateForGuestWithMulitplePayments(order.Id, OrderContactInfoViewModel.FirstName, OrderContactInfoViewModel.LastName,
+                return PaymentInfo.CreateForGuestWithMultiplePayments(order.Id, OrderContactInfoViewModel.FirstName, OrderContactInfoViewModel.LastName,
                     OrderContactInfoViewModel.Email, OrderContactInfoViewModel.Phone, billingAccounts.ToArray());
             }
 
@@ -424,7 +424,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.OrderCheckout
             sessionInfo.Information.TryGetValue(PaymentProviderKey, out var paymentProvider);
             sessionInfo.Information.TryGetValue(PaymentProviderTokenKey, out var paymentProviderToken);
 
-            return PaymentInfo.CreateForUserWithMulitplePayments(order.Id, profile.Id.ToString(), paymentProvider, paymentProviderToken, billingAccounts.ToArray());
+            return PaymentInfo.CreateForUserWithMultiplePayments(order.Id, profile.Id.ToString(), paymentProvider, paymentProviderToken, billingAccounts.ToArray());
         }
 
         /// <summary>

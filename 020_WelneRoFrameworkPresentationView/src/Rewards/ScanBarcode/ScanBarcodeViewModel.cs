@@ -43,7 +43,7 @@ namespace WelneRo.Framework.Presentation.Views.Rewards.ScanBarcode
             _operationFactory = operationFactory;
             _scanBarcodeInteractor = scanBarcodeInteractor;
             _viewModelValidator = new ViewModelValidator<ScanBarcodeViewModel>(validator);
-            AcccessibilityDecorator = new ScanBarcodeAccessibilityDecorator(this);
+            AccessibilityDecorator = new ScanBarcodeAccessibilityDecorator(this);
         }
 
         public ObservableDictionary<string, string> Errors { get; } = new ObservableDictionary<string, string>();
@@ -62,7 +62,7 @@ namespace WelneRo.Framework.Presentation.Views.Rewards.ScanBarcode
                 Command = OpenScannerCommand
             });
 
-        public ScanBarcodeAccessibilityDecorator AcccessibilityDecorator { get; }
+        public ScanBarcodeAccessibilityDecorator AccessibilityDecorator { get; }
 
         public Command BackCommand => CommandProvider.Get(Back);
 

@@ -14,7 +14,7 @@ namespace WelneRo.Framework.Presentation.Views.Rewards.RedeemReward
         TextView RangeTextView { get; set; }
         FrameworkTextInputLayoutViewHolder AmountTextInputLayoutViewHolder { get; set; }
         Button RedeemButton { get; set; }
-        ActivityIndicatorViewHolder ActivityInicatorViewHolder { get; set; } = null!;
+        ActivityIndicatorViewHolder ActivityIndicatorViewHolder { get; set; } = null!;
 
         public static ManualEnteringRewardFragment NewInstance()
         {
@@ -37,14 +37,14 @@ namespace WelneRo.Framework.Presentation.Views.Rewards.RedeemReward
             // bindings do with the text.
             AmountTextInputLayoutViewHolder.View.EditText.AddTextChangedListener(new RewardTextWatcher());
 
-            ActivityInicatorViewHolder = new ActivityIndicatorViewHolder(view.FindViewById<ActivityIndicatorView>(Resource.Id.manual_entering_reward_indicator_view));
+            ActivityIndicatorViewHolder = new ActivityIndicatorViewHolder(view.FindViewById<ActivityIndicatorView>(Resource.Id.manual_entering_reward_indicator_view));
         }
 
         public override void Bind(BindingSet<ManualEnteringRewardViewModel> bindingSet)
         {
             base.Bind(bindingSet);
 
-            bindingSet.Bind(ActivityInicatorViewHolder).For(v => v.SetViewModelBinding()).To(vm => vm.ActivityIndicatorViewModel);
+            bindingSet.Bind(ActivityIndicatorViewHolder).For(v => v.SetViewModelBinding()).To(vm => vm.ActivityIndicatorViewModel);
             bindingSet.Bind(RedeemButton).For(v => v.ClickBinding()).To(vm => vm.ApplyRewardCommand);
             bindingSet.Bind(RangeTextView).For(v => v.TextBinding()).To(vm => vm.Range);
             // Losing focus on the amount field runs FinishInputCommand.

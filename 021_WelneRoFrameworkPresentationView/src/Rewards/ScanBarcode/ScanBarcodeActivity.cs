@@ -84,7 +84,7 @@ namespace WelneRo.Framework.Presentation.Views.Rewards.ScanBarcode
 
 			// BarcodeTextInputLayout must be found in OnCreate before this runs, since its Button
 			// receives the accessibility description.
-			bindingSet.Bind(BarcodeTextInputLayout.Button).For(v => v.SetAccessibilityBinding()).To(vm => vm.AcccessibilityDecorator.ScanBarcodeAccessibilityDescriptor);
+			bindingSet.Bind(BarcodeTextInputLayout.Button).For(v => v.SetAccessibilityBinding()).To(vm => vm.AccessibilityDecorator.ScanBarcodeAccessibilityDescriptor);
 		}
 
 		public override bool DispatchTouchEvent(MotionEvent ev)

@@ -77,7 +77,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
             string googlePayButtonTitle
             )
         {
-            this.IsNotGoogpleORApplePay = true;
+            this.IsNotGoogleOrApplePay = true;
             this.HideContactInfo = false;
             _paymentMethodInteractor = paymentMethodInteractor;
             _orderRepository = orderRepository;
@@ -104,31 +104,31 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
 
         public bool IsHasNewCard => this.NewCards.Any();
 
-        private bool _isNotGoogpleORApplePay;
-        public bool IsNotGoogpleORApplePay
+        private bool _isNotGoogleOrApplePay;
+        public bool IsNotGoogleOrApplePay
         {
-            get => this._isNotGoogpleORApplePay;
+            get => this._isNotGoogleOrApplePay;
             private set
             { 
-                if (this._isNotGoogpleORApplePay == value)
+                if (this._isNotGoogleOrApplePay == value)
                     return;
 
-            this._isNotGoogpleORApplePay = value;
-            RaisePropertyChanged(nameof(IsNotGoogpleORApplePay));
+            this._isNotGoogleOrApplePay = value;
+            RaisePropertyChanged(nameof(IsNotGoogleOrApplePay));
             }
         }
-        private bool _isGoogplePay;
-        public bool IsGoogplePay
+        private bool _isGooglePay;
+        public bool IsGooglePay
         {
-            get => this._isGoogplePay;
+            get => this._isGooglePay;
             private set
             {
                 
-                    if (this._isGoogplePay == value)
+                    if (this._isGooglePay == value)
                         return;
 
-                this._isGoogplePay = value;
-                RaisePropertyChanged(nameof(IsGoogplePay));
+                this._isGooglePay = value;
+                RaisePropertyChanged(nameof(IsGooglePay));
             }
         }
         private bool _isApplePay;
@@ -403,14 +403,14 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
         {
 
             this.IsApplePay = isapple;
-            this.IsGoogplePay = isgoogle;
+            this.IsGooglePay = isgoogle;
 
 
         }
         private void ChangePaymentMethod()
         {
 
-            this.IsNotGoogpleORApplePay = true;
+            this.IsNotGoogleOrApplePay = true;
             this.HideContactInfo = false;
         }
         
@@ -458,12 +458,12 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
         /// </summary>
         private async Task CreateGooglePayAsync()
         {
-            this.IsNotGoogpleORApplePay = false;
+            this.IsNotGoogleOrApplePay = false;
             this.HideContactInfo = true;
         }
         private async Task CreateApplePayAsync()
         {
-            this.IsNotGoogpleORApplePay = false;
+            this.IsNotGoogleOrApplePay = false;
             this.HideContactInfo = true;
         }
         /// <summary>

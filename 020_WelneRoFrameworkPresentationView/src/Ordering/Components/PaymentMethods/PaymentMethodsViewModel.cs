@@ -61,7 +61,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
             Action onPaymentMethodChanged)
         {
             // Card entry is the starting mode, and it stays so until a wallet method is selected.
-            IsNotGoogpleORApplePay = true;
+            IsNotGoogleOrApplePay = true;
 
             _paymentMethodInteractor = paymentMethodInteractor;
             _orderRepository = orderRepository;
@@ -102,24 +102,24 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
 
         public bool IsHasNewCard => _billingAccountsInfo.NewCards.Any();
 
-        private bool _isNotGoogpleORApplePay;
-        public bool IsNotGoogpleORApplePay
+        private bool _isNotGoogleOrApplePay;
+        public bool IsNotGoogleOrApplePay
         {
-            get { return _isNotGoogpleORApplePay; }
+            get { return _isNotGoogleOrApplePay; }
             private set
             {
-                if (_isNotGoogpleORApplePay == value)
+                if (_isNotGoogleOrApplePay == value)
                 {
                     return;
                 }
-                _isNotGoogpleORApplePay = value;
-                RaisePropertyChanged(nameof(IsNotGoogpleORApplePay));
+                _isNotGoogleOrApplePay = value;
+                RaisePropertyChanged(nameof(IsNotGoogleOrApplePay));
             }
         }
 
 
         private bool _isGooglePay;
-        public bool IsGoogplePay
+        public bool IsGooglePay
         {
             get { return _isGooglePay; }
             private set
@@ -129,7 +129,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
                     return;
                 }
                 _isGooglePay = value;
-                RaisePropertyChanged(nameof(IsGoogplePay));
+                RaisePropertyChanged(nameof(IsGooglePay));
             }
         }
 
@@ -366,7 +366,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
 
             if (runTimePlatform == "Android")
             {
-                if (IsGoogplePay == true)
+                if (IsGooglePay == true)
                 {
                     var googlePayCardItemView = new CreditCardPaymentMethodItemViewModel(
                     new BillingAccountModel(
@@ -530,7 +530,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
         public void CheckAppleAndGoogle(bool isapple, bool isgoogle)
         {
             this.IsApplePay = isapple;
-            this.IsGoogplePay = isgoogle;
+            this.IsGooglePay = isgoogle;
             // Only the saved list is checked for null. The groups are rebuilt only inside this
             // branch.
             if (_billingAccountsInfo.SavedCards != null)
@@ -546,7 +546,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
                 {
                     if (runTimePlatform == "Android")
                     {
-                        if (IsGoogplePay == true)
+                        if (IsGooglePay == true)
                         {
                             var googlePayCardItemView = new CreditCardPaymentMethodItemViewModel(
                             new BillingAccountModel(
@@ -567,7 +567,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
                 }
                 else
                 {
-                    if (runTimePlatform != "Android" || IsGoogplePay != true)
+                    if (runTimePlatform != "Android" || IsGooglePay != true)
                     {
                         _billingAccountsInfo.SavedCards.Remove(googleCard);
                     }
@@ -615,7 +615,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
         /// </summary>
         private async Task ChangePaymentMethod()
         {
-            IsNotGoogpleORApplePay = true;
+            IsNotGoogleOrApplePay = true;
             var isGuest = await _userService.IsGuestAsync();
 
             if (isGuest == true)
@@ -726,13 +726,13 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
         /// </summary>
         private async Task CreateGooglePayAsync()
         {
-            IsNotGoogpleORApplePay = false;
+            IsNotGoogleOrApplePay = false;
             HideContactInfo = true;
         }
 
         private async Task CreateApplePayAsync()
         {
-            IsNotGoogpleORApplePay = false;
+            IsNotGoogleOrApplePay = false;
             HideContactInfo = true;
         }
 

@@ -33,7 +33,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
             _googlePayNavigationButton = View.FindViewById<NavigationButton>(Resource.Id.payment_methods_action_googlepay_navigationbutton_legacy);
             GooglePayMethodViewHolder = new NavigationButtonViewHolder(_googlePayNavigationButton);
     
-            // Starts gone so the wallet button does not flash before the IsGoogplePay binding
+            // Starts gone so the wallet button does not flash before the IsGooglePay binding
             // applies its value.
             GooglePayMethodViewHolder.View.Visibility = ViewStates.Gone;
             
@@ -91,25 +91,25 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.PaymentMethod
             
             bindingSet.Bind(_googlePayNavigationButton)
                 .For(v => v.VisibilityBinding())
-                .To(vm => vm.IsGoogplePay)
+                .To(vm => vm.IsGooglePay)
                 .WithConversion<VisibleGoneValueConverter>();
 
             // The cards list, the add card button and the change payment label share
-            // IsNotGoogpleORApplePay; the label uses the inverted converter, so it shows exactly
+            // IsNotGoogleOrApplePay; the label uses the inverted converter, so it shows exactly
             // when the other two are gone.
             bindingSet.Bind(PaymentMethodsRecyclerView)
                 .For(v => v.VisibilityBinding())
-                .To(vm => vm.IsNotGoogpleORApplePay)
+                .To(vm => vm.IsNotGoogleOrApplePay)
                 .WithConversion<VisibleGoneValueConverter>();
             
             bindingSet.Bind(_newPaymentNavigationButton)
                 .For(v => v.VisibilityBinding())
-                .To(vm => vm.IsNotGoogpleORApplePay)
+                .To(vm => vm.IsNotGoogleOrApplePay)
                 .WithConversion<VisibleGoneValueConverter>();
             
             bindingSet.Bind(ChangePaymentTextView)
                 .For(v => v.VisibilityBinding())
-                .To(vm => vm.IsNotGoogpleORApplePay)
+                .To(vm => vm.IsNotGoogleOrApplePay)
                 .WithConversion<InvertedVisibleGoneValueConverter>();
 
             bindingSet.Bind(ChangePaymentTextView)
