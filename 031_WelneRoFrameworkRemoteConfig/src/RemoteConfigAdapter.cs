@@ -120,8 +120,7 @@ namespace WelneRo.Framework.RemoteConfig
                 return null;
             }
 
-            var valueString = value.AsString();
-            return valueString;
+            return value.AsString();
         }
 
         private Java.Lang.Object ConvertToJavaObject(object value)
@@ -129,18 +128,15 @@ namespace WelneRo.Framework.RemoteConfig
             switch (value)
             {
                 case bool valueBool:
-                    var convertedBool = new Boolean(valueBool);
-                    return convertedBool;
+                    return new Boolean(valueBool);
 
                 // Only long is accepted for numbers, so a boxed int or double default falls to the
                 // exception below; callers must pass 5L, not 5.
                 case long valueLong:
-                    var convertedLong = new Long(valueLong);
-                    return convertedLong;
+                    return new Long(valueLong);
 
                 case string valueString:
-                    var convertedString = new Java.Lang.String(valueString);
-                    return convertedString;
+                    return new Java.Lang.String(valueString);
 
                 default:
                 {

@@ -88,8 +88,7 @@ public static class ThemeManager
 		// 0 serves as "not found" because Android never issues 0 as a resource ID. Registering 0
 		// under a name therefore behaves the same as not registering it.
 		resourceId = Themes.GetValueOrDefault(name);
-		var result = resourceId != default;
-		return result;
+		return resourceId != default;
 	}
 
 	/// <summary>
@@ -119,8 +118,7 @@ public static class ThemeManager
 	private static string GetHostSpecificThemeName(Type hostType)
 	{
 		// A type with a null FullName maps to the empty name.
-		var hostThemeName = hostType.FullName.SelfOrEmpty();
-		return hostThemeName;
+		return hostType.FullName.SelfOrEmpty();
 	}
 
 	private static string GetDesiredThemeName(Type hostType)
@@ -128,7 +126,6 @@ public static class ThemeManager
 		// The attribute is looked up with inheritance, so a subclass without its own
 		// ThemeAttribute uses its base class's Desired name.
 		var hostTheme = (ThemeAttribute) Attribute.GetCustomAttribute(hostType, typeof(ThemeAttribute));
-		var desiredThemeName = hostTheme?.Desired ?? string.Empty;
-		return desiredThemeName;
+		return hostTheme?.Desired ?? string.Empty;
 	}
 }

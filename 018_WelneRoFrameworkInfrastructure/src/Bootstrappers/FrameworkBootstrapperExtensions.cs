@@ -66,8 +66,7 @@ namespace WelneRo.Framework.Infrastructure.Bootstrappers
         {
             simpleIoc.Register<Xamarin.Essentials.Interfaces.IPreferences>(() =>
             {
-                var preferences = new PreferencesAdapter();
-                return preferences;
+                return new PreferencesAdapter();
             }, Reuse.Singleton);
 
             return simpleIoc;
@@ -86,8 +85,7 @@ namespace WelneRo.Framework.Infrastructure.Bootstrappers
             {
                 // Throws at resolve time when no IEncryptionKeyProvider is registered.
                 var keyProvider = simpleIoc.GetRequiredService<IEncryptionKeyProvider>();
-                var encryptionService = new EncryptionService(keyProvider);
-                return encryptionService;
+                return new EncryptionService(keyProvider);
             }, Reuse.Transient);
 
             return simpleIoc;
@@ -172,8 +170,7 @@ namespace WelneRo.Framework.Infrastructure.Bootstrappers
             // Transient, so each resolve gets a new EmailAdapter.
             simpleIoc.Register<IEmailAdapter>(() =>
             {
-                var email = new EmailAdapter();
-                return email;
+                return new EmailAdapter();
             }, Reuse.Transient);
 
             return simpleIoc;
@@ -188,8 +185,7 @@ namespace WelneRo.Framework.Infrastructure.Bootstrappers
         {
             simpleIoc.Register<IBrowser>(() =>
             {
-                var browser = new BrowserAdapter();
-                return browser;
+                return new BrowserAdapter();
             }, Reuse.Singleton);
 
             return simpleIoc;

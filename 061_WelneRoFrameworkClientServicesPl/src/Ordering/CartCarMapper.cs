@@ -34,8 +34,7 @@ namespace WelneRo.Framework.Client.Services.Platform.Ordering
 		/// </summary>
 		public static CarInfo ToFramework(this ICartCar cartCar)
 		{
-			var carInfo = new CarInfo(cartCar.Make, cartCar.Model, cartCar.Color);
-			return carInfo;
+			return new CarInfo(cartCar.Make, cartCar.Model, cartCar.Color);
 		}
 	}
 }

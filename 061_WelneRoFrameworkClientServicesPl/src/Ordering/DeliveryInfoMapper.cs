@@ -73,8 +73,7 @@ namespace WelneRo.Framework.Client.Services.Platform.Ordering
 			var dispatchInfo = deliveryInfo.DispatchInfo?.ToFramework();
 			var tableSideInfo = deliveryInfo.TableSideInfo?.ToFramework();
 
-			var framework = new DeliveryInfo(deliveryMode, curbsideInfo, dispatchInfo, tableSideInfo);
-			return framework;
+			return new DeliveryInfo(deliveryMode, curbsideInfo, dispatchInfo, tableSideInfo);
 		}
 	}
 }

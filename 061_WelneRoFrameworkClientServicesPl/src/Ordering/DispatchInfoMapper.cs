@@ -51,8 +51,7 @@ namespace WelneRo.Framework.Client.Services.Platform.Ordering
 			// A missing address is allowed and yields dispatch info with a null address.
 			var deliveryAddress = dispatchInfo.DeliveryAddress?.ToFramework();
 
-			var framework = new DispatchInfo(deliveryAddress);
-			return framework;
+			return new DispatchInfo(deliveryAddress);
 		}
 	}
 }

@@ -47,8 +47,7 @@ namespace WelneRo.Framework.Client.Services.Platform.Ordering
 				return null;
 			}
 
-			var framework = new TableSideInfo(tableSideInfo.Table);
-			return framework;
+			return new TableSideInfo(tableSideInfo.Table);
 		}
 	}
 }

@@ -94,8 +94,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.PickupTime
         {
             // Only the order id from the last Init and the ASAP mode are sent; no time value is
             // part of the request.
-            var request = new SetPickupTimeRequest(CurrentOrderId, TimeMode);
-            return request;
+            return new SetPickupTimeRequest(CurrentOrderId, TimeMode);
         }
     }
 }

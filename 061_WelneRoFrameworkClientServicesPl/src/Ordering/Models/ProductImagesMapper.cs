@@ -31,8 +31,7 @@ namespace WelneRo.Framework.Client.Services.Platform.Ordering.Models
                 return new ProductImages();
             }
 
-            var images = new ProductImages(model.ThumbnailUrl, model.HeroUrl, model.DefaultUrl);
-            return images;
+            return new ProductImages(model.ThumbnailUrl, model.HeroUrl, model.DefaultUrl);
         }
     }
 }
