@@ -19,7 +19,7 @@ namespace WelneRo.Framework.Core.Services.Menu.NutritionInformation
         /// </summary>
         public async Task<IReadOnlyCollection<NutritionalInfo>> InvokeAsync(GetNutritionInformationRequest request, CancellationToken cancellationToken = default)
         {
-            var result = await _nutritionInformationService.GetNutritionInformatinAsync(request).ConfigureAwait(false);
+            var result = await _nutritionInformationService.GetNutritionInformationAsync(request).ConfigureAwait(false);
             // A null result from the service becomes an empty list, so callers never get null.
             return result ?? new List<NutritionalInfo>();
         }

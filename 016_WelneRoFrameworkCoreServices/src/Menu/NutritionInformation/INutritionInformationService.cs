@@ -15,6 +15,6 @@ namespace WelneRo.Framework.Core.Services.Menu.NutritionInformation
         /// <param name="requestModel">Nutrition information request parameters.</param>
         /// <param name="cancellationToken">Task cancelling token.</param>
         /// <returns>Collection with nutrition information categories.</returns>
-        Task<IReadOnlyCollection<NutritionalInfo>> GetNutritionInformatinAsync(GetNutritionInformationRequest requestModel, CancellationToken cancellationToken = default);
+        Task<IReadOnlyCollection<NutritionalInfo>> GetNutritionInformationAsync(GetNutritionInformationRequest requestModel, CancellationToken cancellationToken = default);
     }
 }

@@ -30,13 +30,13 @@ namespace WelneRo.Framework.Core.Services.Menu.NutritionInformation
         /// Runs the platform call through the base InvokeAsync, which receives the log callback and
         /// the token.
         /// </summary>
-        public async Task<IReadOnlyCollection<NutritionalInfo>> GetNutritionInformatinAsync(GetNutritionInformationRequest requestModel, CancellationToken cancellationToken = default)
+        public async Task<IReadOnlyCollection<NutritionalInfo>> GetNutritionInformationAsync(GetNutritionInformationRequest requestModel, CancellationToken cancellationToken = default)
         {
             var logInfoMessage = $"Failed to get nutrition information";
             // The lambda's token parameter is ignored; the invoker gets the caller's
             // cancellationToken directly.
             return await InvokeAsync(token => PlatformInvoker.GetNutritioinInformation(requestModel, cancellationToken),
-                                        ex => Logger.LogError(ex, ex.FormatForLog(logInfoMessage, nameof(GetNutritionInformatinAsync))),
+                                        ex => Logger.LogError(ex, ex.FormatForLog(logInfoMessage, nameof(GetNutritionInformationAsync))),
                                         cancellationToken).ConfigureAwait(false);
         }
     }

@@ -22,7 +22,7 @@ namespace WelneRo.Framework.Core.Services.Rewards.Commands
         public async Task<Models.LoyaltyHistory> InvokeAsync(CancellationToken cancellationToken = default)
         {
             // The cancellation token is not passed on to the service here.
-            var loyaltyHistory = await _loyaltyHistoryService.GetNutritionInformatinAsync().ConfigureAwait(false) ??
+            var loyaltyHistory = await _loyaltyHistoryService.GetLoyaltyHistoryAsync().ConfigureAwait(false) ??
                        new Models.LoyaltyHistory()
                        {
                            LoyaltyEvents = new List<LoyaltyEvent>()

@@ -12,6 +12,6 @@ namespace WelneRo.Framework.Core.Services.Rewards.LoyaltyHistory
         /// <summary>
         /// Returns the loyalty history model.
         /// </summary>
-        Task<Models.LoyaltyHistory> GetNutritionInformatinAsync(CancellationToken cancellationToken = default);
+        Task<Models.LoyaltyHistory> GetLoyaltyHistoryAsync(CancellationToken cancellationToken = default);
     }
 }

@@ -30,7 +30,7 @@ namespace WelneRo.Framework.Core.Services.Rewards.LoyaltyHistory
         /// <summary>
         /// Despite its name this returns loyalty history.
         /// </summary>
-        public async Task<Models.LoyaltyHistory> GetNutritionInformatinAsync(CancellationToken cancellationToken = default)
+        public async Task<Models.LoyaltyHistory> GetLoyaltyHistoryAsync(CancellationToken cancellationToken = default)
         {
             return await InvokeAsync(
                     _ => PlatformInvoker.GetLoyaltyHistoryAsync(cancellationToken),
