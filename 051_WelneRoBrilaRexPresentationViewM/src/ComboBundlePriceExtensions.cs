@@ -16,7 +16,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels
     {
         public static double? CalculateAdditionalPrice(this ComboBundleMenuItem item)
         {
-            return item.GetDispalyCost();
+            return item.GetDisplayCost();
         }
 
         public static double? CalculateTotalPrice(this ComboBundleMenuItem item)

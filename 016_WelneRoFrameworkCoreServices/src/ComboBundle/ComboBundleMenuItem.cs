@@ -111,7 +111,7 @@ namespace WelneRo.Framework.Core.Services.ComboBundle {
             this.Calories = calories;
         }
 
-        public string GetDispalyImage()
+        public string GetDisplayImage()
         {
             // The first selected modifier's image wins over the item's own image.
             return this.SelectedModifiers.Any()
@@ -124,7 +124,7 @@ namespace WelneRo.Framework.Core.Services.ComboBundle {
         /// included. For example, size 2.5 plus modifier 0.5 gives 3.0, and null for both gives
         /// null.
         /// </summary>
-        public double? GetDispalyCost()
+        public double? GetDisplayCost()
         {
             double? cost = null;
 
@@ -148,7 +148,7 @@ namespace WelneRo.Framework.Core.Services.ComboBundle {
         /// <summary>
         /// Mirrors the cost rule for calories. For example, size 300 plus modifier 50 gives 350.
         /// </summary>
-        public double? GetDispalyCalories()
+        public double? GetDisplayCalories()
         {
             double? cost = null;
 

@@ -91,9 +91,9 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails.ComboGroup
         /// <summary>
         /// A selection's own values take precedence; the item's base values are the fallback.
         /// </summary>
-        public double? Calories => SelectedItem?.GetDispalyCalories() ?? _calories;
+        public double? Calories => SelectedItem?.GetDisplayCalories() ?? _calories;
 
-        public double? Cost => SelectedItem?.GetDispalyCost() ?? _cost;
+        public double? Cost => SelectedItem?.GetDisplayCost() ?? _cost;
 
         public string CostText => Cost.HasValue ? PriceFormatter.FormatPrice(Cost.Value) : string.Empty;
 
@@ -110,7 +110,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails.ComboGroup
 
         public ComboBundleMenuItemType Type { get; }
 
-        public string ImageUrl => SelectedItem?.GetDispalyImage() ?? _imageUrl;
+        public string ImageUrl => SelectedItem?.GetDisplayImage() ?? _imageUrl;
 
         public bool IsSelected
         {
