@@ -16,6 +16,6 @@ namespace WelneRo.Framework.Core.Services.BarCode
         /// <summary>
         /// Stops a scan that is in progress.
         /// </summary>
-        void CancelScaner();
+        void CancelScanner();
     }
 }

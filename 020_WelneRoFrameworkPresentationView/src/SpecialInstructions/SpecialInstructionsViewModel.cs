@@ -31,7 +31,7 @@ namespace WelneRo.Framework.Presentation.Views.SpecialInstructions
             HelperText = Strings.SpecialInstructions_TextField_HelperText
         };
 
-        public Command ConfirmSpecialInstractionsCommand
+        public Command ConfirmSpecialInstructionsCommand
         {
             get
             {

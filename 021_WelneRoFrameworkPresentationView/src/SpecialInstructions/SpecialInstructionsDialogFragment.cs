@@ -81,7 +81,7 @@ namespace WelneRo.Framework.Presentation.Views.SpecialInstructions
 
             bindingSet.Bind(SpecialInstructionsTextInputLayoutViewHolder).For(v => v.SetViewModelBinding()).To(vm => vm.SpecialInstractionsTextInputViewModel);
 
-            bindingSet.Bind(ConfirmButton).For(v => v.ClickBinding()).To(vm => vm.ConfirmSpecialInstractionsCommand);
+            bindingSet.Bind(ConfirmButton).For(v => v.ClickBinding()).To(vm => vm.ConfirmSpecialInstructionsCommand);
         }
     }
 }

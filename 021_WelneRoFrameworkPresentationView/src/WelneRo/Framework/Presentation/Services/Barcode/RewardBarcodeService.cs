@@ -22,7 +22,7 @@ namespace WelneRo.Framework.Presentation.Services.Barcode
     {
         // The request code used in Activity.RequestPermissions()
         // and returned in the Activity's onRequestPermissionsResult()
-        public const int BarcodePermissionRequstCode = 101223;
+        public const int BarcodePermissionRequestCode = 101223;
         private MobileBarcodeScanner _scanner;
         /// <summary>
         /// This is static so the static result handler can complete it. Only one request is pending
@@ -32,7 +32,7 @@ namespace WelneRo.Framework.Presentation.Services.Barcode
 
         public static void HandleRequestBarcodePermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Permission[] grantResults)
         {
-            if (requestCode == BarcodePermissionRequstCode)
+            if (requestCode == BarcodePermissionRequestCode)
             {
                 // Empty arrays, as delivered for an interrupted request, count as denied.
                 var granted = permissions != null && grantResults != null 
@@ -105,7 +105,7 @@ namespace WelneRo.Framework.Presentation.Services.Barcode
             return cameraPermissionResult == Permission.Granted;
         }
 
-        public void CancelScaner()
+        public void CancelScanner()
         {
             _scanner?.Cancel();
         }
@@ -127,13 +127,13 @@ namespace WelneRo.Framework.Presentation.Services.Barcode
             // The task is read before the request is sent, because the result handler clears the
             // field.
             var task = _requestPermissionTaskCompletionSource.Task;
-            activity.RequestPermissions(requiredPermissions, BarcodePermissionRequstCode);
+            activity.RequestPermissions(requiredPermissions, BarcodePermissionRequestCode);
             return task;
         }
 
         void CloseButtonClicked(object sender, EventArgs e)
         {
-            CancelScaner();
+            CancelScanner();
         }
 
         private void OpenSettings()
