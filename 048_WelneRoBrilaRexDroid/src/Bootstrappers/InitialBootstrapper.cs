@@ -124,14 +124,14 @@ namespace WelneRo.BrilaRex.Droid.Bootstrappers
 
 			// One factory wraps the Serilog logger and is shared by the framework log, framework
 			// logging and the container, so all three write through the same sinks.
-			var ffactory = new LoggerFactory();
-			ffactory.AddSerilog(Log.Logger);
+			var loggerFactory = new LoggerFactory();
+			loggerFactory.AddSerilog(Log.Logger);
 
-			WelneRo.Framework.Infrastructure.Logs.Log.SetLogger(ffactory);
+			WelneRo.Framework.Infrastructure.Logs.Log.SetLogger(loggerFactory);
 
-			FrameworkLogging.SetLoggerFactory(ffactory);
+			FrameworkLogging.SetLoggerFactory(loggerFactory);
 
-			simpleIoc.Register(() => ((ILoggerFactory)ffactory), FlexiMvvm.Ioc.Reuse.Singleton);
+			simpleIoc.Register(() => ((ILoggerFactory)loggerFactory), FlexiMvvm.Ioc.Reuse.Singleton);
 		}
 
 		private static void SetupAnalytics(ISimpleIoc simpleIoc)

@@ -14,14 +14,14 @@ namespace WelneRo.BrilaRex.Droid.Utils
         /// <summary>
         /// Looks up the toolbar by id and then applies the shared toolbar setup.
         /// </summary>
-        public static void AdjustToolbar(this AppCompatActivity appCompatActivity, int resourseIdToolbar)
+        public static void AdjustToolbar(this AppCompatActivity appCompatActivity, int resourceIdToolbar)
         {
             if (appCompatActivity == null)
             {
                 return;
             }
 
-            var toolbar = ((Activity)appCompatActivity).FindViewById<Toolbar>(resourseIdToolbar);
+            var toolbar = ((Activity)appCompatActivity).FindViewById<Toolbar>(resourceIdToolbar);
             appCompatActivity.AdjustToolbar(toolbar);
         }
 

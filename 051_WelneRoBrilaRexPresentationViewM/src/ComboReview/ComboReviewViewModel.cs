@@ -36,7 +36,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboReview
         /// Replays the last signal to late subscribers, so the bundle stream combined in OnActivate
         /// still fires if retrieval finished before activation.
         /// </summary>
-        private readonly ISubject<Unit> _comboBundleRetreieved = new ReplaySubject<Unit>(1);
+        private readonly ISubject<Unit> _comboBundleRetrieved = new ReplaySubject<Unit>(1);
 
         private double? _totalPrice;
         private ComboReviewTitleItemViewModel Subtitle { get; } = ComboReviewTitleItemViewModel.Create();
@@ -206,7 +206,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboReview
             // Content only rebuilds after a bundle has been retrieved or the screen is in a create
             // mode, because CombineLatest waits for both streams to emit once.
             _comboProductContainer.ComboBundleChanged
-                .CombineLatest(_comboBundleRetreieved, (x, y) => x)
+                .CombineLatest(_comboBundleRetrieved, (x, y) => x)
                 .DistinctUntilChanged()
                 .SubscribeOn(_schedulerProvider.TaskPool)
                 .ObserveOn(_schedulerProvider.Dispatcher)
@@ -267,7 +267,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ComboReview
 
         private void ComboBundleReceivedSuccessfully()
         {
-            _comboBundleRetreieved.OnNext(Unit.Default);
+            _comboBundleRetrieved.OnNext(Unit.Default);
         }
 
         private void EditProduct(ComboReviewProductItemViewModel item)

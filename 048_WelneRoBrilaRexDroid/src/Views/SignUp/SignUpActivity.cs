@@ -56,12 +56,12 @@ namespace WelneRo.BrilaRex.Droid.Views.SignUp
         Button _signUpButton;
         AndroidX.Core.Widget.NestedScrollView _containerScrollView;
         WelneRo.Framework.Views.DatePicker.FrameworkDatePickerFragment _datePickerFragment;
-        IDisposable _birthdateEdittextClickWeakSubscribtion;
+        IDisposable _birthdateEdittextClickWeakSubscription;
         TextView _socialHeaderTextView;
         TextView _socialDescriptionTextView;
         TextView _signUpAcceptTermsErrorTextview;
         ImageView _signUpAcceptTermsErrorImageview;
-        IDisposable _acceptTermsCheckboxCheckedChangeWeakSubscribtion;
+        IDisposable _acceptTermsCheckboxCheckedChangeWeakSubscription;
         CustomTextInputLayout[] _textFieldLayouts;
 
         public event EventHandler<FrameworkPickerDateSetEventArgs> PickerDateSet;
@@ -266,7 +266,7 @@ namespace WelneRo.BrilaRex.Droid.Views.SignUp
             // The subscription is made here and released in OnPause, so each resume and pause pair
             // adds and removes exactly one handler. Subscribing in OnCreate instead would make the
             // Dispose in OnPause leave no handler after the first resume.
-            _acceptTermsCheckboxCheckedChangeWeakSubscribtion = _acceptTermsCheckbox.CheckedChangeWeakSubscribe(CompoundButtonCheckedChangeHandler);
+            _acceptTermsCheckboxCheckedChangeWeakSubscription = _acceptTermsCheckbox.CheckedChangeWeakSubscribe(CompoundButtonCheckedChangeHandler);
             // The phone watcher is added here and removed in OnPause. Adding it twice would format
             // the text twice on each change.
             _phoneNumberEdittextLayoutViewHolder?.View?.EditText?.AddTextChangedListener(_phoneNumberTextWatcher);
@@ -278,7 +278,7 @@ namespace WelneRo.BrilaRex.Droid.Views.SignUp
             _phoneNumberEdittextLayoutViewHolder?.View?.EditText?.RemoveTextChangedListener(_phoneNumberTextWatcher);
             // This relies on OnResume having run first. Without that, the field is still null
             // here.
-            _acceptTermsCheckboxCheckedChangeWeakSubscribtion.Dispose();
+            _acceptTermsCheckboxCheckedChangeWeakSubscription.Dispose();
             // The open date picker is closed when the screen pauses, so it is not left on screen
             // after the activity pauses.
             _datePickerFragment?.Dismiss();

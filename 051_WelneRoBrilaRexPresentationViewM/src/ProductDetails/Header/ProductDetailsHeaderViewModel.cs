@@ -33,7 +33,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails.Header
         private string _productName;
         private double? _cost;
         private double? _calories;
-        private bool _canFavotite;
+        private bool _canFavorite;
         private bool _forceUserToLoginToOrder;
 
         public ProductDetailsHeaderViewModel(string productName,
@@ -154,15 +154,15 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails.Header
             }
         }
 
-        public bool CanFavotite
+        public bool CanFavorite
         {
-            get => _canFavotite;
+            get => _canFavorite;
             set
             {
-                if (_canFavotite == value) return;
+                if (_canFavorite == value) return;
 
-                _canFavotite = value;
-                RaisePropertyChanged(nameof(CanFavotite));
+                _canFavorite = value;
+                RaisePropertyChanged(nameof(CanFavorite));
             }
         }
 
@@ -194,7 +194,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails.Header
         /// </summary>
         private async Task ToggleFavoriteActionAsync()
         {
-            if (CanFavotite && _toggleFavoriteWeakFunc.TryGetTarget(out var target))
+            if (CanFavorite && _toggleFavoriteWeakFunc.TryGetTarget(out var target))
             {
                 await _toggleFavoriteWeakFunc.Invoke(target);
             }

@@ -133,7 +133,7 @@ namespace WelneRo.BrilaRex.Application.Services.Menu.Mappers
             IEnumerable<Modifier> modifiers,
             ProductSize selectedSize,
             Product product,
-            IEnumerable<ModifierGroupModel> createdGropus = null)
+            IEnumerable<ModifierGroupModel> createdGroups = null)
         {
             // allow create item group without modifiers
 
@@ -142,11 +142,11 @@ namespace WelneRo.BrilaRex.Application.Services.Menu.Mappers
                 return;
             }
 
-            if (createdGropus != null && createdGropus.Any())
+            if (createdGroups != null && createdGroups.Any())
             {
                 // The lookup is a snapshot of modifiers mapped before this group, so matches only
                 // come from earlier groups.
-                var createdModifiers = createdGropus.SelectMany(g => g.Modifiers).ToList();
+                var createdModifiers = createdGroups.SelectMany(g => g.Modifiers).ToList();
                 var groupModifiers = new List<Models.Modifier>();
 
                 foreach (var modifier in modifiers)

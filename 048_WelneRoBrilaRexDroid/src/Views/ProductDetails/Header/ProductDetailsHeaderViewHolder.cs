@@ -74,7 +74,7 @@ namespace WelneRo.BrilaRex.Droid.Views.ProductDetails.Header
 
             bindingSet.Bind(FavoriteButton)
                 .For(v => v.VisibilityBinding())
-                .To(vm => vm.CanFavotite)
+                .To(vm => vm.CanFavorite)
                 .WithConversion<VisibleGoneValueConverter>();
 
             bindingSet.Bind(UnauthorizedView)
