@@ -218,24 +218,24 @@ namespace WelneRo.Mitenex.Droid.Views.SignUp
             // the request, so list order decides which invalid field wins. If none matches, the
             // terms checkbox is used, but only when AcceptTermsAndConditions is among the invalid
             // names.
-            var viewForHghlightJump = FieldViewHolders.FirstOrDefault(fieldView => e.Request.Contains(fieldView.Key))?.View;
-            if (viewForHghlightJump == null && e.Request.Contains(nameof(SignUpViewModel.AcceptTermsAndConditions)))
+            var viewForHighlightJump = FieldViewHolders.FirstOrDefault(fieldView => e.Request.Contains(fieldView.Key))?.View;
+            if (viewForHighlightJump == null && e.Request.Contains(nameof(SignUpViewModel.AcceptTermsAndConditions)))
             {
-                viewForHghlightJump = AcceptTermsCheckBox;
+                viewForHighlightJump = AcceptTermsCheckBox;
             }
 
-            if (viewForHghlightJump != null)
+            if (viewForHighlightJump != null)
             {
                 var scrollBounds = new Rect();
                 ContentScrollView.GetHitRect(scrollBounds);
                 // GetLocalVisibleRect returns false when no part of the view is on screen. A field
                 // that is even partly visible is left where it is, so the content does not jump.
-                if (!viewForHghlightJump.GetLocalVisibleRect(scrollBounds))
+                if (!viewForHighlightJump.GetLocalVisibleRect(scrollBounds))
                 {
                     // Top is measured from the view's direct parent. This lines up with the scroll
                     // offset only while the field sits directly inside the scrolled content
                     // container.
-                    ContentScrollView.SmoothScrollTo(0, viewForHghlightJump.Top);
+                    ContentScrollView.SmoothScrollTo(0, viewForHighlightJump.Top);
                 }
             }
         }

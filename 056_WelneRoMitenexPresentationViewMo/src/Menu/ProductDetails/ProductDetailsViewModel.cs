@@ -84,7 +84,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails
         private string _customName;
         private Product _product;
         private bool _isExtraComboBundleInitially;
-        private bool _isRenaimingAllowed;
+        private bool _isRenamingAllowed;
         private bool _isUpsell;
         private bool _isSuggestedSell;
         private ProductDetailsBarViewModel _productDetailsBar;
@@ -178,14 +178,14 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails
         /// </summary>
         private bool IsExtraComboBundleActive => !string.IsNullOrEmpty(_extraComboBundleId);
 
-        private bool IsRenaimingAllowed
+        private bool IsRenamingAllowed
         {
-            get => _isRenaimingAllowed;
+            get => _isRenamingAllowed;
             set
             {
-                if (_isRenaimingAllowed == value)
+                if (_isRenamingAllowed == value)
                     return;
-                _isRenaimingAllowed = value;
+                _isRenamingAllowed = value;
                 RaisePropertyChanged();
             }
         }
@@ -469,7 +469,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails
             // SetupExtraComboBundle has already set it from the bundle.
             if (IsExtraComboBundleActive == false)
             {
-                IsRenaimingAllowed = product.AdditionalInfo.IsRenamingAllowed();
+                IsRenamingAllowed = product.AdditionalInfo.IsRenamingAllowed();
             }
 
             var selectedItems = new List<string>();
@@ -706,7 +706,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails
             {
                 // Only new items that allow renaming go through the meal name dialog. The add then
                 // happens in HandleResult once the dialog returns Ok.
-                if (Mode == ProductDetailsMode.Default && IsRenaimingAllowed)
+                if (Mode == ProductDetailsMode.Default && IsRenamingAllowed)
                 {
                     _mitenexMenuNavigationService.ShowMealNameDialog(this);
                 }
@@ -1180,7 +1180,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails
             var bundleItems = comboBundle.Items.Except(motherBundleItems);
             // In combo mode, whether renaming is allowed comes from the bundle, not the product.
             // SetProduct skips its own check while the combo is active.
-            IsRenaimingAllowed = comboBundle.Extensions.IsRenamingAllowed();
+            IsRenamingAllowed = comboBundle.Extensions.IsRenamingAllowed();
 
             if (bundleItems.Count() > 1)
             {

@@ -108,7 +108,7 @@ namespace WelneRo.Mitenex.Droid.Views.Menu.ProductDetails
                 case ProductDetailsHeaderViewModel _:
                     return HeaderType;
                 case ModifiersGroupHeaderViewModel _:
-                    return MofifiersGroupHeaderType;
+                    return ModifiersGroupHeaderType;
                 case ProductDetailsResetProductHeaderViewModel _:
                     return ResetProductHeaderType;
                 case ProductDetailsNutritionInformationItemViewModel _:
@@ -127,7 +127,7 @@ namespace WelneRo.Mitenex.Droid.Views.Menu.ProductDetails
         /// changing the matching case, or the row falls through to the empty holder.
         /// </summary>
         const int HeaderType = 1;
-        const int MofifiersGroupHeaderType = 2;
+        const int ModifiersGroupHeaderType = 2;
         const int ModifiersGroupItemType = 3;
         const int ResetProductHeaderType = 4;
         const int ModifiersGroupGuacamoleItemType = 6;

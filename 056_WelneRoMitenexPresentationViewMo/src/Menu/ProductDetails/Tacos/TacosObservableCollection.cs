@@ -201,7 +201,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails.Tacos
                 // Computed after the previous group was added, so each group is placed directly
                 // after the one before it, or after the header for the first.
                 var productGroupInsertionIndex = GetProductGroupInsertionIndex();
-                productGroup.Initilize(productGroupInsertionIndex);
+                productGroup.Initialize(productGroupInsertionIndex);
                 ProductGroups.Add(productGroup);
             }
         }
@@ -345,11 +345,11 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails.Tacos
             return result;
         }
 
-        public bool IsAnyDependentItemSelected(ModifiersGroupItemViewModel modfifierItem)
+        public bool IsAnyDependentItemSelected(ModifiersGroupItemViewModel modifierItem)
         {
             // Assumes the item belongs to some product group; otherwise GetProductGroup returns
             // null and this throws.
-            var result = GetProductGroup(modfifierItem).GetDependentModifierGroups(modfifierItem.Id)
+            var result = GetProductGroup(modifierItem).GetDependentModifierGroups(modifierItem.Id)
                 .Any(x => x.IsAnyItemSelected());
 
             return result;

@@ -293,7 +293,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails.Tacos
             var tacosProductGroup = new TacosProductGroupObservableCollection(product, userSelectedModifierIds, context, canBeDuplicated, canBeRemoved,
                 copyAction, addAction, removeAction);
             
-            // The header is set here but not inserted; Initilize must run before the section shows
+            // The header is set here but not inserted; Initialize must run before the section shows
             // in the context list.
             tacosProductGroup.SetupHeader(TacosProductGroupHeaderViewModel.Create(name));
 
@@ -306,7 +306,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails.Tacos
         /// add. The first group is activated last, after dependent groups have been added by
         /// preselection.
         /// </summary>
-        public void Initilize(int? insertionPosition = null)
+        public void Initialize(int? insertionPosition = null)
         {
             InitializeHeader(insertionPosition);
             InitializeCopyItem();

@@ -411,20 +411,20 @@ public class TacosViewModel : LifecycleViewModelBase<TacosParameters>, IProductD
             // A size passed in through the parameters takes precedence over the header's selected
             // size. The size id doubles as the bundle id to create.
             var comboBundleId = !string.IsNullOrWhiteSpace(_sizeId) ? _sizeId : Items.Header.SelectedProductSize?.Id;
-            await CreateComboBundleAsync(comboBundleId, comboBundleId, InitilizeComboBundle);
+            await CreateComboBundleAsync(comboBundleId, comboBundleId, InitializeComboBundle);
         }
         else if (Mode == TacosMode.Update)
         {
             // In Update mode the bundle id being edited is also passed as the size id, so
             // RefreshSelectedSize can match it either as a size id or as a size's combo bundle id.
-            await RetrieveComboBundleAsync(_updatingComboBundleId, _orderComboBundleId, _updatingComboBundleId, InitilizeComboBundle);
+            await RetrieveComboBundleAsync(_updatingComboBundleId, _orderComboBundleId, _updatingComboBundleId, InitializeComboBundle);
         }
 
         Items.AddResetCustomizationItem(ProductDetailsResetProductHeaderViewModel.Create(ResetCustomizationCommand));
         Items.AddNutritionInformation(ProductDetailsNutritionInformationItemViewModel.Create(NavigateToNutritionInformationCommand));
     }
 
-    private void InitilizeComboBundle(ComboBundleState comboBundleState, string updatedSizeId = null)
+    private void InitializeComboBundle(ComboBundleState comboBundleState, string updatedSizeId = null)
     {
         if (comboBundleState?.Bundle is null)
         {
