@@ -278,75 +278,75 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.SignUp
             KeyboardType = TextInputKeyboardType.Default,
         };
 
-        public bool IsRecieveEmailNotification
+        public bool IsReceiveEmailNotification
         {
-            get => _isRecieveEmailNotification;
+            get => _isReceiveEmailNotification;
             set
             {
-                if (_isRecieveEmailNotification == value)
+                if (_isReceiveEmailNotification == value)
                 {
                     return;
                 }
 
-                _isRecieveEmailNotification = value;
+                _isReceiveEmailNotification = value;
                 RaisePropertyChanged();
             }
         }
 
-        bool _isRecieveEmailNotification = true;
+        bool _isReceiveEmailNotification = true;
 
         public string EmailNotificationsHelperText => Strings.SignUp_EmailNotifications_Helper_Text;
 
-        public bool IsRecieveSmsNotification
+        public bool IsReceiveSmsNotification
         {
-            get => _isRecieveSmsNotification;
+            get => _isReceiveSmsNotification;
             set
             {
-                if (_isRecieveSmsNotification == value)
+                if (_isReceiveSmsNotification == value)
                 {
                     return;
                 }
 
-                _isRecieveSmsNotification = value;
+                _isReceiveSmsNotification = value;
                 RaisePropertyChanged();
             }
         }
 
-        bool _isRecieveSmsNotification;
+        bool _isReceiveSmsNotification;
 
-        public bool IsTearmsAndConditionAccepted
+        public bool IsTermsAndConditionAccepted
         {
-            get => _isTearmsAndConditionAccepted;
+            get => _isTermsAndConditionAccepted;
             set
             {
-                if (_isTearmsAndConditionAccepted == value)
+                if (_isTermsAndConditionAccepted == value)
                 {
                     return;
                 }
 
-                _isTearmsAndConditionAccepted = value;
+                _isTermsAndConditionAccepted = value;
                 RaisePropertyChanged();
             }
         }
 
-        bool _isTearmsAndConditionAccepted;
+        bool _isTermsAndConditionAccepted;
 
-        public bool IsTearmsAndConditionAcceptedValid
+        public bool IsTermsAndConditionAcceptedValid
         {
-            get => _isTearmsAndConditionAcceptedValid;
+            get => _isTermsAndConditionAcceptedValid;
             set
             {
-                if (_isTearmsAndConditionAcceptedValid == value)
+                if (_isTermsAndConditionAcceptedValid == value)
                 {
                     return;
                 }
 
-                _isTearmsAndConditionAcceptedValid = value;
+                _isTermsAndConditionAcceptedValid = value;
                 RaisePropertyChanged();
             }
         }
 
-        bool _isTearmsAndConditionAcceptedValid = true;
+        bool _isTermsAndConditionAcceptedValid = true;
 
         public ObservableDictionary<string, string> Errors { get; } = new ObservableDictionary<string, string>();
 
@@ -440,7 +440,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.SignUp
                 // Cleared at the start of each attempt so a red terms marker from the previous
                 // attempt does not linger; GetIsFieldsInputValid sets it again from the checkbox.
                 CanExecuteSignUp = false;
-                IsTearmsAndConditionAcceptedValid = true;
+                IsTermsAndConditionAcceptedValid = true;
                 // Trimmed before validation so stray spaces around a pasted address neither fail
                 // the e-mail rule nor reach the service. A null value stays null.
                 EmailItemViewModel.Value = EmailItemViewModel.Value?.Trim();
@@ -534,7 +534,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.SignUp
                 {
                     _logger.LogError("SignUp fields is not validated");
                     FieldsValidationErrorChanged.RaiseRequested();
-                    Analytics.Current.TrackSignUpFailure(IsSocialSignUp, IsTearmsAndConditionAcceptedValid, IsRecieveSmsNotification, IsRecieveEmailNotification, GetInvalidFieldNames());
+                    Analytics.Current.TrackSignUpFailure(IsSocialSignUp, IsTermsAndConditionAcceptedValid, IsReceiveSmsNotification, IsReceiveEmailNotification, GetInvalidFieldNames());
                 }
 
             }
@@ -562,7 +562,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.SignUp
             => new (FirstNameItemViewModel.Value,
                 LastNameItemViewModel.Value,
                 CleanPhoneNumber,
-                IsTearmsAndConditionAccepted,
+                IsTermsAndConditionAccepted,
                 BirthdateItemViewModel.Value );
 
         private SocialSignInUserInfo GetUserInfoForSocialSignIn() => new SocialSignInUserInfo
@@ -570,7 +570,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.SignUp
             FirstName = FirstNameItemViewModel.Value,
             LastName = LastNameItemViewModel.Value,
             Phone = CleanPhoneNumber,
-            AcceptTermsAndConditions = IsTearmsAndConditionAccepted,
+            AcceptTermsAndConditions = IsTermsAndConditionAccepted,
             DateOfBirth = BirthdateItemViewModel.Value,
         };
 
@@ -579,9 +579,9 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.SignUp
         /// </summary>
         private NotificationPreferencesInfo GetNotificationPreferences() => new NotificationPreferencesInfo
         {
-            EmailNotificationsEnabled = IsRecieveEmailNotification,
+            EmailNotificationsEnabled = IsReceiveEmailNotification,
             PushNotificationEnabled = false,
-            SmsNotificationsEnabled = IsRecieveSmsNotification,
+            SmsNotificationsEnabled = IsReceiveSmsNotification,
         };
 
         /// <summary>
@@ -675,9 +675,9 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.SignUp
 
             // The terms checkbox is checked here rather than by the validator, and its result both
             // drives the red marker and gates the return value.
-            IsTearmsAndConditionAcceptedValid = IsTearmsAndConditionAccepted;
+            IsTermsAndConditionAcceptedValid = IsTermsAndConditionAccepted;
 
-            return isValidationSuccess && IsTearmsAndConditionAcceptedValid;
+            return isValidationSuccess && IsTermsAndConditionAcceptedValid;
         }
 
         /// <summary>
@@ -699,9 +699,9 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.SignUp
             {
                 PasswordItemViewModel.Error = passwordError;
             }
-            else if (operationError.Exception.IsInviteCodeValidateError(out var InviteCodeerror))
+            else if (operationError.Exception.IsInviteCodeValidateError(out var inviteCodeError))
             {
-                InviteCodeItemViewModel.Error = InviteCodeerror;
+                InviteCodeItemViewModel.Error = inviteCodeError;
             }
             else
             {
@@ -712,9 +712,9 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.SignUp
             FieldsValidationErrorChanged.RaiseRequested();
 
             Analytics.Current.TrackSignUpFailure(IsSocialSignUp,
-                IsTearmsAndConditionAcceptedValid,
-                IsRecieveSmsNotification,
-                IsRecieveEmailNotification,
+                IsTermsAndConditionAcceptedValid,
+                IsReceiveSmsNotification,
+                IsReceiveEmailNotification,
                 GetInvalidFieldNames());
         }
 
@@ -734,9 +734,9 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.SignUp
             {
                 _navigationService.NavigateToOnboarding(this);
                 Analytics.Current.TrackSignUpSuccess(IsSocialSignUp,
-                    IsTearmsAndConditionAcceptedValid,
-                    IsRecieveSmsNotification,
-                    IsRecieveEmailNotification);
+                    IsTermsAndConditionAcceptedValid,
+                    IsReceiveSmsNotification,
+                    IsReceiveEmailNotification);
             }
         }
 
@@ -782,8 +782,8 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.SignUp
             InviteCodeItemViewModel.Value = string.Empty;
             // Setting this false shows the terms marker as invalid until the next attempt resets
             // it. E-mail notifications are switched off, although they start enabled.
-            IsTearmsAndConditionAcceptedValid = false;
-            IsRecieveEmailNotification = false;
+            IsTermsAndConditionAcceptedValid = false;
+            IsReceiveEmailNotification = false;
             await _userInteractionService.ShowAlertAsync(WelneRo.Framework.Resources.Strings.ErrorDialog_Title, WelneRo.Framework.Resources.Strings.ErrorDialog_Message_Generic, WelneRo.Framework.Resources.Strings.ErrorDialog_Action_Ok);
         }
     }

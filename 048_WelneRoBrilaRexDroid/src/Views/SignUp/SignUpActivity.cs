@@ -189,19 +189,19 @@ namespace WelneRo.BrilaRex.Droid.Views.SignUp
 
             // The terms checkbox shows the error drawable only after validation fails. Any user
             // change resets it to the normal drawable through CompoundButtonCheckedChangeHandler.
-            bindingSet.Bind(_acceptTermsCheckbox).For(v => v.CheckedAndCheckedChangeBinding(false)).To(vm => vm.IsTearmsAndConditionAccepted);
+            bindingSet.Bind(_acceptTermsCheckbox).For(v => v.CheckedAndCheckedChangeBinding(false)).To(vm => vm.IsTermsAndConditionAccepted);
             bindingSet.Bind(_acceptTermsCheckbox).For(v => v.GenericOneWayBinding<CheckBox, bool>((checkBox, isValid) =>
             {
                 // This binding only sets the error drawable when the value is invalid. It never
                 // puts back the normal drawable when the value becomes valid again.
                 if (!isValid)
                     checkBox.SetButtonDrawable(Resource.Drawable.ic_check_box_error_24dp);                
-            })).To(vm => vm.IsTearmsAndConditionAcceptedValid);
+            })).To(vm => vm.IsTermsAndConditionAcceptedValid);
 
-            bindingSet.Bind(_acceptEmailNotificationsCheckbox).For(v => v.CheckedAndCheckedChangeBinding(false)).To(vm => vm.IsRecieveEmailNotification);
+            bindingSet.Bind(_acceptEmailNotificationsCheckbox).For(v => v.CheckedAndCheckedChangeBinding(false)).To(vm => vm.IsReceiveEmailNotification);
             bindingSet.Bind(_acceptEmailNotificationsHelperTextView).For(v => v.TextBinding()).To(vm => vm.EmailNotificationsHelperText);
 
-            bindingSet.Bind(_acceptSmsCheckbox).For(v => v.CheckedAndCheckedChangeBinding(false)).To(vm => vm.IsRecieveSmsNotification);
+            bindingSet.Bind(_acceptSmsCheckbox).For(v => v.CheckedAndCheckedChangeBinding(false)).To(vm => vm.IsReceiveSmsNotification);
 
             // The "android" parameter goes to the sign-up command so the view model knows which
             // platform submitted.
@@ -219,8 +219,8 @@ namespace WelneRo.BrilaRex.Droid.Views.SignUp
             bindingSet.Bind(_socialDescriptionTextView).For(v => v.TextBinding()).To(vm => vm.SocialDescription);
             bindingSet.Bind(_socialDescriptionTextView).For(v => v.VisibilityBinding()).To(vm => vm.IsSocialSignUp).WithConversion(new VisibleGoneValueConverter());
 
-            bindingSet.Bind(_signUpAcceptTermsErrorTextview).For(v => v.VisibilityBinding()).To(vm => vm.IsTearmsAndConditionAcceptedValid).WithConversion(new InvertedVisibleGoneValueConverter());
-            bindingSet.Bind(_signUpAcceptTermsErrorImageview).For(v => v.VisibilityBinding()).To(vm => vm.IsTearmsAndConditionAcceptedValid).WithConversion(new InvertedVisibleGoneValueConverter());
+            bindingSet.Bind(_signUpAcceptTermsErrorTextview).For(v => v.VisibilityBinding()).To(vm => vm.IsTermsAndConditionAcceptedValid).WithConversion(new InvertedVisibleGoneValueConverter());
+            bindingSet.Bind(_signUpAcceptTermsErrorImageview).For(v => v.VisibilityBinding()).To(vm => vm.IsTermsAndConditionAcceptedValid).WithConversion(new InvertedVisibleGoneValueConverter());
 
             // The email field is also hidden for social sign-up.
             bindingSet.Bind(_emailEdittextLayoutViewHolder.View).For(v => v.VisibilityBinding()).To(vm => vm.IsSocialSignUp).WithConversion(new InvertedVisibleGoneValueConverter());
