@@ -5,9 +5,8 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
     public interface IProductDetailsInteractorFactory
     {
         /// <summary>
-        /// Chooses the interactor by product details mode, even though the parameter is named
-        /// orderType.
+        /// Chooses the interactor by product details mode.
         /// </summary>
-        IProductDetailsInteractor GetInteractor(ProductDetailsMode orderType);
+        IProductDetailsInteractor GetInteractor(ProductDetailsMode mode);
     }
 }

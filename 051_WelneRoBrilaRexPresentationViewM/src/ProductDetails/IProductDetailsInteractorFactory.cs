@@ -10,8 +10,8 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
         /// <summary>
         /// Creates an interactor for Product Details page
         /// </summary>
-        /// <param name="orderType">Mode that defines which interactor will be created</param>
+        /// <param name="mode">Mode that defines which interactor will be created</param>
         /// <returns>Implementation of <see cref="IProductDetailsInteractor"/></returns>
-        IProductDetailsInteractor GetInteractor(ProductDetailsMode orderType);
+        IProductDetailsInteractor GetInteractor(ProductDetailsMode mode);
     }
 }

@@ -14,11 +14,11 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
         }
 
         /// <inheritdoc />
-        public IProductDetailsInteractor GetInteractor(ProductDetailsMode orderType)
+        public IProductDetailsInteractor GetInteractor(ProductDetailsMode mode)
         {
             // Both combo modes share one interactor; every unlisted mode falls back to the regular
             // one.
-            switch (orderType)
+            switch (mode)
             {
                 case ProductDetailsMode.UpdateDefaultComboBundle:
                 case ProductDetailsMode.AddToDefaultComboBundle:
