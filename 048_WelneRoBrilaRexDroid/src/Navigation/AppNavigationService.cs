@@ -236,8 +236,7 @@ namespace WelneRo.BrilaRex.Droid.Navigation
                 // when to create it.
                 Func<HomeFragment> fragmentFactory = () =>
                 {
-                    var fragment = HomeFragment.NewInstance(parameters);
-                    return fragment;
+                    return HomeFragment.NewInstance(parameters);
                 };
 
                 activity.SetRootContent(fragmentFactory, SideBarMenuItem.Home, addToBackstack: !setAsRoot);
@@ -250,8 +249,7 @@ namespace WelneRo.BrilaRex.Droid.Navigation
             {
                 Func<MenuFragment> fragmentFactory = () =>
                 {
-                    var fragment = MenuFragment.NewInstance(parameters);
-                    return fragment;
+                    return MenuFragment.NewInstance(parameters);
                 };
 
                 activity.SetRootContent(fragmentFactory, SideBarMenuItem.Menu, addToBackstack: !setAsRoot);
@@ -280,8 +278,7 @@ namespace WelneRo.BrilaRex.Droid.Navigation
             {
                 Func<RecentOrdersFragment> fragmentFactory = () =>
                 {
-                    var fragment = RecentOrdersFragment.NewInstance(parameters);
-                    return fragment;
+                    return RecentOrdersFragment.NewInstance(parameters);
                 };
 
                 activity.SetRootContent(fragmentFactory, SideBarMenuItem.RecentsAndFavorites, addToBackstack: !setAsRoot);
@@ -304,8 +301,7 @@ namespace WelneRo.BrilaRex.Droid.Navigation
             {
                 Func<RewardsFragment> fragmentFactory = () =>
                 {
-                    var fragment = RewardsFragment.NewInstance(parameters);
-                    return fragment;
+                    return RewardsFragment.NewInstance(parameters);
                 };
 
                 activity.SetRootContent(fragmentFactory, SideBarMenuItem.Rewards, addToBackstack: !setAsRoot);
@@ -342,8 +338,7 @@ namespace WelneRo.BrilaRex.Droid.Navigation
             {
                 Func<ProfileFragment> fragmentFactory = () =>
                 {
-                    var fragment = new ProfileFragment();
-                    return fragment;
+                    return new ProfileFragment();
                 };
 
                 activity.SetRootContent(fragmentFactory, SideBarMenuItem.ProfileAndSettings, addToBackstack: !setAsRoot);

@@ -26,12 +26,10 @@ namespace WelneRo.BrilaRex.Droid.Utils
         {
             // Uses the application resources with no theme, so theme attributes are not resolved
             // here.
-            var color = new Color(ResourcesCompat.GetColor(
+            return new Color(ResourcesCompat.GetColor(
                 Application.Context.Resources,
                 resourceId,
                 theme: null));
-
-            return color;
         }
     }
 }

@@ -43,8 +43,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Menu
         public static MenuItemViewModel Create(MenuItem menuItem)
         {
             menuItem.IsComboBundle(out var comboBundleId, out var comboBundleType);
-            var menuItemViewModel = new MenuItemViewModel(menuItem.Id, menuItem.Name, menuItem.Description, comboBundleId, comboBundleType);
-            return menuItemViewModel;
+            return new MenuItemViewModel(menuItem.Id, menuItem.Name, menuItem.Description, comboBundleId, comboBundleType);
         }
     }
 }

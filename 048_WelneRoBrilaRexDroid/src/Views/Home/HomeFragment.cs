@@ -34,8 +34,7 @@ namespace WelneRo.BrilaRex.Droid.Views.Home
             var arguments = new Bundle();
             arguments.PutParameters(parameters);
 
-            var fragment = new HomeFragment { Arguments = arguments };
-            return fragment;
+            return new HomeFragment { Arguments = arguments };
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)

@@ -21,8 +21,7 @@ public class LogoutDialogFragment : BindableDialogFragmentBase<LogoutViewModel>
 
     public static LogoutDialogFragment NewInstance()
     {
-        var fragment = new LogoutDialogFragment();
-        return fragment;
+        return new LogoutDialogFragment();
     }
 
     /// <summary>

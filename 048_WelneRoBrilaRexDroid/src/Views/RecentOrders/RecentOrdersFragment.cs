@@ -44,8 +44,7 @@ public class RecentOrdersFragment : BindableFragmentBase<RecentOrdersViewModel, 
     {
         var args = new Bundle();
         args.PutParameters(parameters);
-        var fragment = new RecentOrdersFragment { Arguments = args };
-        return fragment;
+        return new RecentOrdersFragment { Arguments = args };
     }
 
     public override View OnCreateView(

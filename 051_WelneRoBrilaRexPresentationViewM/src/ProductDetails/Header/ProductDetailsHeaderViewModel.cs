@@ -91,9 +91,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails.Header
                 if (!Cost.HasValue)
                     return string.Empty;
 
-                var costText = PriceFormatter.FormatPrice(Cost.Value);
-
-                return costText;
+                return PriceFormatter.FormatPrice(Cost.Value);
             }
         }
 
@@ -122,9 +120,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails.Header
 
                 // Without a price the header format is dropped and the formatter receives null.
                 var formatText = Cost.HasValue ? Strings.Product_HeaderCalories_FormatText : null;
-                var caloriesText = CaloriesFormatter.FormatCalories(Calories, formatText);
-
-                return caloriesText;
+                return CaloriesFormatter.FormatCalories(Calories, formatText);
             }
         }
 

@@ -23,8 +23,7 @@ namespace WelneRo.BrilaRex.Droid.Views.ComboWizard.Default
             // Inflates with attachToRoot false because the RecyclerView attaches the item view
             // itself.
             View itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.default_combo_wizard_step_selector_item, parent, false);
-            var result = new DefaultStepSelectorItemViewHolder(itemView);
-            return result;
+            return new DefaultStepSelectorItemViewHolder(itemView);
         }
     }
 }

@@ -78,8 +78,7 @@ namespace WelneRo.BrilaRex.Platform.Client.Services
 
         private Uri ReplaceUriHost(Uri uriToChange, Uri host, string servicePrefix)
         {
-            var uri = new Uri(host, servicePrefix + uriToChange.PathAndQuery);
-            return uri;
+            return new Uri(host, servicePrefix + uriToChange.PathAndQuery);
         }
 
         private HttpClient CreateClient(HttpMessageHandler clientHandler, DelegatingHandler[] handlers)
