@@ -30,8 +30,7 @@ namespace WelneRo.Mitenex.Droid.Utils
         public static Drawable GetDrawable(int resourceId)
         {
             var context = CrossCurrentActivity.Current.AppContext;
-            var drawable = context.GetDrawable(resourceId);
-            return drawable;
+            return context.GetDrawable(resourceId);
         }
 
         public static int GetAttributeValueInPixels(int attributeId)

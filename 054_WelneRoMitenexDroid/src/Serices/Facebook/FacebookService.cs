@@ -76,9 +76,7 @@ namespace WelneRo.Mitenex.Droid.Serices.Facebook
         {
             var accessToken = AccessToken.CurrentAccessToken;
 
-            var result = accessToken != null && !accessToken.IsExpired;
-
-            return result;
+            return accessToken != null && !accessToken.IsExpired;
         }
         
         public Task<bool> LoginAsync()

@@ -338,21 +338,17 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Menu.ProductDetails.Tacos
 
         public bool IsAnyItemSelected()
         {
-            var result = ProductGroups
+            return ProductGroups
                 .SelectMany(productGroup => productGroup.ModifiersGroups)
                 .Any(modifiersGroup => modifiersGroup.IsAnyItemSelected());
-
-            return result;
         }
 
         public bool IsAnyDependentItemSelected(ModifiersGroupItemViewModel modifierItem)
         {
             // Assumes the item belongs to some product group; otherwise GetProductGroup returns
             // null and this throws.
-            var result = GetProductGroup(modifierItem).GetDependentModifierGroups(modifierItem.Id)
+            return GetProductGroup(modifierItem).GetDependentModifierGroups(modifierItem.Id)
                 .Any(x => x.IsAnyItemSelected());
-
-            return result;
         }
 
         public void ResetCustomization()
