@@ -17,13 +17,12 @@ namespace WelneRo.BrilaRex.Application.Services.User.Mappers
         }
 
         /// <summary>
-        /// SOH-938 - Platform API doesn't provide CharacterType in the request (although it was 
+        /// Platform API doesn't provide CharacterType in the request (although it was 
         /// originally part of the API data model you had to specify when calling it). 
         /// This is because the API is part of the mobile BFF (Backend For Frontend) and is 
         /// destined to mobile app, so it doesn't needs to know anything about API calling device/browser. 
         /// Moreover, in case of any current Platform infrastructure working not properly, 
         /// it prevented us to update email notifications at all. 
-        /// We've had this problem before, check out its description in the ticket EMPDMAIN-242. 
         /// Because of this it's decided to just get rid of passing CharacterType at all.
         /// </summary>
         public static PlatformUpdateUserProfile ToPlatform(this UpdateUserProfile userProfile)
