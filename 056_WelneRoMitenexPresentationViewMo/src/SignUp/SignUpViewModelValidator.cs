@@ -1,6 +1,7 @@
 using System;
 using FluentValidation;
 using WelneRo.Framework.Globalization.Formatters;
+using WelneRo.Mitenex.Application.AppConstants;
 using WelneRo.Mitenex.Common.Resources;
 using Strings = WelneRo.Framework.Resources.Strings;
 using MitenexStrings = WelneRo.Mitenex.Common.Resources.Strings;
@@ -44,7 +45,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.SignUp
 
             RuleFor(signUp => signUp.CleanPhoneNumber)
                     .NotEmpty().WithMessage(MitenexStrings.Validation_Required_Label)
-                    .Length(10).WithMessage(string.Format(MitenexStrings.SignUp_PhoneNumber_ErrorMessage, 10))
+                    .Length(Constants.User.RequiredPhoneNumberLength).WithMessage(string.Format(MitenexStrings.SignUp_PhoneNumber_ErrorMessage, Constants.User.RequiredPhoneNumberLength))
                     .OverridePropertyName("PhoneNumber");
 
             RuleFor(signUp => signUp.Birthdate.Value)
