@@ -74,7 +74,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails
         public void Init(ProductDetailsViewModel viewModel, IObservable<CurrentProductInfo> productChanged,
             ICollection<IDisposable> lifecycleDisposable)
         {
-            Init((ILifecycleViewModel) viewModel);
+            Init(viewModel);
 
             _contextViewModel = new WeakReference<ProductDetailsViewModel>(viewModel);
 
