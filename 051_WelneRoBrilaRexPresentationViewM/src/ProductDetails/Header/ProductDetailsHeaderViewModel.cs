@@ -26,7 +26,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails.Header
     {
         private WeakFunc<Task> _toggleFavoriteWeakFunc;
         private bool _hideCalories;
-        private ProductDetailsMode _productOrderType;
+        private ProductDetailsMode _mode;
         private readonly Action _signInAction;
         private readonly Action _createAccountAction;
         private readonly IPlatformInteractions _platformInteractions;
@@ -37,14 +37,14 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails.Header
         private bool _forceUserToLoginToOrder;
 
         public ProductDetailsHeaderViewModel(string productName,
-            ProductDetailsMode orderType,
+            ProductDetailsMode mode,
             Func<Task> toggleFavoriteAction,
             Action signInAction,
             Action createAccountAction,
             IPlatformInteractions platformInteractions)
         {
             ProductName = productName;
-            _productOrderType = orderType;
+            _mode = mode;
             // Held weakly so the header does not keep the favorite handler's owner alive.
             _toggleFavoriteWeakFunc = new WeakFunc<Task>(toggleFavoriteAction);
             _signInAction = signInAction;
@@ -85,7 +85,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.ProductDetails.Header
         {
             get
             {
-                if (_productOrderType == ProductDetailsMode.Update)
+                if (_mode == ProductDetailsMode.Update)
                     return PriceDifferenceFormatter.FormatPriceDifference(Cost);
 
                 if (!Cost.HasValue)
