@@ -106,7 +106,7 @@ namespace WelneRo.Framework.Presentation.Views.OrderBar
             }
         }
 
-        public void Initilize(ILifecycleViewModelWithResultHandler lifecycleViewModel)
+        public void Initialize(ILifecycleViewModelWithResultHandler lifecycleViewModel)
         {
             _locationBarInteractor.Init(lifecycleViewModel);
         }

@@ -55,7 +55,7 @@ namespace WelneRo.Framework.Presentation.Views.OrderPromoCode
         /// Must be called before ApplyPromoCode or RemovePromoCode, because both dereference
         /// _lifecycleViewModel.
         /// </summary>
-        public void Initilize(ILifecycleViewModelWithResultHandler viewModel, ICollection<IDisposable> lifecycleDisposable, CancellationToken lifecycleCancellationToken)
+        public void Initialize(ILifecycleViewModelWithResultHandler viewModel, ICollection<IDisposable> lifecycleDisposable, CancellationToken lifecycleCancellationToken)
         {
             Init(viewModel);
 

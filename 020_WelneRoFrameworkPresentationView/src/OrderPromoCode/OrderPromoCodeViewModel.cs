@@ -74,7 +74,7 @@ namespace WelneRo.Framework.Presentation.Views.OrderPromoCode
             // The subscription is added to lifecycleDisposable, so it ends with the screen's
             // lifecycle.
             orderingStateObservable.Subscribe(OnStateChanged).TrackBy(lifecycleDisposable);
-            _promoCodeButtonInteractor.Initilize(lifecycleViewModel, lifecycleDisposable, lifecycleCancellationToken);
+            _promoCodeButtonInteractor.Initialize(lifecycleViewModel, lifecycleDisposable, lifecycleCancellationToken);
         }
         
         private void OnStateChanged(Core.Services.Order.Models.Order? order)

@@ -120,7 +120,7 @@ namespace WelneRo.Framework.Presentation.Views.RecentsAndFavorites
             await base.InitializeAsync(parameters, recreated);
             _recentsAndFavoritesInteractor.Initialize(this);
 
-            OrderBar.Initilize(this);
+            OrderBar.Initialize(this);
             // Guest status is read once per initialization; signing in later does not rebuild this
             // screen's tabs.
             IsGuest = await _userService.IsGuestAsync();

@@ -91,7 +91,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Home
         public override async Task InitializeAsync(HomeParameters parameters, bool recreated)
         {
             await base.InitializeAsync(parameters, recreated);
-            OrderBar.Initilize(this);
+            OrderBar.Initialize(this);
 
             _headerItem = new HomeHeaderItemViewModel(this, _orderingStateService, _homeHeaderItemInteractor);
             _headerItem.Init();

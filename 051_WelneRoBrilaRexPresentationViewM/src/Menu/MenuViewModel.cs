@@ -126,7 +126,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Menu
         {
             await base.InitializeAsync(parameters, recreated);
 
-            OrderBar.Initilize(this);
+            OrderBar.Initialize(this);
             _changeLocationConfirmationInteractor.Init(this);
 
             // A deep link's location and mode configure the order first, so the category or product opens at that store.

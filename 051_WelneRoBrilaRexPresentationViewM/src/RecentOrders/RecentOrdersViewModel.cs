@@ -150,7 +150,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.RecentOrders
         {
             await base.InitializeAsync(parameters, recreated);
 
-            OrderBar.Initilize(this);
+            OrderBar.Initialize(this);
             IsGuest = await _userService.IsGuestAsync();
 
             if (!IsGuest)

@@ -128,7 +128,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Rewards
         {
             await base.InitializeAsync(parameters, recreated);
 
-            OrderBar.Initilize(this);
+            OrderBar.Initialize(this);
             IsGuest = await _userService.IsGuestAsync();
 
             // A special-offer link names the offer by id: its details open over the points page as the member's

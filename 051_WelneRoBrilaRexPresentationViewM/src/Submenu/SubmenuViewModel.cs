@@ -91,7 +91,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Submenu
 
             Title = parameters?.СategoryTitle;
             _categoryId = parameters?.CategoryId;
-            OrderBar.Initilize(this);
+            OrderBar.Initialize(this);
 
             // A deep-linked product opens its details straight away.
             var productDetailsParameters = parameters?.ProductDetailsParameters;

@@ -114,7 +114,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Rewards
             await base.InitializeAsync(parameters, recreated);
 
             _rewardCardInteractor.Initialize(this);
-            OrderBar.Initilize(this);
+            OrderBar.Initialize(this);
             _isGuest = await _userService.IsGuestAsync();
 
             if (_isGuest)

@@ -423,7 +423,7 @@ namespace WelneRo.Mitenex.Presentation.ViewModels.Welcome
             await RecentOrdersViewModel.InitializeAsync(recreated);
 
             _recentsAndFavoritesInteractor.Initialize(this);
-            OrderBar.Initilize(this);
+            OrderBar.Initialize(this);
             
             _welcomeInteractor.Init(this);
             _pushNotificationsPermissionRequester.RequestNotificationPermissionIfNeeded();

@@ -158,7 +158,7 @@ namespace WelneRo.Framework.Presentation.Views.Menu.Submenu
             Title = parameters.CategoryTitle;
             CategoryId = parameters.CategoryId;
             _submenuInteractor.Initialize(this);
-            OrderBar.Initilize(this);
+            OrderBar.Initialize(this);
 
             await HandleNavigationAsync(parameters);
             // SetResult throws if called twice, so InitializeAsync must run only once per

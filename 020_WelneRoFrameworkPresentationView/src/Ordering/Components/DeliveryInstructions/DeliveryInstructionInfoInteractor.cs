@@ -44,7 +44,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.DeliveryInstr
         /// Has to run before navigation or result handling, because both read _lifecycleViewModel
         /// without a null check.
         /// </summary>
-        public void Initilize(ILifecycleViewModelWithResultHandler viewModel,
+        public void Initialize(ILifecycleViewModelWithResultHandler viewModel,
                                 ICollection<IDisposable> lifecycleDisposable,
                                 CancellationToken lifecycleCancellationToken)
         {

@@ -54,7 +54,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.DeliveryInstr
             // The subscription lives as long as lifecycleDisposable, and the interactor gets the
             // same screen and token.
             orderChangedObservable.Subscribe(OnOrderInfoChanged).TrackBy(lifecycleDisposable);
-            DeliveryInstructionInfoInteractor.Initilize(orderCheckoutViewModel, lifecycleDisposable, lifecycleCancellationToken);
+            DeliveryInstructionInfoInteractor.Initialize(orderCheckoutViewModel, lifecycleDisposable, lifecycleCancellationToken);
         }
 
         private void OnOrderInfoChanged(Core.Services.Order.Models.Order order)

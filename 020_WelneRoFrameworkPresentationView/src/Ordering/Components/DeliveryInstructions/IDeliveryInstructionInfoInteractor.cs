@@ -18,7 +18,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.DeliveryInstr
         /// <summary>
         /// The disposables and token tie subscriptions and work to the screen's lifetime.
         /// </summary>
-        void Initilize(ILifecycleViewModelWithResultHandler viewModel,
+        void Initialize(ILifecycleViewModelWithResultHandler viewModel,
             ICollection<IDisposable> lifecycleDisposable,
             CancellationToken lifecycleCancellationToken);
 

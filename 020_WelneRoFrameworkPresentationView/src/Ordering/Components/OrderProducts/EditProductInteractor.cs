@@ -26,7 +26,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderProducts
 {
     /// <summary>
     /// Interactor behind the cart item actions: duplicate, edit, delete after confirmation, and add
-    /// or remove a favourite. Initilize must run before any action, because every action reads the
+    /// or remove a favourite. Initialize must run before any action, because every action reads the
     /// weak view-model reference that it sets.
     /// </summary>
     public class EditProductInteractor : CompositeInteractor, IEditProductInteractor
@@ -92,7 +92,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderProducts
 
         protected WeakReference<ILifecycleViewModelWithResultHandler> LifecycleViewModel => _lifecycleViewModel;
 
-        public void Initilize(ILifecycleViewModelWithResultHandler viewModel, ICollection<IDisposable> lifecycleDisposable, CancellationToken lifecycleCancellationToken)
+        public void Initialize(ILifecycleViewModelWithResultHandler viewModel, ICollection<IDisposable> lifecycleDisposable, CancellationToken lifecycleCancellationToken)
         {
             Init(viewModel);
             _lifecycleCancellationToken = lifecycleCancellationToken;

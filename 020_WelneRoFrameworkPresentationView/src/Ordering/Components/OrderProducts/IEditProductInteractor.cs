@@ -18,7 +18,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderProducts
         /// <summary>
         /// Call first so the actions have a screen lifetime to work within.
         /// </summary>
-        void Initilize(ILifecycleViewModelWithResultHandler viewModel,
+        void Initialize(ILifecycleViewModelWithResultHandler viewModel,
             ICollection<IDisposable> lifecycleDisposable,
             CancellationToken lifecycleCancellationToken);
 

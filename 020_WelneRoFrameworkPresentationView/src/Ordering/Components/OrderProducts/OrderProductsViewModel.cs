@@ -153,7 +153,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderProducts
                 .Subscribe(OnFavoriteProductsChanged)
                 .TrackBy(lifecycleDisposable);
 
-            _editProductInteractor.Initilize(lifecycleViewModel, lifecycleDisposable, lifecycleCancellationToken);
+            _editProductInteractor.Initialize(lifecycleViewModel, lifecycleDisposable, lifecycleCancellationToken);
         }
 
         public void InitReadonly(

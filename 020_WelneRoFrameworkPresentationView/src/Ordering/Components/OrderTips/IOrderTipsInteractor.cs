@@ -14,7 +14,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderTips
     /// </summary>
     public interface IOrderTipsInteractor
     {
-        void Initilize(ILifecycleViewModelWithResultHandler viewModel,
+        void Initialize(ILifecycleViewModelWithResultHandler viewModel,
             ICollection<IDisposable> lifecycleDisposable,
             CancellationToken lifecycleCancellationToken);
         Task<TipsConfig> GetTipsConfigAsync();

@@ -56,7 +56,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderTips
         /// Must be called before any other member, since the others dereference _lifecycleViewModel
         /// without a null check.
         /// </summary>
-        public void Initilize(
+        public void Initialize(
             ILifecycleViewModelWithResultHandler viewModel,
             ICollection<IDisposable> lifecycleDisposable,
             CancellationToken lifecycleCancellationToken)

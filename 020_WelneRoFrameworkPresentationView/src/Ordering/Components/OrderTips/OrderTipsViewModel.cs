@@ -94,7 +94,7 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderTips
             ICollection<IDisposable> lifecycleDisposable,
             CancellationToken lifecycleCancellationToken)
         {
-            _orderTipsInteractor.Initilize(lifecycleViewModel, lifecycleDisposable, lifecycleCancellationToken);
+            _orderTipsInteractor.Initialize(lifecycleViewModel, lifecycleDisposable, lifecycleCancellationToken);
             
             orderingStateObservable.Subscribe(OnStateChanged).TrackBy(lifecycleDisposable);
         }

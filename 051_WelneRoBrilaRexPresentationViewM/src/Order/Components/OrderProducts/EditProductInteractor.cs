@@ -28,7 +28,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Order.Components.OrderProduct
 {
     /// <summary>
     /// Cart item actions for the order products list: duplicate, edit, delete and the favorites
-    /// stream. Initilize must run before any action, because each one dereferences the weak view
+    /// stream. Initialize must run before any action, because each one dereferences the weak view
     /// model reference it sets.
     /// </summary>
     public class EditProductInteractor : CompositeInteractor, IEditProductInteractor, IInteractor
@@ -84,7 +84,7 @@ namespace WelneRo.BrilaRex.Presentation.ViewModels.Order.Components.OrderProduct
         /// Init and the weak reference take the same view model; the weak reference lets actions
         /// silently skip once the screen is gone.
         /// </summary>
-        public void Initilize(ILifecycleViewModelWithResultHandler viewModel,
+        public void Initialize(ILifecycleViewModelWithResultHandler viewModel,
             ICollection<IDisposable> lifecycleDisposable, CancellationToken lifecycleCancellationToken)
         {
             Init(viewModel);
