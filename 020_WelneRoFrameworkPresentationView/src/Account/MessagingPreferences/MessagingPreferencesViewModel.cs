@@ -63,7 +63,7 @@ namespace WelneRo.Framework.Presentation.Views.Account.MessagingPreferences
 			}
 		}
 
-		public SmsNotificationPreferencesItemViewModel? SmsNotificartionViewModel
+		public SmsNotificationPreferencesItemViewModel? SmsNotificationViewModel
 		{
 			get => _smsNotificartionViewModel;
 			private set
@@ -96,7 +96,7 @@ namespace WelneRo.Framework.Presentation.Views.Account.MessagingPreferences
 
 			if (_toggleFeatureConfig.EnableSmsNotifications)
 			{
-				SmsNotificartionViewModel = SmsNotificationPreferencesItemViewModel.Create(Strings.Profile_MessagingPreferences_Sms_Notifications);
+				SmsNotificationViewModel = SmsNotificationPreferencesItemViewModel.Create(Strings.Profile_MessagingPreferences_Sms_Notifications);
 			}
 
 			await _operationFactory.Create(this)
@@ -117,7 +117,7 @@ namespace WelneRo.Framework.Presentation.Views.Account.MessagingPreferences
 				.WithExpressionAsync(token => _updateNotificationPreferencesCommand.InvokeAsync(new UpdateNotificationPreferencesRequest(new Core.Services.User.Models.NotificationPreferences
 				{
 					EmailNotificationEnabled = currentState,
-					TextMessageNotificationEnabled = SmsNotificartionViewModel?.IsChecked ?? false,
+					TextMessageNotificationEnabled = SmsNotificationViewModel?.IsChecked ?? false,
 				}), token))
 				.OnSuccess(OnEmailNotificationChangeSuccess)
 				.ExecuteAsync(CancellationToken.None);
@@ -152,9 +152,9 @@ namespace WelneRo.Framework.Presentation.Views.Account.MessagingPreferences
 				EmailNotificationsViewModel.IsChecked = result?.EmailNotificationEnabled ?? false;
 			}
 
-			if (SmsNotificartionViewModel != null)
+			if (SmsNotificationViewModel != null)
 			{
-				SmsNotificartionViewModel.IsChecked = result?.TextMessageNotificationEnabled ?? false;
+				SmsNotificationViewModel.IsChecked = result?.TextMessageNotificationEnabled ?? false;
 			}
 		}
 	}

@@ -59,7 +59,7 @@ namespace WelneRo.Framework.Presentation.Views.Account.MessagingPreferences
 				.For(v => v.SetViewModelBinding()).To(vm => vm.ActivityIndicatorViewModel);
 			bindingSet.Bind(EmailNotificationsItemViewHolder).For(v => v.SetViewModelBinding()).To(vm => vm.EmailNotificationsViewModel);
 			// Each holder hides its own row when its view model is null.
-			bindingSet.Bind(SmsNotificationsItemViewHolder).For(v => v.SetViewModelBinding()).To(vm => vm.SmsNotificartionViewModel);
+			bindingSet.Bind(SmsNotificationsItemViewHolder).For(v => v.SetViewModelBinding()).To(vm => vm.SmsNotificationViewModel);
 		}
 
 		/// <summary>

@@ -61,11 +61,11 @@ namespace WelneRo.BrilaRex.Droid.Views.Profile.MessagingPreferences
                         .For(v => v.SetViewModelBinding())
                         .To(vm => vm.EmailNotificationsViewModel);
 
-            // The property name SmsNotificartionViewModel matches the view model's member as
+            // The property name SmsNotificationViewModel matches the view model's member as
             // written, so renaming it requires changing both sides.
             bindingSet.Bind(SmsNotificationsItemViewHolder)
                         .For(v => v.SetViewModelBinding())
-                        .To(vm => vm.SmsNotificartionViewModel);
+                        .To(vm => vm.SmsNotificationViewModel);
 
             bindingSet.Bind(CustomAppBarLayout.ToolbarTitleTextView)
                 .For(s => s.TextBinding())
