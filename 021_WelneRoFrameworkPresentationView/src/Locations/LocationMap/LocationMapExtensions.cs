@@ -39,7 +39,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations.LocationMap
             return new Bounds(bounds.Northeast.ToPoint(), bounds.Southwest.ToPoint(), bounds.Center.ToPoint());
         }
 
-        public static bool IsInsdeOf(this LatLngBounds innerBounds, LatLngBounds bounds)
+        public static bool IsInsideOf(this LatLngBounds innerBounds, LatLngBounds bounds)
         {
             // The check uses only the two corners. Bounds that cross the antimeridian depend on
             // Contains handling longitude wrap.

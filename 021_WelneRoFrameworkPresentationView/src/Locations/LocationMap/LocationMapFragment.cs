@@ -465,7 +465,7 @@ namespace WelneRo.Framework.Presentation.Views.Locations.LocationMap
 
             // The view counts as covered only when both corners of the visible region lie inside
             // the bounds already loaded.
-            var isInAreaKnownBounds = currentBounds != null && newBounds.IsInsdeOf(currentBounds);
+            var isInAreaKnownBounds = currentBounds != null && newBounds.IsInsideOf(currentBounds);
             var isBelowAutoloadZoomLevel = zoomLevel < autoloadZoomLevel && !forceLoad;
             // The button shows only when the view is outside the loaded bounds and the zoom is
             // below 5, for example at zoom 4 after panning away.
