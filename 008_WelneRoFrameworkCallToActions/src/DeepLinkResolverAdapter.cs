@@ -6,7 +6,6 @@ using FlexiMvvm;
 using WelneRo.Framework.Logging;
 using Java.Interop;
 using Microsoft.Extensions.Logging;
-using Plugin.CurrentActivity;
 
 namespace WelneRo.Framework.CallToActions;
 
@@ -23,18 +22,14 @@ internal sealed class DeepLinkResolverAdapter : IDeepLinkResolver
         // the listeners sets it.
         var taskCompletionSource = new TaskCompletionSource<Uri?>();
 
-        var currentActivity = CrossCurrentActivity.Current;
-
-        // Listeners are bound to the current activity, so they are removed if that activity stops
-        // before Firebase answers.
+        // Listeners are not bound to an activity, so they still answer if the activity stops
+        // before Firebase does.
         _ = FirebaseDynamicLinks
             .Instance
             .GetDynamicLink(Android.Net.Uri.Parse(dynamicLink))
             .AddOnSuccessListener(
-                currentActivity.Activity,
                 new FirebaseDynamicLinkListener(taskCompletionSource, dynamicLink.NotNull()))
             .AddOnFailureListener(
-                currentActivity.Activity,
                 new FirebaseDynamicLinkListener(taskCompletionSource, dynamicLink.NotNull()));
 
         // Never faults: failures and empty results both complete with null.
