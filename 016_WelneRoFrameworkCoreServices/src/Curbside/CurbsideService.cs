@@ -186,7 +186,7 @@ namespace WelneRo.Framework.Core.Services.Curbside {
                 if (isGuest) {
                     var state = await _cacheService.GetEvenExpiredAsync<CarsState>(key)
                         .ConfigureAwait(false);
-                    var carToRemove = state.Cars.FirstOrDefault(item =>
+                    var carToRemove = state?.Cars.FirstOrDefault(item =>
                         item.Make == removingCar.Make &&
                         item.Model == removingCar.Model &&
                         item.Color == removingCar.Color);

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
+using System.Reactive;
+using System.Reactive.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using FlexiMvvm.DependencyInjection;
@@ -13,10 +15,14 @@ using Microsoft.Rest;
 using WelneRo.Framework.Connectivity;
 using WelneRo.Framework.Core.Exceptions;
 using WelneRo.Framework.Core.Services.Connectivity;
+using WelneRo.Framework.Core.Services.Curbside;
 using WelneRo.Framework.Core.Services.Delivery;
 using WelneRo.Framework.Core.Services.Locations;
 using WelneRo.Framework.Core.Services.User;
 using WelneRo.Framework.Core.Services.User.Models;
+using WelneRo.Framework.Core.Services.UserContext;
+using WelneRo.Framework.Infrastructure.Cache;
+using WelneRo.Framework.Infrastructure.Cache.CacheFactory;
 using WelneRo.Framework.Maintenance;
 using Xunit;
 using ValidationException = WelneRo.Framework.Core.Exceptions.ValidationException;
@@ -74,6 +80,19 @@ namespace WelneRo.Tests.Core
                 Assert.Same(failure, exception.InnerException);
         }
 
+        /// <summary>A guest with no cars cached yet (first use) removes a car: none are left, and the remove does not fail.</summary>
+        [Fact]
+        public async Task GuestRemovingACarWithNoCarsCachedLeavesNone()
+        {
+            var state = await GuestCars().RemoveCarAsync(new RemoveCarRequest(new Car("Honda", "Civic", "Blue")), CancellationToken.None);
+
+            Assert.Empty(state.Cars);
+        }
+
+        private static CurbsideService GuestCars() =>
+            new CurbsideService(new NoCarsApi(), new NoCarsApi(), new NoCarsApi(), new MemoryCaches(), NullLoggerFactory.Instance,
+                new FakeUserService(true), new NoUserContext());
+
         private static ISimpleIoc Configure(FakeDeliveryApi api, bool guest)
         {
             var ioc = new SimpleIoc(new ServiceCollection());
@@ -111,6 +130,31 @@ namespace WelneRo.Tests.Core
             public Task<IReadOnlyCollection<DeliveryAddressInfo>> DeleteDeliveryAddressAsync(string addressId, CancellationToken cancellationToken = default) => throw new NotSupportedException();
             public Task<DeliveryAddressInfo> UpdateDeliveryAddressAsync(string addressId, AddUpdateDeliveryAddressInfo updateAddressRequest, CancellationToken cancellationToken = default) => throw new NotSupportedException();
             public Task<DeliveryAddressInfo> GetDeliveryAddressByIdAsync(string addressId, CancellationToken cancellationToken = default) => throw new NotSupportedException();
+        }
+
+        private sealed class NoCarsApi : IGetCarsInvoker, IAddCarInvoker, IRemoveCarInvoker
+        {
+            public Task<IEnumerable<Car>> CallGetCarsAsync(CancellationToken cancellationToken = default) => throw new NotSupportedException();
+            public Task<IEnumerable<Car>> CallAddCarAsync(Car car, CancellationToken cancellationToken = default) => throw new NotSupportedException();
+            public Task<IEnumerable<Car>> CallRemoveCarAsync(Car car, CancellationToken cancellationToken = default) => throw new NotSupportedException();
+        }
+
+        private sealed class MemoryCaches : ICacheFactory
+        {
+            public ICacheService CreatePersistentMemoryCacheService(string kindOfData) => new InMemoryCache();
+            public ICacheService CreateMemoryCacheService() => throw new NotSupportedException();
+            public ICacheService CreateStorageCacheService(string kindOfData) => throw new NotSupportedException();
+            public ICacheService CreateSecureMemoryCacheService() => throw new NotSupportedException();
+            public ICacheService CreateSecurePersistentMemoryCacheService(string kindOfData) => throw new NotSupportedException();
+        }
+
+        private sealed class NoUserContext : IUserContextContainer
+        {
+            public IObservable<Unit> ContextChanged => Observable.Never<Unit>();
+            public Task<T> GetDataAsync<T>(string key) where T : class => throw new NotSupportedException();
+            public Task SetDataAsync<T>(string key, T data) where T : class => throw new NotSupportedException();
+            public Task RemoveAsync(string key) => throw new NotSupportedException();
+            public Task ClearAsync() => throw new NotSupportedException();
         }
 
         private sealed class Online : IConnectivityService
