@@ -190,11 +190,12 @@ namespace WelneRo.Framework.Core.Services.Curbside {
                         item.Make == removingCar.Make &&
                         item.Model == removingCar.Model &&
                         item.Color == removingCar.Color);
-                    // If no car matches, updatedCars stays empty and the cached list is replaced
-                    // by an empty one.
+                    // If no car matches, the cached list is kept as it is.
                     if (carToRemove != null) {
                         var cars = state.Cars.Except(new[] { carToRemove });
                         updatedCars.AddRange(cars);
+                    } else if (state != null) {
+                        updatedCars.AddRange(state.Cars);
                     }
                 } else {
                     // Signed-in users remove through the invoker, and its returned list becomes

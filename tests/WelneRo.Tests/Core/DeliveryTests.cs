@@ -89,6 +89,22 @@ namespace WelneRo.Tests.Core
             Assert.Empty(state.Cars);
         }
 
+        /// <summary>
+        /// A guest with a saved car (Honda) adds one for this order only (Toyota, not saved) and removes it: the saved
+        /// car stays.
+        /// </summary>
+        [Fact]
+        public async Task GuestRemovingAnUnsavedCarKeepsTheSavedOnes()
+        {
+            var cars = GuestCars();
+            await cars.AddCarAsync(new AddCarRequest(new Car("Honda", "Civic", "Blue"), true), CancellationToken.None);
+            await cars.AddCarAsync(new AddCarRequest(new Car("Toyota", "Corolla", "Red"), false), CancellationToken.None);
+
+            var state = await cars.RemoveCarAsync(new RemoveCarRequest(new Car("Toyota", "Corolla", "Red")), CancellationToken.None);
+
+            Assert.Equal("Honda", Assert.Single(state.Cars).Make);
+        }
+
         private static CurbsideService GuestCars() =>
             new CurbsideService(new NoCarsApi(), new NoCarsApi(), new NoCarsApi(), new MemoryCaches(), NullLoggerFactory.Instance,
                 new FakeUserService(true), new NoUserContext());
