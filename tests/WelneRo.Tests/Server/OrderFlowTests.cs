@@ -217,6 +217,19 @@ namespace WelneRo.Tests.Server
             Assert.Equal(wanted, order.TimeWanted);
         }
 
+        /// <summary>An ASAP request through SetPickupTimeAsync, after a later time was set, leaves the basket with no time wanted.</summary>
+        [Fact]
+        public async Task Mitenex_AsapPickupTimeRequest_ClearsTheLaterTime()
+        {
+            var orders = Start(new WelneRo.Mitenex.Application.Bootstrappers.ApplicationBootstrapper()).Get<IOrderService>();
+            var order = await orders.Create().CreateOrderAsync(new CreateOrderRequest(101, new DeliveryInfo(DeliveryMode.PickUpStation)));
+            await orders.PickupTime().SetPickupTimeAsync(new WelneRo.Framework.Core.Services.Order.OrderPickupTime.SetPickupTimeRequest(order.Id, TimeMode.Advance, DateTime.UtcNow.Date.AddDays(1).AddHours(12)));
+
+            order = await orders.PickupTime().SetPickupTimeAsync(new WelneRo.Framework.Core.Services.Order.OrderPickupTime.SetPickupTimeRequest(order.Id, TimeMode.Asap));
+
+            Assert.Null(order.TimeWanted);
+        }
+
         [Fact]
         public Task BrilaRex_SignUpSignInMenuBasketOrder_ShowsOrderAndPoints() =>
             OrderThroughTheAppsServices(Start(new WelneRo.BrilaRex.Application.Bootstrappers.ApplicationBootstrapper()), b => b.LoyaltyPoints);

@@ -33,9 +33,10 @@ namespace WelneRo.Framework.Core.Services.Order.OrderPickupTime
             Models.Order result;
             try
             {
-                // This method always uses the later-time invoker call; the request's TimeMode does
-                // not select the call.
-                result = await PlatformInvoker.SetPickupTimeLaterAsync(request, cancellationToken).ConfigureAwait(false);
+                // An ASAP request takes the as-soon-as-possible invoker call; any other the later-time one.
+                result = request.TimeMode == Models.TimeMode.Asap
+                    ? await PlatformInvoker.SetPickupTimeAsapAsync(request, cancellationToken).ConfigureAwait(false)
+                    : await PlatformInvoker.SetPickupTimeLaterAsync(request, cancellationToken).ConfigureAwait(false);
             }
             catch (Exception ex)
             {
