@@ -79,5 +79,20 @@ namespace WelneRo.Tests.BrilaRex
             Assert.Contains("delivery_address_selection_search_bar_view SearchBarView", search);
             Assert.DoesNotContain("# error", output);
         }
+
+        /// <summary>Searching an address again after clearing the search shows its results once more.</summary>
+        [Fact]
+        public async Task Guest_searching_an_address_again_after_clearing_sees_its_results()
+        {
+            var output = await RunAsync("tap new_rewards_skip_button", "tap welcome_skip_button", "tap startOrderBtn",
+                "item order_type_recycler_view 1", "type clearable_edit_text_input_edit_text Main",
+                "enter clearable_edit_text_input_edit_text", "tap clearable_edit_text_image_button",
+                "type clearable_edit_text_input_edit_text main", "enter clearable_edit_text_input_edit_text", "screen");
+
+            var search = output.Split("== ").Last();
+            Assert.Contains("delivery_address_selection_section_header_title_text_view TextView \"Search results: 1\"", search);
+            Assert.Contains("delivery_address_selection_address_description_text_view TextView \"1 Main Street\"", search);
+            Assert.DoesNotContain("# error", output);
+        }
     }
 }

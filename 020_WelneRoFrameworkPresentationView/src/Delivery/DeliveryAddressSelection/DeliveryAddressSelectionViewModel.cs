@@ -383,6 +383,7 @@ namespace WelneRo.Framework.Presentation.Views.Delivery.DeliveryAddressSelection
         private void ResetSearch()
         {
             SearchQuery = string.Empty;
+            CompletedSearchQuery = null;
             // StoredAddresses stays null for guests, which leads to the enter-address prompt.
             SetSavedDeliveryAddresses(StoredAddresses);
         }
