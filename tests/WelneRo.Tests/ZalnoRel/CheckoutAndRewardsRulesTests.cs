@@ -1,10 +1,15 @@
 using System;
 using System.Linq;
+using FlexiMvvm.DependencyInjection;
+using FlexiMvvm.Ioc;
+using FlexiMvvm.Operations;
 using WelneRo.ZalnoRel.Application.Services.Loyalty.Extensions;
+using WelneRo.ZalnoRel.Application.Services.Order;
 using WelneRo.ZalnoRel.Application.Services.Order.Models;
 using WelneRo.ZalnoRel.Application.Utils;
 using WelneRo.ZalnoRel.Common.Resources;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Order;
+using WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderCheckout;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Rewards.RewardsHistory;
 using Xunit;
 using Platform = WelneRo.ZalnoRel.Platform.Client.Services.ProfilesService.Models;
@@ -35,6 +40,25 @@ namespace WelneRo.Tests.ZalnoRel
             Assert.Equal(PriceFormatter.FormatPrice(-1.5), price.Discount);
             Assert.Equal(PriceFormatter.FormatPrice(9.3), price.Total);
             Assert.Equal(string.Empty, price.CustomerHandoffCharge);
+        }
+
+        /// <summary>
+        /// Taking the promo code off the checkout asks the order service to remove the promo code, not the applied reward.
+        /// </summary>
+        [Fact]
+        public void Removing_the_promo_code_removes_the_promo_code_not_the_reward()
+        {
+            var orderService = SignInAndSignUpScreenTests.Recorder<IOrderService>.Create(out var calls);
+            var mediator = new OrderCheckoutMediator(
+                new OperationFactory(new SimpleIoc(new ServiceCollection()), SignInAndSignUpScreenTests.Recorder<IErrorHandler>.Create(out _)), orderService);
+            var constructor = typeof(OrderCheckoutViewModel).GetConstructors().Single();
+            var checkout = constructor.Invoke(constructor.GetParameters().Select(p => p.ParameterType == typeof(IOrderCheckoutMediator) ? mediator
+                : typeof(SignInAndSignUpScreenTests.Recorder<>).MakeGenericType(p.ParameterType).GetMethod("Create").Invoke(null, new object[1])).ToArray());
+
+            mediator.RemovePromocode(null);
+
+            Assert.Equal(new[] { nameof(IOrderService.RemovePromoCodeAsync) }, calls.Select(c => c.Name));
+            GC.KeepAlive(checkout);
         }
 
         /// <summary>

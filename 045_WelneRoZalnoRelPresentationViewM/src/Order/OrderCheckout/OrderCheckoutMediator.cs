@@ -117,7 +117,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order.OrderCheckout
                 // indicator. Invalid order time errors are passed to the view model.
                 _operationFactory.Create(this)
                     .WithLoadingNotification()
-                    .WithExpressionAsync(async _ => await _orderService.RemoveRewardAsync())
+                    .WithExpressionAsync(async _ => await _orderService.RemovePromoCodeAsync())
                     .OnErrorAsync<InvalidOrderTimeException>(viewModel.OnInvalidOrderTimeErrorAsync)
                     .OnSuccess(order =>
                     {
