@@ -88,6 +88,33 @@ namespace WelneRo.Tests.ViewModels
             Assert.False(string.IsNullOrEmpty(checkout.PaymentMethods.ErrorMessage));
         }
 
+        /// <summary>
+        /// With a tip already saved, the tips section follows later orders: a tip picked after the order changed is
+        /// applied to the changed order, and an order that no longer takes tips hides the section.
+        /// </summary>
+        [Fact]
+        public void Tips_follow_the_order_once_a_tip_is_saved()
+        {
+            Order tipped = null;
+            var tips = new OrderTipsViewModel(Fake<IOrderTipsInteractor>(
+                ("GetTipsConfigAsync", _ => Task.FromResult(new TipsConfig(new[] { 10d, 15d }, 15, TipsType.Percent))),
+                ("GetCurrentTipAsync", _ => Task.FromResult(new Tip(15, TipsType.Percent))),
+                ("SetTipForOrderIfNeededAsync", args => { tipped = (Order)args[0]; return Task.CompletedTask; })));
+            var orders = new Subject<Order>();
+            tips.Init(null, orders, new List<IDisposable>(), CancellationToken.None);
+            Order NewOrder(double subtotal, bool allowsTip) =>
+                new Order(new OrderProduct[0], new OrderReward[0], null) { Id = "basket-1", Subtotal = subtotal, AllowsTip = allowsTip };
+
+            orders.OnNext(NewOrder(20, true));
+            var changed = NewOrder(40, true);
+            orders.OnNext(changed);
+            tips.TipsItems.First().SelectCommand.Execute();
+            Assert.Same(changed, tipped);
+
+            orders.OnNext(NewOrder(40, false));
+            Assert.False(tips.IsAvailable);
+        }
+
         private sealed class CheckoutHarness
         {
             private readonly Order _order = new Order(new OrderProduct[0], new OrderReward[0], null)

@@ -105,10 +105,10 @@ namespace WelneRo.Framework.Presentation.Views.Ordering.Components.OrderTips
         /// </summary>
         private async void OnStateChanged(Order order)
         {
+            Order = order;
+            IsAvailable = order?.AllowsTip ?? false;
             if (_shouldUpdateTips)
             {
-                Order = order;
-                IsAvailable = order?.AllowsTip ?? false;
                 // Exits before taking the semaphore, so an order without tips only hides the
                 // section and keeps the existing items.
                 if (!IsAvailable) return;
