@@ -215,6 +215,8 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.Order
 
             if (forceRefresh)
             {
+                selectedTipItem.IsSelected = true;
+                SelectedTip = selectedTipItem;
                 RefreshData(selectedTipItem.Value, selectedTipItem.IsCustom);
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using FlexiMvvm.DependencyInjection;
 using FlexiMvvm.Ioc;
@@ -59,6 +60,26 @@ namespace WelneRo.Tests.ZalnoRel
 
             Assert.Equal(new[] { nameof(IOrderService.RemovePromoCodeAsync) }, calls.Select(c => c.Name));
             GC.KeepAlive(checkout);
+        }
+
+        /// <summary>
+        /// The tip picker: loaded with no preset marked, the "other" item is the selection and shows the custom field;
+        /// a preset picked then becomes the selection and hides the custom field.
+        /// </summary>
+        [Fact]
+        public void Picked_tip_item_becomes_the_selection()
+        {
+            var sent = new List<TipInfo>();
+            var tip = new TipViewModel(sent.Add);
+            tip.SetTipItems(new[] { new TipModel { Value = 15, Title = "15%" }, new TipModel { Title = Strings.Tip_Other_Item, IsCustom = true } },
+                TipValueType.Percent);
+            Assert.True(tip.IsCustomTipSelectionAvailable);
+
+            tip.SelectedTipChangeCommand.Execute(tip.TipItems[0]);
+
+            Assert.True(tip.TipItems[0].IsSelected);
+            Assert.False(tip.IsCustomTipSelectionAvailable);
+            Assert.Equal(15, sent.Last().Percent);
         }
 
         /// <summary>
