@@ -71,6 +71,17 @@ namespace WelneRo.Tests.ViewModels
         }
 
         [Fact]
+        public void Typing_an_amount_key_by_key_keeps_its_decimal_separator_and_zero()
+        {
+            var viewModel = new ManualEnteringRewardViewModel(null, null, null, null, Operations(), new ManualEnteringRewardViewModelValidator());
+
+            foreach (var key in "1.05")
+                viewModel.EnteringAmount += key;
+
+            Assert.Equal("1.05", viewModel.EnteringAmount);
+        }
+
+        [Fact]
         public void Typing_an_eighth_character_with_a_third_decimal_keeps_the_last_valid_amount()
         {
             var field = new global::Android.Widget.EditText(new global::Android.App.Application());

@@ -92,10 +92,9 @@ namespace WelneRo.Framework.Presentation.Views.Rewards.RedeemReward
                 if (string.Equals(EnteringAmount, value, StringComparison.Ordinal))
                     return;
 
-                // Leading zeros are stripped first, then a trailing ".", ".0" or ".00". For
-                // example, "007.00" becomes "7.00" and then "7", while "0.5" and "0" stay as they
-                // are.
-                AmountTextInput.Text = RemoveTrailingZeros(RemoveLeadingZeros(value));
+                // Leading zeros are stripped, so "007.5" becomes "7.5", while "0.5" and "0" stay as
+                // they are. A trailing ".", ".0" or ".00" stays while the amount is being typed.
+                AmountTextInput.Text = RemoveLeadingZeros(value);
                 ChangeRangeAmount();
                 RaisePropertyChanged(nameof(Range));
                 RaisePropertyChanged(nameof(FinishInputCommand));
@@ -186,10 +185,9 @@ namespace WelneRo.Framework.Presentation.Views.Rewards.RedeemReward
             {
                 if (parseEnteringAmount > MaxRange)
                 {                    
-                    // The balance is formatted with two decimals and then normalised by the
-                    // setter. A balance of 50 gives "50.00" and then "50"; 50.5 gives "50.50",
-                    // which stays.
-                    var enteringAmount = string.Format("{0:F2}", MaxRange);
+                    // The balance is formatted with two decimals and then normalised. A balance
+                    // of 50 gives "50.00" and then "50"; 50.5 gives "50.50", which stays.
+                    var enteringAmount = RemoveTrailingZeros(string.Format("{0:F2}", MaxRange));
                     EnteringAmount = enteringAmount;
                     return;
                 }
