@@ -88,6 +88,18 @@ namespace WelneRo.Tests.ZalnoRel
             Assert.NotEmpty(await repository.GetItemsAsync());
         }
 
+        [Fact]
+        public async Task Loyalty_points_load_canceled_by_the_caller_ends_as_canceled()
+        {
+            using var cts = new CancellationTokenSource();
+            cts.Cancel();
+
+            var ioc = BuildContainer();
+            var loyalty = new LoyaltyService(ioc.Get<IPlatformClient>(), ioc.Get<WelneRo.ZalnoRel.Application.Session.ISessionContainer>(), NullLoggerFactory.Instance, null, null);
+
+            await Assert.ThrowsAnyAsync<OperationCanceledException>(() => loyalty.LoadLoyaltyPointsAsync(cts.Token));
+        }
+
         /// <summary>Cancels the caller's token on the first request, as leaving the screen would.</summary>
         private sealed class CancelFirstRequest : DelegatingHandler
         {

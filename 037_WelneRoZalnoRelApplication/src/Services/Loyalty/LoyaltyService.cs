@@ -64,9 +64,7 @@ namespace WelneRo.ZalnoRel.Application.Services.Loyalty
         /// <inheritdoc />
         public async Task<LoyaltyInfo> LoadLoyaltyPointsAsync(CancellationToken cancellationToken = default)
         {
-            // Cancellation is not caught separately here, so an OperationCanceledException falls
-            // into the general catch and reaches the caller wrapped in a LoyaltyException, unlike
-            // the other methods.
+            // Cancellation reaches the caller unwrapped, as in the other methods.
             try
             {
                 var balance = await _profileService
@@ -94,6 +92,10 @@ namespace WelneRo.ZalnoRel.Application.Services.Loyalty
                     (int)program.MembershipRetentionThreshold);
 
                 return loyaltyInfo;
+            }
+            catch (OperationCanceledException)
+            {
+                throw;
             }
             catch (DomainException ex)
             {
