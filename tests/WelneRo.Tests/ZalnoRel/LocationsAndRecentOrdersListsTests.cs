@@ -13,6 +13,7 @@ using WelneRo.ZalnoRel.Application.Services.Location;
 using WelneRo.ZalnoRel.Droid;
 using WelneRo.ZalnoRel.Droid.Views.Favorites.RecentOrders;
 using WelneRo.ZalnoRel.Droid.Views.Map.LocationsScreen;
+using WelneRo.ZalnoRel.Droid.Views.Map.MapScreen;
 using WelneRo.ZalnoRel.Droid.Views.Shared.Controls;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Favorites.RecentOrders;
 using WelneRo.ZalnoRel.Presentation.ViewModels.Map;
@@ -25,7 +26,7 @@ using Presentation = WelneRo.ZalnoRel.Presentation;
 
 namespace WelneRo.Tests.ZalnoRel
 {
-    /// <summary>The locations list and the recent orders list as their fragments build and bind them.</summary>
+    /// <summary>The locations list, the store map and the recent orders list as their fragments build and bind them.</summary>
     public class LocationsAndRecentOrdersListsTests
     {
         private readonly ConcurrentQueue<object[]> _calls = new ConcurrentQueue<object[]>();
@@ -114,6 +115,36 @@ namespace WelneRo.Tests.ZalnoRel
                 AndroidX.Core.Content.ContextCompat.GrantedPermissions.Remove(global::Android.Manifest.Permission.AccessFineLocation);
                 Plugin.CurrentActivity.CrossCurrentActivity.Current.Activity = null;
             }
+        }
+
+        /// <summary>Stores that finish loading before the map callback get their markers once the map is ready.</summary>
+        [Fact]
+        public void Stores_loaded_before_the_map_is_ready_get_their_markers()
+        {
+            var viewModel = new MapViewModel(
+                Recorder<ILocationService>(), Recorder<IGeolocationService>(), Recorder<IFavoriteLocationService>(),
+                Recorder<Operations.IOperationFactory>(), Recorder<App.Services.User.IUserService>(), Recorder<IMapMediator>(),
+                NullLoggerFactory.Instance, Recorder<App.Services.InAppNotification.IInAppNotificationService>());
+            LifecycleViewModelProvider.SetFactory(new Factory(viewModel));
+            var fragment = MapFragment.NewInstance();
+            fragment.PerformAttach(_context);
+            fragment.PerformCreate(null);
+            fragment.OnCreateView(global::Android.Views.LayoutInflater.From(_context), null, null);
+
+            viewModel.LoadedStoresInfo.Add(new StoreShortInfo { ExternalId = "ext-7", Name = "Harbour Street", Coordinates = new Point { Latitude = 39.78, Longitude = -89.65 } });
+            var map = new global::Android.Gms.Maps.GoogleMap();
+            fragment.OnMapReady(map);
+
+            Assert.Equal("Harbour Street", Assert.Single(map.Markers).Options.Title);
+        }
+
+        private sealed class Factory : ILifecycleViewModelFactory
+        {
+            private readonly object _viewModel;
+
+            public Factory(object viewModel) => _viewModel = viewModel;
+
+            public TViewModel Create<TViewModel>() where TViewModel : class, ILifecycleViewModel => (TViewModel)_viewModel;
         }
 
         private RecyclerView NewList()

@@ -366,16 +366,15 @@ namespace WelneRo.ZalnoRel.Droid.Views.Map.MapScreen
             {
             }
 
-            // Replays an update that arrived before the map existed. At this point _clusterManager
-            // is still null, so UpdateMarkers only sets the flag again.
+            // The flyout starts hidden, so the first store tap slides it in.
+            _isHiddenStoreInfoFlyout = true;
+            SetupClustering();
+
+            // Replays an update that arrived before the map existed, now that clustering is set up.
             if (_shouldUpdateMarkers)
             {
                 UpdateMarkers();
             }
-
-            // The flyout starts hidden, so the first store tap slides it in.
-            _isHiddenStoreInfoFlyout = true;
-            SetupClustering();
         }
 
         private void SetupClustering()
