@@ -199,11 +199,11 @@ namespace WelneRo.Mitenex.Droid.Navigation
 				return;
 			}
 
-			// Outside the side bar the activity is started with Home only; these Welcome
-			// parameters are not forwarded on this path.
+			// Outside the side bar the activity is started with Home and these Welcome parameters,
+			// which the side bar hands on to the Welcome it opens.
 			NavigateToActivity<SideBarActivity, SideBarParameters>(
 				fromView,
-				new SideBarParameters(SideBarMenuItem.Home),
+				new SideBarParameters(SideBarMenuItem.Home) { WelcomeParameters = parameters },
 				ActivityNavigationStrategy.Forward
 					.Composite(
 						ActivityNavigationStrategy.Forward.ClearTop(),

@@ -3,6 +3,13 @@ using System.Net.Http;
 using System.Text;
 using System.Text.Json;
 using System.Threading.Tasks;
+using Android.App;
+using FlexiMvvm.ViewModels;
+using FlexiMvvm.Views;
+using WelneRo.Mitenex.Droid.Navigation;
+using WelneRo.Mitenex.Droid.Views.SideBar;
+using WelneRo.Mitenex.Presentation.ViewModels.SideBar;
+using WelneRo.Mitenex.Presentation.ViewModels.Welcome;
 using WelneRo.Stubs.PlatformServer;
 using WelneRo.Tests.Apps;
 using Xunit;
@@ -50,6 +57,37 @@ namespace WelneRo.Tests.Mitenex
             Assert.Contains("alternative_screen_state_title_text_view TextView \"Orders empty state title\"", output);
             Assert.DoesNotContain("# error", output);
             Assert.DoesNotContain("# error", guest);
+        }
+
+        /// <summary>Welcome asked for from a screen that is not the side bar starts the side bar with those Welcome parameters.</summary>
+        [Fact]
+        public void Welcome_parameters_reach_the_side_bar_started_from_another_screen()
+        {
+            var viewModel = new OtherScreenViewModel();
+            LifecycleViewModelProvider.SetFactory(new OneViewModel(viewModel));
+            new OtherScreen().PerformCreate(null);
+
+            new AppNavigationService(null).NavigateToWelcome(viewModel, new WelcomeParameters { ShouldScrollToMenu = true });
+
+            var intent = ActivityHost.Started.Last(i => i.Component == typeof(SideBarActivity));
+            Assert.True(intent.GetParameters<SideBarParameters>().WelcomeParameters?.ShouldScrollToMenu);
+        }
+
+        private sealed class OtherScreenViewModel : LifecycleViewModel
+        {
+        }
+
+        private sealed class OtherScreen : FlexiBindableAppCompatActivity<OtherScreenViewModel>
+        {
+        }
+
+        private sealed class OneViewModel : ILifecycleViewModelFactory
+        {
+            private readonly object _viewModel;
+
+            public OneViewModel(object viewModel) => _viewModel = viewModel;
+
+            public TViewModel Create<TViewModel>() where TViewModel : class, ILifecycleViewModel => (TViewModel)_viewModel;
         }
 
         /// <summary>Registers Marta with the backend; returns her token.</summary>
