@@ -46,7 +46,7 @@ namespace WelneRo.Mitenex.Droid.Navigation
 
 		public void NavigateToWelcomeWithoutBackstack(WelcomeParameters parameters)
 		{
-			StartActivityWithoutBackstack<SideBarActivity>(parameters);
+			StartActivityWithoutBackstack<SideBarActivity>(new SideBarParameters(null) { WelcomeParameters = parameters });
 		}
 
 		public void NavigateToSideBarWithoutBackstack(SideBarParameters parameters)

@@ -73,6 +73,19 @@ namespace WelneRo.Tests.Mitenex
             Assert.True(intent.GetParameters<SideBarParameters>().WelcomeParameters?.ShouldScrollToMenu);
         }
 
+        /// <summary>A deep link's Welcome parameters reach the side bar it starts.</summary>
+        [Fact]
+        public void Deep_link_welcome_parameters_reach_the_side_bar()
+        {
+            if (!(Application.Context is Application))
+                Application.Context = new Application();
+
+            new DeepLinksNavigationService(null).NavigateToWelcomeWithoutBackstack(new WelcomeParameters { ShouldScrollToMenu = true });
+
+            var intent = ActivityHost.Started.Last(i => i.Component == typeof(SideBarActivity));
+            Assert.True(intent.GetParameters<SideBarParameters>()?.WelcomeParameters?.ShouldScrollToMenu);
+        }
+
         private sealed class OtherScreenViewModel : LifecycleViewModel
         {
         }
