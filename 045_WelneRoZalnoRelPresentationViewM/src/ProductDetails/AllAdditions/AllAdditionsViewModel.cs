@@ -281,7 +281,7 @@ namespace WelneRo.ZalnoRel.Presentation.ViewModels.ProductDetails.AllAdditions
 
         private ProductBoostItemViewModel CreateBoostItemViewModel(AdditionItem additionItem, IObservable<IEnumerable<string>> dietaryRestrictionsObservable)
         {
-            // Every item gets the category id as its id, not the addition item's own id.
+            // Each item keeps its addition item's own id; the category id goes in as CategoryId.
             return new ProductBoostItemViewModel(
                 categoryId: AdditionCategory.Id,
                 additionItem: additionItem,
