@@ -64,7 +64,7 @@ namespace WelneRo.Tests.Mitenex
         public void Welcome_parameters_reach_the_side_bar_started_from_another_screen()
         {
             var viewModel = new OtherScreenViewModel();
-            LifecycleViewModelProvider.SetFactory(new OneViewModel(viewModel));
+            LifecycleViewModelProvider.SetFactory(new WelneRo.Tests.ZalnoRel.SignInAndSignUpScreenTests.Factory(viewModel));
             new OtherScreen().PerformCreate(null);
 
             new AppNavigationService(null).NavigateToWelcome(viewModel, new WelcomeParameters { ShouldScrollToMenu = true });
@@ -92,15 +92,6 @@ namespace WelneRo.Tests.Mitenex
 
         private sealed class OtherScreen : FlexiBindableAppCompatActivity<OtherScreenViewModel>
         {
-        }
-
-        private sealed class OneViewModel : ILifecycleViewModelFactory
-        {
-            private readonly object _viewModel;
-
-            public OneViewModel(object viewModel) => _viewModel = viewModel;
-
-            public TViewModel Create<TViewModel>() where TViewModel : class, ILifecycleViewModel => (TViewModel)_viewModel;
         }
 
         /// <summary>Registers Marta with the backend; returns her token.</summary>

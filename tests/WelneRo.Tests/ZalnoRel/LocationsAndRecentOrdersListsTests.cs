@@ -125,7 +125,7 @@ namespace WelneRo.Tests.ZalnoRel
                 Recorder<ILocationService>(), Recorder<IGeolocationService>(), Recorder<IFavoriteLocationService>(),
                 Recorder<Operations.IOperationFactory>(), Recorder<App.Services.User.IUserService>(), Recorder<IMapMediator>(),
                 NullLoggerFactory.Instance, Recorder<App.Services.InAppNotification.IInAppNotificationService>());
-            LifecycleViewModelProvider.SetFactory(new Factory(viewModel));
+            LifecycleViewModelProvider.SetFactory(new SignInAndSignUpScreenTests.Factory(viewModel));
             var fragment = MapFragment.NewInstance();
             fragment.PerformAttach(_context);
             fragment.PerformCreate(null);
@@ -136,15 +136,6 @@ namespace WelneRo.Tests.ZalnoRel
             fragment.OnMapReady(map);
 
             Assert.Equal("Harbour Street", Assert.Single(map.Markers).Options.Title);
-        }
-
-        private sealed class Factory : ILifecycleViewModelFactory
-        {
-            private readonly object _viewModel;
-
-            public Factory(object viewModel) => _viewModel = viewModel;
-
-            public TViewModel Create<TViewModel>() where TViewModel : class, ILifecycleViewModel => (TViewModel)_viewModel;
         }
 
         private RecyclerView NewList()

@@ -107,7 +107,7 @@ namespace WelneRo.Tests.ZalnoRel
             }
         }
 
-        private sealed class Factory : ILifecycleViewModelFactory
+        internal sealed class Factory : ILifecycleViewModelFactory
         {
             private readonly object _viewModel;
 
