@@ -3,6 +3,7 @@ using WelneRo.Framework.Client.Services.Platform.Locations;
 using WelneRo.Framework.Client.Services.Platform.Ordering.Models;
 using WelneRo.Framework.Core.Services.Locations;
 using DeliveryMode = WelneRo.Framework.Core.Services.Locations.DeliveryMode;
+using MitenexModels = WelneRo.Mitenex.Platform.Client.Services.Platform.Models;
 using Xunit;
 
 namespace WelneRo.Tests.Client
@@ -56,6 +57,16 @@ namespace WelneRo.Tests.Client
             var images = FrameworkImagesMapper.ToFrameworkImages(null);
 
             Assert.Equal(string.Empty, images.DefaultUrl);
+        }
+
+        [Fact]
+        public void MitenexProductNotTransferredKeepsItsSpecialInstructions()
+        {
+            ICartTransferResult result = new MitenexModels.CartTransferResult();
+            result.ProductsNotTransferred = new ICartProduct[] { new MitenexModels.CartProduct(name: "Latte", specialInstructions: "Extra hot",
+                size: new MitenexModels.CartProductSize(), modifiers: new MitenexModels.CartProductModifier[0], childProducts: new MitenexModels.CartProduct[0]) };
+
+            Assert.Equal("Extra hot", Assert.Single(((MitenexModels.CartTransferResult)result).ProductsNotTransferred).SpecialInstructions);
         }
     }
 }

@@ -23,6 +23,7 @@ namespace WelneRo.Mitenex.Platform.Client.Services.Platform.Models
 				ProductId = cartProduct.ProductId,
 				Quantity = cartProduct.Quantity,
 				Size = cartProduct.Size.ToPlatform<CartProductSize>(),
+				SpecialInstructions = cartProduct.SpecialInstructions,
 				TotalCost = cartProduct.TotalCost,
 				Modifiers = cartProduct.Modifiers.Select(modifier => modifier.ToPlatform<CartProductModifier>()).ToList(),
 				ChildProducts = cartProduct.ChildProducts.Select(product => product.ToPlatform<CartProduct>()).ToList()
