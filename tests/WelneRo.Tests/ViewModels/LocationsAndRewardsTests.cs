@@ -14,9 +14,11 @@ using WelneRo.Framework.Core.Services.Locations;
 using WelneRo.Framework.Core.Services.Rewards.Commands;
 using WelneRo.Framework.Core.Services.Rewards.Models;
 using WelneRo.Framework.Core.Services.Rewards.RewardRedeem;
+using WelneRo.Framework.Infrastructure.Dispatchers;
 using WelneRo.Framework.Presentation.Views.Locations;
 using WelneRo.Framework.Presentation.Views.Locations.LocationList;
 using WelneRo.Framework.Presentation.Views.Rewards;
+using WelneRo.Framework.Presentation.Views.Rewards.RedeemInStore;
 using WelneRo.Framework.Presentation.Views.Rewards.RedeemReward;
 using WelneRo.Framework.Views;
 using Xunit;
@@ -92,6 +94,29 @@ namespace WelneRo.Tests.ViewModels
 
             Assert.Equal("1234.56", field.Text);
         }
+
+        [Fact]
+        public async Task Leaving_the_in_store_screen_stops_its_countdown_until_the_screen_comes_back()
+        {
+            var command = Fake<IGetRedemptionCommand>.Create(
+                ("InvokeAsync", _ => Task.FromResult(new Redemption { TrackingCode = "R1", ExpiringAt = DateTime.UtcNow.AddHours(2) })));
+            var viewModel = new RedeemInStoreViewModel(
+                command, Fake<IRewardCostFormatter>.Create(), Operations(), Fake<IDispatcher>.Create(), Fake<IRedeemInStoreInteractor>.Create());
+            await viewModel.InitializeAsync(new RedeemInStoreParameters(RewardType.SpecialOffer, 1, "Free drink", null, null), false);
+
+            Assert.Equal(
+                new[] { true, false, true, false },
+                CountdownRunsAfter(viewModel, viewModel.Activate, viewModel.Deactivate, viewModel.Activate, viewModel.Deactivate));
+        }
+
+        /// <summary>Whether the view model's countdown timer runs after each of the lifecycle calls.</summary>
+        private static bool[] CountdownRunsAfter(object viewModel, params Action[] calls) =>
+            calls.Select(call =>
+            {
+                call();
+                var timer = viewModel.GetType().GetField("_countdownTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(viewModel);
+                return ((System.Timers.Timer)timer).Enabled;
+            }).ToArray();
 
         private static IOperationFactory Operations() =>
             new OperationFactory(new SimpleIoc(new ServiceCollection()), Fake<IErrorHandler>.Create());

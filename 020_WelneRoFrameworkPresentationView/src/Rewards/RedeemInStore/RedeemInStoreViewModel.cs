@@ -376,18 +376,43 @@ namespace WelneRo.Framework.Presentation.Views.Rewards.RedeemInStore
         }
 
         /// <summary>
-        /// Ticks once a second with AutoReset on, so it keeps firing until CountdownTimer_Elapsed
-        /// stops it after expiry.
+        /// Ticks once a second with AutoReset on while the screen is active (OnDeactivate stops it
+        /// and OnActivate starts it again), until CountdownTimer_Elapsed stops it after expiry.
         /// </summary>
         private void StartCountdownTimer()
         {
             _countdownTimer = new Timer(CountdownTimerIntervalMilliseconds)
             {
                 AutoReset = true,
-                Enabled = true,
+                Enabled = IsActive,
             };
 
             _countdownTimer.Elapsed += CountdownTimer_Elapsed;
+        }
+
+        /// <summary>
+        /// Shows the time left at once. A countdown that ended while the screen was away is not
+        /// started again, since its timer may already be disposed.
+        /// </summary>
+        protected override void OnActivate()
+        {
+            base.OnActivate();
+
+            if (_countdownTimer != null)
+            {
+                TimeRemainingText = GetTimeRemainingText(ExpiresOn);
+                if (ExpiresOn > DateTime.UtcNow)
+                {
+                    _countdownTimer.Start();
+                }
+            }
+        }
+
+        protected override void OnDeactivate()
+        {
+            base.OnDeactivate();
+
+            _countdownTimer?.Stop();
         }
 
         private void Back()
