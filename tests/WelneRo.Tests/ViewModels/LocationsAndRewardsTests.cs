@@ -109,6 +109,17 @@ namespace WelneRo.Tests.ViewModels
                 CountdownRunsAfter(viewModel, viewModel.Activate, viewModel.Deactivate, viewModel.Activate, viewModel.Deactivate));
         }
 
+        [Fact]
+        public void Leaving_the_qr_code_screen_stops_its_countdown_until_the_screen_comes_back()
+        {
+            var viewModel = new RewardQrCodeViewModel(null, Fake<IDispatcher>.Create(), null);
+            viewModel.Initialize(new RewardQrCodeParameters { QrCode = "R1", ExpiresAt = DateTime.UtcNow.AddHours(2), Amount = 5 }, false);
+
+            Assert.Equal(
+                new[] { true, false, true, false },
+                CountdownRunsAfter(viewModel, viewModel.Activate, viewModel.Deactivate, viewModel.Activate, viewModel.Deactivate));
+        }
+
         /// <summary>Whether the view model's countdown timer runs after each of the lifecycle calls.</summary>
         private static bool[] CountdownRunsAfter(object viewModel, params Action[] calls) =>
             calls.Select(call =>

@@ -209,13 +209,31 @@ namespace WelneRo.Framework.Presentation.Views.Rewards.RedeemReward
         }
         private void StartCountdownTimer()
         {
-            // AutoReset makes it tick every second until it is stopped explicitly.
+            // AutoReset makes it tick every second until it is stopped explicitly. It ticks only
+            // while the screen is active: OnDeactivate stops it and OnActivate starts it again.
             _countdownTimer = new Timer(CountdownTimerIntervalMilliseconds)
             {
                 AutoReset = true,
-                Enabled = true
+                Enabled = IsActive
             };
             _countdownTimer.Elapsed += CountdownTimer_Elapsed;
+        }
+
+        protected override void OnActivate()
+        {
+            base.OnActivate();
+
+            // Shows the time left at once. A countdown that ended while the screen was away is not
+            // started again, since its timer may already be disposed.
+            TimeRemainingText = GetTimeRemainingText(ExpiresOn);
+            if (ExpiresOn > DateTime.UtcNow)
+                _countdownTimer.Start();
+        }
+
+        protected override void OnDeactivate()
+        {
+            base.OnDeactivate();
+            _countdownTimer.Stop();
         }
 
         private void CountdownTimer_Elapsed(object sender, ElapsedEventArgs e)
