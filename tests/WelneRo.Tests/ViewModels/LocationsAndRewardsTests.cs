@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reactive.Concurrency;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
@@ -9,12 +10,17 @@ using FlexiMvvm.Ioc;
 using FlexiMvvm.Operations;
 using FlexiMvvm.ViewModels;
 using Microsoft.Extensions.Logging.Abstractions;
+using WelneRo.Framework.Application.Services.UserInteraction;
 using WelneRo.Framework.Core.Services.Concurrency;
+using WelneRo.Framework.Core.Services.Delivery;
 using WelneRo.Framework.Core.Services.Locations;
+using WelneRo.Framework.Core.Services.Order.OrderConfiguration;
 using WelneRo.Framework.Core.Services.Rewards.Commands;
 using WelneRo.Framework.Core.Services.Rewards.Models;
 using WelneRo.Framework.Core.Services.Rewards.RewardRedeem;
+using WelneRo.Framework.Core.Services.User;
 using WelneRo.Framework.Infrastructure.Dispatchers;
+using WelneRo.Framework.Presentation.Views.Delivery.DeliveryAddressSelection;
 using WelneRo.Framework.Presentation.Views.Locations;
 using WelneRo.Framework.Presentation.Views.Locations.LocationList;
 using WelneRo.Framework.Presentation.Views.Rewards;
@@ -128,6 +134,36 @@ namespace WelneRo.Tests.ViewModels
                 var timer = viewModel.GetType().GetField("_countdownTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(viewModel);
                 return ((System.Timers.Timer)timer).Enabled;
             }).ToArray();
+
+        [Fact]
+        public async Task Delivery_address_search_keeps_the_newer_results_when_an_earlier_search_answers_last()
+        {
+            var earlier = new TaskCompletionSource<IReadOnlyCollection<AddressInfo>>();
+            var locations = Fake<ILocationService>.Create((nameof(ILocationService.SearchTypeaheadAddressesAsync),
+                args => ((TypeaheadAddressSearchParams)args[0]).Input == "Mai"
+                    ? earlier.Task
+                    : Task.FromResult<IReadOnlyCollection<AddressInfo>>(new[] { new AddressInfo("1 Main Street", "Springfield", "62701", null) })));
+            var schedulers = Fake<ISchedulerProvider>.Create(
+                ("get_TaskPool", _ => ImmediateScheduler.Instance), ("get_Dispatcher", _ => ImmediateScheduler.Instance));
+            var viewModel = new DeliveryAddressSelectionViewModel(
+                Operations(), Fake<ILocationsNavigationService>.Create(), Fake<IUserService>.Create(), Fake<IGetDeliveryAddressesCommand>.Create(),
+                Fake<IGetDeliveryAddressCommand>.Create(), locations, Fake<ISearchByDeliveryAddressCommand>.Create(),
+                Fake<IOrderConfigurationContainer>.Create(), Fake<IUserInteractionService>.Create(), schedulers, NullLoggerFactory.Instance);
+            var search = (FlexiMvvm.Commands.AsyncRelayCommand)viewModel.SearchCommand;
+
+            // Off the test's synchronization context, so the earlier search's answer is handled as it is given.
+            await Task.Run(async () =>
+            {
+                viewModel.SearchQuery = "Mai";
+                await search.ExecuteAsync();
+                viewModel.SearchQuery = "Main";
+                await search.ExecuteAsync();
+                earlier.SetResult(new[] { new AddressInfo("1 Mai Road", "Springfield", "62701", null) });
+            });
+
+            var item = Assert.IsType<DeliveryAddressSearchItemViewModel>(Assert.Single(Assert.Single(viewModel.AddressItems)));
+            Assert.Equal("1 Main Street", item.FullAddress);
+        }
 
         private static IOperationFactory Operations() =>
             new OperationFactory(new SimpleIoc(new ServiceCollection()), Fake<IErrorHandler>.Create());

@@ -52,6 +52,7 @@ namespace WelneRo.Framework.Presentation.Views.Delivery.DeliveryAddressSelection
         private readonly BehaviorSubject<string> _searchTypeaheadSubject = new BehaviorSubject<string>(string.Empty);
         private string _requestId;
         private string _searchQuery;
+        private string _requestedSearchQuery;
 
         public DeliveryAddressSelectionViewModel(
             IOperationFactory operationFactory,
@@ -344,6 +345,7 @@ namespace WelneRo.Framework.Presentation.Views.Delivery.DeliveryAddressSelection
                 // different values and are then treated as one query by the case-insensitive check
                 // below.
                 query = query.Trim();
+                _requestedSearchQuery = query;
 
                 // Skips a repeat of the query whose results are already shown, ignoring case, so
                 // "Main St" after "main st" sends no request.
@@ -384,6 +386,7 @@ namespace WelneRo.Framework.Presentation.Views.Delivery.DeliveryAddressSelection
         {
             SearchQuery = string.Empty;
             CompletedSearchQuery = null;
+            _requestedSearchQuery = null;
             // StoredAddresses stays null for guests, which leads to the enter-address prompt.
             SetSavedDeliveryAddresses(StoredAddresses);
         }
@@ -391,8 +394,10 @@ namespace WelneRo.Framework.Presentation.Views.Delivery.DeliveryAddressSelection
         private void SetSearchResult(IReadOnlyCollection<AddressInfo> searchResultItems, string searchQuery)
         {
             // A result that arrives after the screen's lifecycle token is cancelled is dropped so
-            // a closed screen is not repopulated.
-            if (LifecycleCancellationToken.IsCancellationRequested)
+            // a closed screen is not repopulated, and so is one of a search that a newer search or
+            // a reset has replaced.
+            if (LifecycleCancellationToken.IsCancellationRequested
+                || !string.Equals(searchQuery, _requestedSearchQuery, StringComparison.Ordinal))
             {
                 return;
             }
