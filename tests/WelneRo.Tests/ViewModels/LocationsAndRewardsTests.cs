@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reactive.Concurrency;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
@@ -143,12 +142,10 @@ namespace WelneRo.Tests.ViewModels
                 args => ((TypeaheadAddressSearchParams)args[0]).Input == "Mai"
                     ? earlier.Task
                     : Task.FromResult<IReadOnlyCollection<AddressInfo>>(new[] { new AddressInfo("1 Main Street", "Springfield", "62701", null) })));
-            var schedulers = Fake<ISchedulerProvider>.Create(
-                ("get_TaskPool", _ => ImmediateScheduler.Instance), ("get_Dispatcher", _ => ImmediateScheduler.Instance));
             var viewModel = new DeliveryAddressSelectionViewModel(
                 Operations(), Fake<ILocationsNavigationService>.Create(), Fake<IUserService>.Create(), Fake<IGetDeliveryAddressesCommand>.Create(),
                 Fake<IGetDeliveryAddressCommand>.Create(), locations, Fake<ISearchByDeliveryAddressCommand>.Create(),
-                Fake<IOrderConfigurationContainer>.Create(), Fake<IUserInteractionService>.Create(), schedulers, NullLoggerFactory.Instance);
+                Fake<IOrderConfigurationContainer>.Create(), Fake<IUserInteractionService>.Create(), new OrderCheckoutTests.ImmediateSchedulers(), NullLoggerFactory.Instance);
             var search = (FlexiMvvm.Commands.AsyncRelayCommand)viewModel.SearchCommand;
 
             // Off the test's synchronization context, so the earlier search's answer is handled as it is given.

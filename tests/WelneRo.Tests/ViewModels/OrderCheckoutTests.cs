@@ -195,7 +195,7 @@ namespace WelneRo.Tests.ViewModels
             }
         }
 
-        private sealed class ImmediateSchedulers : ISchedulerProvider
+        internal sealed class ImmediateSchedulers : ISchedulerProvider
         {
             public IScheduler Dispatcher => ImmediateScheduler.Instance;
             public IScheduler CurrentThread => ImmediateScheduler.Instance;
