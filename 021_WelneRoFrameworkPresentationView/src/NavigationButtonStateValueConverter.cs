@@ -5,7 +5,7 @@ using FlexiMvvm.ValueConverters;
 namespace WelneRo.Framework.Presentation.Views
 {
     /// <summary>
-    /// Maps a bool to a button state: true gives Active and false gives Inactive. Only the forward
+    /// Maps a bool to a button state: true gives Extended and false gives Default. Only the forward
     /// direction is overridden.
     /// </summary>
     public class NavigationButtonStateValueConverter : ValueConverter<bool, NavigationButtonState>
