@@ -1,9 +1,6 @@
 namespace WelneRo.ZalnoRel.Platform.Client.Services.LocationsService.Models
 {
     /// <summary>
-    /// Defines values for UnitMode.
-    /// </summary>
-    /// <summary>
     /// Maps UnitMode to and from its lowercase JSON text. Adding a member means adding it to both
     /// switches, or it will serialize as null.
     /// </summary>
